@@ -1,0 +1,131 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+
+
+using sydetro.Type;
+using sydetro.Wpf.Type;
+using WpfColorFontDialog;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Xceed.Wpf.Toolkit;
+using static sydetro.Wpf.Tool.BDEditor.CustomEditor;
+using static sydetro.Type.System_Drawing;
+
+namespace sydetro.Wpf.Tool.BDEditor
+{
+    /// <summary>
+    /// Editor shape for a numeric readout. It draws its BD_NumberDisplay with sample data and keeps
+    /// its key and group in step with that data's GraphicLayer.
+    /// </summary>
+    public class BD_NumberDisplayEx : ShapeEx
+    {
+        public BD_NumberDisplay DrawData;
+
+        /// <summary>
+        /// Holds the hit area. It stays empty until the draw routine supplies an outline.
+        /// </summary>
+        private RectangleGeometry PreviewRectangleGeo = new RectangleGeometry();
+
+        public BD_NumberDisplayEx()
+        {
+
+        }
+
+        public override void LoadData(EditorCommStruct m_DrawData)
+        {
+            // ObjectData and DrawData share one reference. Data of any other type throws
+            // InvalidCastException.
+            this.ObjectData = this.DrawData = (BD_NumberDisplay)m_DrawData;
+
+            RefreshItem();
+        }
+
+        override public void RefreshItem()
+        {
+            this.Key = DrawData.GraphicLayer.ObjectKey;
+            this.GroupKey = DrawData.GraphicLayer.GroupKey;
+            // These handlers are assigned, not added, so a second refresh replaces them.
+            this.InternalPointChangeEvent = (e) =>
+            {
+                this.InternalPointChange(this.DrawData.GraphicLayer, e);
+            };
+            this.EventGroupIDChanged = (e) =>
+            {
+                // The group key is written only when the value actually changes.
+                if (this.DrawData.GraphicLayer.GroupKey != e)
+                    this.DrawData.GraphicLayer.GroupKey = e;
+            };
+
+            InvalidateVisual();
+
+            base.RefreshItem();
+        }
+
+        protected override void OnRender(DrawingContext gr)
+        {
+            this.OnRenderDrawing(gr, ShapeExRenderSize, BDEditorViewTypes.Normal);
+        }
+        public override void OnRenderDrawing(DrawingContext gr, Rect ShapeExSize, BDEditorViewTypes isPreviewDrawing = BDEditorViewTypes.Normal)
+        {
+            Rect rect = new Rect();
+
+            // A normal view draws at 0,0 in the shape's own space. A preview uses the given
+            // rectangle as it is.
+            if (isPreviewDrawing == BDEditorViewTypes.Normal)
+            {
+                rect = new Rect(0, 0, ShapeExSize.Width, ShapeExSize.Height);
+            }
+            else
+            {
+                rect = ShapeExSize;
+            }
+
+            // Sample data is on for both the calculation and the draw. It is switched off once
+            // drawing finishes.
+            DrawData.isSampleData = true;
+
+            /// 내부에서 도형 그림
+            BD_NumberDisplayCalCul(null, DrawData);
+
+            // Unlike the graph shapes, the calculation here runs with no paint arguments, before
+            // they are built.
+            var paint = new ItemPaintArgs(
+                new GraphicData(Frmmain.ScreenSize, Frmmain.GetDrawPannel, 1, 1)
+                , gr, isPreviewDrawing, (gg) =>
+                {
+                    // The returned outline becomes the hit area. The transparent fill makes its
+                    // interior hit-testable.
+                    PreviewRectangleGeo = gg[0] as RectangleGeometry;
+
+                    gr.DrawGeometry(Brushes.Transparent, null, PreviewRectangleGeo);
+                });
+
+            BD_NumberDisplayDraw(paint, rect, DrawData, new BDEditorData() { Project = Frmmain.GetTag("project") as BD_Project }, 4f);
+            DrawData.isSampleData = false;
+
+            base.OnRenderDrawing(gr, ShapeExSize, isPreviewDrawing);
+        }
+
+        public override bool isMouseOverCheck(Point pt)
+        {
+            if (PreviewRectangleGeo.FillContains(pt))
+            {
+                return true;
+            }
+
+            // Points within 4 pixels of the outline also count as hits.
+            if (PreviewRectangleGeo.StrokeContains(new Pen(DrawData.GraphicLayer.Background.FillColor.ToSolidColorBrush(), 4), pt))
+            {
+                return true;
+            }
+
+            return base.isMouseOverCheck(pt);
+        }
+
+        public override EditorCommStruct GetDrawData()
+        {
+            return DrawData;
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+
+
+using sydetro.Type;
+using sydetro.Wpf.Type;
+using WpfColorFontDialog;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Xceed.Wpf.Toolkit;
+using static sydetro.Wpf.Tool.BDEditor.CustomEditor;
+using static sydetro.Type.System_Drawing;
+
+namespace sydetro.Wpf.Tool.BDEditor
+{
+    /// <summary>
+    /// Editor shape for a shaft centre-line plot. It draws its BD_ShaftCenterLine with sample data
+    /// and keeps its key and group in step with that data's GraphicLayer.
+    /// </summary>
+    public class BD_ShaftCenterLineEx : ShapeEx
+    {
+        public BD_ShaftCenterLine DrawData;
+
+        /// <summary>
+        /// Holds the hit area. It stays an empty geometry until the first render replaces it.
+        /// </summary>
+        private RectangleGeometry PreviewRectangleGeo = new RectangleGeometry();
+
+        public BD_ShaftCenterLineEx()
+        {
+
+        }
+
+        public override void LoadData(EditorCommStruct m_DrawData)
+        {
+            // ObjectData and DrawData share one reference. Data of the wrong type throws
+            // InvalidCastException.
+            this.ObjectData = this.DrawData = (BD_ShaftCenterLine)m_DrawData;
+
+            RefreshItem();
+        }
+
+        override public void RefreshItem()
+        {
+            this.Key = DrawData.GraphicLayer.ObjectKey;
+            this.GroupKey = DrawData.GraphicLayer.GroupKey;
+            // These are plain assignments, so repeated refreshes replace the handlers and never
+            // add more.
+            this.InternalPointChangeEvent = (e) =>
+            {
+                this.InternalPointChange(this.DrawData.GraphicLayer, e);
+            };
+            this.EventGroupIDChanged = (e) =>
+            {
+                // The group key is written only when the new value differs.
+                if (this.DrawData.GraphicLayer.GroupKey != e)
+                    this.DrawData.GraphicLayer.GroupKey = e;
+            };
+
+            InvalidateVisual();
+
+            base.RefreshItem();
+        }
+
+        protected override void OnRender(DrawingContext gr)
+        {
+            this.OnRenderDrawing(gr, ShapeExRenderSize, BDEditorViewTypes.Normal);
+        }
+        public override void OnRenderDrawing(DrawingContext gr, Rect ShapeExSize, BDEditorViewTypes isPreviewDrawing = BDEditorViewTypes.Normal)
+        {
+            Rect rect = new Rect();
+
+            // A normal view uses local coordinates from 0,0. A preview keeps the caller's
+            // rectangle unchanged.
+            if (isPreviewDrawing == BDEditorViewTypes.Normal)
+            {
+                rect = new Rect(0, 0, ShapeExSize.Width, ShapeExSize.Height);
+            }
+            else
+            {
+                rect = ShapeExSize;
+            }
+
+            // Sample data stays switched on only while the calculation and draw below run.
+            DrawData.isSampleData = true;
+
+            var paint = new ItemPaintArgs(
+                new GraphicData(Frmmain.ScreenSize, Frmmain.GetDrawPannel, 1, 1)
+                , gr, isPreviewDrawing, (gg) =>
+                {
+                    // The outline handed back by the draw routine becomes the hit area. The
+                    // transparent fill lets clicks inside it register.
+                    PreviewRectangleGeo = gg[0] as RectangleGeometry;
+
+                    gr.DrawGeometry(Brushes.Transparent, null, PreviewRectangleGeo);
+                });
+
+            // The calculation runs before drawing and uses the same paint arguments.
+            BD_ShaftCenterLineCalCul(paint, DrawData);
+
+            BD_ShaftCenterLineDraw(paint, rect, DrawData, new BDEditorData() { Project = Frmmain.GetTag("project") as BD_Project });
+            DrawData.isSampleData = false;
+
+            base.OnRenderDrawing(gr, ShapeExSize, isPreviewDrawing);
+        }
+
+        public override bool isMouseOverCheck(Point pt)
+        {
+            if (PreviewRectangleGeo.FillContains(pt))
+            {
+                return true;
+            }
+
+            // Points within a 4-pixel band around the outline also count as hits.
+            if (PreviewRectangleGeo.StrokeContains(new Pen(DrawData.GraphicLayer.Background.FillColor.ToSolidColorBrush(), 4), pt))
+            {
+                return true;
+            }
+
+            return base.isMouseOverCheck(pt);
+        }
+
+        public override EditorCommStruct GetDrawData()
+        {
+            return DrawData;
+        }
+    }
+}

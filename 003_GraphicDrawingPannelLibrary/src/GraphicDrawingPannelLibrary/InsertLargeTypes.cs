@@ -1,0 +1,14 @@
+using System;
+
+namespace GraphicDrawingPannelLibrary
+{
+    /// <summary>
+    /// Coarse category of what is inserted; None means no insert tool is active.
+    /// </summary>
+    public enum InsertLargeTypes
+    {
+        None,
+        Shape,
+        Object
+    }
+}

@@ -1,0 +1,20 @@
+using ProtoBuf;
+using System;
+
+namespace LibrarySolution
+{
+    /// <summary>
+    /// NewAdd is 3, equal to Default|System as flags.
+    /// </summary>
+    [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
+    [Flags]
+    public enum TagDataType
+    {
+        [ProtoEnum]
+        Default = 1,
+        [ProtoEnum]
+        System = 2,
+        [ProtoEnum]
+        NewAdd = 3,
+    }
+}

@@ -1,0 +1,18 @@
+using ProtoBuf;
+using System;
+
+namespace LibrarySolution
+{
+    /// <summary>
+    /// Stored as its number; renumbering breaks saved projects.
+    /// </summary>
+    [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
+    [Flags]
+    public enum TrendXaxisDirect
+    {
+        [ProtoEnum]
+        ToptoBottom = 1,
+        [ProtoEnum]
+        BottomtoTop = 2,
+    }
+}

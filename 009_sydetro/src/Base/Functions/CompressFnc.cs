@@ -1,0 +1,25 @@
+using System;
+using System.IO.Compression;
+
+namespace sydetro.Base.Functions
+{
+    public class CompressFnc : CBase
+    {
+        public CompressFnc() { }
+
+        public CompressFnc(Root.CRoot pClass)
+            : base(pClass)
+        {
+        }
+
+        public byte[] Compress(byte[] data, int Index = 0, int DataLength = 0)
+        {
+            return velrania.Zip.CompressGZip(data, null, null);
+        }
+
+        public byte[] Decompress(byte[] data, int Index = 0, int DataLength = 0)
+        {
+            return velrania.Zip.DeCompressGZip(data, null, null);
+        }
+    }
+}

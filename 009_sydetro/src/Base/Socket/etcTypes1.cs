@@ -1,0 +1,3 @@
+namespace sydetro.Base.Socket
+{
+}

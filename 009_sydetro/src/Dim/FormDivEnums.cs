@@ -1,0 +1,2 @@
+namespace sydetro.Dim {
+}

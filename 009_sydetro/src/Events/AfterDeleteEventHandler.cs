@@ -1,0 +1,9 @@
+namespace sydetro.Events
+{
+    /// <summary>
+    /// 레이아웃에서 삭제후 발생하는 이벤트
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    public delegate void AfterDeleteEventHandler(object sender, AfterDeleteEventArgs e);
+}

@@ -1,0 +1,7 @@
+using System;
+
+
+using System.Drawing.Imaging;
+
+namespace sydetro.Type {
+}

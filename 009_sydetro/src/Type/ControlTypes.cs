@@ -1,0 +1,207 @@
+using System;
+using System.Drawing;
+
+namespace sydetro.Type
+{
+    [Serializable]
+    public enum ShowEditorMode
+    {
+        ShowAll = 0,
+        OnlyEditor = 1,
+        OnlyList = 2,
+        NoVisible = 3
+    }
+
+    public enum SmartPhoneType
+    {
+        NONE = 0,
+        Android = 2,
+        IPhone = 3,
+        WindowPhone = 4,
+        Arm = 5,
+        Window = 99
+    }
+
+    public enum SplitterActionDirection
+    {
+        Horizontal = 1,
+        Vertical = 2
+    }
+
+    public enum SplitterAddDirection
+    {
+        Left = 1,
+        Right = 2,
+        Top = 3,
+        Bottom = 4
+    }
+
+    public enum SplitterRBAddDirection
+    {
+        LeftTop = 1,
+        RightBottom = 2
+    }
+
+    public enum TabAnimationType
+    {
+        None = 0,
+        Scale = 1,
+        Angle = 2,
+        MouseOver = 3
+    }
+
+    public enum TabClickPos
+    {
+        Left = 0,
+        Center = 1,
+        Right = 2,
+        None = 3
+    }
+
+    public enum TabMode
+    {
+        Disable = 0,
+        Select = 1,
+        NonSelect = 2,
+        SelectToLeft = 5,
+        SelectToRight = 6
+    }
+
+    public enum TabOrientation
+    {
+        Horizontal = 0,
+        Vertical = 1
+    }
+
+    public enum TableExCellBorderStyle
+    {
+        None = 0,
+        Single = 1,
+        Inset = 2
+    }
+
+    /// <summary>
+    /// Left and Right are numbered differently from TextXAlignments; convert by name, not by
+    /// casting.
+    /// </summary>
+    public enum TextAlign
+    {
+        Center = 0,
+        Left = 1,
+        Right = 2
+    }
+
+    public enum TextDirection : short
+    {
+        Left = 1,
+        Right = 2
+    }
+
+    public enum TextXAlignments
+    {
+        Center = 0,
+        Right = 1,
+        Left = 2
+    }
+
+    public enum TextYAlignments
+    {
+        Center = 0,
+        Top = 1,
+        Bottom = 2
+    }
+
+    /// <summary>
+    /// Minute and Year both equal 12, so they cannot be told apart, and a switch over both fails to
+    /// compile.
+    /// </summary>
+    public enum TimeChartType
+    {
+        Minute = 12,
+        Hour = 1,
+        Day = 2,
+        Week = 3,
+        Month = 4,
+        Year = 12,
+        TimeLine = 7,
+        TimeLine_MergeMinute = 13,
+        TimeLine_MergeHour = 8,
+        TimeLine_MergeDay = 9,
+        TimeLine_MergeMonth = 10,
+        TimeLine_MergeYear = 11,
+        UnionFieldSQL = 5,
+        None = 6,
+        Always = 14,
+        Second = 15,
+        Second10 = 16,
+        Second30 = 17
+    }
+
+    public enum TimerMode
+    {
+        Disabled = 0,
+        Simple = 1,
+        SynchronizedAverage = 2,
+        SynchronizedSum = 3
+    }
+
+    [Serializable]
+    public enum TransControlType
+    {
+        ComboBox = 0,
+        CheckBox = 1,
+        CheckBoxList = 2,
+        CheckedComboBox = 3
+    }
+
+    public struct TransPointSizeData
+    {
+        public bool IsFitToScreenMode;
+        public float Zoom;
+        public PointF Location;
+        public SizeF Size;
+    }
+
+    public enum TransType
+    {
+        XField = 0
+    }
+
+    /// <summary>
+    /// Bitmap is serializable, but UIScreenSpec must be too or serializing this struct fails.
+    /// </summary>
+    [Serializable]
+    public struct UIScreenSave
+    {
+        public int RecordNo;
+        public Bitmap UiScreenImage;
+        public UIScreenSpec UiScreenData;
+        public bool HaveData;
+    }
+
+    public enum ValueDataTypes
+    {
+        Point_Data = 0,
+        Point_Time = 1
+    }
+
+    public enum ValueFieldType
+    {
+        ValueIsRecord = 0,
+        ValueisField = 1
+    }
+
+    public enum View3DMode
+    {
+        Solid = 0,
+        Wireframe = 1
+    }
+
+    public enum VistaClockStyle
+    {
+        Silver = 0,
+        Black = 1,
+        Red = 2,
+        Flower = 3
+    }
+}

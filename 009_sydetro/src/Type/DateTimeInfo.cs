@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+
+
+namespace sydetro.Type {
+    public enum DateDisplayMode {
+        DisplayAll = 1,
+        DisplayDate = 2,
+        DisplayYearMonth = 3,
+        DisplayMonthDay = 4,
+    }
+    /// <summary>
+    /// The numbers do not follow the declaration order. OneHourSelect is 8 and MultiHourSelect is
+    /// 9, added after the day-to-year members 1 to 7.
+    /// </summary>
+    public enum DatePeriodType {
+        None = 0,
+        OneHourSelect = 8,
+        OneDaySelect = 1,
+        OneWeekSelect = 2,
+        OneMonthSelect = 3,
+        OneYearSelect = 4,
+        MultiHourSelect = 9,
+        MultiDaySelect = 5,
+        MultiMonthSelect = 6,
+        MultiYearSelect = 7,
+        /// <summary>
+        /// The values 97 to 100 mark modes that are not a calendar span, apart from the span range
+        /// 1 to 9.
+        /// </summary>
+        OverTime = 97,
+        LastDataCount = 98,
+        AllPeriod = 99,
+        NonePeriod = 100,
+    }
+    /// <summary>
+    /// Result only holds a parsed date when isValid is true. A default instance has isValid false
+    /// and Result equal to DateTime.MinValue.
+    /// </summary>
+    public struct DateValidateResult {
+        public bool isValid;
+        public string ValidErr;
+        public string Source;
+        public DateTime Result;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+
+
+using ProtoBuf;
+
+namespace sydetro.Type.HF
+{
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Security.Cryptography;
+
+
+namespace sydetro.Type {
+    /// <summary>
+    /// The first two values are the hardware read/write modes and values 2 to 4 the software ones.
+    /// SwManageOnly exists only on the software side.
+    /// </summary>
+    public enum HwCommRW
+    {
+        HwReadWrite = 0,
+        HwReadOnly = 1,
+        SwReadWrite = 2,
+        SwReadOnly = 3,
+        SwManageOnly = 4
+    }
+
+    /// <summary>
+    /// There is no zero member, so a default HwCommType holds 0, which matches no command kind.
+    /// </summary>
+    public enum HwCommType
+    {
+        Command = 1,
+        LoadComm = 2,
+        SaveComm = 3,
+        ReceiveComm = 4,
+        Schduler = 5
+    }
+    /// <summary>
+    /// None is 0, so automation is off by default.
+    /// </summary>
+    public enum HwDBAutomation
+    {
+        None = 0,
+        SingleDB = 1,
+        KeyPropertyDB = 2,
+        OnlyHistory = 3
+    }
+
+    /// <summary>
+    /// Send is 0 and is the default for a zeroed field.
+    /// </summary>
+    public enum HwSchdulerSendType
+    {
+        Send = 0,
+        SendWait = 1,
+    }
+
+    /// <summary>
+    /// Used with the SendWait send type. WaitSingle is 0 and is the default.
+    /// </summary>
+    public enum HwSchdulerWaitType
+    {
+        WaitSingle = 0,
+        WaitDoEvents = 1,
+        EventType = 2,
+    }
+
+    public enum HwStepResponseType
+    {
+        FullStep = 1,
+        SimpleStep = 2,
+    }
+
+    /// <summary>
+    /// SWHWSaveRestore is 0 and is the default for a zeroed field.
+    /// </summary>
+    public enum HwCommDataMode
+    {
+        SWHWSaveRestore = 0,
+        SWHWCommOnly = 1,
+    }
+
+}

@@ -1,0 +1,14 @@
+namespace sydetro.Type
+{
+    /// <summary>
+    /// The stored numbers must stay fixed, because callers may compare or persist them.
+    /// </summary>
+    public enum ImageLibraryModifyTypes
+    {
+        FileDelete = 0,
+        DirectoryDelete = 1,
+        DirectoryAdd = 2,
+        FileAdd = 3,
+        Check = 4
+    }
+}

@@ -1,0 +1,11 @@
+namespace sydetro.Type
+{
+    public enum NullHandle
+    {
+        /// <summary>
+        /// AutoCreateInstance (0) is the default handling for null.
+        /// </summary>
+        AutoCreateInstance = 0,
+        MakeLengthZero = 1
+    }
+}

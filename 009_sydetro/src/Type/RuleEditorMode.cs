@@ -1,0 +1,11 @@
+namespace sydetro.Type
+{
+    public enum RuleEditorMode
+    {
+        /// <summary>
+        /// Viewer (0) is the default mode.
+        /// </summary>
+        Viewer = 0,
+        Editor = 1
+    }
+}

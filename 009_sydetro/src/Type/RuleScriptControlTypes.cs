@@ -1,0 +1,11 @@
+namespace sydetro.Type
+{
+    public enum RuleScriptControlTypes
+    {
+        /// <summary>
+        /// Add (0) is the default type.
+        /// </summary>
+        Add = 0,
+        Modify = 1
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace sydetro.Type {
+    /// <summary>
+    /// Center is 0 in both ruler alignment enums, so a default means centred.
+    /// </summary>
+    public enum GraphRullerXAlignments {
+        Center = 0,
+        Top = 1,
+        Bottom = 2
+    }
+
+    public enum GraphRullerYAlignments {
+        Center = 0,
+        Right = 1,
+        Left = 2
+    }
+
+    /// <summary>
+    /// NotUse is 0, so grouping is off by default.
+    /// </summary>
+    public enum GroupAdminMode {
+        NotUse = 0,
+        Group = 1,
+        GroupWithClassify = 2,
+    }
+
+    public enum HeaderImageDirect {
+        Right = 0,
+        Left = 1,
+    }
+
+    public enum HVAlign {
+        Horizontal = 0,
+        Vertical = 1
+    }
+
+    /// <summary>
+    /// The values run row by row: first the top corners 0 and 1, then the bottom corners 2 and 3.
+    /// </summary>
+    public enum GraphDirect {
+        TopLeft = 0,
+        TopRight = 1,
+        BottomLeft = 2,
+        BottomRight = 3,
+    }
+
+    public enum GraphEllipseAlignments {
+        Center = 0,
+        In = 1,
+        Out = 2
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+
+
+using NetWorkerBase;
+
+namespace sydetro.Type
+{
+}

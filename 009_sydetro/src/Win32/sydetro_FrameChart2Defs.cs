@@ -1,0 +1,2 @@
+namespace sydetro.Win32 {
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+using System.Net.Sockets;
+using System.Management;
+
+using System.Data.SqlClient;
+using System.Drawing.Design;
+
+using System.Runtime.Serialization.Formatters.Binary;
+
+using iAS3_Platform;
+using iAS3_Platform.Framework;
+
+using sydetro.Type;
+
+namespace iAS3_Platform.MDIManager {
+}

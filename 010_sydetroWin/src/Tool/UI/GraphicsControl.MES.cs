@@ -1,0 +1,6 @@
+namespace sydetro.Win.Tool.UI
+{
+    public partial class GraphicsControl
+    {
+    }
+}
