@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using velrania;
 using sydetro.Type;
+using static sydetro.iasm;
 
 
 namespace sydetro.Wpf
@@ -230,7 +230,7 @@ namespace sydetro.Wpf
                     // New is read from the target and Old from the source, so the argument order
                     // is the reverse of the names; when the check passes, the source version text
                     // is written over the target copy and the archive is extracted again.
-                    if (velrania.Version.CheckNewVersion(New, Old))
+                    if (iasm.Version.CheckNewVersion(New, Old))
                     {
                         // The target version file is rewritten before extraction, so if the unzip
                         // below throws, the next start sees matching versions and does not retry

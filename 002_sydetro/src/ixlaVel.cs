@@ -1,8 +1,6 @@
 using sydetro;
 using sydetro.Type;
 using sydetro.DB;
-using sydetro.ControlExtend;
-using sydetro.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,7 +49,7 @@ namespace sydetro
         public static void SetProgram(ProgramInfo _PGMINFO)
         {
             // Writes to shared static state, so the new value is seen by every later caller.
-            velrania.PGMINFO = _PGMINFO;
+            iasm.PGMINFO = _PGMINFO;
         }
         #endregion
 
@@ -70,7 +68,7 @@ namespace sydetro
         {
             // Handlers run on a task, not on the caller's thread. A handler that touches a Windows
             // Forms control has to marshal back to the UI thread itself.
-            velrania.TaskEx(() =>
+            iasm.TaskEx(() =>
             {
                 // The null check is made inside the task, so a handler removed in the meantime is
                 // not called. The sender is always null.
@@ -763,15 +761,15 @@ namespace sydetro
         {
             // The parser only tokenizes here. Parse errors land in errors and are never checked,
             // so broken SQL still yields whatever FROM targets its tokens give.
-            Microsoft.Data.Schema.ScriptDom.Sql.TSql100Parser parser = new Microsoft.Data.Schema.ScriptDom.Sql.TSql100Parser(true);
-            IList<Microsoft.Data.Schema.ScriptDom.ParseError> errors = new List<Microsoft.Data.Schema.ScriptDom.ParseError>();
+            Microsoft.SqlServer.TransactSql.ScriptDom.TSql100Parser parser = new Microsoft.SqlServer.TransactSql.ScriptDom.TSql100Parser(true);
+            IList<Microsoft.SqlServer.TransactSql.ScriptDom.ParseError> errors = new List<Microsoft.SqlServer.TransactSql.ScriptDom.ParseError>();
             using (TextReader reader = new StringReader(fullSQL))
             {
                 var tokens = parser.GetTokenStream(reader, out errors);
                 // For each FROM token, takes the token two positions later, skipping the
                 // whitespace token that normally follows FROM. A FROM within the last two tokens
                 // indexes past the end of the stream and throws.
-                string[] tokensSel = tokens.Select((i, index) => i.TokenType == Microsoft.Data.Schema.ScriptDom.Sql.TSqlTokenType.From ? tokens[index + 2].Text : null).Where(i => i != null).ToArray();
+                string[] tokensSel = tokens.Select((i, index) => i.TokenType == Microsoft.SqlServer.TransactSql.ScriptDom.TSqlTokenType.From ? tokens[index + 2].Text : null).Where(i => i != null).ToArray();
                 var tokenList = tokensSel.ToArray().ToList();
 
                 // Removing an item shifts the rest left, so every removal is followed by a-- to
@@ -828,12 +826,12 @@ namespace sydetro
                 {
                     // The second argument is the text used when the resource key has no localized
                     // value.
-                    returnVal = velrania.Module.GetVelraniaResource("__IAS_0066", "DB 계정 정보가 일치하지 않습니다.");
+                    returnVal = iasm.Module.GetVelraniaResource("__IAS_0066", "DB 계정 정보가 일치하지 않습니다.");
                 }
             }
             else if (mes.IndexOf("액세스할") >= 0)
             {
-                returnVal = velrania.Module.GetVelraniaResource("__IAS_0067", "DB접속정보가 일치하지 않거나 DB 서버가 동작중이지 않습니다.");
+                returnVal = iasm.Module.GetVelraniaResource("__IAS_0067", "DB접속정보가 일치하지 않거나 DB 서버가 동작중이지 않습니다.");
             }
             else
             {

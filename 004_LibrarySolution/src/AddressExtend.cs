@@ -109,7 +109,7 @@ namespace LibrarySolution
             StructName = "주소 확장형";
             StructDescription = "디바이스 주소, 디바이스 크기, 데이터 타입";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

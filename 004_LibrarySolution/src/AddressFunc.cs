@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
-using sydetro.iasm.Msg;
 
 namespace LibrarySolution
 {

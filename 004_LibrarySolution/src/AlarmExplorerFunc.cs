@@ -1,6 +1,5 @@
 namespace LibrarySolution
 {
-    using NetDataStream;
     using System.Windows;
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using ProtoBuf;
 using sydetro.Type;
-using sydetro.Type.Property;
 
 namespace LibrarySolution
 {
@@ -46,7 +45,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 알람 탐색기 - 표서식";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.Old;
+			this.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

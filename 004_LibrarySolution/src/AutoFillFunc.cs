@@ -1,5 +1,5 @@
 using sydetro;
-using sydetro.iasm;
+using static sydetro.iasm;
 using System;
 using System.Collections.Generic;
 using System.Linq;

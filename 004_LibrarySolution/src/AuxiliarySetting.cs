@@ -34,7 +34,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [프로젝트 속성] - [보조설정]";
             StructDescription = "[공통설정]-[프로젝트 속성]-[보조설정]";
             Version = 2;
-            UseDBAutomation = HwDBAutomation.Support_Use;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

@@ -1,8 +1,6 @@
 using sydetro;
-using sydetro.iasm;
-using sydetro.IEC.TypeFormat;
+using static sydetro.iasm;
 using sydetro.Type;
-using sydetro.Type.Model;
 using System;
 using System.Collections;
 using System.Windows;

@@ -286,7 +286,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 이미지 데이터";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

@@ -20,7 +20,7 @@ namespace LibrarySolution
         {
             Result_Sw_RequestFile result = new Result_Sw_RequestFile();
             // Encoding errors are gathered per field; any entry aborts before anything is sent.
-            ToByteResultALL tres = data.ToBytes(CommWorkMode.Communication);
+            ToByteResultALL tres = data.ToBytes(CommWorkMode.SW_to_HW);
             if (tres.ErrorData.Count > 0)
             {
                 System.IO.StringWriter sw = new StringWriter();
@@ -45,7 +45,7 @@ namespace LibrarySolution
             // The reply object is created before the event fires and goes into the event args, so
             // the handler may read or fill it.
             result.Result = new Comm_ReadyToSend();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)202, SendPacketData, new ushort[] { 106 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)202, SendPacketData, new ushort[] { 106 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             // Simulation counts as success without decoding or the database step, so Result stays
             // a fresh, undecoded instance.
@@ -73,7 +73,7 @@ namespace LibrarySolution
                 byte[] re = EditByteFunction(false, ReceivedPacketData);
                 if (re != null) ReceivedPacketData = re;
             }
-            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.Communication, ReceivedPacketData);
+            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.HW_to_SW, ReceivedPacketData);
             if (!fres.isSuccess)
             {
                 // Field errors are preferred; the overall decode message is used only when no
@@ -96,7 +96,7 @@ namespace LibrarySolution
             }
             // The database step runs only after a full decode, so a partly decoded reply is never
             // recorded.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)202, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)202, 0);
             result.isSuccess = true;
             return result;
         }
@@ -106,7 +106,7 @@ namespace LibrarySolution
         public static Result_Sw_ReadDeviceInfo Do_Sw_ReadDeviceInfo(Comm_Sw_ReadDeviceInfo data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             Result_Sw_ReadDeviceInfo result = new Result_Sw_ReadDeviceInfo();
-            ToByteResultALL tres = data.ToBytes(CommWorkMode.Communication);
+            ToByteResultALL tres = data.ToBytes(CommWorkMode.SW_to_HW);
             if (tres.ErrorData.Count > 0)
             {
                 System.IO.StringWriter sw = new StringWriter();
@@ -125,7 +125,7 @@ namespace LibrarySolution
                 if (re != null) SendPacketData = re;
             }
             result.Result = new Comm_HW_ReadDeviceInfoResponse();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)300, SendPacketData, new ushort[] { 301 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)300, SendPacketData, new ushort[] { 301 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             if (e.isSimulation)
             {
@@ -147,7 +147,7 @@ namespace LibrarySolution
                 byte[] re = EditByteFunction(false, ReceivedPacketData);
                 if (re != null) ReceivedPacketData = re;
             }
-            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.Communication, ReceivedPacketData);
+            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.HW_to_SW, ReceivedPacketData);
             if (!fres.isSuccess)
             {
                 if (fres.ErrorData.Count > 0)
@@ -167,7 +167,7 @@ namespace LibrarySolution
                 return result;
             }
             // The code passed here must match the request code given to the event args.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)300, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)300, 0);
             result.isSuccess = true;
             return result;
         }
@@ -177,7 +177,7 @@ namespace LibrarySolution
         public static Result_Sw_WriteDeviceInfo Do_Sw_WriteDeviceInfo(Comm_Sw_WriteDeviceInfo data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             Result_Sw_WriteDeviceInfo result = new Result_Sw_WriteDeviceInfo();
-            ToByteResultALL tres = data.ToBytes(CommWorkMode.Communication);
+            ToByteResultALL tres = data.ToBytes(CommWorkMode.SW_to_HW);
             if (tres.ErrorData.Count > 0)
             {
                 System.IO.StringWriter sw = new StringWriter();
@@ -196,7 +196,7 @@ namespace LibrarySolution
                 if (re != null) SendPacketData = re;
             }
             result.Result = new Comm_HW_WriteDeviceInfoResponse();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)302, SendPacketData, new ushort[] { 303 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)302, SendPacketData, new ushort[] { 303 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             if (e.isSimulation)
             {
@@ -218,7 +218,7 @@ namespace LibrarySolution
                 byte[] re = EditByteFunction(false, ReceivedPacketData);
                 if (re != null) ReceivedPacketData = re;
             }
-            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.Communication, ReceivedPacketData);
+            FromByteResultALL fres = result.Result.FromBytes(CommWorkMode.HW_to_SW, ReceivedPacketData);
             if (!fres.isSuccess)
             {
                 if (fres.ErrorData.Count > 0)
@@ -238,7 +238,7 @@ namespace LibrarySolution
                 return result;
             }
             // The code passed here must match the request code given to the event args.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)302, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)302, 0);
             result.isSuccess = true;
             return result;
         }

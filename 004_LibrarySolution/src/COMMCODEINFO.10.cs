@@ -1,7 +1,5 @@
 using System;
 using sydetro;
-using iasiSeries;
-using DataValue.Excel;
 
 namespace LibrarySolution
 {
@@ -11,7 +9,7 @@ namespace LibrarySolution
     /// never null and never an exception. Callers that fill combo boxes from these labels therefore
     /// get a blank entry for an unmapped value, and nothing raises it as an error.
     /// </summary>
-    public static class COMMCODEINFO
+    public static partial class COMMCODEINFO
     {
         #region [ 연산숑 타입 ]
         public static string GetCommCodeName(BitFunctionType code)

@@ -7,7 +7,7 @@ namespace LibrarySolution
   /// string, so a value with no case (an added enum member or a cast integer) yields "" rather than
   /// an exception; callers must tolerate an empty label.
   /// </summary>
-  public static class COMMCODEINFO
+  public static partial class COMMCODEINFO
   {
     /// <summary>
     /// Hatch names are returned as fixed English identifiers in every language, matching the enum

@@ -2,33 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using sydetro.Base.shape;
-using sydetro.Base.MessagesForms;
-using sydetro.Base.table;
-using sydetro.Base.operation;
-using sydetro.Base.customactions;
-using sydetro.Base.events;
-using sydetro.Base.window;
-using sydetro.Base.projectlocalization;
-using sydetro.Base.devices;
-using sydetro.Base.value;
-using sydetro.Base.mail;
-using sydetro.Base.Content;
-using sydetro.Base.hardware;
-using sydetro.sydetro.@base.projectbasedefinition;
-using sydetro.@base.values;
-using sydetro.Base.Scada.commitems;
-using sydetro.@base.commands;
-using sydetro.@base.ethernet;
-using plc.casio;
-using sydetro.@base.user;
-using sydetro.@base.plc;
-using sydetro.@base.localproject;
-using sydetro.Base.mutilemode;
-using sydetro.Base.mediaplayer;
-using sydetro.Base.wpf.rullerbar;
-using sydetro.Base.progm;
-using sydetro.Base.project;
 
 namespace LibrarySolution
 {

@@ -5,7 +5,7 @@ namespace LibrarySolution
     /// case sets "", returns an empty string, never null, so callers can bind the result straight
     /// to a label.
     /// </summary>
-    public static class COMMCODEINFO
+    public static partial class COMMCODEINFO
     {
         /// <summary>
         /// The overload is chosen from the argument's compile-time enum type. A value held as int

@@ -400,7 +400,7 @@ namespace LibrarySolution
         {
             LibrarySolution.Result_SW_DownloadStart result = new Result_SW_DownloadStart();
             // The bytes are built in Real mode with offset 0.
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
             // Serialization errors stop the step before anything is sent. Only the numbered list
             // of field errors is returned, and isSuccess stays false.
             if (resultB.ErrorData.Count > 0)
@@ -426,7 +426,7 @@ namespace LibrarySolution
             // The request goes out as code 100 and only code 101 is accepted as its reply. The
             // expected reply object is passed in so the handler can fill the response packet.
             // Changing either number here also needs the matching DoDBWork code below to change.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 100, resultBytes, new ushort[] { 101 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 100, resultBytes, new ushort[] { 101 }, result.Result, m_MoreData, data);
             // OnCommCommandEvent does the actual send and receive and reports back through res.
             // Everything after this line reads only what the handler set on res.
             OnCommCommandEvent(res);
@@ -471,7 +471,7 @@ namespace LibrarySolution
             }
             // The payload is parsed into the same object that was handed to the event. As a
             // result, Result can hold partly filled fields even when parsing fails.
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
             if (resultB1.isSuccess == false)
             {
                 // Per-field errors take priority over the general message. Each one becomes a
@@ -495,7 +495,7 @@ namespace LibrarySolution
             }
             // DoDBWork runs only after a successful parse. It is never reached on simulation or on
             // any error path, so nothing is recorded for failed steps.
-            DoDBWork(result.Result, HwCommType.e_Request, 100, 0);
+            DoDBWork(result.Result, HwCommType.Command, 100, 0);
             result.isSuccess = true;
             return result;
         }
@@ -507,7 +507,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_FileSendStart Do_Sw_FileSendStart(Comm_Sw_FileSendStart data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_FileSendStart result = new Result_Sw_FileSendStart();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -528,7 +528,7 @@ namespace LibrarySolution
             result.Result = new Comm_Hw_RequestPassword();
             // Request 102 is paired with reply 103. The same code, 102, is passed to DoDBWork
             // below.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 102, resultBytes, new ushort[] { 103 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 102, resultBytes, new ushort[] { 103 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -549,7 +549,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -568,7 +568,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.e_Request, 102, 0);
+            DoDBWork(result.Result, HwCommType.Command, 102, 0);
             result.isSuccess = true;
             return result;
         }
@@ -580,7 +580,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_SendPassword Do_Sw_SendPassword(Comm_SendPassword data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_SendPassword result = new Result_Sw_SendPassword();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -600,7 +600,7 @@ namespace LibrarySolution
             }
             result.Result = new Comm_PasswordValid();
             // Request 104 is paired with reply 105, and DoDBWork below uses 104 as well.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 104, resultBytes, new ushort[] { 105 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 104, resultBytes, new ushort[] { 105 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -621,7 +621,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -640,7 +640,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.e_Request, 104, 0);
+            DoDBWork(result.Result, HwCommType.Command, 104, 0);
             result.isSuccess = true;
             return result;
         }
@@ -652,7 +652,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_ReadyToSend Do_Sw_ReadyToSend(Comm_ReadyToSend data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_ReadyToSend result = new Result_Sw_ReadyToSend();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -672,7 +672,7 @@ namespace LibrarySolution
             }
             result.Result = new Comm_Hw_ReadyToReceive();
             // Request 106 is paired with reply 107, and DoDBWork below uses 106 as well.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 106, resultBytes, new ushort[] { 107 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 106, resultBytes, new ushort[] { 107 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -693,7 +693,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -712,7 +712,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.e_Request, 106, 0);
+            DoDBWork(result.Result, HwCommType.Command, 106, 0);
             result.isSuccess = true;
             return result;
         }
@@ -725,7 +725,7 @@ namespace LibrarySolution
         static public HwSendCommResult Do_Hw_ReadyToReceive_ForcedSend(Comm_Hw_ReadyToReceive data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             HwSendCommResult result = new HwSendCommResult();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -746,7 +746,7 @@ namespace LibrarySolution
             // The final outgoing bytes, after any change by the hook, are kept so the caller can
             // see exactly what was sent.
             result.SendByte = resultBytes;
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 107, resultBytes, null, null, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 107, resultBytes, null, null, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {

@@ -2,13 +2,9 @@ using System;
 using sydetro;
 using sydetro.Type;
 using sydetro.Base;
-using sydetro.Core;
 using sydetro.Base.Extension;
-using sydetro.Base.Wpf;
 using System.Windows;
 using System.Windows.Automation;
-using sydetro.Base.Wpf.Factory;
-using sydetro.Base.Wpf.Extension;
 
 namespace LibrarySolution
 { 
@@ -27,7 +23,7 @@ namespace LibrarySolution
 			// The request is encoded in BigData mode, but the reply is decoded in MiddleData mode
 			// further down. The two modes are chosen separately, so changing one does not change
 			// the other.
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			// Validation errors stop the call before anything is sent. In that case no event is
 			// raised, nothing is recorded, and only ErrorMessage is set on the result.
 			if(sendData.ErrorData.Count > 0)
@@ -66,7 +62,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				107,
 				sendByte, 
 				new ushort[] { 117 }, 
@@ -114,7 +110,7 @@ namespace LibrarySolution
 			// Decode failures are reported in the same numbered format as encode errors. If the
 			// decoder gave no per-field errors, its single ErrorMessage is used instead.
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.MiddleData, 
+				CommWorkMode.HW_to_SW, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -143,7 +139,7 @@ namespace LibrarySolution
 			// request code 107, not the reply code.
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.COM_CMD,
+				HwCommType.Command,
 				107);
 			
 			result.isSuccess = true;
@@ -158,7 +154,7 @@ namespace LibrarySolution
 			// Forced sends raise the event with no reply codes and no reply object, so nothing is
 			// waited for or decoded. Success here means only that the send was accepted.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -188,7 +184,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				108,
 				sendByte,
 				null,
@@ -227,7 +223,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_SW_SendFilePacket result = new Result_SW_SendFilePacket();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -257,7 +253,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				108,
 				sendByte, 
 				new ushort[] { 109 }, 
@@ -294,7 +290,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.MiddleData, 
+				CommWorkMode.HW_to_SW, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -322,7 +318,7 @@ namespace LibrarySolution
 			// This is recorded under 108 and not 109.
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.COM_CMD,
+				HwCommType.Command,
 				108);
 			
 			result.isSuccess = true;
@@ -337,7 +333,7 @@ namespace LibrarySolution
 			// Sends code 109, which is the reply code Do_SW_SendFilePacket waits for. No reply is
 			// expected.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -365,7 +361,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				109,
 				sendByte,
 				null,
@@ -402,7 +398,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_SW_OneFileSendComplete result = new Result_SW_OneFileSendComplete();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -431,7 +427,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				110,
 				sendByte, 
 				new ushort[] { 111 }, 
@@ -468,7 +464,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.MiddleData, 
+				CommWorkMode.HW_to_SW, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -495,7 +491,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.COM_CMD,
+				HwCommType.Command,
 				110);
 			
 			result.isSuccess = true;
@@ -510,7 +506,7 @@ namespace LibrarySolution
 			// Sends code 111, which is the reply code Do_SW_OneFileSendComplete waits for. No
 			// reply is expected.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -538,7 +534,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				111,
 				sendByte,
 				null,
@@ -575,7 +571,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_Sw_FileSendComplte result = new Result_Sw_FileSendComplte();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -604,7 +600,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				112,
 				sendByte, 
 				new ushort[] { 113 }, 
@@ -641,7 +637,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.MiddleData, 
+				CommWorkMode.HW_to_SW, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -668,7 +664,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.COM_CMD,
+				HwCommType.Command,
 				112);
 			
 			result.isSuccess = true;
@@ -684,7 +680,7 @@ namespace LibrarySolution
 			// reply expected. Unlike most other forced methods, its name has no _ForcedSend
 			// suffix.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -712,7 +708,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				117,
 				sendByte,
 				null,
@@ -749,7 +745,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_Sw_UploadStart result = new Result_Sw_UploadStart();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -780,7 +776,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				200,
 				sendByte, 
 				new ushort[] { 201 }, 
@@ -817,7 +813,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.MiddleData, 
+				CommWorkMode.HW_to_SW, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -844,7 +840,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.COM_CMD,
+				HwCommType.Command,
 				200);
 			
 			result.isSuccess = true;
@@ -859,7 +855,7 @@ namespace LibrarySolution
 			// Sends code 201 without waiting, although the name has no _ForcedSend suffix. It
 			// carries the reply code that Do_Sw_UploadStart waits for.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.BigData);
+			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -888,7 +884,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.COM_CMD, 
+				HwCommType.Command, 
 				201,
 				sendByte,
 				null,

@@ -1,4 +1,4 @@
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ namespace LibrarySolution
     /// <summary>
     /// 공통 코드의 Language에 대응하는 텍스트 값을 리턴해 주는 기능을 제공한다.
     /// </summary>
-    public static class COMMCODEINFO
+    public static partial class COMMCODEINFO
     {
         /// <summary>
         /// 텍스트 입력의 유형의 텍스트 값을 리턴해 준다.

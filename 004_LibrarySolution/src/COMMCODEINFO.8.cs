@@ -5,7 +5,7 @@ namespace LibrarySolution
     /// <summary>
     /// 공통 코드에 대한 Display 반환 Class
     /// </summary>
-    public static class COMMCODEINFO
+    public static partial class COMMCODEINFO
     {
         /// <summary>
         /// Returns the display text for a shadow direction. Every case yields the member's own

@@ -1,6 +1,5 @@
 using sydetro;
 using LibrarySolution;
-using LibrarySolution.ScreenControl;
 using System;
 
 namespace LibrarySolution
@@ -8,7 +7,7 @@ namespace LibrarySolution
     /// <summary>
     /// 공통코드 관련 함수만 수록된 클래스.
     /// </summary>
-    public static class COMMCODEINFO
+    public static partial class COMMCODEINFO
     {
         /// <summary>
         /// 공통코드에 해당하는 선택된 Dash 타입 문자열을 가져오는 함수

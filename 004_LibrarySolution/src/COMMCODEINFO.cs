@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using sydetro;
-using sydetro.Basic;
 using sydetro.Type;
-using LibrarySolution.Model;
-using sydetro.Library;
 using Leadtools;
 using Leadtools.Codecs;
 using Leadtools.ImageProcessing.Core;

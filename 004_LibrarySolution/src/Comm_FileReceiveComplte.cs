@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
 
-using sydetro.Iasm.MicroComputer;
-using sydetro.iasm;
-using sydetro.Wpf.Util;
+using sydetro;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.Tool.Controls;
-using sydetro.Wpf.Tool.Dialog;
 
 
 using sydetro.Wpf.Tool;
@@ -18,11 +14,8 @@ using System.CodeDom;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro.Base.Socket;
-using sydetro.Base.Device;
 using sydetro.Type;
 using ProtoBuf;
-using sydetro.Base.Protocol.Header;
-using sydetro.Base.Protocol.Command;
 
 namespace LibrarySolution
 {
@@ -39,7 +32,7 @@ namespace LibrarySolution
             StructName = "Comm_FileReceiveComplte";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.NOT_USE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
 

@@ -1,6 +1,6 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Base;
-using sydetro.iasm;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -273,7 +273,7 @@ namespace LibrarySolution
                     else
                     {
                         // 기존 방식                       
-                        var rltReadFile = readdata.FromBytes(CommWorkMode.Client, OpenData);
+                        var rltReadFile = readdata.FromBytes(CommWorkMode.FullMode, OpenData);
                         isSuccess = rltReadFile.isSuccess;
                         if (rltReadFile.isSuccess == false)
                         {

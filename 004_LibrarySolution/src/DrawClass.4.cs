@@ -1,5 +1,5 @@
 using sydetro;
-using sydetro.ixsaFen;
+using static sydetro.ixsaFen;
 using System.IO;
 using System.Runtime.Remoting.Messaging;
 using System.Windows;
@@ -271,7 +271,7 @@ namespace LibrarySolution
 
                     // Animation files are only loaded when they exist. Otherwise the result stays
                     // null and nothing is drawn.
-                    if (sydetro.velrania.File.FileExist(AnimationPath, true))
+                    if (sydetro.iasm.File.FileExist(AnimationPath, true))
                         BackIMG = Picture.ImageBrushToPath(AnimationPath, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
                     break;
 
@@ -281,7 +281,7 @@ namespace LibrarySolution
                     var PartsLibraryIMG = ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, fiil.PartLibraryKey, fiil.FillMode);
                     string PartsLibraryPath = PPData.Path_PartsTemp + PartsLibraryIMG;
 
-                    if (sydetro.velrania.File.FileExist(PartsLibraryPath, true))
+                    if (sydetro.iasm.File.FileExist(PartsLibraryPath, true))
                     {
                         var Btimg = Picture.ImageBrushToPath(PartsLibraryPath, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
                         Btimg.Stretch = Stretch.Fill;

@@ -1,9 +1,8 @@
 using DevExpress.Data.Filtering.Exceptions;
 using DevExpress.Xpf.Data;
 using sydetro;
-using sydetro.iasm;
+using static sydetro.iasm;
 using sydetro.Type;
-using LibraryClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;

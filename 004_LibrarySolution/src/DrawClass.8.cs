@@ -4,7 +4,6 @@ using Leadtools;
 using Leadtools.ImageProcessing;
 using Leadtools.Codecs;
 using sydetro;
-using sydetro.BaseClass;
 using sydetro.Base;
 using System.Windows;
 using System.Windows.Media;

@@ -6,11 +6,9 @@ using System.Windows.Shapes;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Threading;
-using LibrarySolution.Component;
-using LibrarySolution.Helper;
-using LibrarySolution.DataContext;
 using sydetro.Base;
-using sydetro.iasm;
+using sydetro;
+using static sydetro.iasm;
 
 namespace LibrarySolution
 {

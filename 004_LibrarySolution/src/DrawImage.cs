@@ -1,5 +1,4 @@
 using sydetro.Base;
-using sydetro.Base.AddressStruct;
 using sydetro.Type;
 using System;
 using System.ComponentModel;

@@ -598,7 +598,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - [공통설정]-[흐름알람]";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.XMLType;
+			this.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}
@@ -652,7 +652,7 @@ namespace LibrarySolution
 		/// </summary>
 		protected override void MakeProperty()
 		{
-			this.AllProperty = base.COMMCODEINFO.GetPropertyInfo(typeof(FlowAlarmSetting));
+			this.AllProperty = COMMCODEINFO.GetPropertyInfo(typeof(FlowAlarmSetting));
 		}
 	}
 }

@@ -1,6 +1,4 @@
 using sydetro;
-using sydetro.Drivers.CommForm;
-using sydetro.iasm;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;

@@ -11,10 +11,8 @@ using System.Collections;
 using System.Reflection;
 using System.Windows.Data;
 using sydetro.Type;
-using sydetro.UI;
 using LibrarySolution;
 using sydetro;
-using sydetro.iasm;
 
 using TextBox = System.Windows.Controls.TextBox;
 using MessageBox = sydetro.Type.MessageBoxEx;

@@ -1,6 +1,6 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Type;
-using sydetro.iasm;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

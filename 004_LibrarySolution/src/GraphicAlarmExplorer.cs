@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using sydetro.Type;
-using sydetro.Type.Property;
 
 namespace LibrarySolution
 {
@@ -35,7 +34,7 @@ namespace LibrarySolution
 			this.StructDescription = "";
 			// The version here is 8, while the other structs in these files use 1.
 			this.Version = 8;
-			this.UseDBAutomation = HwDBAutomation.Old;
+			this.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 			this.Mode = GraphicsCommMode.Editing_WPFMode;

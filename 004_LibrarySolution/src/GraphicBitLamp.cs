@@ -1,5 +1,4 @@
 using sydetro.Base;
-using sydetro.Base.AddressStruct;
 using sydetro.Type;
 using System;
 using System.ComponentModel;
@@ -49,7 +48,7 @@ namespace LibrarySolution
             Version = 1;
             // The lamp is registered as a view object, with an empty table name and history turned
             // off.
-            UseDBAutomation = HwDBAutomation.ViewObject;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = @"";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

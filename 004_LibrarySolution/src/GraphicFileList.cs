@@ -47,7 +47,7 @@ namespace LibrarySolution
             // This class is at Version 8, while the table editor is at Version 1.
             Version = 8;
 
-            UseDBAutomation = HwDBAutomation.H_DBAutomation;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
 

@@ -45,7 +45,7 @@ namespace LibrarySolution
             StructDescription = "";
             Version = 8;
 
-            UseDBAutomation = HwDBAutomation.H_DBAutomation;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
 

@@ -1,7 +1,4 @@
 using sydetro.Base;
-using sydetro.Control.INI;
-using sydetro.Json.Common;
-using sydetro.POS.DB;
 using sydetro.Type;
 using sydetro.Wpf;
 using System;
@@ -148,7 +145,7 @@ namespace LibrarySolution
             this.StructName = "오브젝트 - 알람표시기";
             this.StructDescription = "오브젝트 - 이력알람기";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.Always;
+            this.UseDBAutomation = HwDBAutomation.None;
             this.TableName = "";
             this.UseHistory = false;
             this.Mode = GraphicsCommMode.Editing_WPFMode;

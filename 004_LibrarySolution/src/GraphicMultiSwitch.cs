@@ -37,7 +37,7 @@ namespace LibrarySolution
 			StructName = "오브젝트 - 스위치 - 다중";
 			StructDescription = "";
 			Version = 3;
-       		        UseDBAutomation = HwDBAutomation.Use;
+       		        UseDBAutomation = HwDBAutomation.None;
 		        TableName = "";
 			UseHistory = false;
 			Mode = GraphicsCommMode.Editing_WPFMode;

@@ -54,7 +54,7 @@ namespace LibrarySolution
 			StructName = "오브젝트 - 수치표시";
 			StructDescription = "";
 			Version = 2;
-       		        UseDBAutomation = HwDBAutomation.Use;
+       		        UseDBAutomation = HwDBAutomation.None;
 		        TableName = "";
 			UseHistory = false;
 			Mode = GraphicsCommMode.Editing_WPFMode;

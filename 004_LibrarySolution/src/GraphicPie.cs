@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
 using ProtoBuf;
-using sydetro.Res;
 using System.Windows.Media.Effects;
-using sydetro.UI;
 using System.Windows.Markup;
-using sydetro.Zip;
 namespace LibrarySolution
 {
     /// <summary>
@@ -54,7 +51,7 @@ namespace LibrarySolution
             StructDescription = "";
             Version = 3;
 
-            UseDBAutomation = sydetro.Type.HwDBAutomation.DB저장;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
             TableName = "";
 
             UseHistory = false;
@@ -555,7 +552,7 @@ namespace LibrarySolution
         /// </summary>
         protected override void MakeProperty()
         {
-            base.AllProperty = sydetro.Type.COMMCODEINFO.GetPropertyInfo(typeof(GraphicPie));
+            base.AllProperty = COMMCODEINFO.GetPropertyInfo(typeof(GraphicPie));
         }
     }
 }

@@ -4,7 +4,6 @@ using sydetro.Base;
 using sydetro.Type;
 using System.Windows;
 using System.ComponentModel;
-using sydetro.Converter;
 using System.Drawing;
 using ProtoBuf;
 
@@ -60,7 +59,7 @@ namespace LibrarySolution
             Version = 4;
             // There is no database table for this structure and no history, so TableName stays
             // empty.
-            UseDBAutomation = HwDBAutomation.NoDatabase;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
             

@@ -39,7 +39,7 @@ namespace LibrarySolution
 
             // Table-related settings are set in the constructor. InitProperty does not reset them
             // and only touches the fields below.
-            UseDBAutomation = HwDBAutomation.H_DBAutomation;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
 

@@ -1,5 +1,4 @@
 using sydetro.Base;
-using sydetro.Base.AddressStruct;
 using sydetro.Type;
 using System;
 using System.ComponentModel;
@@ -52,7 +51,7 @@ namespace LibrarySolution
             StructName = @"오브젝트 - 램프 - 워드";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.ViewObject;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = @"";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

@@ -35,7 +35,7 @@ namespace LibrarySolution
             StructName = "스크린 정보";
             StructDescription = "PROJECT.inf에 들어가는 정보입니다.";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -137,7 +137,7 @@ namespace LibrarySolution
             StructName = "스크린 번호 및 이름 정보입니다.";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -217,7 +217,7 @@ namespace LibrarySolution
             StructName = "펌웨어 정보헤더";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -352,7 +352,7 @@ namespace LibrarySolution
             StructName = "장비 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -663,7 +663,7 @@ namespace LibrarySolution
             StructName = "참조파일 공통정보";
             StructDescription = "사용자레벨, 보이기, 활성화, 기본값 등..";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

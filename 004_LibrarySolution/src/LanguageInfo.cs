@@ -23,7 +23,7 @@ namespace LibrarySolution
 			// Bump Version whenever the serialized layout of this record changes, so stored data
 			// can be told apart by layout.
 			base.Version = 2U;
-			base.UseDBAutomation = HwDBAutomation.CONFIRM;
+			base.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

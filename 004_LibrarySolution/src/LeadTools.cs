@@ -1,6 +1,6 @@
 using sydetro;
-using sydetro.iasm;
-using sydetro.ixsaFen;
+using static sydetro.iasm;
+using static sydetro.ixsaFen;
 using sydetro.Type;
 using sydetro.Win32;
 using System;
@@ -10,6 +10,7 @@ using System.Drawing.Imaging;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Media;
+using Process = System.Diagnostics.Process;
 using Size = System.Windows.Size;
 using Color = System.Windows.Media.Color;
 using PixelFormat = System.Drawing.Imaging.PixelFormat;

@@ -1,6 +1,6 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Base.Extension;
-using sydetro.iasm;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -45,14 +45,14 @@ namespace LibrarySolution
             if (iasm.File.FileExist(Path, true))
             {
                 ObjectLibraryTreeview NewProjectPath = new ObjectLibraryTreeview();
-                FromByteResultALL FromByteResult = NewProjectPath.FromBytes(CommWorkMode.SW, iasm.File.OpenBinary(Path, false));
+                FromByteResultALL FromByteResult = NewProjectPath.FromBytes(CommWorkMode.FullMode, iasm.File.OpenBinary(Path, false));
                 // The new entry is appended only when the existing listing parsed. The listing is
                 // written back in either case.
                 if (FromByteResult.isSuccess)
                 {
                     NewProjectPath.Info.Add(NewData);
                 }
-                ToByteResultALL ResultGDKBytes = NewProjectPath.ToBytes(CommWorkMode.SW, 0);
+                ToByteResultALL ResultGDKBytes = NewProjectPath.ToBytes(CommWorkMode.FullMode, 0);
                 if (ResultGDKBytes.isSuccess)
                 {
                     iasm.File.SaveBinary(Path, ResultGDKBytes.Result);
@@ -64,7 +64,7 @@ namespace LibrarySolution
                 // A freshly built listing needs its own list before the first entry can be added.
                 NewProjectPath.Info = new HwCommList<ObjTreeviewitem>();
                 NewProjectPath.Info.Add(NewData);
-                ToByteResultALL ResultGDKBytes = NewProjectPath.ToBytes(CommWorkMode.SW, 0);
+                ToByteResultALL ResultGDKBytes = NewProjectPath.ToBytes(CommWorkMode.FullMode, 0);
                 if (ResultGDKBytes.isSuccess)
                 {
                     iasm.File.SaveBinary(Path, ResultGDKBytes.Result);
@@ -89,7 +89,7 @@ namespace LibrarySolution
             if (iasm.File.FileExist(Path, true))
             {
                 ObjectLibraryTreeview NewProjectPath = new ObjectLibraryTreeview();
-                FromByteResultALL FromByteResult = NewProjectPath.FromBytes(CommWorkMode.SW, iasm.File.OpenBinary(Path, false));
+                FromByteResultALL FromByteResult = NewProjectPath.FromBytes(CommWorkMode.FullMode, iasm.File.OpenBinary(Path, false));
                 if (FromByteResult.isSuccess)
                 {
                     return NewProjectPath;
@@ -111,7 +111,7 @@ namespace LibrarySolution
             string Path = LibFolderPath + "\\" + FilePath;
             // A null listing is ignored and leaves the file on disk unchanged.
             if (SaveData is null) return;
-            ToByteResultALL TDOB = SaveData.ToBytes(CommWorkMode.SW, 0);
+            ToByteResultALL TDOB = SaveData.ToBytes(CommWorkMode.FullMode, 0);
             if (TDOB.isSuccess)
             {
                 iasm.File.SaveBinary(Path, TDOB.Result);
@@ -156,7 +156,7 @@ namespace LibrarySolution
         public static
         void ObjectInfoSave(ObjectLibraryInfo info, string SavePath)
         {
-            ToByteResultALL TDOB = info.ToBytes(CommWorkMode.SW, 0);
+            ToByteResultALL TDOB = info.ToBytes(CommWorkMode.FullMode, 0);
             if (TDOB.isSuccess)
             {
                 // The info file name is appended directly to SavePath, so SavePath must end with a

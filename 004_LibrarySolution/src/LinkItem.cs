@@ -313,7 +313,7 @@ namespace LibrarySolution
 			this.StructName = "ProrjectData - [링크디바이스] - 링크디바이스 항목";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.XMLType;
+			this.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}
@@ -346,7 +346,7 @@ namespace LibrarySolution
 		/// </summary>
 		protected override void MakeProperty()
 		{
-			this.AllProperty = base.COMMCODEINFO.GetPropertyInfo(typeof(LinkItem));
+			this.AllProperty = COMMCODEINFO.GetPropertyInfo(typeof(LinkItem));
 		}
 	}
 }

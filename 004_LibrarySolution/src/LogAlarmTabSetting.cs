@@ -1,7 +1,4 @@
 using sydetro.Base;
-using sydetro.Control.INI;
-using sydetro.Json.Common;
-using sydetro.POS.DB;
 using sydetro.Type;
 using sydetro.Wpf;
 using System;
@@ -733,7 +730,7 @@ namespace LibrarySolution
             // Version 2 differs from the version of the owning GraphicLogAlarm, so the two are
             // versioned separately.
             this.Version = 2;
-            this.UseDBAutomation = HwDBAutomation.Always;
+            this.UseDBAutomation = HwDBAutomation.None;
             this.TableName = "";
             this.UseHistory = false;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using sydetro.Type;
-using sydetro.Type.Property;
 
 namespace LibrarySolution
 {
@@ -32,7 +31,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 로깅 테이블 - 표시형태 정보";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.Old;
+			this.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -1,5 +1,4 @@
 using sydetro.Type;
-using sydetro.Wpf.AreaControl;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -39,7 +38,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석기(숫자Only) -  숫자데이터";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
             TableName = @"";
             UseHistory = false;
         }

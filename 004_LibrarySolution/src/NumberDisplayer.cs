@@ -1,4 +1,3 @@
-using sydetro.Wpf.AreaControl;
 using System;
 using System.ComponentModel;
 
@@ -43,7 +42,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석 및 표시기 Block - 숫자표시기";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
             TableName = @"";
             UseHistory = false;
         }

@@ -1,5 +1,3 @@
-using sydetro.Transper.AreaControl;
-using sydetro.Wpf.AreaControl;
 using System;
 using System.ComponentModel;
 
@@ -32,7 +30,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석기(숫자Only) - 숫자해석기";
             StructDescription = @"워드 조건(2항/3항), 그래프 디바이스 정보";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
             TableName = @"";
             UseHistory = false;
         }

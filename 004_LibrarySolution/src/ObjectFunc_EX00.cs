@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using sydetro.Type;
 using sydetro;
-using sydetro.iasm;
+using static sydetro.iasm;
 
 namespace LibrarySolution
 {

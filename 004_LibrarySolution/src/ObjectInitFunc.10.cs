@@ -6,7 +6,7 @@ using sydetro;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// This method sets up a bit switch from the defaults in DrawDataRefs, which are looked up

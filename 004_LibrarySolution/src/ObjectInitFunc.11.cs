@@ -1,7 +1,5 @@
 using sydetro;
-using sydetro.Security.Domain;
 using System.Collections.Generic;
-using LibrarySolution.ModelFile;
 using System;
 
 namespace LibrarySolution
@@ -10,7 +8,7 @@ namespace LibrarySolution
     {
         //Trans_GraphicBitSwitch
         public static void Trans_GraphicBitSwitch(ProjectData Pdata, SortedList<string, ReferenceStruct> DrawDataRefs,
-                                                  ref LibrarySolution.ModelFile.GraphicBitSwitch DrawData)
+                                                  ref GraphicBitSwitch DrawData)
         {
             //初始化
             if (DrawData.FunctionSetting.Bit.IsNotNull())

@@ -10,7 +10,7 @@ namespace LibrarySolution {
     /// defaults through an Init_ call. Both calls for one setting get the same reference keys, so
     /// old and new elements read the same entries from DrawDataRefs.
     /// </summary>
-    public static class ObjectInitFunc {
+    public static partial class ObjectInitFunc {
         /// <summary>
         /// 轉換Word控件(圖元元件)
         /// </summary>

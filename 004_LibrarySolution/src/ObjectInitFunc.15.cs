@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using sydetro;
-using sydetro.Device;
 using sydetro.Type;
 using Leadtools;
 using Leadtools.Codecs;
 
 namespace LibrarySolution
 {
-	public static class ObjectInitFunc
+	public static partial class ObjectInitFunc
     {
 		
 		/// <summary>

@@ -11,7 +11,7 @@ namespace LibrarySolution
 	/// part is filled only when it is still missing, so values the object already carries are never
 	/// overwritten.
 	/// </summary>
-	public static class ObjectInitFunc
+	public static partial class ObjectInitFunc
 	{
 
         #region GraphicMultiSwitch初始化

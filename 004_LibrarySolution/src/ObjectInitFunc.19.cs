@@ -10,18 +10,9 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 
 using sydetro;
-using sydetro.SystemInfo;
 using sydetro.Type;
-using sydetro.Define;
 
 
-using sydetro.Global.HMIConfig;
-using sydetro.Global;
-using sydetro.Message;
-using sydetro.Document;
-using sydetro.Form;
-using sydetro.Extension;
-using sydetro.Function;
 
 using Leadtools.WinForms;
 using Leadtools.WPF;
@@ -35,9 +26,7 @@ using System.Windows.Threading;
 
 using ProtoBuf;
 
-using SmartDesignerLibrary;
 using ProtoBuf.Meta;
-using SmartDesignerLibrary.Util;
 using System.Windows.Interop;
 
 using DevExpress.Internal;

@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.Base.Comm;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,7 @@ using System.Collections.Generic;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Fills in defaults for a numeric display element from the reference entries in

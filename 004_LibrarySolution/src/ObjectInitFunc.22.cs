@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// This fills defaults into a text-input element from the reference table. Each section

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using sydetro;
 using sydetro.Type;
-using static sydetro.BaseImplement;
 namespace LibrarySolution
 {
     static public partial class ObjectInitFunc

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using sydetro;
-using sydetro.Log;
 using sydetro.Type;
-using LibrarySolution.Controls;
-using LibrarySolution.Parser;
-using LibrarySolution.Property;
-using LibrarySolution.Xml;
 using Leadtools;
 using Leadtools.Codecs;
 using Leadtools.ImageProcessing;
@@ -118,7 +113,7 @@ namespace LibrarySolution
                 // The font type is built before Init_CharSetting runs, because Init_CharSetting
                 // writes into Char[0] and needs an existing CharSetting to fill. The null
                 // arguments skip the reference keys that this display has no entry for.
-                DrawData.GraphicLayer.Char = new HwCommList<CharSetting> { PropertySetFunc.CoreCharSettingFontType(Pdata, false, LibrarySolution.Property.ModelFontPropertyFunc.ModelFontKinds.ALL) };
+                DrawData.GraphicLayer.Char = new HwCommList<CharSetting> { PropertySetFunc.CoreCharSettingFontType(Pdata, false, ModelFontKinds.ALL) };
                 PropertySetFunc.Init_CharSetting(Pdata, DrawData.GraphicLayer.Char[0], DrawDataRefs, null,
                                                             ReferenceFileFunc.GRAPHICASCIIDISPLAY_CHAR_BASE_FONTTYPE,
                                                             null,

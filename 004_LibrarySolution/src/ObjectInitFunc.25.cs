@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using HwHmi.HmidCore;
 using sydetro.Type;
 using sydetro;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using sydetro;
 using sydetro.Type;
-using sydetro.AddressType;
  
 namespace LibrarySolution
 {

@@ -1,4 +1,3 @@
-using CommonStackFrame.Handler;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ namespace LibrarySolution
     /// <summary>
     /// 物件初始化以及轉換法桌
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Checks a word-message object against its property reference rules and repairs it in

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
 
         /// <summary>

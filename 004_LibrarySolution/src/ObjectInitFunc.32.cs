@@ -1,8 +1,5 @@
 using sydetro;
-using sydetro.Manager;
 using sydetro.Type;
-using LeadtoolsM.IFrom.Class;
-using LeadtoolsM.IFrom.Group;
 using System;
 using System.Collections.Generic;
 
@@ -13,7 +10,7 @@ namespace LibrarySolution
     /// TransFunc_ call. Each null section is created and then filled with defaults through the
     /// matching Init_ call, which uses the same reference keys.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         ///    - 기능 : 막대 그래프 초기화

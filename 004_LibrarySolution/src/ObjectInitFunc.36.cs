@@ -15,7 +15,7 @@ namespace LibrarySolution
     /// the reference definitions in DrawDataRefs. Each routine edits the object in place and builds
     /// defaults for any sub-setting that is missing.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         #region GraphicPanelCircle
 

@@ -1,9 +1,6 @@
 using DevExpress.Xpf.Editors;
-using sydetro.Base.Widget;
-using sydetro.ExtensionObject;
-using sydetro.Project;
+using sydetro;
 using sydetro.Type;
-using sydetro.Widget;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows;
@@ -15,7 +12,7 @@ namespace LibrarySolution
     /// <summary>
     /// Fills in default settings for statistics-graph drawing elements from reference data.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Only parts that are null or empty are rebuilt from the reference data, with a few

@@ -11,7 +11,7 @@ namespace LibrarySolution
     /// Setup routines that bring loaded or new drawing objects into line with their reference
     /// rules.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Normalizes a real-time trend graph in place against the reference rules in DrawDataRefs.

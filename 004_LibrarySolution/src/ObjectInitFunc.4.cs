@@ -1,19 +1,12 @@
 using sydetro.Base;
 using sydetro.Type;
 using sydetro.Wpf;
-using iASMLibrary;
 using LibrarySolution;
-using LibrarySolution.ObjectFile.GraphicObject;
-using Library_Object.Project;
-using Library_Object.Project.Base;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using TypeDef;
-using static LibrarySolution.DataClassFunc;
-using static LibrarySolution.GraphicPropertyFunc;
 
 namespace LibrarySolution
 {

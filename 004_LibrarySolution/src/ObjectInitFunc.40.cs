@@ -6,7 +6,7 @@ using System.Windows;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         #region [실시간 비율 그래프]
         /// <summary>

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using sydetro;
-using sydetro.Logger;
 
 using sydetro.Type;
-using sydetro.Type.struct_Common;
 
 namespace LibrarySolution
 {

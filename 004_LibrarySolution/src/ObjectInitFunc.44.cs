@@ -7,16 +7,13 @@ using sydetro;
 using sydetro.Type;
 using System.Windows;
 using System.Windows.Media.Animation;
-using sydetro.Runtime;
 using sydetro.Base;
-using LibrarySolution.DLL;
 using System.Security.Policy;
 using System.Windows.Media.Media3D;
-using sydetro.ExtensionAttribute;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Brings one logging-trend object into line with the reference table in DrawDataRefs,

@@ -2,7 +2,6 @@ namespace LibrarySolution
 {
     using sydetro;
     using sydetro.Base;
-    using sydetro.ObjectControl;
     using sydetro.Type;
     using System.Collections;
     using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using sydetro;
-using sydetro.Basic;
 using sydetro.Type;
 
 namespace LibrarySolution
@@ -10,7 +9,7 @@ namespace LibrarySolution
     /// Static helpers that fill the unset parts of display objects from a project's reference
     /// defaults. DrawDataRefs maps reference keys from ReferenceFileFunc to their stored entries.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// GraphicFileManager 초기화

@@ -10,7 +10,7 @@ namespace LibrarySolution
     /// checks. If it is missing, a new object is created and filled through the Init checks, so the
     /// element never leaves here with that group unset.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// 예외처리 : GraphicTableList

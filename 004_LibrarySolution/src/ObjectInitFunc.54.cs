@@ -2,11 +2,7 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Grid;
-using GraphicDesigner.Device.Function;
-using GraphicStructureLibrary;
 using sydetro;
-using sydetro.UI.ColorPanel;
-using LeadToolsWPFControl;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -17,7 +13,7 @@ namespace LibrarySolution
     /// <summary>
     /// 객체 초기화 관련 함수
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// 구버전 객체 리스트 편집 변환

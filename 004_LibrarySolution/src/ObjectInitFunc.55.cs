@@ -1,7 +1,6 @@
 using sydetro;
 using sydetro.Base;
 using sydetro.Type;
-using sydetro.iasm;
 
 using System;
 using System.Collections;

@@ -1,8 +1,6 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Base;
-using sydetro.Base.Variables;
-using sydetro.iasm;
-using sydetro.Log;
 using sydetro.Type;
 using Leadtools;
 using Leadtools.ImageProcessing.Core;

@@ -1,13 +1,12 @@
 using System;
 using sydetro;
-using sydetro.iasm;
+using static sydetro.iasm;
 using sydetro.Type;
 using System.Xaml;
 using System.Windows;
 using LibrarySolution;
 using System.Collections;
 using System.Collections.Generic;
-using LibrarySolution.GraphicHelper;
 using DevExpress.Xpf.Core;
 using System.Windows.Controls;
 using System.Windows.Ink;
@@ -15,7 +14,7 @@ using System.Windows.Automation;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         #region 마지막 Convert부분 부하를 줄이기 위한 메서드
 

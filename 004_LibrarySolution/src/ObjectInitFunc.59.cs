@@ -12,7 +12,7 @@ namespace LibrarySolution
     /// checked for absence on its own, so an element can get new defaults for one part while the
     /// others are updated in place.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// 로그 테이블

@@ -1,6 +1,4 @@
 using sydetro;
-using sydetro.Define;
-using sydetro.SubClass;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;

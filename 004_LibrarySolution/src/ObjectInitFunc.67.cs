@@ -2,8 +2,6 @@ using sydetro;
 using sydetro.Base;
 using sydetro.Type;
 using sydetro.Wpf;
-using LibrarySolution.ODSUserControl;
-using LibrarySolution.PageEditor;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using sydetro;
-using sydetro.iasm;
+using static sydetro.iasm;
 
 namespace LibrarySolution
 {

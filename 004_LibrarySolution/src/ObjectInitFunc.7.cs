@@ -5,7 +5,7 @@ namespace LibrarySolution
     /// <summary>
     /// 객체 속성 초기화 함수 모음
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// GraphicWordLamp 의 속성을 초기화 합니다.

@@ -4,7 +4,7 @@ using sydetro;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
 
         public static void Trans_OtherSetting(ProjectData Pdata)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Fills one screen's settings from DrawDataRefs, the stored reference values keyed by

@@ -11,7 +11,7 @@ namespace LibrarySolution
     /// <summary>
     /// 오브젝트 Refference를 처리한다.
     /// </summary>
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         /// <summary>
         /// Refference Data를 변환한다.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using sydetro.Type;
-using sydetro.Base.Core;
 
 namespace LibrarySolution
 {

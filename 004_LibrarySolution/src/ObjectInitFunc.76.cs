@@ -1,7 +1,5 @@
 using DevExpress.Xpf.NavBar;
 using sydetro.Type;
-using LibrarySolution.ObjectDataGroup;
-using SmartDesignerLibrary;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,6 +1,5 @@
 using sydetro.Base;
 using sydetro.Type;
-using sydetro.Utils;
 using Leadtools.Windows.Media;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using sydetro.Type;
-using sydetro.Data;
 
 namespace LibrarySolution
 {

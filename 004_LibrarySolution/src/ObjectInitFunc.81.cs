@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Type;
-using sydetro.Wpf._Base;
 using Leadtools;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using sydetro.Type;
-using sydetro.Utility;
 using sydetro.Security;
 using LibrarySolution;
 using Leadtools;
-using HmiProject;
 
 namespace LibrarySolution
 {

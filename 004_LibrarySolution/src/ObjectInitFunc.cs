@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace LibrarySolution
 {
-    public static class ObjectInitFunc
+    public static partial class ObjectInitFunc
     {
         #region 接続ﾃﾞﾊﾞｲｽ設定
 

@@ -62,8 +62,8 @@ namespace LibrarySolution
             if (DrawData.GraphicLayer.Background.Count == 0)
             {
 
-                // The list must hold exactly two entries, ordered so that index (int)ShowStatus.ON
-                // is the displayed state and (int)ShowStatus.OFF is the hidden state; the calls
+                // The list must hold exactly two entries, ordered so that index (int)ComControls.GFixedStateType.ON
+                // is the displayed state and (int)ComControls.GFixedStateType.OFF is the hidden state; the calls
                 // below index by those enum values, so reordering the entries swaps the on and off
                 // fills.
                 DrawData.GraphicLayer.Background = new HwCommList<FillSetting>()
@@ -72,7 +72,7 @@ namespace LibrarySolution
                                                     new FillSetting(),    // 비표시
                                     };
 
-                PropertySetFunc.Init_FillSetting(Pdata, DrawData.GraphicLayer.Background[(int)ShowStatus.ON], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_GROUPBOX,
+                PropertySetFunc.Init_FillSetting(Pdata, DrawData.GraphicLayer.Background[(int)ComControls.GFixedStateType.ON], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_GROUPBOX,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_TYPE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_SOLIDFILL, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_GRADIENT,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_PATTERN, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_PATTERNFORECOLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_PATTERNBACKCOLOR, 
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_IMAGEIMAGESTRECH, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_VECTORIMAGESTRECH,
@@ -84,7 +84,7 @@ namespace LibrarySolution
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_MASK_TYPE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_MASK_PATTERN, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_BLINK_GROUPBOX,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_BLINK_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FILL_BLINK_SPEED);
 
-                PropertySetFunc.Init_FillSetting(Pdata, DrawData.GraphicLayer.Background[(int)ShowStatus.OFF], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_GROUPBOX,
+                PropertySetFunc.Init_FillSetting(Pdata, DrawData.GraphicLayer.Background[(int)ComControls.GFixedStateType.OFF], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_GROUPBOX,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_TYPE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_SOLIDFILL, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_GRADIENT,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_PATTERN, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_PATTERNFORECOLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_PATTERNBACKCOLOR, 
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_IMAGEIMAGESTRECH, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FILL_VECTORIMAGESTRECH,
@@ -112,7 +112,7 @@ namespace LibrarySolution
                 // The ON and OFF calls differ only in the key prefix; a key added to one state
                 // must be added to the other, or the two states will initialise from different
                 // sets of defaults.
-                PropertySetFunc.Init_CharSetting(Pdata, DrawData.GraphicLayer.Char[(int)ShowStatus.ON], DrawDataRefs,
+                PropertySetFunc.Init_CharSetting(Pdata, DrawData.GraphicLayer.Char[(int)ComControls.GFixedStateType.ON], DrawDataRefs,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_FONTTYPE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_DATATYPE,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_FONTNAME, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_FONTSIZE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_FONTHSTRECH,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_FONTFORECOLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_VETOR_FONTBACKCOLOR,
@@ -128,7 +128,7 @@ namespace LibrarySolution
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_BLINK_GROUPBOX,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_BLINK_SPEED);
 
-                PropertySetFunc.Init_CharSetting(Pdata, DrawData.GraphicLayer.Char[(int)ShowStatus.OFF], DrawDataRefs,
+                PropertySetFunc.Init_CharSetting(Pdata, DrawData.GraphicLayer.Char[(int)ComControls.GFixedStateType.OFF], DrawDataRefs,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_FONTTYPE,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_VETOR_DATATYPE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_VETOR_FONTNAME,
                                                     ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_VETOR_FONTSIZE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_CHAR_BASE_VETOR_FONTHSTRECH,
@@ -158,12 +158,12 @@ namespace LibrarySolution
 
                 // Each state's frame reads its own line, dash, style and blink keys, so the on and
                 // off outlines can differ in every property.
-                PropertySetFunc.Init_LineSetting(Pdata, DrawData.GraphicLayer.OutLine[(int)ShowStatus.ON], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_USELINE,
+                PropertySetFunc.Init_LineSetting(Pdata, DrawData.GraphicLayer.OutLine[(int)ComControls.GFixedStateType.ON], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_USELINE,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_COLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_THICKNESS, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_DASH,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_LINESTYLE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_BLINK_GROUPBOX,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_BLINK_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_BLINK_SPEED);
 
-                PropertySetFunc.Init_LineSetting(Pdata, DrawData.GraphicLayer.OutLine[(int)ShowStatus.OFF], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_USELINE,
+                PropertySetFunc.Init_LineSetting(Pdata, DrawData.GraphicLayer.OutLine[(int)ComControls.GFixedStateType.OFF], DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_USELINE,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_COLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_THICKNESS, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_DASH,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_LINESTYLE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_BLINK_GROUPBOX,
                                                 ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_BLINK_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_OFF_BACK_FREAME_BLINK_SPEED);

@@ -1,4 +1,4 @@
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using ProtoBuf;
 using System;
@@ -18,7 +18,7 @@ namespace LibrarySolution
             StructName = "ProjectData - Offset 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.NOT_USE;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

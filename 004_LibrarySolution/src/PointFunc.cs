@@ -1,4 +1,3 @@
-using sydetro.Core;
 using sydetro.Type;
 using Leadtools;
 using System;

@@ -23,7 +23,7 @@ namespace LibrarySolution
 			// Version tracks the serialized layout of this aggregate. Adding, removing or
 			// retagging a member is a layout change.
 			base.Version = 11U;
-			base.UseDBAutomation = HwDBAutomation.CONFIRM;
+			base.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Type;
-using sydetro.Util;
 using Leadtools;
 using Leadtools.Windows.Media;
 using ProtoBuf;
@@ -40,7 +39,7 @@ namespace LibrarySolution
             StructName = "스케줄러 - 항목(아이템) 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.NoTable;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -115,7 +114,7 @@ namespace LibrarySolution
             StructName = "스케줄러 - 동작 정보";
             StructDescription = "스케줄러 - [동작탭] 항목";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.NoTable;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }
@@ -225,7 +224,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [공통설정] - [레시피]";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.NoTable;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

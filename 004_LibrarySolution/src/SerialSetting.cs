@@ -27,7 +27,7 @@ namespace LibrarySolution
 			StructDescription = "";
 			
 			Version = 1;
-			UseDBAutomation = HwDBAutomation.NONE;
+			UseDBAutomation = HwDBAutomation.None;
 			TableName = "";
 			UseHistory = false;
 		}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using sydetro;
 using System.Windows;
 using System.Windows.Controls;
-using iasData;
 using Leadtools.Codecs;
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using sydetro;
 using System.Windows;
 using System.Windows.Controls;
-using iasData;
 
 using Leadtools.Codecs;
 using Leadtools;

@@ -31,7 +31,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 프로젝트 속성 - 시스템 언어 설정";
             StructDescription = "";
             Version = 10;
-            UseDBAutomation = HwDBAutomation.Support_Use;
+            UseDBAutomation = HwDBAutomation.None;
             TableName = "";
             UseHistory = false;
         }

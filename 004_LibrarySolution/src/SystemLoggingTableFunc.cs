@@ -1,6 +1,5 @@
 namespace LibrarySolution
 {
-    using NetDataStream;
     using System;
     using System.Linq;
     using System.Windows;

@@ -1,5 +1,4 @@
-using sydetro.iasm;
-using SmartDesignerLibrary.UILibrary.Setting;
+using sydetro;
 using System;
 using System.Collections.Concurrent;
 using System.Windows;

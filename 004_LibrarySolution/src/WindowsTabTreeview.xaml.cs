@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.Logger;
 using sydetro.Wpf.Tool.UI;
 using System;
 using System.Collections.Generic;

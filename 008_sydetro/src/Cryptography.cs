@@ -40,7 +40,7 @@ namespace sydetro
                 for (int i = 0; i < sourceText.Length; i++)
                 {
                     string charText = sourceText.Substring(i, 1);
-                    int passCharInt = (velraniaSecurity.Data.simplePassPassChar.Substring(i, 1)).ToInteger();
+                    int passCharInt = (iasmSecurity.Data.simplePassPassChar.Substring(i, 1)).ToInteger();
                 }
 
 
@@ -55,7 +55,7 @@ namespace sydetro
                 for (int i = 0; i < sourceText.Length; i++)
                 {
                     string charText = sourceText.Substring(i, 1);
-                    int passCharInt = (velraniaSecurity.Data.simplePassPassChar.Substring(i, 1)).ToInteger();
+                    int passCharInt = (iasmSecurity.Data.simplePassPassChar.Substring(i, 1)).ToInteger();
                 }
 
                 return ToReturn;
@@ -158,11 +158,11 @@ namespace sydetro
                 bool ToReturn = false;
 
                 if (sourceFile.ToTrimLower() == "") return ToReturn;
-                if (!velrania.File.FileExist(sourceFile, true)) return ToReturn;
+                if (!iasm.File.FileExist(sourceFile, true)) return ToReturn;
 
-                string sourceText = velrania.File.OpenText(sourceFile, System.Text.Encoding.UTF8);
+                string sourceText = iasm.File.OpenText(sourceFile, System.Text.Encoding.UTF8);
                 string encText = Encrypt(sourceText);
-                velrania.File.SaveText(encFile, encText);
+                iasm.File.SaveText(encFile, encText);
 
                 ToReturn = true;
                 return ToReturn;
@@ -175,7 +175,7 @@ namespace sydetro
                 string encText = Encrypt(sourceText);
 
                 // Result
-                velrania.File.SaveText(encFile, encText);
+                iasm.File.SaveText(encFile, encText);
 
                 ToReturn = true;
                 return ToReturn;
@@ -189,11 +189,11 @@ namespace sydetro
                 bool ToReturn = false;
 
                 if (encFile.ToTrimLower() == "") return ToReturn;
-                if (!velrania.File.FileExist(encFile, true)) return ToReturn;
+                if (!iasm.File.FileExist(encFile, true)) return ToReturn;
 
-                string encText = velrania.File.OpenText(encFile, System.Text.Encoding.UTF8);
+                string encText = iasm.File.OpenText(encFile, System.Text.Encoding.UTF8);
                 string sourceText = Decrypt(encText);
-                velrania.File.SaveText(sourceFile, sourceText, System.Text.Encoding.UTF8);
+                iasm.File.SaveText(sourceFile, sourceText, System.Text.Encoding.UTF8);
 
                 ToReturn = true;
                 return ToReturn;
@@ -203,9 +203,9 @@ namespace sydetro
                 string ToReturn = "";
 
                 if (encFile.ToTrimLower() == "") return ToReturn;
-                if (!velrania.File.FileExist(encFile, true)) return ToReturn;
+                if (!iasm.File.FileExist(encFile, true)) return ToReturn;
 
-                string encText = velrania.File.OpenText(encFile, System.Text.Encoding.UTF8);
+                string encText = iasm.File.OpenText(encFile, System.Text.Encoding.UTF8);
                 ToReturn = Decrypt(encText);
 
                 return ToReturn;
@@ -232,16 +232,16 @@ namespace sydetro
             {
                 if (MainAppID == "")
                 {
-                    MainAppID = velraniaSecurity.License.ProductID;
+                    MainAppID = iasmSecurity.License.ProductID;
                     if (MainAppID == "") MainAppID = "iampro";
                 }
 
-                PassData.passPhrase = velraniaSecurity.Data.passPhrase;
-                PassData.saltValue = velraniaSecurity.Data.saltValue;
-                PassData.hashAlgorithm = velraniaSecurity.Data.hashAlgorithm;
-                PassData.passwordIterations = velraniaSecurity.Data.passwordIterations;
-                PassData.initVector = velraniaSecurity.Data.initVector;
-                PassData.keySize = velraniaSecurity.Data.keySize;
+                PassData.passPhrase = iasmSecurity.Data.passPhrase;
+                PassData.saltValue = iasmSecurity.Data.saltValue;
+                PassData.hashAlgorithm = iasmSecurity.Data.hashAlgorithm;
+                PassData.passwordIterations = iasmSecurity.Data.passwordIterations;
+                PassData.initVector = iasmSecurity.Data.initVector;
+                PassData.keySize = iasmSecurity.Data.keySize;
             }
 
 

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace sydetro
 {
-    public static class velraniaSecurity
+    public static class iasmSecurity
     {
         public static LicenseBaseData Data = new LicenseBaseData();
         public static Security.Cryptography Cryptography = new Security.Cryptography();
@@ -15,16 +15,16 @@ namespace sydetro
         /// </summary>
         public static void SetProgram(sydetro.Type.ProgramInfo _PGMINFO, sydetro.Type.LicenseBaseData m_Data)
         {
-            velrania.PGMINFO = _PGMINFO;
-            License.SetProduct(velrania.PGMINFO.AppName, velrania.PGMINFO.ProgramID, velrania.PGMINFO.AppName, velrania.PGMINFO.AppDataPath);
+            iasm.PGMINFO = _PGMINFO;
+            License.SetProduct(iasm.PGMINFO.AppName, iasm.PGMINFO.ProgramID, iasm.PGMINFO.AppName, iasm.PGMINFO.AppDataPath);
 
             if (License.ProductID == "")
             {
-                License.ProductID = velrania.PGMINFO.AppID;
-                License.ProductGRID = velrania.PGMINFO.ProgramID;
-                License.AppName = velrania.PGMINFO.AppName;
-                License.LicensePath = velrania.PGMINFO.AppDataPath;
-                License.CompanyName = velrania.PGMINFO.CompanyID;
+                License.ProductID = iasm.PGMINFO.AppID;
+                License.ProductGRID = iasm.PGMINFO.ProgramID;
+                License.AppName = iasm.PGMINFO.AppName;
+                License.LicensePath = iasm.PGMINFO.AppDataPath;
+                License.CompanyName = iasm.PGMINFO.CompanyID;
             }
 
             if (m_Data != null)
@@ -33,10 +33,10 @@ namespace sydetro
             }
             else
             {
-                string localFile = velrania.Module.AppPath() + "velraniaSecurity.data";
-                if (velrania.File.FileExist(localFile, true))
+                string localFile = iasm.Module.AppPath() + "velraniaSecurity.data";
+                if (iasm.File.FileExist(localFile, true))
                 {
-                    ReadXMLResult readResult = velrania.Xml.ReadXML(localFile, typeof(sydetro.Type.LicenseBaseData));
+                    ReadXMLResult readResult = iasm.Xml.ReadXML(localFile, typeof(sydetro.Type.LicenseBaseData));
                     if (readResult.isSuccess)
                     {
                         try
@@ -59,12 +59,12 @@ namespace sydetro
 
             //local
             string localDir = Type.Var.PathInfos;
-            velrania.File.CreateDirectory(localDir);
+            iasm.File.CreateDirectory(localDir);
 
             // 현재 DM 프로그램에 사용
             string SavePath = @"C:\FenbeMex\DevData\Products\";
-            velrania.File.CreateDirectory(SavePath);
-            ToReturn = velrania.File.FileExist(SavePath + velrania.PGMINFO.ProgramID + ".xml", true);
+            iasm.File.CreateDirectory(SavePath);
+            ToReturn = iasm.File.FileExist(SavePath + iasm.PGMINFO.ProgramID + ".xml", true);
 
             return ToReturn;
         }
@@ -77,7 +77,7 @@ namespace sydetro
             {
                 //local
                 string localDir = Type.Var.PathInfos;
-                velrania.File.CreateDirectory(localDir);
+                iasm.File.CreateDirectory(localDir);
 
                 string Root = "";
                 try
@@ -85,52 +85,52 @@ namespace sydetro
                     Root = "";
                     System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                     System.Diagnostics.StackFrame sf = st.GetFrame(1);
-                    Root = velrania.File.GetFilePath(sf.GetFileName());
-                    Root = velrania.File.RemoveLastFilePath(Root);
+                    Root = iasm.File.GetFilePath(sf.GetFileName());
+                    Root = iasm.File.RemoveLastFilePath(Root);
                 }
                 catch { }
 
-                velrania.PGMINFO.SolutionSourceRoot = Root;
+                iasm.PGMINFO.SolutionSourceRoot = Root;
 
                 // SolutionSourceRoot 가 지정되지 않을 경우 database 는 저장하지 않음.
-                if ((velrania.PGMINFO.SolutionSourceRoot ?? "").ToTrim() == "") return;
+                if ((iasm.PGMINFO.SolutionSourceRoot ?? "").ToTrim() == "") return;
 
-                string DriveSame = velrania.PGMINFO.SolutionSourceRoot.Substring(0, velrania.PGMINFO.SolutionSourceRoot.IndexOf(":"));
+                string DriveSame = iasm.PGMINFO.SolutionSourceRoot.Substring(0, iasm.PGMINFO.SolutionSourceRoot.IndexOf(":"));
 
                 //개발툴에서는 Admin 에서 바로 사용
                 string AdminToolDir = DriveSame + @":\VssCache\FenbeMex\SingleSystem\LicenseAdmin\Data\";
-                velrania.File.CreateDirectory(AdminToolDir);
-                velrania.Xml.SaveXML(AdminToolDir + velrania.PGMINFO.ProgramID + "_PGM.xml", velrania.PGMINFO);
-                velrania.Xml.SaveXML(AdminToolDir + velrania.PGMINFO.ProgramID + "_LIC.xml", Data);
+                iasm.File.CreateDirectory(AdminToolDir);
+                iasm.Xml.SaveXML(AdminToolDir + iasm.PGMINFO.ProgramID + "_PGM.xml", iasm.PGMINFO);
+                iasm.Xml.SaveXML(AdminToolDir + iasm.PGMINFO.ProgramID + "_LIC.xml", Data);
 
 
                 //개발툴에서는 ClientTool 에서도 사용
                 string ClientToolDir = DriveSame + @":\VssCache\FenbeMex\SingleSystem\LicenseClient\Data\";
-                velrania.File.CreateDirectory(ClientToolDir);
-                velrania.File.CopyFile(AdminToolDir + velrania.PGMINFO.ProgramID + "_PGM.xml", ClientToolDir + velrania.PGMINFO.ProgramID + "_PGM.xml", true);
-                velrania.File.CopyFile(AdminToolDir + velrania.PGMINFO.ProgramID + "_LIC.xml", ClientToolDir + velrania.PGMINFO.ProgramID + "_LIC.xml", true);
+                iasm.File.CreateDirectory(ClientToolDir);
+                iasm.File.CopyFile(AdminToolDir + iasm.PGMINFO.ProgramID + "_PGM.xml", ClientToolDir + iasm.PGMINFO.ProgramID + "_PGM.xml", true);
+                iasm.File.CopyFile(AdminToolDir + iasm.PGMINFO.ProgramID + "_LIC.xml", ClientToolDir + iasm.PGMINFO.ProgramID + "_LIC.xml", true);
 
 
                 //PGM@ProgramID@AppID.xml
-                velrania.File.CopyFile(AdminToolDir + velrania.PGMINFO.ProgramID + "_PGM.xml", localDir + velrania.PGMINFO.ProgramID + "@PGM@" + velrania.PGMINFO.AppID + ".xml", true);
+                iasm.File.CopyFile(AdminToolDir + iasm.PGMINFO.ProgramID + "_PGM.xml", localDir + iasm.PGMINFO.ProgramID + "@PGM@" + iasm.PGMINFO.AppID + ".xml", true);
 
                 //LIC 파일 저장
-                velrania.File.CopyFile(AdminToolDir + velrania.PGMINFO.ProgramID + "_LIC.xml", localDir + velrania.PGMINFO.ProgramID + "@LIC.xml", true);
+                iasm.File.CopyFile(AdminToolDir + iasm.PGMINFO.ProgramID + "_LIC.xml", localDir + iasm.PGMINFO.ProgramID + "@LIC.xml", true);
 
 
                 //Table 파일 저장
-                if (velrania.PGMINFO.UsingTables != null) velrania.File.SaveText(localDir + velrania.PGMINFO.ProgramID + "@TABLE.xml", velrania.PGMINFO.UsingTables);
+                if (iasm.PGMINFO.UsingTables != null) iasm.File.SaveText(localDir + iasm.PGMINFO.ProgramID + "@TABLE.xml", iasm.PGMINFO.UsingTables);
 
 
                 //현재 DM 프로그램에 사용
                 string SavePath = @"C:\FenbeMex\DevData\Products\";
-                velrania.File.CreateDirectory(SavePath);
-                velrania.File.SaveText(SavePath + velrania.PGMINFO.ProgramID + ".xml", velrania.PGMINFO.CompanyID + "\r\n" + velrania.PGMINFO.CompanyName + "\r\n" + velrania.PGMINFO.SiteKey);
+                iasm.File.CreateDirectory(SavePath);
+                iasm.File.SaveText(SavePath + iasm.PGMINFO.ProgramID + ".xml", iasm.PGMINFO.CompanyID + "\r\n" + iasm.PGMINFO.CompanyName + "\r\n" + iasm.PGMINFO.SiteKey);
 
 
 
                 //모든 프로젝트 정의문자열 목록
-                velrania.Xml.SaveXML(localDir + velrania.PGMINFO.ProgramID + "@PROJECTDEFINE.xml", DefineType, false, "|@|");
+                iasm.Xml.SaveXML(localDir + iasm.PGMINFO.ProgramID + "@PROJECTDEFINE.xml", DefineType, false, "|@|");
 
             }
             catch
@@ -146,8 +146,8 @@ namespace sydetro
 
         public static void SetProgram(string APPID, sydetro.Type.LicenseBaseData m_Data)
         {
-            velrania.PGMINFO = new Type.ProgramInfo();
-            velrania.PGMINFO.AppID = APPID;//기존모듈 호환용
+            iasm.PGMINFO = new Type.ProgramInfo();
+            iasm.PGMINFO.AppID = APPID;//기존모듈 호환용
             Data = m_Data;//기존모듈 호환용
             License.Init();//기존모듈 호환용
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using velrania;
 using sydetro.Type;
 using System.Collections;
 using System.IO;
@@ -23,7 +22,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToStringDebug(this string[] source)
         {
-            return velrania.Convert.ToStringDebug(source);
+            return iasm.Convert.ToStringDebug(source);
         }
         /// <summary>
         /// string 배열을 int List 배열로 변경합니다.
@@ -45,7 +44,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToStringDebug(this List<string> source)
         {
-            return velrania.Convert.ToStringDebug(source);
+            return iasm.Convert.ToStringDebug(source);
         }
         /// <summary>
         /// string 배열을 int 배열로 변환 합니다.
@@ -75,7 +74,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this NameValueCollection source, string spData=",", string nvSP="=")
         {
-            return velrania.Convert.ToAppendString(source, spData, nvSP);
+            return iasm.Convert.ToAppendString(source, spData, nvSP);
         }
         /// <summary>
         /// NameValue variable type
@@ -123,7 +122,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this StringCollection source,string spData = ",")
         {
-            return velrania.Convert.ToAppendString(source, spData);
+            return iasm.Convert.ToAppendString(source, spData);
         }
         /// <summary>
         /// 자료 사이에 구분자를 넣어 스트링으로 반납 합니다.<para/>\t,\r\n 로 분석하여 구분자를 넣어 스트링으로 표시합니다. 
@@ -133,7 +132,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this string[] source, string spData = ",")
         {
-            return velrania.Convert.ToAppendString(source, spData);
+            return iasm.Convert.ToAppendString(source, spData);
         }
         /// <summary>
         /// 자료 사이에 구분자를 넣어 스트링으로 변환 합니다.<para/>\t,\r\n 로 분석하여 구분자를 넣어 스트링으로 표시합니다. 
@@ -144,7 +143,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this List<string> source, string spData = ",")
         {
-            return velrania.Convert.ToAppendString(source, spData);
+            return iasm.Convert.ToAppendString(source, spData);
         }
         /// <summary>
         /// 리스트에 정의된 목록을 이름,값Pair로 표시하여 반환 합니다. 
@@ -168,7 +167,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this int[] source, string spData=",")
         {
-            return velrania.Convert.ToAppendString(source, spData);
+            return iasm.Convert.ToAppendString(source, spData);
         }
         /// <summary>
         /// 자료 사이에 구분자를 넣어 스트링으로 반납 합니다.<para/>\t,\r\n 로 분석하여 구분자를 넣어 스트링으로 표시합니다. 
@@ -178,7 +177,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToAppendString(this float[] source, string spData = ",")
         {
-            return velrania.Convert.ToAppendString(source, spData);
+            return iasm.Convert.ToAppendString(source, spData);
         }
         /// <summary>
         /// Pair List를 Dictionary 타입으로 변환 합니다. //이름 조합 ~TransNV(~) :: ~(이름) ~(값) -안붙이면 (값) (이름)으로 배열이 형성
@@ -249,7 +248,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToCSV(this List<Type.POINT> datas, string Title="")
         {
-            return velrania.Convert.ToCSV(datas, Title);
+            return iasm.Convert.ToCSV(datas, Title);
         }
 
         /// <summary>
@@ -259,7 +258,7 @@ namespace sydetro
         /// <param name="Title"></param>
         public static string DebugIE(this List<Type.POINT> Datas, string Title = "", string tbWidth = "100%", bool runie = true)
         {
-            return velrania.Convert.DebugIE(Datas, Title, tbWidth, runie);
+            return iasm.Convert.DebugIE(Datas, Title, tbWidth, runie);
         }
 
         /// <summary>
@@ -401,7 +400,7 @@ namespace sydetro
             HTML.WriteLine("</table>");
             HTML.WriteLine("");
             if (RunIE)
-                velrania.Process.RunInternetExplorerHtml(HTML.ToString());
+                iasm.Process.RunInternetExplorerHtml(HTML.ToString());
             return HTML.ToString().ToTrim("");
         }
     }

@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -22,7 +21,7 @@ namespace sydetro
         /// <returns></returns>
         public static object ToMarshalStruct(this byte[] rawdatas, System.Type structstype)
         {
-            return velrania.Convert.BytesToMarshalStruct(rawdatas, structstype);
+            return iasm.Convert.BytesToMarshalStruct(rawdatas, structstype);
         }
 
         /// <summary>
@@ -36,7 +35,7 @@ namespace sydetro
         /// <returns></returns>
         public static T ToMarshalStruct<T>(this byte[] rawdatas, int dataSize = -1)
         {
-            return velrania.Convert.BytesToMarshalStruct<T>(rawdatas, dataSize);
+            return iasm.Convert.BytesToMarshalStruct<T>(rawdatas, dataSize);
         }
 
         /// <summary>
@@ -51,7 +50,7 @@ namespace sydetro
         /// <returns></returns>
         public static T ToMarshalStruct<T>(this byte[] rawdatas, int sourceSrcIndex, int dataSize)
         {
-            return velrania.Convert.BytesToMarshalStruct<T>(rawdatas, sourceSrcIndex, dataSize);
+            return iasm.Convert.BytesToMarshalStruct<T>(rawdatas, sourceSrcIndex, dataSize);
         }
         /// <summary>
         /// 숫자가  - 일때 반점은 -16진수 반점에 -1을 더한 숫자 이므로 실제 숫자와는 차이가 있습니다.
@@ -60,7 +59,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToStringDebug(this byte[] source)
         {
-            return velrania.Convert.ByteToHexDisplay(source);
+            return iasm.Convert.ByteToHexDisplay(source);
         }
         /// <summary>
         /// 앞에 100g를 붙여 스트링으로 변경합니다.
@@ -69,7 +68,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToStringDB(this byte[] source)
         {
-            return velrania.Convert.ToStringDB(source);
+            return iasm.Convert.ToStringDB(source);
         }
         /// <summary>
         /// 바이트 정보를 이쁘게 다시 변경합니다.
@@ -81,23 +80,23 @@ namespace sydetro
         /// <returns></returns>
         public static string ToStringDebug(this byte[] source,int[] enterLength,string[] enterTitle, string[] addRight)
         {
-            return velrania.Convert.ByteToHexDisplay(source, enterLength, enterTitle, addRight, true);
+            return iasm.Convert.ByteToHexDisplay(source, enterLength, enterTitle, addRight, true);
         }
         public static int ToInteger(this byte[] source, bool isBigEndian = false)
         {
-            return velrania.Convert.ToInteger(source, isBigEndian);
+            return iasm.Convert.ToInteger(source, isBigEndian);
         }
         public static uint ToUInteger(this byte[] source)
         {
-            return velrania.Convert.ToUInteger(source);
+            return iasm.Convert.ToUInteger(source);
         }
         public static short ToShort(this byte[] source, bool isBigEndian = false)
         {
-            return velrania.Convert.ToShort(source,isBigEndian);
+            return iasm.Convert.ToShort(source,isBigEndian);
         }
         public static ushort ToUShort(this byte[] source)
         {
-            return velrania.Convert.ToUShort(source);
+            return iasm.Convert.ToUShort(source);
         }
         /// <summary>
         /// 바이트 배열을 DataTable 배열로 변환합니다. <para/>
@@ -108,17 +107,17 @@ namespace sydetro
         /// <returns></returns>
         public static DataTable ToDataTable(this byte[] data)
         {
-            return velrania.Convert.DataTableFromBytes(data,1);
+            return iasm.Convert.DataTableFromBytes(data,1);
         }
         /// <summary>
         /// 바이트 배열을 Format 배열로 변환합니다. <para/>
-        /// 필요한 변수는 velrania.Convert.AddFormatterType입니다.
+        /// 필요한 변수는 iasm.Convert.AddFormatterType입니다.
         /// </summary>
         /// <param name="Data"></param>
         /// <returns></returns>
         public static object ToFormatterStruct(this byte[] data)
         {
-            return velrania.Convert.BytesToObject(data);
+            return iasm.Convert.BytesToObject(data);
         }
         /// <summary>
         /// Xml 구조체를 바이트 배열로 변경합니다.<para/>
@@ -129,11 +128,11 @@ namespace sydetro
         /// <returns></returns>
         public static object ToXMLStruct(this byte[] data, System.Type StructType)
         {
-            return velrania.Convert.XMLBytesToObject(data, StructType, true);
+            return iasm.Convert.XMLBytesToObject(data, StructType, true);
         }
         public static object ToObject(this byte[] data)
         {
-            return velrania.Convert.BytesToObject(data);
+            return iasm.Convert.BytesToObject(data);
         }
 
         /// <summary>
@@ -144,7 +143,7 @@ namespace sydetro
         /// <returns></returns>
         public static bool GetBit(this byte source, int No)
         {
-            return velrania.BitOperation.GetBit(source, No);
+            return iasm.BitOperation.GetBit(source, No);
         }
 
         /// <summary>
@@ -155,7 +154,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte SetBit(this byte source, int No, bool BitOn)
         {
-            return velrania.BitOperation.SetBit(source, No, BitOn);
+            return iasm.BitOperation.SetBit(source, No, BitOn);
         }
 
         /// <summary>
@@ -166,7 +165,7 @@ namespace sydetro
         /// <returns></returns>
         public static bool GetBitH(this byte source, int No)
         {
-            return velrania.BitOperation.GetBitH(source, No);
+            return iasm.BitOperation.GetBitH(source, No);
         }
 
         /// <summary>
@@ -177,7 +176,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte SetBitH(this byte source, int No, bool BitOn)
         {
-            return velrania.BitOperation.SetBitH(source, No, BitOn);
+            return iasm.BitOperation.SetBitH(source, No, BitOn);
         }
 
 
@@ -188,7 +187,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] Reverse(this byte[] source)
         {
-            return velrania.Convert.ReverseByte(source);
+            return iasm.Convert.ReverseByte(source);
         }
         /// <summary>
         /// 뒤집힌 바이트 배열을 반환 합니다.
@@ -197,7 +196,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ReverseClone(this byte[] source)
         {
-            return velrania.Convert.ReverseCloneByte(source);
+            return iasm.Convert.ReverseCloneByte(source);
         }
         /// <summary>
         /// 내보기 좋게 바이트 배열을 변경
@@ -210,7 +209,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToHexDisplay(this byte[] source,int[] enterLength = null, string[] enterTitle = null, string[] addRight = null,bool af2Space = true)
         {
-            return velrania.Convert.ByteToHexDisplay(source, enterLength, enterTitle, addRight, af2Space);
+            return iasm.Convert.ByteToHexDisplay(source, enterLength, enterTitle, addRight, af2Space);
 
         }
         /// <summary>
@@ -224,7 +223,7 @@ namespace sydetro
         /// <returns></returns>
         public static StringWriter ToHexDisplay(this byte[] source, int enterLength, string WriteEnterText = "\r\n", bool addLeftRowNo = false)
         {
-            return velrania.Convert.ByteToHexDisplay(source, enterLength, WriteEnterText, addLeftRowNo);
+            return iasm.Convert.ByteToHexDisplay(source, enterLength, WriteEnterText, addLeftRowNo);
 
         }
         /// <summary>
@@ -234,7 +233,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToHexDisplayRev(this byte[] source)
         {
-            return velrania.Convert.ByteToHexDisplayRev(source);
+            return iasm.Convert.ByteToHexDisplayRev(source);
         }
         /// <summary>
         /// byteToHexDisplay 
@@ -242,7 +241,7 @@ namespace sydetro
         /// <param name="cByte"></param> <returns></returns> 
         public static string ToHexDisplay(this byte source)
         {
-            return velrania.Convert.ByteToHexDisplay(source);
+            return iasm.Convert.ByteToHexDisplay(source);
 
         }
         /// <summary>
@@ -252,7 +251,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToNetworkAddress(this byte[] Net)
         {
-            return velrania.Convert.ToNetworkAddress(Net);
+            return iasm.Convert.ToNetworkAddress(Net);
         }
         /// <summary>
         /// GZip 으로 바이트를 압축 합니다.
@@ -261,7 +260,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] Compress(this byte[] data)
         {
-            return velrania.Compress.Compress(data);
+            return iasm.Compress.Compress(data);
         }
         /// <summary>
         /// GZip 으로 압축된 바이트를 풉니다.
@@ -270,7 +269,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] Decompress(this byte[] data)
         {
-            return velrania.Compress.Decompress(data);
+            return iasm.Compress.Decompress(data);
         }
         /// <summary>
         /// 이미지 정보로 Bitmap을 변경합니다.
@@ -289,7 +288,7 @@ namespace sydetro
             
             if (worktype == BitmapBytesType.BinaryFormatter)
             {
-                bmp = (Bitmap)velrania.Convert.BytesToObject(source);
+                bmp = (Bitmap)iasm.Convert.BytesToObject(source);
             }
             else
             {
@@ -365,14 +364,14 @@ namespace sydetro
             }
             else if (worktype == BitmapBytesType.JpegFile)
             {
-                string tmpFile = velrania.File.MakeTempFileName("ImageToByte" + DateTime.Now.ToStringFileName(true, true) + ".jpg");
+                string tmpFile = iasm.File.MakeTempFileName("ImageToByte" + DateTime.Now.ToStringFileName(true, true) + ".jpg");
                 Picture.SaveImage(tmpFile, bmp, Quality);
-                bytesource = velrania.File.OpenBinary(tmpFile);
-                velrania.File.DeleteFile(tmpFile);
+                bytesource = iasm.File.OpenBinary(tmpFile);
+                iasm.File.DeleteFile(tmpFile);
             }
             else if (worktype == BitmapBytesType.BinaryFormatter)
             {
-                bytesource = velrania.Convert.ObjectToBytes(bmp);
+                bytesource = iasm.Convert.ObjectToBytes(bmp);
             }
             if (bytesource != null)
             {

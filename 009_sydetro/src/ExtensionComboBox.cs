@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Specialized;
 using System.Linq;
-using velrania;
 using sydetro.Type;
 using System.ServiceProcess;
 

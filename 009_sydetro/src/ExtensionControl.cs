@@ -10,7 +10,7 @@ namespace sydetro
     using System.Data;
     using System.IO;
     using System.Windows.Threading;
-    using static velrania;
+    using static sydetro.iasm;
 
     /// <summary>
     /// Extension helpers that marshal work onto the UI thread, start background tasks with error
@@ -619,7 +619,7 @@ namespace sydetro
 
         public static void SetEnable(this Control source, bool enable)
         {
-            velrania.Convert.SetEnable(source, enable);
+            iasm.Convert.SetEnable(source, enable);
         }
 
         /// <summary>
@@ -648,17 +648,17 @@ namespace sydetro
 
         public static void SetVisible(this Control source, bool visible)
         {
-            velrania.Convert.SetVisible(source, visible);
+            iasm.Convert.SetVisible(source, visible);
         }
 
         public static void SetDataRow(this Control pctrl, DataRow drow)
         {
-            velrania.Convert.SetDataRow(pctrl, drow);
+            iasm.Convert.SetDataRow(pctrl, drow);
         }
 
         public static System.Drawing.Image DrawToImage(this Control control)
         {
-            return velrania.Picture.CaptureWindow(control);
+            return iasm.Picture.CaptureWindow(control);
         }
 
         public static Control CloneControl(this Control ctl, int MaxLevel = 0)

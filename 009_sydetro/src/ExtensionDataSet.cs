@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -17,15 +16,15 @@ namespace sydetro
     {
         public static StringWriter ToCSV(this DataView listData, string[] fields = null, string[] Title = null, string DefStr = "", string[] Skipfields = null)
         {
-            return velrania.Convert.ToCSV(listData, fields, Title, DefStr, Skipfields);
+            return iasm.Convert.ToCSV(listData, fields, Title, DefStr, Skipfields);
         }
         public static StringWriter ToCSV(this DataTable listData, string[] fields, string[] Title, string DefStr = "")
         {
-            return velrania.Convert.ToCSV(listData, fields, Title, DefStr);
+            return iasm.Convert.ToCSV(listData, fields, Title, DefStr);
         }
         public static StringWriter ToCSV(this DataTable listData)
         {
-            return velrania.Convert.ToCSV(listData);
+            return iasm.Convert.ToCSV(listData);
         }
         /// <summary>DataTable <para/>
         /// </summary>
@@ -33,11 +32,11 @@ namespace sydetro
         /// <returns></returns>
         public static StringWriter ToInsertSQL(this DataTable listData, string TableName, bool InsertDelete = false)
         {
-            return velrania.Convert.ToInsertSQL(listData, TableName, InsertDelete);
+            return iasm.Convert.ToInsertSQL(listData, TableName, InsertDelete);
         }
         public static string[] ToInsertSQLArray(this DataTable listData, string TableName, bool InsertDelete = false)
         {
-            string[] Convert = velrania.Convert.ToInsertSQL(listData, TableName, InsertDelete).ToString().Split(sydetro.Type.Var.spRecordFile);
+            string[] Convert = iasm.Convert.ToInsertSQL(listData, TableName, InsertDelete).ToString().Split(sydetro.Type.Var.spRecordFile);
             if (Convert.Length <= 2)
                 return new string[] { };
             string Header = "";
@@ -83,7 +82,7 @@ namespace sydetro
         /// <returns></returns>
         public static StringWriter ToRestoreSQL(this DataTable listData, string TableName, bool OnlyInsert = false)
         {
-            return velrania.Convert.ToRestoreSQL(listData, TableName, OnlyInsert);
+            return iasm.Convert.ToRestoreSQL(listData, TableName, OnlyInsert);
         }
         /// <summary>Insert SQL 문장을 배열로 반환
         /// </summary>
@@ -93,7 +92,7 @@ namespace sydetro
         /// <returns></returns>
         public static RestoreSQLs ToRestoreSQLArray(this DataTable listData, string TableName,bool OnlyInsert=false,string ChangeServieKey="",bool MakeDelSQL =false)
         {
-            return velrania.Convert.ToRestoreSQLArray(listData, TableName, OnlyInsert,ChangeServieKey, MakeDelSQL);
+            return iasm.Convert.ToRestoreSQLArray(listData, TableName, OnlyInsert,ChangeServieKey, MakeDelSQL);
         }
         /// <summary>
         /// 바이트 배열로 변환합니다.
@@ -106,7 +105,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this DataTable data)
         {
-            return velrania.Convert.DataTableToBytes(data, 0, false, 1);
+            return iasm.Convert.DataTableToBytes(data, 0, false, 1);
         }
         /// <summary>
         /// 고유 구분자를 이용하여 Dictionary로 저장를 분석합니다.
@@ -115,7 +114,7 @@ namespace sydetro
         /// <returns></returns>
         public static NameValueCollection ToNameValue(this DataRow data)
         {
-            return velrania.Convert.DataRowToNameValue(data);
+            return iasm.Convert.DataRowToNameValue(data);
         }
         /// <summary>
         /// 보다 이쁜 디스플레이 화면을 구할때 사용 
@@ -130,11 +129,11 @@ namespace sydetro
         }
         public static string ToStringDebug(this DataTable source, bool ShowHeader)
         {
-            return velrania.Convert.ToStringDebug(source, ShowHeader);
+            return iasm.Convert.ToStringDebug(source, ShowHeader);
         }
         public static string ToStringDebug(this DataRow source, bool ShowHeader)
         {
-            return velrania.Convert.ToStringDebug(source.Table, ShowHeader);
+            return iasm.Convert.ToStringDebug(source.Table, ShowHeader);
         }
         /// <summary>
         /// 보다 이쁜 디스플레이 화면을 구할때 사용
@@ -145,13 +144,13 @@ namespace sydetro
         /// <param name="HTMLDisplay"></param>
         public static string ToHtmlDebug(this DataTable source, bool ShowHeader, bool RunIE = false, string beforeHtml = "", string afterHtml = "", string[] SkipFields = null,bool showColumnIndex=false,bool showRowIndex=false, int Style = 1)
         {
-            string retString = velrania.Convert.ToHtmlDebug(source, ShowHeader, "", "", null, SkipFields, showColumnIndex, showRowIndex);
+            string retString = iasm.Convert.ToHtmlDebug(source, ShowHeader, "", "", null, SkipFields, showColumnIndex, showRowIndex);
             retString = (beforeHtml != "" ? beforeHtml + "<br>" : "") + retString + (afterHtml != "" ? "<br>" + afterHtml : "");
             if (RunIE)
             {
-                string TempFileName = velrania.File.MakeTempFileName("Debug" + System.DateTime.Now.ToStringFileName() + ".htm");
-                velrania.File.SaveText(TempFileName, retString);
-                velrania.Process.RunInternetExplorer(TempFileName);
+                string TempFileName = iasm.File.MakeTempFileName("Debug" + System.DateTime.Now.ToStringFileName() + ".htm");
+                iasm.File.SaveText(TempFileName, retString);
+                iasm.Process.RunInternetExplorer(TempFileName);
             }
 
             return retString;
@@ -165,7 +164,7 @@ namespace sydetro
         /// <param name="HTMLDisplay"></param>
         public static string ToHtmlDebug(this DataTable source, bool ShowHeader, string BoldKeyField, string[] BoldKeys)
         {
-            return velrania.Convert.ToHtmlDebug(source, ShowHeader, BoldKeyField, BoldKeys);
+            return iasm.Convert.ToHtmlDebug(source, ShowHeader, BoldKeyField, BoldKeys);
         }
 
         /// <summary>
@@ -177,15 +176,15 @@ namespace sydetro
         /// <returns></returns>
         public static string ToHtmlDebug(this DataGridView source, bool ShowHeader, bool OnlyShowedColumn, string Title)
         {
-            return velrania.Convert.ToHtmlDebug(source, ShowHeader, OnlyShowedColumn, Title);
+            return iasm.Convert.ToHtmlDebug(source, ShowHeader, OnlyShowedColumn, Title);
         }
         public static string ToHtmlDebug(this DataView source, bool ShowHeader)
         {
-            return velrania.Convert.ToHtmlDebug(source, ShowHeader);
+            return iasm.Convert.ToHtmlDebug(source, ShowHeader);
         }
         public static DataRow MergeRow(this DataRow source, DataRow Added)
         {
-            return velrania.Convert.MergeRow(source, Added);
+            return iasm.Convert.MergeRow(source, Added);
         }
 
         /// <summary>
@@ -199,7 +198,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this DataTable dt,double DbTime=0)
         {
-            return velrania.Convert.DataTableToBytes(dt, DbTime, false, 1);
+            return iasm.Convert.DataTableToBytes(dt, DbTime, false, 1);
         }
 
         /// <summary>ColumnInfo를 검색하여  필드에 해당하는 정보를 Value에 넣어줍니다.<para/>
@@ -212,7 +211,7 @@ namespace sydetro
         /// <param name="Value"></param>
         public static void SetInfoRow(this DataRow source, string field, string InfoName, string Value)
         {
-            velrania.Convert.SetInfoRow(source, field, InfoName, Value);
+            iasm.Convert.SetInfoRow(source, field, InfoName, Value);
         }
         /// <summary>
         /// DataTableColumnInfoFind 값을 다시 파싱하므로 속도가 느립니다.
@@ -224,7 +223,7 @@ namespace sydetro
         /// <returns></returns>
         public static string GetInfoRow(this DataRow source, string field, string InfoName)
         {
-            return velrania.Convert.GetInfoRow(source, field, InfoName);
+            return iasm.Convert.GetInfoRow(source, field, InfoName);
         }
         /// <summary>
         /// 이름, 값 정보대입
@@ -235,7 +234,7 @@ namespace sydetro
         /// <returns></returns>
         public static List<NameValue> ToNameValueList(this DataTable source, string nameField = "", string valueField = "")
         {
-            return velrania.Convert.DataTableToListNameValue(source, nameField, valueField);
+            return iasm.Convert.DataTableToListNameValue(source, nameField, valueField);
         }
 
         public static FieldData ToFieldData(this DataColumnEx col)

@@ -20,7 +20,7 @@ namespace sydetro
 				{
 					// An empty language selects the Korean forms; any other language gets
 					// locale-based or zero-padded numeric forms.
-					if (velrania.Language == "")
+					if (iasm.Language == "")
 					{
 						if (isLong)
 						{
@@ -52,7 +52,7 @@ namespace sydetro
 				}
 				else if (dtPick.CustomFormat == "yyyy-MM-dd HH:mm")
 				{
-					if (velrania.Language == "")
+					if (iasm.Language == "")
 					{
 						if (isLong)
 						{
@@ -92,7 +92,7 @@ namespace sydetro
 				}
 				else if (dtPick.CustomFormat == "yyyy-MM-dd HH:mm:ss")
 				{
-					if (velrania.Language == "")
+					if (iasm.Language == "")
 					{
 						if (isLong)
 						{
@@ -111,7 +111,7 @@ namespace sydetro
 			}
 			else if (dtPick.Format == DateTimePickerFormat.Long || dtPick.Format == DateTimePickerFormat.Short)
 			{
-				if (velrania.Language == "")
+				if (iasm.Language == "")
 				{
 					if (isLong)
 					{
@@ -131,7 +131,7 @@ namespace sydetro
 			}
 			else if (dtPick.Format == DateTimePickerFormat.Time)
 			{
-				if (velrania.Language == "")
+				if (iasm.Language == "")
 				{
 					if (isLong)
 					{

@@ -15,12 +15,12 @@ namespace sydetro
         /// <returns></returns>
         public static int GetEnumValue(this Enum _enum, string name)
         {
-            return velrania.Convert.GetEnumValue(_enum, name);
+            return iasm.Convert.GetEnumValue(_enum, name);
         }
 
         public static NameValueCollection ToCollection(this Enum _enum)
         {
-            return velrania.Convert.ToCollection(_enum);
+            return iasm.Convert.ToCollection(_enum);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace sydetro
         /// <remarks></remarks>
         public static List<NameValue> ToListNameValue(this Enum _enum)
         {
-            return velrania.Convert.ToListNameValue(_enum);
+            return iasm.Convert.ToListNameValue(_enum);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace sydetro
         /// <remarks></remarks>
         public static List<NameValue> ToListNameValue(this System.Type _enum)
         {
-            return velrania.Convert.ToListNameValue(_enum);
+            return iasm.Convert.ToListNameValue(_enum);
         }
 
         /// <summary>

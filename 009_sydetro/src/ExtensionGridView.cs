@@ -75,7 +75,7 @@ namespace sydetro
 		public static void SetResource(this DataGridView dgr, string ProgramID, string AppID, bool isSuperUser)
 		{
 			string _dot = "__dot__";
-			string Lang = velrania.Module.GetLanguage();
+			string Lang = iasm.Module.GetLanguage();
 			string frmName = "FrmName";
 			string dgrName = dgr.Name;
 			try
@@ -87,7 +87,7 @@ namespace sydetro
 			catch
 			{
 			}
-			if (velrania.Module.HaveGridResource() && Lang != "")
+			if (iasm.Module.HaveGridResource() && Lang != "")
 			{
 				for (int i = 0; i < dgr.Columns.Count; i++)
 				{
@@ -95,15 +95,15 @@ namespace sydetro
 					string DataView = frmName + "." + dgrName + ".Columns." + col.Name;
 					// Resource keys use "__dot__" in place of each dot, e.g.
 					// "Frm1__dot__dgr__dot__Columns__dot__colA".
-					string text = velrania.Module.GetGridResource(DataView.Replace(".", _dot));
+					string text = iasm.Module.GetGridResource(DataView.Replace(".", _dot));
 
 					// A value starting with "@" refers to another resource key, resolved once.
-					if (text.Left(1) == "@") text = velrania.Module.GetGridResource(text.Substring(1)); //@로 시작하면 변환
+					if (text.Left(1) == "@") text = iasm.Module.GetGridResource(text.Substring(1)); //@로 시작하면 변환
 					if (text != "")
 					{
 						if (col.HeaderText != text) col.HeaderText = text;
 					}
-					text = velrania.Module.GetGridResource(DataView.Replace(".", _dot) + "_Width");
+					text = iasm.Module.GetGridResource(DataView.Replace(".", _dot) + "_Width");
 					if (text != "")
 					{
 						// An empty resource leaves the width untouched.
@@ -113,13 +113,13 @@ namespace sydetro
 			}
 			if (isSuperUser && Lang == "")
 			{
-				string path = velrania.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + ProgramID + "\\" + AppID + "\\";
-				velrania.File.CreateDirectory(path);
+				string path = iasm.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + ProgramID + "\\" + AppID + "\\";
+				iasm.File.CreateDirectory(path);
 
 				string fileName = frmName + "_" + dgrName + "_List.xml";
 				if (Lang != "") fileName = frmName + "_" + dgrName + "_List" + Lang + ".xml";
 				// An existing export file is never overwritten, so translator edits survive.
-				if (velrania.File.FileExist(path + fileName, true) == false)
+				if (iasm.File.FileExist(path + fileName, true) == false)
 				{
 					sydetro.Type.GridLangData gridData = new Type.GridLangData();
 					for (int i = 0; i < dgr.Columns.Count; i++)
@@ -129,7 +129,7 @@ namespace sydetro
 						gridData.Set(DataView, col.HeaderText);
 						gridData.Set(DataView + "_Width", col.Width.ToString());
 					}
-					velrania.Xml.SaveXML(path + fileName, gridData);
+					iasm.Xml.SaveXML(path + fileName, gridData);
 				}
 			}
 		}

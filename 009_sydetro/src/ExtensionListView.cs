@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using velrania;
 namespace sydetro
 {
     public static class ExtensionListView
@@ -12,31 +11,31 @@ namespace sydetro
         /// <param name="OnlyChecked"></param>
         public static System.IO.StringWriter ToCSV(this ListView listData,bool OnlyChecked=false)
         {
-            return velrania.Convert.ToCSV(listData,OnlyChecked);
+            return iasm.Convert.ToCSV(listData,OnlyChecked);
         }
         public static System.IO.StringWriter ToDebug(this ListView listData)
         {
-            return velrania.Convert.ToDebug(listData);
+            return iasm.Convert.ToDebug(listData);
         }
         public static void ToLogFile(this ListView view, string FileName)
         {
-            velrania.Convert.ToLogFile(view, FileName);
+            iasm.Convert.ToLogFile(view, FileName);
         }
         public static void ToLogFile(this ListView view, string FileName,string FileDesc, System.Windows.Forms.ColumnHeader FlexibleHeader)
         {
-            velrania.Convert.ToLogFile(view, FileName, FileDesc, FlexibleHeader);
+            iasm.Convert.ToLogFile(view, FileName, FileDesc, FlexibleHeader);
         }
         public static void ToLogFile(this ListViewItem nn, string FileName)
         {
-            velrania.Convert.ToLogFile(nn, FileName);
+            iasm.Convert.ToLogFile(nn, FileName);
         }
         public static void ToLogFile(this ListViewItem nn, string FileName, string FileDesc, System.Windows.Forms.ColumnHeader FlexibleHeader)
         {
-            velrania.Convert.ToLogFile(nn, FileName, FileDesc, FlexibleHeader);
+            iasm.Convert.ToLogFile(nn, FileName, FileDesc, FlexibleHeader);
         }
         public static string ToStringDebug(this ListViewItem nn,bool VisibleCheck)
         {
-            return velrania.Convert.ToStringDebug(nn, VisibleCheck);
+            return iasm.Convert.ToStringDebug(nn, VisibleCheck);
         }
         /// <summary>
         /// 리스트 뷰의 Item들 모두 체크 처리
@@ -98,14 +97,14 @@ namespace sydetro
             // Only a super user with no language set exports the column layout.
             if (isSuperUser && isLang == "")
             {
-                string PathName = velrania.ComputerInfo.GetVELRANIAPath() + @"GridLanguage\" + ProgramID + @"\" + AppID + @"\";
-                velrania.File.CreateDirectory(PathName);
+                string PathName = iasm.ComputerInfo.GetVELRANIAPath() + @"GridLanguage\" + ProgramID + @"\" + AppID + @"\";
+                iasm.File.CreateDirectory(PathName);
                 string SaveFileName = FormName + "_" + dgrName + "_List.xml";
                 // isLang is always empty in this block, so this line never changes the name.
                 if (isLang != "") SaveFileName = FormName + "_" + dgrName + "_List" + isLang + ".xml";
                 // An existing file is never overwritten, so a later column change needs the file
                 // removed first.
-                if (velrania.File.FileExist(PathName + SaveFileName, true) == false)
+                if (iasm.File.FileExist(PathName + SaveFileName, true) == false)
                 {
                     Type.GridLangData gridCol = new Type.GridLangData();
                     for (int i = 0; i < dgr.Columns.Count; i++)

@@ -1,5 +1,4 @@
 using AForge.Imaging;
-using velrania;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
@@ -25,7 +24,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToTrim(this int str)
         {
-            return velrania.Convert.Validate(str).Trim();
+            return iasm.Convert.Validate(str).Trim();
         }
         /// <summary>
         /// 공백제거 소문자 변환
@@ -34,7 +33,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToTrimLower(this int str)
         {
-            return velrania.Convert.Validate(str).Trim().ToLower();
+            return iasm.Convert.Validate(str).Trim().ToLower();
         }
         /// <summary>
         /// Format으로 표시
@@ -43,7 +42,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this int source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -52,7 +51,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this uint source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -61,7 +60,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this short source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -70,7 +69,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this ushort source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -79,7 +78,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this long source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -88,7 +87,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this ulong source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Point를 쉽표로 합쳐서 PointText 같이 출력
@@ -110,7 +109,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this float source, int DotAfter, bool NoComa = false)
         {
-            return velrania.Convert.FormatNumber(source, DotAfter, NoComa);
+            return iasm.Convert.FormatNumber(source, DotAfter, NoComa);
         }
         /// <summary>
         /// 숫자에 일정한 Zero문자열 채워서 반환
@@ -120,7 +119,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToZeroString(this int source, int totalLength)
         {
-            return velrania.Convert.ToZeroString(source, totalLength);
+            return iasm.Convert.ToZeroString(source, totalLength);
         }
         /// <summary>
         /// 숫자에 일정한 Zero문자열 채워서 반환
@@ -130,7 +129,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToZeroString(this long source, int totalLength)
         {
-            return velrania.Convert.ToZeroString(source, totalLength);
+            return iasm.Convert.ToZeroString(source, totalLength);
         }
         /// <summary>
         /// 숫자에 일정한 Zero문자열 채워서 반환
@@ -140,7 +139,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToZeroString(this ushort source, int totalLength)
         {
-            return velrania.Convert.ToZeroString(source, totalLength);
+            return iasm.Convert.ToZeroString(source, totalLength);
         }
         /// <summary>
         /// Format으로 표시
@@ -149,7 +148,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this double source)
         {
-            return velrania.Convert.FormatNumber(source, 0);
+            return iasm.Convert.FormatNumber(source, 0);
         }
         /// <summary>
         /// Format으로 표시
@@ -158,7 +157,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatNumber(this double source,int dotafter)
         {
-            return velrania.Convert.FormatNumber(source, dotafter);
+            return iasm.Convert.FormatNumber(source, dotafter);
         }
         /// <summary>
         /// 소숫점 몇째 자리까지 있는지 확인
@@ -167,7 +166,7 @@ namespace sydetro
         /// <returns></returns>
         public static int GetDotAfterSize(this double chkValue)
         {
-            return velrania.Convert.GetDotAfterSize(chkValue);
+            return iasm.Convert.GetDotAfterSize(chkValue);
         }
        /// <summary>
         /// 소숫점 오류 없게 더하기
@@ -177,7 +176,7 @@ namespace sydetro
        /// <returns></returns>
         public static double AddDouble(this double value1, double value2)
         {
-            return velrania.Convert.AddDouble(value1, value2);
+            return iasm.Convert.AddDouble(value1, value2);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시
@@ -186,7 +185,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this int inputByte)
         {
-            return velrania.Convert.FormatByte(inputByte);
+            return iasm.Convert.FormatByte(inputByte);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시
@@ -195,7 +194,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this long inputByte)
         {
-            return velrania.Convert.FormatByte(inputByte);
+            return iasm.Convert.FormatByte(inputByte);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시
@@ -204,7 +203,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this ulong inputByte)
         {
-            return velrania.Convert.FormatByte(inputByte);
+            return iasm.Convert.FormatByte(inputByte);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시
@@ -213,7 +212,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this uint inputByte)
         {
-            return velrania.Convert.FormatByte(inputByte);
+            return iasm.Convert.FormatByte(inputByte);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시
@@ -223,7 +222,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this long inputByte,int style=2)
         {
-            return velrania.Convert.FormatByte(inputByte,style);
+            return iasm.Convert.FormatByte(inputByte,style);
         }
         /// <summary>
         /// x Byte 형식으로 계산하여 표시 byte to GB
@@ -232,7 +231,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this double inputByte)
         {
-            return velrania.Convert.FormatByte(inputByte);
+            return iasm.Convert.FormatByte(inputByte);
         }
 
         /// <summary>
@@ -243,7 +242,7 @@ namespace sydetro
         /// <returns></returns>
         public static string FormatByte(this double inputByte,int style)
         {
-            return velrania.Convert.FormatByte(inputByte,style);
+            return iasm.Convert.FormatByte(inputByte,style);
         }
         /// <summary>
         /// 숫자값을 바이트 배열형태로 리턴
@@ -252,7 +251,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this int source)
         {
-            return velrania.Convert.ToBytes(source);
+            return iasm.Convert.ToBytes(source);
         }
         /// <summary>
         /// 숫자값을 바이트 배열형태로 리턴
@@ -261,7 +260,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this uint source)
         {
-            return velrania.Convert.ToBytes(source);
+            return iasm.Convert.ToBytes(source);
         }
         /// <summary>
         /// 숫자값을 바이트 배열형태로 리턴
@@ -270,7 +269,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this short source)
         {
-            return velrania.Convert.ToBytes(source);
+            return iasm.Convert.ToBytes(source);
         }
         /// <summary>
         /// 숫자값을 바이트 배열형태로 리턴
@@ -279,7 +278,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToBytes(this ushort source)
         {
-            return velrania.Convert.ToBytes(source);
+            return iasm.Convert.ToBytes(source);
         }
         /// <summary>
         /// 숫자를 HEX 표시하는 방식으로 변환
@@ -291,7 +290,7 @@ namespace sydetro
             // BitConverter yields bytes in machine order, so on little-endian hardware the low
             // byte is printed first, e.g. 0x1234 gives bytes 34 12.
             Byte[] buffer = BitConverter.GetBytes(source); 
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// 숫자를 HEX 표시하는 방식으로 변환
@@ -302,7 +301,7 @@ namespace sydetro
         {
             // Four bytes in machine order; on little-endian hardware 1 prints as 01 00 00 00.
             Byte[] buffer = BitConverter.GetBytes(source);
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// 숫자를 HEX 표시하는 방식으로 변환
@@ -314,7 +313,7 @@ namespace sydetro
             // Same byte order as the int overload: four bytes, lowest first on little-endian
             // hardware.
             Byte[] buffer = BitConverter.GetBytes(source);
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// 숫자를 HEX 표시하는 방식으로 변환
@@ -329,7 +328,7 @@ namespace sydetro
             Byte[] buffer = BitConverter.GetBytes(source);
             // A leading dot on FileExtension is removed first so ".txt" and "txt" both yield a
             // single dot.
-            string Printregion = velrania.Convert.ByteToHexDisplayRev(buffer).Replace(" ", "") + "."+ ExtensionString.RemoveLeft(FileExtension,".");
+            string Printregion = iasm.Convert.ByteToHexDisplayRev(buffer).Replace(" ", "") + "."+ ExtensionString.RemoveLeft(FileExtension,".");
             return Printregion;
         }
         /// <summary>
@@ -343,7 +342,7 @@ namespace sydetro
             // Same naming rule as the int overload; uint values above int.MaxValue stay positive
             // in the hex digits.
             Byte[] buffer = BitConverter.GetBytes(source);
-            string Printregion = velrania.Convert.ByteToHexDisplayRev(buffer).Replace(" ", "") + "." + ExtensionString.RemoveLeft(FileExtension, ".");
+            string Printregion = iasm.Convert.ByteToHexDisplayRev(buffer).Replace(" ", "") + "." + ExtensionString.RemoveLeft(FileExtension, ".");
             return Printregion;
         }
         /// <summary>
@@ -358,7 +357,7 @@ namespace sydetro
             // Reversing the machine-order bytes shows the high byte first on little-endian
             // hardware.
             if (revByte) buffer = ExtensionByte.Reverse(buffer);
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// Bigendian 본 엔디안 하여 하나의 바이트를 반환
@@ -370,7 +369,7 @@ namespace sydetro
         {
             // A single byte has no order to swap, so isbigEndian does not change the result.
             Byte[] buffer = new byte[] { source };
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// Bigendian 본 엔디안 하여 표시
@@ -384,7 +383,7 @@ namespace sydetro
             // BitConverter gives machine order; reversing gives big-endian output only on
             // little-endian hardware.
             if (isbigEndian) buffer = ExtensionByte.Reverse(buffer); //bigendian by
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// Bigendian 본 엔디안 하여 표시
@@ -396,7 +395,7 @@ namespace sydetro
         {
             Byte[] buffer = BitConverter.GetBytes(source);
             if (isbigEndian) buffer = ExtensionByte.Reverse(buffer); //bigendian by
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// Bigendian 본 엔디안 하여 표시
@@ -409,7 +408,7 @@ namespace sydetro
             // Eight bytes are produced; the reversal swaps all eight, not each half separately.
             Byte[] buffer = BitConverter.GetBytes(source);
             if (isbigEndian) buffer = ExtensionByte.Reverse(buffer); //bigendian by
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
 
         /// <summary>
@@ -422,7 +421,7 @@ namespace sydetro
         {
             Byte[] buffer = BitConverter.GetBytes(source);
             if (revByte) buffer = ExtensionByte.Reverse(buffer);
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// 숫자를 HEX 표시하는 방식으로 변환
@@ -434,7 +433,7 @@ namespace sydetro
         {
             Byte[] buffer = BitConverter.GetBytes(source);
             if (revByte) buffer = ExtensionByte.Reverse(buffer);
-            return velrania.Convert.ByteToHexDisplay(buffer);
+            return iasm.Convert.ByteToHexDisplay(buffer);
         }
         /// <summary>
         /// 초단위 시간을 한달,10일 20시 20분 표시
@@ -443,7 +442,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToPeriodString(this int Secs)
         {
-            return velrania.Convert.ToPeriodString(Secs);
+            return iasm.Convert.ToPeriodString(Secs);
         }
         /// <summary>
         /// DB에 저장된 숫자의 요일번호를 PC.NET의 DayOfWeek로 변환
@@ -452,7 +451,7 @@ namespace sydetro
         /// <returns></returns>
         public static DayOfWeek DBWeekToNetWeek(this int DbWeek)
         {
-            return velrania.Convert.DBWeekToNetWeek(DbWeek);
+            return iasm.Convert.DBWeekToNetWeek(DbWeek);
         }
         /// <summary>
         /// 껏 컴퍼팅
@@ -609,7 +608,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToHtmlDebug(this int[] source)
         {
-            return velrania.Convert.ToHtmlDebug(source, true);
+            return iasm.Convert.ToHtmlDebug(source, true);
         }
         /// <summary>
         /// Debug할수 있게 변환
@@ -618,7 +617,7 @@ namespace sydetro
         /// <returns></returns>
         public static string ToHtmlDebug(this int[] source,bool ShowHeader)
         {
-            return velrania.Convert.ToHtmlDebug(source, ShowHeader);
+            return iasm.Convert.ToHtmlDebug(source, ShowHeader);
         }
         /// <summary>
         /// 타입이 숫자인지 check 함

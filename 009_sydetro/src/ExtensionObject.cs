@@ -27,7 +27,7 @@ namespace sydetro
         /// </example>
         public static string Validate(this object source)
         {
-            return velrania.Convert.Validate(source);
+            return iasm.Convert.Validate(source);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -40,7 +40,7 @@ namespace sydetro
         /// </example>
         public static int ToInteger(this object str)
         {
-            return velrania.Convert.ToInteger(str);
+            return iasm.Convert.ToInteger(str);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -53,7 +53,7 @@ namespace sydetro
         /// </example>
         public static uint ToUInteger(this object str)
         {
-            return velrania.Convert.ToUInteger(str);
+            return iasm.Convert.ToUInteger(str);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -66,7 +66,7 @@ namespace sydetro
         /// </example>
         public static Int16 ToShort(this object inputArg)
         {
-            return velrania.Convert.ToShort(inputArg);
+            return iasm.Convert.ToShort(inputArg);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -79,7 +79,7 @@ namespace sydetro
         /// </example>
         public static UInt16 ToUShort(this object inputArg)
         {
-            return velrania.Convert.ToUShort(inputArg);
+            return iasm.Convert.ToUShort(inputArg);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -92,7 +92,7 @@ namespace sydetro
         /// </example>
         public static long ToLong(this object str)
         {
-            return velrania.Convert.ToLong(str);
+            return iasm.Convert.ToLong(str);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 숫자화 시켜줌
@@ -105,7 +105,7 @@ namespace sydetro
         /// </example>
         public static ulong ToULong(this object str)
         {
-            return velrania.Convert.ToULong(str);
+            return iasm.Convert.ToULong(str);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 실수로 바꿔줌
@@ -114,7 +114,7 @@ namespace sydetro
         /// <returns></returns>
         public static float ToFloat(this object str)
         {
-            return velrania.Convert.ToFloat(str);
+            return iasm.Convert.ToFloat(str);
         }
         /// <summary>
         /// Database 값을 바이트값으로 변환
@@ -151,7 +151,7 @@ namespace sydetro
         /// </example>
         public static double ToDouble(this object inputArg)
         {
-            return velrania.Convert.ToDouble(inputArg);
+            return iasm.Convert.ToDouble(inputArg);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 접수로 바꿔줌
@@ -164,7 +164,7 @@ namespace sydetro
         /// </example>
         public static decimal ToDecimal(this object inputArg)
         {
-            return velrania.Convert.ToDecimal(inputArg);
+            return iasm.Convert.ToDecimal(inputArg);
         }
         /// <summary>
         /// 구조체를 Marshal 파싱 Byte형으로 변환
@@ -175,7 +175,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToMarshalBytes(this object structs)
         {
-            return velrania.Convert.StructToMarshalBytes(structs);
+            return iasm.Convert.StructToMarshalBytes(structs);
         }
         /// <summary>
         /// 객체를 Formatter로 직렬화(Serialize) 하여 Bytes로 만듬 수신후 객체로 변환해야함
@@ -188,7 +188,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToFormmatterBytes(this object data)
         {
-            return velrania.Convert.ObjectToBytes(data);
+            return iasm.Convert.ObjectToBytes(data);
         }
         /// <summary>
         /// 개체를 XML 문자로 변환하여 반환
@@ -198,7 +198,7 @@ namespace sydetro
         /// <returns></returns>
         public static byte[] ToXMLBytes(this object data, bool ShowErrorMessage = false)
         {
-            return velrania.Convert.ObjectToXMLBytes(data, ShowErrorMessage);
+            return iasm.Convert.ObjectToXMLBytes(data, ShowErrorMessage);
         }
         /// <summary>
         /// 객체를 Protobuf로 변환하여 바이트를 반환
@@ -246,16 +246,16 @@ namespace sydetro
         /// <returns></returns>
         public static string ToXMLString(this object data, bool showMessage = true)
         {
-            return velrania.Convert.ObjectToXMLString(data, showMessage);
+            return iasm.Convert.ObjectToXMLString(data, showMessage);
         }
         public static byte[] SubString(this byte[] source, int Start, int Len)
         {
             // Same call as SubByte; both names return a byte range.
-            return velrania.Convert.ByteSubString(source, Start, Len);
+            return iasm.Convert.ByteSubString(source, Start, Len);
         }
         public static byte[] SubByte(this byte[] source, int Start, int Len)
         {
-            return velrania.Convert.ByteSubString(source, Start, Len);
+            return iasm.Convert.ByteSubString(source, Start, Len);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성을 가져옴
@@ -273,7 +273,7 @@ namespace sydetro
         /// </example>
         public static bool SetProperty(this object obj, string PropertyName, object Value)
         {
-            return velrania.Delegate.SetProperty(obj, PropertyName, Value);
+            return iasm.Delegate.SetProperty(obj, PropertyName, Value);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성을 가져옴
@@ -291,7 +291,7 @@ namespace sydetro
         /// </example>
         public static bool SetField(this object obj, string PropertyName, object Value)
         {
-            return velrania.Delegate.SetField(obj, PropertyName, Value);
+            return iasm.Delegate.SetField(obj, PropertyName, Value);
         }
             /// <summary>
             /// Object에 등록되어 있는 속성을 가져옴
@@ -308,7 +308,7 @@ namespace sydetro
             /// </example>
         public static object GetProperty(this object obj, string PropertyName)
         {
-            return velrania.Delegate.GetProperty(obj, PropertyName);
+            return iasm.Delegate.GetProperty(obj, PropertyName);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성에 값을 넣음
@@ -326,7 +326,7 @@ namespace sydetro
         /// </example>
         public static bool SetPropertyValue(this object obj, string PropertyName, object Value)
         {
-            return velrania.Delegate.SetProperty(obj, PropertyName, Value);
+            return iasm.Delegate.SetProperty(obj, PropertyName, Value);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성에 값을 넣음
@@ -344,7 +344,7 @@ namespace sydetro
         /// </example>
         public static bool SetPropertyValue(this object obj, System.Reflection.PropertyInfo fInfo, object Value)
         {
-            return velrania.Delegate.SetProperty(obj, fInfo, Value);
+            return iasm.Delegate.SetProperty(obj, fInfo, Value);
         }
         /// <summary>
         /// Object에 등록되어 있는 필드에 값을 넣음
@@ -362,7 +362,7 @@ namespace sydetro
         /// </example>
         public static bool SetFieldValue(this object obj, string PropertyName, object Value)
         {
-            return velrania.Delegate.SetField(obj, PropertyName, Value);
+            return iasm.Delegate.SetField(obj, PropertyName, Value);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성을 가져옴
@@ -380,7 +380,7 @@ namespace sydetro
         /// </example>
         public static object GetPropertyValue(this object obj, string PropertyName)
         {
-            return velrania.Delegate.GetProperty(obj, PropertyName);
+            return iasm.Delegate.GetProperty(obj, PropertyName);
         }
         /// <summary>
         /// Object에 등록되어 있는 속성을 가져옴
@@ -398,7 +398,7 @@ namespace sydetro
         /// </example>
         public static object GetPropertyValue(this object obj, System.Reflection.PropertyInfo fInfo)
         {
-            return velrania.Delegate.GetProperty(obj, fInfo);
+            return iasm.Delegate.GetProperty(obj, fInfo);
         }
             /// <summary>
             /// 함수 등록되어 있는 Object에 함수로 등록되어 있는 메소드를 실행 시킴
@@ -414,7 +414,7 @@ namespace sydetro
             /// </example>
         public static bool InvokeMethod(this object obj, string MethodName)
         {
-            return velrania.Delegate.InvokeMethod(obj, MethodName);
+            return iasm.Delegate.InvokeMethod(obj, MethodName);
         }
         /// <summary>
         /// 함수 등록되어 있는 Object에 함수로 등록되어 있는 메소드를 실행 시킴
@@ -429,13 +429,13 @@ namespace sydetro
         /// </example>
         public static bool InvokeMethod(this object obj, string MethodName,object[] Params)
         {
-            return velrania.Delegate.InvokeMethod(obj, MethodName,Params);
+            return iasm.Delegate.InvokeMethod(obj, MethodName,Params);
         }
         public static string ToTrim(this object str, string FormatStr="")
         {
             // Null input returns an empty string.
             if (str == null) return "";
-            return velrania.Convert.TypeConvertTrim(str, FormatStr);
+            return iasm.Convert.TypeConvertTrim(str, FormatStr);
         }
         /// <summary>
         /// 범용 코드 타입에 상관없이 문자화 양쪽 띄어쓰기 제거하고 소문자 처리
@@ -511,7 +511,7 @@ namespace sydetro
         /// </example>
         public static Boolean ToBool(this object str)
         {
-            return velrania.Convert.ToBool(str);
+            return iasm.Convert.ToBool(str);
         }
         /// <summary>
         /// 범용 코드가 No 인지 검증

@@ -6,12 +6,12 @@ namespace sydetro {
 
     /// <summary>
     /// Extension methods over string, byte[], StringWriter and System.Type; most members forward
-    /// straight to velrania.Convert, so null and empty handling for those is whatever that method
+    /// straight to iasm.Convert, so null and empty handling for those is whatever that method
     /// does.
     /// </summary>
     public static class ExtensionString {
         public static int GetWordCount(this string str) {
-            return velrania.Convert.GetWordCount(str);
+            return iasm.Convert.GetWordCount(str);
         }
 
         /// <summary>
@@ -43,12 +43,12 @@ namespace sydetro {
         /// <summary> 뒷부분 숫자외의 문자열만 가져옮 </summary> 
         public static string GetMixAfterNumber(this string source)
         {
-            return velrania.Convert.GetMixAfterNumber(source);
+            return iasm.Convert.GetMixAfterNumber(source);
         }
         /// <summary> 돌림자 앞부분 문자열만 반환 함 </summary> 
         public static string GetMixBeforeNumber(this string source)
         {
-            return velrania.Convert.GetMixBeforeNumber(source);
+            return iasm.Convert.GetMixBeforeNumber(source);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="bitString"></param>
         public static int GetOnBitCount(this string bitString) {
-            return velrania.Convert.GetOnBitCount(bitString, null);
+            return iasm.Convert.GetOnBitCount(bitString, null);
         }
         /// <summary>
         ///   실제로 bit값으로 계산해서 가지고 있는 bit 갯수를 반환
@@ -64,7 +64,7 @@ namespace sydetro {
         /// <param name="bitString">Bit 검사를 할 문자열</param>
         /// <param name="existBit">형식상 확인할 실제ON인 문자열 default는 1</param>
         public static int GetOnBitCount(this string bitString, string existBit) {
-            return velrania.Convert.GetOnBitCount(bitString, existBit);
+            return iasm.Convert.GetOnBitCount(bitString, existBit);
         }
 
         /// <summary>
@@ -72,24 +72,24 @@ namespace sydetro {
         /// null은 ""을 return
         /// </summary>
         public static string Validate(this string str) {
-            return velrania.Convert.Validate(str);
+            return iasm.Convert.Validate(str);
         }
         /// <summary>
         ///   문자열을 Trim() 합니다.
         /// </summary>
         public static string ToTrim(this string str) {
-            // Null returns "" here before velrania.Convert.ToTrim is reached.
-            if (str is null) return ""; else return velrania.Convert.ToTrim(str);
+            // Null returns "" here before iasm.Convert.ToTrim is reached.
+            if (str is null) return ""; else return iasm.Convert.ToTrim(str);
         }
 
         /// <summary>
         ///   문자열을 Trim() 후 소문자로 변환합니다.
         /// </summary>
         public static string ToTrimLower(this string str) {
-            return velrania.Convert.ToTrimLower(str);
+            return iasm.Convert.ToTrimLower(str);
         }
         public static string ToFirstCharUpper(this string source) {
-            return velrania.Convert.ToFirstCharUpper(source);
+            return iasm.Convert.ToFirstCharUpper(source);
         }
 
         /// <summary>
@@ -97,14 +97,14 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static int ToInteger(this string str) {
-            return velrania.Convert.ToInteger((object)str);
+            return iasm.Convert.ToInteger((object)str);
         }
 
         /// <summary>
         ///   문자열을 초성만 뺀 나머지 글자로 출력
         /// </summary>
         public static string ToChoSong(this string str) {
-            return velrania.Convert.ToChoSong(str);
+            return iasm.Convert.ToChoSong(str);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static uint ToUInteger(this string str) {
-            return velrania.Convert.ToUInteger((object)str);
+            return iasm.Convert.ToUInteger((object)str);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static short ToShort(this string str) {
-            return velrania.Convert.ToShort((object)str);
+            return iasm.Convert.ToShort((object)str);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static ushort ToUShort(this string str) {
-            return velrania.Convert.ToUShort((object)str);
+            return iasm.Convert.ToUShort((object)str);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static long ToLong(this string str) {
-            return velrania.Convert.ToLong(str);
+            return iasm.Convert.ToLong(str);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static ulong ToULong(this string str) {
-            return velrania.Convert.ToULong(str);
+            return iasm.Convert.ToULong(str);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static float ToFloat(this string str) {
-            return velrania.Convert.ToFloat(str);
+            return iasm.Convert.ToFloat(str);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static double ToDouble(this string str) {
-            return velrania.Convert.ToDouble(str);
+            return iasm.Convert.ToDouble(str);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace sydetro {
         /// </summary>
         /// <param name="str">문자열</param>
         public static bool ToBool(this string str) {
-            return velrania.Convert.ToBool(str);
+            return iasm.Convert.ToBool(str);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace sydetro {
         ///       StrToDateTime("20060101");
         /// </summary>
         public static DateTime ToDateTime(this string str) {
-            return velrania.Convert.ToDateTime(str);
+            return iasm.Convert.ToDateTime(str);
         }
 
 
@@ -186,14 +186,14 @@ namespace sydetro {
         ///   패스워드 치환문자로 문자열 만들기
         /// </summary>
         public static string ToPasswordChar(this string source) {
-            return velrania.Convert.ToPasswordChar(source);
+            return iasm.Convert.ToPasswordChar(source);
         }
 
         /// <summary>
         ///   패스워드 치환문자로 문자열 만들기
         /// </summary>
         public static string ToPasswordChar(this string source, string replaceChar) {
-            return velrania.Convert.ToPasswordChar(source, replaceChar);
+            return iasm.Convert.ToPasswordChar(source, replaceChar);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace sydetro {
         /// <param name="source"></param>
         /// <param name="totalLength">몇자리까지 만들것인가를 정합니다.</param>
         public static string ToZeroString(this string source, int totalLength) {
-            return velrania.Convert.ToZeroString(source, totalLength);
+            return iasm.Convert.ToZeroString(source, totalLength);
         }
 
         /// <summary>
@@ -213,14 +213,14 @@ namespace sydetro {
         /// <param name="SP">채울 문자</param>
         /// <param name="isLeft">왼쪽에 채울지 여부</param>
         public static string ToSpaceString(this string source, int totalLength, string SP = " ", bool isLeft = true) {
-            return velrania.Convert.ToSpaceString(source, totalLength, SP, isLeft);
+            return iasm.Convert.ToSpaceString(source, totalLength, SP, isLeft);
         }
 
         /// <summary>
         ///   문자열을 화면에 보여주는 출력해주는 MessageBox가 아닌 curState.Message등에 보여줄때 이용
         /// </summary>
         public static string ToFileText(this string source) {
-            return velrania.Convert.ToFileText(source);
+            return iasm.Convert.ToFileText(source);
         }
 
         /// <summary>
@@ -229,25 +229,25 @@ namespace sydetro {
         public static string ToRTF(this string text) {
             // Defaults are black, size 11, no bold, underline, strike or italic, and no trailing
             // line break.
-            return velrania.Convert.ToRTF(text, Color.Black, 11, false, false, false, false, false);
+            return iasm.Convert.ToRTF(text, Color.Black, 11, false, false, false, false, false);
         }
 
         /// <summary>
         ///   문자열을 Rtf형식에 맞는 구문으로 변경
         /// </summary>
         public static string ToRTF(this string text, Color color, int fontSize, bool IsBold, bool IsUnderLine, bool IsStrike, bool IsItalic, bool addEnter) {
-            return velrania.Convert.ToRTF(text, color, fontSize, IsBold, IsUnderLine, IsStrike, IsItalic, addEnter);
+            return iasm.Convert.ToRTF(text, color, fontSize, IsBold, IsUnderLine, IsStrike, IsItalic, addEnter);
         }
 
 
 
 
         public static string InsertString(this string source, int CharNo, string Inststr) {
-            return velrania.Convert.InsertString(source, CharNo, Inststr);
+            return iasm.Convert.InsertString(source, CharNo, Inststr);
         }
 
         public static string ReplaceOneChar(this string source, int CharNo, string reaplcestr) {
-            return velrania.Convert.ReplaceOneChar(source, CharNo, reaplcestr);
+            return iasm.Convert.ReplaceOneChar(source, CharNo, reaplcestr);
         }
 
         /// <summary>
@@ -257,12 +257,12 @@ namespace sydetro {
         /// <param name="targetLength">목표길이</param>
         /// <returns></returns>
         public static string ToFixedString(this string source, int targetLength) {
-            return velrania.Convert.ToFixedString(source, targetLength);
+            return iasm.Convert.ToFixedString(source, targetLength);
         }
 
         public static string ToFixedString(this string source, int targetLength,
                                             sydetro.Type.TextDirection direction, char blankchar, bool ifOverReturnSource) {
-            return velrania.Convert.ToFixedString(source,
+            return iasm.Convert.ToFixedString(source,
                             targetLength, direction, blankchar, ifOverReturnSource);
         }
 
@@ -270,12 +270,12 @@ namespace sydetro {
 
 
         public static string ToHTMLContents(this string Content) {
-            return velrania.Html.MakeContents(Content);
+            return iasm.Html.MakeContents(Content);
         }
 
 
         public static string ToHTMLContents(this string Content, sydetro.Type.ContentStyle Contenttype) {
-            return velrania.Html.MakeContents(Content, Contenttype);
+            return iasm.Html.MakeContents(Content, Contenttype);
         }
 
 
@@ -285,7 +285,7 @@ namespace sydetro {
         ///   두 문자열 사이를 추출
         /// </summary>
         public static string Substring(this string source, string startText, string endText) {
-            return velrania.Convert.Substring(source, startText, endText);
+            return iasm.Convert.Substring(source, startText, endText);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace sydetro {
                                                bool includeStartText, bool includeEndText) {
             // The trailing true is passed through on every overload of this family; only the
             // include flags differ between them.
-            return velrania.Convert.Substring(source, startText, endText, includeStartText, includeEndText, true);
+            return iasm.Convert.Substring(source, startText, endText, includeStartText, includeEndText, true);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace sydetro {
         /// OnlyText는 true를 넘길시 SubString(,true,true)를 호출합니다.
         /// </summary>
         public static string[] SubstringList(this string source, string startText, string endText, bool includeStartText = true, bool includeEndText = true) {
-            return velrania.Convert.SubstringList(source, startText, endText, includeStartText, includeEndText);
+            return iasm.Convert.SubstringList(source, startText, endText, includeStartText, includeEndText);
         }
 
         /// <summary>
@@ -314,14 +314,14 @@ namespace sydetro {
                                                             bool includeStartEndText) {
             // A single flag drives both the start and the end inclusion, so the two markers are
             // either both kept or both dropped.
-            return velrania.Convert.Substring(source, startText, endText, includeStartEndText, includeStartEndText, true);
+            return iasm.Convert.Substring(source, startText, endText, includeStartEndText, includeStartEndText, true);
         }
 
         /// <summary>
         ///   구분문자로 문자열을 배열로 나누어준다.
         /// </summary>
         public static string[] Split(this string sourceText, string setpVar) {
-            return velrania.Convert.Split(sourceText, setpVar);
+            return iasm.Convert.Split(sourceText, setpVar);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace sydetro {
         ///   ex)Left("APK", 2) => "AP"
         /// </summary>
         public static string Left(this string sourceText, int length) {
-            return velrania.Convert.Left(sourceText, length);
+            return iasm.Convert.Left(sourceText, length);
         }
 
         /// <summary>
@@ -356,21 +356,21 @@ namespace sydetro {
         /// 문자열 왼쪽에서 지정된 단어라면 단어를 리턴하고 없다면 문자열을 리턴 합니다.
         /// </summary>
         public static string Left(this string line, char character) {
-            return velrania.Convert.Left(line, character);
+            return iasm.Convert.Left(line, character);
         }
 
         /// <summary>
         ///   문자열 뒷자리 부터 지정된 숫자만큼 반환한다.
         /// </summary>
         public static string Right(this string sourceText, int length) {
-            return velrania.Convert.Right(sourceText, length);
+            return iasm.Convert.Right(sourceText, length);
         }
 
         /// <summary>
         /// 문자열 뒤에서 지정된 단어라면 단어를 리턴하고 없다면 문자열을 리턴 합니다
         /// </summary>
         public static string Right(this string line, char character) {
-            return velrania.Convert.Right(line, character);
+            return iasm.Convert.Right(line, character);
         }
 
         /// <summary>
@@ -378,28 +378,28 @@ namespace sydetro {
         ///   ex) RemoveLeft("abcd","bc") => abc
         /// </summary>
         public static string RemoveLeft(this string sourceText, string CatString) {
-            return velrania.Convert.RemoveLeft(sourceText, CatString);
+            return iasm.Convert.RemoveLeft(sourceText, CatString);
         }
 
         /// <summary>
         ///   문자열 앞에서부터 몇글자
         /// </summary>
         public static string RemoveLeft(this string sourceText, int Length) {
-            return velrania.Convert.RemoveLeft(sourceText, Length);
+            return iasm.Convert.RemoveLeft(sourceText, Length);
         }
 
         /// <summary>
         ///   CatString 스트링까지 포함하여 잘라낸다.
         /// </summary>
         public static string RemoveRight(this string sourceText, string CatString) {
-            return velrania.Convert.RemoveRight(sourceText, CatString);
+            return iasm.Convert.RemoveRight(sourceText, CatString);
         }
 
         /// <summary>
         ///   문자열 뒤에서부터 몇글자
         /// </summary>
         public static string RemoveRight(this string sourceText, int Length) {
-            return velrania.Convert.RemoveRight(sourceText, Length);
+            return iasm.Convert.RemoveRight(sourceText, Length);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace sydetro {
         ///   단 ""인데 ","가 붙이면 "","이 되는것을 방지
         /// </summary>
         public static string AddLeft(this string source, string chkString) {
-            return velrania.Convert.AddLeft(source, chkString);
+            return iasm.Convert.AddLeft(source, chkString);
         }
 
         /// <summary>
@@ -415,31 +415,31 @@ namespace sydetro {
         ///   단 ""인데 ","가 붙이면 "","이 되는것을 방지
         /// </summary>
         public static string AddRight(this string source, string chkString) {
-            return velrania.Convert.AddRight(source, chkString);
+            return iasm.Convert.AddRight(source, chkString);
         }
 
         /// <summary>
         ///   문자열의 공백을 제거합니다.
         /// </summary>
         public static string RemoveSpace(this string sourceText) {
-            return velrania.Convert.RemoveSpace(sourceText);
+            return iasm.Convert.RemoveSpace(sourceText);
         }
 
         public static string MakeSpace(this string source, int TotalSpace) {
-            return velrania.Convert.MakeSpace(source, TotalSpace);
+            return iasm.Convert.MakeSpace(source, TotalSpace);
         }
 
         /// <summary>
         /// 문자가 일정하게 1칸의 공백이 있는지 체크하여 공백을 수정해준다.
         /// </summary>
         public static string MakeInsideSpace(this string sourceText, string oneSpace = " ") {
-            return velrania.Convert.MakeInsideSpace(sourceText, 1, oneSpace);
+            return iasm.Convert.MakeInsideSpace(sourceText, 1, oneSpace);
         }
         /// <summary>
         /// 문자가 일정글자마다  일정하게 1칸의 공백이 있는지 체크하여 공백을 수정해준다.
         /// </summary>
         public static string MakeInsideSpace(this string sourceText, int PerCharCount, string oneSpace = " ") {
-            return velrania.Convert.MakeInsideSpace(sourceText, PerCharCount, oneSpace);
+            return iasm.Convert.MakeInsideSpace(sourceText, PerCharCount, oneSpace);
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace sydetro {
         /// </summary>
         public static string MakeLimit(this string sourceText, int maxBytes,
                                                 string afterString = "..") {
-            return velrania.Convert.MakeLimit(sourceText, maxBytes, afterString);
+            return iasm.Convert.MakeLimit(sourceText, maxBytes, afterString);
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace sydetro {
         ///   8,177 자인데 반해서 승자충번 코드의 한글완성형은 2,350 자이므로 많이 비효율적이다.. 원래는 8,2282자였는데 약간더 추가되었다
         /// </summary>
         public static int StringByteLen(this string sourceText) {
-            return velrania.Convert.StringByteLen(sourceText);
+            return iasm.Convert.StringByteLen(sourceText);
         }
 
         /// <summary>
@@ -484,34 +484,34 @@ namespace sydetro {
                 if (Convert.ToChar(ch) == (char)160) source = source.Replace(Convert.ToChar(ch).ToString(), " ");
             }
             // When both target and replacetxt are line breaks, tabs or empty, plain string.Replace
-            // is used and velrania.Convert.ReplaceEx is skipped. An empty target makes
+            // is used and iasm.Convert.ReplaceEx is skipped. An empty target makes
             // string.Replace throw.
             if ((target == "\r\n" || target == "\r" || target == "\n" || target == "\t" || target == "") &&
                             (replacetxt == "\r\n" || replacetxt == "\r" || replacetxt == "\n" || replacetxt == "\t" || replacetxt == "")) {
                 return source.Replace(target, replacetxt);
-            } else return velrania.Convert.ReplaceEx(source, target, replacetxt, doevents);
+            } else return iasm.Convert.ReplaceEx(source, target, replacetxt, doevents);
         }
 
         /// <summary>
         /// 지정문자로 문자열 처리
         /// </summary>
         public static string ReplaceEx(this string source, string Start, string End, string replacetxt) {
-            return velrania.Convert.ReplaceEx(source, Start, End, replacetxt);
+            return iasm.Convert.ReplaceEx(source, Start, End, replacetxt);
         }
 
         /// <summary>
         ///   문자열 중간의 문자열을 추출한다.
         /// </summary>
         public static string Mid(this string line, int spos, int epos) {
-            return velrania.Convert.Mid(line, spos, epos);
+            return iasm.Convert.Mid(line, spos, epos);
         }
 
         public static bool Exist(this string line, char character) {
-            return velrania.Convert.Exist(line, character);
+            return iasm.Convert.Exist(line, character);
         }
 
         public static bool Exist(this string line, string str) {
-            return velrania.Convert.Exist(line, str);
+            return iasm.Convert.Exist(line, str);
         }
 
         /// <summary>
@@ -520,14 +520,14 @@ namespace sydetro {
         /// 1은 표준값을 이용하고 1이 아닌 문자는 사용하지 않는 문자로 변환합니다.
         /// </summary>
         public static string ReverseBitString(this string source) {
-            return velrania.Convert.ReverseBitString(source, null);
+            return iasm.Convert.ReverseBitString(source, null);
         }
 
         /// <summary>
         /// 문자열 뒤집기
         /// </summary>
         public static string ReverseString(this string source) {
-            return velrania.Convert.ReverseString(source);
+            return iasm.Convert.ReverseString(source);
         }
 
         /// <summary>
@@ -537,11 +537,11 @@ namespace sydetro {
         /// <param name="existBit">실제 유효한 문자역</param>
         /// <returns></returns>
         public static string ReverseBitString(this string source, string existBit) {
-            return velrania.Convert.ReverseBitString(source, existBit);
+            return iasm.Convert.ReverseBitString(source, existBit);
         }
 
         public static string ReverseByte(this string str) {
-            return velrania.Convert.ReverseByte(str);
+            return iasm.Convert.ReverseByte(str);
         }
 
 
@@ -549,7 +549,7 @@ namespace sydetro {
         ///   문자열이 숫자인지 식별
         /// </summary>
         public static bool isNumber(this string sourceText) {
-            return velrania.Identify.IsNumber(sourceText);
+            return iasm.Identify.IsNumber(sourceText);
         }
 
         /// <summary>
@@ -564,14 +564,14 @@ namespace sydetro {
         ///   문자열이 Null인지 식별
         /// </summary>
         public static bool isNull(this string str) {
-            return velrania.Identify.isNull(str);
+            return iasm.Identify.isNull(str);
         }
 
         /// <summary>
         ///   문자열이 Empty인지 식별
         /// </summary>
         public static bool isEmpty(this string str) {
-            return velrania.Identify.isEmpty(str);
+            return iasm.Identify.isEmpty(str);
         }
 
         /// <summary>
@@ -698,24 +698,24 @@ namespace sydetro {
         ///   문자열 입력한 문자열 앞에 삽입
         /// </summary>
         public static string InsertString(this string source, string beforestring, string addString) {
-            return velrania.Convert.InsertString(source, beforestring, addString);
+            return iasm.Convert.InsertString(source, beforestring, addString);
         }
 
         public static bool FindEx(this string source, string findTarget) {
-            return velrania.Convert.FindEx(source, findTarget);
+            return iasm.Convert.FindEx(source, findTarget);
         }
 
 
         public static int indexOfEx(this string source, string findTarget) {
-            return velrania.Convert.indexOfEx(source, findTarget);
+            return iasm.Convert.indexOfEx(source, findTarget);
         }
 
         public static int LastindexOfEx(this string source, string findTarget) {
-            return velrania.Convert.LastIndexOfEx(source, findTarget);
+            return iasm.Convert.LastIndexOfEx(source, findTarget);
         }
 
         public static int indexOfEx(this string source, string findTarget, int startIndex) {
-            return velrania.Convert.indexOfEx(source, findTarget, startIndex);
+            return iasm.Convert.indexOfEx(source, findTarget, startIndex);
         }
 
 
@@ -723,11 +723,11 @@ namespace sydetro {
         ///   숫자로 구성된 소켓 버퍼를 ASCII 코드로 변환해주는 역할
         /// </summary>
         public static string BytesToString(this byte[] Bytes, bool includeCount = true, System.Text.Encoding enc = null) {
-            return velrania.Convert.BytesToString(Bytes, includeCount, enc);
+            return iasm.Convert.BytesToString(Bytes, includeCount, enc);
         }
 
         public static byte[] ToBytes(this string source, bool includeCount = true, System.Text.Encoding enc = null) {
-            return velrania.Convert.ToBytes(source, includeCount, enc);
+            return iasm.Convert.ToBytes(source, includeCount, enc);
         }
 
         public static byte[] ToBytes(this string source, System.Text.Encoding enc) {
@@ -744,28 +744,28 @@ namespace sydetro {
         /// 세션정보 전송 목적으로 문자열을 />= 등에 들어가는 특수문자를 도시기호화
         /// </summary>
         public static string ToEncodingSocketText(this string data) {
-            return velrania.Convert.ToEncodingSocketText(data);
+            return iasm.Convert.ToEncodingSocketText(data);
         }
 
         /// <summary>
         /// 세션정보 전송 목적으로 문자열을 도시기호화된 특수문자를 다시 문자열로
         /// </summary>
         public static string ToDecodingSocketText(this string data) {
-            return velrania.Convert.ToDecodingSocketText(data);
+            return iasm.Convert.ToDecodingSocketText(data);
         }
 
         /// <summary>
         /// 세션정보 전송 목적으로 문자열을 />= 등에 들어가는 특수문자를 도시기호화
         /// </summary>
         public static string ToEncodingSPText(this string data) {
-            return velrania.Convert.ToEncodingSPText(data);
+            return iasm.Convert.ToEncodingSPText(data);
         }
 
         /// <summary>
         /// 세션정보 전송 목적으로 문자열을 도시기호화된 특수문자를 다시 문자열로
         /// </summary>
         public static string ToDecodingSPText(this string data) {
-            return velrania.Convert.ToDecodingSPText(data);
+            return iasm.Convert.ToDecodingSPText(data);
         }
 
 
@@ -778,24 +778,24 @@ namespace sydetro {
         /// <param name="revByte">True이면 4바이트를 거꾸로 출력</param>
         /// <returns></returns>
         public static int HexTextToInteger(this string HexText, bool revByte) {
-            return velrania.Convert.HexTextToInteger(HexText, revByte);
+            return iasm.Convert.HexTextToInteger(HexText, revByte);
         }
 
         public static uint HexTextToUInteger(this string HexText, bool revByte) {
-            return velrania.Convert.HexTextToUInteger(HexText, revByte);
+            return iasm.Convert.HexTextToUInteger(HexText, revByte);
         }
 
         public static ushort HexTextToUShort(this string HexText, bool isBigEndian) {
-            return velrania.Convert.HexTextToUShort(HexText, isBigEndian);
+            return iasm.Convert.HexTextToUShort(HexText, isBigEndian);
         }
 
         public static byte[] HexTextToByte(this string txt) {
-            return velrania.Convert.HexTextToByte(txt);
+            return iasm.Convert.HexTextToByte(txt);
         }
 
         public static byte HexTextToOneByte(this string txt) {
             // Only the first converted byte is kept; the rest of the text is ignored.
-            return velrania.Convert.HexTextToByte(txt)[0];
+            return iasm.Convert.HexTextToByte(txt)[0];
         }
 
 
@@ -803,7 +803,7 @@ namespace sydetro {
         /// EUC-KR 문자열을 UTF-8 문자열로 변환
         /// </summary>
         public static string ToUTF8(this string KRText) {
-            return velrania.Convert.EucKrToUTF8(KRText);
+            return iasm.Convert.EucKrToUTF8(KRText);
         }
 
 
@@ -824,13 +824,13 @@ namespace sydetro {
         /// 작업용 PC에서만 사용해야 서비스 객체로는 사용 하지 않음
         /// </summary>
         public static string ToUniCode(this string utf8Text) {
-            return velrania.Convert.UTF8toUniCode(utf8Text);
+            return iasm.Convert.UTF8toUniCode(utf8Text);
         }
 
 
 
         public static string ToEucKr(this string UtfText) {
-            return velrania.Convert.UTF8ToEucKr(UtfText);
+            return iasm.Convert.UTF8ToEucKr(UtfText);
         }
 
 
@@ -918,16 +918,16 @@ namespace sydetro {
         }
 
         public static string RemoveShortCutText(this string source) {
-            return velrania.Convert.TransMenuTitle(source);
+            return iasm.Convert.TransMenuTitle(source);
         }
 
         public static string ToNotePadDebug(this StringWriter str) {
             string source = ExtensionObject.ToTrim(str, "");
             // The file name carries the current time so repeated calls do not overwrite each
             // other.
-            string Fname = velrania.File.MakeTempFileName("ToNotePadDebug_" + DateTime.Now.ToStringFileName(true, true) + ".txt", false);
-            velrania.File.SaveText(Fname, source);
-            velrania.Process.RunNotePad(Fname);
+            string Fname = iasm.File.MakeTempFileName("ToNotePadDebug_" + DateTime.Now.ToStringFileName(true, true) + ".txt", false);
+            iasm.File.SaveText(Fname, source);
+            iasm.Process.RunNotePad(Fname);
             return source;
         }
 
@@ -939,7 +939,7 @@ namespace sydetro {
             // Generic type names are rebuilt from FullName instead, replacing the short name
             // worked out above.
             if (tp.IsGenericType) {
-                retval = velrania.Convert.TransTypeName(tp.FullName);
+                retval = iasm.Convert.TransTypeName(tp.FullName);
             }
             return retval;
         }

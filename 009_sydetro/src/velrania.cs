@@ -20,10 +20,10 @@ using sydetro.Auth;
 
 namespace sydetro
 {
-    public static class velrania
+    public static class iasm
     {
         /// <summary>
-        /// Set when velrania is first initialized, not when the process starts.
+        /// Set when iasm is first initialized, not when the process starts.
         /// </summary>
         public static DateTime INITTime = DateTime.Now;
 
@@ -138,7 +138,7 @@ namespace sydetro
         public static StringFormat AllRightBottomFormat = new StringFormat();
         public static StringFormat AllRightTopFormat = new StringFormat();
 
-        static velrania()
+        static iasm()
         {
             #region " ※ 초기화 "
             #region " OS Bit 결정후 받은 Dll 파일 복사 작업"
@@ -158,7 +158,7 @@ namespace sydetro
                 {
                     osBit = "X86";
                 }
-                String rootPath = velrania.Module.AppPath();
+                String rootPath = iasm.Module.AppPath();
                 String[] checkPath = new string[] {                    
                     rootPath + "OSBitSelect\\" + osBit + "\\",
                     rootPath + "OSBitSelect\\" + osBit + "\\" + netver + "\\"
@@ -172,7 +172,7 @@ namespace sydetro
                         for (int i = 0; i < (int)files.Length; ++i)
                         {
                             String fn1 = files[i];
-                            String fn2 = rootPath + sydetro.Base.Functions.File.GetFileName(fn1);
+                            String fn2 = rootPath + File.GetFileName(fn1);
                             try
                             {
                                 // Overwriting is on, and each failure is ignored one file at a
@@ -192,12 +192,12 @@ namespace sydetro
                     for (int i = 0; i < (int)files.Length; ++i)
                     {
                         String fn1 = files[i];
-                        String fn2 = rootPath + sydetro.Base.Functions.File.GetFileName(fn1);
+                        String fn2 = rootPath + File.GetFileName(fn1);
 
                         // Files from the Always folder are copied only when nothing of that name
                         // exists yet. A file already placed by the bitness-specific copy above is
                         // never replaced by them.
-                        if (sydetro.Base.Functions.File.FileExist(fn2, true))
+                        if (File.FileExist(fn2, true))
                         {
                             //기존파일과 동일이름을 삭제하지 않고 넘어감
                         }
@@ -221,44 +221,44 @@ namespace sydetro
             #endregion
 
             #region " StringFormat초기화 "
-            velrania.AllCenterFormat.LineAlignment = StringAlignment.Center;
-            velrania.AllCenterFormat.Alignment = StringAlignment.Center;
-            velrania.AllCenterFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllCenterFormat.LineAlignment = StringAlignment.Center;
+            iasm.AllCenterFormat.Alignment = StringAlignment.Center;
+            iasm.AllCenterFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllCenterTopFormat.LineAlignment = StringAlignment.Near;
-            velrania.AllCenterTopFormat.Alignment = StringAlignment.Center;
-            velrania.AllCenterTopFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllCenterTopFormat.LineAlignment = StringAlignment.Near;
+            iasm.AllCenterTopFormat.Alignment = StringAlignment.Center;
+            iasm.AllCenterTopFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllCenterBottomFormat.LineAlignment = StringAlignment.Far;
-            velrania.AllCenterBottomFormat.Alignment = StringAlignment.Center;
-            velrania.AllCenterBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllCenterBottomFormat.LineAlignment = StringAlignment.Far;
+            iasm.AllCenterBottomFormat.Alignment = StringAlignment.Center;
+            iasm.AllCenterBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllLeftFormat.LineAlignment = StringAlignment.Center;
-            velrania.AllLeftFormat.Alignment = StringAlignment.Near;
-            velrania.AllLeftFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllLeftFormat.LineAlignment = StringAlignment.Center;
+            iasm.AllLeftFormat.Alignment = StringAlignment.Near;
+            iasm.AllLeftFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllLeftTopFormat.LineAlignment = StringAlignment.Near;
-            velrania.AllLeftTopFormat.Alignment = StringAlignment.Near;
-            velrania.AllLeftTopFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllLeftTopFormat.LineAlignment = StringAlignment.Near;
+            iasm.AllLeftTopFormat.Alignment = StringAlignment.Near;
+            iasm.AllLeftTopFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllLeftBottomFormat.LineAlignment = StringAlignment.Far;
-            velrania.AllLeftBottomFormat.Alignment = StringAlignment.Near;
-            velrania.AllLeftBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllLeftBottomFormat.LineAlignment = StringAlignment.Far;
+            iasm.AllLeftBottomFormat.Alignment = StringAlignment.Near;
+            iasm.AllLeftBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllRightFormat.LineAlignment = StringAlignment.Center;
-            velrania.AllRightFormat.Alignment = StringAlignment.Far;
-            velrania.AllRightFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllRightFormat.LineAlignment = StringAlignment.Center;
+            iasm.AllRightFormat.Alignment = StringAlignment.Far;
+            iasm.AllRightFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllRightBottomFormat.LineAlignment = StringAlignment.Far;
-            velrania.AllRightBottomFormat.Alignment = StringAlignment.Far;
-            velrania.AllRightBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllRightBottomFormat.LineAlignment = StringAlignment.Far;
+            iasm.AllRightBottomFormat.Alignment = StringAlignment.Far;
+            iasm.AllRightBottomFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-            velrania.AllRightTopFormat.LineAlignment = StringAlignment.Near;
-            velrania.AllRightTopFormat.Alignment = StringAlignment.Far;
-            velrania.AllRightTopFormat.Trimming = StringTrimming.EllipsisCharacter;
+            iasm.AllRightTopFormat.LineAlignment = StringAlignment.Near;
+            iasm.AllRightTopFormat.Alignment = StringAlignment.Far;
+            iasm.AllRightTopFormat.Trimming = StringTrimming.EllipsisCharacter;
             #endregion
 
-            // The ID is taken on the thread that first touches velrania. This is the STA main
+            // The ID is taken on the thread that first touches iasm. This is the STA main
             // thread only if that thread makes the first access.
             mainThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
             #endregion
@@ -412,14 +412,14 @@ namespace sydetro
 
             // Each font is registered only if its file is present under <path>Font\\. Any single
             // success leads on to the installed-font check below.
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHIC.TTF",true)) regNanumGothic = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHIC.TTF");               
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHICBOLD.TTF", true)) regNanumGothicBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHICBOLD.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHICEXTRABOLD.TTF", true)) regNanumGothicExtraBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHICEXTRABOLD.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJO.TTF", true)) regNanumMyeongjo = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJO.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJOBOLD.TTF", true)) regNanumMyeongjoBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJOBOLD.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJOEXTRABOLD.TTF", true)) regNanumMyeongjoExtraBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJOEXTRABOLD.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\NANUMPEN.TTF", true)) regNanumPen = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMPEN.TTF");
-            if (velrania.File.FileExist(AppDataOffLinePath + "Font\\fontawesome-webfont.ttf", true)) regFontAwesome = Module.FontRegist(AppDataOffLinePath + "Font\\fontawesome-webfont.ttf");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHIC.TTF",true)) regNanumGothic = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHIC.TTF");               
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHICBOLD.TTF", true)) regNanumGothicBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHICBOLD.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMGOTHICEXTRABOLD.TTF", true)) regNanumGothicExtraBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMGOTHICEXTRABOLD.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJO.TTF", true)) regNanumMyeongjo = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJO.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJOBOLD.TTF", true)) regNanumMyeongjoBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJOBOLD.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMMYEONGJOEXTRABOLD.TTF", true)) regNanumMyeongjoExtraBold = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMMYEONGJOEXTRABOLD.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\NANUMPEN.TTF", true)) regNanumPen = Module.FontRegist(AppDataOffLinePath + "Font\\NANUMPEN.TTF");
+            if (iasm.File.FileExist(AppDataOffLinePath + "Font\\fontawesome-webfont.ttf", true)) regFontAwesome = Module.FontRegist(AppDataOffLinePath + "Font\\fontawesome-webfont.ttf");
 
             //폰트를 등록하였는지 확인
             if ((regNanumGothic == RegistFontResult.RegistSuccess) || (regNanumGothicBold == RegistFontResult.RegistSuccess) || (regNanumGothicExtraBold == RegistFontResult.RegistSuccess) ||
@@ -546,7 +546,7 @@ namespace sydetro
             if (LangName == "") LangName = baselang; //Base의 Name으로 한다.
             Boolean isBaseLang = (LangName.ToTrimLower() == baselang.ToTrimLower());
 
-            String appfile = velrania.Module.AppFile();
+            String appfile = iasm.Module.AppFile();
             String asmPath = System.IO.Path.GetDirectoryName(appfile);
             String asmName = System.IO.Path.GetFileNameWithoutExtension(appfile);
 
@@ -567,7 +567,7 @@ namespace sydetro
             if (LangName == "") LangName = baselang; //Base의 Name으로 한다.
             Boolean isBaseLang = (LangName.ToTrimLower() == baselang.ToTrimLower());
 
-            String appfile = velrania.Module.AppFile();
+            String appfile = iasm.Module.AppFile();
             String asmPath = System.IO.Path.GetDirectoryName(appfile);
             String asmName = System.IO.Path.GetFileNameWithoutExtension(appfile);
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Reflection;
 using System.Diagnostics;
-using velrania;
 using System.IO;
 using sydetro.Type;
 using System.Timers;
@@ -125,11 +124,11 @@ namespace sydetro.Win
 		}
 		public Control FindControl(Control WinForm, string controlID, bool searchAllDept = false)
 		{
-			return velrania.Forms.FindControl(WinForm, controlID, searchAllDept);
+			return iasm.Forms.FindControl(WinForm, controlID, searchAllDept);
 		}
 		public T FindControl<T>(Control WinForm, string controlID, bool searchAllDept = false)
 		{
-			return velrania.Forms.FindControl<T>(WinForm, controlID, searchAllDept);
+			return iasm.Forms.FindControl<T>(WinForm, controlID, searchAllDept);
 		}
 
 		/// <summary>
@@ -847,7 +846,7 @@ namespace sydetro.Win
 		{
 			string frmName = frm.Name;
 
-			FormWindowState WinState = (FormWindowState)velrania.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
+			FormWindowState WinState = (FormWindowState)iasm.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
 			return WinState;
 		}
 
@@ -865,13 +864,13 @@ namespace sydetro.Win
 			// size is left alone.
 			string frmName = frm.Name;
 
-			string wspec = velrania.Registry.GetValue(AppID, frmName + "_Width");
-			string hspec = velrania.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
-			string lspec = velrania.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
-			string tspec = velrania.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
-			string lspecMax = velrania.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-			string tspecMax = velrania.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
-			FormWindowState WinState = (FormWindowState)velrania.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
+			string wspec = iasm.Registry.GetValue(AppID, frmName + "_Width");
+			string hspec = iasm.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
+			string lspec = iasm.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
+			string tspec = iasm.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
+			string lspecMax = iasm.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+			string tspecMax = iasm.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+			FormWindowState WinState = (FormWindowState)iasm.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
 
 			if (wspec != "")
 			{//* 레지스트리에 폼데이터가 저장되어 있다면
@@ -903,13 +902,13 @@ namespace sydetro.Win
 		{
 			string frmName = frm.Name;
 
-			string wspec = velrania.Registry.GetValue(AppID, frmName + "_Width");
-			string hspec = velrania.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
-			string lspec = velrania.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
-			string tspec = velrania.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
-			string lspecMax = velrania.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-			string tspecMax = velrania.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
-			WindowState WinState = (WindowState)velrania.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
+			string wspec = iasm.Registry.GetValue(AppID, frmName + "_Width");
+			string hspec = iasm.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
+			string lspec = iasm.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
+			string tspec = iasm.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
+			string lspecMax = iasm.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+			string tspecMax = iasm.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+			WindowState WinState = (WindowState)iasm.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
 
 			if (wspec != "")
 			{//* 레지스트리에 폼데이터가 저장되어 있다면
@@ -941,13 +940,13 @@ namespace sydetro.Win
 		{
 			string frmName = frm.Name + GrpName;
 
-			string wspec = velrania.Registry.GetValue(AppID, frmName + "_Width");
-			string hspec = velrania.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
-			string lspec = velrania.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
-			string tspec = velrania.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
-			string lspecMax = velrania.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-			string tspecMax = velrania.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
-			FormWindowState WinState = (FormWindowState)velrania.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
+			string wspec = iasm.Registry.GetValue(AppID, frmName + "_Width");
+			string hspec = iasm.Registry.GetValue(AppID, frmName + "_Height", frm.Height.ToString());
+			string lspec = iasm.Registry.GetValue(AppID, frmName + "_Left", frm.Left.ToString());
+			string tspec = iasm.Registry.GetValue(AppID, frmName + "_Top", frm.Top.ToString());
+			string lspecMax = iasm.Registry.GetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+			string tspecMax = iasm.Registry.GetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+			FormWindowState WinState = (FormWindowState)iasm.Registry.GetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
 
 			if (wspec != "")
 			{//* 레지스트리에 폼데이터가 저장되어 있다면
@@ -983,19 +982,19 @@ namespace sydetro.Win
 			//* Normal 형일때만 저장
 			if (frm.WindowState == FormWindowState.Normal)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
 			}
 			else if (frm.WindowState == FormWindowState.Maximized)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
 			}
 
 			//* 어쨌던 상태는 저장하자
-			velrania.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
+			iasm.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
 		}
 		public void AutoSaveFormWindowStatus(string AppID, System.Windows.Window frm)
 		{
@@ -1004,19 +1003,19 @@ namespace sydetro.Win
 			//* Normal 형일때만 저장
 			if (frm.WindowState == WindowState.Normal)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
 			}
 			else if (frm.WindowState == WindowState.Maximized)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
 			}
 
 			//* 어쨌던 상태는 저장하자
-			velrania.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
+			iasm.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
 		}
 		public void AutoSaveFormWindowStatus(string AppID, Form frm, string GrpName)
 		{
@@ -1025,19 +1024,19 @@ namespace sydetro.Win
 			//* Normal 형일때만 저장
 			if (frm.WindowState == FormWindowState.Normal)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
 			}
 			else if (frm.WindowState == FormWindowState.Maximized)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
 			}
 
 			//* 어쨌던 상태는 저장하자
-			velrania.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
+			iasm.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
 		}
 		public void AutoSaveFormWindowStatus(string AppID, System.Windows.Window frm, string GrpName)
 		{
@@ -1046,19 +1045,19 @@ namespace sydetro.Win
 			//* Normal 형일때만 저장
 			if (frm.WindowState == WindowState.Normal)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Width", frm.Width.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Height", frm.Height.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Left", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_Top", frm.Top.ToString());
 			}
 			else if (frm.WindowState == WindowState.Maximized)
 			{
-				velrania.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
-				velrania.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_LeftMax", frm.Left.ToString());
+				iasm.Registry.SetValue(AppID, frmName + "_TopMax", frm.Top.ToString());
 			}
 
 			//* 어쨌던 상태는 저장하자
-			velrania.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
+			iasm.Registry.SetValue(AppID, frmName + "_WinState", ((int)frm.WindowState).ToString());
 		}
 
 		/// <summary>
@@ -1068,7 +1067,7 @@ namespace sydetro.Win
 		public bool HaveSavedFormStatus(string AppID, System.Windows.Forms.Form frm)
 		{
 			HaveAnySaved = false;
-			velrania.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 2, null);
+			iasm.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 2, null);
 			return HaveAnySaved;
 		}
 
@@ -1078,13 +1077,13 @@ namespace sydetro.Win
 		public string AutoRestoreFormStatus(string AppID, Form frm)
 		{
 			System.IO.StringWriter divi = new System.IO.StringWriter();
-			velrania.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 1, divi);
+			iasm.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 1, divi);
 			return divi.ToTrim("");
 		}
 		public string AutoSaveFormStatus(string AppID, Form frm)
 		{
 			System.IO.StringWriter divi = new System.IO.StringWriter();
-			velrania.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 0, divi);
+			iasm.Forms.AutoFrmStatusWork(AppID, frm.Name, frm, 0, divi);
 			return divi.ToTrim("");
 		}
 		public void AutoRestoreSplitContainer(string AppID, Form frm, SplitContainer Con)
@@ -1098,7 +1097,7 @@ namespace sydetro.Win
 
 		public NameValueCollection AutoRestoreSplitContainerFromFile(string AppID, Form frm, SplitContainer Con, string FileName)
 		{
-			NameValueCollection nvData = velrania.File.OpenTextNV(FileName);
+			NameValueCollection nvData = iasm.File.OpenTextNV(FileName);
 			AutoRestoreSplitContainer(AppID, frm.Name, Con.Name, Con, FileName, nvData);
 			return nvData;
 		}
@@ -1122,7 +1121,7 @@ namespace sydetro.Win
 
 					if (FileName == "")
 					{
-						int SplitterDistance = velrania.Registry.GetValue(AppID, SplitterDistanceKey).ToInteger();
+						int SplitterDistance = iasm.Registry.GetValue(AppID, SplitterDistanceKey).ToInteger();
 						// A distance of 0 or less is treated as nothing saved, and the collapsed
 						// flags are then left unchanged. A distance the control rejects is
 						// swallowed, but the collapsed flags are still applied.
@@ -1135,8 +1134,8 @@ namespace sydetro.Win
 							catch
 							{
 							}
-							sp.Panel1Collapsed = velrania.Registry.GetValue(AppID, Panel1CollapsedKey).ToBool();
-							sp.Panel2Collapsed = velrania.Registry.GetValue(AppID, Panel2CollapsedKey).ToBool();
+							sp.Panel1Collapsed = iasm.Registry.GetValue(AppID, Panel1CollapsedKey).ToBool();
+							sp.Panel2Collapsed = iasm.Registry.GetValue(AppID, Panel2CollapsedKey).ToBool();
 						}
 					}
 					else
@@ -1179,19 +1178,19 @@ namespace sydetro.Win
 		{
 			NameValueCollection nvData = new NameValueCollection();
 			AutoSaveSplitContainer(AppID, frm.Name, Con.Name, Con, FileName, nvData);
-			velrania.File.SaveTextNV(FileName, nvData);
+			iasm.File.SaveTextNV(FileName, nvData);
 		}
 		public void AutoSaveSplitContainerToFile(NameValueCollection nvData, string AppID, Form frm,
 			SplitContainer Con, string FileName)
 		{
 			AutoSaveSplitContainer(AppID, frm.Name, Con.Name, Con, FileName, nvData);
-			velrania.File.SaveTextNV(FileName, nvData);
+			iasm.File.SaveTextNV(FileName, nvData);
 		}
 		public void AutoSaveSplitContainerToFile(NameValueCollection nvData, string AppID, Form frm, SplitContainer Con,
 			string FileName, string GrpupName)
 		{
 			AutoSaveSplitContainer(AppID, frm.Name + GrpupName, Con.Name, Con, FileName, nvData);
-			velrania.File.SaveTextNV(FileName, nvData);
+			iasm.File.SaveTextNV(FileName, nvData);
 		}
 
 		/// <summary>
@@ -1214,9 +1213,9 @@ namespace sydetro.Win
 
 					if (FileName == "")
 					{
-						velrania.Registry.SetValue(AppID, SplitterDistanceKey, sp.SplitterDistance.ToString());
-						velrania.Registry.SetValue(AppID, Panel1CollapsedKey, sp.Panel1Collapsed.ToString());
-						velrania.Registry.SetValue(AppID, Panel2CollapsedKey, sp.Panel2Collapsed.ToString());
+						iasm.Registry.SetValue(AppID, SplitterDistanceKey, sp.SplitterDistance.ToString());
+						iasm.Registry.SetValue(AppID, Panel1CollapsedKey, sp.Panel1Collapsed.ToString());
+						iasm.Registry.SetValue(AppID, Panel2CollapsedKey, sp.Panel2Collapsed.ToString());
 					}
 					else
 					{
@@ -1640,9 +1639,9 @@ namespace sydetro.Win
 
 		public void ControlDebugHTML(Control parent)
 		{
-			string fileName = velrania.File.MakeTempFileName("ControlDebug.html", false);
-			velrania.File.SaveText(fileName, ControlDebug(parent, true));
-			velrania.Process.RunInternetExplorer(fileName);
+			string fileName = iasm.File.MakeTempFileName("ControlDebug.html", false);
+			iasm.File.SaveText(fileName, ControlDebug(parent, true));
+			iasm.Process.RunInternetExplorer(fileName);
 		}
 
 		/// <summary>
@@ -1809,7 +1808,7 @@ namespace sydetro.Win
 			BlinkData data = new BlinkData();
 			// Each blink is keyed by a fresh serial string, so the same control can blink more
 			// than once at a time with separate entries in hBlank.
-			data.Key = velrania.Convert.MakeSerialNoString(10, true, false, false);
+			data.Key = iasm.Convert.MakeSerialNoString(10, true, false, false);
 			data.BlinkInteval = BlinkInterval;
 			data.tControl = tctrl;
 			data.tTimer = KeepAliveChecker;
@@ -3145,7 +3144,7 @@ namespace sydetro.Win
 			ret.ToolTipText = toolDesc;
 			// Auto-size applies only when a language is set. In the default (Korean) mode, the
 			// fixed computed size is used.
-			if (AutoSizeInNotHangle && velrania.Language != "")
+			if (AutoSizeInNotHangle && iasm.Language != "")
 			{//* 자동사이즈는 한글에서는 적용하지 않음
 				ret.AutoSize = true;
 			}
@@ -3259,7 +3258,7 @@ namespace sydetro.Win
 			ret.Text = toolText;
 			ret.Tag = Tag;
 			ret.ToolTipText = toolDesc;
-			if (AutoSizeInNotHangle && velrania.Language != "")
+			if (AutoSizeInNotHangle && iasm.Language != "")
 			{//* 자동사이즈는 한글에서는 적용하지 않음
 				ret.AutoSize = true;
 			}

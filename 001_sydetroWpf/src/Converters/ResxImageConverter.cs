@@ -20,8 +20,8 @@ namespace sydetro.Wpf.Converters
 
             try
             {
-                if (velrania.RESOURCES.ContainsKey(value.ToString()))
-                    OBJ = velrania.RESOURCES[value.ToString()];
+                if (iasm.RESOURCES.ContainsKey(value.ToString()))
+                    OBJ = iasm.RESOURCES[value.ToString()];
             }
             catch { }
 

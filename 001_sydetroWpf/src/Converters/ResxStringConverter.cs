@@ -9,7 +9,7 @@ namespace sydetro.Wpf.Converters
     public class ResxStringConverter : IValueConverter
     {
         /// <summary>
-        /// Looks up the trimmed string in velrania.RESOURCES. Null, non-string or unknown keys give
+        /// Looks up the trimmed string in iasm.RESOURCES. Null, non-string or unknown keys give
         /// "".
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -26,8 +26,8 @@ namespace sydetro.Wpf.Converters
             {
                 string Key = value.ToTrim();
 
-                if (velrania.RESOURCES.ContainsKey(Key))
-                    retStr = velrania.RESOURCES[Key].ToTrim();
+                if (iasm.RESOURCES.ContainsKey(Key))
+                    retStr = iasm.RESOURCES[Key].ToTrim();
                 
 
                 if (retStr == null)

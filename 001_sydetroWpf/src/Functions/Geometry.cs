@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Media;
 
 using sydetro.Type;
-using velrania;
+using static sydetro.iasm;
 namespace sydetro.Wpf.Functions
 {
     public class Geometry
@@ -509,7 +509,7 @@ namespace sydetro.Wpf.Functions
             arcSegment.Point = m_End;
             arcSegment.Size = m_Size;
             arcSegment.RotationAngle = 0;
-            double a = velrania.MathEx.Point_AngleBetween3Point(m_Start, m_Center, m_End, false);
+            double a = iasm.MathEx.Point_AngleBetween3Point(m_Start, m_Center, m_End, false);
             if (!CounterClockWise)
             {
                 arcSegment.SweepDirection = SweepDirection.Clockwise;

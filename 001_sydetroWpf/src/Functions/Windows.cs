@@ -71,14 +71,14 @@ namespace sydetro.Wpf.Functions
             string formname = frm.Name;
 
             if (includeWinState)
-                velrania.Registry.SetValue(AppID, formname + "_WinState", ((int)frm.WindowState).ToString());
+                iasm.Registry.SetValue(AppID, formname + "_WinState", ((int)frm.WindowState).ToString());
 
             // The maximized position is taken before the state change below, which moves the
             // window.
             if (frm.WindowState == WindowState.Maximized)
             {
-                velrania.Registry.SetValue(AppID, formname + "_LeftMax", frm.Left.ToString());
-                velrania.Registry.SetValue(AppID, formname + "_TopMax", frm.Top.ToString());
+                iasm.Registry.SetValue(AppID, formname + "_LeftMax", frm.Left.ToString());
+                iasm.Registry.SetValue(AppID, formname + "_TopMax", frm.Top.ToString());
             }
 
             // Switching to Normal before reading Width, Height, Left and Top makes them describe
@@ -89,10 +89,10 @@ namespace sydetro.Wpf.Functions
                 frm.UpdateLayout();
             }
 
-            velrania.Registry.SetValue(AppID, formname + "_Width", frm.Width.ToString());
-            velrania.Registry.SetValue(AppID, formname + "_Height", frm.Height.ToString());
-            velrania.Registry.SetValue(AppID, formname + "_Left", frm.Left.ToString());
-            velrania.Registry.SetValue(AppID, formname + "_Top", frm.Top.ToString());
+            iasm.Registry.SetValue(AppID, formname + "_Width", frm.Width.ToString());
+            iasm.Registry.SetValue(AppID, formname + "_Height", frm.Height.ToString());
+            iasm.Registry.SetValue(AppID, formname + "_Left", frm.Left.ToString());
+            iasm.Registry.SetValue(AppID, formname + "_Top", frm.Top.ToString());
         }
 
         /// <summary>
@@ -105,14 +105,14 @@ namespace sydetro.Wpf.Functions
             string formname = frm.Name;
             // Width is read without a default, and an empty result means nothing was saved for
             // this window.
-            string width = velrania.Registry.GetValue(AppID, formname + "_Width");
-            string height = velrania.Registry.GetValue(AppID, formname + "_Height", frm.Height.ToString());
-            string left = velrania.Registry.GetValue(AppID, formname + "_Left", frm.Left.ToString());
-            string top = velrania.Registry.GetValue(AppID, formname + "_Top", frm.Top.ToString());
+            string width = iasm.Registry.GetValue(AppID, formname + "_Width");
+            string height = iasm.Registry.GetValue(AppID, formname + "_Height", frm.Height.ToString());
+            string left = iasm.Registry.GetValue(AppID, formname + "_Left", frm.Left.ToString());
+            string top = iasm.Registry.GetValue(AppID, formname + "_Top", frm.Top.ToString());
 
-            string leftMax = velrania.Registry.GetValue(AppID, formname + "_LeftMax", frm.Left.ToString());
-            string topMax = velrania.Registry.GetValue(AppID, formname + "_TopMax", frm.Top.ToString());
-            WindowState winState = (WindowState)velrania.Registry.GetValue(AppID, formname + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
+            string leftMax = iasm.Registry.GetValue(AppID, formname + "_LeftMax", frm.Left.ToString());
+            string topMax = iasm.Registry.GetValue(AppID, formname + "_TopMax", frm.Top.ToString());
+            WindowState winState = (WindowState)iasm.Registry.GetValue(AppID, formname + "_WinState", ((int)frm.WindowState).ToString()).ToInteger();
 
             if (width != "")
             {

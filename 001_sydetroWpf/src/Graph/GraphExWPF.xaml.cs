@@ -1,6 +1,6 @@
 using sydetro.Events;
 using sydetro.Type;
-using ixsaFen;
+using static sydetro.ixsaFen;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -26,7 +26,7 @@ namespace sydetro.Wpf.MarkupExtensions
         {
             ResourceType = nResourceType;
             ResourceKey = nResourceKey;
-            if (velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if (iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             Opacity = nOpacity;
         }
         public override object ProvideValue(IServiceProvider serviceProvider)
@@ -53,7 +53,7 @@ namespace sydetro.Wpf.MarkupExtensions
                             // must be a BitmapImage, or the cast below throws.
                             if (ResourceKey != null)
                             {
-                                if (velrania.RESOURCES.ContainsKey(ResourceKey)) resource = velrania.RESOURCES[ResourceKey];
+                                if (iasm.RESOURCES.ContainsKey(ResourceKey)) resource = iasm.RESOURCES[ResourceKey];
 
                             }
                             else
@@ -74,7 +74,7 @@ namespace sydetro.Wpf.MarkupExtensions
                         // returned. The task waits on isReturned, which is set just before the
                         // return. Exceptions, including a target that is not a FrameworkElement,
                         // are swallowed.
-                        velrania.TaskEx(() =>
+                        iasm.TaskEx(() =>
                         {
                             while (!isReturned) { };
                             try

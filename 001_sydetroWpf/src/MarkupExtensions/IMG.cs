@@ -23,15 +23,15 @@ namespace sydetro.Wpf.MarkupExtensions
         public static BitmapSource GetBitmapImage(string ResourceKey)
         {
             //◈ fileName가 넘어올때 resourceImg
-            if(velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if(iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             // A picture file name is first reduced by GetFileOnlyName, so a file path and its
             // plain name reach the same key.
             object resource = null;
             try
             {
-                if (ResourceKey != null && velrania.RESOURCES.ContainsKey(ResourceKey))
+                if (ResourceKey != null && iasm.RESOURCES.ContainsKey(ResourceKey))
                 {
-                    object robj = velrania.RESOURCES[ResourceKey];
+                    object robj = iasm.RESOURCES[ResourceKey];
                     // On first access the stored GDI bitmap is replaced in the shared store by a
                     // BitmapSource and then disposed. Later calls get the cached BitmapSource
                     // directly.
@@ -41,7 +41,7 @@ namespace sydetro.Wpf.MarkupExtensions
                         {
                             System.Drawing.Bitmap bobj = (System.Drawing.Bitmap)robj;
                             BitmapSource bs = ixsaFen.Picture.ToBitmapSource(bobj);
-                            velrania.RESOURCES[ResourceKey] = bs;
+                            iasm.RESOURCES[ResourceKey] = bs;
                             resource = bs;
                             bobj.Dispose();
                             bobj = null;
@@ -49,7 +49,7 @@ namespace sydetro.Wpf.MarkupExtensions
                     }
                     else
                     {
-                        resource = velrania.RESOURCES[ResourceKey];
+                        resource = iasm.RESOURCES[ResourceKey];
                     }
                 }
                 else
@@ -73,7 +73,7 @@ namespace sydetro.Wpf.MarkupExtensions
         public static TransformedBitmap GetTransformedBitmap(string ResourceKey, double nSize)
         {
             //◈ fileName가 넘어올때 resourceImg
-            if (velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if (iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             BitmapSource Source = GetBitmapImage(ResourceKey);
             if (Source == null) return null;
             else
@@ -89,7 +89,7 @@ namespace sydetro.Wpf.MarkupExtensions
         public static Image GetImageControl(string ResourceKey, double nSize = 0)
         {
             //◈ fileName가 넘어올때 resourceImg
-            if (velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if (iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             Image imgControl = null;
             object source = null;
             // An nSize of 0 means original size; any other value takes the scaling path.
@@ -153,13 +153,13 @@ namespace sydetro.Wpf.MarkupExtensions
         public IMG( string nResourceKey)
         {
             ResourceKey = nResourceKey;
-            if (velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if (iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             Size = "";
         }
         public IMG (string nResourceKey, string nSize)
         {
             ResourceKey = nResourceKey;
-            if (velrania.Picture.isPictureFile(ResourceKey)) ResourceKey = velrania.File.GetFileOnlyName(ResourceKey);
+            if (iasm.Picture.isPictureFile(ResourceKey)) ResourceKey = iasm.File.GetFileOnlyName(ResourceKey);
             Size = nSize;
         }
         public override object ProvideValue(IServiceProvider serviceProvider)

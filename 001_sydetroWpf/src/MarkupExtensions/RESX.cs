@@ -53,7 +53,7 @@ namespace sydetro.Wpf.MarkupExtensions
                         string rkey = ResourceKey.ToTrim();
                         // Any exception in the lookup is swallowed and treated as a missing
                         // resource. The lookup uses ResourceKey as written, not the trimmed rkey.
-                        try { if (ResourceKey != "" && velrania.RESOURCES != null && ResourceKey != null && velrania.RESOURCES.ContainsKey(ResourceKey)) resource = velrania.RESOURCES[ResourceKey]; } catch { }
+                        try { if (ResourceKey != "" && iasm.RESOURCES != null && ResourceKey != null && iasm.RESOURCES.ContainsKey(ResourceKey)) resource = iasm.RESOURCES[ResourceKey]; } catch { }
                         // When nothing is found, Image.Source and ImageBrush.ImageSource get null
                         // instead of the description string, because text cannot serve as an image
                         // source. Every other property gets Description.

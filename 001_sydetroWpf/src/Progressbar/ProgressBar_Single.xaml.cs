@@ -115,7 +115,7 @@ namespace sydetro.Wpf.Progressbar
             // that wait lasts until a top-most window closes.
             if (isInvoke)
             {
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     this.Dispatcher.Invoke(new Action(() =>
                     {
@@ -133,7 +133,7 @@ namespace sydetro.Wpf.Progressbar
             }
             else
             {
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     this.Dispatcher.BeginInvoke(new Action(() =>
                     {

@@ -17,7 +17,7 @@ namespace sydetro
         /// </summary>
         public static void SetProgram(ProgramInfo _PGMINFO)
         {
-            velrania.PGMINFO = _PGMINFO;
+            iasm.PGMINFO = _PGMINFO;
         }
         #endregion
 

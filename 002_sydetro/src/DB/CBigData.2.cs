@@ -1,6 +1,5 @@
 namespace sydetro.DB
 {
-    using velrania;
     using sydetro.Base.Socket;
     using sydetro.Type;
     using sydetro.Win.Forms;
@@ -40,9 +39,9 @@ namespace sydetro.DB
             }
             // An existing file replaces SystemInfo completely. The IDs below are then set again
             // from the arguments, because they are per run and are not taken from the file.
-            if (velrania.File.FileExist(str, true))
+            if (iasm.File.FileExist(str, true))
             {
-                byte[] array = velrania.File.OpenBinary(str, false);
+                byte[] array = iasm.File.OpenBinary(str, false);
                 BD_DEFINE.SystemInfo = ExtensionObject.FromProtobufBytes<BD_SystemInfo>(array);
             }
             else
@@ -55,7 +54,7 @@ namespace sydetro.DB
                 flag = true;
                 // The file is written at once, so a later cancel still leaves it on disk. The next
                 // start will then skip the root folder prompt.
-                velrania.File.SaveBinary(str, ExtensionObject.ToProtobufBytes<BD_SystemInfo>(BD_DEFINE.SystemInfo));
+                iasm.File.SaveBinary(str, ExtensionObject.ToProtobufBytes<BD_SystemInfo>(BD_DEFINE.SystemInfo));
             }
             BD_DEFINE.SystemInfo.PGMID = PGMID;
             BD_DEFINE.SystemInfo.OemID = OemID;
@@ -69,7 +68,7 @@ namespace sydetro.DB
                 {
                     new TextBoxExSimple("RootDir", "Root Dir", InputMode.FolderSelect, "", true, "c:\\" + BDCompanyName + "\\" + BDSystemName + "\\", null, 110, 500, "")
                 };
-                FrmInputListEx ex = new FrmInputListEx("기본디렉토리 설정", "설정 변경후 확인을 클릭하세요.", null, itemInfos, null, Color.White, null, "", -1, -1, false, false, 0x20, 30, global::sydetro.DB.Properties.Resources.itembg_long10, Color.Gray, Color.SteelBlue, true, false, false, false);
+                FrmInputListEx ex = new FrmInputListEx("기본디렉토리 설정", "설정 변경후 확인을 클릭하세요.", null, itemInfos, null, Color.White, null, "", -1, -1, false, false, 0x20, 30, global::sydetro.Properties.Resources.itembg_long10, Color.Gray, Color.SteelBlue, true, false, false, false);
                 ex.Size = new Size(600, 350);
                 nopopup = true;
                 if (ex.ShowDialog() != DialogResult.OK)
@@ -168,7 +167,7 @@ namespace sydetro.DB
                     new TextBoxExSimple("DBPoolDir", "DBPoolDir", InputMode.FolderSelect, "", true, BD_DEFINE.SystemInfo.DBPoolDir, null, 110, 600, ""),
                     new TextBoxExSimple("FilePoolDir", "파일PoolDir", InputMode.FolderSelect, "", true, BD_DEFINE.SystemInfo.FilePoolDir, null, 110, 600, "")
                 };
-                FrmInputListEx ex2 = new FrmInputListEx("BD 시스템기본설정", "설정 변경후 확인을 클릭하세요.", null, ifEmptyResults, null, Color.White, null, "", -1, -1, false, false, 0x20, 30, global::sydetro.DB.Properties.Resources.itembg_long10, Color.Gray, Color.SteelBlue, true, false, false, false);
+                FrmInputListEx ex2 = new FrmInputListEx("BD 시스템기본설정", "설정 변경후 확인을 클릭하세요.", null, ifEmptyResults, null, Color.White, null, "", -1, -1, false, false, 0x20, 30, global::sydetro.Properties.Resources.itembg_long10, Color.Gray, Color.SteelBlue, true, false, false, false);
                 ex2.Size = new Size(700, 600);
 
                 if (ex2.ShowDialog() != DialogResult.OK)
@@ -194,21 +193,21 @@ namespace sydetro.DB
                 BD_DEFINE.SystemInfo.FilePoolDir = ex2.SelectedValue.Get("FilePoolDir").ToTrim();
                 // The file is saved only when the dialog is confirmed. A cancel leaves defaults
                 // filled in memory that are not on disk.
-                velrania.File.SaveBinary(str, ExtensionObject.ToProtobufBytes<BD_SystemInfo>(BD_DEFINE.SystemInfo));
+                iasm.File.SaveBinary(str, ExtensionObject.ToProtobufBytes<BD_SystemInfo>(BD_DEFINE.SystemInfo));
                 nopopup = true;
             }
             // The folders are created before any GetFiles call, because GetFiles throws on a
             // directory that does not exist. DataDir itself is created only as a parent of LogDir
             // or the pool folders.
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.PGMSettingDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.LogSettingDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.ProjectSettingDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.VarSettingDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.PacketConfigDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.LogDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.DBPoolDir);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.FilePoolDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.PGMSettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.LogSettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.ProjectSettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.VarSettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.PacketConfigDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.LogDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.DBPoolDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.FilePoolDir);
             string fileName = BD_DEFINE.SystemInfo.VarSettingDir + @"bdvar@BDVarTemplate.bin";
             bool flag3 = false;
             string[] files = Directory.GetFiles(BD_DEFINE.SystemInfo.PGMSettingDir, "*.bin");
@@ -236,25 +235,25 @@ namespace sydetro.DB
                     {
                         BD_PGMSetting setting = BD_DEFINE.ALL_PGM_SETTING.Values[i];
                         byte[] bytes = ExtensionObject.ToProtobufBytes<BD_PGMSetting>(setting);
-                        string path = BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + velrania.Net.MakeNameToWeb(setting.PgmID, true) + ".bin";
-                        velrania.File.SaveBinary(path, bytes);
+                        string path = BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + iasm.Net.MakeNameToWeb(setting.PgmID, true) + ".bin";
+                        iasm.File.SaveBinary(path, bytes);
                     }
                     for (int j = 0; j < BD_DEFINE.LogRegistered.Count; j++)
                     {
                         LogSystemSetting setting2 = BD_DEFINE.LogRegistered.Values[j];
                         byte[] buffer2 = ExtensionObject.ToProtobufBytes<LogSystemSetting>(setting2);
-                        string str4 = BD_DEFINE.SystemInfo.LogSettingDir + "logsetting@" + velrania.Net.MakeNameToWeb(setting2.RootKey, true) + ".bin";
-                        velrania.File.SaveBinary(str4, buffer2);
+                        string str4 = BD_DEFINE.SystemInfo.LogSettingDir + "logsetting@" + iasm.Net.MakeNameToWeb(setting2.RootKey, true) + ".bin";
+                        iasm.File.SaveBinary(str4, buffer2);
                     }
                     for (int k = 0; k < BD_DEFINE.ALL_KEYINFO.Count; k++)
                     {
                         KeyInfo info = BD_DEFINE.ALL_KEYINFO.Values[k];
                         byte[] buffer3 = ExtensionObject.ToProtobufBytes<KeyInfo>(info);
-                        string str5 = BD_DEFINE.SystemInfo.KeySettingDir + "keyinfo@" + velrania.Net.MakeNameToWeb(info.UKey, true) + ".bin";
-                        velrania.File.SaveBinary(str5, buffer3);
+                        string str5 = BD_DEFINE.SystemInfo.KeySettingDir + "keyinfo@" + iasm.Net.MakeNameToWeb(info.UKey, true) + ".bin";
+                        iasm.File.SaveBinary(str5, buffer3);
                     }
                     byte[] buffer4 = ExtensionObject.ToProtobufBytes<List<NameValue>>(BD_DEFINE.BDVarTemplate);
-                    velrania.File.SaveBinary(fileName, buffer4);
+                    iasm.File.SaveBinary(fileName, buffer4);
                     // The file list is read again so the files just written are counted. Otherwise
                     // the empty-folder check below would still fail.
                     files = Directory.GetFiles(BD_DEFINE.SystemInfo.PGMSettingDir, "*.bin");
@@ -271,7 +270,7 @@ namespace sydetro.DB
             for (int num2 = 0; num2 < files.Length; num2++)
             {
                 string str3 = files[num2];
-                byte[] fromPoolBytes = velrania.File.OpenBinary(str3, false);
+                byte[] fromPoolBytes = iasm.File.OpenBinary(str3, false);
                 BD_PGMSetting setting3 = ExtensionObject.FromProtobufBytes<BD_PGMSetting>(fromPoolBytes);
                 // The match ignores case and surrounding spaces. Every file is still loaded and
                 // merged, even when its PgmID differs from the requested PGMID.
@@ -303,9 +302,9 @@ namespace sydetro.DB
             }
             BD_DEFINE.StatusMessage("Loading Template", Color.Green);
             // The saved template is merged into BDVarTemplate before the defaults are added.
-            if (velrania.File.FileExist(fileName, true))
+            if (iasm.File.FileExist(fileName, true))
             {
-                byte[] buffer5 = velrania.File.OpenBinary(fileName, false);
+                byte[] buffer5 = iasm.File.OpenBinary(fileName, false);
                 List<NameValue> nvc = ExtensionObject.FromProtobufBytes<List<NameValue>>(buffer5);
                 list2 = ExtensionNameValueCollection.ToSortedList_Name(nvc);
                 ExtensionNameValueCollection.AddWithSortedList_Name(BD_DEFINE.BDVarTemplate, list2, nvc);
@@ -314,13 +313,13 @@ namespace sydetro.DB
             // are applied last.
             this.AddDefultBDVar();
             BD_DEFINE.StatusMessage("Loading LogSetting", Color.Green);
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.LogSettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.LogSettingDir);
             string[] strArray = Directory.GetFiles(BD_DEFINE.SystemInfo.LogSettingDir, "*.bin");
             int index = 0;
             while (index < strArray.Length)
             {
                 str2 = strArray[index];
-                byte[] buffer6 = velrania.File.OpenBinary(str2, false);
+                byte[] buffer6 = iasm.File.OpenBinary(str2, false);
                 LogSystemSetting setting4 = ExtensionObject.FromProtobufBytes<LogSystemSetting>(buffer6);
                 // Log settings are keyed by RootKey. A file replaces any entry registered earlier
                 // under the same key.
@@ -350,16 +349,16 @@ namespace sydetro.DB
             BD_DEFINE.StatusMessage("Loading Key Setting", Color.Green);
             // The store setting is read once and passed to every key check.
             DataStoreSetting store = BD_DEFINE.PgmStoreSetting;
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
             strArray2 = Directory.GetFiles(BD_DEFINE.SystemInfo.KeySettingDir, "*.bin");
             for (int num5 = 0; num5 < strArray2.Length; num5++)
             {
                 str2 = strArray2[num5];
-                byte[] buffer7 = velrania.File.OpenBinary(str2, false);
+                byte[] buffer7 = iasm.File.OpenBinary(str2, false);
                 KeyInfo key = ExtensionObject.FromProtobufBytes<KeyInfo>(buffer7);
                 // With a non-empty ManagedKey, only key files whose file name contains it are
                 // loaded. An empty ManagedKey loads every key file.
-                if (!((ManagedKey == "") || (velrania.File.GetFileName(str2).indexOfEx(ManagedKey) >= 0)))
+                if (!((ManagedKey == "") || (iasm.File.GetFileName(str2).indexOfEx(ManagedKey) >= 0)))
                 {
                     continue;
                 }
@@ -367,7 +366,7 @@ namespace sydetro.DB
                 {
                     // The key passed to the checker is the file name with the "keyinfo@" prefix
                     // removed, not key.UKey.
-                    args2 = BD_DEFINE.FireManageKeyChecker(0, null, new ManageKeyCheckInput { info = key, store = store, Key = velrania.File.GetFileName(str2).RemoveLeft("keyinfo@") });
+                    args2 = BD_DEFINE.FireManageKeyChecker(0, null, new ManageKeyCheckInput { info = key, store = store, Key = iasm.File.GetFileName(str2).RemoveLeft("keyinfo@") });
                     result4 = args2.result;
                     // A system error from the checker aborts the whole load, and keys already
                     // added stay in ALL_KEYINFO.
@@ -466,7 +465,7 @@ namespace sydetro.DB
         private void AddDefultBDVar()
         {
             SortedList<string, NameValue> sortedList = BD_DEFINE.BDVarTemplate.ToSortedList_Name();
-            BD_DEFINE.BDVarTemplate.AddWithSortedList_Name(sortedList, new NameValue("PCName", velrania.ComputerInfo.GetComputerName()));
+            BD_DEFINE.BDVarTemplate.AddWithSortedList_Name(sortedList, new NameValue("PCName", iasm.ComputerInfo.GetComputerName()));
             BD_DEFINE.BDVarTemplate.AddWithSortedList_Name(sortedList, new NameValue("BDCompanyName", BD_DEFINE.SystemInfo.BDCompanyName));
             BD_DEFINE.BDVarTemplate.AddWithSortedList_Name(sortedList, new NameValue("BDSystemName", BD_DEFINE.SystemInfo.BDSystemName));
             BD_DEFINE.BDVarTemplate.AddWithSortedList_Name(sortedList, new NameValue("PGMID", BD_DEFINE.SystemInfo.PGMID));

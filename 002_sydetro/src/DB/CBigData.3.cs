@@ -1,5 +1,3 @@
-using velrania.Comm;
-using velrania.Forms;
 using sydetro.Base.BigData;
 using sydetro.Base.Extension;
 using sydetro.Base.Forms;
@@ -58,7 +56,7 @@ namespace sydetro.DB
 
         private void TimerPoolingChecker_Tick(object sender, EventArgs e)
         {
-            velrania.TaskEx(() => { PreCheckKeys(true); });
+            iasm.TaskEx(() => { PreCheckKeys(true); });
         }
 
         public void PreCheckKeys(bool forced = false)
@@ -205,7 +203,7 @@ namespace sydetro.DB
                             else
                             {
                                 // This dialog runs inside work started by the pooling timer
-                                // through velrania.TaskEx, so the loop waits until the operator
+                                // through iasm.TaskEx, so the loop waits until the operator
                                 // closes it.
                                 MessageBox.Show(save.MSSQL_ServerAddr + " DB(" + save.MSSQL_ServerDB + ") ID(" + save.MSSQL_UID + ") PW(" + save.MSSQL_PW + ") DB에 접속되지 않습니다. 확인이 필요합니다.", "접속오류", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
@@ -216,7 +214,7 @@ namespace sydetro.DB
                     // The folder name is built from a connection string made with an empty
                     // password, so a password change alone does not move the pool folder.
                     string cs = CMsSql.MakeConnectionString(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, "", false);
-                    string csname = velrania.Net.MakeNameToWeb(cs);
+                    string csname = iasm.Net.MakeNameToWeb(cs);
                     // The connection-string name sits between the pool root and a trailing
                     // separator, and table names are appended straight after it.
                     poolDir = BD_DEFINE.SystemInfo.DBPoolDir + "PoolData\\" + csname + "\\"; //설정을 포함하지 않으려면 "\"으로 빼야 한다.
@@ -227,7 +225,7 @@ namespace sydetro.DB
                     if (forced || !PreDirList.Contains(poolDir))
                     {
                         //디렉토리 생성
-                        velrania.File.CreateDirectory(poolDir);
+                        iasm.File.CreateDirectory(poolDir);
                         PreDirList.Add(poolDir);
                     }
 
@@ -262,7 +260,7 @@ namespace sydetro.DB
                             // The idle table for a store type uses the table index of the instant
                             // table plus 10; store type 2, for example, gives indexes 2 and 12.
                             BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
-                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.realData) continue;
+                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
                             // Keys whose table names come from fixed settings get no current-month
                             // tables or folders.
                             if (setting.TableNameConfigValid == false) continue; // 하드코딩 설정일 때는 최신 테이블 지원안함
@@ -280,12 +278,12 @@ namespace sydetro.DB
                                     //디렉토리 생성
                                     if ((forced || !PreDirList.Contains(poolDir + instname)))
                                     {
-                                        velrania.File.CreateDirectory(poolDir + instname);
+                                        iasm.File.CreateDirectory(poolDir + instname);
                                         PreDirList.Add(poolDir + instname);
                                     }
                                     if ((forced || !PreDirList.Contains(poolDir + idlename)))
                                     {
-                                        velrania.File.CreateDirectory(poolDir + idlename);
+                                        iasm.File.CreateDirectory(poolDir + idlename);
                                         PreDirList.Add(poolDir + idlename);
                                     }
                                 }
@@ -296,12 +294,12 @@ namespace sydetro.DB
 
                                     if ((forced || !PreDirList.Contains(poolDir + instname)))
                                     {
-                                        velrania.File.CreateDirectory(poolDir + instname);
+                                        iasm.File.CreateDirectory(poolDir + instname);
                                         PreDirList.Add(poolDir + instname);
                                     }
                                     if ((forced || !PreDirList.Contains(poolDir + idlename)))
                                     {
-                                        velrania.File.CreateDirectory(poolDir + idlename);
+                                        iasm.File.CreateDirectory(poolDir + idlename);
                                         PreDirList.Add(poolDir + idlename);
                                     }
 
@@ -321,7 +319,7 @@ namespace sydetro.DB
                             StoreDataType savetype = TypeCountList[type];
                             BD_TableNameType instindx = (BD_TableNameType)savetype.ToInteger();
                             BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
-                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.realData) continue;
+                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
 
                             List<string> TableCreateList = new List<string>();
                             //기존의 테이블들을 작업해준다.
@@ -344,12 +342,12 @@ namespace sydetro.DB
                                 {
                                     // A last-month folder is deleted only when it exists and holds
                                     // no files, so folders with pending pool data stay.
-                                    if (velrania.File.DirectoryExist(fullname))
+                                    if (iasm.File.DirectoryExist(fullname))
                                     {
-                                        ApiFileAndSize apisize = velrania.File.ApiDirectorySize(fullname);
+                                        ApiFileAndSize apisize = iasm.File.ApiDirectorySize(fullname);
                                         if (apisize.FileCount <= 0)
                                         {
-                                            velrania.File.DeleteDirectory(fullname, false); //파일 다 지운다
+                                            iasm.File.DeleteDirectory(fullname, false); //파일 다 지운다
                                         }
                                     }
                                     // The path is recorded even when the folder is missing or
@@ -433,8 +431,8 @@ namespace sydetro.DB
                     //저장
                     if (sydetro.Type.BD_DEFINE.PgmInfo.PgmType == BD_PGMType.MainServer)
                     {
-                        string filesave = sydetro.Type.BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + velrania.Net.MakeNameToWeb(pgminfo.PgmID) + ".bin";
-                        velrania.File.SaveBinary(filesave, data);
+                        string filesave = sydetro.Type.BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + iasm.Net.MakeNameToWeb(pgminfo.PgmID) + ".bin";
+                        iasm.File.SaveBinary(filesave, data);
 
 
                         SocketServer main = sydetro.Type.BD_DEFINE.m_Server;
@@ -475,7 +473,7 @@ namespace sydetro.DB
                     {
                         // The short wait comes before the sending client is rebuilt from the
                         // changed settings.
-                        velrania.Process.Sleep(500, true);
+                        iasm.Process.Sleep(500, true);
                         MakeTransferPool(send, true);
                     }
 
@@ -562,8 +560,8 @@ namespace sydetro.DB
                     KeyInfo file = info.Values[i];
                     // Each key's file name is built from its UKey made safe for file names, so
                     // saving again overwrites the key's earlier file.
-                    string filesave = sydetro.Type.BD_DEFINE.SystemInfo.KeySettingDir + "keyinfo@" + velrania.Net.MakeNameToWeb(file.UKey) + ".bin";
-                    velrania.File.SaveBinary(filesave, file.ToProtobufBytes());
+                    string filesave = sydetro.Type.BD_DEFINE.SystemInfo.KeySettingDir + "keyinfo@" + iasm.Net.MakeNameToWeb(file.UKey) + ".bin";
+                    iasm.File.SaveBinary(filesave, file.ToProtobufBytes());
                 }
 
 
@@ -607,8 +605,8 @@ namespace sydetro.DB
             int MaxRecentCount = 10;
 
             List<NameValue> list = new List<NameValue>();
-            list.Add(new NameValue("Real", BD_FS_MODE.SYNC_DATA.ToInteger()));
-            list.Add(new NameValue("Real+RecentList", BD_FS_MODE.SYNC_DATA_WITH_RECENT.ToInteger()));
+            list.Add(new NameValue("Real", BD_FS_MODE.KeyData_Real.ToInteger()));
+            list.Add(new NameValue("Real+RecentList", BD_FS_MODE.KeyData_RealAadRecent.ToInteger()));
             TextBoxExSimple[] Content = new TextBoxExSimple[2]
              {
                 new TextBoxExSimple("options", "종류선택", InputMode.Select, "" , true, "", list, 110, 400),
@@ -680,8 +678,8 @@ namespace sydetro.DB
             // The snapshot is built with IsServer false and stored next to the info file under the
             // same name with a .dat extension.
             byte[] SendData = SOCKETDEFINE.MakeSyndData(IsServer, null, flag, MaxRecentCount, true);
-            string filepath = velrania.File.GetFilePath(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + velrania.File.GetFileOnlyName(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + ".dat";
-            velrania.File.SaveBinary(filepath, SendData);
+            string filepath = iasm.File.GetFilePath(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + iasm.File.GetFileOnlyName(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + ".dat";
+            iasm.File.SaveBinary(filepath, SendData);
 
             if (saveMessage)
             {
@@ -704,17 +702,17 @@ namespace sydetro.DB
 
 
 
-            string msg2 = velrania.File.GetFilePath(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + velrania.File.GetFileOnlyName(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + ".dat";
+            string msg2 = iasm.File.GetFilePath(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + iasm.File.GetFileOnlyName(sydetro.Type.BD_DEFINE.SystemInfo.infoFile) + ".dat";
 
             //메모리 파일로부터 Restore
             bool IsServer = false; //새로운 데이터 절대 로딩 안함
 
-            if (velrania.File.FileExist(msg2) == false)
+            if (iasm.File.FileExist(msg2) == false)
             {
                 result.Message = "데이터 파일이 존재하지 않습니다";
                 return result;
             }
-            byte[] data = velrania.File.OpenBinary(msg2);
+            byte[] data = iasm.File.OpenBinary(msg2);
 
             ByteControl bc = new ByteControl(data, IsServer, false);
 
@@ -738,9 +736,9 @@ namespace sydetro.DB
             {
                 string compmes = "기존 메모리 환원(" + sydetro.Type.BD_DEFINE.ALL_KEYINFO.Count.FormatNumber() + "개, " + bc.ByteData.Length.FormatByte() + "Byte) 작업";
                 prog = new FrmProgressDialogEx("ApplyData", 1, KeyCount);
-                velrania.MainForm.InvokeEx(() =>
+                iasm.MainForm.InvokeEx(() =>
                {
-                   prog.Show(velrania.MainForm);
+                   prog.Show(iasm.MainForm);
                    prog.DoStep(1, compmes, KeyCount);
                });
             }

@@ -31,21 +31,16 @@ using System.Data.SQLite;
 
 
 
-using Microsoft.Data.Schema.ScriptDom;
 
-using Microsoft.Data.Schema.ScriptDom.Sql;
 
 using System.Threading;
 
-using iasm;
 
 using sydetro.Type;
 
 using sydetro.Base.Socket;
 
-using sydetro.Base.Config;
 
-using sydetro.Base.Packet;
 
 using System.Security.Policy;
 
@@ -146,7 +141,7 @@ namespace sydetro.DB
 
 
 
-            if (setting.UseSend == TransferType.SendTCPClient)
+            if (setting.UseSend == TransferType.TCP_Client)
 
             {
 
@@ -194,7 +189,7 @@ namespace sydetro.DB
 
 
 
-            if (setting.UseSend == TransferType.SendTCPClient)
+            if (setting.UseSend == TransferType.TCP_Client)
 
             {
 
@@ -242,7 +237,7 @@ namespace sydetro.DB
 
                 SendDataSetting setting1 = setting.SendSetting[i];
 
-                if (setting1.UseSend == TransferType.SendTCPClient)
+                if (setting1.UseSend == TransferType.TCP_Client)
 
                 {
 
@@ -306,7 +301,7 @@ namespace sydetro.DB
 
 
 
-            if (setting.UseSend == TransferType.SendTCPClient)
+            if (setting.UseSend == TransferType.TCP_Client)
 
             {
 
@@ -356,7 +351,7 @@ namespace sydetro.DB
 
 
 
-            if (setting.UseSend == TransferType.PacketTcpServer)
+            if (setting.UseSend == TransferType.TCP_Server)
 
             {
 
@@ -457,7 +452,7 @@ namespace sydetro.DB
 
                 // 서버에 접속한 대상 제품 클라이언트에 데이터 보내기
 
-                if (setting.UseSend == TransferType.PacketTcpServer && setting.RT_Product != null && setting.RT_Product.Count > 0)
+                if (setting.UseSend == TransferType.TCP_Server && setting.RT_Product != null && setting.RT_Product.Count > 0)
 
                 {
 
@@ -531,7 +526,7 @@ namespace sydetro.DB
 
                 // TCP 클라이언트로 데이터 보내기
 
-                if (setting.UseSend == TransferType.SendTCPClient)
+                if (setting.UseSend == TransferType.TCP_Client)
 
                 {
 
@@ -800,7 +795,7 @@ namespace sydetro.DB
             // without its marker can be treated as still being written.
             iasm.File.SaveBinary(savefile, savebytes);
 
-            iasm.File.SaveText(iscomplete, ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.AIS));
+            iasm.File.SaveText(iscomplete, ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.None));
 
         }
 

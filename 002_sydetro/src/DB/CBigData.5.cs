@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using iasm;
 
 using sydetro;
 using sydetro.Type;
 using sydetro.DB;
-using sydetro.Util;
-using sydetro.Device;
 using sydetro.Base;
 using sydetro.Base.BigData;
-using and_orm;
 
 namespace sydetro.DB
 {
@@ -30,7 +26,7 @@ namespace sydetro.DB
             BD_DATA bd_data = sourcedata;
             KeySetting setting = bd_data.setting;
 
-            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "시작", ProcessTypeFlag.DEBUG, null);
+            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "시작", ProcessTypeFlag.InProcess, null);
             #region Initialize
             if (setting == null)
             {
@@ -76,7 +72,7 @@ namespace sydetro.DB
             // compress result.
             bool isForceSave = false;
             #region 데이터 처리 작업
-            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "작업시작", ProcessTypeFlag.BLUE, null);
+            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "작업시작", ProcessTypeFlag.InProcess, null);
             
             string ukey = setting.UKey;
             BDDEF workType = comminfo.WORKTYPE;
@@ -123,23 +119,23 @@ namespace sydetro.DB
                         if (pgmsetting.RealSetting.UseDeadBand == false)
                         {
                             UpdateReal = BD_DEFINE.UpdateRealMemory(bd_data);
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Update 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Update 메모리 완료", ProcessTypeFlag.InProcess, null);
                             ForceUpdateReal = true;
                         }
                         else if (pgmsetting.RealSetting.UseDeadBand == true)
                         {
                             // UpdateDeadBandPool runs only after the band check passes, so the
                             // pool keeps the last accepted value, not the last received one.
-                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.REAL.ToString(), pgmsetting.RealSetting.AllBands, bd_data);
+                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.Real.ToString(), pgmsetting.RealSetting.AllBands, bd_data);
                             if (checkband.isSuccess == true)
                             {
-                                setting.UpdateDeadBandPool(StoreDataType.REAL.ToString(), bd_data);
+                                setting.UpdateDeadBandPool(StoreDataType.Real.ToString(), bd_data);
 
                                 UpdateReal = BD_DEFINE.UpdateRealMemory(bd_data);
 
                                 ForceUpdateReal = true;
                             }
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Deadnad 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Deadnad 메모리 완료", ProcessTypeFlag.InProcess, null);
                         }
                     }
                 }
@@ -155,7 +151,7 @@ namespace sydetro.DB
                 {
                     if (BD_DEFINE.BD_SAVEREAL == true)
                     {
-                        CheckRealType.Add(StoreDataType.REAL);
+                        CheckRealType.Add(StoreDataType.Real);
                     }
                 }
                 #endregion
@@ -163,15 +159,15 @@ namespace sydetro.DB
                 #region Real Compress 메모리/공유 저장 처리
                 // UpdateReal is passed in, so the compress check can tell whether this reading was
                 // accepted into live memory.
-                CheckCompressResult checkrealcompress = setting.CheckCompress(StoreDataType.REAL.ToString(), pgmsetting.RealSetting.Compress, bd_data, UpdateReal);
+                CheckCompressResult checkrealcompress = setting.CheckCompress(StoreDataType.Real.ToString(), pgmsetting.RealSetting.Compress, bd_data, UpdateReal);
                 if (isForceSave == true || checkrealcompress.isSuccess == true)
                 {
                     if (BD_DEFINE.BD_SAVEREAL == true)
                     {
-                        CheckCompressType.Add(StoreDataType.REAL);
+                        CheckCompressType.Add(StoreDataType.Real);
                     }
                 }
-                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Compress 메모리 완료", ProcessTypeFlag.BLUE, null);
+                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Real Compress 메모리 완료", ProcessTypeFlag.InProcess, null);
                 #endregion
             }
             #endregion
@@ -210,19 +206,19 @@ namespace sydetro.DB
                         {
                             UpdateRecent = BD_DEFINE.UpdateRecentMemory(bd_data, RecentMaxMinute, RecentMaxCount);
                             ForceUpdateRecent = true;
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Update 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Update 메모리 완료", ProcessTypeFlag.InProcess, null);
                         }
                         else if (pgmsetting.RecentSetting.UseDeadBand == true)
                         {
-                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.RECENT.ToString(), pgmsetting.RecentSetting.AllBands, bd_data);
+                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.Recent.ToString(), pgmsetting.RecentSetting.AllBands, bd_data);
                             if (checkband.isSuccess == true)
                             {
-                                setting.UpdateDeadBandPool(StoreDataType.RECENT.ToString(), bd_data);
+                                setting.UpdateDeadBandPool(StoreDataType.Recent.ToString(), bd_data);
 
                                 UpdateRecent = BD_DEFINE.UpdateRecentMemory(bd_data, RecentMaxMinute, RecentMaxCount);
                                 ForceUpdateRecent = true;
                             }
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Deadnad 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Deadnad 메모리 완료", ProcessTypeFlag.InProcess, null);
                         }
                     }
                 }
@@ -234,19 +230,19 @@ namespace sydetro.DB
                 // whenever memory accepted the value.
                 if (isForceSave == true || UpdateRecent == true)
                 {
-                    CheckRealType.Add(StoreDataType.RECENT);
+                    CheckRealType.Add(StoreDataType.Recent);
                 }
                 #endregion
 
                 #region Recent Compress 메모리/공유 저장 처리
                 // Reads RecentSetting.Compress unguarded, so the null case above cannot get this
                 // far.
-                CheckCompressResult checkrecentcompress = setting.CheckCompress(StoreDataType.RECENT.ToString(), pgmsetting.RecentSetting.Compress, bd_data, UpdateRecent);
+                CheckCompressResult checkrecentcompress = setting.CheckCompress(StoreDataType.Recent.ToString(), pgmsetting.RecentSetting.Compress, bd_data, UpdateRecent);
                 if (isForceSave == true || checkrecentcompress.isSuccess == true)
                 {
-                    CheckCompressType.Add(StoreDataType.RECENT);
+                    CheckCompressType.Add(StoreDataType.Recent);
                 }
-                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Compress 메모리 완료", ProcessTypeFlag.BLUE, null);
+                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Recent Compress 메모리 완료", ProcessTypeFlag.InProcess, null);
                 #endregion
             }
             #endregion
@@ -277,19 +273,19 @@ namespace sydetro.DB
                         {
                             UpdateHistory = BD_DEFINE.UpdateHistoryMemory(bd_data);
                             ForceUpdateHistory = true;
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "History Update 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "History Update 메모리 완료", ProcessTypeFlag.InProcess, null);
                         }
                         else if (pgmsetting.HistorySetting.UseDeadBand == true)
                         {
-                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.HISTORY.ToString(), pgmsetting.HistorySetting.AllBands, bd_data);
+                            CheckDeadBandResult checkband = setting.CheckDeadBand(StoreDataType.History.ToString(), pgmsetting.HistorySetting.AllBands, bd_data);
                             if (checkband.isSuccess == true)
                             {
-                                setting.UpdateDeadBandPool(StoreDataType.HISTORY.ToString(), bd_data);
+                                setting.UpdateDeadBandPool(StoreDataType.History.ToString(), bd_data);
 
                                 UpdateHistory = BD_DEFINE.UpdateHistoryMemory(bd_data);
                                 ForceUpdateHistory = true;
                             }
-                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Histroy Deadnad 메모리 완료", ProcessTypeFlag.BLUE, null);
+                            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "Histroy Deadnad 메모리 완료", ProcessTypeFlag.InProcess, null);
                         }
                     }
                 }
@@ -299,21 +295,21 @@ namespace sydetro.DB
                 #region History CheckRealType 추가 여부 체크
                 if (isForceSave == true || UpdateHistory == true)
                 {
-                    CheckRealType.Add(StoreDataType.HISTORY);
+                    CheckRealType.Add(StoreDataType.History);
                 }
                 #endregion
 
                 #region History Compress 메모리/공유 저장 처리
                 // UpdateHistory tells the compress check whether the deadband stage accepted this
                 // reading.
-                CheckCompressResult checkhistorycompress = setting.CheckCompress(StoreDataType.HISTORY.ToString(), pgmsetting.HistorySetting.Compress, bd_data, UpdateHistory);
+                CheckCompressResult checkhistorycompress = setting.CheckCompress(StoreDataType.History.ToString(), pgmsetting.HistorySetting.Compress, bd_data, UpdateHistory);
                 if (isForceSave == true || checkhistorycompress.isSuccess == true)
                 {
-                    CheckCompressType.Add(StoreDataType.HISTORY);
+                    CheckCompressType.Add(StoreDataType.History);
                 }
-                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "History Compress 메모리 완료", ProcessTypeFlag.BLUE, null);
+                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "History Compress 메모리 완료", ProcessTypeFlag.InProcess, null);
 
-                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "DeadBand/압축 완료", ProcessTypeFlag.BLUE, null);
+                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "DeadBand/압축 완료", ProcessTypeFlag.InProcess, null);
                 #endregion
             }
             #endregion
@@ -346,7 +342,7 @@ namespace sydetro.DB
                     if (result.dbresult.isSuccess == false) { }
                 }
             }
-            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "DB 저장 완료", ProcessTypeFlag.BLUE, null);
+            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "DB 저장 완료", ProcessTypeFlag.InProcess, null);
 
             // Any isVirtual above zero, including 3, which may have been saved to the database,
             // stops here: such readings are never queued for sending and never added to AllKeys.
@@ -359,7 +355,7 @@ namespace sydetro.DB
                 {
                     SendDataSetting senddata = pgmsetting.SendSetting[i];
 
-                    if (senddata.UseSend == TransferType.NOSEND) continue;
+                    if (senddata.UseSend == TransferType.NoTransfer) continue;
 
                     // Each send target keeps its own deadband pool, keyed "s" plus its position in
                     // SendSetting. For example the third target uses "s2", so reordering
@@ -411,17 +407,17 @@ namespace sydetro.DB
                         // The buffer takes the header layout of the first reading that creates it.
                         // Later readings for the same target reuse it whatever their own
                         // HEADERMODE.
-                        if (comminfo.HEADERMODE == BD_HEADERTYPE.HEADER1)
+                        if (comminfo.HEADERMODE == BD_HEADERTYPE.SimSTEP)
                         {
                             senddatalist.hand = new BDDataHanddler(comminfo.BigEndian, comminfo.Header1);
                             senddatalist.skiphand = new BDDataHanddler(comminfo.BigEndian, comminfo.Header1); // 혹시 몰라서 현재 HEADER 항목으로 초기화 해 둠.
                         }
-                        else if (comminfo.HEADERMODE == BD_HEADERTYPE.HEADER2)
+                        else if (comminfo.HEADERMODE == BD_HEADERTYPE.Time)
                         {
                             senddatalist.hand = new BDDataHanddler(comminfo.BigEndian, comminfo.Header2);
                             senddatalist.skiphand = new BDDataHanddler(comminfo.BigEndian, comminfo.Header2); // 혹시 몰라서 현재 HEADER 항목으로 초기화 해 둠.
                         }
-                        else if (comminfo.HEADERMODE == BD_HEADERTYPE.HEADER3)
+                        else if (comminfo.HEADERMODE == BD_HEADERTYPE.BD)
                         {
                             senddatalist.hand = new BDDataHanddler(comminfo.BigEndian, comminfo.Header3);
                             // Only HEADER3 buffers get alarm collectors; for other modes
@@ -501,7 +497,7 @@ namespace sydetro.DB
                         senddatalist.BandSkipCount++;
                     }
                 }
-                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "전송 체크 완료", ProcessTypeFlag.BLUE, null);
+                iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "전송 체크 완료", ProcessTypeFlag.InProcess, null);
             }
             #endregion
             #endregion
@@ -510,7 +506,7 @@ namespace sydetro.DB
             // not replace it.
             if (!bdprocresult.AllKeys.ContainsKey(setting.UKey)) bdprocresult.AllKeys.Add(setting.UKey, setting);
 
-            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "완료", ProcessTypeFlag.COMPLETE, null);
+            iasm.Debug.AddProcess("ixlaVel.BD", "ProcessBDData", "완료", ProcessTypeFlag.EndFunction, null);
             return result;
         }
         #endregion

@@ -1,6 +1,6 @@
+using static sydetro.iasm;
 using System;
 using System.Collections.Generic;
-using velrania;
 using System.Collections;
 using System.IO;
 using System.Threading;
@@ -17,7 +17,7 @@ namespace sydetro.DB
         private BDSaveDBResult SaveBDData(List<SaveDataSetting> DBSaveSetting, List<StoreDataType> DBSaveFlag, List<StoreDataType> CompSaveFlag, int RecentMaxMinute, int RecentMaxMinuteCompress, int DelManageCheck, int DelManageCheckCompress, BD_DATA data, BDDataSaveMode saveMode, SortedList<string, Object> DefaultData, GlobalBDProcess bdprocresult)
         {
             BDSaveDBResult retData = new BDSaveDBResult();
-            Debug.AddProcess("ixlaVel.BD", "SaveBDData", "시작", ProcessTypeFlag.Method);
+            Debug.AddProcess("ixlaVel.BD", "SaveBDData", "시작", ProcessTypeFlag.StartFunction);
 
             #region "시작 설정"
             string BulkKeySuffix = "";
@@ -102,7 +102,7 @@ namespace sydetro.DB
                     string sTableName = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType);
                     string sTableNameCompressor = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType, false);
 
-                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 작업 시작", ProcessTypeFlag.ObjectValue);
+                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 작업 시작", ProcessTypeFlag.InProcess);
                     #region "각 DB별로 개별로 보낸다."
                     for (int db = 0; db < DBSaveSetting.Count; db++)
                     {
@@ -110,7 +110,7 @@ namespace sydetro.DB
                         CMsSql DBClass = null;
 
                         #region "1. DB를 획득한다"
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 시작", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 시작", ProcessTypeFlag.InProcess);
                         lock (ALLBDDBLock)
                         {
                             if (ALLBDDB.ContainsKey(dbsetting.HashCode))
@@ -126,7 +126,7 @@ namespace sydetro.DB
                                 ALLBDDB.Add(dbsetting.HashCode, DBClass);
                             }
                         }
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 Lock Free", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 Lock Free", ProcessTypeFlag.InProcess);
                         #endregion
 
                         #region "2. DB와 연결한다"
@@ -134,14 +134,14 @@ namespace sydetro.DB
                         {
                             if (!DBClass.isOpen)
                             {
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 다시 열기 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 다시 열기 시작", ProcessTypeFlag.InProcess);
                                 DBClass.OpenDataBase();
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 다시 열기 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 다시 열기 완료", ProcessTypeFlag.InProcess);
                             }
                         }
                         #endregion  // END DB와 연결하는 단계 !
                         #region "2.1 Bulk 를 준비한다."
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 획득 시작", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 획득 시작", ProcessTypeFlag.InProcess);
                         BulkManager bulkMan = null;
                         if (saveMode == BDDataSaveMode.BulkInsert)
                         {
@@ -160,7 +160,7 @@ namespace sydetro.DB
                             bulkMan.DBConn_MsSql = DBClass.DBConn;
                             bulkMan.ConnectionString = DBClass.ConnectionString;
                         }
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 획득 완료", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 획득 완료", ProcessTypeFlag.InProcess);
                         #endregion  // END Bulk를 준비
                         if (!DBClass.isOpen)
                         {
@@ -192,10 +192,10 @@ namespace sydetro.DB
                                 }
                                 #endregion  // END 기본 방식 수행
                             }
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Table 생성 시작", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Table 생성 시작", ProcessTypeFlag.InProcess);
                             BDTableCheckResult tableResult = CheckGroupTable(Header_Mode, endSetting, sTableName, SaveTargetType, DBClass);
                             BDTableCheckResult tableResultdel = CheckOneTable(Header_Mode, endSetting, sTableNameCompressor, SaveTargetType, DBClass);
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Table 생성 완료", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Table 생성 완료", ProcessTypeFlag.InProcess);
                             BDSaveEachResult eachResult = new BDSaveEachResult();
                             eachResult.Type = SaveTargetType;
                             eachResult.TableName = sTableName;
@@ -208,7 +208,7 @@ namespace sydetro.DB
 
                             if (!isCloseCmd)
                             {
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 생성 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 생성 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -217,15 +217,15 @@ namespace sydetro.DB
                                     if (isExistQuery)
                                     {
                                         #region "쿼리를 제작함 A모드"
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, JobKey, SimNo, Version, ");
                                         }
@@ -245,7 +245,7 @@ namespace sydetro.DB
                                             sw.Write(kind1 + dd.ColumnName + kind2 + ", ");
                                         }
 
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.WriteLine("Alarm, Step, CurrentTime, DeltaTime, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('");
@@ -257,7 +257,7 @@ namespace sydetro.DB
                                             sw.Write("', ");
                                             sw.Write(endSetting.Version + ", ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.WriteLine("Alarm, Step, TimeCreate, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('" + GetData(DefaultData, "SiteKey", "") + "', '");
@@ -267,7 +267,7 @@ namespace sydetro.DB
                                             sw.Write("', ");
                                             sw.Write(endSetting.Version + ", ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.WriteLine("Alarm, Step, TimeCreate, TimeRemote, TimeServer, TimeReceive, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('");
@@ -300,7 +300,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -326,7 +326,7 @@ namespace sydetro.DB
                                             }
                                             sw.Write(", ");
                                         }
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.Write(myAlarm);
                                             sw.Write(", ");
@@ -336,43 +336,43 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_1.DeltaTime);
                                             sw.Write(", '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserName", ""));
                                             sw.Write("')");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.Write(myAlarm);
                                             sw.Write(", ");
                                             sw.Write(Header_2.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserName", ""));
                                             sw.Write("')");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.Write(myAlarm);
                                             sw.Write(", ");
                                             sw.Write(Header_3.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -383,7 +383,7 @@ namespace sydetro.DB
                                         #endregion
                                         sw = new StringWriter();
                                         #region "케쉬 작성 업데이트 쿼리 A모드"
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("Version = " + endSetting.Version + ",");
@@ -391,22 +391,22 @@ namespace sydetro.DB
                                             sw.WriteLine("Step = " + Header_1.NStep + ",");
                                             sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                             sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("Version =  " + endSetting.Version + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_2.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("JobKey = '" + ("" + Header_3.JobKey).Replace("'", "''") + "',");
@@ -414,11 +414,11 @@ namespace sydetro.DB
                                             sw.WriteLine("Version =  " + endSetting.Version + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_3.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
@@ -448,7 +448,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -485,7 +485,7 @@ namespace sydetro.DB
                                     if (isExistQuery)
                                     {
                                         #region "쿼리를 제작함 B모드"
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataBytes, DataNumbers, Alarm, Step, CurrentTime, DeltaTime, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('");
@@ -516,7 +516,7 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_1.DeltaTime);
                                             sw.Write(", '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -524,7 +524,7 @@ namespace sydetro.DB
                                             sw.Write("')");
                                             sw.WriteLine();
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataBytes, DataNumbers, Alarm, Step, TimeCreate, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('");
@@ -551,9 +551,9 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_2.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -561,7 +561,7 @@ namespace sydetro.DB
                                             sw.Write("')");
                                             sw.WriteLine();
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, JobKey, SimNo, Version, DataBytes, DataNumbers, Alarm, Step, TimeCreate, TimeRemote, TimeServer, TimeReceive, RegDate, RegUserID, RegUserName)");
                                             sw.Write("values('");
@@ -592,15 +592,15 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_3.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -612,7 +612,7 @@ namespace sydetro.DB
                                         #endregion
                                         sw = new StringWriter();
                                         #region "케쉬 작성 업데이트 쿼리 B모드"
-                                        if (Header_Mode == BD_HEADERTYPE.Header1)
+                                        if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("Version = " + endSettingGroup.Version + ",");
@@ -631,12 +631,12 @@ namespace sydetro.DB
                                             sw.WriteLine("Step = " + Header_1.NStep + ",");
                                             sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                             sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                        else if (Header_Mode == BD_HEADERTYPE.Time)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -653,13 +653,13 @@ namespace sydetro.DB
                                             sw.WriteLine("DataNumbers = " + "0" + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_2.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
                                         }
-                                        else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                        else if (Header_Mode == BD_HEADERTYPE.BD)
                                         {
                                             sw.WriteLine("update " + BableNameApp + " Set");
                                             sw.WriteLine("JobKey = '" + ("" + Header_3.JobKey).Replace("'", "''") + "',");
@@ -678,11 +678,11 @@ namespace sydetro.DB
                                             sw.WriteLine("DataNumbers =  " + "0" + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_3.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
@@ -706,7 +706,7 @@ namespace sydetro.DB
                                             if (DefaultData != null && DefaultData.ContainsKey("servicekey"))
                                                 CMD_One.Add("servicekey", DefaultData["servicekey"].ToTrim());
 
-                                            if (Header_Mode == BD_HEADERTYPE.Header1)
+                                            if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                             {
                                                 CMD_One.Add("PointKey", endSetting.UKey);
                                                 CMD_One.Add("Version", endSetting.Version);
@@ -715,7 +715,7 @@ namespace sydetro.DB
                                                 CMD_One.Add("CurrentTime", Header_1.CurrentTime);
                                                 CMD_One.Add("DeltaTime", Header_1.DeltaTime);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                            else if (Header_Mode == BD_HEADERTYPE.Time)
                                             {
                                                 CMD_One.Add("PointKey", endSetting.UKey);
                                                 CMD_One.Add("Version", endSetting.Version);
@@ -723,7 +723,7 @@ namespace sydetro.DB
                                                 CMD_One.Add("Step", Header_2.Step);
                                                 CMD_One.Add("TimeCreate", Header_2.Time);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                            else if (Header_Mode == BD_HEADERTYPE.BD)
                                             {
                                                 CMD_One.Add("PointKey", endSetting.UKey);
                                                 CMD_One.Add("JobKey", Header_3.JobKey);
@@ -798,7 +798,7 @@ namespace sydetro.DB
                                                 CMD_Re.Add("sitekey", DefaultData["sitekey"].ToTrim());
                                             if (DefaultData != null && DefaultData.ContainsKey("servicekey"))
                                                 CMD_Re.Add("servicekey", DefaultData["servicekey"].ToTrim());
-                                            if (Header_Mode == BD_HEADERTYPE.Header1)
+                                            if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                             {
                                                 CMD_Re.Add("PointKey", endSetting.UKey);
                                                 CMD_Re.Add("Version", endSetting.Version);
@@ -807,7 +807,7 @@ namespace sydetro.DB
                                                 CMD_Re.Add("CurrentTime", Header_1.CurrentTime);
                                                 CMD_Re.Add("DeltaTime", Header_1.DeltaTime);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                            else if (Header_Mode == BD_HEADERTYPE.Time)
                                             {
                                                 CMD_Re.Add("PointKey", endSetting.UKey);
                                                 CMD_Re.Add("Version", endSetting.Version);
@@ -815,7 +815,7 @@ namespace sydetro.DB
                                                 CMD_Re.Add("Step", Header_2.Step);
                                                 CMD_Re.Add("TimeCreate", Header_2.Time);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                            else if (Header_Mode == BD_HEADERTYPE.BD)
                                             {
                                                 CMD_Re.Add("PointKey", endSetting.UKey);
                                                 CMD_Re.Add("JobKey", Header_3.JobKey);
@@ -865,7 +865,7 @@ namespace sydetro.DB
                                 }
 
                                 isCloseCmd = true;
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 생성 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 생성 완료", ProcessTypeFlag.InProcess);
                             }
                             #endregion
 
@@ -884,7 +884,7 @@ namespace sydetro.DB
                             else if (StoreDataType.RealTimeCheck == tmpSaveType)
                             {
                                 #region "실시간 체크"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.InProcess);
                                 string HintKey = LOG_Key + "_DA_group";
                                 int dataCount = 0;
                                 lock (endSetting.nvTableDRCheckLock)
@@ -932,18 +932,18 @@ namespace sydetro.DB
                                     }
                                     nvTableDRCheck.Set(DBClass.OpenDBKey + HintKey, "1");
                                 }
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
                             {
                                 isInsert = true;
                                 isInsertOne = true;
-                                if (Header_Mode == BD_HEADERTYPE.Header1)
+                                if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                 {
 
                                 }
-                                else if (Header_Mode == BD_HEADERTYPE.Header2 || Header_Mode == BD_HEADERTYPE.Header3)
+                                else if (Header_Mode == BD_HEADERTYPE.Time || Header_Mode == BD_HEADERTYPE.BD)
                                 {
                                     if (DelManageCheck > 0)
                                     {
@@ -970,7 +970,7 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                             }
                                         }
 
@@ -996,15 +996,15 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                                QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
-                                        QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                        QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                     }
                                 }
                             }
@@ -1013,7 +1013,7 @@ namespace sydetro.DB
                             if (isInsert)
                             {
                                 #region "쿼리를 삽입한다 1모드"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 추가(insert) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 추가(insert) 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -1104,13 +1104,13 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 추가(insert) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 추가(insert) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (isUpdate)
                             {
                                 #region "쿼리를 갱신한다 1모드"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Update 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Update 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -1149,14 +1149,14 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Update 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Update 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
 
                             if (QueryDelOnly != "")
                             {
                                 #region "기존 데이터를 전부 삭제한다"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Delete 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Delete 시작", ProcessTypeFlag.InProcess);
 
                                 bool isDelResult = false;
                                 eachResult.DelSQL = QueryDelOnly;
@@ -1200,7 +1200,7 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Delete 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Delete 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             #endregion
@@ -1208,7 +1208,7 @@ namespace sydetro.DB
                             if (isInsertOne)
                             {
                                 #region "쿼리를 삽입한다 2모드"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 추가(Insert) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 추가(Insert) 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -1298,13 +1298,13 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 추가(Insert) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 추가(Insert) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (isUpdateOne)
                             {
                                 #region "쿼리를 갱신한다 2모드"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 업데이트(Insert) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 업데이트(Insert) 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -1343,14 +1343,14 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 업데이트(Update) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 업데이트(Update) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
 
                             if (QueryDelOnly_Sub1 != "")
                             {
                                 #region "기존 데이터를 전부 삭제한다"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 삭제(Delete) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 삭제(Delete) 시작", ProcessTypeFlag.InProcess);
 
                                 bool isDelResult = false;
                                 eachResult.DelSQL = QueryDelOnly_Sub1;
@@ -1395,7 +1395,7 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 삭제(Delete) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " One Mode 삭제(Delete) 시작", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             #endregion
@@ -1412,7 +1412,7 @@ namespace sydetro.DB
                     BD_TableNameType SaveTargetType = (BD_TableNameType)(tmpSaveType.ToInteger() + 10);
                     string sTableName = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType);
                     BD_CompressorResult tegg = endSetting.GetCompressResult(tmpSaveType);
-                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 작업 시작", ProcessTypeFlag.ObjectValue);
+                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 작업 시작", ProcessTypeFlag.InProcess);
                     for (int db = 0; db < DBSaveSetting.Count; db++)
                     {
                         #region "각 DB들로 반복작업을 합니다"
@@ -1421,7 +1421,7 @@ namespace sydetro.DB
                         CMsSql DBClass = null;
 
                         #region "1. DB를 획득한다"
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 체크 시작", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 체크 시작", ProcessTypeFlag.InProcess);
                         lock (ALLBDDBLock)
                         {
                             if (ALLBDDB.ContainsKey(dbsetting.HashCode))
@@ -1437,7 +1437,7 @@ namespace sydetro.DB
                                 ALLBDDB.Add(dbsetting.HashCode, DBClass);
                             }
                         }
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 체크 완료", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " DB 연결 체크 완료", ProcessTypeFlag.InProcess);
                         #endregion  // END 획득
 
                         #region "2. DB와 연결한다"
@@ -1448,7 +1448,7 @@ namespace sydetro.DB
                         #endregion  // END DB와 연결하는 단계 !
 
                         #region "2.1 Bulk 를 준비한다."
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 체크 시작", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 체크 시작", ProcessTypeFlag.InProcess);
                         BulkManager bulkMan = null;
                         if (saveMode == BDDataSaveMode.BulkInsert)
                         {
@@ -1467,7 +1467,7 @@ namespace sydetro.DB
                             bulkMan.DBConn_MsSql = DBClass.DBConn;
                             bulkMan.ConnectionString = DBClass.ConnectionString;
                         }
-                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 체크 완료", ProcessTypeFlag.ObjectValue);
+                        Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Bulk 체크 완료", ProcessTypeFlag.InProcess);
                         #endregion  // END Bulk를 준비
 
                         if (!DBClass.isOpen)
@@ -1499,9 +1499,9 @@ namespace sydetro.DB
                                 #endregion  // END 기본 방식 수행
                             }
 
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 테이블 체크 시작", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 테이블 체크 시작", ProcessTypeFlag.InProcess);
                             BDTableCheckResult tableResult = CheckGroupTable(Header_Mode, endSetting, sTableName, SaveTargetType, DBClass);
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 테이블 체크 완료", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 테이블 체크 완료", ProcessTypeFlag.InProcess);
                             BDSaveEachResult eachResult = new BDSaveEachResult();
                             eachResult.Type = SaveTargetType;
                             eachResult.TableName = sTableName;
@@ -1513,21 +1513,21 @@ namespace sydetro.DB
                             #region "3.1 압축 데이터 케쉬를 생성한다"
                             if (!isCloseCmd)
                             {
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
                                     StringWriter sw = new StringWriter();
 
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataCount, ");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version,  DataCount, ");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.Write("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version,  DataCount, ");
                                     }
@@ -1558,19 +1558,19 @@ namespace sydetro.DB
                                         }
                                     }
 
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("Alarm, AlarmCount, StepStart, StepEnd, FromCurrentTime, CurrentTime, DeltaTime, RegDate, RegUserID, RegUserName)");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("Alarm, AlarmCount, StepStart, StepEnd, FromTimeCreate, TimeCreate, RegDate, RegUserID, RegUserName)");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("Alarm, AlarmCount, StepStart, StepEnd, FromTimeCreate, TimeCreate, FromTimeRemote, TimeRemote, FromTimeServer, TimeServer, FromTimeReceive, TimeReceive, RegDate, RegUserID, RegUserName)");
                                     }
-                                    if (Header_Mode == BD_HEADERTYPE.Header1 || Header_Mode == BD_HEADERTYPE.Header2 || Header_Mode == BD_HEADERTYPE.Header3)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP || Header_Mode == BD_HEADERTYPE.Time || Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.Write("values('");
                                         sw.Write(GetData(DefaultData, "SiteKey", ""));
@@ -1598,18 +1598,18 @@ namespace sydetro.DB
                                                 DateTime tdt = (DateTime)dd.Value;
                                                 if (agg is null)
                                                 {
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
                                                 }
                                                 else
                                                 {
                                                     DateTime t1 = ((long)agg.Min).FromUnixTimeMil();
                                                     DateTime t2 = ((long)agg.Max).FromUnixTimeMil();
                                                     DateTime t3 = ((long)agg.AVG).FromUnixTimeMil();
-                                                    sw.Write("'" + t1.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
-                                                    sw.Write("'" + t2.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
-                                                    sw.Write("'" + t3.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + t1.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + t2.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + t3.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
                                                 }
                                             }
                                             else
@@ -1643,7 +1643,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -1669,26 +1669,26 @@ namespace sydetro.DB
                                         }
                                     }
 
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
-                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", " + Header_1.DeltaTime + ", '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", " + Header_1.DeltaTime + ", '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
-                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     SQL_Insert_One = sw.ToString();
                                     sw = new StringWriter();
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -1700,11 +1700,11 @@ namespace sydetro.DB
                                         sw.WriteLine("FromCurrentTime = " + tegg.MinDate.CurrentTime + ",");
                                         sw.WriteLine("CurrentTime = " + tegg.MaxDate.CurrentTime + ",");
                                         sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -1713,13 +1713,13 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -1728,15 +1728,15 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
@@ -1763,18 +1763,18 @@ namespace sydetro.DB
                                                 DateTime tdt = (DateTime)dd.Value;
                                                 if (agg is null)
                                                 {
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG " + kind2 + "= '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG " + kind2 + "= '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                                 }
                                                 else
                                                 {
                                                     DateTime t1 = ((long)agg.Min).FromUnixTimeMil();
                                                     DateTime t2 = ((long)agg.Max).FromUnixTimeMil();
                                                     DateTime t3 = ((long)agg.AVG).FromUnixTimeMil();
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + t1.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + t2.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG" + kind2 + " = '" + t3.ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + t1.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + t2.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG" + kind2 + " = '" + t3.ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                                 }
                                             }
                                             else
@@ -1808,7 +1808,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
+                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -1858,18 +1858,18 @@ namespace sydetro.DB
                                             CMD_One.Add("AlarmCount", tegg.AlarmCount);
                                             CMD_One.Add("StepStart", tegg.MinDate.Step);
                                             CMD_One.Add("StepEnd", tegg.MaxDate.Step);
-                                            if (Header_Mode == BD_HEADERTYPE.Header1)
+                                            if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                             {
                                                 CMD_One.Add("FromCurrentTime", tegg.MinDate.CurrentTime);
                                                 CMD_One.Add("CurrentTime", tegg.MaxDate.CurrentTime);
                                                 CMD_One.Add("DeltaTime", Header_1.DeltaTime);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                            else if (Header_Mode == BD_HEADERTYPE.Time)
                                             {
                                                 CMD_One.Add("FromTimeCreate", tegg.MinDate.TimeCreate);
                                                 CMD_One.Add("TimeCreate", tegg.MaxDate.TimeCreate);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                            else if (Header_Mode == BD_HEADERTYPE.BD)
                                             {
                                                 CMD_One.Add("FromTimeCreate", tegg.MinDate.TimeCreate);
                                                 CMD_One.Add("TimeCreate", tegg.MaxDate.TimeCreate);
@@ -1986,7 +1986,7 @@ namespace sydetro.DB
                                 }
 
                                 isCloseCmd = true;
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Cache 완료", ProcessTypeFlag.InProcess);
                             }
                             #endregion
 
@@ -2002,7 +2002,7 @@ namespace sydetro.DB
                             else if (StoreDataType.RealTimeCheck == tmpSaveType)
                             {
                                 #region "실시간 체크"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.InProcess);
                                 string HintKey = LOG_Key + "_DA_Compress";
                                 int dataCount = 0;
                                 lock (endSetting.nvTableDRCheckLock)
@@ -2028,17 +2028,17 @@ namespace sydetro.DB
 
                                     nvTableDRCheck.Set(DBClass.OpenDBKey + HintKey, "1");
                                 }
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
                             {
                                 isInsert = true;
-                                if (Header_Mode == BD_HEADERTYPE.Header1)
+                                if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                 {
 
                                 }
-                                else if (Header_Mode == BD_HEADERTYPE.Header2 || Header_Mode == BD_HEADERTYPE.Header3)
+                                else if (Header_Mode == BD_HEADERTYPE.Time || Header_Mode == BD_HEADERTYPE.BD)
                                 {
                                     if (DelManageCheck > 0)
                                     {
@@ -2065,14 +2065,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                     }
                                 }
                             }
@@ -2081,7 +2081,7 @@ namespace sydetro.DB
                             if (isInsert)
                             {
                                 #region "계산식에 따라 쿼리 추가를 예약함"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 입력(insert) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 입력(insert) 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -2170,13 +2170,13 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 입력(insert) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 입력(insert) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (isUpdate)
                             {
                                 #region "갱신시킬 쿼리를 업데이트함"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 편집(Update) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 편집(Update) 시작", ProcessTypeFlag.InProcess);
 
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
@@ -2216,14 +2216,14 @@ namespace sydetro.DB
                                     }
                                 }
 
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 편집(Update) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 편집(Update) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
 
                             if (QueryDelOnly != "")
                             {
                                 #region "기존 데이터를 전부 삭제한다"
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 삭제(Delete) 시작", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 삭제(Delete) 시작", ProcessTypeFlag.InProcess);
 
                                 bool isDelResult = false;
                                 eachResult.DelSQL = QueryDelOnly;
@@ -2267,7 +2267,7 @@ namespace sydetro.DB
                                         return retData;
                                     }
                                 }
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 삭제(Delete) 완료", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " 삭제(Delete) 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                         }
@@ -2305,7 +2305,7 @@ namespace sydetro.DB
                     StoreDataType tmpSaveType = DBSaveFlag[i];
                     BD_TableNameType SaveTargetType = (BD_TableNameType)tmpSaveType.ToInteger();
                     string sTableName = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType);
-                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " OnePoint 시작", ProcessTypeFlag.ObjectValue);
+                    Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " OnePoint 시작", ProcessTypeFlag.InProcess);
                     for (int db = 0; db < DBSaveSetting.Count; db++)
                     {
                         #region "각 DB들로 반복작업을 합니다"
@@ -2388,7 +2388,7 @@ namespace sydetro.DB
                                 #endregion  // END 기본 방식 수행
                             }
 
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " DB연결/Bulk준비", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " DB연결/Bulk준비", ProcessTypeFlag.InProcess);
                             BDTableCheckResult tableResult = CheckOneTable(Header_Mode, endSetting, sTableName, SaveTargetType, DBClass);
                             BDSaveEachResult eachResult = new BDSaveEachResult();
                             eachResult.Type = SaveTargetType;
@@ -2397,7 +2397,7 @@ namespace sydetro.DB
                             eachResult.TableBDType = DataTableType.DataOne;
                             retData.Results.Add(eachResult);
 
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " 테이블 확인(" + sTableName + ")", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " 테이블 확인(" + sTableName + ")", ProcessTypeFlag.InProcess);
                             #endregion  // END DB와 Table 이 연결한다
                             if (!isCloseCmd)
                             {
@@ -2407,7 +2407,7 @@ namespace sydetro.DB
                                 {
                                     StringWriter sw = new StringWriter();
                                     #region "케쉬 작성 삽입쿼리 A모드"
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataBytes, DataNumbers, Alarm, Step, CurrentTime, DeltaTime, RegDate, RegUserID, RegUserName)");
                                         sw.Write("values('");
@@ -2438,14 +2438,14 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_1.DeltaTime);
                                         sw.Write(", '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserName", ""));
                                         sw.WriteLine("')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataBytes, DataNumbers, Alarm, Step, TimeCreate, RegDate, RegUserID, RegUserName)");
                                         sw.Write("values('");
@@ -2472,16 +2472,16 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_2.Step);
                                         sw.Write(", '");
-                                        sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("', '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserName", ""));
                                         sw.WriteLine("')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, JobKey, SimNo, Version, DataBytes, DataNumbers, Alarm, Step, TimeCreate, TimeRemote, TimeServer, TimeReceive, RegDate, RegUserID, RegUserName)");
                                         sw.Write("values('");
@@ -2512,15 +2512,15 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_3.Step);
                                         sw.Write(", '");
-                                        sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("', '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
@@ -2531,7 +2531,7 @@ namespace sydetro.DB
                                     #endregion
                                     sw = new StringWriter();
                                     #region "케쉬 작성 업데이트 OnlyUpdate A모드"
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version = " + endSetting.Version + ",");
@@ -2550,12 +2550,12 @@ namespace sydetro.DB
                                         sw.WriteLine("Step = " + Header_1.NStep + ",");
                                         sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                         sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -2572,13 +2572,13 @@ namespace sydetro.DB
                                         sw.WriteLine("DataNumbers = " + nNumber + ",");
                                         sw.WriteLine("Alarm = " + myAlarm + ",");
                                         sw.WriteLine("Step = " + Header_2.Step + ",");
-                                        sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("JobKey = '" + ("" + Header_3.JobKey).Replace("'", "''") + "',");
@@ -2597,11 +2597,11 @@ namespace sydetro.DB
                                         sw.WriteLine("DataNumbers =  " + nNumber + ",");
                                         sw.WriteLine("Alarm = " + myAlarm + ",");
                                         sw.WriteLine("Step = " + Header_3.Step + ",");
-                                        sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -2622,7 +2622,7 @@ namespace sydetro.DB
                                             if (DefaultData != null && DefaultData.ContainsKey("servicekey"))
                                                 CMD.Add("servicekey", DefaultData["servicekey"].ToTrim());
 
-                                            if (Header_Mode == BD_HEADERTYPE.Header1)
+                                            if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("Version", endSetting.Version);
@@ -2631,7 +2631,7 @@ namespace sydetro.DB
                                                 CMD.Add("CurrentTime", Header_1.CurrentTime);
                                                 CMD.Add("DeltaTime", Header_1.DeltaTime);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                            else if (Header_Mode == BD_HEADERTYPE.Time)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("Version", endSetting.Version);
@@ -2639,7 +2639,7 @@ namespace sydetro.DB
                                                 CMD.Add("Step", Header_2.Step);
                                                 CMD.Add("TimeCreate", Header_2.Time);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                            else if (Header_Mode == BD_HEADERTYPE.BD)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("JobKey", Header_3.JobKey);
@@ -2686,7 +2686,7 @@ namespace sydetro.DB
                                 #endregion
                                 isCloseCmd = true;
                             }
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " Cache 생성 마무리", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " Cache 생성 마무리", ProcessTypeFlag.InProcess);
 
                             bool isInsert = false;
                             bool isUpdate = false;
@@ -2727,7 +2727,7 @@ namespace sydetro.DB
 
                                     nvTableDRCheck.Set(DBClass.OpenDBKey + HintKey, "1");
                                 }
-                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " Real Check 마무리", ProcessTypeFlag.ObjectValue);
+                                Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " Real Check 마무리", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
                             else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
@@ -2735,11 +2735,11 @@ namespace sydetro.DB
                                 isInsert = true;
 
                                 #region "삭제 확인?"
-                                if (Header_Mode == BD_HEADERTYPE.Header1)
+                                if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                 {
 
                                 }
-                                else if (Header_Mode == BD_HEADERTYPE.Header2 || Header_Mode == BD_HEADERTYPE.Header3)
+                                else if (Header_Mode == BD_HEADERTYPE.Time || Header_Mode == BD_HEADERTYPE.BD)
                                 {
                                     if (DelManageCheck > 0)
                                     {
@@ -2766,14 +2766,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                     }
                                 }
                                 #endregion
@@ -2960,7 +2960,7 @@ namespace sydetro.DB
                                 }
                                 #endregion
                             }
-                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " DB 실행 마무리", ProcessTypeFlag.ObjectValue);
+                            Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " DB 실행 마무리", ProcessTypeFlag.InProcess);
                         }
                         #endregion
                     }
@@ -3072,38 +3072,38 @@ namespace sydetro.DB
                                 if (saveMode == BDDataSaveMode.QueryCreate || saveMode == BDDataSaveMode.QueryCreateNoneExecute)
                                 {
                                     StringWriter sw = new StringWriter();
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataCount, DataMin, DataMax, DataAvg, Alarm, AlarmCount, StepStart, StepEnd, FromCurrentTime, CurrentTime, RegDate, RegUserID, RegUserName)");
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataCount, DataMin, DataMax, DataAvg, Alarm, AlarmCount, StepStart, StepEnd, FromTimeCreate, TimeCreate, RegDate, RegUserID, RegUserName)");
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("insert into " + BableNameApp + "(SiteKey, ServiceKey, PointKey, Version, DataCount, DataMin, DataMax, DataAvg, Alarm, AlarmCount, StepStart, StepEnd, FromTimeCreate, TimeCreate, FromTimeRemote, TimeRemote, FromTimeServer, TimeServer, FromTimeReceive, TimeReceive, RegDate, RegUserID, RegUserName)");
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     SQL_Insert_One = sw.ToString();
                                     sw = new StringWriter();
-                                    if (Header_Mode == BD_HEADERTYPE.Header1)
+                                    if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version = " + endSetting.Version + ",");
@@ -3117,12 +3117,12 @@ namespace sydetro.DB
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
                                         sw.WriteLine("FromCurrentTime = " + tegg.MinDate.CurrentTime + ",");
                                         sw.WriteLine("CurrentTime = " + tegg.MaxDate.CurrentTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                    else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -3134,14 +3134,14 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
                                     }
-                                    else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                    else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.WriteLine("update " + BableNameApp + " Set");
                                         sw.WriteLine("Version =  " + endSetting.Version + ",");
@@ -3153,15 +3153,15 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -3181,7 +3181,7 @@ namespace sydetro.DB
                                             if (DefaultData != null && DefaultData.ContainsKey("servicekey"))
                                                 CMD.Add("servicekey", DefaultData["servicekey"].ToTrim());
 
-                                            if (Header_Mode == BD_HEADERTYPE.Header1)
+                                            if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("Version", endSetting.Version);
@@ -3196,7 +3196,7 @@ namespace sydetro.DB
                                                 CMD.Add("FromCurrentTime", tegg.MinDate.CurrentTime);
                                                 CMD.Add("CurrentTime", tegg.MaxDate.CurrentTime);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header2)
+                                            else if (Header_Mode == BD_HEADERTYPE.Time)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("Version", endSetting.Version);
@@ -3211,7 +3211,7 @@ namespace sydetro.DB
                                                 CMD.Add("FromTimeCreate", tegg.MinDate.TimeCreate);
                                                 CMD.Add("TimeCreate", tegg.MaxDate.TimeCreate);
                                             }
-                                            else if (Header_Mode == BD_HEADERTYPE.Header3)
+                                            else if (Header_Mode == BD_HEADERTYPE.BD)
                                             {
                                                 CMD.Add("PointKey", endSetting.UKey);
                                                 CMD.Add("Version", endSetting.Version);
@@ -3308,11 +3308,11 @@ namespace sydetro.DB
                             {
                                 isInsert = true;
                                 #region "삭제 확인?"
-                                if (Header_Mode == BD_HEADERTYPE.Header1)
+                                if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                 {
 
                                 }
-                                else if (Header_Mode == BD_HEADERTYPE.Header2 || Header_Mode == BD_HEADERTYPE.Header3)
+                                else if (Header_Mode == BD_HEADERTYPE.Time || Header_Mode == BD_HEADERTYPE.BD)
                                 {
                                     if (DelManageCheck > 0)
                                     {
@@ -3339,14 +3339,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
                                     }
                                 }
                                 #endregion
@@ -3527,7 +3527,7 @@ namespace sydetro.DB
                 #endregion
                 #endregion
             }
-            Debug.AddProcess("ixlaVel.BD", "SaveBDData", "완료", ProcessTypeFlag.Success);
+            Debug.AddProcess("ixlaVel.BD", "SaveBDData", "완료", ProcessTypeFlag.EndFunction);
             retData.isSuccess = true;
             return retData;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using velrania;
 using sydetro.Base;
 using sydetro.Base.BigData;
 using System.IO;
@@ -48,7 +47,7 @@ namespace sydetro.DB
                 TextMergeResult tr = AllTextMerge[j];
                 SaveDataSetting setting = tr.dbsetting;
                 string sConString = CMsSql.MakeConnectionString(setting.MSSQL_ServerAddr, setting.MSSQL_ServerDB, setting.MSSQL_UID, "", false);
-                string nConString = velrania.Net.MakeNameToWeb(sConString, true);
+                string nConString = iasm.Net.MakeNameToWeb(sConString, true);
 
                 for (int i = 0; i < tr.allquery.Count; i++)
                 {
@@ -79,7 +78,7 @@ namespace sydetro.DB
                     }
 
                     if(dir)
-                        velrania.File.CreateDirectory(pooldir);
+                        iasm.File.CreateDirectory(pooldir);
 
                     string filename = "";
                     string completename = "";
@@ -90,7 +89,7 @@ namespace sydetro.DB
                         {
                             string jobkey = "";
                             // Only GOVDATA headers add the job key to the file name.
-                            if (Info.HEADERMODE == BD_HEADERTYPE.GOVDATA)
+                            if (Info.HEADERMODE == BD_HEADERTYPE.BD)
                                 jobkey = Info.Header3.JobKey + "!";
 
                             // The name joins table, data time, an optional job key and a
@@ -98,7 +97,7 @@ namespace sydetro.DB
                             // file of that name exists, and the per-directory lock keeps two
                             // threads from picking the same free name.
                             filename = pooldir + tablename + "!" + Info.dataTime.ToStringFileName(true, true) + "!" + jobkey + Var.RND.Next().ToZeroString(5) + ".dbpool";
-                            if (!velrania.File.FileExist(filename, true))
+                            if (!iasm.File.FileExist(filename, true))
                             {
                                 break;
                             }
@@ -117,8 +116,8 @@ namespace sydetro.DB
                     completename = filename + ".complete";
 
                     byte[] szProtobufData = TextData.ToProtobufBytes();
-                    velrania.File.SaveBinary(filename, szProtobufData);
-                    velrania.File.SaveText(completename, DateTime.Now.ToStringDBMIL(true));
+                    iasm.File.SaveBinary(filename, szProtobufData);
+                    iasm.File.SaveText(completename, DateTime.Now.ToStringDBMIL(true));
                 }
             }
         }

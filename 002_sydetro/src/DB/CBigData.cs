@@ -10,11 +10,6 @@ namespace sydetro.DB
 {
     public partial class CBigData:CBase
     {
-        public bool bdinitalized;
-
-        public static SortedList<string, BD_Client> STClient;
-        public static BD_Client LineServer_STClient;
-        
         public void Test1()
         {
         }
@@ -108,7 +103,7 @@ namespace sydetro.DB
 
 
             var storesetting = BD_DEFINE.PgmStoreSetting;
-            velrania.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
+            iasm.File.CreateDirectory(BD_DEFINE.SystemInfo.KeySettingDir);
             for (int i = 0; i < link.ALL_KEYINFO.Count; i++)
             {
                 var info = link.ALL_KEYINFO.Values[i];
@@ -191,7 +186,7 @@ namespace sydetro.DB
                     for (int i = 0; i < BD_DEFINE.PgmStoreSetting.SendSetting.Count; i++)
                     {
                         var ss = BD_DEFINE.PgmStoreSetting.SendSetting[i];
-                        if (ss.UseSend == TransferType.Tcp_Server && ss.ST_ServerAddr.ToTrim() != "" && ss.isLocalToMainConnect)
+                        if (ss.UseSend == TransferType.TCP_Server && ss.ST_ServerAddr.ToTrim() != "" && ss.isLocalToMainConnect)
                         {
                             newcode = ss.HashCode;
 
@@ -373,7 +368,7 @@ namespace sydetro.DB
                     {
                         BD_DEFINE.StatusMessage("CONNECT POOL MAKE",Color.Green);
                         BD_DEFINE.Message("로컬서버(현장서버) Main 서버로 접속 시작. 동기화위함(실패시 로컬 캐쉬로딩)");
-                        velrania.TaskEx(() =>
+                        iasm.TaskEx(() =>
                         {
                             MakeTransferPool(sendsetting, false);
                         }, AggregateExceptionHandle.Log);

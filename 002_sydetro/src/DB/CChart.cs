@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Base;
 using sydetro.Base.Socket;
 using sydetro.DB;
@@ -197,7 +196,7 @@ namespace sydetro.DB
         /// MakeChartResult
         /// 차트설정 , DB연결정보
         /// </summary>
-        public ChartResult MakeChartResult(ChartConfig chart, bool doRealChart, CommHandler m_sock_hand, DataBaseType dbType, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.Day, System.DateTime[] DateValue = null, int TopCount = 0, int SQLCommTimeOut=30, bool isServerPool = false)
+        public ChartResult MakeChartResult(ChartConfig chart, bool doRealChart, CommHandler m_sock_hand, DataBaseType dbType, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.OneDaySelect, System.DateTime[] DateValue = null, int TopCount = 0, int SQLCommTimeOut=30, bool isServerPool = false)
         {
             ChartResult ret = new ChartResult();
 
@@ -305,14 +304,14 @@ namespace sydetro.DB
         /// <param name="chart"></param>
         /// <param name="doRealChart"></param>
         /// <returns></returns>
-        private ProcessSQLResult ProcessDataSQL(ChartConfig chart,bool doRealChart, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.Day, System.DateTime[] DateValue = null, int TopCount = 0)
+        private ProcessSQLResult ProcessDataSQL(ChartConfig chart,bool doRealChart, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.OneDaySelect, System.DateTime[] DateValue = null, int TopCount = 0)
         {
             // 외부로 SQL문을 알려줌
             ProcessSQLResult ret = new ProcessSQLResult();
             System.IO.StringWriter sql = new System.IO.StringWriter();
             ret.TableSchema = new System.Collections.Generic.List<NameSystemType>();
             string movetop = "";
-            if (PeriodType == DatePeriodType.TopRows)
+            if (PeriodType == DatePeriodType.LastDataCount)
             {
                 if (TopCount > 0)
                 {
@@ -325,7 +324,7 @@ namespace sydetro.DB
 
             if (chart.ChartType == ChartTypeEnum.HeatMap)
             {
-                if (chart.YType == ValueFieldType.Field)
+                if (chart.YType == ValueFieldType.ValueisField)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -360,7 +359,7 @@ namespace sydetro.DB
                     sql.WriteLine("Group by " + chart.XFieldName);
                     sql.WriteLine("order by " + chart.XFieldName);
                 }
-                else if (chart.YType == ValueFieldType.Record)
+                else if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -391,7 +390,7 @@ namespace sydetro.DB
 
             else if (chart.ChartType == ChartTypeEnum.CarlendarHeatmap)
             {
-                if (chart.YType == ValueFieldType.Field)
+                if (chart.YType == ValueFieldType.ValueisField)
                 {
                     if (chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null) {
                         ret.TableSchema.Add(new NameSystemType("lastdate", typeof(System.DateTime)));
@@ -473,7 +472,7 @@ namespace sydetro.DB
                         sql.WriteLine("order by x asc");
                     }
                 }
-                else if (chart.YType == ValueFieldType.Record)
+                else if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     if (chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null) {
                         ret.TableSchema.Add(new NameSystemType("lastdate", typeof(System.DateTime)));
@@ -549,7 +548,7 @@ namespace sydetro.DB
                 DateGroupSQLField g = ixlaVel.Base.GetDateGroupField(chart.XMerge, chart.DateField);
                 YMergeType YMerge = chart.YMerge;
 
-                if (chart.YType == ValueFieldType.Field)
+                if (chart.YType == ValueFieldType.ValueisField)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -558,7 +557,7 @@ namespace sydetro.DB
                         sql.WriteLine("select "+movetop+" " + g.SelectField + ",");
                         
                     //갯수는 따로.
-                    if(chart.XMerge != TimeChartType.Sec)
+                    if(chart.XMerge != TimeChartType.Second)
                     {
                         sql.WriteLine("COUNT(*) as cnt,");
                         ret.TableSchema.Add(new NameSystemType("Cnt", typeof(int)));
@@ -572,7 +571,7 @@ namespace sydetro.DB
                     {
                         for (int i = 0; i < chart.YisFieldName.Length; i++)
                         {
-                            if (chart.XMerge != TimeChartType.Sec)
+                            if (chart.XMerge != TimeChartType.Second)
                                 sql.Write(YMerge.ToString());
                             sql.Write("(" + chart.YisFieldName[i] + ") as Y" + (i + 1).ToString());
                             ret.TableSchema.Add(new NameSystemType("Y" + (i + 1).ToString(), typeof(double)));
@@ -587,7 +586,7 @@ namespace sydetro.DB
                     if (g.GroupField != "") sql.WriteLine("Group by " + g.GroupField + (chart.YGroupField != "" ? "," + chart.YGroupField : ""));
                     if (g.OrderField != "") sql.WriteLine("order by " + g.OrderField + (chart.YGroupField != "" ? "," + chart.YGroupField : ""));
                 }
-                else if (chart.YType == ValueFieldType.Record)
+                else if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -597,7 +596,7 @@ namespace sydetro.DB
                     if (movetop != "")
                         sql.WriteLine(movetop);
                     sql.WriteLine(g.SelectField + ",");
-                    if (chart.XMerge != TimeChartType.Sec)
+                    if (chart.XMerge != TimeChartType.Second)
                     {
                         sql.WriteLine("COUNT(*) as cnt,");
                         ret.TableSchema.Add(new NameSystemType("Cnt", typeof(int)));
@@ -609,7 +608,7 @@ namespace sydetro.DB
                     }
                     ret.TableSchema.Add(new NameSystemType("item", typeof(string)));
                     sql.WriteLine(chart.YisRecordField + " as item,");
-                    if (chart.XMerge != TimeChartType.Sec)
+                    if (chart.XMerge != TimeChartType.Second)
                         sql.Write(YMerge.ToString());
                     sql.WriteLine("(" + chart.YisRecordValue + ") as y");
                     ret.TableSchema.Add(new NameSystemType("Y", typeof(double)));
@@ -629,7 +628,7 @@ namespace sydetro.DB
             ChartConfig chart,
             bool doRealChart,
             System.Type DateFieldType = null,
-            DatePeriodType PeriodType = DatePeriodType.Day,
+            DatePeriodType PeriodType = DatePeriodType.OneDaySelect,
             System.DateTime[] DateValue = null,
             string moreWhere = "")
         {
@@ -647,26 +646,26 @@ namespace sydetro.DB
                 {
                     PeriodType = chart.RealTimePeriod;
                     DateValue = new System.DateTime[2];
-                    if (PeriodType == DatePeriodType.Hour)
+                    if (PeriodType == DatePeriodType.OneHourSelect)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, System.DateTime.Now.Hour, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.Day)
+                    else if (PeriodType == DatePeriodType.OneDaySelect)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 0, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.Week)
+                    else if (PeriodType == DatePeriodType.OneWeekSelect)
                     {
                         //일요일로 강제 변환
-                        var WeekStartEnd = velrania.Convert.GetMonthWeekSeq(System.DateTime.Now);
+                        var WeekStartEnd = iasm.Convert.GetMonthWeekSeq(System.DateTime.Now);
                         DateValue[0] = WeekStartEnd.WeekStart;
                         DateValue[1] = WeekStartEnd.WeekEnd;
                     }
-                    else if (PeriodType == DatePeriodType.Month)
+                    else if (PeriodType == DatePeriodType.OneMonthSelect)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1, 0, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.Year)
+                    else if (PeriodType == DatePeriodType.OneYearSelect)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, 1, 1, 0, 0, 0);
                     }
@@ -698,7 +697,7 @@ namespace sydetro.DB
             }
             if (chart.DateField != "" && DateValue != null && check)
             {
-                string WhereDate = ixlaVel.Base.GetDateWhereSql(DataBaseType.Sqlserver, PeriodType == DatePeriodType.DateRange ? chart.PoolField : chart.DateField, DateFieldType, PeriodType, DateValue);
+                string WhereDate = ixlaVel.Base.GetDateWhereSql(DataBaseType.MsSql, PeriodType == DatePeriodType.DateRange ? chart.PoolField : chart.DateField, DateFieldType, PeriodType, DateValue);
                 if (WhereDate != "") wsx.WriteLine(WhereDate + " and ");
             }
             if (moreWhere != "")
@@ -709,13 +708,13 @@ namespace sydetro.DB
 
             if (chart.ChartType == ChartTypeEnum.HeatMap)
             {
-                if (chart.YType == ValueFieldType.Record)
+                if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     isXYreport = true;
                 }
             }
             else if (chart.ChartType == ChartTypeEnum.CarlendarHeatmap) { 
-                if (chart.YType == ValueFieldType.Record)
+                if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     if(chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null)
                     {
@@ -729,7 +728,7 @@ namespace sydetro.DB
             }
             else if (chart.ChartType == ChartTypeEnum.Column || chart.ChartType == ChartTypeEnum.Area)
             {
-                if (chart.YType == ValueFieldType.Record)
+                if (chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     isXYreport = true;
                 }
@@ -857,7 +856,7 @@ namespace sydetro.DB
                 }
                 else
                 {
-                    ChartTransValueArgs cArgs = new ChartTransValueArgs(DR["x"].ToTrimLower(), DR, TransType.X, DR["x"]);
+                    ChartTransValueArgs cArgs = new ChartTransValueArgs(DR["x"].ToTrimLower(), DR, TransType.XField, DR["x"]);
                     chart.OnChartTransValue(cArgs);
                     if (cArgs.Value != DR["x"]) DR["x"] = cArgs.Value;
                 }
@@ -1087,7 +1086,7 @@ namespace sydetro.DB
                         { }
                     }
                 }
-                if (chart.XMerge == TimeChartType.Min)
+                if (chart.XMerge == TimeChartType.Minute)
                 {
                     if (dt.Rows.Count > 0)
                     {
@@ -1095,11 +1094,11 @@ namespace sydetro.DB
                         string str_endTime = dt.Rows[dt.Rows.Count - 1]["x"].ToTrim("") + ":00";
                         if (str_startTime != str_endTime)
                         {
-                            if (!velrania.Identify.IsDateTime(str_startTime))
+                            if (!iasm.Identify.IsDateTime(str_startTime))
                             {
 
                             }
-                            else if (!velrania.Identify.IsDateTime(str_endTime))
+                            else if (!iasm.Identify.IsDateTime(str_endTime))
                             {
 
                             }
@@ -1137,11 +1136,11 @@ namespace sydetro.DB
                         string str_endTime = dt.Rows[dt.Rows.Count - 1]["x"].ToTrim("") + ":00:00";
                         if (str_startTime != str_endTime)
                         {
-                            if (!velrania.Identify.IsDateTime(str_startTime))
+                            if (!iasm.Identify.IsDateTime(str_startTime))
                             {
 
                             }
-                            else if (!velrania.Identify.IsDateTime(str_endTime))
+                            else if (!iasm.Identify.IsDateTime(str_endTime))
                             {
 
                             }
@@ -1182,11 +1181,11 @@ namespace sydetro.DB
                         string str_endTime = dt.Rows[dt.Rows.Count - 1]["x"].ToTrim("") + " 00:00:00";
                         if (str_startTime != str_endTime)
                         {
-                            if (!velrania.Identify.IsDateTime(str_startTime))
+                            if (!iasm.Identify.IsDateTime(str_startTime))
                             {
 
                             }
-                            else if (!velrania.Identify.IsDateTime(str_endTime))
+                            else if (!iasm.Identify.IsDateTime(str_endTime))
                             {
 
                             }
@@ -1226,11 +1225,11 @@ namespace sydetro.DB
                         string str_endTime = dt.Rows[dt.Rows.Count - 1]["x"].ToTrim("") + "01" + " 00:00:00";
                         if (str_startTime != str_endTime)
                         {
-                            if (!velrania.Identify.IsDateTime(str_startTime))
+                            if (!iasm.Identify.IsDateTime(str_startTime))
                             {
 
                             }
-                            else if (!velrania.Identify.IsDateTime(str_endTime))
+                            else if (!iasm.Identify.IsDateTime(str_endTime))
                             {
 
                             }
@@ -1321,7 +1320,7 @@ namespace sydetro.DB
                 #region 피봇변경(V=> H)
 
                 System.Data.DataTable FieldTB = null;
-                if (chart.YType == ValueFieldType.Field)
+                if (chart.YType == ValueFieldType.ValueisField)
                     FieldTB = dt.DefaultView.ToTable(true, new string[] { "grp" });
                 else
                 {
@@ -1348,7 +1347,7 @@ namespace sydetro.DB
                 List<string> YisFieldTitleResult = new List<string>();
 
 
-                if (chart.YGroupField != "" && chart.YisRecordField != "" && chart.YType == ValueFieldType.Record)
+                if (chart.YGroupField != "" && chart.YisRecordField != "" && chart.YType == ValueFieldType.ValueIsRecord)
                 {
                     if (chart.YGroupData != null)
                     {
@@ -1383,7 +1382,7 @@ namespace sydetro.DB
                 else
                 {
 
-                    if (chart.YType == ValueFieldType.Field)
+                    if (chart.YType == ValueFieldType.ValueisField)
                     {
                         if (chart.YGroupData != null)
                         {
@@ -1420,7 +1419,7 @@ namespace sydetro.DB
                             }
                         }
                     }
-                    else if (chart.YType == ValueFieldType.Record)
+                    else if (chart.YType == ValueFieldType.ValueIsRecord)
                     {
                         SeriesCount = chart.YisRecordData.Length;
                         for (int i = 0; i < chart.YisRecordData.Length; i++)
@@ -1464,7 +1463,7 @@ namespace sydetro.DB
                     List<object> Ys = new List<object>();
 
                     List<int> flist = new List<int>();
-                    if(chart.YType == ValueFieldType.Record)
+                    if(chart.YType == ValueFieldType.ValueIsRecord)
                     {
                         Ys.Add(DR["y"]);
 
@@ -1584,19 +1583,19 @@ namespace sydetro.DB
                                     ymin = Math.Min(ymin, dvalue);
                                     ycnt += 1;
                                 }
-                                if (opt == YSumCommand.Sum)
+                                if (opt == YSumCommand.SUM)
                                 {
                                     addfieldrow["Y" + dtcolCount] = ysum;
                                 }
-                                else if (opt == YSumCommand.Average)
+                                else if (opt == YSumCommand.AVG)
                                 {
                                     addfieldrow["Y" + dtcolCount] = ysum / ycnt;
                                 }
-                                else if (opt == YSumCommand.Max)
+                                else if (opt == YSumCommand.MAX)
                                 {
                                     addfieldrow["Y" + dtcolCount] = ymax;
                                 }
-                                else if (opt == YSumCommand.Min)
+                                else if (opt == YSumCommand.MIN)
                                 {
                                     if (ymin == 2342342344234.0024) addfieldrow["Y" + dtcolCount] = 0;
                                     else addfieldrow["Y" + dtcolCount] = ymin;
@@ -1673,19 +1672,19 @@ namespace sydetro.DB
                                     ycnt += 1;
                                 }
                             }
-                            if (opt == YSumCommand.Sum)
+                            if (opt == YSumCommand.SUM)
                             {
                                 rowdata["Y" + dtcolCount] = ysum;
                             }
-                            else if (opt == YSumCommand.Average)
+                            else if (opt == YSumCommand.AVG)
                             {
                                 rowdata["Y" + dtcolCount] = ysum / ycnt;
                             }
-                            else if (opt == YSumCommand.Max)
+                            else if (opt == YSumCommand.MAX)
                             {
                                 rowdata["Y" + dtcolCount] = ymax;
                             }
-                            else if (opt == YSumCommand.Min)
+                            else if (opt == YSumCommand.MIN)
                             {
                                 if (ymin == 2342342344234.0024) rowdata["Y" + dtcolCount] = GetChartNonData(yType);
                                 else rowdata["Y" + dtcolCount] = ymin;
@@ -1961,7 +1960,7 @@ namespace sydetro.DB
             sx.WriteLine("\t  <script type=\"text/javascript\" src=\"" + jqpath + "jquery-1.8.2.min.js\"></script>");
             sx.WriteLine("    <script type=\"text/javascript\" src=\"" + jqpath + "highcharts.js\"></script>");
             sx.WriteLine("    <script type=\"text/javascript\" src=\"" + jqpath + "modules/exporting.js\"></script>");
-            if (chart.HighChartThema == HighChartThema.Defult)
+            if (chart.HighChartThema == HighChartThema.Default)
             {
 
             }
@@ -2204,19 +2203,19 @@ namespace sydetro.DB
             System.Type dateType = typeof(DateTime);
             switch (DateType)
             {
-                case DatePeriodType.Hour:
+                case DatePeriodType.OneHourSelect:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.Day:
+                case DatePeriodType.OneDaySelect:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.Week:
+                case DatePeriodType.OneWeekSelect:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.Month:
+                case DatePeriodType.OneMonthSelect:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.Year:
+                case DatePeriodType.OneYearSelect:
                     ret[0] = System.DateTime.Now;
                     break;
                 case DatePeriodType.PrevHour:

@@ -49,8 +49,8 @@ namespace sydetro.DB
 
             // The driver gets the folder only; the file name is kept in DataFile for the
             // placeholders in CheckQuery.
-            DataPath = velrania.File.GetFilePath(fileName);
-            DataFile = velrania.File.GetFileName(fileName);
+            DataPath = iasm.File.GetFilePath(fileName);
+            DataFile = iasm.File.GetFileName(fileName);
 
             ConnectionString = "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" + DataPath + ";Extensions=asc,csv,tab,txt;Persist Security Info=False;";
 
@@ -60,7 +60,7 @@ namespace sydetro.DB
                 DBConn = new OdbcConnection(ConnectionString);
                 DBConn.Open();
                 if (UseGlobal)
-                    ixlaVel.DBType = DataBaseType.CSV;
+                    ixlaVel.DBType = DataBaseType.Csv;
                 result = true;
             }
             catch ( Exception ex)
@@ -102,19 +102,19 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.FillRow(ODBC_Type.CSV, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(ODBC_Type.Csv, DBConn, sqlQuere, showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.Fill(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere), showError, FillSchema);
+            return ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere), showError, FillSchema);
         }
         public ExecuteNoneQueryResult ExecuteNoneQuery(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere));
+            return ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere));
         }
         public ExecuteScalarResult ExecuteScalar(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteScalar(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere));
+            return ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere));
         }
     }
 }

@@ -1,5 +1,4 @@
 using Dalderex.Data.ZalnoNex;
-using velrania;
 using sydetro.Type;
 using MySql.Data.MySqlClient;
 using System;
@@ -36,7 +35,7 @@ namespace sydetro.DB
 
             // The connection-check notification is raised before any validation, so listeners see
             // every call, including those that then fail on a null or closed connection.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             // A null connection returns immediately. No counter is incremented and no executed
             // notification is raised on this path, and the same holds for the not-open path below.
@@ -95,7 +94,7 @@ namespace sydetro.DB
                         // tried separately, so a value too large for Int32 can still yield a
                         // float. For example, 3000000000 gives ResultInt 0 and a ResultFloat of
                         // about 3.0E9.
-                        if (Identify.IsNumber(result.Result))
+                        if (iasm.Identify.IsNumber(result.Result))
                         {
                             try
                             {
@@ -167,7 +166,7 @@ namespace sydetro.DB
                 // never turns a completed query into an exception for the caller.
                 try
                 {
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
                 }
                 catch { }
 #pragma warning restore CA1031 // Do not catch general exception types
@@ -192,7 +191,7 @@ namespace sydetro.DB
             result.Error = true;
 
             // The notification carries the caller-supplied ODBC type rather than a fixed engine.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -261,14 +260,14 @@ namespace sydetro.DB
                 // Counters are kept only for CSV; other ODBC types pass through uncounted.
                 if (result.Error)
                 {
-                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntSclar++;
+                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntSclar++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.CSV) CntCSV.CntSclar++;
+                    if (DbType == ODBC_Type.Csv) CntCSV.CntSclar++;
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -288,7 +287,7 @@ namespace sydetro.DB
             result.SQL = sqlQuere;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
 
             if (DBConn == null)
             {
@@ -337,22 +336,22 @@ namespace sydetro.DB
 
                 if (result.Error)
                 {
-                    if (DbType == OLEDB_Type.ACCESS)
+                    if (DbType == OLEDB_Type.Access)
                     {
                         CntACCESS.ErrCntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.EXCEL)
+                    else if (DbType == OLEDB_Type.Excel)
                     {
                         CntEXCEL.ErrCntNoneQuery++;
                     }
                 }
                 else
                 {
-                    if (DbType == OLEDB_Type.ACCESS)
+                    if (DbType == OLEDB_Type.Access)
                     {
                         CntACCESS.CntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.EXCEL)
+                    else if (DbType == OLEDB_Type.Excel)
                     {
                         CntEXCEL.CntNoneQuery++;
                     }
@@ -360,7 +359,7 @@ namespace sydetro.DB
 
                 // The executed notification reports the affected-row count as text, whether the
                 // statement succeeded or failed.
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -554,7 +553,7 @@ namespace sydetro.DB
 
             result.SQL = sqlQuere;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
 
             if (DBConn == null)
             {
@@ -626,7 +625,7 @@ namespace sydetro.DB
                     CntSQLITE.CntNoneQuery++;
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -723,7 +722,7 @@ namespace sydetro.DB
             result.SQL = sqlQuere;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
 
             if (DBConn == null)
             {
@@ -771,14 +770,14 @@ namespace sydetro.DB
                 if (result.Error)
                 {
                     // Non-CSV ODBC types leave all counters unchanged.
-                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntNoneQuery++;
+                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntNoneQuery++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.CSV) CntCSV.CntNoneQuery++;
+                    if (DbType == ODBC_Type.Csv) CntCSV.CntNoneQuery++;
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -932,7 +931,7 @@ namespace sydetro.DB
 
             // The type is fixed to CSV here, unlike the ODBC scalar and non-query overloads, which
             // take the type as a parameter.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere));
 
             if (DBConn == null)
             {
@@ -1024,7 +1023,7 @@ namespace sydetro.DB
 #pragma warning restore CA1031 // Do not catch general exception types
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
 
                 result.EndTime = DateTime.Now;
                 return result;

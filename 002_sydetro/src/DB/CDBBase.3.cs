@@ -18,7 +18,7 @@ namespace sydetro.DB
         {
             // This event fires before the connection test, so listeners see the attempt even when
             // the method returns null right after.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.FillRow, sqlQuere));
 
             // Unlike Fill, FillRow does not try to reopen a closed connection. It returns null,
             // the same value as for an empty result or a failed query.
@@ -38,22 +38,22 @@ namespace sydetro.DB
                 {
                     // Only ACCESS and EXCEL have counters here. Any other OLEDB_Type is executed
                     // and reported but not counted.
-                    if (DbType == OLEDB_Type.ACCESS)
+                    if (DbType == OLEDB_Type.Access)
                     {
                         CntACCESS.ErrCntFillRow++;
                     }
-                    else if (DbType == OLEDB_Type.EXCEL)
+                    else if (DbType == OLEDB_Type.Excel)
                     {
                         CntEXCEL.ErrCntFillRow++;
                     }
                 }
                 else
                 {
-                    if (DbType == OLEDB_Type.ACCESS)
+                    if (DbType == OLEDB_Type.Access)
                     {
                         CntACCESS.CntFillRow++;
                     }
-                    else if (DbType == OLEDB_Type.EXCEL)
+                    else if (DbType == OLEDB_Type.Excel)
                     {
                         CntEXCEL.CntFillRow++;
                     }
@@ -85,7 +85,7 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(MySqlConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MYSQL, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -104,7 +104,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MYSQL, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -119,7 +119,7 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(SqlConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MSSQL, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -138,7 +138,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MSSQL, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -150,7 +150,7 @@ namespace sydetro.DB
         }
         public DataRow FillRow(SQLiteConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -169,7 +169,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -181,7 +181,7 @@ namespace sydetro.DB
         }
         public DataRow FillRow(DalderexConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DALDEREX, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -200,7 +200,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DALDEREX, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -212,7 +212,7 @@ namespace sydetro.DB
         }
         public DataRow FillRow(ODBC_Type DbType, OdbcConnection DBConn, string sqlQuere, bool showError = false, bool FillSchema = false)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -224,12 +224,12 @@ namespace sydetro.DB
                 {
                     // Only CSV has counters on the ODBC path. Other ODBC types still raise the
                     // event but change no counts.
-                    if (DbType == ODBC_Type.CSV)
+                    if (DbType == ODBC_Type.Csv)
                         CntCSV.ErrCntFillRow++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.CSV)
+                    if (DbType == ODBC_Type.Csv)
                         CntCSV.CntFillRow++;
                 }
 
@@ -263,7 +263,7 @@ namespace sydetro.DB
             // Error starts true and is cleared only after Fill completes, so every early return
             // reports failure.
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.Fill, sqlQuere));
 
             // A null connection returns before any counter or SqlExecuted event is touched. Only
             // the connection-check event has fired.
@@ -303,7 +303,7 @@ namespace sydetro.DB
                 // Access has no true "top 0". The query is run as "top 1" instead, and FSNeed
                 // clears the rows after the fill, so the caller gets the column layout with no
                 // data rows.
-                if (DbType == OLEDB_Type.ACCESS && sqlQuere.indexOfEx("top 0 *") >= 0)
+                if (DbType == OLEDB_Type.Access && sqlQuere.indexOfEx("top 0 *") >= 0)
                 {
                     sqlQuere = sqlQuere.ReplaceEx("top 0 *", "top 1 *");
                     FSNeed = true;
@@ -360,22 +360,22 @@ namespace sydetro.DB
                     // point set to opposite values, so they agree.
                     if (fr.SqlError)
                     {
-                        if (DbType == OLEDB_Type.ACCESS)
+                        if (DbType == OLEDB_Type.Access)
                         {
                             CntACCESS.ErrCntFill++;
                         }
-                        else if (DbType == OLEDB_Type.EXCEL)
+                        else if (DbType == OLEDB_Type.Excel)
                         {
                             CntEXCEL.ErrCntFill++;
                         }
                     }
                     else
                     {
-                        if (DbType == OLEDB_Type.ACCESS)
+                        if (DbType == OLEDB_Type.Access)
                         {
                             CntACCESS.CntFill++;
                         }
-                        else if (DbType == OLEDB_Type.EXCEL)
+                        else if (DbType == OLEDB_Type.Excel)
                         {
                             CntEXCEL.CntFill++;
                         }
@@ -402,7 +402,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MYSQL, SqlExecuteType.Fill,
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.Fill,
                 sqlQuere));
 
             if (DBConn is null)
@@ -470,7 +470,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MYSQL, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 return fr;
             }
@@ -483,7 +483,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MSSQL, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -557,7 +557,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MSSQL, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 // The adapter is disposed after the result is built. The filled DataTable does not
                 // depend on the adapter and stays valid.
@@ -578,7 +578,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -648,7 +648,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 try
                 {
@@ -667,7 +667,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DALDEREX, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -745,7 +745,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DALDEREX, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 try
                 {

@@ -11,27 +11,14 @@ using sydetro.Events;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using System.Diagnostics;
-using Microsoft.Data.Schema.ScriptDom.Sql;
-using UTIL;
 
 using System.Data.SQLite;
 using Dalderex.Data.ZalnoNex;
 
 namespace sydetro.DB
 {
-	public class CDBBase :CBase
+	public partial class CDBBase :CBase
 	{
-		private SchemaType schType = SchemaType.Source;
-        
-		public DBSqlExecCount CntCSV = new DBSqlExecCount();
-		public DBSqlExecCount CntMYSQL = new DBSqlExecCount();
-		public DBSqlExecCount CntMSSQL = new DBSqlExecCount();
-		public DBSqlExecCount CntSQLITE = new DBSqlExecCount();
-        public DBSqlExecCount CntDALDEREX = new DBSqlExecCount();
-
-        public static int CommandTimeout = 0;
-
-
 		#region public FillResult Fill(ODBC_Type DbType, OdbcConnection DBConn, string sqlQuere, bool showSqlError, bool FillSchema = false, bool callFromInside = false)
 		public FillResult Fill(ODBC_Type DbType, OdbcConnection DBConn, string sqlQuere, bool showSqlError, bool FillSchema = false, bool callFromInside = false)
 		{
@@ -42,7 +29,7 @@ namespace sydetro.DB
 			Res.SqlException = "";
 			Res.Error = true;
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DbType, SqlExecuteType.Fill, sqlQuere));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.Fill, sqlQuere));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -110,15 +97,15 @@ namespace sydetro.DB
 				{
 					if (Res.SqlError)
 					{
-						if (DbType == ODBC_Type.CSV) CntCSV.ErrCntFill++;
+						if (DbType == ODBC_Type.Csv) CntCSV.ErrCntFill++;
 					}
 					else
 					{
-						if (DbType == ODBC_Type.CSV) CntCSV.CntFill++;
+						if (DbType == ODBC_Type.Csv) CntCSV.CntFill++;
 					}
 					int rowCount = 0;
 					if (Res.Result != null) rowCount = Res.Result.Rows.Count;
-					ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.Fill, sqlQuere, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+					ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.Fill, sqlQuere, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				}
 
 				return Res;
@@ -185,7 +172,7 @@ namespace sydetro.DB
 				if (SearchText != null) SearchText = SearchText.Replace("'", "''");
 			}
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Mssql, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -377,7 +364,7 @@ namespace sydetro.DB
 				}
 				int rowCount = 0;
 				if (Res.Result != null) rowCount =  Res.Result.Rows.Count;
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Mssql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -410,7 +397,7 @@ namespace sydetro.DB
 			Res.TotalCount = 0;
 
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Mysql, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -523,7 +510,7 @@ namespace sydetro.DB
 				int rowCount = 0;
 				if (Res.Result != null) rowCount =  Res.Result.Rows.Count;
 
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Mysql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -555,7 +542,7 @@ namespace sydetro.DB
 			Res.TotalCount = 0;
 
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -666,7 +653,7 @@ namespace sydetro.DB
 				if (Res.Result != null)
 					rowCount = Res.Result.Rows.Count;
 
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -692,7 +679,7 @@ namespace sydetro.DB
             Res.EndRow = Res.StartRow + Res.PageSize - 1;
             Res.TotalCount = 0;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Dalderex, SqlExecuteType.FillPaging, Res.Sql));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillPaging, Res.Sql));
             if (DBConn == null)
             {
                 Res.SqlError = true;
@@ -796,7 +783,7 @@ namespace sydetro.DB
                 int rowCount = 0;
                 if (Res.Result != null) rowCount = Res.Result.Rows.Count;
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Dalderex, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
                 return Res;
             }
         }

@@ -1,3 +1,4 @@
+using static sydetro.iasm;
 using System;
 using System.IO;
 using System.Linq;
@@ -7,7 +8,6 @@ using System.Security;
 using System.Windows.Forms.DataVisualization.Charting;
 using sydetro.Type;
 using System.Security.Cryptography;
-using iasm;
 
 namespace sydetro.DB
 {
@@ -44,7 +44,7 @@ namespace sydetro.DB
                 {
                     switch (DateType)
                     {
-                        case DatePeriodType.Hour:
+                        case DatePeriodType.OneHourSelect:
                             {
                                 // DATE_FORMAT renders the column as 'yyyy-mm-dd HH'. The
                                 // right-hand text is assembled to the same layout, for example
@@ -53,7 +53,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Days:
+                        case DatePeriodType.OneDaySelect:
                             {
                                 rn = "(DATE_FORMAT(" + FieldName + ",'%Y-%m-%d') = '" + DateValue[0].ToShortDateStringKR() + "')";
                                 break;
@@ -67,7 +67,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Mounth:
+                        case DatePeriodType.OneMonthSelect:
                             {
                                 // The first seven characters of the date text are its year and
                                 // month, matching the '%Y-%m' format, so this depends on
@@ -76,13 +76,13 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Year:
+                        case DatePeriodType.OneYearSelect:
                             {
                                 rn = "(DATE_FORMAT(" + FieldName + ",'%Y') = '" + DateValue[0].Year.ToString() + "')";
                                 break;
                             }
 
-                        case DatePeriodType.HourToHour:
+                        case DatePeriodType.MultiHourSelect:
                             {
                                 var from = DateValue[0];
                                 // One hour is added so that the whole last selected hour is
@@ -104,7 +104,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.DaysToDays:
+                        case DatePeriodType.MultiDaySelect:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -122,7 +122,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MounthToMounth:
+                        case DatePeriodType.MultiMonthSelect:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -141,7 +141,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.YearToYear:
+                        case DatePeriodType.MultiYearSelect:
                             {
                                 // Compared as full DateTimes, so two dates in the same year but in
                                 // order still pass, giving a one-year range.
@@ -168,7 +168,7 @@ namespace sydetro.DB
 
                         // These types add no date condition, and the caller is expected to handle
                         // them elsewhere or skip the filter.
-                        case DatePeriodType.Ignore:
+                        case DatePeriodType.AllPeriod:
                         case DatePeriodType.TimeAgo_85:
                         case DatePeriodType.TimeAgo_95:
                             {
@@ -184,7 +184,7 @@ namespace sydetro.DB
                 {
                     switch (DateType)
                     {
-                        case DatePeriodType.Hour:
+                        case DatePeriodType.OneHourSelect:
                             {
                                 // CONVERT style 20 yields 'yyyy-mm-dd hh:mi:ss', so the first 13
                                 // characters are the date plus hour, matching the text built on
@@ -193,7 +193,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Days:
+                        case DatePeriodType.OneDaySelect:
                             {
                                 rn = "(SUBSTRING(CONVERT(Varchar, " + FieldName + ", 20), 1, 10) = '" + DateValue[0].ToShortDateStringKR() + "')";
                                 break;
@@ -208,7 +208,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Mounth:
+                        case DatePeriodType.OneMonthSelect:
                             {
                                 // Characters 1–7 of style 20 give 'yyyy-mm', compared against the
                                 // first seven characters of the date text.
@@ -216,13 +216,13 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Year:
+                        case DatePeriodType.OneYearSelect:
                             {
                                 rn = "(SUBSTRING(CONVERT(Varchar, " + FieldName + ", 20), 1, 4) = '" + DateValue[0].Year.ToString() + "')";
                                 break;
                             }
 
-                        case DatePeriodType.HourToHour:
+                        case DatePeriodType.MultiHourSelect:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1].AddHours(1);
@@ -238,7 +238,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.DaysToDays:
+                        case DatePeriodType.MultiDaySelect:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -252,7 +252,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MounthToMounth:
+                        case DatePeriodType.MultiMonthSelect:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -266,7 +266,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.YearToYear:
+                        case DatePeriodType.MultiYearSelect:
                             {
                                 if (DateValue[0] >= DateValue[1])
                                 {
@@ -286,7 +286,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.Ignore:
+                        case DatePeriodType.AllPeriod:
                         case DatePeriodType.TimeAgo_85:
                         case DatePeriodType.TimeAgo_95:
                             {
@@ -314,7 +314,7 @@ namespace sydetro.DB
             // the same names for every chart type. These expressions are SQL Server syntax only.
             DateGroupSQLField DateGroupSQLField = new DateGroupSQLField();
 
-            if (ChartType == TimeChartType.Ignore)
+            if (ChartType == TimeChartType.TimeLine)
             {
                 // "*auto*" means use the default unit suffix for the chart type. An explicit
                 // DateUnit, including an empty one, is kept as given.
@@ -326,7 +326,7 @@ namespace sydetro.DB
                 DateGroupSQLField.SelectField = "CONVERT(Varchar," + DateFields + ",20) as X, CONVERT(Varchar," + DateFields + ",20) as sourceX,0 as sort ";
             }
             else
-                if (ChartType == TimeChartType.LineChart_Minute)
+                if (ChartType == TimeChartType.Minute)
             {
                 if (DateUnit == "*auto*") DateUnit = "분";
                 // X shows the number with its unit, for example minute 7 becomes '7분'. Sort keeps
@@ -338,7 +338,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                if (ChartType == TimeChartType.LineChart_Hour)
+                if (ChartType == TimeChartType.Hour)
             {
                 if (DateUnit == "*auto*") DateUnit = "시";
                 DateGroupSQLField.SelectField = "(CAST(DATEPART(hour, " + DateFields + ") AS varchar) + '" + DateUnit + "') as X ,(CAST(DATEPART(hour, " + DateFields + ") AS varchar) + '" + DateUnit + "') as sourceX ,DATEPART(hour, " + DateFields + ") as sort ";
@@ -346,7 +346,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                if (ChartType == TimeChartType.LineChart_Day)
+                if (ChartType == TimeChartType.Day)
             {
                 if (DateUnit == "*auto*") DateUnit = "일";
                 DateGroupSQLField.SelectField = "(CAST(DATEPART(day, " + DateFields + ") AS varchar) + '" + DateUnit + "') as X ,(CAST(DATEPART(day, " + DateFields + ") AS varchar) + '" + DateUnit + "') as sourceX ,DATEPART(day, " + DateFields + ") as sort ";
@@ -354,7 +354,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                    if (ChartType == TimeChartType.LineChart_DayOfweek)
+                    if (ChartType == TimeChartType.Week)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 // Sort is constant 0 and ordering is by the weekday name, so the days come out
@@ -364,7 +364,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                        if (ChartType == TimeChartType.LineChart_Month)
+                        if (ChartType == TimeChartType.Month)
             {
                 if (DateUnit == "*auto*") DateUnit = "월";
                 DateGroupSQLField.SelectField = "(CAST(DATEPART(month, " + DateFields + ") AS varchar) + '" + DateUnit + "') as X ,(CAST(DATEPART(month, " + DateFields + ") AS varchar) + '" + DateUnit + "') as sourceX ,DATEPART(month, " + DateFields + ") as sort";
@@ -372,7 +372,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                            if (ChartType == TimeChartType.LineChart_Year)
+                            if (ChartType == TimeChartType.Year)
             {
                 if (DateUnit == "*auto*") DateUnit = "년";
                 DateGroupSQLField.SelectField = "(CAST(DATEPART(year, " + DateFields + ") AS varchar) + '" + DateUnit + "') as X ,(CAST(DATEPART(year, " + DateFields + ") AS varchar) + '" + DateUnit + "') as sourceX ,DATEPART(year, " + DateFields + ") as sort";
@@ -380,7 +380,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                                if (ChartType == TimeChartType.FullMinuteMatch)
+                                if (ChartType == TimeChartType.TimeLine_MergeMinute)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 // Characters 1–16 of style 20 are 'yyyy-mm-dd hh:mi', so each bucket is one
@@ -390,7 +390,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                                    if (ChartType == TimeChartType.FullHourMatch)
+                                    if (ChartType == TimeChartType.TimeLine_MergeHour)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 // Characters 1–13 keep the date and hour, one bucket per calendar hour.
@@ -399,7 +399,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                                        if (ChartType == TimeChartType.FullDayMatch)
+                                        if (ChartType == TimeChartType.TimeLine_MergeDay)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 DateGroupSQLField.GroupField = "SUBSTRING(CONVERT(Varchar,  " + DateFields + ", 20), 1, 10) ";
@@ -407,7 +407,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                                            if (ChartType == TimeChartType.FullMonthMatch)
+                                            if (ChartType == TimeChartType.TimeLine_MergeMonth)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 DateGroupSQLField.GroupField = "SUBSTRING(CONVERT(Varchar,  " + DateFields + ", 20), 1, 7) ";
@@ -415,7 +415,7 @@ namespace sydetro.DB
                 DateGroupSQLField.OrderField = DateGroupSQLField.GroupField + " asc";
             }
             else
-                                                if (ChartType == TimeChartType.FullYearMatch)
+                                                if (ChartType == TimeChartType.TimeLine_MergeYear)
             {
                 if (DateUnit == "*auto*") DateUnit = "";
                 DateGroupSQLField.GroupField = "SUBSTRING(CONVERT(Varchar,  " + DateFields + ", 20), 1, 4) ";
@@ -466,7 +466,7 @@ namespace sydetro.DB
             SQL.WriteLine("select {top} ");
 
             //DateTimeChart 의 시리즈가 있으면 추가 해 준다.
-            if (moreFieldInTimeLine != "" && chartType == TimeChartType.Ignore) SQL.WriteLine(moreFieldInTimeLine.AddRight(",") ?? "");
+            if (moreFieldInTimeLine != "" && chartType == TimeChartType.TimeLine) SQL.WriteLine(moreFieldInTimeLine.AddRight(",") ?? "");
 
             SQL.WriteLine(rn.DateFieldData.SelectField ?? "");
 

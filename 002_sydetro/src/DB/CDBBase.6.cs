@@ -7,7 +7,6 @@ using System.IO;
 using sydetro.Type;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
-using velrania;
 
 namespace sydetro.DB
 {
@@ -526,7 +525,7 @@ namespace sydetro.DB
 
         public string ValidCodeName(string sourcename)
         {
-            return velrania.Net.MakeNameToWeb(sourcename, true);
+            return iasm.Net.MakeNameToWeb(sourcename, true);
         }
 
         /// <summary>

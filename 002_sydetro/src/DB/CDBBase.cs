@@ -62,20 +62,20 @@ namespace sydetro.DB
             // instead of an uninitialised one.
             Result.Error = true;
 
-            if (dbtype == DataBaseType.MS_SQL) {
+            if (dbtype == DataBaseType.MsSql) {
                 Result = ExecuteScalar(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.MY_SQL) {
+            } else if (dbtype == DataBaseType.MySql) {
                 Result = ExecuteScalar(ixlaVel.MySql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.SQLITE) {
+            } else if (dbtype == DataBaseType.SQLite) {
                 Result = ExecuteScalar(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.DALDEREX) {
+            } else if (dbtype == DataBaseType.DaldeRex) {
                 Result = ExecuteScalar(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.ACCESS) {
-                Result = ExecuteScalar(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.EXCEL) {
-                Result = ExecuteScalar(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.CSV) {
-                Result = ExecuteScalar(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Access) {
+                Result = ExecuteScalar(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Excel) {
+                Result = ExecuteScalar(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Csv) {
+                Result = ExecuteScalar(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
             return Result;
@@ -95,20 +95,20 @@ namespace sydetro.DB
             // Defaults to failure for any database type not handled below.
             Result.Error = true;
 
-            if (dbtype == DataBaseType.MS_SQL) {
+            if (dbtype == DataBaseType.MsSql) {
                 Result = ExecuteNoneQuery(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.MY_SQL) {
+            } else if (dbtype == DataBaseType.MySql) {
                 Result = ExecuteNoneQuery(ixlaVel.MySql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.SQLITE) {
+            } else if (dbtype == DataBaseType.SQLite) {
                 Result = ExecuteNoneQuery(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.DALDEREX) {
+            } else if (dbtype == DataBaseType.DaldeRex) {
                 Result = ExecuteNoneQuery(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.ACCESS) {
-                Result = ExecuteNoneQuery(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.EXCEL) {
-                Result = ExecuteNoneQuery(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.CSV) {
-                Result = ExecuteNoneQuery(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Access) {
+                Result = ExecuteNoneQuery(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Excel) {
+                Result = ExecuteNoneQuery(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
+            } else if (dbtype == DataBaseType.Csv) {
+                Result = ExecuteNoneQuery(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
             return Result;
@@ -127,33 +127,33 @@ namespace sydetro.DB
             // Stays null when the database type matches none of the branches.
             DataRow dr = null;
 
-            if (dbtype == DataBaseType.MS_SQL)
+            if (dbtype == DataBaseType.MsSql)
             {
                 dr = FillRow(ixlaVel.MsSql.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.MY_SQL) // MySql
+            else if (dbtype == DataBaseType.MySql) // MySql
             {
                 dr = FillRow(ixlaVel.MySql.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.SQLITE)
+            else if (dbtype == DataBaseType.SQLite)
             {
                 dr = FillRow(ixlaVel.SQLite.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.DALDEREX)
+            else if (dbtype == DataBaseType.DaldeRex)
             {
                 dr = FillRow(ixlaVel.DaldeRex.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.ACCESS)
+            else if (dbtype == DataBaseType.Access)
             {
-                dr = FillRow(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.EXCEL)
+            else if (dbtype == DataBaseType.Excel)
             {
-                dr = FillRow(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.CSV)
+            else if (dbtype == DataBaseType.Csv)
             {
-                dr = FillRow(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showError, fillSchema);
             }
 
             return dr;
@@ -173,33 +173,33 @@ namespace sydetro.DB
             // Defaults to failure for unmatched database types.
             recordset.Error = true;
 
-            if (dbtype == DataBaseType.MS_SQL)
+            if (dbtype == DataBaseType.MsSql)
             {
                 recordset = Fill(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.MY_SQL) // MySql
+            else if (dbtype == DataBaseType.MySql) // MySql
             {
                 recordset = Fill(ixlaVel.MySql.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.SQLITE)
+            else if (dbtype == DataBaseType.SQLite)
             {
                 recordset = Fill(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.DALDEREX)
+            else if (dbtype == DataBaseType.DaldeRex)
             {
                 recordset = Fill(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.ACCESS)
+            else if (dbtype == DataBaseType.Access)
             {
-                recordset = Fill(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.EXCEL)
+            else if (dbtype == DataBaseType.Excel)
             {
-                recordset = Fill(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.CSV)
+            else if (dbtype == DataBaseType.Csv)
             {
-                recordset = Fill(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError, FillSchema);
             }
 
             return recordset;
@@ -280,34 +280,34 @@ namespace sydetro.DB
             // Only the MS SQL path receives the full-text search arguments. The MySQL, SQLite,
             // Dalderex and Access paths page by sqlWhere and sqlOrderby alone, and SearchText is
             // ignored there.
-            if (dbtype == DataBaseType.MS_SQL)
+            if (dbtype == DataBaseType.MsSql)
             {
                 recordset = FillPaging(ixlaVel.MsSql.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError,
                     FillSchema, SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch);
             }
-            else if (dbtype == DataBaseType.MY_SQL) // MySql
+            else if (dbtype == DataBaseType.MySql) // MySql
             {
                 recordset = FillPaging(ixlaVel.MySql.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.SQLITE)
+            else if (dbtype == DataBaseType.SQLite)
             {
                 recordset = FillPaging(ixlaVel.SQLite.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.DALDEREX)
+            else if (dbtype == DataBaseType.DaldeRex)
             {
                 recordset = FillPaging(ixlaVel.DaldeRex.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.ACCESS)
+            else if (dbtype == DataBaseType.Access)
             {
-                recordset = FillPaging(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
+                recordset = FillPaging(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.EXCEL)
+            else if (dbtype == DataBaseType.Excel)
             {
                 // Excel and CSV paging only show a warning. The result keeps Error set to true and
                 // carries no data.
                 MessageBox.Show("FillPaging- " + dbtype.ToString() + " 기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (dbtype == DataBaseType.CSV)
+            else if (dbtype == DataBaseType.Csv)
             {
                 MessageBox.Show("FillPaging- " + dbtype.ToString() + " 기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -369,7 +369,7 @@ namespace sydetro.DB
 
             // Raised before the null check, so listeners see every request, including those that
             // end with "db con is null".
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DbType, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -474,19 +474,19 @@ namespace sydetro.DB
                         {
                             // An OLE DB type other than Access or Excel falls through both tests
                             // and is not counted.
-                            if (DbType == OLEDB_Type.ACCESS) CntACCESS.ErrCntSclar++;
-                            else if (DbType == OLEDB_Type.EXCEL) CntEXCEL.ErrCntSclar++;
+                            if (DbType == OLEDB_Type.Access) CntACCESS.ErrCntSclar++;
+                            else if (DbType == OLEDB_Type.Excel) CntEXCEL.ErrCntSclar++;
                         }
                         else
                         {
-                            if (DbType == OLEDB_Type.ACCESS) CntACCESS.CntSclar++;
-                            else if (DbType == OLEDB_Type.EXCEL) CntEXCEL.CntSclar++;
+                            if (DbType == OLEDB_Type.Access) CntACCESS.CntSclar++;
+                            else if (DbType == OLEDB_Type.Excel) CntEXCEL.CntSclar++;
                         }
 
                         // On failure Result was set to an empty string above. On success it holds
                         // whatever ExecuteScalar returned, which is null when the query yields no
                         // rows.
-                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
 
                         return result;
                     }
@@ -511,7 +511,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MY_SQL, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -596,7 +596,7 @@ namespace sydetro.DB
                             CntMYSQL.CntSclar++;
                         }
 
-                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MY_SQL, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
 
                         return result;
                     }
@@ -620,7 +620,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MS_SQL, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -753,7 +753,7 @@ namespace sydetro.DB
                         // the caller.
                         try
                         {
-                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MS_SQL, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
                         }
                         catch
                         {
@@ -782,7 +782,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.ExecuteScalar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -888,7 +888,7 @@ namespace sydetro.DB
                         // completed query into an exception.
                         try
                         {
-                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.ExecuteScalar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
                         }
                         catch
                         {

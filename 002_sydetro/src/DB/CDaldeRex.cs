@@ -9,7 +9,7 @@ using sydetro.Type;
 
 namespace sydetro.DB
 {
-    public class CDaldeRex : sydetro.DB.CBase
+    public class CDaldeRex : sydetro.CBase
     {
         public static int OpenCount = 0;
         public static int CloseCount = 0;
@@ -64,7 +64,7 @@ namespace sydetro.DB
             catch (Exception ex)
             {
                 if (ShowMessage)
-                    MessageBox.Show(sydetro.DB.ixlaVel.OpenErrorTrans(ex.ToString()), "DB Open Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(sydetro.ixlaVel.OpenErrorTrans(ex.ToString()), "DB Open Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -105,7 +105,7 @@ namespace sydetro.DB
                 }
 
                 DBConn.Open();
-                if (UseGlobal) sydetro.DB.ixlaVel.DBType = DataBaseType.AltiDB;
+                if (UseGlobal) sydetro.ixlaVel.DBType = DataBaseType.DaldeRex;
                 ret = true;
 
                 OpenCount++;
@@ -114,16 +114,16 @@ namespace sydetro.DB
             {
                 if (ShowError)
                 {
-                    sydetro.DB.ixlaVel.Base.Error_DBOpen = e.ToString();
+                    sydetro.ixlaVel.Base.Error_DBOpen = e.ToString();
                     if (Environment.UserInteractive)
                     {
-                        MessageBox.Show(sydetro.DB.ixlaVel.OpenErrorTrans(sydetro.DB.ixlaVel.Base.Error_DBOpen), "DB Open Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(sydetro.ixlaVel.OpenErrorTrans(sydetro.ixlaVel.Base.Error_DBOpen), "DB Open Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
                         try
                         {
-                            velrania.File.AppendText(@"c:\DaldeRex.txt", sydetro.DB.ixlaVel.Base.Error_DBOpen);
+                            iasm.File.AppendText(@"c:\DaldeRex.txt", sydetro.ixlaVel.Base.Error_DBOpen);
                         }
                         catch { }
                     }
@@ -176,7 +176,7 @@ namespace sydetro.DB
         {
             if (!isOpen) OpenDataBase();
 
-            DataRow row = sydetro.DB.ixlaVel.Base.FillRow(DBConn, sqlQuere, showError, fillSchema);
+            DataRow row = sydetro.ixlaVel.Base.FillRow(DBConn, sqlQuere, showError, fillSchema);
             return row;
         }
 
@@ -184,14 +184,14 @@ namespace sydetro.DB
         {
             if (!isOpen) OpenDataBase();
 
-            return sydetro.DB.ixlaVel.Base.Fill(DBConn, sqlQuere, showError, FillSchema);
+            return sydetro.ixlaVel.Base.Fill(DBConn, sqlQuere, showError, FillSchema);
         }
 
         public FillPagingResult FillPaging(string sqlField, string sqlTable, string sqlWhere, string sqlOrderby, int PageSize, int CurPage, bool showSqlError = false, bool FillSchema = false)
         {
             if (!isOpen) OpenDataBase();
 
-            return sydetro.DB.ixlaVel.Base.FillPaging(DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
+            return sydetro.ixlaVel.Base.FillPaging(DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
         }
 
         #endregion
@@ -201,7 +201,7 @@ namespace sydetro.DB
         {
             if (!isOpen) OpenDataBase();
 
-            return sydetro.DB.ixlaVel.Base.ExecuteNoneQuery(DBConn, sqlQuere);
+            return sydetro.ixlaVel.Base.ExecuteNoneQuery(DBConn, sqlQuere);
         }
         #endregion
 
@@ -209,7 +209,7 @@ namespace sydetro.DB
         public ExecuteScalarResult ExecuteScalar(string sqlQuere)
         {
             if (!isOpen) OpenDataBase();
-            return sydetro.DB.ixlaVel.Base.ExecuteScalar(DBConn, sqlQuere);
+            return sydetro.ixlaVel.Base.ExecuteScalar(DBConn, sqlQuere);
         }
         #endregion
 

@@ -48,11 +48,11 @@ namespace sydetro.DB
             // This local hides the ConnectionString field, so the field stays empty after opening.
             string ConnectionString = "";
 
-            if (velrania.File.GetFileExtension(fileName, true).ToTrimLower() == "csv")
+            if (iasm.File.GetFileExtension(fileName, true).ToTrimLower() == "csv")
             {
                 // For CSV the data source is the folder, not the file; MoreExtend is added inside
                 // the quoted Extended Properties.
-                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + velrania.File.GetFilePath(fileName) + ";Extended Properties=\"Text;FMT=delimited;" + MoreExtend + "\";";
+                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + iasm.File.GetFilePath(fileName) + ";Extended Properties=\"Text;FMT=delimited;" + MoreExtend + "\";";
             }
             else
             {
@@ -64,7 +64,7 @@ namespace sydetro.DB
                 DBConn = new OleDbConnection(ConnectionString);
                 DBConn.Open();
                 if (UseGlobal) 
-                    ixlaVel.DBType = DataBaseType.EXCEL;
+                    ixlaVel.DBType = DataBaseType.Excel;
                 result = true;
             }
             catch (Exception ex)
@@ -88,7 +88,7 @@ namespace sydetro.DB
         public int FileStatusCheck(string FileName)   //0 : no check  1-2007 write or read 2-not file 3-2005 write or read
         {
             int result = 0;
-            if (!velrania.File.FileExist(FileName, true))
+            if (!iasm.File.FileExist(FileName, true))
             {
                 result = 2;
                 return result;
@@ -141,9 +141,9 @@ namespace sydetro.DB
             string[] arrList = null;
             string ConnectionString = "";
 
-            if (velrania.File.GetFileExtension(fileName, true).ToTrimLower() == "csv")
+            if (iasm.File.GetFileExtension(fileName, true).ToTrimLower() == "csv")
             {
-                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + velrania.File.GetFilePath(fileName) + ";Extended Properties=\"text;HDR=yes;FMT=delimited(,)\";";
+                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + iasm.File.GetFilePath(fileName) + ";Extended Properties=\"text;HDR=yes;FMT=delimited(,)\";";
             }
             else
             {
@@ -241,19 +241,19 @@ namespace sydetro.DB
         }
         public DataRow FillRow(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.FillRow(OLEDB_Type.EXCEL, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(OLEDB_Type.Excel, DBConn, sqlQuere, showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.Fill(OLEDB_Type.EXCEL, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.Fill(OLEDB_Type.Excel, DBConn, sqlQuere, showError, FillSchema);
         }
         public ExecuteNoneQueryResult ExecuteNoneQuery(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.EXCEL, DBConn, sqlQuere);
+            return ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Excel, DBConn, sqlQuere);
         }
         public ExecuteScalarResult ExecuteScalar(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteScalar(OLEDB_Type.EXCEL, DBConn, sqlQuere);
+            return ixlaVel.Base.ExecuteScalar(OLEDB_Type.Excel, DBConn, sqlQuere);
         }
     }
 }

@@ -9,13 +9,11 @@ using System.IO;
 
 using System.IO.Compression;
 
-using Microsoft.Data.Schema.ScriptDom;
-using Microsoft.Data.Schema.ScriptDom.Sql;
 using sydetro.Type;
 
 namespace sydetro.DB
 {
-    public class CMsSql : sydetro.DB.CBase
+    public class CMsSql : sydetro.CBase
     {
         public static int OpenCount = 0;
         public static int CloseCount = 0;
@@ -153,7 +151,7 @@ namespace sydetro.DB
                     {
                         try
                         {
-                            velrania.File.AppendText(@"c:\Mssql.txt", ixlaVel.Base.Error_DBOpen);
+                            iasm.File.AppendText(@"c:\Mssql.txt", ixlaVel.Base.Error_DBOpen);
                         }
                         catch { }
 
@@ -475,7 +473,7 @@ namespace sydetro.DB
 
         public ExecuteNoneQueryResult CompactDB(string dbName)
         {
-            DriveInfoResult dRes = velrania.ComputerInfo.GetMaxSpaceDrive();
+            DriveInfoResult dRes = iasm.ComputerInfo.GetMaxSpaceDrive();
 
             StringWriter sw = new StringWriter();
             bool noAttach = false;

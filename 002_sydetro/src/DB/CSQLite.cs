@@ -1,5 +1,4 @@
 using System;
-using velrania;
 using System.Data.SQLite;
 using sydetro.Type;
 using System.Data.SqlClient;
@@ -86,7 +85,7 @@ namespace sydetro.DB
          {
             SQLiteConnection.CreateFile(file);
             // Success means the file exists afterwards; any exception from CreateFile gives false.
-            result = velrania.File.FileExist(file, true);
+            result = iasm.File.FileExist(file, true);
          }
          catch (Exception)
          {
@@ -162,7 +161,7 @@ namespace sydetro.DB
 
             DBConn.Open();
              
-            ixlaVel.DBType = sydetro.Type.DataBaseType.DBSQLite;
+            ixlaVel.DBType = sydetro.Type.DataBaseType.SQLite;
 
             result = true;
 
@@ -186,7 +185,7 @@ namespace sydetro.DB
                {
                   try
                   {
-                     velrania.File.AppendText("c:\\DaldeRex.txt", ixlaVel.Base.Error_DBOpen);
+                     iasm.File.AppendText("c:\\DaldeRex.txt", ixlaVel.Base.Error_DBOpen);
                   }
                   catch
                   {

@@ -17,8 +17,8 @@ namespace sydetro.DB
       if (PageSize == 0)
         PageSize = 1;
       DataBaseType dbType1 = DataBaseType.Access;
-      if (dbType == OLEDB_Type.EXCEL)
-        dbType1 = DataBaseType.EXCEL;
+      if (dbType == OLEDB_Type.Excel)
+        dbType1 = DataBaseType.Excel;
       FillPagingResult fillPagingResult;
       fillPagingResult = default(FillPagingResult);
       fillPagingResult.DBConnection = false;
@@ -154,7 +154,7 @@ namespace sydetro.DB
         }
         if (fillPagingResult.SqlError)
         {
-          if (dbType == OLEDB_Type.ACCESS)
+          if (dbType == OLEDB_Type.Access)
           {
             ++CntACCESS.ErrCntFillPaging;
           }
@@ -165,7 +165,7 @@ namespace sydetro.DB
         }
         else
         {
-          if (dbType == OLEDB_Type.ACCESS)
+          if (dbType == OLEDB_Type.Access)
           {
             ++CntACCESS.CntFillPaging;
           }
@@ -190,9 +190,9 @@ namespace sydetro.DB
     /// <param name="dbType">기본값 : ixlaVel.DBType</param>
     /// <param name="DataBaseName">데이타베이스 이름, 기본값 : "" </param>
     /// <param name="UseIdent">기본값 : false</param>
-    public string GetInsertSQLfromRow(string Table, DataRow sourceRow, DataBaseType dbType = DataBaseType.Default, string DataBaseName = "", bool UseIdent = false)
+    public string GetInsertSQLfromRow(string Table, DataRow sourceRow, DataBaseType dbType = DataBaseType.None, string DataBaseName = "", bool UseIdent = false)
     {
-      if (dbType == DataBaseType.Default)
+      if (dbType == DataBaseType.None)
         dbType = ixlaVel.DBType;
       StringWriter output1 = new StringWriter();
       StringWriter output2 = new StringWriter();
@@ -250,7 +250,7 @@ namespace sydetro.DB
       string[] strArray = (string[]) null;
       switch (dbType)
       {
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           strArray = ixlaVel.MsSql.GetAllListTableArray(IncludeViewList, false);
           break;
         case DataBaseType.SQLite:
@@ -263,7 +263,7 @@ namespace sydetro.DB
           strArray = ixlaVel.MySql.GetAllListTableArray(IncludeViewList);
           break;
         case DataBaseType.Access:
-        case DataBaseType.EXCEL:
+        case DataBaseType.Excel:
         case DataBaseType.MariaMySql:
           MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
           break;
@@ -278,7 +278,7 @@ namespace sydetro.DB
       string ls = "";
       switch (dbType)
       {
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           ls = ixlaVel.MsSql.ListTableSQL(true, IncludeViewList, dbH);
           break;
         case DataBaseType.SQLite:
@@ -291,7 +291,7 @@ namespace sydetro.DB
           ls = ixlaVel.MySql.ListTableSQL(true, IncludeViewList);
           break;
         case DataBaseType.Access:
-        case DataBaseType.EXCEL:
+        case DataBaseType.Excel:
         case DataBaseType.MariaMySql:
           MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
           break;
@@ -312,7 +312,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           strArray = ixlaVel.SQLite.GetAllListTableArray(IncludeViewList);
           break;
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           strArray = ixlaVel.MsSql.GetAllListTableArray(IncludeViewList, includePROCEDURE);
           break;
         case DataBaseType.DaldeRex:
@@ -341,7 +341,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           flag = ixlaVel.SQLite.DropTable(TableName);
           break;
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           flag = ixlaVel.MsSql.DropTable(TableName);
           break;
         case DataBaseType.DaldeRex:
@@ -370,7 +370,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           num = ixlaVel.SQLite.CountData(TableName, Where);
           break;
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           num = ixlaVel.MsSql.CountData(TableName, Where);
           break;
         case DataBaseType.DaldeRex:
@@ -391,7 +391,7 @@ namespace sydetro.DB
     public bool ExistTable(DataBaseType dbType, string TableName)
     {
       bool flag = false;
-      if (dbType == DataBaseType.SqlServer)
+      if (dbType == DataBaseType.MsSql)
       {
         flag = ixlaVel.MsSql.ExistTable(TableName);
       }
@@ -411,7 +411,7 @@ namespace sydetro.DB
       {
         flag = ixlaVel.Access.ExistTable(TableName);
       }
-      else if (dbType == DataBaseType.EXCEL || dbType == DataBaseType.MariaMySql)
+      else if (dbType == DataBaseType.Excel || dbType == DataBaseType.MariaMySql)
         MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
       return flag;
     }
@@ -421,7 +421,7 @@ namespace sydetro.DB
     public string ExistTableSQL(DataBaseType dbType, string TableName, string DBName = "")
     {
       string s = "";
-      if (dbType == DataBaseType.SqlServer)
+      if (dbType == DataBaseType.MsSql)
       {
         s = ixlaVel.MsSql.ExistTableSQL(TableName, DBName);
       }
@@ -437,7 +437,7 @@ namespace sydetro.DB
       {
         s = ixlaVel.MySql.ExistTableSQL(TableName);
       }
-      else if (dbType == DataBaseType.Access || dbType == DataBaseType.EXCEL || dbType == DataBaseType.MariaMySql)
+      else if (dbType == DataBaseType.Access || dbType == DataBaseType.Excel || dbType == DataBaseType.MariaMySql)
       {
         MessageBox.Show("ixlaVel.Base.ExistTableSQL() - " + dbType.ToString() + " 개발 필요");
       }
@@ -451,7 +451,7 @@ namespace sydetro.DB
       bool flag = false;
       switch (dbtype)
       {
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           flag = ixlaVel.MsSql.CreateTable(SqlText, tableName, DBName);
           break;
         case DataBaseType.MySql:
@@ -466,7 +466,7 @@ namespace sydetro.DB
         case DataBaseType.Access:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
-        case DataBaseType.EXCEL:
+        case DataBaseType.Excel:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
         case DataBaseType.MariaMySql:
@@ -483,7 +483,7 @@ namespace sydetro.DB
       string s = "";
       switch (dbtype)
       {
-        case DataBaseType.SqlServer:
+        case DataBaseType.MsSql:
           s = ixlaVel.MsSql.CreateTableSQL(SqlText, tableName, DBName);
           break;
         case DataBaseType.MySql:
@@ -498,7 +498,7 @@ namespace sydetro.DB
         case DataBaseType.Access:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
-        case DataBaseType.EXCEL:
+        case DataBaseType.Excel:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
         case DataBaseType.MariaMySql:
@@ -524,7 +524,7 @@ namespace sydetro.DB
       {
         string index2 = TablesName[index1];
         string str1 = "select top 0 * from " + dbH + index2;
-        DataTable result = ixlaVel.Fill(str1, false, true, DataBaseType.Default).Result;
+        DataTable result = ixlaVel.Fill(str1, false, true, DataBaseType.None).Result;
         bool flag = false;
         if (result != null)
         {
@@ -579,7 +579,7 @@ namespace sydetro.DB
           if (TargetTable == null || !TargetTable.Contains(trimLower))
           {
             string str2 = "select top 0 * from " + str1;
-            DataTable result = ixlaVel.Fill(str2, false, true, DataBaseType.Default).Result;
+            DataTable result = ixlaVel.Fill(str2, false, true, DataBaseType.None).Result;
             bool flag = false;
             if (result != null)
             {
@@ -625,7 +625,7 @@ namespace sydetro.DB
       else if (type == typeof (DateTime))
       {
         str2 = "'";
-        str3 = Value.ToDateTime().ToStringDB(false, DataBaseType.SqlServer);
+        str3 = Value.ToDateTime().ToStringDB(false, DataBaseType.MsSql);
       }
       else if (type == typeof (byte[]))
       {
@@ -646,7 +646,7 @@ namespace sydetro.DB
 
     public string TransSQLException(string sourceSTR, ref SQLExceptionType erType)
     {
-      erType = SQLExceptionType.시스템내부;
+      erType = SQLExceptionType.UnKnown;
       sourceSTR = sourceSTR.ToTrim();
       if (sourceSTR == "")
         return sourceSTR;
@@ -655,14 +655,14 @@ namespace sydetro.DB
       if (trimLower.IndexOf("pk_") >= 0 && trimLower.IndexOf("위반") >= 0 && trimLower.IndexOf("중복") >= 0)
       {
         str = "데이타가 중복되어 추가 또는 수정 할 수 없습니다. \r\n(Primary Key-DB 개념적키가 위반되었습니다.)";
-        str = velrania.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Primary Key)";
-        erType = SQLExceptionType.Pk물리키위반;
+        str = iasm.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Primary Key)";
+        erType = SQLExceptionType.PK_DUP;
       }
       else if (trimLower.IndexOf("ix_") >= 0 && trimLower.IndexOf("중복") >= 0)
       {
         str = "Unique Key(물리적키,Index)가 위반되었습니다.";
-        str = velrania.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Unique Key)";
-        erType = SQLExceptionType.UK키위반;
+        str = iasm.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Unique Key)";
+        erType = SQLExceptionType.IX_DUP;
       }
       return str;
     }

@@ -1,7 +1,7 @@
+using static sydetro.iasm;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using sydetro.velrania;
 
 namespace sydetro.Type
 {
@@ -102,7 +102,7 @@ namespace sydetro.Type
             if (!Target.CanDBWork)
                 return re;
             int idx = 0;
-            if (Target.TableName != "" && Target.UseDBAutomation != HwDBAutomation.Disable)
+            if (Target.TableName != "" && Target.UseDBAutomation != HwDBAutomation.None)
             {
                 CommanderType cType = CommanderType.IUD;
                 cType = CommanderType.IUD;
@@ -174,7 +174,7 @@ namespace sydetro.Type
                 {
                     // History always uses insert mode, so every call adds a new row and no key
                     // matching is done.
-                    cmd = NewCommader.Invoke(Target.TableHistoryName, CommanderType.I);
+                    cmd = NewCommader.Invoke(Target.TableHistoryName, CommanderType.Insert);
 
                     if (cmd != null) break;
                     // idx continues from the main-table loop; if the main table already used two

@@ -143,7 +143,7 @@ namespace sydetro.Type
             New(false);
             DBTable = Dbtable;
             DBType = dbType;
-            if (DBType == DataBaseType.MsAccess)
+            if (DBType == DataBaseType.Access)
             {
                 DBConn_Access = ixlaVel.Access.DBConn;
             }
@@ -155,11 +155,11 @@ namespace sydetro.Type
             {
                 DBConn_MsSql = ixlaVel.MsSql.DBConn;
             }
-            else if (DBType == DataBaseType.CSVFile)
+            else if (DBType == DataBaseType.Csv)
             {
                 DBConn_Csv = ixlaVel.Csv.DBConn;
             }
-            else if (DBType == DataBaseType.MsExcel)
+            else if (DBType == DataBaseType.Excel)
             {
                 DBConn_Excel = ixlaVel.Excel.DBConn;
             }
@@ -426,7 +426,7 @@ namespace sydetro.Type
         /// <param name="m_UserName">사용자 이름</param>
         public void AddUserInfo(string m_UserID, string m_UserName)
         {
-            UserID = sydetro.velrania.Net.GetAutoHomeSourceID(m_UserID);
+            UserID = sydetro.iasm.Net.GetAutoHomeSourceID(m_UserID);
             UserName = m_UserName;
         }
 
@@ -480,10 +480,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(Data, Data.ToString(), FieldType.Number, Data);
+                    nvd.SetData(Data, Data.ToString(), FieldType.Integer, Data);
                 }
                 else
-                    SqlWorkData.Add(Field.ToTrimLower(), new sqlData(Field, Data, Data.ToString(), FieldType.Number, Data));
+                    SqlWorkData.Add(Field.ToTrimLower(), new sqlData(Field, Data, Data.ToString(), FieldType.Integer, Data));
             }
         }
 
@@ -602,10 +602,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(Data, ExtensionByte.ToStringDB(Data), FieldType.Byte, null);
+                    nvd.SetData(Data, ExtensionByte.ToStringDB(Data), FieldType.Bytes, null);
                 }
                 else
-                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, Data, ExtensionByte.ToStringDB(Data), FieldType.Byte, null));
+                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, Data, ExtensionByte.ToStringDB(Data), FieldType.Bytes, null));
             }
         }
 
@@ -641,10 +641,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(Data, Data.ToString(), FieldType.Number, null);
+                    nvd.SetData(Data, Data.ToString(), FieldType.Integer, null);
                 }
                 else
-                    SqlWorkData.Add(Field, new sqlData(Field, Data, Data.ToString(), FieldType.Number, null));
+                    SqlWorkData.Add(Field, new sqlData(Field, Data, Data.ToString(), FieldType.Integer, null));
             }
         }
 
@@ -663,10 +663,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(Data, Data.ToString(), FieldType.Number, null);
+                    nvd.SetData(Data, Data.ToString(), FieldType.Integer, null);
                 }
                 else
-                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, Data, Data.ToString(), FieldType.Number, null));
+                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, Data, Data.ToString(), FieldType.Integer, null));
             }
         }
 
@@ -729,10 +729,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(StartData, StartData.ToString(), FieldType.Number, EndData, EndData.ToString(), FieldRangeMode.Both);
+                    nvd.SetData(StartData, StartData.ToString(), FieldType.Integer, EndData, EndData.ToString(), FieldRangeMode.Range);
                 }
                 else
-                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, StartData.ToString(), FieldType.Number, EndData, EndData.ToString(), FieldRangeMode.Both));
+                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, StartData.ToString(), FieldType.Integer, EndData, EndData.ToString(), FieldRangeMode.Range));
             }
         }
 
@@ -751,10 +751,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(StartData, StartData.ToString(), FieldType.Number, EndData, EndData.ToString(), FieldRangeMode.Both);
+                    nvd.SetData(StartData, StartData.ToString(), FieldType.Integer, EndData, EndData.ToString(), FieldRangeMode.Range);
                 }
                 else
-                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, StartData.ToString(), FieldType.Number, EndData, EndData.ToString(), FieldRangeMode.Both));
+                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, StartData.ToString(), FieldType.Integer, EndData, EndData.ToString(), FieldRangeMode.Range));
             }
         }
 
@@ -779,10 +779,10 @@ namespace sydetro.Type
                 if (SqlWorkData.ContainsKey(Field))
                 {
                     sqlData nvd = SqlWorkData[Field];
-                    nvd.SetData(StartData, strData, FieldType.DateTime, type, EndData, strDataEnd, FieldRangeMode.Both);
+                    nvd.SetData(StartData, strData, FieldType.DateTime, type, EndData, strDataEnd, FieldRangeMode.Range);
                 }
                 else
-                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, strData, FieldType.DateTime, type, EndData, strDataEnd, FieldRangeMode.Both));
+                    SqlWorkData.Add(ExtensionString.ToTrimLower(Field), new sqlData(Field, StartData, strData, FieldType.DateTime, type, EndData, strDataEnd, FieldRangeMode.Range));
             }
         }
 
@@ -881,7 +881,7 @@ namespace sydetro.Type
         private string ToDateString(DateTime Data, DateTimeType type, System.Type datatype)
         {
             string strData = "";
-            if (DBType == DataBaseType.MsAccess)
+            if (DBType == DataBaseType.Access)
             {
                 if (datatype == typeof(string))
                 {
@@ -934,11 +934,11 @@ namespace sydetro.Type
                     strData = "TO_DATE('" + ExtensionDateTime.ToStringDB(Data, false, DataBaseType.MsSql) + "','YYYY-MM-DD HH24:MI:SS')";
                 }
             }
-            else if (DBType == DataBaseType.CSVFile)
+            else if (DBType == DataBaseType.Csv)
             {
                 MessageBoxEx.Show("CSV 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
-            else if (DBType == DataBaseType.MsExcel)
+            else if (DBType == DataBaseType.Excel)
             {
                 MessageBoxEx.Show("Excel 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
@@ -966,14 +966,14 @@ namespace sydetro.Type
                 if (ExtensionNumber.isNumberField(colSch.GetType())) isSQLite_BoolNumField = true;
             }
 
-            if (dType == DataBaseType.MsAccess)
+            if (dType == DataBaseType.Access)
             {
                 if (fType == FieldType.String)
                 {
                     result.QuoteTxt = "'";
                     result.Data = sourceData;
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1028,7 +1028,7 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1080,12 +1080,12 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
                 }
-                else if (fType == FieldType.Byte)
+                else if (fType == FieldType.Bytes)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1136,12 +1136,12 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
                 }
-                else if (fType == FieldType.Byte)
+                else if (fType == FieldType.Bytes)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1192,12 +1192,12 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
                 }
-                else if (fType == FieldType.Byte)
+                else if (fType == FieldType.Bytes)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1235,7 +1235,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.CSVFile)
+            else if (dType == DataBaseType.Csv)
             {
                 if (fType == FieldType.String)
                 {
@@ -1247,7 +1247,7 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1285,7 +1285,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.MsExcel)
+            else if (dType == DataBaseType.Excel)
             {
                 if (fType == FieldType.String)
                 {
@@ -1297,7 +1297,7 @@ namespace sydetro.Type
                     result.QuoteTxt = "";
                     result.Data = "NULL";
                 }
-                else if (fType == FieldType.Number)
+                else if (fType == FieldType.Integer)
                 {
                     result.QuoteTxt = "";
                     result.Data = sourceData;
@@ -1554,7 +1554,7 @@ namespace sydetro.Type
                         }
                         if (isExist)
                         {
-                            if (orgData.Mode == FieldRangeMode.Both)
+                            if (orgData.Mode == FieldRangeMode.Range)
                             {
                                 _whereReturn += "(" + checkData.Field + " >= " +
                                     checkData.QuoteWhereTxt + orgData.Data + checkData.QuoteWhereTxt
@@ -1587,7 +1587,7 @@ namespace sydetro.Type
 
             MakedSQLWhere = _whereReturn;
 
-            if (CMDType == CommanderType.Exist)
+            if (CMDType == CommanderType.ExistCheck)
             {
                 if (_whereReturn == "")
                 {
@@ -1602,11 +1602,11 @@ namespace sydetro.Type
                 }
             }
             ExecuteScalarResult cnt = new ExecuteScalarResult();
-            if (CMDType == CommanderType.Save || CMDType == CommanderType.InsertIfNot)
+            if (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.InsertIfNotExist)
             {
                 switch (DBType)
                 {
-                    case DataBaseType.MsAccess:
+                    case DataBaseType.Access:
                         string Sql1 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1639,18 +1639,18 @@ namespace sydetro.Type
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql3, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.CSVFile:
+                    case DataBaseType.Csv:
                         string Sql4 = selectSql.ToString();
                         if (Manager == null)
                         {
-                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, Sql4, false);
+                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, Sql4, false);
                         }
                         else
                         {
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql4, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.MsExcel:
+                    case DataBaseType.Excel:
                         string Sql5 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1686,7 +1686,7 @@ namespace sydetro.Type
                 }
             }
 
-            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNot)
+            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNotExist)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1696,7 +1696,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.Save && cnt.ResultInt <= 0)
+            else if (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt <= 0)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1706,7 +1706,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.Save && cnt.ResultInt > 0))
+            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt > 0))
             {
                 Add("updatedate", DateTime.Now);
                 if (UserID != "") Add("UpdateUserID", UserID);
@@ -1727,7 +1727,7 @@ namespace sydetro.Type
 
                 sqlCheckData checkData = GetCheckData(DBType, nvd.Type, nvd.Field, nvd.Data);
 
-                if (nvd.Mode == FieldRangeMode.Both)
+                if (nvd.Mode == FieldRangeMode.Range)
                 {
                     continue;
                 }
@@ -1802,18 +1802,18 @@ namespace sydetro.Type
                 deleteSql.Write(" where " + _whereReturn);
             }
 
-            if (tpPrefix != "" && CMDType == CommanderType.Save)
+            if (tpPrefix != "" && CMDType == CommanderType.AutoInsertUpdate)
             {
             }
             else
             {
-                if (_whereReturn == "" && CMDType == CommanderType.Save)
+                if (_whereReturn == "" && CMDType == CommanderType.AutoInsertUpdate)
                 {
                     //There's No Primary Key. Change Mode To Insert
                     CMDType = CommanderType.Insert;
                 }
 
-                if (_whereReturn == "" && (CMDType == CommanderType.Save || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
+                if (_whereReturn == "" && (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
                 {
                     SQL = "";
                     MessageBoxEx.Show(CMDType.ToString() + " Command에는 Where 절이 필요한데 없습니다. AddWhereField 또는 Where에 값을 입력한후 다시 호출하십시요.", "", "", "", "", "", "", "");
@@ -1846,7 +1846,7 @@ namespace sydetro.Type
                 }
                 catch { }
             }
-            else if (CMDType == CommanderType.Save)
+            else if (CMDType == CommanderType.AutoInsertUpdate)
             {
                 if (cnt.ResultInt > 0)
                 {
@@ -1870,7 +1870,7 @@ namespace sydetro.Type
                     ExeType = CommanderType.Insert;
                 }
             }
-            else if (CMDType == CommanderType.InsertIfNot)
+            else if (CMDType == CommanderType.InsertIfNotExist)
             {
                 try
                 {
@@ -1933,7 +1933,7 @@ namespace sydetro.Type
             FillResult retDataTable = null;
             if (Manager == null)
             {
-                if (DBType == DataBaseType.MsAccess)
+                if (DBType == DataBaseType.Access)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Access, DBConn_Access, fillSQL, false, true, false);
                 }
@@ -1945,11 +1945,11 @@ namespace sydetro.Type
                 {
                     retDataTable = ixlaVel.Base.Fill(DBConn_MsSql, fillSQL, false, true, false, 0);
                 }
-                else if (DBType == DataBaseType.CSVFile)
+                else if (DBType == DataBaseType.Csv)
                 {
-                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.CSVFile, DBConn_Csv, fillSQL, false, true, false);
+                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn_Csv, fillSQL, false, true, false);
                 }
-                else if (DBType == DataBaseType.MsExcel)
+                else if (DBType == DataBaseType.Excel)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Excel, DBConn_Excel, fillSQL, false, true, false);
                 }
@@ -1979,7 +1979,7 @@ namespace sydetro.Type
             result = new ExecuteScalarResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.MsAccess)
+                if (DBType == DataBaseType.Access)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -1991,11 +1991,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteScalar(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.CSVFile)
+                else if (DBType == DataBaseType.Csv)
                 {
-                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.MsExcel)
+                else if (DBType == DataBaseType.Excel)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2023,7 +2023,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult result = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.MsAccess)
+                if (DBType == DataBaseType.Access)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -2035,11 +2035,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.CSVFile)
+                else if (DBType == DataBaseType.Csv)
                 {
-                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.MsExcel)
+                else if (DBType == DataBaseType.Excel)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2098,14 +2098,14 @@ namespace sydetro.Type
             {
                 result.ERROR = "이미 존재 합니다";
                 result.ERRORN = result.ERROR;
-                result.ERRORTYPE = SQLExceptionType.DBDupleKey;
+                result.ERRORTYPE = SQLExceptionType.PK_DUP;
                 result.isExectued = false;
                 result.isSuccess = true;
                 return result;
             }
             result.SQL = SQL;
             bool isScalar = false;
-            if (ExeType == CommanderType.Exist) isScalar = true;
+            if (ExeType == CommanderType.ExistCheck) isScalar = true;
 
             // @@IDENTITY
             if (useIDENTITY)
@@ -2151,7 +2151,7 @@ namespace sydetro.Type
             cnt1 = new ExecuteScalarResult();
 
             ExecuteNoneQueryResult cnt3 = null;
-            if (useIDENTITY || ExeType == CommanderType.Exist)
+            if (useIDENTITY || ExeType == CommanderType.ExistCheck)
             {
                 cnt1 = ExecuteScalar(SQL, showSqlError);
                 if (cnt1.Error || cnt1.SqlError)
@@ -2163,7 +2163,7 @@ namespace sydetro.Type
                 {
                     SQLERR = "";
                     result.isSuccess = true;
-                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.Exist)
+                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.ExistCheck)
                     {
                         result.IDENTITY = cnt1.ResultInt;
                     }
@@ -2188,7 +2188,7 @@ namespace sydetro.Type
                         }
                     }
                 }
-                if (ExeType == CommanderType.Exist) return result;
+                if (ExeType == CommanderType.ExistCheck) return result;
             }
             else
             {
@@ -2284,7 +2284,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult cnt = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.MsAccess)
+                if (DBType == DataBaseType.Access)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, SQL, showSqlError);
                 }
@@ -2296,11 +2296,11 @@ namespace sydetro.Type
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.CSVFile)
+                else if (DBType == DataBaseType.Csv)
                 {
-                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, SQL, showSqlError);
+                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.MsExcel)
+                else if (DBType == DataBaseType.Excel)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Excel, SQL, showSqlError);
                 }

@@ -1,5 +1,5 @@
 using System.Collections.Specialized;
-using sydetro.iasm;
+using sydetro;
 
 namespace AUTOCREATE
 {

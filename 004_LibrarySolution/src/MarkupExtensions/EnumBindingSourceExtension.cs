@@ -1,4 +1,3 @@
-using LibrarySolution.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Markup;

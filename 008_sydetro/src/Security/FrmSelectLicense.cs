@@ -332,7 +332,7 @@ namespace sydetro.Security
             // 
             // PanHeader
             // 
-            this.PanHeader.BackgroundImage = global::sydetro.Security.Properties.Resources.defaultlibrary;
+            this.PanHeader.BackgroundImage = global::sydetro.Properties.Resources.defaultlibrary;
             this.PanHeader.Controls.Add(this.lblDesc);
             this.PanHeader.Controls.Add(this.picIcon);
             this.PanHeader.Controls.Add(this.lblTitle);

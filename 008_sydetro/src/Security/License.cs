@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using sydetro.Type;
 using System.Management;
-using sydetro.Util;
 
 namespace sydetro.Security
 {
@@ -69,30 +68,30 @@ namespace sydetro.Security
 
         public void Init()
         {
-            if (velraniaSecurity.Data.AddProductLicense != null)
+            if (iasmSecurity.Data.AddProductLicense != null)
             {
-                for (int i = 0; i < velraniaSecurity.Data.AddProductLicense.Count; i++)
+                for (int i = 0; i < iasmSecurity.Data.AddProductLicense.Count; i++)
                 {
-                    object[] dr = velraniaSecurity.Data.AddProductLicense[i];
+                    object[] dr = iasmSecurity.Data.AddProductLicense[i];
                                 
                     AddProductLicense(dr[0].ToString(), dr[1].ToBool(), dr[2].ToBool(), dr[3].ToString(), dr[4].ToInteger(), dr[5].ToBool(), dr[6].ToBool(), dr[7].ToBool(), dr[8].ToBool(), dr[9].ToBool(), dr[10].ToBool(), dr[11].ToBool(), dr[12].ToBool(), dr[13].ToInteger(), dr[14].ToBool(), dr[15].ToString(), (string[])dr[16], dr[17].ToString());
                 }
             }
 
-            if (velraniaSecurity.Data.AddProductFileEnc != null)
+            if (iasmSecurity.Data.AddProductFileEnc != null)
             {
-                for (int i = 0; i < velraniaSecurity.Data.AddProductFileEnc.Count; i++)
+                for (int i = 0; i < iasmSecurity.Data.AddProductFileEnc.Count; i++)
                 {
-                    string[] dr =  velraniaSecurity.Data.AddProductFileEnc[i];
+                    string[] dr =  iasmSecurity.Data.AddProductFileEnc[i];
                     AddProductFileEnc(dr[0], dr[1], dr[2], dr[3], dr[4], dr[5], dr[6], dr[7], dr[8], dr[9]);
                 }
             }
 
-             if (velraniaSecurity.Data.AddFreeProductLicense != null)
+             if (iasmSecurity.Data.AddFreeProductLicense != null)
              {
-                 for (int i = 0; i < velraniaSecurity.Data.AddFreeProductLicense.Count; i++)
+                 for (int i = 0; i < iasmSecurity.Data.AddFreeProductLicense.Count; i++)
                  {
-                     string dr = velraniaSecurity.Data.AddFreeProductLicense[i];
+                     string dr = iasmSecurity.Data.AddFreeProductLicense[i];
                      AddFreeProductLicense(dr);
                  }
              }
@@ -419,7 +418,7 @@ namespace sydetro.Security
             }
             bool UseServer_RequestLicense = false;
 
-            LicenseData dataout = velraniaSecurity.License.GetPCData();
+            LicenseData dataout = iasmSecurity.License.GetPCData();
             
             dataout.RequestSerialKey = RequestSerialKey;
             dataout.RequestCompanyName = RequestCompanyName;
@@ -451,13 +450,13 @@ namespace sydetro.Security
             string rurl = sydetro.Type.Var.AppWebProgram + "Service/Product/RequestLicense.aspx?" + sw.ToString();
 
             #region write file...
-            velrania.File.CreateDirectory(velrania.Module.velraniaComponentPath);
-            string resultEncryptText = velrania.Xml.SaveXML(dataout);
+            iasm.File.CreateDirectory(iasm.Module.iasmComponentPath);
+            string resultEncryptText = iasm.Xml.SaveXML(dataout);
             string saveFile = LicensePath + ProductID + "_License.req";
             if (RequestSerialKey.ToTrim() != "") saveFile = LicensePath + ProductID + "_License@"+RequestSerialKey+".req";
 
-            velraniaSecurity.Cryptography.EncryptTextFile(resultEncryptText, saveFile);
-            velrania.File.DeleteFile(resultEncryptText);
+            iasmSecurity.Cryptography.EncryptTextFile(resultEncryptText, saveFile);
+            iasm.File.DeleteFile(resultEncryptText);
             myResult.FileName = saveFile;
 
             #endregion
@@ -467,7 +466,7 @@ namespace sydetro.Security
             if (UseServer_RequestLicense)
             {
                 #region to server write...
-                result = velrania.Net.GetHttpText(rurl);
+                result = iasm.Net.GetHttpText(rurl);
                 #endregion
             }
 
@@ -517,18 +516,18 @@ namespace sydetro.Security
             {
                 return dataout;
             }
-            if (licenseFile == "" || !velrania.File.FileExist(licenseFile, true))
+            if (licenseFile == "" || !iasm.File.FileExist(licenseFile, true))
             {
                 return dataout;
             }
             bool isFenbeMexKey = false;
             if (licenseFile.indexOfEx("FENBEMEX_License@") >= 0) isFenbeMexKey = true;
 
-            string text = velrania.File.OpenText(licenseFile);
-            string resultEncryptText = velraniaSecurity.Cryptography.Decrypt(text,isFenbeMexKey);
+            string text = iasm.File.OpenText(licenseFile);
+            string resultEncryptText = iasmSecurity.Cryptography.Decrypt(text,isFenbeMexKey);
 
             if (resultEncryptText == "") return dataout;
-            System.Collections.Specialized.NameValueCollection myXML = velrania.File.OpenXMLNV(resultEncryptText);
+            System.Collections.Specialized.NameValueCollection myXML = iasm.File.OpenXMLNV(resultEncryptText);
 
             string ProductID = myXML.Get("ProductID").ToTrim();
             string MacAddress = myXML.Get("MacAddress").ToTrim();
@@ -606,8 +605,8 @@ namespace sydetro.Security
             string rurl = sydetro.Type.Var.AppWebProgram + "Service/Product/Time.aspx";
             try
             {
-                string Result = velrania.Net.GetHttpText(rurl, System.Text.Encoding.UTF8);
-                if (velrania.Identify.IsDateTime(Result))
+                string Result = iasm.Net.GetHttpText(rurl, System.Text.Encoding.UTF8);
+                if (iasm.Identify.IsDateTime(Result))
                 {
                     dataout.ServerDate = Result.ToDateTime();
                     dataout.ServerDateSuccess = true;
@@ -626,7 +625,7 @@ namespace sydetro.Security
 
             string pid = ProductID.ToUpper();
 
-            if (velrania.File.DirectoryExist(LicensePath))
+            if (iasm.File.DirectoryExist(LicensePath))
             {
                 string[] fi = System.IO.Directory.GetFiles(LicensePath, ProductID + "_License*.req");
                 if (fi != null && fi.Length > 0)
@@ -643,7 +642,7 @@ namespace sydetro.Security
 
             string pid = ProductID.ToUpper();
 
-            if (velrania.File.DirectoryExist(LicensePath))
+            if (iasm.File.DirectoryExist(LicensePath))
             {
                 string[] fi = System.IO.Directory.GetFiles(LicensePath, ProductID + "_License*.bin");
                 if (fi != null && fi.Length > 0)
@@ -661,7 +660,7 @@ namespace sydetro.Security
 
             string pid = ProductID.ToUpper();
 
-            if (velrania.File.DirectoryExist(searchPath))
+            if (iasm.File.DirectoryExist(searchPath))
             {
                 string[] fi = System.IO.Directory.GetFiles(searchPath, "FENBEMEX_License*.bin");
                 if (fi != null && fi.Length > 0)
@@ -721,7 +720,7 @@ namespace sydetro.Security
 
             string fileName = GetLicenseFileName();
 
-            if (!velrania.File.FileExist(fileName, true) & useWebCheck)
+            if (!iasm.File.FileExist(fileName, true) & useWebCheck)
             {
                 
             }
@@ -751,8 +750,8 @@ namespace sydetro.Security
 
             retResult.LicenseFile = new List<string>();
             // FileList Order 1.기본파일 2.Usb License File
-            if (fileName != "" && velrania.File.FileExist(fileName, true)) retResult.LicenseFile.Add(fileName);
-            if (fileNameSec != "" && velrania.File.FileExist(fileNameSec, true)) retResult.LicenseFile.Add(fileNameSec);
+            if (fileName != "" && iasm.File.FileExist(fileName, true)) retResult.LicenseFile.Add(fileName);
+            if (fileNameSec != "" && iasm.File.FileExist(fileNameSec, true)) retResult.LicenseFile.Add(fileNameSec);
 
 
             if (retResult.LicenseFile.Count <= 0)
@@ -766,22 +765,22 @@ namespace sydetro.Security
                     // 시스템 시간획득..
                     string rurl = sydetro.Type.Var.AppWebProgram + "Service/Product/Time.aspx";
                     try { 
-                    string Result = velrania.Net.GetHttpText(rurl, System.Text.Encoding.UTF8);
+                    string Result = iasm.Net.GetHttpText(rurl, System.Text.Encoding.UTF8);
                     dt = Result.ToDateTime();
                     }
                     catch { };
-                    if (velrania.Registry.GetGlobalValue("expire_" + retResult.ProductID) == "1")
+                    if (iasm.Registry.GetGlobalValue("expire_" + retResult.ProductID) == "1")
                     {
                         retResult.DemoRemainDay = 0;
                         retResult.ResultStr = "Demo Peroid Expired[p]";
                         return retResult;
                     }
                     string iSetupDate = "Install_" + retResult.ProductID;
-                    string vSetupDate = velrania.Registry.GetGlobalValue(iSetupDate);
+                    string vSetupDate = iasm.Registry.GetGlobalValue(iSetupDate);
                     if (vSetupDate == "")
                     {
-                        vSetupDate = dt.ToStringDB(false, sydetro.Type.DataBaseType.MS_SQL_Server);
-                        velrania.Registry.SetGlobalValue(iSetupDate, vSetupDate);
+                        vSetupDate = dt.ToStringDB(false, sydetro.Type.DataBaseType.MsSql);
+                        iasm.Registry.SetGlobalValue(iSetupDate, vSetupDate);
                     }
 
                     DateTime BfDt = dt;
@@ -796,7 +795,7 @@ namespace sydetro.Security
 
                             vSetupDate = tmp_spl[2] + "-" + tmp_spl[0] + "-" + tmp_spl[1] + " " + tmp_m;
                             DateTime cdt = vSetupDate.ToDateTime();
-                            velrania.Registry.SetGlobalValue(iSetupDate, cdt.ToStringDB(false, sydetro.Type.DataBaseType.MS_SQL_Server));
+                            iasm.Registry.SetGlobalValue(iSetupDate, cdt.ToStringDB(false, sydetro.Type.DataBaseType.MsSql));
                         }
                         // 구버전 변환 끝.. 01.14
 
@@ -807,7 +806,7 @@ namespace sydetro.Security
                         {
                             retResult.DemoRemainDay = 0;
                             retResult.ResultStr = "Demo Peroid Expired";
-                            velrania.Registry.SetGlobalValue("expire_" + retResult.ProductID, "1");
+                            iasm.Registry.SetGlobalValue("expire_" + retResult.ProductID, "1");
                         }
                         else
                         {
@@ -862,7 +861,7 @@ namespace sydetro.Security
                 {
                     retResult.ResultStr = "[E003] product license file is not a " + pid + "'s file !";
                     if (ShowMessageBox) sydetro.Type.MessageBoxEx.Show(retResult.ResultStr, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                    if (DeleteWhenFail) velrania.File.DeleteFile(fileName);
+                    if (DeleteWhenFail) iasm.File.DeleteFile(fileName);
                     return retResult;
                 }
             }
@@ -871,14 +870,14 @@ namespace sydetro.Security
             {
                 retResult.ResultStr = "[E010] Have license problem. no authorized permission!";
                 if(ShowMessageBox) sydetro.Type.MessageBoxEx.Show(retResult.ResultStr , System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
-                if (DeleteWhenFail) velrania.File.DeleteFile(fileName);
+                if (DeleteWhenFail) iasm.File.DeleteFile(fileName);
                 return retResult;
             }
             if (fileHave.LicenseEndDate.Subtract(fileHave.ServerDate).TotalSeconds < 0)
             {
                 retResult.ResultStr = "[E011] License is Expired. no more Permission.";
                 if(ShowMessageBox) sydetro.Type.MessageBoxEx.Show(retResult.ResultStr , System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
-                if (DeleteWhenFail) velrania.File.DeleteFile(fileName);
+                if (DeleteWhenFail) iasm.File.DeleteFile(fileName);
                 return retResult;
             }
             if (fileHave.MacAddress != "")
@@ -946,7 +945,7 @@ namespace sydetro.Security
                 {
                     retResult.ResultStr = "[E019] Invalid USB Key Lock. no authorized permission";
                     if (ShowMessageBox) sydetro.Type.MessageBoxEx.Show(retResult.ResultStr, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                    if (DeleteWhenFail) velrania.File.DeleteFile(fileName);
+                    if (DeleteWhenFail) iasm.File.DeleteFile(fileName);
                     return retResult;
                 }
             }
@@ -962,7 +961,7 @@ namespace sydetro.Security
 
                 if (RemainDay <= NoticeDay)
                 {
-                    string tmpLocal = velrania.Registry.GetValue(CompanyName + ProductGRID + ProductID
+                    string tmpLocal = iasm.Registry.GetValue(CompanyName + ProductGRID + ProductID
                         , "ExireNotice_" + System.DateTime.Now.ToShortDateStringKR().Replace("-", ""), "");
 
 
@@ -976,7 +975,7 @@ namespace sydetro.Security
                             frmNotice.Show();
                         }
                         catch { };
-                        velrania.Registry.SetValue(CompanyName + ProductGRID + ProductID
+                        iasm.Registry.SetValue(CompanyName + ProductGRID + ProductID
                             , "ExireNotice_" + System.DateTime.Now.ToShortDateStringKR().Replace("-", ""), "1");
                     }
                 }
@@ -1013,13 +1012,13 @@ namespace sydetro.Security
             if (myMakedResult.success)
             {
                 // 시리얼은 임시 기록시킨다.,
-                velrania.Registry.SetValue(myPolicy.ProductID + "_LicenseSerial", velraniaSecurity.Cryptography.Encrypt(SerialNo, false));
+                iasm.Registry.SetValue(myPolicy.ProductID + "_LicenseSerial", iasmSecurity.Cryptography.Encrypt(SerialNo, false));
             }
             return myMakedResult.success;
         }
         public string GetLastSerialKey()
         {
-            return velraniaSecurity.Cryptography.Decrypt(velrania.Registry.GetValue(ProductID + "_LicenseSerial"), false);
+            return iasmSecurity.Cryptography.Decrypt(iasm.Registry.GetValue(ProductID + "_LicenseSerial"), false);
         }
         
         public MakeLicenseResult MakeLicense(LicenseData LicenseReqinfo,MakeOption Option)
@@ -1059,14 +1058,14 @@ namespace sydetro.Security
 
             req.HaveLicense = Option.HaveLicense;
 
-            string ReqenDate = velrania.Registry.GetValue(LicenseReqinfo.ProductID + "_LicenseE").ToTrim();
+            string ReqenDate = iasm.Registry.GetValue(LicenseReqinfo.ProductID + "_LicenseE").ToTrim();
             if (ReqenDate == "" || Option.RefreshEndDate)
             {
                 req.LicenseEndDate = Option.LicenseEndDate;
             }
             else
             {
-                string vd2 = velraniaSecurity.Cryptography.Decrypt(ReqenDate,false);
+                string vd2 = iasmSecurity.Cryptography.Decrypt(ReqenDate,false);
                 req.LicenseEndDate = Convert.ToDateTime(vd2);
             }
 
@@ -1118,16 +1117,16 @@ namespace sydetro.Security
             req.More30 = LicenseReqinfo.More30;
 
             
-            string resultEncryptText = velrania.Xml.SaveXML(req);
+            string resultEncryptText = iasm.Xml.SaveXML(req);
 
             string licenseFileName = Option.TargetPath + LicenseReqinfo.ProductID + "_License"+rSKey+".bin";
-            if (velrania.File.FileExist(licenseFileName, true)) velrania.File.DeleteFile(licenseFileName);
+            if (iasm.File.FileExist(licenseFileName, true)) iasm.File.DeleteFile(licenseFileName);
 
-            velraniaSecurity.Cryptography.EncryptTextFile(resultEncryptText, licenseFileName);
-            velrania.File.DeleteFile(resultEncryptText);
+            iasmSecurity.Cryptography.EncryptTextFile(resultEncryptText, licenseFileName);
+            iasm.File.DeleteFile(resultEncryptText);
 
-            velrania.Registry.SetValue(LicenseReqinfo.ProductID + "_LicenseS", velraniaSecurity.Cryptography.Encrypt(System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString(), false));
-            velrania.Registry.SetValue(LicenseReqinfo.ProductID + "_LicenseE", velraniaSecurity.Cryptography.Encrypt(req.LicenseEndDate.ToShortDateString() + " " + req.LicenseEndDate.ToLongTimeString(), false));
+            iasm.Registry.SetValue(LicenseReqinfo.ProductID + "_LicenseS", iasmSecurity.Cryptography.Encrypt(System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString(), false));
+            iasm.Registry.SetValue(LicenseReqinfo.ProductID + "_LicenseE", iasmSecurity.Cryptography.Encrypt(req.LicenseEndDate.ToShortDateString() + " " + req.LicenseEndDate.ToLongTimeString(), false));
 
            
             result.success = true;
@@ -1223,7 +1222,7 @@ namespace sydetro.Security
 
                 string DriverLetter = GetUSBDriverLetter(DeviceID);
 
-                if (DriverLetter != "" && velrania.File.DirectoryExist(DriverLetter))
+                if (DriverLetter != "" && iasm.File.DirectoryExist(DriverLetter))
                 {
                     if (GetInfoMode)
                     {

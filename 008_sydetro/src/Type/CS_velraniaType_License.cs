@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace sydetro.Type
 {
@@ -114,5 +115,121 @@ namespace sydetro.Type
         public string Drive = "";
 
         public string tmpStr1 = ""; // 사용하지 않고 만든 변수
+    }
+
+    /// <summary>
+    /// 제품별 라이센스 정책 (LicenseBaseData.AddProductLicense / AddFreeProductLicense 로 등록)
+    /// </summary>
+    [Serializable()]
+    public class ProductLicensePolicy
+    {
+        public string ProductID = "";
+        public bool isFreeLicense = false;
+
+        public bool useTrialLicense = false;
+        public string TrialSerialKey = "";
+        public int TrialExpireDays = 0;
+        public bool ShowTrialKeytoClient = false;
+
+        public bool useServerLink = false;
+        public bool useUUID = false;
+        public bool useMacAddress = false;
+        public bool useUserName = false;
+        public bool useDomain = false;
+        public bool useComName = false;
+        public bool useSerialKey = false;
+
+        public int FreeDemoPeriod = 0;         // 라이센스 파일이 없을때 사용 가능한 일수, 0 : 사용안함
+
+        public bool useUsbDongleKey = false;
+        public string USBDevice_ModelName = "";  // "||" 로 여러 모델 구분
+
+        public string[] LevelStr = new string[0];  // "Value|Disp" 목록
+        public string LicenseAdminToolPWD = "";
+    }
+
+    /// <summary>
+    /// 제품별 암호화 파일 종류 (LicenseBaseData.AddProductFileEnc 로 등록)
+    /// </summary>
+    [Serializable()]
+    public class ProductEncFilePolicy
+    {
+        public string ProductID = "";
+        public string EncFileTypeID = "";
+        public string EncFileTitle = "";
+        public string EncFileSourceTitle = "";
+        public string EncFileSourceExtension = "";
+        public string EncFileTargetTitle = "";
+        public string EncFileTargetExtension = "";
+        public string EncFIle1Title = "";
+        public string EncFIle2Title = "";
+        public string EncFIle3Title = "";
+    }
+
+    public enum RequestLicenseResult
+    {
+        Fail,
+        Success,
+        FileCreate,
+        Exist,
+        Expire,
+        Free
+    }
+
+    /// <summary>
+    /// License.RequestLicense 결과 : 요청파일(.req) 이름과 결과
+    /// </summary>
+    public class RequestLicense
+    {
+        public string ProductID = "";
+        public string FileName = "";
+        public RequestLicenseResult result = RequestLicenseResult.Fail;
+    }
+
+    /// <summary>
+    /// License.CheckLicense 결과
+    /// </summary>
+    public class LicenseCheckResult
+    {
+        public string ProductID = "";
+        public bool HaveLicense = false;
+        public string ResultStr = "";
+
+        public ProductLicensePolicy Policy = null;
+        public LicenseData pcData = null;       // 현재 PC 정보
+        public LicenseData FileData = null;     // 라이센스 파일 정보
+        public UsbDeviceInfo UsbInfo = new UsbDeviceInfo();
+        public List<string> LicenseFile = new List<string>();
+
+        public bool HaveDemoPerid = false;
+        public int DemoRemainDay = 0;
+    }
+
+    /// <summary>
+    /// License.MakeLicense 옵션 : 라이센스 파일에 넣을 PC 정보와 기간
+    /// </summary>
+    public class MakeOption
+    {
+        public string TargetAppID = "";
+        public string TargetPath = "";
+
+        public bool useUUID = false;
+        public bool useMacAddress = false;
+        public bool useUserName = false;
+        public bool useDomain = false;
+        public bool useComName = false;
+
+        public bool HaveLicense = false;
+        public bool isTrialLicense = false;
+        public DateTime LicenseEndDate = DateTime.Now;
+        public bool RefreshEndDate = false;     // true : 레지스트리에 기록된 만료일 대신 LicenseEndDate 사용
+
+        public int MakeMode = 0;
+    }
+
+    public class MakeLicenseResult
+    {
+        public bool success = false;
+        public string ErrorMessage = "";
     }
 }

@@ -55,7 +55,7 @@ namespace sydetro.Type
             if (AddedMenu != null) AddedMenu.ToolTipText = (DescText +" "+Line2).ToTrim();
             // descItem guards against adding a second header to the same button.
             if (descItem != null) return;
-            descItem = velrania.Convert.AddButtonTopDesc(AddedButton, DescText, Line2, imgIcon, MaxMenuWidth);
+            descItem = iasm.Convert.AddButtonTopDesc(AddedButton, DescText, Line2, imgIcon, MaxMenuWidth);
         }
 
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using sydetro.Base.Proc;
 using sydetro.Base.Extension;
 using sydetro.Type;
 

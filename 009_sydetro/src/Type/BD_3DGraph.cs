@@ -11,7 +11,7 @@ namespace sydetro.Type
     /// </summary>
     [Serializable]
     [ProtoBuf.ProtoContractAttribute()]
-    public class BD_3DGraph : IASMType.GeneralStructure.EditorCommStruct
+    public class BD_3DGraph : EditorCommStruct
     {
         #region 버전 간 변수
 
@@ -114,10 +114,10 @@ namespace sydetro.Type
             StructDescription = "작화 3d 그래프 정보를 가지고 있는 클래스 입니다.";
             Version = 1;
 
-            UseDBAutomation = IASMType.GeneralStructure.HwDBAutomation.KeyPropertyDB;
+            UseDBAutomation = HwDBAutomation.KeyPropertyDB;
             TableName = "";
             UseHistory = false;
-            Mode = IASMType.GeneralStructure.EditorCommMode.Editing_WPFMode;
+            Mode = EditorCommMode.Editing_WPFMode;
         }
 
         private BD_GraphicsLayer _GraphicLayer = null;
@@ -565,7 +565,7 @@ namespace sydetro.Type
         {
             // Property metadata comes from the type, not the instance, so every BD_3DGraph
             // receives the same list.
-            AllProperty = IASMType.SystemCOMMCODEINFO.GetPropertyInfo(typeof(BD_3DGraph));
+            AllProperty = SystemCOMMCODEINFO.GetPropertyInfo(typeof(BD_3DGraph));
         }
 
         /// <summary>

@@ -1,14 +1,5 @@
-using velrania;
 using sydetro.Base.Extension;
 using sydetro.Base.Forms;
-using sydetro.Log;
-using sydetro.Network;
-using sydetro.PacketLibrary;
-using sydetro.Script;
-using sydetro.Shared;
-using sydetro.SqlExtension;
-using sydetro.System.CS;
-using sydetro2;
 using ProtoBuf;
 using System;
 using System.Collections;
@@ -25,10 +16,7 @@ using System.Windows.Threading;
 using System.Xml.Serialization;
 using System.IO.Compression;
 using System.Linq;
-using velrania.Pools;
 using System.Net.NetworkInformation;
-using velrania.PackData;
-using velrania.DataPack;
 using sydetro.Base;
 
 
@@ -511,56 +499,56 @@ namespace sydetro.Type
             // A date field that still sits on the Var.unixDef day counts as unset and takes the
             // sample date as it is. After that it keeps the earlier time, compared as Unix
             // milliseconds and rebuilt through FromUnixTimeMil.
-            if (velrania.Compair.isSameDate(ret.MinDate.TimeCreate, Var.unixDef,DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.TimeCreate, Var.unixDef,DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.TimeCreate = data.TimeData.TimeCreate;
             else
                 ret.MinDate.TimeCreate = ExtensionNumber.FromUnixTimeMil(ret.MinDate.TimeCreate, Math.Min(ret.MinDate.TimeCreate.ToUnixTimeMil(), data.TimeData.TimeCreate.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MinDate.TimeRemote, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.TimeRemote, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.TimeRemote = data.TimeData.TimeRemote;
             else
                 ret.MinDate.TimeRemote = ExtensionNumber.FromUnixTimeMil(ret.MinDate.TimeRemote, Math.Min(ret.MinDate.TimeRemote.ToUnixTimeMil(), data.TimeData.TimeRemote.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MinDate.TimeServer, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.TimeServer, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.TimeServer = data.TimeData.TimeServer;
             else
                 ret.MinDate.TimeServer = ExtensionNumber.FromUnixTimeMil(ret.MinDate.TimeServer, Math.Min(ret.MinDate.TimeServer.ToUnixTimeMil(), data.TimeData.TimeServer.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MinDate.TimeReceive, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.TimeReceive, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.TimeReceive = data.TimeData.TimeReceive;
             else
                 ret.MinDate.TimeReceive = ExtensionNumber.FromUnixTimeMil(ret.MinDate.TimeReceive, Math.Min(ret.MinDate.TimeReceive.ToUnixTimeMil(), data.TimeData.TimeReceive.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MinDate.DataTime, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.DataTime, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.DataTime = data.TimeData.DataTime;
             else
                 ret.MinDate.DataTime = ExtensionNumber.FromUnixTimeMil(ret.MinDate.DataTime, Math.Min(ret.MinDate.DataTime.ToUnixTimeMil(), data.TimeData.DataTime.ToUnixTimeMil()));
             // SystemTime has no initializer in MinDate or MaxDate, so whether the unixDef check
             // sees it as unset depends on the BDTimeInfo default.
-            if (velrania.Compair.isSameDate(ret.MinDate.SystemTime, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MinDate.SystemTime, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MinDate.SystemTime = data.TimeData.SystemTime;
             else
                 ret.MinDate.SystemTime = ExtensionNumber.FromUnixTimeMil(ret.MinDate.SystemTime, Math.Min(ret.MinDate.SystemTime.ToUnixTimeMil(), data.TimeData.SystemTime.ToUnixTimeMil()));
             ret.MaxDate.Step = Math.Max(ret.MaxDate.Step, data.TimeData.Step);
             ret.MaxDate.CurrentTime = Math.Max(ret.MaxDate.CurrentTime, data.TimeData.CurrentTime);
             ret.MaxDate.DeltaTime = Math.Max(ret.MaxDate.DeltaTime, data.TimeData.DeltaTime);
-            if (velrania.Compair.isSameDate(ret.MaxDate.TimeCreate, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.TimeCreate, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.TimeCreate = data.TimeData.TimeCreate;
             else
                 ret.MaxDate.TimeCreate = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.TimeCreate, Math.Max(ret.MaxDate.TimeCreate.ToUnixTimeMil(), data.TimeData.TimeCreate.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MaxDate.TimeRemote, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.TimeRemote, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.TimeRemote = data.TimeData.TimeRemote;
             else
                 ret.MaxDate.TimeRemote = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.TimeRemote, Math.Max(ret.MaxDate.TimeRemote.ToUnixTimeMil(), data.TimeData.TimeRemote.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MaxDate.TimeServer, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.TimeServer, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.TimeServer = data.TimeData.TimeServer;
             else
                 ret.MaxDate.TimeServer = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.TimeServer, Math.Max(ret.MaxDate.TimeServer.ToUnixTimeMil(), data.TimeData.TimeServer.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MaxDate.TimeReceive, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.TimeReceive, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.TimeReceive = data.TimeData.TimeReceive;
             else
                 ret.MaxDate.TimeReceive = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.TimeReceive, Math.Max(ret.MaxDate.TimeReceive.ToUnixTimeMil(), data.TimeData.TimeReceive.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MaxDate.DataTime, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.DataTime, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.DataTime = data.TimeData.DataTime;
             else
                 ret.MaxDate.DataTime = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.DataTime, Math.Max(ret.MaxDate.DataTime.ToUnixTimeMil(), data.TimeData.DataTime.ToUnixTimeMil()));
-            if (velrania.Compair.isSameDate(ret.MaxDate.SystemTime, Var.unixDef, DateCompairFlag.date))
+            if (iasm.Compair.isSameDate(ret.MaxDate.SystemTime, Var.unixDef, DateCompairFlag.YEAR_MONTH_DAY))
                 ret.MaxDate.SystemTime = data.TimeData.SystemTime;
             else
                 ret.MaxDate.SystemTime = ExtensionNumber.FromUnixTimeMil(ret.MaxDate.SystemTime, Math.Max(ret.MaxDate.SystemTime.ToUnixTimeMil(), data.TimeData.SystemTime.ToUnixTimeMil()));

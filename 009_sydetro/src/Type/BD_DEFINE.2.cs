@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel.Design.Serialization;
 using sydetro.Base.Extension;
-using iasm;
-using sydetro.Base.Commu;
-using sydetro.HadoopService;
 using sydetro.Base;
-using sydetro.DB.Hbase;
 using sydetro.DB;
 using System.Linq.Expressions;
 

@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
-using sydetro.Command;
 
 namespace sydetro.Type
 {
@@ -65,7 +63,7 @@ namespace sydetro.Type
                     // The same skip test is repeated in the link loop. The two must stay
                     // identical, or colSettings[settingIndex] pairs a link with the wrong column
                     // or runs past the end.
-                    if (SkipProperty != null && velrania.Identify.isExistInArray(SkipProperty, col)) continue;
+                    if (SkipProperty != null && iasm.Identify.isExistInArray(SkipProperty, col)) continue;
 
                     KeyInfo cKeyInfo = new KeyInfo() { RootKey = mRootKey, MakerKey = col, UKey = mNextKey + "." + col, KeyUsage = mKeyUsage, Version = ver };
                     var keySetting = new KeySetting()
@@ -147,7 +145,7 @@ namespace sydetro.Type
                 {
                     TextBoxExSimple txbox = groupdata.AllProperty[j];
                     var col = txbox.Field;
-                    if (SkipProperty != null && velrania.Identify.isExistInArray(SkipProperty, col)) continue;
+                    if (SkipProperty != null && iasm.Identify.isExistInArray(SkipProperty, col)) continue;
 
                     var linkKeyInfo = new LinkOneKeyInfo();
                     linkKeyInfo.UKey = mNextKey + "." + col;

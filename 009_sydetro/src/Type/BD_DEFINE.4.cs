@@ -434,7 +434,7 @@ namespace sydetro.Type
             bool isDA = isSumTable == BD_TableNameType.DA || isSumTable == BD_TableNameType.DA_Compress;
             // A random ten-character tail makes the key and index names differ between scripts, so
             // two tables built from the same name never share constraint or index names.
-            string rtail = "_" + velrania.Convert.MakeSerialNoString(10, true);
+            string rtail = "_" + iasm.Convert.MakeSerialNoString(10, true);
             string now = DateTime.Now.ToStringDBMIL(true);
             sw.WriteLine("");
             sw.WriteLine("/****** Object:  Table [dbo].[" + tbname + "]    Script Date: " + now + " ******/");
@@ -583,7 +583,7 @@ namespace sydetro.Type
         {
             System.IO.StringWriter sw = new System.IO.StringWriter();
             bool isDA = isSumTable == BD_TableNameType.DA || isSumTable == BD_TableNameType.DA_Compress;
-            string rtail = "_" + velrania.Convert.MakeSerialNoString(10, true);
+            string rtail = "_" + iasm.Convert.MakeSerialNoString(10, true);
             string now = DateTime.Now.ToStringDBMIL(true);
             sw.WriteLine("");
             sw.WriteLine("/****** Object:  Table [dbo].[" + tbname + "]    Script Date: " + now + " ******/");

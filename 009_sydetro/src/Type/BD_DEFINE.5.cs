@@ -1,5 +1,4 @@
 using sydetro.Win.Tool.UI;
-using sydetro.Write;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,10 +22,10 @@ namespace sydetro.Type
             // A 10-character serial is appended to constraint and index names so that each
             // generated script gets its own object names, even when the same table name is
             // scripted again.
-            string Subfix = "_" + velrania.Convert.MakeSerialNoString(10);
+            string Subfix = "_" + iasm.Convert.MakeSerialNoString(10);
             // This timestamp only goes into the header comments of the script; it does not affect
             // any table or index definition.
-            string dtnow = DateTime.Now.ToStringDBMIL(true, velrania.DataBase.DataBaseType.MsSql);
+            string dtnow = DateTime.Now.ToStringDBMIL(true, iasm.DataBase.DataBaseType.MsSql);
 
 
             rtn.WriteLine("");
@@ -173,8 +172,8 @@ namespace sydetro.Type
             StringWriter rtn = new StringWriter();
             bool isCompress = isSumTable == BD_TableNameType.DA || isSumTable == BD_TableNameType.DA_Compress;
 
-            string Subfix = "_" + velrania.Convert.MakeSerialNoString(10);
-            string dtnow = DateTime.Now.ToStringDBMIL(true, velrania.DataBase.DataBaseType.MsSql);
+            string Subfix = "_" + iasm.Convert.MakeSerialNoString(10);
+            string dtnow = DateTime.Now.ToStringDBMIL(true, iasm.DataBase.DataBaseType.MsSql);
 
 
 
@@ -632,7 +631,7 @@ namespace sydetro.Type
             // The control's name is overwritten here, so the key is a timestamp plus a
             // 15-character serial and does not depend on the name; the caller must keep the
             // returned key to unregister later.
-            frmkey = ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, velrania.DataBase.DataBaseType.MsSql) + "_" + velrania.Convert.MakeSerialNoString(15);
+            frmkey = ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, iasm.DataBase.DataBaseType.MsSql) + "_" + iasm.Convert.MakeSerialNoString(15);
             AddInvalidateManager(frmkey, frm, fnc);
             return frmkey;
         }

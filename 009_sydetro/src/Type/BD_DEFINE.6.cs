@@ -5,10 +5,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Base.Socket;
-using velrania;
 using System.Data;
 using System.Management;
-using AForge.Imaging.Filters;
+using static sydetro.iasm;
 
 
 namespace sydetro.Type

@@ -1,9 +1,9 @@
-using velrania;
 using sydetro.Base;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static sydetro.iasm;
 
 namespace sydetro.Type
 {

@@ -4,18 +4,12 @@ using System.Drawing;
 
 using sydetro.Base;
 using sydetro.Base.Socket;
-using sydetro.Base.Tools;
-using sydetro.Base.Controls;
-using sydetro.Base.Tag;
-using velrania;
 
 using System.IO;
 
 using System.Windows.Forms;
 
 
-using NCalc;
-using Extensions;
 
 namespace sydetro.Type
 {
@@ -499,7 +493,7 @@ namespace sydetro.Type
             string sres = "";
             switch (keyselwin)
             {
-                case KeySelectMode.SelectAll:
+                case KeySelectMode.Default:
                     sres = "전체";
                     break;
             }
@@ -1040,7 +1034,7 @@ namespace sydetro.Type
             // The cache name is a hash of the whole protobuf-serialised ScriptSetting. Any change
             // to the setting, not only its text, produces a new name, so the engine does not reuse
             // a stale compiled script.
-            string uniName = velrania.File.GetiasmHashString(script.ToProtobufBytes(), false, false);
+            string uniName = iasm.File.GetiasmHashString(script.ToProtobufBytes(), false, false);
             MathCalculatorResult res = ScriptEngine.MathCalculator(false, script.Language, script.Script, "Math" + uniName,
                                    new object[] { 1, data, script },
                                    wScriptDataType, wDataFunctions, wUpdateScriptData);
@@ -1064,7 +1058,7 @@ namespace sydetro.Type
             bool SomethingChanged = false;
 
 
-            string uniName = velrania.File.GetiasmHashString(script.ToProtobufBytes(), false, false);
+            string uniName = iasm.File.GetiasmHashString(script.ToProtobufBytes(), false, false);
             ScriptRunResult res = ScriptEngine.ScriptExecute(false, script.Language, script.Script, "Script" + uniName,
                                    new object[] { 1, data, script },
                                    wScriptDataType, wDataFunctions, wUpdateScriptData);
@@ -1131,16 +1125,8 @@ namespace sydetro.Type
         #endregion
 
         #region "static comon 정의"
-        public static int RequestSystemWindow_EventCount = 0;
-        public static int BDDataChanged_EventCount = 0;
-        public static int ManageKeyChecker_EventCount = 0;
-        public static int BDLoadComplete_EventCount = 0;
-        public static int BDCheckConnectStatus_EventCount = 0;
-        public static int KeySyncComplete_EventCount = 0;
-        public static int BDInitalizeExecute_EventCount = 0;
         public static int BDBeforeLoadFunction_EventCount = 0;
         public static int BDAfterLoadFunction_EventCount = 0;
-        public static int KeySettingChanged_EventCount = 0;
         public static int BDBaseWorkLinker_EventCount = 0;
         /// <summary>
         /// These event counters are plain int fields with no locking or Interlocked here.
@@ -1149,7 +1135,6 @@ namespace sydetro.Type
         public static int BDDevStack = 1;
 
         public static List<NameValue> BDVarTemplate = new List<NameValue>();
-        public static SortedList<string, KeyInfo> ALL_KEYINFO = new SortedList<string, KeyInfo>();
         private static SortedList<UInt16, KeySetting> ALL_CMDKEYS = new SortedList<UInt16, KeySetting>();
 
         /// <summary>

@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Base.Extension;
 using sydetro.Base.Socket;
 using System;
@@ -546,11 +545,11 @@ namespace sydetro.Type
             {
                 // A randomised file name is used for each export, so repeated exports write
                 // separate files.
-                string fvalue = velrania.File.GetFileNameRandom("allsetting.csv");
-                velrania.File.SaveText(fvalue, r);
+                string fvalue = iasm.File.GetFileNameRandom("allsetting.csv");
+                iasm.File.SaveText(fvalue, r);
                 // The file is opened with its associated program; the method returns the CSV text
                 // regardless.
-                velrania.Process.RunFile(fvalue, false);
+                iasm.Process.RunFile(fvalue, false);
             }
             return r;
         }

@@ -1,7 +1,6 @@
 namespace sydetro.Type
 {
 	using Type;
-	using Lang;
 	using ProtoBuf;
 	using System;
 	using System.IO.Compression;

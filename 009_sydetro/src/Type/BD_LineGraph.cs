@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
 using System.Drawing.Design;
-using HwCommEditor;
 
 namespace sydetro.Type
 {

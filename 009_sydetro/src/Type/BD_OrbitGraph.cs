@@ -3,7 +3,6 @@ using System.ComponentModel;
 using ProtoBuf;
 using System.Drawing;
 using System.Drawing.Design;
-using HwCommEditor;
 
 namespace sydetro.Type
 {

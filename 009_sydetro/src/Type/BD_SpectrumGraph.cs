@@ -5,8 +5,6 @@ using System.Drawing.Design;
 using System.Diagnostics.Tracing;
 using System.Management;
 using System.Xml.Linq;
-using static sydetro.Base.Paramter_Calcul;
-using static sydetro.Clspublic;
 using ProtoBuf;
 
 namespace sydetro.Type

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Diagnostics.Tracing;
 using System.Management;
 using System.Xml.Linq;
-using static sydetro.Base.Paramter_Calcul;
-using static sydetro.Clspublic;
 using ProtoBuf;
 
 

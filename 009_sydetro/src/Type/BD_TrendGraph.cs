@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Diagnostics.Tracing;
 using System.Management;
-using static sydetro.Base.Paramter_Calcul;
-using static sydetro.Clspublic;
 using ProtoBuf;
 
 namespace sydetro.Type

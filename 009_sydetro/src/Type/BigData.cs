@@ -1,13 +1,7 @@
 using System;
 using System.Collections.Generic;
-using sydetro.Base.Gen;
-using sydetro.Base.Ctrl;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using sydetro.velrania;
-using sydetro.Base.Atom;
-using sydetro.Service.Gen;
-using sydetro.Base.Proc;
 using System.Windows.Forms;
 using ProtoBuf;
 using sydetro.Base.Extension;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.OleDb;
 using System.Security.Permissions;
-using ASPCodeGenEngine.Variable;
-using ASPCodeGenEngine;
 
 namespace sydetro.Type
 {

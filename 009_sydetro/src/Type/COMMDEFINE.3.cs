@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Base.Extension;
 using System;
 using System.Collections;
@@ -60,14 +59,14 @@ namespace sydetro.Type
 
                 // BOTH skips no field, including SwManageOnly ones; any other direction always
                 // drops SwManageOnly fields and then applies the mode-specific rules below.
-                if (CommWorkDir != CommWorkMode.BOTH)
+                if (CommWorkDir != CommWorkMode.FullMode)
                 {
                     if (PropertyDetail.ReadRWMode == HwCommRW.SwManageOnly) continue;
                     else if (CommWorkDir == CommWorkMode.SW_to_HW)
                     {
                         if (PropertyDetail.ReadRWMode == HwCommRW.SwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.PidSidCommOnly && PropertyDetail.ReadRWMode == HwCommRW.HwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && PropertyDetail.ReadRWMode != HwCommRW.BOTH) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && PropertyDetail.ReadRWMode == HwCommRW.HwReadOnly) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && PropertyDetail.ReadRWMode != HwCommRW.HwReadWrite) continue;
                     }
                     else if (CommWorkDir == CommWorkMode.HW_to_SW)
                     {
@@ -196,7 +195,7 @@ namespace sydetro.Type
                             // later reads see the same object.
                             if (NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                object obj = velrania.Convert.GetNewObject(PropertyDetail.SourceType.Type);
+                                object obj = iasm.Convert.GetNewObject(PropertyDetail.SourceType.Type);
 
                                 ExtensionObject.SetField(Target, "_" + PropertyDetail.Field, obj);
 
@@ -229,7 +228,7 @@ namespace sydetro.Type
                         {
                             if(UseStructHeader)
                             {
-                                object obj = velrania.Convert.GetNewObject(PropertyDetail.SourceType.Type);
+                                object obj = iasm.Convert.GetNewObject(PropertyDetail.SourceType.Type);
 
                                 HwCommStruct CustomEmpty = (HwCommStruct)obj;
 

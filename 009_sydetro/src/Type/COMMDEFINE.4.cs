@@ -65,11 +65,11 @@ namespace sydetro.Type
             // name.
             if (PropertyData.fInfo != null)
             {
-                oValue = sydetro.Base.Extension.ExtensionObject.GetPropertyValue(Target, PropertyData.fInfo);
+                oValue = sydetro.ExtensionObject.GetPropertyValue(Target, PropertyData.fInfo);
             }
             else
             {
-                oValue = sydetro.Base.Extension.ExtensionObject.GetPropertyValue(Target, PropertyData.Field);
+                oValue = sydetro.ExtensionObject.GetPropertyValue(Target, PropertyData.Field);
             }
 
             #endregion
@@ -651,7 +651,7 @@ namespace sydetro.Type
                                 return tResult;
                         }
 
-                        byte[] tby = velrania.Convert.EncodingTextByte(TextEncoding, tsValue);
+                        byte[] tby = iasm.Convert.EncodingTextByte(TextEncoding, tsValue);
 
                         // Pre-sizes the buffer for count plus text. For example, 5 encoded bytes
                         // with ArrayLenSize 4 give 9.
@@ -739,7 +739,7 @@ namespace sydetro.Type
                             // byte per character is 2 + (2+2) + (2+1) = 9 bytes.
                             for (int i = 0; i < tss.Length; i++)
                             {
-                                byte[] tby = velrania.Convert.EncodingTextByte(TextEncoding, tss[i]);
+                                byte[] tby = iasm.Convert.EncodingTextByte(TextEncoding, tss[i]);
                                 if (ArrayLenSize == 2)
                                 {
                                     bb.Add((ushort)tby.Length);
@@ -779,7 +779,7 @@ namespace sydetro.Type
                                 return tResult;
                         }
 
-                        byte[] tby = velrania.Convert.EncodingTextByte(TextEncoding, tsValue);
+                        byte[] tby = iasm.Convert.EncodingTextByte(TextEncoding, tsValue);
 
                         // 변환 byte 사이즈 체크 ( 고정자릿수 정렬 )
                         if (StringOverIsError && PropertyData.HwLength > 0)
@@ -2336,7 +2336,7 @@ namespace sydetro.Type
                                 NameValue nv = nvs[i];
 
                                 // Both prefixes count encoded bytes, not characters.
-                                byte[] ba1 = velrania.Convert.EncodingTextByte(TextEncoding, nv.Name);
+                                byte[] ba1 = iasm.Convert.EncodingTextByte(TextEncoding, nv.Name);
                                 if (ArrayLenSize == 2)
                                 {
                                     bb.Add((ushort)ba1.Length);
@@ -2347,7 +2347,7 @@ namespace sydetro.Type
                                 }
                                 bb.Add(ba1);
 
-                                byte[] ba2 = velrania.Convert.EncodingTextByte(TextEncoding, nv.Value);
+                                byte[] ba2 = iasm.Convert.EncodingTextByte(TextEncoding, nv.Value);
                                 if (ArrayLenSize == 2)
                                 {
                                     bb.Add((ushort)ba2.Length);
@@ -2432,7 +2432,7 @@ namespace sydetro.Type
 
                                 // The name is length-prefixed encoded text. The bytes that follow
                                 // are length-prefixed and written as they are.
-                                byte[] ba1 = velrania.Convert.EncodingTextByte(TextEncoding, nv.Name);
+                                byte[] ba1 = iasm.Convert.EncodingTextByte(TextEncoding, nv.Name);
                                 if (ArrayLenSize == 2)
                                 {
                                     bb.Add((ushort)ba1.Length);

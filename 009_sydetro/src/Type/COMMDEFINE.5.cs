@@ -1,5 +1,3 @@
-using velrania;
-using velrania.VelraniaCompiler.Converter;
 using sydetro.Base;
 using sydetro.Base.Extension;
 using System;
@@ -174,9 +172,9 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        // velrania.Convert.GetNewObject must return an object that implements
+                        // iasm.Convert.GetNewObject must return an object that implements
                         // IList, or this cast throws.
-                        IList list = (IList)velrania.Convert.GetNewObject(PropertyData.SourceType.Type);
+                        IList list = (IList)iasm.Convert.GetNewObject(PropertyData.SourceType.Type);
                         for (int i = 0; i < arrayCountB; i++)
                         {
                             Byte r = bb.ReadByte();
@@ -278,7 +276,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        IList list = (IList)velrania.Convert.GetNewObject(PropertyData.SourceType.Type);
+                        IList list = (IList)iasm.Convert.GetNewObject(PropertyData.SourceType.Type);
                         for (int i = 0; i < arrayCountU; i++)
                         {
                             UInt16 r = bb.ReadUShort();
@@ -380,7 +378,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        IList list = (IList)velrania.Convert.GetNewObject(PropertyData.SourceType.Type);
+                        IList list = (IList)iasm.Convert.GetNewObject(PropertyData.SourceType.Type);
                         for (int i = 0; i < arrayCountI; i++)
                         {
                             UInt32 r = bb.ReadUInt();

@@ -50,7 +50,7 @@ namespace sydetro.Type
                     HwCommStruct s1 = (HwCommStruct)data;
                     if (s1 == null) {
                         if (NullHandleMode == NullHandle.AutoCreateInstance) {
-                            var nobj = velrania.Convert.GetNewObject(prop.SourceType.Type);
+                            var nobj = iasm.Convert.GetNewObject(prop.SourceType.Type);
                             Target.SetField("_" + prop.Field, nobj);
                             s1 = (HwCommStruct)nobj;
                         }
@@ -74,7 +74,7 @@ namespace sydetro.Type
                         if (data == null) data = "";
                         if (bb == null)
                         {
-                            var b1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, data.ToString());
+                            var b1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, data.ToString());
                             allLength += COMMDEFINE.ArrayLenSize + b1.Length;
                         }
                         else
@@ -98,7 +98,7 @@ namespace sydetro.Type
                             {
                                 foreach (var item in ray0)
                                 {
-                                    byte[] b1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, item.ToString());
+                                    byte[] b1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, item.ToString());
                                     iLength += COMMDEFINE.ArrayLenSize + b1.Length;
                                 }
                             }
@@ -134,8 +134,8 @@ namespace sydetro.Type
                                 foreach (var item in ray0)
                                 {
                                     NameValue nv = (NameValue)item;
-                                    byte[] b1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Name);
-                                    byte[] b2 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Value);
+                                    byte[] b1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Name);
+                                    byte[] b2 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Value);
                                     iLength += COMMDEFINE.ArrayLenSize * 2 + b1.Length + b2.Length;
                                 }
                             }
@@ -180,7 +180,7 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<string, double[]>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
                                     var k2 = 8 * databyte.Values[i].Length;
                                     iLength += COMMDEFINE.ArrayLenSize + k1.Length + k2;
                                 }
@@ -249,8 +249,8 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<string, string>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
-                                    var k2 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Values[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
+                                    var k2 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Values[i]);
                                     iLength += COMMDEFINE.ArrayLenSize + k1.Length + COMMDEFINE.ArrayLenSize + k2.Length;
                                 }
                             }
@@ -260,7 +260,7 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<string, int>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
                                     iLength += COMMDEFINE.ArrayLenSize + k1.Length + valueSize;
                                 }
                             }
@@ -270,7 +270,7 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<string, float>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
                                     iLength += COMMDEFINE.ArrayLenSize + k1.Length + valueSize;
                                 }
                             }
@@ -280,7 +280,7 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<string, double>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
                                     iLength += COMMDEFINE.ArrayLenSize + k1.Length + valueSize;
                                 }
                             }
@@ -291,7 +291,7 @@ namespace sydetro.Type
                                 var databyte = data as SortedList<int, string>;
                                 for (int i = 0; i < databyte.Count; i++)
                                 {
-                                    var k1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Values[i]);
+                                    var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Values[i]);
                                     iLength +=  4 + COMMDEFINE.ArrayLenSize + k1.Length;
                                 }
                             }
@@ -385,7 +385,7 @@ namespace sydetro.Type
                                 foreach (var item in ray0)
                                 {
                                     NameBytes nv = (NameBytes)item;
-                                    byte[] b1 = velrania.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Name);
+                                    byte[] b1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, nv.Name);
                                     iLength += COMMDEFINE.ArrayLenSize * 2 + b1.Length + nv.Value.Length;
                                 }
                             }
@@ -516,7 +516,7 @@ namespace sydetro.Type
                 {
                     if (Property.Version > targetVersion) continue;
                 }
-                if (!(CommWorkDir == CommWorkMode.NONE))
+                if (!(CommWorkDir == CommWorkMode.FullMode))
                 {
                     #region "RW MODE TEST"
                     if (Property.ReadRWMode == HwCommRW.SwManageOnly)
@@ -529,11 +529,11 @@ namespace sydetro.Type
                         {
                             continue;
                         }
-                        if (CommDataMode == HwCommDataMode.FULLDATACOMM && Property.ReadRWMode == HwCommRW.HwReadOnly)
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && Property.ReadRWMode == HwCommRW.HwReadOnly)
                         {
                             continue;
                         }
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && Property.ReadRWMode != HwCommRW.All)
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && Property.ReadRWMode != HwCommRW.HwReadWrite)
                         {
                             continue;
                         }
@@ -570,7 +570,7 @@ namespace sydetro.Type
                 {
                     if (Property.Version > targetVersion) continue;
                 }
-                if (!(CommWorkDir == CommWorkMode.NONE))
+                if (!(CommWorkDir == CommWorkMode.FullMode))
                 {
                     #region "RW MODE TEST"
                     if (Property.ReadRWMode == HwCommRW.SwManageOnly)
@@ -583,11 +583,11 @@ namespace sydetro.Type
                         {
                             continue;
                         }
-                        if (CommDataMode == HwCommDataMode.FULLDATACOMM && Property.ReadRWMode == HwCommRW.HwReadOnly)
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && Property.ReadRWMode == HwCommRW.HwReadOnly)
                         {
                             continue;
                         }
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && Property.ReadRWMode != HwCommRW.All)
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && Property.ReadRWMode != HwCommRW.HwReadWrite)
                         {
                             continue;
                         }
@@ -823,7 +823,7 @@ namespace sydetro.Type
                             {
                                 if (NullHandleMode == NullHandle.AutoCreateInstance)
                                 {
-                                    var nobj = velrania.Convert.GetNewObject(Property.SourceType.Type);
+                                    var nobj = iasm.Convert.GetNewObject(Property.SourceType.Type);
                                     Target.SetField("_" + Property.Field, nobj); 
                                     s1 = (HwCommStruct)nobj;
                                 }

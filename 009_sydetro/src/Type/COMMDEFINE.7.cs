@@ -39,9 +39,9 @@ namespace sydetro.Type
                 // out. This keeps validation matched to the layout the other side expects.
                 if (UseStructHeader && p.Version > targetVersion) continue;
 
-                // CommWorkMode.None checks every field. A direction leaves out the fields that
+                // CommWorkMode.FullMode checks every field. A direction leaves out the fields that
                 // never travel that way, so they are never validated.
-                if (CommWorkDir != CommWorkMode.None)
+                if (CommWorkDir != CommWorkMode.FullMode)
                 {
                     // SwManageOnly fields are never sent in either direction.
                     if (p.ReadRWMode == HwCommRW.SwManageOnly) continue;
@@ -50,9 +50,9 @@ namespace sydetro.Type
                         if (p.ReadRWMode == HwCommRW.SwReadOnly) continue;
                         // In SWYmobileHWDDS mode, HwReadOnly fields are left out when sending to
                         // hardware, since the hardware owns them.
-                        if (CommDataMode == HwCommDataMode.SWYmobileHWDDS && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
                         // In SWHWCommOnly mode, only CanReadWrite fields go to the hardware.
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.CanReadWrite) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.HwReadWrite) continue;
                     }
                     else if (CommWorkDir == CommWorkMode.HW_to_SW)
                     {
@@ -115,7 +115,7 @@ namespace sydetro.Type
                             // stored.
                             if (NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                Object newobj = velrania.Convert.GetNewObject(p.SourceType.Type);
+                                Object newobj = iasm.Convert.GetNewObject(p.SourceType.Type);
                                 ExtensionObject.SetField(Target, "_" + p.Field, newobj);
                                 hs = (HwCommStruct)newobj;
                             }
@@ -180,14 +180,14 @@ namespace sydetro.Type
                 TextBoxExSimple p = Target.AllProperty[i];
                 if (UseStructHeader && p.Version > targetVersion) continue;
                 
-                if (CommWorkDir != CommWorkMode.None)
+                if (CommWorkDir != CommWorkMode.FullMode)
                 {
                     if (p.ReadRWMode == HwCommRW.SwManageOnly) continue;
                     if (CommWorkDir == CommWorkMode.SW_to_HW)
                     {
                         if (p.ReadRWMode == HwCommRW.SwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.SWYmobileHWDDS && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.CanReadWrite) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.HwReadWrite) continue;
                     }
                     else if (CommWorkDir == CommWorkMode.HW_to_SW)
                     {
@@ -232,7 +232,7 @@ namespace sydetro.Type
                             // struct, so a count can change Target.
                             if (NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                Object newobj = velrania.Convert.GetNewObject(p.SourceType.Type);
+                                Object newobj = iasm.Convert.GetNewObject(p.SourceType.Type);
                                 ExtensionObject.SetField(Target, "_" + p.Field, newobj);
                                 hs = (HwCommStruct)newobj;
                             }
@@ -462,14 +462,14 @@ namespace sydetro.Type
                 // only what travels in this direction.
                 if (UseStructHeader && p.Version > targetVersion) continue;
 
-                if (CommWorkDir != CommWorkMode.None)
+                if (CommWorkDir != CommWorkMode.FullMode)
                 {
                     if (p.ReadRWMode == HwCommRW.SwManageOnly) continue;
                     if (CommWorkDir == CommWorkMode.SW_to_HW)
                     {
                         if (p.ReadRWMode == HwCommRW.SwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.SWYmobileHWDDS && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
-                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.CanReadWrite) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWSaveRestore && p.ReadRWMode == HwCommRW.HwReadOnly) continue;
+                        if (CommDataMode == HwCommDataMode.SWHWCommOnly && p.ReadRWMode != HwCommRW.HwReadWrite) continue;
                     }
                     else if (CommWorkDir == CommWorkMode.HW_to_SW)
                     {
@@ -562,7 +562,7 @@ namespace sydetro.Type
                         {
                             if (NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                Object newobj = velrania.Convert.GetNewObject(p.SourceType.Type);
+                                Object newobj = iasm.Convert.GetNewObject(p.SourceType.Type);
                                 ExtensionObject.SetField(Target, "_" + p.Field, newobj);
                                 hs = (HwCommStruct)newobj;
                             }
@@ -659,7 +659,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        descMsgValue = velrania.Convert.ClassDebug(val, "=", "", ",", false, true);
+                        descMsgValue = iasm.Convert.ClassDebug(val, "=", "", ",", false, true);
                     }
 
                     lists.Set(p.DisplayText + "<br>" + p.Field + "<br>" + rwmode,
@@ -715,7 +715,7 @@ namespace sydetro.Type
 
                         tableList.Add(v.Code, MsgDesc);
                     }
-                    addDataTag.WriteLine(velrania.Html.MakeDescHtmlTable(tableList, 2, "항목", "10%", "값", "40%"));
+                    addDataTag.WriteLine(iasm.Html.MakeDescHtmlTable(tableList, 2, "항목", "10%", "값", "40%"));
                 }
 
             }
@@ -728,9 +728,9 @@ namespace sydetro.Type
                 prefix +
                 addDataHead + 
                 ((LoopDept == 0 ?"<span style=\"font-size:18px;font-weight:bold;color:steelblue;\">[DATA TABLE]</span><br>":"")) + 
-                velrania.Html.MakeDescHtmlTable(lists, 2, "항목", "10%", "값", "40%") + addDataTag.ToString() + subfix;
+                iasm.Html.MakeDescHtmlTable(lists, 2, "항목", "10%", "값", "40%") + addDataTag.ToString() + subfix;
 
-            if (RunIE) velrania.Process.RunInternetExplorerHtml(rtHtml);
+            if (RunIE) iasm.Process.RunInternetExplorerHtml(rtHtml);
 
             return rtHtml;
         }
@@ -743,18 +743,18 @@ namespace sydetro.Type
         public static string ToDebugXml(HwCommStruct Target, bool RunIE, int targetVersion = 0)
         {
             //모두 string으로 변환해서 String을 리턴한다.
-            string temp = velrania.Xml.SaveXML(Target);
+            string temp = iasm.Xml.SaveXML(Target);
             // The XML is written to a temporary file and read back as text. The file is deleted
             // only when no browser is opened, because the browser needs it.
-            string rt = velrania.File.OpenText(temp);
+            string rt = iasm.File.OpenText(temp);
 
             if (RunIE)
             {
-                velrania.Process.RunInternetExplorer(temp);
+                iasm.Process.RunInternetExplorer(temp);
             }
             else
             {
-                velrania.File.DeleteFile(temp);
+                iasm.File.DeleteFile(temp);
             }
             return rt;
         }

@@ -14,11 +14,8 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Drawing.Design;
 
-using sydetro.Base.DataBase;
 using sydetro.Base.Socket;
 using sydetro.Win.Tool;
-using sydetro.Win.Tool.DataGridViewAutoFilter;
-using sydetro.Win.Tool.CPU;
 using sydetro.Win.Tool.UI;
 
 

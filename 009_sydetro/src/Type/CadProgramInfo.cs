@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using System;
 using System.IO;
@@ -31,7 +30,7 @@ namespace sydetro.Type
 
             // The Version argument is overwritten by the exe's last path part, such as a folder
             // "AutoCAD 2018".
-            Version = velrania.File.GetFileLastPath(CadExe);
+            Version = iasm.File.GetFileLastPath(CadExe);
             // Drops product words so the number comes first: "AutoCAD LT 2018 x" gives "2018 x",
             // cut at the space to 2018.
             string temp = Version.RemoveLeft("AutoCAD ").RemoveLeft("LT ").ReplaceEx("Civil 3D ", "", false).ReplaceEx("Civil ", "", false);

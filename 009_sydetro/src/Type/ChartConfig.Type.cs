@@ -269,7 +269,7 @@ namespace sydetro.Type
                 // to handlers unchanged.
                 if (e.AutoTransifCan)
                 {
-                    if (ChartType == ChartTypeEnum.YTimeChart || ChartType == ChartTypeEnum.XTimeLineChart)
+                    if (ChartType == ChartTypeEnum.XTimeMergeChart || ChartType == ChartTypeEnum.XTimeLineChart)
                     {
 
                         if (XMerge == TimeChartType.TimeLine_MergeMinute)
@@ -371,32 +371,32 @@ namespace sydetro.Type
 
             // Array comparison is delegated to isSameArray; how it treats null against empty
             // arrays decides whether such configs match.
-            if (!velrania.Identify.isSameArray(XDataList, tr.XDataList)) return issame;
-            if (!velrania.Identify.isSameArray(XDataTitle, tr.XDataTitle)) return issame;
+            if (!iasm.Identify.isSameArray(XDataList, tr.XDataList)) return issame;
+            if (!iasm.Identify.isSameArray(XDataTitle, tr.XDataTitle)) return issame;
 
             if (YType != tr.YType) return issame;
             if (YMerge != tr.YMerge) return issame;
             if (YMergeTop != tr.YMergeTop) return issame;
-            if (!velrania.Identify.isSameArray(YisFieldName, tr.YisFieldName)) return issame;
-            if (!velrania.Identify.isSameArray(YisFieldTitle, tr.YisFieldTitle)) return issame;
+            if (!iasm.Identify.isSameArray(YisFieldName, tr.YisFieldName)) return issame;
+            if (!iasm.Identify.isSameArray(YisFieldTitle, tr.YisFieldTitle)) return issame;
 
             if (YisRecordField != tr.YisRecordField) return issame;
-            if (!velrania.Identify.isSameArray(YisRecordData, tr.YisRecordData)) return issame;
+            if (!iasm.Identify.isSameArray(YisRecordData, tr.YisRecordData)) return issame;
             if (YisRecordValue != tr.YisRecordValue) return issame;
 
             if (YGroupField != tr.YGroupField) return issame;
-            if (!velrania.Identify.isSameArray(YGroupData, tr.YGroupData)) return issame;
+            if (!iasm.Identify.isSameArray(YGroupData, tr.YGroupData)) return issame;
 
-            if (!velrania.Identify.isSameArray(YSumFieldName, tr.YSumFieldName)) return issame;
-            if (!velrania.Identify.isSameArray(YSumFieldCommand, tr.YSumFieldCommand)) return issame;
-            if (!velrania.Identify.isSameArray(YSumFieldTitle, tr.YSumFieldTitle)) return issame;
+            if (!iasm.Identify.isSameArray(YSumFieldName, tr.YSumFieldName)) return issame;
+            if (!iasm.Identify.isSameArray(YSumFieldCommand, tr.YSumFieldCommand)) return issame;
+            if (!iasm.Identify.isSameArray(YSumFieldTitle, tr.YSumFieldTitle)) return issame;
 
-            if (!velrania.Identify.isSameArray(YChartType, tr.YChartType)) return issame;
-            if (!velrania.Identify.isSameArray(YChartIsPrimary, tr.YChartIsPrimary)) return issame;
-            if (!velrania.Identify.isSameArray(YChartFormat, tr.YChartFormat)) return issame;
-            if (!velrania.Identify.isSameArray(YChartColor, tr.YChartColor)) return issame;
-            if (!velrania.Identify.isSameArray(YChartIsVisible, tr.YChartIsVisible)) return issame;
-            if (!velrania.Identify.isSameArray(YChartIsValueShown, tr.YChartIsValueShown)) return issame;
+            if (!iasm.Identify.isSameArray(YChartType, tr.YChartType)) return issame;
+            if (!iasm.Identify.isSameArray(YChartIsPrimary, tr.YChartIsPrimary)) return issame;
+            if (!iasm.Identify.isSameArray(YChartFormat, tr.YChartFormat)) return issame;
+            if (!iasm.Identify.isSameArray(YChartColor, tr.YChartColor)) return issame;
+            if (!iasm.Identify.isSameArray(YChartIsVisible, tr.YChartIsVisible)) return issame;
+            if (!iasm.Identify.isSameArray(YChartIsValueShown, tr.YChartIsValueShown)) return issame;
 
             if (YChartAuto != tr.YChartAuto) return issame;
             if (YChartMax != tr.YChartMax) return issame;
@@ -406,8 +406,8 @@ namespace sydetro.Type
             if (YChartDataZeroRemove != tr.YChartDataZeroRemove) return issame;
 
             if (Use3D != tr.Use3D) return issame;
-            if (!velrania.Identify.isSameArray(CanGraphPeriod, tr.CanGraphPeriod)) return issame;
-            if (!velrania.Identify.isSameArray(RemoveGraphPeriod, tr.RemoveGraphPeriod)) return issame;
+            if (!iasm.Identify.isSameArray(CanGraphPeriod, tr.CanGraphPeriod)) return issame;
+            if (!iasm.Identify.isSameArray(RemoveGraphPeriod, tr.RemoveGraphPeriod)) return issame;
             if (FirstPeriod != tr.FirstPeriod) return issame;
 
             if (SourceType != tr.SourceType) return issame;

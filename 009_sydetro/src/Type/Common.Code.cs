@@ -24,7 +24,7 @@ namespace sydetro.Type
             string codeName = "";
             // strLanguage is read but never used below. The returned text depends only on what
             // GetAppResource returns for the Korean label.
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_AxisScaleTypes.Auto:
@@ -32,13 +32,13 @@ namespace sydetro.Type
                     // label. Every other argument is an empty string, so the lookup depends on
                     // that label text. Editing the Korean wording here will miss any resource
                     // entry stored under the old text.
-                    codeName = velrania.Module.GetAppResource("", "자동", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "자동", "", "", "");
                     break;
                 case BD_AxisScaleTypes.Manual:
                     // Here Manual reads "사용자정의" (user defined), while BD_CursorMoveTypes.Manual
                     // below uses "수동". The two enums share a member name but not a label, so they
                     // cannot be merged under one resource key.
-                    codeName = velrania.Module.GetAppResource("", "사용자정의", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "사용자정의", "", "", "");
                     break;
             }
             return codeName;
@@ -46,14 +46,14 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_BarDirect code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_BarDirect.Hori:
-                    codeName = velrania.Module.GetAppResource("", "가로", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "가로", "", "", "");
                     break;
                 case BD_BarDirect.Verti:
-                    codeName = velrania.Module.GetAppResource("", "세로", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "세로", "", "", "");
                     break;
             }
             return codeName;
@@ -61,14 +61,14 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_BarHori code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_BarHori.Right:
-                    codeName = velrania.Module.GetAppResource("", "오른쪽->왼쪽", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "오른쪽->왼쪽", "", "", "");
                     break;
                 case BD_BarHori.Left:
-                    codeName = velrania.Module.GetAppResource("", "왼쪽->오른쪽", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "왼쪽->오른쪽", "", "", "");
                     break;
             }
             return codeName;
@@ -76,14 +76,14 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_BarVerti code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_BarVerti.Top:
-                    codeName = velrania.Module.GetAppResource("", "위->아래", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "위->아래", "", "", "");
                     break;
                 case BD_BarVerti.Bottom:
-                    codeName = velrania.Module.GetAppResource("", "아래->위", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "아래->위", "", "", "");
                     break;
             }
             return codeName;
@@ -91,7 +91,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_DisplayDateType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_DisplayDateType.YYYYMMDD:
@@ -118,7 +118,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_DisplayTimeType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 // Like the date formats, the time format names are fixed strings that match their
@@ -138,17 +138,17 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_DisplayDateTimeType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_DisplayDateTimeType.DateandTime:
-                    codeName = velrania.Module.GetAppResource("", "날짜/시간", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "날짜/시간", "", "", "");
                     break;
                 case BD_DisplayDateTimeType.Date:
-                    codeName = velrania.Module.GetAppResource("", "날짜", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "날짜", "", "", "");
                     break;
                 case BD_DisplayDateTimeType.Time:
-                    codeName = velrania.Module.GetAppResource("", "시간", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간", "", "", "");
                     break;
             }
             return codeName;
@@ -156,19 +156,19 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_DateTimeValueTypes code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_DateTimeValueTypes.Key:
                     // The label for Key is the single word "키". Other overloads may pass the same
                     // text, and they would then share one resource entry and one translation.
-                    codeName = velrania.Module.GetAppResource("", "키", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "키", "", "", "");
                     break;
                 case BD_DateTimeValueTypes.Pc:
-                    codeName = velrania.Module.GetAppResource("", "PC시간", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "PC시간", "", "", "");
                     break;
                 case BD_DateTimeValueTypes.RealTimeMax:
-                    codeName = velrania.Module.GetAppResource("", "화면 최대 시간", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "화면 최대 시간", "", "", "");
                     break;
             }
             return codeName;
@@ -176,7 +176,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_NiddleShape code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_NiddleShape.Line1:
@@ -212,7 +212,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_PiePannelShape code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_PiePannelShape.Ellipse:
@@ -235,7 +235,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_PiePannelShapeLoaction code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_PiePannelShapeLoaction.Left:
@@ -270,16 +270,16 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_GraphStartLocation code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_GraphStartLocation.Clockwise:
                     // Clockwise and Counter_Clockwise are the only mapped values. Any other start
                     // location returns the empty string.
-                    codeName = velrania.Module.GetAppResource("", "시계방향", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시계방향", "", "", "");
                     break;
                 case BD_GraphStartLocation.Counter_Clockwise:
-                    codeName = velrania.Module.GetAppResource("", "반시계방향", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "반시계방향", "", "", "");
                     break;
             }
             return codeName;
@@ -287,7 +287,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_ChartsDataTypes code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_ChartsDataTypes.Direct:
@@ -303,7 +303,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_WaveFFTDataType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_WaveFFTDataType.SyncData:
@@ -318,7 +318,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_FFTWindowType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 // Window function names are left as they are in every language, matching their
@@ -350,7 +350,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_FFTXType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 // The string is returned as "HZ", spelled exactly like the member name, not as the
@@ -367,29 +367,29 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_PGMType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_PGMType.MainServer:
                     // The program role labels all go through the resource lookup, so each Korean
                     // text here must match an entry in the resource table for its translation to
                     // appear.
-                    codeName = velrania.Module.GetAppResource("", "메인용서버", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "메인용서버", "", "", "");
                     break;
                 case BD_PGMType.LocalServer:
-                    codeName = velrania.Module.GetAppResource("", "로컬서버", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "로컬서버", "", "", "");
                     break;
                 case BD_PGMType.DataCollector:
-                    codeName = velrania.Module.GetAppResource("", "데이터수집용서버", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "데이터수집용서버", "", "", "");
                     break;
                 case BD_PGMType.ClientPGM:
-                    codeName = velrania.Module.GetAppResource("", "클라이언트프로그램", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "클라이언트프로그램", "", "", "");
                     break;
                 case BD_PGMType.ManagerPGM:
-                    codeName = velrania.Module.GetAppResource("", "관리프로그램", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "관리프로그램", "", "", "");
                     break;
                 case BD_PGMType.Editor:
-                    codeName = velrania.Module.GetAppResource("", "에디터", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "에디터", "", "", "");
                     break;
             }
             return codeName;
@@ -397,29 +397,29 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_PointMoveTypes code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_PointMoveTypes.Sec:
                     // The single-character unit labels, such as "초" and "분", are the lookup keys.
                     // WatchEnter and DeadBandType use the longer forms like "시간(분)", which resolve
                     // through separate keys.
-                    codeName = velrania.Module.GetAppResource("", "초", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "초", "", "", "");
                     break;
                 case BD_PointMoveTypes.Min:
-                    codeName = velrania.Module.GetAppResource("", "분", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "분", "", "", "");
                     break;
                 case BD_PointMoveTypes.Hour:
-                    codeName = velrania.Module.GetAppResource("", "시", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시", "", "", "");
                     break;
                 case BD_PointMoveTypes.Day:
-                    codeName = velrania.Module.GetAppResource("", "일", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "일", "", "", "");
                     break;
                 case BD_PointMoveTypes.Month:
-                    codeName = velrania.Module.GetAppResource("", "월", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "월", "", "", "");
                     break;
                 case BD_PointMoveTypes.Year:
-                    codeName = velrania.Module.GetAppResource("", "년", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "년", "", "", "");
                     break;
             }
             return codeName;
@@ -427,16 +427,16 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_CursorMoveTypes code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_CursorMoveTypes.Auto:
                     // "자동" is the same text passed for BD_AxisScaleTypes.Auto, so both resolve to
                     // the same resource entry and translation.
-                    codeName = velrania.Module.GetAppResource("", "자동", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "자동", "", "", "");
                     break;
                 case BD_CursorMoveTypes.Manual:
-                    codeName = velrania.Module.GetAppResource("", "수동", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "수동", "", "", "");
                     break;
             }
             return codeName;
@@ -444,7 +444,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_ScriptTypes code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case BD_ScriptTypes.Rule:
@@ -461,7 +461,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(BD_ScriptLanguage code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 // Script language names are fixed strings that match the member names, so they are
@@ -487,19 +487,19 @@ namespace sydetro.Type
         public static string GetCommCodeName(WatchUse code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case WatchUse.NotUse:
                     // "미사용" is also passed for AlarmSettingType.NoSetting. Changing this resource
                     // entry changes both labels.
-                    codeName = velrania.Module.GetAppResource("", "미사용", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "미사용", "", "", "");
                     break;
                 case WatchUse.KeyWatchdog:
-                    codeName = velrania.Module.GetAppResource("", "키설정에서사용", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "키설정에서사용", "", "", "");
                     break;
                 case WatchUse.GlobalWatchDog:
-                    codeName = velrania.Module.GetAppResource("", "전역WatchDog", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "전역WatchDog", "", "", "");
                     break;
             }
             return codeName;
@@ -507,7 +507,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(WatchEnter code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case WatchEnter.TimeSec:
@@ -515,36 +515,36 @@ namespace sydetro.Type
                     // DeadBandType passes for TimeMin through TimeYear, so they share resource
                     // entries. TimeSec is the exception: DeadBandType.TimeSec uses "시간(초단위)",
                     // which is a separate key.
-                    codeName = velrania.Module.GetAppResource("", "시간(초)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(초)", "", "", "");
                     break;
                 case WatchEnter.TimeMin:
-                    codeName = velrania.Module.GetAppResource("", "시간(분)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(분)", "", "", "");
                     break;
                 case WatchEnter.TimeHour:
-                    codeName = velrania.Module.GetAppResource("", "시간(시)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(시)", "", "", "");
                     break;
                 case WatchEnter.TimeDay:
-                    codeName = velrania.Module.GetAppResource("", "시간(일)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(일)", "", "", "");
                     break;
                 case WatchEnter.TimeMonth:
-                    codeName = velrania.Module.GetAppResource("", "시간(월)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(월)", "", "", "");
                     break;
                 case WatchEnter.TimeYear:
-                    codeName = velrania.Module.GetAppResource("", "시간(년)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(년)", "", "", "");
                     break;
                 case WatchEnter.Script:
                     // "스크립트" is shared with AlarmSettingType.Script and DeadBandType.Script, so
                     // all three come from one resource entry.
-                    codeName = velrania.Module.GetAppResource("", "스크립트", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "스크립트", "", "", "");
                     break;
                 case WatchEnter.RuleEngine:
-                    codeName = velrania.Module.GetAppResource("", "룰엔진", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "룰엔진", "", "", "");
                     break;
                 case WatchEnter.ValueCheck:
-                    codeName = velrania.Module.GetAppResource("", "값검사", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "값검사", "", "", "");
                     break;
                 case WatchEnter.AlarmCheck:
-                    codeName = velrania.Module.GetAppResource("", "알람여부", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "알람여부", "", "", "");
                     break;
             }
             return codeName;
@@ -552,24 +552,24 @@ namespace sydetro.Type
         public static string GetCommCodeName(WatchValueCheck code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case WatchValueCheck.AnyChanged:
-                    codeName = velrania.Module.GetAppResource("", "변화하면", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "변화하면", "", "", "");
                     break;
                 case WatchValueCheck.Percent:
                     // "%범위" is also used by DeadBandType.Percent, so both resolve to the same
                     // resource entry.
-                    codeName = velrania.Module.GetAppResource("", "%범위", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "%범위", "", "", "");
                     break;
                 case WatchValueCheck.Absolute:
                     // Absolute is labelled "절대수치범위" here but "절대수치" in DeadBandType. These are two
                     // different lookup keys, so they translate independently.
-                    codeName = velrania.Module.GetAppResource("", "절대수치범위", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "절대수치범위", "", "", "");
                     break;
                 case WatchValueCheck.ValueEqual:
-                    codeName = velrania.Module.GetAppResource("", "값매칭", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "값매칭", "", "", "");
                     break;
             }
             return codeName;
@@ -577,22 +577,22 @@ namespace sydetro.Type
         public static string GetCommCodeName(AlarmSettingType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case AlarmSettingType.NoSetting:
-                    codeName = velrania.Module.GetAppResource("", "미사용", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "미사용", "", "", "");
                     break;
                 case AlarmSettingType.AnalogAlarm:
                     // AnalogAlarm and DigitalAlarm are labelled by what they test, "범위 알람" and
                     // "Flag 알람", not by their member names.
-                    codeName = velrania.Module.GetAppResource("", "범위 알람", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "범위 알람", "", "", "");
                     break;
                 case AlarmSettingType.DigitalAlarm:
-                    codeName = velrania.Module.GetAppResource("", "Flag 알람", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "Flag 알람", "", "", "");
                     break;
                 case AlarmSettingType.Script:
-                    codeName = velrania.Module.GetAppResource("", "스크립트", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "스크립트", "", "", "");
                     break;
             }
             return codeName;
@@ -600,13 +600,13 @@ namespace sydetro.Type
         public static string GetCommCodeName(PointDataType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case PointDataType.dEnum:
                     // dEnum is the only PointDataType member that goes through the resource
                     // lookup. Every other data type returns a fixed string.
-                    codeName = velrania.Module.GetAppResource("", "Enum 목록", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "Enum 목록", "", "", "");
                     break;
                 case PointDataType.dBit:
                     // Scalar types are shown by their member name without the leading "d".
@@ -809,22 +809,22 @@ namespace sydetro.Type
         public static string GetCommCodeName(MinMaxType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case MinMaxType.NoMinMax:
                     // The four MinMaxType labels state which bounds exist: none, both, minimum
                     // only, or maximum only.
-                    codeName = velrania.Module.GetAppResource("", "최대최소 없음", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "최대최소 없음", "", "", "");
                     break;
                 case MinMaxType.HaveMinMax:
-                    codeName = velrania.Module.GetAppResource("", "최대최소 있음", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "최대최소 있음", "", "", "");
                     break;
                 case MinMaxType.OnlyMin:
-                    codeName = velrania.Module.GetAppResource("", "최소만있음", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "최소만있음", "", "", "");
                     break;
                 case MinMaxType.OnlyMax:
-                    codeName = velrania.Module.GetAppResource("", "최대만있음", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "최대만있음", "", "", "");
                     break;
             }
             return codeName;
@@ -832,46 +832,46 @@ namespace sydetro.Type
         public static string GetCommCodeName(DeadBandType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case DeadBandType.SaveAll:
-                    codeName = velrania.Module.GetAppResource("", "전체저장", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "전체저장", "", "", "");
                     break;
                 case DeadBandType.Percent:
-                    codeName = velrania.Module.GetAppResource("", "%범위", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "%범위", "", "", "");
                     break;
                 case DeadBandType.Absolute:
-                    codeName = velrania.Module.GetAppResource("", "절대수치", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "절대수치", "", "", "");
                     break;
                 case DeadBandType.DataCount:
-                    codeName = velrania.Module.GetAppResource("", "데이터개수", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "데이터개수", "", "", "");
                     break;
                 case DeadBandType.TimeSec:
                     // TimeSec uses the label "시간(초단위)", while the other time units use the shorter
                     // "시간(단위)" form.
-                    codeName = velrania.Module.GetAppResource("", "시간(초단위)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(초단위)", "", "", "");
                     break;
                 case DeadBandType.TimeMin:
-                    codeName = velrania.Module.GetAppResource("", "시간(분)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(분)", "", "", "");
                     break;
                 case DeadBandType.TimeHour:
-                    codeName = velrania.Module.GetAppResource("", "시간(시)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(시)", "", "", "");
                     break;
                 case DeadBandType.TimeDay:
-                    codeName = velrania.Module.GetAppResource("", "시간(일)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(일)", "", "", "");
                     break;
                 case DeadBandType.TimeMonth:
-                    codeName = velrania.Module.GetAppResource("", "시간(월)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(월)", "", "", "");
                     break;
                 case DeadBandType.TimeYear:
-                    codeName = velrania.Module.GetAppResource("", "시간(년)", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시간(년)", "", "", "");
                     break;
                 case DeadBandType.Script:
-                    codeName = velrania.Module.GetAppResource("", "스크립트", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "스크립트", "", "", "");
                     break;
                 case DeadBandType.Alarm:
-                    codeName = velrania.Module.GetAppResource("", "알람일때", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "알람일때", "", "", "");
                     break;
                 case DeadBandType.Oper:
                     // Oper is the only DeadBandType member returned as a fixed string instead of
@@ -879,7 +879,7 @@ namespace sydetro.Type
                     codeName = "Oper";
                     break;
                 case DeadBandType.NumberKeyValue:
-                    codeName = velrania.Module.GetAppResource("", "키의값", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "키의값", "", "", "");
                     break;
             }
             return codeName;
@@ -887,20 +887,20 @@ namespace sydetro.Type
         public static string GetCommCodeName(ScriptTargetType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case ScriptTargetType.Alarm:
-                    codeName = velrania.Module.GetAppResource("", "알람설정", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "알람설정", "", "", "");
                     break;
                 case ScriptTargetType.DeadBand:
-                    codeName = velrania.Module.GetAppResource("", "데드밴드", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "데드밴드", "", "", "");
                     break;
                 case ScriptTargetType.TableName:
-                    codeName = velrania.Module.GetAppResource("", "테이블명", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "테이블명", "", "", "");
                     break;
                 case ScriptTargetType.KeyDataScript:
-                    codeName = velrania.Module.GetAppResource("", "Key Custom 스크립트", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "Key Custom 스크립트", "", "", "");
                     break;
                 case ScriptTargetType.GroupDataScrpt:
                     // GroupDataScrpt returns fixed English text. The KeyDataScript entry above
@@ -914,15 +914,15 @@ namespace sydetro.Type
         public static string GetCommCodeName(DeadBandApplyType code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case DeadBandApplyType.Always:
                     // ApplyTime is labelled "시작시간설정", which names a start-time setting.
-                    codeName = velrania.Module.GetAppResource("", "항상적용", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "항상적용", "", "", "");
                     break;
                 case DeadBandApplyType.ApplyTime:
-                    codeName = velrania.Module.GetAppResource("", "시작시간설정", "", "", "");
+                    codeName = iasm.Module.GetAppResource("", "시작시간설정", "", "", "");
                     break;
             }
             return codeName;
@@ -930,7 +930,7 @@ namespace sydetro.Type
         public static string GetCommCodeName(ConditionOperation code)
         {
             string codeName = "";
-            string strLanguage = velrania.Language;
+            string strLanguage = iasm.Language;
             switch (code)
             {
                 case ConditionOperation.Or:

@@ -1,4 +1,3 @@
-using velrania;
 using System.Collections.Generic;
 
 namespace sydetro.Type

@@ -1,10 +1,5 @@
 using System;
-using sydetro.BaseCtrl;
-using sydetro.Base.Gen;
-using sydetro.Base.Ctrl;
-using sydetro.Base.Atom;
 using sydetro.Base.Extension;
-using sydetro.Base.Proc;
 using System.Xml.Serialization;
 
 namespace sydetro.Type

@@ -1,5 +1,4 @@
 using System;
-using iAS3_Server;
 
 namespace sydetro.Type {
     /// <summary>

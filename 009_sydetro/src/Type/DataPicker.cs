@@ -1,5 +1,4 @@
 using iAS3_Platform;
-using iAS3_Platform.Framework;
 using System;
 using System.Windows.Forms;
 

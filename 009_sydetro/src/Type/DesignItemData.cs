@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.PowerPacks;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

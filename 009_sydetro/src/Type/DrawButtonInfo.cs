@@ -1,4 +1,3 @@
-using NetWorkerBase.Comm;
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;

@@ -46,7 +46,7 @@ namespace sydetro.Type
 
         public HColors(string ColorRGBText)
         {
-            System.Drawing.Color tmp = velrania.Convert.ToColor(ColorRGBText);
+            System.Drawing.Color tmp = iasm.Convert.ToColor(ColorRGBText);
             HColor = System.Windows.Media.Color.FromArgb(tmp.A, tmp.R, tmp.G, tmp.B);
             FormHcolor = tmp;
         }
@@ -54,7 +54,7 @@ namespace sydetro.Type
         {
             System.Drawing.Color color = System.Drawing.Color.FromArgb(HColor.A, HColor.R, HColor.G, HColor.B);
 
-            return velrania.Convert.ToColor(color);
+            return iasm.Convert.ToColor(color);
         }
 		public System.Drawing.Color ToColor()
 		{

@@ -21,6 +21,7 @@ namespace sydetro.Type {
     /// </summary>
     public enum HwCommType
     {
+        None = 0,
         Command = 1,
         LoadComm = 2,
         SaveComm = 3,

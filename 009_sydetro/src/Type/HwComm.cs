@@ -123,7 +123,7 @@ namespace sydetro.Type
             // not delay parsing of further frames.
             if (this.ReceiveUseTask)
             {
-                velrania.TaskEx(() => {
+                iasm.TaskEx(() => {
                     if (this.OnReceivePacket != null) this.OnReceivePacket(this,e);
                     if (COMMDEFINE.HaveCommCommandEvent())
                     {
@@ -197,7 +197,7 @@ namespace sydetro.Type
         {
             lock (LockSend)
             {
-                string UniCode = ExtensionDateTime.ToStringFileName(DateTime.Now) + "_" + DateTime.Now.Millisecond.ToString() + "_" + velrania.Convert.MakeSerialNoString(9,true,false,false);
+                string UniCode = ExtensionDateTime.ToStringFileName(DateTime.Now) + "_" + DateTime.Now.Millisecond.ToString() + "_" + iasm.Convert.MakeSerialNoString(9,true,false,false);
                 HWSendResult hSendResult = new HWSendResult();
                 hSendResult.isSuccess = false;
                 hSendResult.ErrorMessage = "";
@@ -639,7 +639,7 @@ namespace sydetro.Type
                                     // below.
                                     wrr.ProcessEvent.Reset();
                                     wrr.Event.Set();
-                                    velrania.DoEvents(false);
+                                    iasm.DoEvents(false);
 
                                     WaitStepExec = true;
                                     DateTime dtsProc = DateTime.Now;
@@ -650,7 +650,7 @@ namespace sydetro.Type
                                     {
                                         if (wrr.ProcessEvent.WaitOne(10, true)) break;
                                         if (DateTime.Now.Subtract(dtsProc).TotalMilliseconds >= (2000)) break;
-                                        velrania.DoEvents(false);
+                                        iasm.DoEvents(false);
                                     }
 
                                     if (this.FinishFlag) this.StepData.Clear();
@@ -863,7 +863,7 @@ namespace sydetro.Type
                         break;
                     }
 
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
 
                 if (!result.isSuccess)
@@ -1009,7 +1009,7 @@ namespace sydetro.Type
             this.m_sock.ReceiveBufferSize = SOCKETDEFINE.FileMaxBuffer;
             this.m_sock.SendBufferSize = SOCKETDEFINE.FileMaxBuffer;
             this.m_sock.NoDelay = true;
-            FireSocketConnecting(velrania.Module.GetVelraniaResource("__IAS_0019", "{a}에 접속중입니다.").Replace("{a}", Address) + "..");
+            FireSocketConnecting(iasm.Module.GetVelraniaResource("__IAS_0019", "{a}에 접속중입니다.").Replace("{a}", Address) + "..");
 
             AsyncCallback callback = new AsyncCallback(SocketConnectResult);
             try
@@ -1053,7 +1053,7 @@ namespace sydetro.Type
 
             }
 
-            FireSocketConnecting(velrania.Module.GetVelraniaResource("__IAS_0031","접속 여부를 확인하고 있습니다."));
+            FireSocketConnecting(iasm.Module.GetVelraniaResource("__IAS_0031","접속 여부를 확인하고 있습니다."));
             // The socket's Connected state decides success, not whether EndConnect threw. rs
             // carries the exception text, if any, into the error event.
             if (!sock.Connected)
@@ -1751,7 +1751,7 @@ namespace sydetro.Type
                             {
                                 goto SendStep1;
                             }
-                            result.ErrorMessage = result.LastStep.ToString() + velrania.Module.GetAppResource("__SYS_3091", "초 후 대기 타임아웃");
+                            result.ErrorMessage = result.LastStep.ToString() + iasm.Module.GetAppResource("__SYS_3091", "초 후 대기 타임아웃");
                             this.CallReceivePacket(new OnReceivePacketEventArgs(new HWPACKET(), PacketReceiveFlag.TimeOutError, result.ErrorMessage));
                             WaitAckAlive = true;
                             break;
@@ -1764,7 +1764,7 @@ namespace sydetro.Type
 
                             if (tmpResult.Event.WaitOne(10, true))
                             {
-                                velrania.DoEvents(false);
+                                iasm.DoEvents(false);
                                 // LastStep is advanced on both the local result and the shared
                                 // entry, because the receive path reads the shared entry's
                                 // LastStep to pick the expected operation number.
@@ -1855,7 +1855,7 @@ namespace sydetro.Type
                                             {
                                                 if (result.StepCount6 > TimeOutCount)
                                                 {
-                                                    result.ErrorMessage = "Step" + result.LastStep.ToString() + velrania.Module.GetAppResource("__SYS_3092", "후 대기 타임아웃");
+                                                    result.ErrorMessage = "Step" + result.LastStep.ToString() + iasm.Module.GetAppResource("__SYS_3092", "후 대기 타임아웃");
                                                     this.CallReceivePacket(new OnReceivePacketEventArgs(new HWPACKET(), PacketReceiveFlag.TimeOutError, result.ErrorMessage));
                                                     break;
                                                 }
@@ -1883,7 +1883,7 @@ namespace sydetro.Type
                             WaitAckAlive = true;
                             break;
                         }
-                        velrania.DoEvents(false);
+                        iasm.DoEvents(false);
                     }
 
 
@@ -1956,7 +1956,7 @@ namespace sydetro.Type
                         {
                             if (result.StepReceiveCount > TimeOutCount)
                             {
-                                result.ErrorMessage = velrania.Module.GetAppResource("__SYS_3093","대기 타임아웃");
+                                result.ErrorMessage = iasm.Module.GetAppResource("__SYS_3093","대기 타임아웃");
                                 break;
                             }
                             goto SendStep1;

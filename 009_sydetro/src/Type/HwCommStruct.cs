@@ -313,7 +313,7 @@ namespace sydetro.Type
                                     // change the object.
                                     if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
                                     {
-                                        object newobj = velrania.Convert.GetNewObject(simple.SourceType.Type);
+                                        object newobj = iasm.Convert.GetNewObject(simple.SourceType.Type);
                                         this.SetPropertyValue(simple.Field, newobj);
                                         bd = (HwCommStruct)newobj;
                                     }
@@ -350,8 +350,8 @@ namespace sydetro.Type
             try
             {
                 ChangedArgument.Add(new ArgumentChange(propertyname
-                    , velrania.Convert.ClassDebug(oldvalue, "=", "", ",", false, true, null)
-                    , velrania.Convert.ClassDebug(newValue, "=", "", ",", false, true, null)
+                    , iasm.Convert.ClassDebug(oldvalue, "=", "", ",", false, true, null)
+                    , iasm.Convert.ClassDebug(newValue, "=", "", ",", false, true, null)
                 ));
             }
             catch
@@ -396,7 +396,7 @@ namespace sydetro.Type
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                object newobj = velrania.Convert.GetNewObject(simple.SourceType.Type);
+                                object newobj = iasm.Convert.GetNewObject(simple.SourceType.Type);
                                 this.SetPropertyValue(simple.Field, newobj);
                                 bd = (HwCommStruct)newobj;
                             }
@@ -738,7 +738,7 @@ namespace sydetro.Type
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                object newobj = velrania.Convert.GetNewObject(simple.SourceType.Type);
+                                object newobj = iasm.Convert.GetNewObject(simple.SourceType.Type);
                                 this.SetPropertyValue(simple.Field, newobj);
                                 bd = (HwCommStruct)newobj;
                             }
@@ -794,7 +794,7 @@ namespace sydetro.Type
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                object newobj = velrania.Convert.GetNewObject(simple.SourceType.Type);
+                                object newobj = iasm.Convert.GetNewObject(simple.SourceType.Type);
                                 this.SetPropertyValue(simple.Field, newobj);
                                 bd = (HwCommStruct)newobj;
                             }
@@ -843,7 +843,7 @@ namespace sydetro.Type
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
                             {
-                                object newobj = velrania.Convert.GetNewObject(simple.SourceType.Type);
+                                object newobj = iasm.Convert.GetNewObject(simple.SourceType.Type);
                                 this.SetPropertyValue(simple.Field, newobj);
                                 bd = (HwCommStruct)newobj;
                             }

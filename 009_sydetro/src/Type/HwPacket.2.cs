@@ -7,9 +7,7 @@ using System.Text;
 using sydetro.Base.Extension;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using NCalc;
 using System.Runtime.Remoting;
-using sydetro.Base.JsonTools;
 
 namespace sydetro.Type
 {
@@ -1184,12 +1182,12 @@ namespace sydetro.Type
                             ByteControl _parser = new ByteControl(res._Data.Byte, COMMDEFINE.HwBigEndian, true);
                             HeaderFromByteResult headerRes = COMMDEFINE.HeaderFromByte(_parser);
 
-                            COMMDEFINE.DefaultTypeTransArgs transArgs = new COMMDEFINE.DefaultTypeTransArgs(null, velrania.PGMINFO.ProgramID,
+                            COMMDEFINE.DefaultTypeTransArgs transArgs = new COMMDEFINE.DefaultTypeTransArgs(null, iasm.PGMINFO.ProgramID,
                                 (UInt16)ExtensionString.ToInteger(headerRes.Header.Get("StructID")),
                                 ExtensionString.ToInteger(headerRes.Header.Get("Version")), null);
                             COMMDEFINE.OnDefaultTypeTrans(transArgs);
 
-                            object t = velrania.Convert.GetNewObject(transArgs.TargetType);
+                            object t = iasm.Convert.GetNewObject(transArgs.TargetType);
                             res._Data.HwCommData = (HwCommStruct)t;
                         }
                         else {

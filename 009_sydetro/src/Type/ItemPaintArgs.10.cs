@@ -4,17 +4,12 @@ using System.Drawing.Text;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Media;
-using ExtensionMethod;
-using Mathematics;
 using System.Windows.Markup;
 
 using System.Windows.Media.TextFormatting;
-using ItemsBaseCore;
-using PLCControlSystems;
 using ProtoBuf;
 using System.Drawing.Drawing2D;
 using System.Windows.Interop;
-using velrania;
 using System.Drawing.Imaging;
 using Brush = System.Drawing.Brush;
 using Point = System.Windows.Point;
@@ -36,7 +31,7 @@ namespace sydetro.Type
             {
                 if (ExtensionString.IsNullOrEmpty(s)) return;
                 if (font == null || brush == null) return;
-                if (DrawingTargetMode != PaintGraphicMode.Normal) return;
+                if (DrawingTargetMode != PaintGraphicMode.MainPaint) return;
 
                 // The visibility test uses the zoomed, offset rectangle. The vector path below
                 // still draws at the unzoomed layoutRectangle position, while the GDI+ path uses
@@ -81,7 +76,7 @@ namespace sydetro.Type
         public void DrawString(string s, Font font, Brush brush, StringFormat format)
         {
             if (font == null || brush == null) return;
-            if (DrawingTargetMode != PaintGraphicMode.Normal) return;
+            if (DrawingTargetMode != PaintGraphicMode.MainPaint) return;
             DrawString(s, font, brush, new Rect(0, 0, SourceRect.Width, SourceRect.Height), format);
         }
         public void DrawString(string s, Font font, Brush brush, PointF point, StringFormat strformat = null)
@@ -93,7 +88,7 @@ namespace sydetro.Type
             try
             {
                 if (brush == null) return;
-                if (DrawingTargetMode != PaintGraphicMode.Normal) return;
+                if (DrawingTargetMode != PaintGraphicMode.MainPaint) return;
 
                 Rect NewRect = AddPointAndZoomSize(layoutRectangle, gData.Rectangle.Left, gData.Rectangle.Top, gData.ZoomX, gData.ZoomY);
                 if (CheckVisibleScreenLine)
@@ -113,7 +108,7 @@ namespace sydetro.Type
                     if (f.Size <= GDIFontHideSize) return;
                 }
                 // With no format given, the text is centred both ways inside the box.
-                if (format == null) format = velrania.AllCenterFormat;
+                if (format == null) format = iasm.AllCenterFormat;
 
                 if (gr != null)
                 {
@@ -171,7 +166,7 @@ namespace sydetro.Type
             try
             {
                 if (brush == null) return;
-                if (DrawingTargetMode != PaintGraphicMode.Normal) return;
+                if (DrawingTargetMode != PaintGraphicMode.MainPaint) return;
                 Rect NewRect = AddPointAndZoomSize(layoutRectangle, gData.Rectangle.Left, gData.Rectangle.Top, gData.ZoomX, gData.ZoomY);
                 if (CheckVisibleScreenLine)
                 {

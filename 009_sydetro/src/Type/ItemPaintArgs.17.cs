@@ -19,7 +19,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using sydetro.Type;
-using iasm;
+using static sydetro.iasm;
 namespace sydetro.Type
 {
     public partial class ItemPaintArgs : EventArgs

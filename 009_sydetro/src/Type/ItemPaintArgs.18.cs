@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Windows;
 using System.Windows.Media;
+using static sydetro.iasm;
 
-using velrania;
 
 namespace sydetro.Type {
     public partial class ItemPaintArgs : EventArgs {

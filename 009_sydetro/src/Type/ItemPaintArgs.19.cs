@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Color = System.Drawing.Color;
 using DashStyle = System.Drawing.Drawing2D.DashStyle;
+using static sydetro.iasm;
 
 namespace sydetro.Type
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows;
-using velrania;
 using Point = System.Windows.Point;
 using FontStyle = System.Drawing.FontStyle;
+using static sydetro.iasm;
 
 namespace sydetro.Type
 {
@@ -37,8 +37,8 @@ namespace sydetro.Type
                     Rect squareRect2 = new Rect();
                     // Both rectangles are squared so the circle stays round whatever the item's
                     // aspect ratio.
-                    squareRect = velrania.MathEx.Rect_SquareTrans(temp, true);
-                    squareRect2 = velrania.MathEx.Rect_SquareTrans(originrect, true);
+                    squareRect = iasm.MathEx.Rect_SquareTrans(temp, true);
+                    squareRect2 = iasm.MathEx.Rect_SquareTrans(originrect, true);
 
                     Point cPot = DrawEllipsePiePanel_cPoint(squareRect, shape, Location);//중심점 계산
 

@@ -10,11 +10,11 @@ using System.Windows.Automation.Peers;
 using System.Windows.Input;
 using System.Windows.Automation;
 using System.Drawing;
-using velrania;
 using sydetro.Win.Forms;
 using sydetro.Win.Tool.UI;
 using Point = System.Windows.Point;
 using Brushes = System.Drawing.Brushes;
+using static sydetro.iasm;
 
 namespace sydetro.Type
 {
@@ -901,7 +901,7 @@ namespace sydetro.Type
                         {
                             Data = new BD_CharData() {
                                 DataType = BD_CharDataType.StaticData,
-                                StaticText = velrania.Module.GetAppResource("sydetro.Base.CurveEditor", "커서 위치", "StaticText1", "커서 위치", "0") + " : " + System_Drawing.DisplayDateTime(item.CursorPos, item.DateTimeDisplay, false)
+                                StaticText = iasm.Module.GetAppResource("sydetro.Base.CurveEditor", "커서 위치", "StaticText1", "커서 위치", "0") + " : " + System_Drawing.DisplayDateTime(item.CursorPos, item.DateTimeDisplay, false)
                             },
                             Display = item.CursorChar
                         }

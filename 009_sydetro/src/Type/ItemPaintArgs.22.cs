@@ -7,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using sydetro;
-using iasmlib;
-using BitMiracle.LibTiff.Classic;
 using System.Drawing;
 using System.Media;
 
@@ -465,7 +463,7 @@ namespace sydetro.Type
                         DrawRectangle(System.Drawing.Pens.Gainsboro, rect);
                         // Style 1 uses a fixed font at size 10 and ignores fontName; style 2
                         // scales the text through DrawStringFull instead.
-                        DrawString("no data", new System.Drawing.Font("나눔고딕", 10), System.Drawing.Brushes.WhiteSmoke, rect, velrania.AllCenterFormat);
+                        DrawString("no data", new System.Drawing.Font("나눔고딕", 10), System.Drawing.Brushes.WhiteSmoke, rect, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -476,7 +474,7 @@ namespace sydetro.Type
 
                             FillRectangle(System.Drawing.Brushes.SteelBlue, Section_Rect_1);
                             DrawRectangle(System.Drawing.Pens.Gray, Section_Rect_1);
-                            DrawString("on", new System.Drawing.Font("나눔고딕", 10, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.White, Section_Rect_1, velrania.AllCenterFormat);
+                            DrawString("on", new System.Drawing.Font("나눔고딕", 10, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.White, Section_Rect_1, iasm.AllCenterFormat);
 
                         }
                         else
@@ -487,7 +485,7 @@ namespace sydetro.Type
                             Rect Section_Rect_1 = rect.Compact(rect.Width / 10);
                             FillRectangle(System.Drawing.Brushes.Gainsboro, Section_Rect_1);
                             DrawRectangle(System.Drawing.Pens.Silver, Section_Rect_1);
-                            DrawString("off", new System.Drawing.Font("나눔고딕", 10), System.Drawing.Brushes.Silver, Section_Rect_1, velrania.AllCenterFormat);
+                            DrawString("off", new System.Drawing.Font("나눔고딕", 10), System.Drawing.Brushes.Silver, Section_Rect_1, iasm.AllCenterFormat);
 
                         }
                     }
@@ -498,7 +496,7 @@ namespace sydetro.Type
                     if (data == null)
                     {
                         DrawRectangle(System.Drawing.Pens.Gainsboro, rect);
-                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, rect, 3, velrania.AllCenterFormat);
+                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, rect, 3, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -509,7 +507,7 @@ namespace sydetro.Type
 
                             FillRectangle(System.Drawing.Brushes.SteelBlue, Section_Rect_1);
                             DrawRectangle(System.Drawing.Pens.Gray, Section_Rect_1);
-                            DrawStringFull(TextDef, "on", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.White, Section_Rect_1, 3, velrania.AllCenterFormat);
+                            DrawStringFull(TextDef, "on", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.White, Section_Rect_1, 3, iasm.AllCenterFormat);
 
                         }
                         else
@@ -517,7 +515,7 @@ namespace sydetro.Type
                             Rect Section_Rect_1 = rect;
                             FillRectangle(System.Drawing.Brushes.Gainsboro, Section_Rect_1);
                             DrawRectangle(System.Drawing.Pens.Silver, Section_Rect_1);
-                            DrawStringFull(TextDef, "off", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.Silver, Section_Rect_1, 3, velrania.AllCenterFormat);
+                            DrawStringFull(TextDef, "off", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.Silver, Section_Rect_1, 3, iasm.AllCenterFormat);
 
                         }
                     }
@@ -527,11 +525,11 @@ namespace sydetro.Type
                     System.Drawing.Imaging.Metafile bd_on_bit_first_Meta_1 = MetaInfo("bd_bit_on", Resources.bd_bit_on);
                     // The picture area keeps the metafile's aspect ratio inside rect, and the "no
                     // data" outline uses this fitted area rather than the full rect.
-                    Rect Rect_Picture_1 = velrania.Picture.RatioSizeD(rect, new System.Windows.Size(bd_on_bit_first_Meta_1.Width, bd_on_bit_first_Meta_1.Height));
+                    Rect Rect_Picture_1 = iasm.Picture.RatioSizeD(rect, new System.Windows.Size(bd_on_bit_first_Meta_1.Width, bd_on_bit_first_Meta_1.Height));
                     if (data == null)
                     {
                         DrawRectangle(System.Drawing.Pens.Gainsboro, Rect_Picture_1);
-                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_1, 3, velrania.AllCenterFormat);
+                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_1, 3, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -550,11 +548,11 @@ namespace sydetro.Type
                     // only in the image used for the off state.
                     System.Drawing.Imaging.Metafile bd_bit_on_only_Meta_1 = MetaInfo("bd_bit_on_only", Resources.bd_bit_on_only);
 
-                    Rect Rect_Picture_2 = velrania.Picture.RatioSizeD(rect, new System.Windows.Size(bd_bit_on_only_Meta_1.Width, bd_bit_on_only_Meta_1.Height));
+                    Rect Rect_Picture_2 = iasm.Picture.RatioSizeD(rect, new System.Windows.Size(bd_bit_on_only_Meta_1.Width, bd_bit_on_only_Meta_1.Height));
                     if (data == null)
                     {
                         DrawRectangle(System.Drawing.Pens.Gainsboro, Rect_Picture_2);
-                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_2, 3, velrania.AllCenterFormat);
+                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_2, 3, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -570,11 +568,11 @@ namespace sydetro.Type
                     break;
                 case 5:
                     System.Drawing.Imaging.Metafile bd_bit_on_only_Meta_2 = MetaInfo("bd_bit_on_only", Resources.bd_bit_on_only);
-                    Rect Rect_Picture_3 = velrania.Picture.RatioSizeD(rect, new System.Windows.Size(bd_bit_on_only_Meta_2.Width, bd_bit_on_only_Meta_2.Height));
+                    Rect Rect_Picture_3 = iasm.Picture.RatioSizeD(rect, new System.Windows.Size(bd_bit_on_only_Meta_2.Width, bd_bit_on_only_Meta_2.Height));
                     if (data == null)
                     {
                         DrawRectangle(System.Drawing.Pens.Gainsboro, Rect_Picture_3);
-                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_3, 3, velrania.AllCenterFormat);
+                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_3, 3, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -592,11 +590,11 @@ namespace sydetro.Type
                 case 6:
 
                     System.Drawing.Imaging.Metafile bd_sw_on_Meta = MetaInfo("bd_sw_on", Resources.bd_sw_on);
-                    Rect Rect_Picture_4 = velrania.Picture.RatioSizeD(rect, new System.Windows.Size(bd_sw_on_Meta.Width, bd_sw_on_Meta.Height));
+                    Rect Rect_Picture_4 = iasm.Picture.RatioSizeD(rect, new System.Windows.Size(bd_sw_on_Meta.Width, bd_sw_on_Meta.Height));
                     if (data == null)
                     {
                         DrawRectangle(System.Drawing.Pens.Gainsboro, Rect_Picture_4);
-                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_4, 3, velrania.AllCenterFormat);
+                        DrawStringFull(TextDef, "no data", fontName, System.Drawing.FontStyle.Bold, System.Drawing.Brushes.WhiteSmoke, Rect_Picture_4, 3, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -731,7 +729,7 @@ namespace sydetro.Type
                             fontName, fontName, fontName, Header, Value, Unit,
                             headerBR, valueBR, unitBR,
                             System.Drawing.FontStyle.Bold, System.Drawing.FontStyle.Bold, System.Drawing.FontStyle.Regular,
-                            velrania.AllCenterFormat, velrania.AllRightFormat, velrania.AllLeftFormat,
+                            iasm.AllCenterFormat, iasm.AllRightFormat, iasm.AllLeftFormat,
                             Rs[0], Rs[1], Rs[2], HeaderBack, ValueUnitBack, HeaderBG, headerBorder, ValueUnitBorder, ValueUnitSpace, unitDown, Disable);
 
 
@@ -769,7 +767,7 @@ namespace sydetro.Type
                                                 fontName, fontName, fontName, Header, Value, Unit,
                                                 headertextbrush, valuetextbrush, unittextbrush,
                                                 System.Drawing.FontStyle.Bold, System.Drawing.FontStyle.Bold, System.Drawing.FontStyle.Regular,
-                                                velrania.AllLeftFormat, velrania.AllRightFormat, velrania.AllLeftFormat,
+                                                iasm.AllLeftFormat, iasm.AllRightFormat, iasm.AllLeftFormat,
                                                 Rs[0], Rs[1], Rs[2], System.Drawing.Color.Transparent, System.Drawing.Color.Transparent, null, System.Drawing.Color.Transparent, System.Drawing.Color.Transparent, 0, unitDown);
 
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using sydetro.Core;
 using sydetro.Type;
 using FontStyle = System.Drawing.FontStyle;
 namespace sydetro.Type
@@ -26,7 +25,7 @@ namespace sydetro.Type
             // valuePer sets how much of the rectangle goes to the right-aligned value. The rest
             // goes to the left-aligned unit.
             var rts = rt.Split_2_Percent( valuePer);
-            DrawItemDataVU(def_value, def_unit, fontName, fontName, Value, Unit, valueBR, unitBR, FontStyle.Bold, FontStyle.Regular, velrania.AllRightFormat, velrania.AllLeftFormat, rts[0], rts[1], ValueUnitBack, ValueUnitBorder, 0, unitDown);
+            DrawItemDataVU(def_value, def_unit, fontName, fontName, Value, Unit, valueBR, unitBR, FontStyle.Bold, FontStyle.Regular, iasm.AllRightFormat, iasm.AllLeftFormat, rts[0], rts[1], ValueUnitBack, ValueUnitBorder, 0, unitDown);
         }
         /// <summary>
         /// This variant draws the same value and unit layout with no background or border.
@@ -38,7 +37,7 @@ namespace sydetro.Type
                 rt = rect.Compact(compact);
             var rts = rt.Split_2_Percent( valuePer);
             DrawItemDataVU(def_value, def_unit, fontName, fontName, Value, Unit, valuetextbrush, unittextbrush
-                , FontStyle.Bold, FontStyle.Regular, velrania.AllRightFormat, velrania.AllLeftFormat, rts[0], rts[1], Color.Transparent, Color.Transparent, 0, unitDown);
+                , FontStyle.Bold, FontStyle.Regular, iasm.AllRightFormat, iasm.AllLeftFormat, rts[0], rts[1], Color.Transparent, Color.Transparent, 0, unitDown);
         }
         public void DrawItemDataVU_Transparent(Rect rect, double compact, double valuePer, string def_value, string def_unit, string fontName, bool Connected, string Value, string Unit, Brush valuetextbrush, Brush unittextbrush, double unitDown = 2)
         {
@@ -54,7 +53,7 @@ namespace sydetro.Type
                 Unit = "";
             }
             DrawItemDataVU(def_value, def_unit, fontName, fontName, Value, Unit, valuetextbrush, unittextbrush
-                , FontStyle.Bold, FontStyle.Regular, velrania.AllRightFormat, velrania.AllLeftFormat, rts[0], rts[1], Color.Transparent, Color.Transparent, 0, unitDown);
+                , FontStyle.Bold, FontStyle.Regular, iasm.AllRightFormat, iasm.AllLeftFormat, rts[0], rts[1], Color.Transparent, Color.Transparent, 0, unitDown);
         }
         private void DrawItemDataVU(string def_value, string def_unit, string fontNameValue, string fontNameData,
             string Value, string Unit, Brush valueBR, Brush unitBR, FontStyle valueStyle, FontStyle uniStyle,
@@ -208,7 +207,7 @@ namespace sydetro.Type
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
             // The title image is greyed when the item is off.
-            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
+            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
         }
         public void DrawItemColorHVU_OffOnError(Rect rect, double leftPercent, bool onOffFlag, bool alarmOffFlag, string wmfkey, byte[] wmfimage, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor, System.Drawing.Color errorBaseColor)
         {
@@ -224,7 +223,7 @@ namespace sydetro.Type
             }
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(null, wmfkey, wmfimage, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag);
+            DrawItemColorHVU(null, wmfkey, wmfimage, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag);
         }
         public void DrawItemColorHVU_OffOnError(Rect rect, double leftPercent, bool onOffFlag, bool alarmOffFlag, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor, System.Drawing.Color errorBaseColor, bool isDisabled = false)
         {
@@ -242,7 +241,7 @@ namespace sydetro.Type
             Rect[] rts = rect.Split_2_Percent(leftPercent);
             // Passing zero for image spacing means no icon space is reserved. The header text then
             // starts only headerSpace from the left edge.
-            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag,isDisabled);
+            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag,isDisabled);
         }
         public void DrawItemColorHVU_OnOff(Rect rect, double leftPercent, bool onOffFlag, string imageKey, Image TitleImage, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor)
         {
@@ -251,7 +250,7 @@ namespace sydetro.Type
                 col = onBaseColor;
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
+            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
         }
         public void DrawItemColorHVU_OnOff(Rect rect, double leftPercent, bool onOffFlag, string wmfkey, byte[] wmfimage, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor)
         {
@@ -260,7 +259,7 @@ namespace sydetro.Type
                 col = onBaseColor;
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(null, wmfkey, wmfimage, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
+            DrawItemColorHVU(null, wmfkey, wmfimage, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
         }
         public void DrawItemColorHVU_OnOff(Rect rect, double leftPercent, bool onOffFlag, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor)
         {
@@ -269,7 +268,7 @@ namespace sydetro.Type
                 col = onBaseColor;
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
+            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
         }
         public void DrawItemColorHVU_Simple(Rect rect, double leftPercent, Image TitleImage, string def_header, string def_value, string fontName,
             string Header, string Value, string Unit, Brush headerBR, Brush valueBR, System.Drawing.Color BaseColor)
@@ -277,19 +276,19 @@ namespace sydetro.Type
             Rect[] rts = rect.Split_2_Percent(leftPercent);
             // The simple variants draw the item in one base colour with caller-supplied brushes
             // and never grey the icon.
-            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
+            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
         }
         public void DrawItemColorHVU_Simple(Rect rect, double leftPercent, string wmfkey, byte[] wmfimage, string def_header, string def_value, string fontName,
             string Header, string Value, string Unit, Brush headerBR, Brush valueBR, System.Drawing.Color BaseColor)
         {
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(null, wmfkey, wmfimage, 3, def_header, def_value, fontName, fontName, 1, 1, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
+            DrawItemColorHVU(null, wmfkey, wmfimage, 3, def_header, def_value, fontName, fontName, 1, 1, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
         }
         public void DrawItemColorHVU_Simple(Rect rect, double leftPercent, string def_header, string def_value, string fontName,
             string Header, string Value, string Unit, Brush headerBR, Brush valueBR, System.Drawing.Color BaseColor)
         {
             Rect[] rts = rect.Split_2_Percent(leftPercent);
-            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, velrania.AllLeftFormat, velrania.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
+            DrawItemColorHVU(null, "", null, 0, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, headerBR, valueBR, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], BaseColor, Color.Transparent, null, false, false, false);
         }
         /// <summary>
         /// This paints a header cell and a value cell. The header gets a background, an icon, text
@@ -422,12 +421,12 @@ namespace sydetro.Type
             Brush forecolor = System.Drawing.Brushes.White;
             // A null format falls back to right-aligned value text.
             if (valueformat == null)
-                valueformat = velrania.AllRightFormat;
+                valueformat = iasm.AllRightFormat;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
             // The last flag greys the title image whenever the item is off.
             DrawItemColorHVU(e, TitleImage, "", null, 3f, fontName, fontName, 1f, 1f,
                 Header, Value, Unit, new System.Drawing.SolidBrush(fc), forecolor, FontStyle.Bold, FontStyle.Bold,
-                velrania.AllLeftFormat, valueformat, rts[0].ToRectangleF(), rts[1].ToRectangleF(), col, System.Drawing.Color.Transparent, null, false, !onOffFlag, titlFontSize, dataFontSize, Disable);
+                iasm.AllLeftFormat, valueformat, rts[0].ToRectangleF(), rts[1].ToRectangleF(), col, System.Drawing.Color.Transparent, null, false, !onOffFlag, titlFontSize, dataFontSize, Disable);
         }
         /// <summary>
         /// This static version mirrors the instance painter using RectangleF and explicit point

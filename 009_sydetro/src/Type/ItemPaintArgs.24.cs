@@ -1,4 +1,3 @@
-using sydetro.EnumCollection;
 using sydetro.Properties;
 using sydetro.Type;
 using sydetro.Win.Tool;

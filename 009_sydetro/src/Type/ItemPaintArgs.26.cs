@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -7,6 +6,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Media.TextFormatting;
+using static sydetro.iasm;
 
 
 namespace sydetro.Type
@@ -14,7 +14,7 @@ namespace sydetro.Type
     /// <summary>
     /// 相關繪製Wpf的工具方法
     /// </summary>
-    public class ItemPaintArgs : EventArgs
+    public partial class ItemPaintArgs : EventArgs
     {
         /// <summary>
         /// 建立一個折線圖

@@ -151,7 +151,7 @@ namespace sydetro.Type
                                     {
                                         // Quarter, Top: the arc spans 45 to 45+L on a box twice
                                         // Area's height. For example, L = 30 gives 45..75.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height * 2), 45, 45 + Length_Arc, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height * 2), 45, 45 + Length_Arc, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
@@ -160,7 +160,7 @@ namespace sydetro.Type
                                     {
                                         // Clockwise counterpart: the arc ends at 135 and starts L
                                         // degrees before it. For example, L = 30 gives 105..135.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height * 2), 135 - Length_Arc, 135, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height * 2), 135 - Length_Arc, 135, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         // Here the closing line runs from the end to the center.
@@ -179,7 +179,7 @@ namespace sydetro.Type
                                     {
                                         // Bottom: the box is moved up one height so that its lower
                                         // half covers Area, and the arc starts at 225.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - Area.Height, Area.Width, Area.Height * 2), 225, 225 + Length_Arc, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - Area.Height, Area.Width, Area.Height * 2), 225, 225 + Length_Arc, sydetro.Type.EllipseDirection.Counterclockwise);
                                         // This branch draws the end radius first and returns
                                         // through the start point, matching the direction the arc
                                         // is traced.
@@ -191,7 +191,7 @@ namespace sydetro.Type
                                     {
                                         // The clockwise direction is passed here, so the start
                                         // angle 135+L is larger than the end angle 135.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - Area.Height, Area.Width, Area.Height * 2), 135 + Length_Arc, 135, sydetro.EllipseDirection.Clockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - Area.Height, Area.Width, Area.Height * 2), 135 + Length_Arc, 135, sydetro.Type.EllipseDirection.Clockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -208,7 +208,7 @@ namespace sydetro.Type
                                         // up-left, so Area holds one quadrant around the ellipse
                                         // center. The arc runs from 270 to 360-(90-L) = 270+L. For
                                         // example, L = 30 gives 270..300.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 270, 360 - (90 - Length_Arc), sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 270, 360 - (90 - Length_Arc), sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -220,7 +220,7 @@ namespace sydetro.Type
                                         if (Length_Arc == 90) Length_Arc = 89;
                                         // The arc ends at 360 and begins 90-L past 270. For
                                         // example, L = 30 gives 330..360.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 270 + (90 - Length_Arc), 360, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 270 + (90 - Length_Arc), 360, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -235,7 +235,7 @@ namespace sydetro.Type
                                     {
                                         // BottomLeft: the box is moved up only, and the arc runs
                                         // 180..180+L.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 180, 180 + Length_Arc, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 180, 180 + Length_Arc, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -247,7 +247,7 @@ namespace sydetro.Type
                                         if (Length_Arc == 90) Length_Arc = 89;
                                         // The arc ends at 270 and starts at 180+(90-L). For
                                         // example, L = 30 gives 240..270.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 180 + (90 - Length_Arc), 270, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y - (float)(Area.Height), (float)(Area.Width * 2), (float)(Area.Height * 2)), 180 + (90 - Length_Arc), 270, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -262,7 +262,7 @@ namespace sydetro.Type
                                     {
                                         // TopRight: 90-(90-L) simplifies to L, so the arc runs
                                         // 0..L on a box shifted left.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 0, 90 - (90 - Length_Arc), sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 0, 90 - (90 - Length_Arc), sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -271,7 +271,7 @@ namespace sydetro.Type
                                     {
                                         // The arc ends at 90 and starts at 90-L. For example, L =
                                         // 30 gives 60..90.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 90 - Length_Arc, 90, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 90 - Length_Arc, 90, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -286,7 +286,7 @@ namespace sydetro.Type
                                     {
                                         // TopLeft: the box is unshifted and doubled, and the arc
                                         // runs 90..90+L.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 90, 180 - (90 - Length_Arc), sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 90, 180 - (90 - Length_Arc), sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -294,7 +294,7 @@ namespace sydetro.Type
                                     else
                                     {
                                         // The arc ends at 180 and starts at 180-L.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 180 - Length_Arc, 180, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height * 2)), 180 - Length_Arc, 180, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -309,7 +309,7 @@ namespace sydetro.Type
                                     {
                                         // Quarter, Left: the box is doubled in width only, and the
                                         // arc starts at 135.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), 135, 135 + Length_Arc, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), 135, 135 + Length_Arc, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
@@ -318,7 +318,7 @@ namespace sydetro.Type
                                     {
                                         // Negative angles are used with the clockwise direction.
                                         // For example, L = 30 gives -105 down to -135.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), -135 + Length_Arc, -135, sydetro.EllipseDirection.Clockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), -135 + Length_Arc, -135, sydetro.Type.EllipseDirection.Clockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -334,7 +334,7 @@ namespace sydetro.Type
                                     {
                                         // Right: the box is shifted left one width, and the arc
                                         // runs -45..-45+L.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), -45, -45 + Length_Arc, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), -45, -45 + Length_Arc, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
@@ -343,7 +343,7 @@ namespace sydetro.Type
                                     {
                                         // The arc ends at 45 and starts at 45-L. For example, L =
                                         // 30 gives 15..45.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), 45 - Length_Arc, 45, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X - (float)(Area.Width), Area.Y, (float)(Area.Width * 2), (float)(Area.Height)), 45 - Length_Arc, 45, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -368,7 +368,7 @@ namespace sydetro.Type
                                     {
                                         // 225-(270-L) equals L-45, so the arc runs -45..L-45. With
                                         // L = 270 that is -45..225.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), -45, 225 - (270 - Length_Arc), sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), -45, 225 - (270 - Length_Arc), sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -380,7 +380,7 @@ namespace sydetro.Type
                                         if (Length_Arc == 270) Length_Arc = 269;
                                         // The arc ends at 225 and starts at -45+(270-L). For
                                         // example, L = 200 gives 25..225.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), -45 + (270 - Length_Arc), 225, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), -45 + (270 - Length_Arc), 225, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -395,7 +395,7 @@ namespace sydetro.Type
                                     {
                                         // Bottom: 405-(270-L) equals 135+L, so the arc runs
                                         // 135..135+L.
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), 135, 405 - (270 - Length_Arc), sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), 135, 405 - (270 - Length_Arc), sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_End.X, (float)m_End.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_Start.X, (float)m_Start.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -404,7 +404,7 @@ namespace sydetro.Type
                                     {
                                         // Same reduction of 270 to 269 as the Top case.
                                         if (Length_Arc == 270) Length_Arc = 269;
-                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), 135 + (270 - Length_Arc), 405, sydetro.EllipseDirection.Counterclockwise);
+                                        var pt = GraphicsPat_ArcShape(new Rect(Area.X, Area.Y, Area.Width, Area.Height), 135 + (270 - Length_Arc), 405, sydetro.Type.EllipseDirection.Counterclockwise);
                                         path.AddLine((float)m_Center.X, (float)m_Center.Y, (float)m_Start.X, (float)m_Start.Y);
                                         path.AddPath(pt, false);
                                         path.AddLine((float)m_End.X, (float)m_End.Y, (float)m_Center.X, (float)m_Center.Y);
@@ -423,7 +423,7 @@ namespace sydetro.Type
         /// <summary>
         /// Fills rr, or Realgp when it is given, with the texture's image, clipped to the shape.
         /// This method disposes Targetbr, so callers must not use the brush afterwards. A metafile
-        /// and rotation placed in sydetro.System_Drawing are consumed and cleared by this call.
+        /// and rotation placed in sydetro.Type.System_Drawing are consumed and cleared by this call.
         /// </summary>
         private void CoreFILLImage(TextureBrush Targetbr, Rect rr, FILLImageType Type, GraphicsPath Realgp = null)
         {
@@ -441,7 +441,7 @@ namespace sydetro.Type
                     // Uniform: rr is shrunk to the image's aspect ratio and centred, so the image
                     // is not distorted. The clip shape is then built from this smaller rect as
                     // well.
-                    rr = velrania.Picture.RatioSizeD(rr, new Size(Targetbr.Image.Width, Targetbr.Image.Height), false, System.Drawing.ContentAlignment.MiddleCenter);
+                    rr = iasm.Picture.RatioSizeD(rr, new Size(Targetbr.Image.Width, Targetbr.Image.Height), false, System.Drawing.ContentAlignment.MiddleCenter);
                     rect = rr.ToRectangleF();
                     break;
                 case Stretch.UniformToFill:
@@ -478,36 +478,36 @@ namespace sydetro.Type
 
 
             // A pending metafile takes priority over the brush image.
-            if (sydetro.System_Drawing.TempMetafile != null)
+            if (sydetro.Type.System_Drawing.TempMetafile != null)
             {
                 bool bol = false;
                 PointF[] points = null;
-                if (sydetro.System_Drawing.TempAngleInfo != null)
+                if (sydetro.Type.System_Drawing.TempAngleInfo != null)
                 {
-                    if (sydetro.System_Drawing.TempAngleInfo.Used == true)
+                    if (sydetro.Type.System_Drawing.TempAngleInfo.Used == true)
                     {
                         bol = true;
                         // With rotation active, the image is drawn to the three points returned
                         // for the rotated rect instead of the axis-aligned rect.
-                        points = SetRotateEx(g, sydetro.System_Drawing.TempAngleInfo, rect);
+                        points = SetRotateEx(g, sydetro.Type.System_Drawing.TempAngleInfo, rect);
                     }
                 }
 
                 if (!bol)
-                    g.DrawImage(sydetro.System_Drawing.TempMetafile, new RectangleF(rect.X, rect.Y, rect.Width, rect.Height));
+                    g.DrawImage(sydetro.Type.System_Drawing.TempMetafile, new RectangleF(rect.X, rect.Y, rect.Width, rect.Height));
                 else
                 {
-                    g.DrawImage(sydetro.System_Drawing.TempMetafile, points);
+                    g.DrawImage(sydetro.Type.System_Drawing.TempMetafile, points);
                 }
-                if (sydetro.System_Drawing.TempAngleInfo != null)
+                if (sydetro.Type.System_Drawing.TempAngleInfo != null)
                 {
                     // The rotation is undone only when it was applied, and the angle info is
                     // cleared either way so that it does not affect the next draw.
-                    if (sydetro.System_Drawing.TempAngleInfo.Used == true) ClearRotate();
-                    sydetro.System_Drawing.TempAngleInfo = null;
+                    if (sydetro.Type.System_Drawing.TempAngleInfo.Used == true) ClearRotate();
+                    sydetro.Type.System_Drawing.TempAngleInfo = null;
                 }
                 // The metafile is cleared after use, so each one is drawn once.
-                sydetro.System_Drawing.TempMetafile = null;
+                sydetro.Type.System_Drawing.TempMetafile = null;
             }
             else
             {
@@ -621,15 +621,15 @@ namespace sydetro.Type
                 // The image is copied into a BitmapSource before nb is disposed below.
                 var ib = new System.Windows.Media.ImageBrush(nb.Image.ToBitmapSource());
                 ib.Stretch = TransGDIStretch(nb.WrapMode);
-                if (sydetro.System_Drawing.TempAngleInfo != null)
+                if (sydetro.Type.System_Drawing.TempAngleInfo != null)
                 {
                     var matrix = System.Windows.Media.Matrix.Identity;
                     // Rotation and scale are applied about the brush centre (0.5, 0.5) in relative
                     // units. The angle info is then cleared so that it applies to this brush only.
-                    matrix.RotateAt(sydetro.System_Drawing.TempAngleInfo.Angle, 0.5, 0.5);
-                    matrix.ScaleAt(sydetro.System_Drawing.TempAngleInfo.ScaleX, sydetro.System_Drawing.TempAngleInfo.ScaleY, 0.5, 0.5);
+                    matrix.RotateAt(sydetro.Type.System_Drawing.TempAngleInfo.Angle, 0.5, 0.5);
+                    matrix.ScaleAt(sydetro.Type.System_Drawing.TempAngleInfo.ScaleX, sydetro.Type.System_Drawing.TempAngleInfo.ScaleY, 0.5, 0.5);
                     ib.RelativeTransform = new System.Windows.Media.MatrixTransform(matrix);
-                    sydetro.System_Drawing.TempAngleInfo = null;
+                    sydetro.Type.System_Drawing.TempAngleInfo = null;
                 }
                 DrawBrush = ib;
                 nb.Dispose();

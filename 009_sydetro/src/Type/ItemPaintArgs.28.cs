@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using velrania;
 using System.Drawing;
 using sydetro.Base;
 using System.Drawing.Text;
@@ -198,8 +197,8 @@ namespace sydetro.Type
             double dist = 0;
             // On the very first call the anchor was just set to pt1, so the distance is measured
             // to pt2 instead. Measuring to pt1 would always give 0.
-            if (result) dist = velrania.MathEx.Point_LengthFromPoint(SkipCheckpt1, pt2);
-            else dist = velrania.MathEx.Point_LengthFromPoint(SkipCheckpt1, pt1);
+            if (result) dist = iasm.MathEx.Point_LengthFromPoint(SkipCheckpt1, pt2);
+            else dist = iasm.MathEx.Point_LengthFromPoint(SkipCheckpt1, pt1);
 
             bool Drawing = false;
             if (dist < 1)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using ExtensionMethods;
 using System.Windows.Media;
 using Brush = System.Drawing.Brush;
 using Pen = System.Drawing.Pen;

@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.Base.Draw;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System;
@@ -8,9 +7,6 @@ using System.Windows;
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
-using static sydetro.GlobalItems;
-using ExtensionTools;
-using sydetro.Common;
 
 namespace sydetro.Type
 {

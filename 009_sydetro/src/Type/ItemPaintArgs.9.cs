@@ -812,7 +812,7 @@ namespace sydetro.Type
 					// Picture save always uses GDI+ with default layout.
 					g.DrawString(s, font, brush, pt.ToPointF());
 				}
-				else if (this.DrawingTargetMode == PaintGraphicMode.isRendering)
+				else if (this.DrawingTargetMode == PaintGraphicMode.MainPaint)
 				{
 					System.Windows.Point pt = new System.Windows.Point(point.X * gData.ZoomX * LW + gData.Rectangle.Left + LX, point.Y * gData.ZoomY * LH + gData.Rectangle.Top + LY);
 
@@ -879,7 +879,7 @@ namespace sydetro.Type
 					if (!isVisibleScreenPt(pt)) return;
 					g.DrawString(s, font, brush, pt.ToPointF());
 				}
-				else if (this.DrawingTargetMode == PaintGraphicMode.isRendering)
+				else if (this.DrawingTargetMode == PaintGraphicMode.MainPaint)
 				{
 					System.Windows.Point pt = new System.Windows.Point(point.X * gData.ZoomX * LW + gData.Rectangle.Left + LX, point.Y * gData.ZoomY * LH + gData.Rectangle.Top + LY);
 

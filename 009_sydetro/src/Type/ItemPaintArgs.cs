@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using velrania;
 
 namespace sydetro.Type { 
     public partial class ItemPaintArgs : System.EventArgs {
@@ -738,7 +737,7 @@ namespace sydetro.Type {
         public void GraphAreaPartZoom(System.Windows.Forms.Padding Margin) {   //'特定値(文字列が隠れない、線が細くならなく)以上の値を現在のペラネルサイズから余白を取り、ズームをする
             // The screen bounding box of the eight projected box corners is widened by the margin
             // and then fitted into the area.
-            var Points = velrania.MathEx.Point_RectPointofRange(EdgePoints());   //'外周線から頂点と中心点を取得
+            var Points = iasm.MathEx.Point_RectPointofRange(EdgePoints());   //'外周線から頂点と中心点を取得
             double w = Points.Width + Margin.Horizontal;
             double h = Points.Height + Margin.Vertical;
             double px = Points.Left - Margin.Left;

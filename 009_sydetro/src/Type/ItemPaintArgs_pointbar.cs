@@ -4,16 +4,8 @@ using System.Linq;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Media;
-using sydetro.Serial;
-using velrania.Graph;
 using sydetro.Base;
-using sydetro.ext;
-using sydetro.Express;
-using sydetro.Knl;
 using sydetro.Type;
-using sydetro.Var;
-using sydetro.Ctrl;
-using sydetro.Base.Lib;
 
 namespace sydetro.Type
 {
@@ -79,7 +71,7 @@ namespace sydetro.Type
                     t.GraphicLayer.Background.FillColor = "#cccccc".HTMLToColor();
                 }
 
-                velrania.Graph.System_Drawing.BD_DrawTextDraw(this, area, t, new BDEditorData());
+                iasm.Graph.System_Drawing.BD_DrawTextDraw(this, area, t, new BDEditorData());
             }
 
             return AddPointAndZoomSize(area, gData.Rectangle.X, gData.Rectangle.Y, gData.ZoomX, gData.ZoomY);
@@ -316,8 +308,8 @@ namespace sydetro.Type
                                     {
                                         if (item.TempCursorPosStart != null)
                                         {
-                                            if (velrania.Compair.isSameDate(item.TempCursorPosStart.Value, item.CursorPosStart) == true
-                                                && velrania.Compair.isSameDate(item.TempCursorPosEnd.Value, item.CursorPosEnd) == true)
+                                            if (iasm.Compair.isSameDate(item.TempCursorPosStart.Value, item.CursorPosStart) == true
+                                                && iasm.Compair.isSameDate(item.TempCursorPosEnd.Value, item.CursorPosEnd) == true)
                                             {
                                                 isFind = false;
                                             }
@@ -474,7 +466,7 @@ namespace sydetro.Type
                 if (ValueData.yMin.isNaNOrInfinity()) ValueData.yMin = 0;
                 if (ValueData.yMax.isNaNOrInfinity()) ValueData.yMax = 100;
 
-                DrawXRuler(TypeX, LargeX, SmallX,false, true, true, false, (Value) => { return velrania.Graph.System_Drawing.DisplayDateTime(Value, item.DateTimeDisplay); },true);
+                DrawXRuler(TypeX, LargeX, SmallX,false, true, true, false, (Value) => { return iasm.Graph.System_Drawing.DisplayDateTime(Value, item.DateTimeDisplay); },true);
 
                 ValueData.yMin = bMinValue;
                 ValueData.yMax = bMaxValue;
@@ -660,10 +652,10 @@ namespace sydetro.Type
                     t1.GraphicLayer.Char.Data = new BD_CharData();
                     t1.GraphicLayer.Char.Data.DataType = BD_CharDataType.StaticData;
 
-                    t1.GraphicLayer.Char.Data.StaticText =  velrania.Graph.System_Drawing.DisplayDateTime(CursorPosStart, item.DateTimeDisplay) + " ~ " + velrania.Graph.System_Drawing.DisplayDateTime(CursorPosEnd, item.DateTimeDisplay);
+                    t1.GraphicLayer.Char.Data.StaticText =  iasm.Graph.System_Drawing.DisplayDateTime(CursorPosStart, item.DateTimeDisplay) + " ~ " + iasm.Graph.System_Drawing.DisplayDateTime(CursorPosEnd, item.DateTimeDisplay);
                     t1.GraphicLayer.Char.Display = item.CursorChar;
 
-                    velrania.Graph.System_Drawing.BD_DrawTextDraw(this, new Rect(sourceRect.X + GraphMargin.Left, sourceRect.Y, (sourceRect.Width - (GraphMargin.Left + GraphMargin.Right)), GraphMargin.Top), t1, new BDEditorData());
+                    iasm.Graph.System_Drawing.BD_DrawTextDraw(this, new Rect(sourceRect.X + GraphMargin.Left, sourceRect.Y, (sourceRect.Width - (GraphMargin.Left + GraphMargin.Right)), GraphMargin.Top), t1, new BDEditorData());
                 }
 
             }

@@ -64,7 +64,7 @@ namespace sydetro.Type
         }
 
         /// <summary>
-        /// The current velrania.Language is compared trimmed and lower-cased. When no SUB entry
+        /// The current iasm.Language is compared trimmed and lower-cased. When no SUB entry
         /// matches it, the entry whose language equals Var.MultiLangNation[0] is used, and failing
         /// that "". That fallback value is compared as is, so it only matches if it is already
         /// trimmed lower-case. With duplicate languages, the last matching entry wins.
@@ -76,7 +76,7 @@ namespace sydetro.Type
                 string V = "";
                 string KorV = "";
                 bool LV = false;
-                string l_Language = velrania.Language.ToTrimLower();
+                string l_Language = iasm.Language.ToTrimLower();
                 for (int i = 0; i < SUB.Count; i++)
                 {
                     if (SUB[i].Language.ToTrimLower() == l_Language)
@@ -105,7 +105,7 @@ namespace sydetro.Type
                 string V = "";
                 string KorV = "";
                 bool LV = false;
-                string l_Language = velrania.Language.ToTrimLower();
+                string l_Language = iasm.Language.ToTrimLower();
                 for (int i = 0; i < SUB.Count; i++)
                 {
                     if (SUB[i].Language.ToTrimLower() == l_Language)
@@ -134,7 +134,7 @@ namespace sydetro.Type
                 string V = "";
                 string KorV = "";
                 bool LV = false;
-                string l_Language = velrania.Language.ToTrimLower();
+                string l_Language = iasm.Language.ToTrimLower();
                 for (int i = 0; i < SUB.Count; i++)
                 {
                     if (SUB[i].Language.ToTrimLower() == l_Language)
@@ -168,14 +168,14 @@ namespace sydetro.Type
         }
 
         /// <summary>
-        /// An empty language is replaced by velrania.Language as it is at construction time. A null
+        /// An empty language is replaced by iasm.Language as it is at construction time. A null
         /// language is kept as null.
         /// </summary>
         public MENUSUB(string m_Language, string m_MenuName, string m_MenuDesc)
         {
             Language = m_Language;
             if ((string)Language == "")
-                Language = velrania.Language;
+                Language = iasm.Language;
             MenuName = m_MenuName;
             MenuDesc = m_MenuDesc;
         }
@@ -188,7 +188,7 @@ namespace sydetro.Type
         {
             Language = m_Language;
             if ((string)Language == "")
-                Language = velrania.Language;
+                Language = iasm.Language;
             MenuName = m_MenuName;
             MenuDesc = m_MenuDesc;
             HelpUser = m_HtmlUser;

@@ -1,7 +1,5 @@
-using sydetro.Win.Tool.CP;
 using System;
 using System.Windows.Forms;
-using velrania;
 using sydetro.Win.Tool.UI;
 using System.Xml.Serialization;
 

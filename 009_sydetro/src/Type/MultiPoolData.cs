@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using sydetro;
-using velrania;
 using sydetro.Type;
 using System.Drawing;
 using System.Windows.Forms;
@@ -124,7 +123,7 @@ namespace sydetro.Type
                     FileWatcher[i] = null;
                 }
                 // Gives in-flight work a short grace period before closing is allowed.
-                velrania.Process.Sleep(500, true);
+                iasm.Process.Sleep(500, true);
                 isCanClose = true;
             }
         }

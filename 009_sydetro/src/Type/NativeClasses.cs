@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Sockets;
 using System.Media;
 using iAS3_Platform;
-using iAS3_Platform.Framework;
 
 
 namespace sydetro.Type {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using velrania;
 
 namespace sydetro.Type
 {
@@ -132,9 +131,9 @@ namespace sydetro.Type
         public static double operator %(POINT StartPOINT, POINT EndPOINT)
         {
             // % is used as an angle operator here, not as a remainder. Atan2 takes the y
-            // difference first, and its result is passed on to Mathe.Radian0to2PI. Operand order
+            // difference first, and its result is passed on to iasm.Mathe.Radian0to2PI. Operand order
             // matters, because swapping start and end reverses the direction.
-            return Mathe.Radian0to2PI(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
+            return iasm.Mathe.Radian0to2PI(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
         }
 
         /// <summary>
@@ -146,8 +145,8 @@ namespace sydetro.Type
         public static double operator ^(POINT StartPOINT, POINT EndPOINT)
         {
             // ^ is used as an angle operator, not as exclusive-or. The Atan2 result here is passed
-            // to Mathe.AngleFromRadian instead of Mathe.Radian0to2PI.
-            return Mathe.AngleFromRadian(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
+            // to iasm.Mathe.AngleFromRadian instead of iasm.Mathe.Radian0to2PI.
+            return iasm.Mathe.AngleFromRadian(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
         }
 
         /// <summary>
@@ -201,11 +200,11 @@ namespace sydetro.Type
         /// <param name="Angle">移動角度(0~360)</param>
         public void Move_Origin(double Distance, double Angle)
         {
-            // Changes this instance in place. Angle is passed to Mathe.Cos and Mathe.Sin with the
+            // Changes this instance in place. Angle is passed to iasm.Mathe.Cos and iasm.Mathe.Sin with the
             // flag true, so the caller's angle has to use the unit those functions expect for that
             // flag.
-            x += Distance * Mathe.Cos(Angle, true);
-            y += Distance * Mathe.Sin(Angle, true);
+            x += Distance * iasm.Mathe.Cos(Angle, true);
+            y += Distance * iasm.Mathe.Sin(Angle, true);
         }
         /// <summary>
         /// 向量化增量座標點
@@ -216,8 +215,8 @@ namespace sydetro.Type
         {
             // Returns a new point and leaves this instance unchanged. Otherwise it matches
             // Move_Origin.
-            double m_X = x + Distance * Mathe.Cos(Angle, true);
-            double m_Y = y + Distance * Mathe.Sin(Angle, true);
+            double m_X = x + Distance * iasm.Mathe.Cos(Angle, true);
+            double m_Y = y + Distance * iasm.Mathe.Sin(Angle, true);
             return new POINT(m_X, m_Y);
         }
         /// <summary>
@@ -227,8 +226,8 @@ namespace sydetro.Type
         /// <param name="Angle">移動角度(0~360)</param>
         public static POINT Move(POINT pt, double Distance, double Angle)
         {
-            double m_X = pt.x + Distance * Mathe.Cos(Angle, true);
-            double m_Y = pt.y + Distance * Mathe.Sin(Angle, true);
+            double m_X = pt.x + Distance * iasm.Mathe.Cos(Angle, true);
+            double m_Y = pt.y + Distance * iasm.Mathe.Sin(Angle, true);
             return new POINT(m_X, m_Y);
         }
         #endregion
@@ -303,7 +302,7 @@ namespace sydetro.Type
         public static double Radian(POINT StartPOINT, POINT EndPOINT)
         {
             // Same formula as the % operator, with the y difference passed first to Atan2.
-            return Mathe.Radian0to2PI(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
+            return iasm.Mathe.Radian0to2PI(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
         }
         /// <summary>
         /// 起點和終點的角度(-90~+90)
@@ -314,7 +313,7 @@ namespace sydetro.Type
         public static double Angle(POINT StartPOINT, POINT EndPOINT)
         {
             // Same formula as the ^ operator.
-            return Mathe.AngleFromRadian(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
+            return iasm.Mathe.AngleFromRadian(Math.Atan2((double)(EndPOINT.Y - StartPOINT.Y), (double)(EndPOINT.X - StartPOINT.X)));
         }
         #endregion
         #region 座標內、外插
@@ -566,12 +565,12 @@ namespace sydetro.Type
             double m_CircleCenter_X = CircleCenter.x;
             double m_CircleCenter_Y = CircleCenter.y;
 
-            // A, B and C are the coefficients passed to Mathe.Quadratic. The array it returns is
+            // A, B and C are the coefficients passed to iasm.Mathe.Quadratic. The array it returns is
             // handed back unchanged as the slope values.
             double A = Math.Pow(RadiusOfCircle, 2) - Math.Pow(m_X, 2) - 2 * m_X * m_CircleCenter_X - Math.Pow(m_CircleCenter_X, 2);
             double B = (m_X * m_CircleCenter_Y - m_X * m_Y - m_CircleCenter_X * m_Y + m_CircleCenter_X * m_CircleCenter_Y) * 2;
             double C = Math.Pow(RadiusOfCircle, 2) - Math.Pow(m_Y, 2) + 2 * m_Y * m_CircleCenter_Y - Math.Pow(m_CircleCenter_Y, 2);
-            double[] m_Gradients = Mathe.Quadratic(A, B, C);
+            double[] m_Gradients = iasm.Mathe.Quadratic(A, B, C);
             return m_Gradients;
         }
         #endregion
@@ -588,13 +587,13 @@ namespace sydetro.Type
         public static POINT Oval_POINT(POINT CenterPOINT, VECTOR Radius, double AnglePosition, double AngleStart = 0, double RotateAxisAngle = 0)
         {
             // AngleStart and AnglePosition are added before normalising, so both are in the same
-            // angle unit as Mathe.Angle0to360.
-            double m_AngleSet = Mathe.Angle0to360(AngleStart + AnglePosition);
-            double OvalAngle = Mathe.Angle0to360(RotateAxisAngle);
+            // angle unit as iasm.Mathe.Angle0to360.
+            double m_AngleSet = iasm.Mathe.Angle0to360(AngleStart + AnglePosition);
+            double OvalAngle = iasm.Mathe.Angle0to360(RotateAxisAngle);
             // Parametric ellipse point, rotated about the centre by OvalAngle. The X and Y lines
             // form the standard rotation of (rx·cos, ry·sin).
-            double m_X = CenterPOINT.X + Math.Abs(Radius.X) * Mathe.Cos(m_AngleSet, true) * Mathe.Cos(OvalAngle, true) - Math.Abs(Radius.Y) * Mathe.Sin(m_AngleSet, true) * Mathe.Sin(OvalAngle, true);
-            double m_Y = CenterPOINT.Y + Radius.X * Mathe.Cos(m_AngleSet, true) * Mathe.Sin(OvalAngle, true) + Radius.Y * Mathe.Sin(m_AngleSet, true) * Mathe.Cos(OvalAngle, true);
+            double m_X = CenterPOINT.X + Math.Abs(Radius.X) * iasm.Mathe.Cos(m_AngleSet, true) * iasm.Mathe.Cos(OvalAngle, true) - Math.Abs(Radius.Y) * iasm.Mathe.Sin(m_AngleSet, true) * iasm.Mathe.Sin(OvalAngle, true);
+            double m_Y = CenterPOINT.Y + Radius.X * iasm.Mathe.Cos(m_AngleSet, true) * iasm.Mathe.Sin(OvalAngle, true) + Radius.Y * iasm.Mathe.Sin(m_AngleSet, true) * iasm.Mathe.Cos(OvalAngle, true);
             return new POINT(m_X, m_Y);
         }
 

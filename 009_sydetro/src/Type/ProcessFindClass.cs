@@ -193,7 +193,7 @@ namespace sydetro.Type
                 }
                 // Keeps the UI responsive; this line is skipped for processes that took a match
                 // branch, because of the continue.
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }
 
 

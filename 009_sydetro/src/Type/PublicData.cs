@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 
 namespace sydetro.Type

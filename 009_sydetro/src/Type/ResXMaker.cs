@@ -69,7 +69,7 @@ namespace sydetro.Type
             System.Resources.ResXResourceReader rx = null;
             // Only string values are copied; keys containing CheckHeader are skipped so they can
             // be counted again through SetItem.
-            if (velrania.File.FileExist(FileName_SOURCE, true))
+            if (iasm.File.FileExist(FileName_SOURCE, true))
             {
                 rx = new System.Resources.ResXResourceReader(FileName_SOURCE);
                 System.Collections.IDictionaryEnumerator ienum = rx.GetEnumerator();
@@ -123,7 +123,7 @@ namespace sydetro.Type
             {
                 // The read-only flag is cleared before writing because the writer cannot write to
                 // a read-only file.
-                velrania.File.RemoveReadOnly(SourceFile, true);
+                iasm.File.RemoveReadOnly(SourceFile, true);
                 try
                 {
                     rw.Generate();

@@ -1,4 +1,3 @@
-using NetWorkerBase.Comm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

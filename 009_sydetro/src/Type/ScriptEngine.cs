@@ -940,7 +940,7 @@ namespace sydetro.Type
                     {
                         // Dates compare by isSameDate. Booleans compare as bool. Anything else
                         // compares as trimmed lower-case text, so " Yes" equals "yes".
-                        r = velrania.Compair.isSameDate(v.ToDateTime(), item.Value.ToDateTime());
+                        r = iasm.Compair.isSameDate(v.ToDateTime(), item.Value.ToDateTime());
                     }
                     else if (isb)
                     {
@@ -1028,7 +1028,7 @@ namespace sydetro.Type
                     // that list.
                     string[] row = item.Value.ReplaceEx("\r\n", "\n", ignorecase: false).RemoveRight("\n").Split("\n");
 
-                    r = velrania.Identify.isExistInArray(row, v.ToTrimLower());
+                    r = iasm.Identify.isExistInArray(row, v.ToTrimLower());
                     if (item.Operator == CalculateOperation.NotAnyOf) r = !r;
                     break;
                 default:

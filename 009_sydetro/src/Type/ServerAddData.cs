@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,12 +1,9 @@
-using static LogicAop.XmlInfo;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Net.Sockets;
-using FormView;
 using System.Xml.Serialization;
 using ProtoBuf;
-using LogicAop;
 
 namespace sydetro.Type
 {

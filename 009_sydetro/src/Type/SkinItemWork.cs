@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using BitMiracle.LibTiff.Classic;
 using System.Collections;
 
 namespace sydetro.Type

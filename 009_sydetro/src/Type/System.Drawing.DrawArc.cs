@@ -40,8 +40,8 @@ namespace sydetro.Type
             {
                 // The temporary render state set here must be undone by RenderTempResetData after
                 // drawing, so both calls stay paired on the GDI path.
-                BasicFunctionClass.Can.newObject.Var.RenderTempData(paint.g);
-                BasicFunctionClass.Can.newObject.Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
+                Var.RenderTempData(paint.g);
+                Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
             }
 
             // 데이터 
@@ -64,7 +64,7 @@ namespace sydetro.Type
             {
                 // Restores the state saved above before returning, so that later items are not
                 // drawn with these settings.
-                BasicFunctionClass.Can.newObject.Var.RenderTempResetData(paint.g);
+                Var.RenderTempResetData(paint.g);
             }
 
 

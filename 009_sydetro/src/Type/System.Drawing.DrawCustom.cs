@@ -1,4 +1,3 @@
-using BasicFunctionClass.Can.newObject;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

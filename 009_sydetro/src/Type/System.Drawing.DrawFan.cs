@@ -1,4 +1,3 @@
-using BasicFunctionClass.Can.newObject;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +14,6 @@ using sydetro.Type;
 using Image = System.Windows.Controls.Image;
 using Color = System.Drawing.Color;
 using Brush = System.Drawing.Brush;
-using sydetro.Class;
 using System.Windows.Interop;
 using Microsoft.Win32;
 using System.ServiceProcess;
@@ -53,8 +51,8 @@ namespace sydetro.Type
             {
                 // Paired with RenderTempResetData below, and every GDI exit has to pass through
                 // that reset.
-                BasicFunctionClass.Can.newObject.Var.RenderTempData(paint.g);
-                BasicFunctionClass.Can.newObject.Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
+                Var.RenderTempData(paint.g);
+                Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
             }
 
             // 데이터 
@@ -82,7 +80,7 @@ namespace sydetro.Type
 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempResetData(paint.g);
+                Var.RenderTempResetData(paint.g);
             }
 
             // GEO 생성

@@ -121,8 +121,8 @@ namespace sydetro.Type
             // 렌더링 옵션 및 임시 색상 설정 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempData(paint.g);
-                BasicFunctionClass.Can.newObject.Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
+                Var.RenderTempData(paint.g);
+                Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
             }
 
             // The margins are percentages of the area. For example, UserRate 10 on a width of 300
@@ -145,7 +145,7 @@ namespace sydetro.Type
 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempResetData(paint.g);
+                Var.RenderTempResetData(paint.g);
             }
 
             // GEO 생성

@@ -71,8 +71,8 @@ namespace sydetro.Type
             // 렌더링 옵션 및 임시 색상 설정 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempData(paint.g);
-                BasicFunctionClass.Can.newObject.Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
+                Var.RenderTempData(paint.g);
+                Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
             }
 
             // Maps the configured start location to a direction flag. Values that are not handled
@@ -102,7 +102,7 @@ namespace sydetro.Type
 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempResetData(paint.g);
+                Var.RenderTempResetData(paint.g);
             }
 
             // GEO 생성

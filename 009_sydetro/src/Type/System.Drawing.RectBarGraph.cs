@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Windows;
 using System.Windows.Media;
-using static sydetro.Type.EnumItem;
 using static System.Collections.Specialized.BitVector32;
 using Color = System.Drawing.Color;
 using Rectangle = System.Windows.Shapes.Rectangle;
@@ -76,8 +75,8 @@ namespace sydetro.Type
             // 렌더링 옵션 및 임시 색상 설정 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempData(paint.g);
-                BasicFunctionClass.Can.newObject.Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
+                Var.RenderTempData(paint.g);
+                Var.RenderOption(paint.g, RenderTypes.QualityDrawing1);
             }
 
             MathMainData coord = new MathMainData();
@@ -148,7 +147,7 @@ namespace sydetro.Type
 
             if (paint.DrawType == BDEditorDrawTypes.GDI)
             {
-                BasicFunctionClass.Can.newObject.Var.RenderTempResetData(paint.g);
+                Var.RenderTempResetData(paint.g);
             }
 
             // GEO 생성

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Xml.Linq;
 namespace sydetro.Type
 {
-    public static class System_Drawing
+    public static partial class System_Drawing
     {
         #region "BD_Text"
         /// <summary>
@@ -195,35 +195,35 @@ namespace sydetro.Type
         /// </summary>
         public static List<LanguageInfomation> VectorLanguageInfos = new List<LanguageInfomation>()
         {
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "그리스어(그리스)"), LanguageName="el-GR", LanguageCode = 1 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "네덜란드어(네덜란드)"), LanguageName="nl-NL", LanguageCode = 2 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "네덜란드어(벨기에)"), LanguageName="nl-BE", LanguageCode = 3 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "노르웨이어(복말,노르웨이)"), LanguageName="nb-NO", LanguageCode = 4 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "덴마크어(덴마크)"), LanguageName="da-DK", LanguageCode = 5 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "독일어(독일)"), LanguageName="de-DE", LanguageCode = 6 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "러시아어(러시아)"), LanguageName="ru-RU", LanguageCode = 7 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "베트남어(베트남)"), LanguageName="vi-VN", LanguageCode = 29 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "스웨덴어(스웨덴)"), LanguageName="sv-SE", LanguageCode = 8 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "스페인어(스페인,국제 정렬)"), LanguageName="es-ES", LanguageCode = 9 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "스페인어(스페인,전통 정렬)"), LanguageName="es-ES_tradnl", LanguageCode = 10 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "아랍어(사우디아라비아)"), LanguageName="ar-SA", LanguageCode = 11 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "영어(미국)"), LanguageName="en-US", LanguageCode = 12 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "영어(영국)"), LanguageName="en-GB", LanguageCode = 13 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "영어(캐나다)"), LanguageName="en-CA", LanguageCode = 14 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "이탈리아어(이탈리아)"), LanguageName="it-IT", LanguageCode = 15 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "일본어(일본)"), LanguageName="ja-JP", LanguageCode = 16 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "중국어(간체,중국)"), LanguageName="zh-CN", LanguageCode = 17 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "중국어(번체,대만)"), LanguageName="zh-HK", LanguageCode = 18 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "카나다어(인도)"), LanguageName="kn-IN", LanguageCode = 19 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "태국어(타이)"), LanguageName="th-TH", LanguageCode = 20 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "터키어(터키)"), LanguageName="tr-TR", LanguageCode = 21 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "포르투갈어(포르투갈)"), LanguageName="pt-PT", LanguageCode = 22 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "폴란드어(폴란드)"), LanguageName="pl-PL", LanguageCode = 23 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "프랑스어(프랑스)"), LanguageName="fr-FR", LanguageCode = 24 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "핀란드어(핀란드)"), LanguageName="fi-FI", LanguageCode = 25 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "한국어(대한민국)"), LanguageName="ko-KR", LanguageCode = 26 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "헝가리어(헝가리)"), LanguageName="hu-HU", LanguageCode = 27 },
-            new LanguageInfomation() { LanguageDisplayName = velrania.Module.GetAppResource(Program_BDEditor_Animation, "히브리어(이스라엘)"), LanguageName="he-IL", LanguageCode = 28 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "그리스어(그리스)"), LanguageName="el-GR", LanguageCode = 1 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "네덜란드어(네덜란드)"), LanguageName="nl-NL", LanguageCode = 2 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "네덜란드어(벨기에)"), LanguageName="nl-BE", LanguageCode = 3 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "노르웨이어(복말,노르웨이)"), LanguageName="nb-NO", LanguageCode = 4 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "덴마크어(덴마크)"), LanguageName="da-DK", LanguageCode = 5 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "독일어(독일)"), LanguageName="de-DE", LanguageCode = 6 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "러시아어(러시아)"), LanguageName="ru-RU", LanguageCode = 7 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "베트남어(베트남)"), LanguageName="vi-VN", LanguageCode = 29 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "스웨덴어(스웨덴)"), LanguageName="sv-SE", LanguageCode = 8 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "스페인어(스페인,국제 정렬)"), LanguageName="es-ES", LanguageCode = 9 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "스페인어(스페인,전통 정렬)"), LanguageName="es-ES_tradnl", LanguageCode = 10 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "아랍어(사우디아라비아)"), LanguageName="ar-SA", LanguageCode = 11 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "영어(미국)"), LanguageName="en-US", LanguageCode = 12 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "영어(영국)"), LanguageName="en-GB", LanguageCode = 13 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "영어(캐나다)"), LanguageName="en-CA", LanguageCode = 14 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "이탈리아어(이탈리아)"), LanguageName="it-IT", LanguageCode = 15 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "일본어(일본)"), LanguageName="ja-JP", LanguageCode = 16 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "중국어(간체,중국)"), LanguageName="zh-CN", LanguageCode = 17 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "중국어(번체,대만)"), LanguageName="zh-HK", LanguageCode = 18 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "카나다어(인도)"), LanguageName="kn-IN", LanguageCode = 19 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "태국어(타이)"), LanguageName="th-TH", LanguageCode = 20 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "터키어(터키)"), LanguageName="tr-TR", LanguageCode = 21 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "포르투갈어(포르투갈)"), LanguageName="pt-PT", LanguageCode = 22 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "폴란드어(폴란드)"), LanguageName="pl-PL", LanguageCode = 23 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "프랑스어(프랑스)"), LanguageName="fr-FR", LanguageCode = 24 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "핀란드어(핀란드)"), LanguageName="fi-FI", LanguageCode = 25 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "한국어(대한민국)"), LanguageName="ko-KR", LanguageCode = 26 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "헝가리어(헝가리)"), LanguageName="hu-HU", LanguageCode = 27 },
+            new LanguageInfomation() { LanguageDisplayName = iasm.Module.GetAppResource(Program_BDEditor_Animation, "히브리어(이스라엘)"), LanguageName="he-IL", LanguageCode = 28 },
         };
         #endregion
 

@@ -791,7 +791,7 @@ namespace sydetro.Type
             List<NameValue> lt = new List<NameValue>();
             // Creates a default instance of the enum type; the cast on the next line throws if
             // enumtp is not an enum.
-            object obj = velrania.Convert.GetNewObject(enumtp);
+            object obj = iasm.Convert.GetNewObject(enumtp);
             Enum e = (Enum)obj;
 
             // Enum.GetValues returns the members in order of their underlying values, and aliases

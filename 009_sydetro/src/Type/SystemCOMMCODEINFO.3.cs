@@ -1,4 +1,3 @@
-using iasm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,10 +1,10 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows;
 using System.Windows.Media;
+using static sydetro.iasm;
 
 namespace sydetro.Type
 {

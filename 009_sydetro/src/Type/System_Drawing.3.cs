@@ -7,7 +7,7 @@ using System.Windows.Media;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using global::velrania;
+using static sydetro.iasm;
 namespace sydetro.Type
 {
     public static partial class System_Drawing
@@ -524,7 +524,7 @@ namespace sydetro.Type
             item.btn_Last = new DrawButtonInfo("|▶", MouseEventFlag.MouseNormal);
             item.btn_Before = new DrawButtonInfo("◀", MouseEventFlag.MouseNormal);
             item.btn_Next = new DrawButtonInfo("▶", MouseEventFlag.MouseNormal);
-            item.btn_RangeSetting = new DrawButtonInfo(velrania.Module.GetAppResource("범위"), MouseEventFlag.MouseNormal);
+            item.btn_RangeSetting = new DrawButtonInfo(iasm.Module.GetAppResource("범위"), MouseEventFlag.MouseNormal);
             
             if (!item.isSampleData)
             {

@@ -11,8 +11,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using sydetroType;
-using HwSlimFramework.Drawing;
 
 using Point = System.Windows.Point;
 using Color = System.Drawing.Color;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Media;
 using System.Windows.Threading;
-using CsvTools;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;

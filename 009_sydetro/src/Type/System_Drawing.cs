@@ -175,7 +175,7 @@ namespace sydetro.Type
 
             // The indicator box is fitted into realRect at a 2:1 aspect ratio and anchored to the
             // bottom center.
-            Rect DrawTopRT = velrania.Picture.RatioSizeD(realRect, new Size(200, 100), false, ContentAlignment.BottomCenter);
+            Rect DrawTopRT = iasm.Picture.RatioSizeD(realRect, new Size(200, 100), false, ContentAlignment.BottomCenter);
             // Mode is fixed at 3, so only the on-only/off-only image pair is drawn. Modes 0–2 are
             // alternative styles kept in place.
             int Mode = 3;
@@ -184,7 +184,7 @@ namespace sydetro.Type
                 if (data == null)
                 {
                     e.DrawRectangle(Pens.Gainsboro, DrawTopRT);
-                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, velrania.AllCenterFormat);
+                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, iasm.AllCenterFormat);
                 }
                 else
                 {
@@ -193,7 +193,7 @@ namespace sydetro.Type
                         Rect DrawTopRT_ON = DrawTopRT;
                         e.FillRectangle(Brushes.SteelBlue, DrawTopRT_ON, false);
                         e.DrawRectangle(Pens.Gray, DrawTopRT_ON);
-                        e.DrawString("on", new Font("나눔고딕", 10f, FontStyle.Bold), Brushes.White, DrawTopRT_ON, velrania.AllCenterFormat);
+                        e.DrawString("on", new Font("나눔고딕", 10f, FontStyle.Bold), Brushes.White, DrawTopRT_ON, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -202,7 +202,7 @@ namespace sydetro.Type
                         Rect DrawTopRT_Off = DrawTopRT.Compact(DrawTopRT.Width / 10f);
                         e.FillRectangle(Brushes.Gainsboro, DrawTopRT_Off, false);
                         e.DrawRectangle(Pens.Silver, DrawTopRT_Off);
-                        e.DrawString("off", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.Silver, DrawTopRT_Off, velrania.AllCenterFormat);
+                        e.DrawString("off", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.Silver, DrawTopRT_Off, iasm.AllCenterFormat);
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace sydetro.Type
                 if (data == null)
                 {
                     e.DrawRectangle(Pens.Gainsboro, DrawTopRT);
-                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, velrania.AllCenterFormat);
+                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, iasm.AllCenterFormat);
                 }
                 else
                 {
@@ -231,7 +231,7 @@ namespace sydetro.Type
                     }
 
                     e.DrawRectangle(Pens.Black, DrawTopRT);
-                    Rect DrawCenter = velrania.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
+                    Rect DrawCenter = iasm.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
 
                     if (data.Value.ToBool())
                     {
@@ -248,7 +248,7 @@ namespace sydetro.Type
                 if (data == null)
                 {
                     e.DrawRectangle(Pens.Gainsboro, DrawTopRT);
-                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, velrania.AllCenterFormat);
+                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, iasm.AllCenterFormat);
                 }
                 else
                 {
@@ -266,7 +266,7 @@ namespace sydetro.Type
                     }
 
                     e.DrawRectangle(Pens.Black, DrawTopRT);
-                    Rect DrawCenter = velrania.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
+                    Rect DrawCenter = iasm.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
 
                     if (data.Value.ToBool())
                     {
@@ -283,7 +283,7 @@ namespace sydetro.Type
                 if (data == null)
                 {
                     e.DrawRectangle(Pens.Gainsboro, DrawTopRT);
-                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, velrania.AllCenterFormat);
+                    e.DrawString("no data", new Font("나눔고딕", 10f, FontStyle.Regular), Brushes.WhiteSmoke, DrawTopRT, iasm.AllCenterFormat);
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace sydetro.Type
                         ms.Close();
                     }
 
-                    Rect DrawCenter = velrania.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
+                    Rect DrawCenter = iasm.Picture.RatioSizeD(DrawTopRT, BitSize, false, ContentAlignment.BottomCenter);
 
                     if (data.Value.ToBool())
                     {
@@ -404,9 +404,9 @@ namespace sydetro.Type
             // Each cell is 50 units wide and 100 high, fitted by aspect ratio into realRect and
             // anchored bottom-center. For example 8 cells give an 8:2 box. ValueArea and UnitArea
             // are fitted the same way independently, so they are not sub-areas of DrawArea.
-            Rect DrawArea = velrania.Picture.RatioSizeD(realRect, new Size((double)maxBitCount * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
-            Rect ValueArea = velrania.Picture.RatioSizeD(realRect, new Size((double)valueLength * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
-            Rect UnitArea = velrania.Picture.RatioSizeD(realRect, new Size((double)unitLength * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
+            Rect DrawArea = iasm.Picture.RatioSizeD(realRect, new Size((double)maxBitCount * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
+            Rect ValueArea = iasm.Picture.RatioSizeD(realRect, new Size((double)valueLength * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
+            Rect UnitArea = iasm.Picture.RatioSizeD(realRect, new Size((double)unitLength * (double)baseWidth, 100), false, ContentAlignment.BottomCenter);
 
             // This is the common cell width. x1 starts at the rightmost cell and moves left as
             // characters are laid out from the end of the string.
@@ -443,13 +443,13 @@ namespace sydetro.Type
                     Rect byteArea = new Rect(x1 + 2, DrawArea.Top, baseLength - 4, DrawArea.Height - 5);
                     x1 -= baseLength;
                     if (unitArea)
-                        e.DrawStringFull("Z", Value, "나눔고딕", FontStyle.Regular, Brushes.Black, byteArea, 0, velrania.AllCenterFormat);
+                        e.DrawStringFull("Z", Value, "나눔고딕", FontStyle.Regular, Brushes.Black, byteArea, 0, iasm.AllCenterFormat);
                     else
                     {
                         // Value cells get a light baseline 20 units above the bottom, inset 5 from
                         // each side. Unit cells do not.
                         e.DrawLine(Pens.Gainsboro, byteArea.BottomLeft.AddPoint(5, -20), byteArea.BottomRight.AddPoint(-5, -20));
-                        e.DrawStringFull("Z", Value, "나눔고딕", FontStyle.Regular, Brushes.Black, byteArea, 0, velrania.AllCenterFormat);
+                        e.DrawStringFull("Z", Value, "나눔고딕", FontStyle.Regular, Brushes.Black, byteArea, 0, iasm.AllCenterFormat);
                     }
                 }
                 if (unit != "")
@@ -499,7 +499,7 @@ Color.Red,
                 // matching the white segment background.
                 e.FillRectangle(Brushes.White, TextAreaUnit, false);
                 e.DrawRectangle(Pens.White, TextAreaUnit);
-                e.DrawString(unit, new Font("나눔고딕", 10f, FontStyle.Bold), Brushes.Black, TextAreaUnit, velrania.AllLeftBottomFormat);
+                e.DrawString(unit, new Font("나눔고딕", 10f, FontStyle.Bold), Brushes.Black, TextAreaUnit, iasm.AllLeftBottomFormat);
             }
             else if (Mode == 3) //값표시후 단위, Box타입
             {
@@ -730,7 +730,7 @@ Color.Red,
                     // An Image fill with no resource path also yields null.
                     if (!Data.ResourcePath.IsNullOrEmpty())
                     {
-                        string Ext = velrania.File.GetFileExtension(Data.ResourcePath);
+                        string Ext = iasm.File.GetFileExtension(Data.ResourcePath);
                         // The extension check is a substring test, so any extension containing
                         // "emf" or "wmf" takes the metafile path. These go to a TextureBrush
                         // without the opacity matrix.

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using velrania;
 using sydetro;
-using sydetro.TypeHelper;
 using sydetro.Win.Tool.UI;
 namespace sydetro.Type
 {
@@ -49,7 +47,7 @@ namespace sydetro.Type
             {
                 if ( ExtensionString.Left(DisplayTextLang, 1) == ":" )
                 {
-                    string lang = velrania.Language;
+                    string lang = iasm.Language;
                     string[] val = ExtensionString.Split(DisplayTextLang, ":");
 
                     // Pairs sit at even/odd positions after the split; the loop reads val[i + 1],

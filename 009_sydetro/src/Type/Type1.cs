@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media;
 using System.Drawing;
-using velrania;
 using sydetro.Win.Tool.UI;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
@@ -910,15 +909,15 @@ namespace sydetro.Type
         public NaturalComparer() : this(false) { }
 
         /// <summary>
-        /// Compares by the lowercase result of velrania.File.GetFileOnlyName, using the Windows
+        /// Compares by the lowercase result of iasm.File.GetFileOnlyName, using the Windows
         /// logical order (StrCmpLogicalW), so "img2" comes before "img10". Only when both results
         /// are equal and non-empty are the full strings compared, to break the tie. The sign is
         /// flipped when descending.
         /// </summary>
         public int Compare(string a, string b)
         {
-            var c = velrania.File.GetFileOnlyName(a).ToLower();
-            var d = velrania.File.GetFileOnlyName(b).ToLower();
+            var c = iasm.File.GetFileOnlyName(a).ToLower();
+            var d = iasm.File.GetFileOnlyName(b).ToLower();
 
 
             if (c != "" && d != "" && c == d)
@@ -950,8 +949,8 @@ namespace sydetro.Type
             a = a.AddRight("\\");
             b = b.AddRight("\\");
 
-            var c = velrania.File.GetFileLastPath(a).ToLower();
-            var d = velrania.File.GetFileLastPath(b).ToLower();
+            var c = iasm.File.GetFileLastPath(a).ToLower();
+            var d = iasm.File.GetFileLastPath(b).ToLower();
 
 
             if (c != "" && d != "" && c == d)

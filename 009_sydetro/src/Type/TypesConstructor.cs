@@ -82,7 +82,7 @@ namespace sydetro.Type
                 // Text with a comma is read as a colour list. Any other text is read as a single
                 // integer ARGB value, whose alpha part is then dropped by From.
                 if (value.IndexOf(",") >= 0)
-                    _colorInt = velrania.Convert.ToColor(value).ToArgb();
+                    _colorInt = iasm.Convert.ToColor(value).ToArgb();
                 else
                     _colorInt = value.ToInteger();
 

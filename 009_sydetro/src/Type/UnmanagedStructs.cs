@@ -1,7 +1,6 @@
 using System;
 
 using iAS3_Platform;
-using iAS3_Platform.Framework;
 
 
 namespace sydetro.Type {

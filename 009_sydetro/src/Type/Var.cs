@@ -267,9 +267,9 @@ namespace sydetro.Type
 
         static Var()
         {
-            // Logs how long the program took to reach this type, measured from velrania.INITTime.
+            // Logs how long the program took to reach this type, measured from iasm.INITTime.
             // Zero or negative values are not logged.
-            double loadMilliseconds = DateTime.Now.Subtract(velrania.INITTime).TotalMilliseconds;
+            double loadMilliseconds = DateTime.Now.Subtract(iasm.INITTime).TotalMilliseconds;
             if (loadMilliseconds > 0d)
                 Debug.WriteLine("IASMLOAD : " + loadMilliseconds.FormatNumber());
         }
@@ -306,7 +306,7 @@ namespace sydetro.Type
 
         public static void AppCloseSequence()
         {
-            velrania.Terminated = true;
+            iasm.Terminated = true;
             System.Windows.Forms.Application.Exit();
         }
 
@@ -511,7 +511,7 @@ namespace sydetro.Type
         public static void CheckOnline()
         {
             if (isOnlineChecked) return;
-            var xx = velrania.TaskEx(() =>
+            var xx = iasm.TaskEx(() =>
             {
                 isOnlineResult = sydetro.Base.Functions.Net.CheckInternet(OnlineCheckSite);
                 isOnlineChecked = true;
@@ -530,7 +530,7 @@ namespace sydetro.Type
             xx.Write("nfenbemex/");
             xx.Write(PageName + ".aspx?");
             for (int i = 0; i < IDS.Length; i++)
-                xx.Write(i.ToString() + "=" + velrania.Net.UrlEncode(IDS[i]) + "&");
+                xx.Write(i.ToString() + "=" + iasm.Net.UrlEncode(IDS[i]) + "&");
 
             return xx.ToTrim("");
         }
@@ -542,7 +542,7 @@ namespace sydetro.Type
             xx.Write("Project/FenbemexIntra/NDev/");
             xx.Write(PageName + ".aspx?");
             for (int i = 0; i < IDS.Length; i++)
-                xx.Write(i.ToString() + "=" + velrania.Net.UrlEncode(IDS[i]) + "&");
+                xx.Write(i.ToString() + "=" + iasm.Net.UrlEncode(IDS[i]) + "&");
 
             return xx.ToTrim("");
         }

@@ -2,8 +2,6 @@ using System;
 
 using System.Windows.Forms;
 
-using iAS3_Platform.PackFramework;
-using iAS3_Platform.Framework;
 
 namespace sydetro.Type {
     /// <summary>

@@ -153,9 +153,9 @@ namespace sydetro.Type
             public HwCommType CommandType = HwCommType.None;
             public ushort SendCommCode = 0;
             public int targetVersion = 0;
-            public List<Base.NameValue> AddData = new List<Base.NameValue>();
+            public List<NameValue> AddData = new List<NameValue>();
             public string Where = "";
-            public DBWorkEventArgs(string m_ProductID, HwCommStruct m_Target, HwCommType m_CommandType, ushort m_CommCode, int m_targetVersion, List<Base.NameValue> m_AddData = null, string m_Where = "")
+            public DBWorkEventArgs(string m_ProductID, HwCommStruct m_Target, HwCommType m_CommandType, ushort m_CommCode, int m_targetVersion, List<NameValue> m_AddData = null, string m_Where = "")
             {
                 ProductID = m_ProductID;
                 Target = m_Target;

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using sydetro.BaseCtrl;
-using sydetro.Base.Gen;
-using sydetro.Base.Ctrl;
-using sydetro.Base.Atom;
 using sydetro.Base.Extension;
-using sydetro.Base.Proc;
 using System.Xml.Serialization;
 using ProtoBuf;
 

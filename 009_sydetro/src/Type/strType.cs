@@ -138,7 +138,7 @@ namespace sydetro.Type
         /// </summary>
         public static double operator %(VECTOR v1, VECTOR v2)
         {
-            return velrania.Mathe.Radian0to2PI(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
+            return iasm.Mathe.Radian0to2PI(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace sydetro.Type
         /// </summary>
         public static double operator ^(VECTOR v1, VECTOR v2)
         {
-            return velrania.Mathe.AngleFromRadian(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
+            return iasm.Mathe.AngleFromRadian(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
         }
 
         public static VECTOR Subtract(VECTOR v1, VECTOR v2)
@@ -187,7 +187,7 @@ namespace sydetro.Type
         /// </summary>
         public static double DotProduct(double Length_v1, double Length_v2, double angle)
         {
-            return Math.Abs(Length_v1) * Math.Abs(Length_v2) * velrania.Mathe.Cos(angle, true);
+            return Math.Abs(Length_v1) * Math.Abs(Length_v2) * iasm.Mathe.Cos(angle, true);
         }
 
 
@@ -198,7 +198,7 @@ namespace sydetro.Type
         {
             // The angle is measured from v1 to v2. Swapping the arguments gives the opposite
             // rotation.
-            return velrania.Mathe.AngleFromRadian(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
+            return iasm.Mathe.AngleFromRadian(Math.Atan2(v2.y, v2.x) - Math.Atan2(v1.y, v1.x));
         }
         //VECTOR변형
         public static VECTOR Multiply(double scalar, VECTOR v1)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ProtoBuf;
 using System.ComponentModel;
 
-using sydetro.Type.SqlType;
 
 namespace sydetro.Type
 {

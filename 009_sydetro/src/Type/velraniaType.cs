@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
-using velrania;
 using System.Windows.Controls;
 using ProtoBuf;
 
@@ -322,7 +321,7 @@ namespace sydetro.Type
                 {
                     return Var.NoDate;
                 }
-                m_ModifyDate = velrania.File.GetDirectoryDateLastWrite(FilePath);
+                m_ModifyDate = iasm.File.GetDirectoryDateLastWrite(FilePath);
                 return m_ModifyDate.Value;
             }
             set
@@ -341,7 +340,7 @@ namespace sydetro.Type
                 {
                     return Var.NoDate;
                 }
-                m_CreateDate = velrania.File.GetDirectoryDateCreationTime(FilePath);
+                m_CreateDate = iasm.File.GetDirectoryDateCreationTime(FilePath);
                 return m_CreateDate.Value;
             }
             set
@@ -384,7 +383,7 @@ namespace sydetro.Type
         /// <summary>
         /// The folder and name are split out of the full path once, at construction.
         /// </summary>
-        public FileInfoData(string m_file) { File = m_file; FilePath = velrania.File.GetFilePath(File); FileName = velrania.File.GetFileName(File); }
+        public FileInfoData(string m_file) { File = m_file; FilePath = iasm.File.GetFilePath(File); FileName = iasm.File.GetFileName(File); }
 
         [ProtoMember(1, IsRequired = true)]
         public string File;
@@ -414,7 +413,7 @@ namespace sydetro.Type
                 {
                     return 0;
                 }
-                m_FileSize = velrania.File.GetFileSize(File);
+                m_FileSize = iasm.File.GetFileSize(File);
                 return m_FileSize.Value;
             }
             set
@@ -437,7 +436,7 @@ namespace sydetro.Type
                 {
                     return Var.NoDate;
                 }
-                m_ModifyDate = velrania.File.GetFileDateLastWrite(File);
+                m_ModifyDate = iasm.File.GetFileDateLastWrite(File);
                 return m_ModifyDate.Value;
             }
             set
@@ -456,7 +455,7 @@ namespace sydetro.Type
                 {
                     return Var.NoDate;
                 }
-                m_CreateDate = velrania.File.GetFileDateCreationTime(File);
+                m_CreateDate = iasm.File.GetFileDateCreationTime(File);
                 return m_CreateDate.Value;
             }
             set
@@ -699,14 +698,14 @@ namespace sydetro.Type
             Datas.Clear();
             FileName = _FileName;
             HaveHeader = _HaveHeader;
-            string[] FileText = velrania.File.OpenTextLine(_FileName, null);
+            string[] FileText = iasm.File.OpenTextLine(_FileName, null);
             int i = 0;
             if (HaveHeader)
             {
                 // With a header the first line is always taken as the header, so an empty file
                 // throws here.
                 string ss = FileText[i++];
-                Header = velrania.Convert.SplitCsvLine(ss).ToArray();
+                Header = iasm.Convert.SplitCsvLine(ss).ToArray();
                 HeaderName = new string[Header.Length];
                 Description = new string[Header.Length];
                 // MaxColumn becomes the widest of the header and every data row, so rows may be
@@ -721,7 +720,7 @@ namespace sydetro.Type
             for (int j = i; j < FileText.Length; j++)
             {
                 string ss = FileText[j];
-                var sLine = velrania.Convert.SplitCsvLine(ss).ToArray();
+                var sLine = iasm.Convert.SplitCsvLine(ss).ToArray();
                 // The line is split before this check, so description rows starting with " *** "
                 // still pay the split cost and are then dropped.
                 if (ss.Left(5) == " *** ") //CSV 설명관련 Row값은Skip.
@@ -761,7 +760,7 @@ namespace sydetro.Type
             try
             {
                 // The text is trimmed before saving, so the final record separator is not written.
-                velrania.File.SaveText(tFileName, sw.ToTrim(""));
+                iasm.File.SaveText(tFileName, sw.ToTrim(""));
                 // AnyChange is only reset when the save did not throw; any failure is swallowed
                 // and reported as false.
                 AnyChange = false;
@@ -790,7 +789,7 @@ namespace sydetro.Type
             if (tFileName == "") tFileName = FileName;
             try
             {
-                velrania.File.SaveText(tFileName, sw.ToTrim(""));
+                iasm.File.SaveText(tFileName, sw.ToTrim(""));
                 AnyChange = false;
                 result = true;
             }
@@ -998,7 +997,7 @@ namespace sydetro.Type
         public string DebugIE(string Head = "")
         {
             string tempFileHtml = DebugText(Head);
-            velrania.Process.RunInternetExplorerHtml(tempFileHtml);
+            iasm.Process.RunInternetExplorerHtml(tempFileHtml);
             return tempFileHtml;
         }
         public DataTable ToDataTable()

@@ -1,4 +1,3 @@
-using ixlaVel;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using sydetro.Base.Debug;
 using sydetro.Type;
-using sydetro.Win.Debug;
 using sydetro.Win.Tool.UI;
 
 namespace sydetro.Win.DBControls
@@ -206,7 +204,7 @@ namespace sydetro.Win.DBControls
             bool isFormValidating = true;
             bool IsAnyError = false;
 
-            strMsgInputValue = velrania.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.");
+            strMsgInputValue = iasm.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.");
 
             string objName;
 
@@ -1239,11 +1237,11 @@ namespace sydetro.Win.DBControls
             )
         {
             string CheckAutoLoad = "CheckAutoLoad(" + Mode.ToString() + ")";
-            velrania.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타를 시작.", ProcessTypeFlag.Start);
+            iasm.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타를 시작.", ProcessTypeFlag.Start);
 
             // 화면에 나타낼 Display 콘텐츠를 그리드 언어 파일로 저장 => 별도 프로그램으로 읽어들인 후 다국어화 시킨다.
             GridLangData rEditor = null;
-            string cLang = velrania.Module.GetLanguage();
+            string cLang = iasm.Module.GetLanguage();
             string Prj = "Fenbemex";
             string Prg = "Program";
             // ProgramAppID is split on spaces as "project program". Missing parts keep the
@@ -1255,13 +1253,13 @@ namespace sydetro.Win.DBControls
                 if (AAAA.Length > 1) Prg = AAAA[1];
             }
 
-            string path_gridLanguage = velrania.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + Prj + "\\" + Prg + "\\";
+            string path_gridLanguage = iasm.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + Prj + "\\" + Prg + "\\";
             string xml_gridLanguage = MenuID + "_Editor.xml";
             if (cLang != "") xml_gridLanguage = MenuID + "_Editor" + cLang + ".xml";
             // rEditor is created only when no language file exists yet. Every caption and item
             // text met below is then collected and saved once at the end, so an existing file is
             // never overwritten here.
-            if (velrania.File.FileExist(path_gridLanguage + xml_gridLanguage, true) == false) rEditor = new GridLangData();
+            if (iasm.File.FileExist(path_gridLanguage + xml_gridLanguage, true) == false) rEditor = new GridLangData();
             // Resource keys are built with dots and stored with __dot__ in their place, for
             // example "M01.Editor.name" becomes "M01__dot__Editor__dot__name".
             string dotReplace = "__dot__"; // 파일 xml 로 저장할 때는 xml 코딩 방식이 요소에 .을 허용하지 않으므로 __dot__ 으로 저장시킨다. 이걸 다시 .으로 바꿔줘야 한다.
@@ -1303,7 +1301,7 @@ namespace sydetro.Win.DBControls
             }
 
             returnValue.BackClrs = new NameValueCollection();
-            velrania.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타 사전작업 완료1(" + allcontrolcnt.ToString() + ").", ProcessTypeFlag.Process);
+            iasm.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타 사전작업 완료1(" + allcontrolcnt.ToString() + ").", ProcessTypeFlag.Process);
 
             int cntMaster = 0;
             while (true)
@@ -1357,7 +1355,7 @@ namespace sydetro.Win.DBControls
                 cntMaster++;
             }
 
-            velrania.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타 사전작업 완료2 (" + LoadedTable.Columns.Count.ToString() + ").", ProcessTypeFlag.Process);
+            iasm.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타 사전작업 완료2 (" + LoadedTable.Columns.Count.ToString() + ").", ProcessTypeFlag.Process);
 
             #region Loop Loaded Columns
             // 로딩된 오브젝트 수 만큼 루프 돌면서 로딩함.
@@ -1528,17 +1526,17 @@ namespace sydetro.Win.DBControls
 
                     #region Make MultiLanguage
                     // Make MultiLanguage
-                    if (velrania.Module.HaveGridResource() == true && cLang != "" && ctlTitle != null)
+                    if (iasm.Module.HaveGridResource() == true && cLang != "" && ctlTitle != null)
                     {
 
                         // Title
                         string ResKey = MenuID + ".Editor." + field;
-                        string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                        string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
                         if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ제목 다국어키 : " + ResKey.Replace(".", dotReplace));
                         // A translation starting with "@" points to another resource key, and that
                         // key's text is used. The indirection is followed one level only.
-                        if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                        if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                         if (curLangValue != "")
                         {
                             if (curLangValue != ctlTitle.Text) ctlTitle.Text = curLangValue;
@@ -1926,12 +1924,12 @@ namespace sydetro.Win.DBControls
                             if (td.Unit != "")
                             {
                                 sCase = "Unit";
-                                if (velrania.Module.HaveGridResource() == true && cLang != "")
+                                if (iasm.Module.HaveGridResource() == true && cLang != "")
                                 {
                                     string ResKey = MenuID + ".EditorItem." + field + "_" + sCase;
-                                    string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                    string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                     if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ값 TextBoxEx Unit 다국어키 : " + ResKey.Replace(".", dotReplace) + "  " + curLangValue);
                                     if (curLangValue != "")
                                     {
@@ -2071,12 +2069,12 @@ namespace sydetro.Win.DBControls
                                     if (isReadDataField == false)
                                     {
                                         varKey = "Chk_Disp";
-                                        if (velrania.Module.HaveGridResource() == true && cLang != "")
+                                        if (iasm.Module.HaveGridResource() == true && cLang != "")
                                         {
                                             string ResKey = MenuID + ".EditorItem." + field + "_" + varKey;
-                                            string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                            string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                            if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                            if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                             if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ값 CheckBox 체크시Text 다국어키 : " + ResKey.Replace(".", dotReplace) + "  " + curLangValue);
 
                                             if (curLangValue != "")
@@ -2093,12 +2091,12 @@ namespace sydetro.Win.DBControls
                                         }
 
                                         varKey = "NotChk_Disp";
-                                        if (velrania.Module.HaveGridResource() == true && cLang != "")
+                                        if (iasm.Module.HaveGridResource() == true && cLang != "")
                                         {
                                             string ResKey = MenuID + ".EditorItem." + field + "_" + varKey;
-                                            string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                            string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                            if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                            if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                             if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ값 CheckBox 미체크시Text 다국어키 : " + ResKey.Replace(".", dotReplace) + "  " + curLangValue);
                                             if (curLangValue != "")
                                             {
@@ -2148,12 +2146,12 @@ namespace sydetro.Win.DBControls
                                 if (isReadDataField == false)
                                 {
                                     varKey = "Chk_Disp";
-                                    if (velrania.Module.HaveGridResource() == true && cLang != "")
+                                    if (iasm.Module.HaveGridResource() == true && cLang != "")
                                     {
                                         string ResKey = MenuID + ".EditorItem." + field + "_" + varKey;
-                                        string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                        string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                        if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                        if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                         if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ값 CheckBox 체크시Text 다국어키 : " + ResKey.Replace(".", dotReplace) + "  " + curLangValue);
 
                                         if (curLangValue != "")
@@ -2225,7 +2223,7 @@ namespace sydetro.Win.DBControls
                         if (isReadDataField == false)
                         {
                             // RESX ComboBox 다국어 처리
-                            if (velrania.Module.HaveGridResource() == true && cLang != "")
+                            if (iasm.Module.HaveGridResource() == true && cLang != "")
                             {
                                 // Item texts are translated by position, with keys ending "_0",
                                 // "_1" and so on. Translations therefore depend on the item order
@@ -2235,9 +2233,9 @@ namespace sydetro.Win.DBControls
                                 {
                                     object curItem = td.Items[i2];
                                     string ResKey = MenuID + ".EditorItem." + field + "_" + i2.ToString();
-                                    string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                    string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                     if (isSuperEditor && ctlTitle != null) debugToolTip.Write("ㆍ값 ComboBox 다국어키 : " + ResKey.Replace(".", dotReplace) + "  ");
 
                                     string RawData = "";
@@ -2469,15 +2467,15 @@ namespace sydetro.Win.DBControls
                         if (isReadDataField == false)
                         {
                             // RESX ComboBox 다국어 처리
-                            if (velrania.Module.HaveGridResource() == true && cLang != "")
+                            if (iasm.Module.HaveGridResource() == true && cLang != "")
                             {
                                 for (int i2 = 0; i2 < td.Items.Count; i2++)
                                 {
                                     object curItem = td.Items[i2];
                                     string ResKey = MenuID + ".EditorItem." + field + "_" + i2.ToString();
-                                    string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                    string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                     if (isSuperEditor && ctlTitle != null) debugToolTip.Write("ㆍ값 ComboBoxEx 다국어키 : " + ResKey.Replace(".", dotReplace) + "  ");
 
                                     string RawData = "";
@@ -2565,16 +2563,16 @@ namespace sydetro.Win.DBControls
                         if (isReadDataField == false)
                         {
                             // RESX ComboBox 다국어 처리
-                            if (velrania.Module.HaveGridResource() == true && cLang != "")
+                            if (iasm.Module.HaveGridResource() == true && cLang != "")
                             {
                                 bool use_language = false;
                                 string[] al = td.GetAllDisplay();
                                 for (int i2 = 0; i2 < al.Length; i2++)
                                 {
                                     string ResKey = MenuID + ".EditorItem." + field + "_" + i2.ToString();
-                                    string curLangValue = velrania.Module.GetGridResource(ResKey.Replace(".", dotReplace));
+                                    string curLangValue = iasm.Module.GetGridResource(ResKey.Replace(".", dotReplace));
 
-                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = velrania.Module.GetGridResource(curLangValue.Substring(1));
+                                    if (ExtensionString.Left(curLangValue, 1) == "@") curLangValue = iasm.Module.GetGridResource(curLangValue.Substring(1));
                                     if (isSuperEditor && ctlTitle != null) debugToolTip.WriteLine("ㆍ값 CheckBoxList 다국어키 : " + ResKey.Replace(".", dotReplace) + "  ");
                                     if (curLangValue != "")
                                     {
@@ -2872,7 +2870,7 @@ namespace sydetro.Win.DBControls
 
                                 if (td.Text != "")
                                 {
-                                    if (ExtensionString.ToTrimLower(ExtensionString.Left(td.Text, 7)) == "http://" || velrania.File.DirectoryExist(td.Text))
+                                    if (ExtensionString.ToTrimLower(ExtensionString.Left(td.Text, 7)) == "http://" || iasm.File.DirectoryExist(td.Text))
                                     {
                                         td.Cursor = Cursors.Hand;
                                     }
@@ -2998,14 +2996,14 @@ namespace sydetro.Win.DBControls
             // The tag on the container is what every handler reads. Overwriting pControl.Tag
             // elsewhere disconnects them.
             pControl.Tag = returnValue;
-            velrania.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타를 로딩완료.", ProcessTypeFlag.End);
+            iasm.Debug.AddProcess("CheckAutoLoad", CheckAutoLoad, "자동화 데이타를 로딩완료.", ProcessTypeFlag.End);
 
             // The language file is written only on the first run for this menu and language. It
             // records the current captions and item texts as keys to translate later.
             if (rEditor != null)
             {
-                velrania.File.CreateDirectory(path_gridLanguage);
-                velrania.Xml.SaveXML(path_gridLanguage + xml_gridLanguage, rEditor);
+                iasm.File.CreateDirectory(path_gridLanguage);
+                iasm.Xml.SaveXML(path_gridLanguage + xml_gridLanguage, rEditor);
             }
 
 
@@ -3024,11 +3022,11 @@ namespace sydetro.Win.DBControls
             {
                 if (ExtensionString.ToTrimLower(ExtensionString.Left(td.Text, 7)) == "http://")
                 {
-                    velrania.Process.RunInternetExplorer(td.Text);
+                    iasm.Process.RunInternetExplorer(td.Text);
                 }
-                else if (velrania.File.DirectoryExist(td.Text))
+                else if (iasm.File.DirectoryExist(td.Text))
                 {
-                    velrania.Process.RunExplorer(td.Text);
+                    iasm.Process.RunExplorer(td.Text);
                 }
             }
         }
@@ -3164,7 +3162,7 @@ namespace sydetro.Win.DBControls
 
             // The colour is looked up under the lowercased name, while BackClrs was filled with
             // the names as written. Matching depends on how that collection compares keys.
-            Color selColor = velrania.Convert.ToColor(rData.BackClrs.Get(fieldName));
+            Color selColor = iasm.Convert.ToColor(rData.BackClrs.Get(fieldName));
 
             //필드명
             cur.BackColor = selColor;
@@ -3215,7 +3213,7 @@ namespace sydetro.Win.DBControls
             fieldDName = fieldDName + ": ";
             // When a language is set, the title prefix is left out so untranslated text is not
             // shown.
-            if (velrania.Language != "") fieldDName = "";
+            if (iasm.Language != "") fieldDName = "";
 
 
 
@@ -3261,7 +3259,7 @@ namespace sydetro.Win.DBControls
             if (cData.isNumbericField)
             {
                 if (rData.TextLenLabel.Visible == false) rData.TextLenLabel.Visible = true;
-                rData.TextLenLabel.Text = fieldDName + velrania.Module.GetVelraniaResource("__IAS_0069", "숫자입력");
+                rData.TextLenLabel.Text = fieldDName + iasm.Module.GetVelraniaResource("__IAS_0069", "숫자입력");
             }
             else
             {
@@ -3284,7 +3282,7 @@ namespace sydetro.Win.DBControls
                 if (maxLen > 1000000)
                 {
                     if (rData.TextLenLabel.Visible == false) rData.TextLenLabel.Visible = true;
-                    rData.TextLenLabel.Text = fieldDName + velrania.Module.GetVelraniaResource("__IAS_0070", "긴텍스트입력");
+                    rData.TextLenLabel.Text = fieldDName + iasm.Module.GetVelraniaResource("__IAS_0070", "긴텍스트입력");
                 }
                 else if (maxLen > 0)
                 {
@@ -3472,7 +3470,7 @@ namespace sydetro.Win.DBControls
                             // the text and the rest is compared as an integer, for example
                             // "ORD0042" with head "ORD" gives '42'. The field is added only when
                             // the text passes IsNumber.
-                            if (velrania.Identify.IsNumber(StandChar))
+                            if (iasm.Identify.IsNumber(StandChar))
                             {
                                 sSearch = sSearch + ExtensionObject.ToTrim(c.Tag) + "  " + cmp_symbol + "  '" + cmd2 + ExtensionString.RemoveLeft(StandChar.ToUpper(), TableKeyHead.ToUpper()).ToInteger().ToString() + cmd2 + "' or ";
                             }
@@ -3540,11 +3538,11 @@ namespace sydetro.Win.DBControls
                             string Msg = "";
                             if (curMode == DBWriteMode.NEW || curMode == DBWriteMode.RECOPY)
                             {
-                                Msg = velrania.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
+                                Msg = iasm.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
                             }
                             else if (curMode == DBWriteMode.MODIFY)
                             {
-                                Msg = velrania.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
+                                Msg = iasm.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
                             }
 
                             if (MessageBox.Show(Msg, "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes) LostDataCheck = true;

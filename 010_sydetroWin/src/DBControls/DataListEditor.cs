@@ -10,7 +10,6 @@ using System.Drawing.Printing;
 using sydetro.Type;
 using sydetro.DB;
 using sydetro.Win.Tool.UI;
-using sydetro.Type.Interface;
 using sydetro.Events;
 
 namespace sydetro.Win.DBControls

@@ -13,8 +13,6 @@ using sydetro.Win.Properties;
 using sydetro.Events;
 using sydetro.Base;
 using sydetro.Base.Socket;
-using sydetro.Win.Propertys;
-using sydetro.Drawing.Helpers;
 
 namespace sydetro.Win.DBControls
 {
@@ -66,35 +64,35 @@ namespace sydetro.Win.DBControls
             talroRo.Forms.SetButtonIcon(btnDelete, icondelete, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
             talroRo.Forms.SetButtonIcon(btnPrint, iconprint, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
             talroRo.Forms.SetButtonIcon(btnClose, iconclose, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
-            strMsgTable = velrania.Module.GetVelraniaResource("__IAS_0072", "테이블", "", "", "");
-            strMsgDBType = velrania.Module.GetVelraniaResource("__IAS_0073", "DB 종류", "", "", "");
-            strMsgControl = velrania.Module.GetVelraniaResource("__IAS_0074", "DB 컨트롤", "", "", "");
-            strMsgWorkMode = velrania.Module.GetVelraniaResource("__IAS_0075", "DB 작업 모드", "", "", "");
-            strMsgInputDataList = velrania.Module.GetVelraniaResource("__IAS_0076", "[입력데이타목록]", "", "", "");
-            strMsgSQLStatement = velrania.Module.GetVelraniaResource("__IAS_0077", "[실행SQL문]", "", "", "");
-            strMsgAddnewData = velrania.Module.GetVelraniaResource("__IAS_0078", "데이타를 새로 추가 하였습니다.", "", "", "");
-            strMsgModiedData = velrania.Module.GetVelraniaResource("__IAS_0079", "데이타를 수정 하였습니다.", "", "", "");
-            strMsgEndAdd = velrania.Module.GetVelraniaResource("__IAS_0080", "추가완료", "", "", "");
-            strMsgEndModify = velrania.Module.GetVelraniaResource("__IAS_0081", "수정완료", "", "", "");
-            strMsgOpenErr = velrania.Module.GetVelraniaResource("__IAS_0082", "오류가 발생하였습니다.", "", "", "");
-            strMsgError = velrania.Module.GetVelraniaResource("__IAS_0083", "오류", "", "", "");
-            strMsgNodata = velrania.Module.GetVelraniaResource("__IAS_0084", "영향을 받은 데이타가 없습니다.", "", "", "");
-            strMsgFailAddModify = velrania.Module.GetVelraniaResource("__IAS_0085", "수정 또는 추가에 실패하였습니다.", "", "", "");
-            strMsgCanotAddData = velrania.Module.GetVelraniaResource("__IAS_0086", "데이타를 추가할수 없습니다", "", "", "");
-            strMsgReInput = velrania.Module.GetVelraniaResource("__IAS_0087", "오류내용을 확인하신후 다시 입력하시기 바랍니다.", "", "", "");
-            strMsgCanotModifyData = velrania.Module.GetVelraniaResource("__IAS_0088", "데이타를 수정할수 없습니다", "", "", "");
-            strMsgData = velrania.Module.GetVelraniaResource("__IAS_0089", "데이터", "", "", "");
-            strMsgAdd = velrania.Module.GetVelraniaResource("__IAS_0090", "추가", "", "", "");
-            strMsgAddByReInput = velrania.Module.GetVelraniaResource("__IAS_0091", "새 자료를 입력하여 추가합니다.", "", "", "");
-            strMsgAddNewInData = velrania.Module.GetVelraniaResource("__IAS_0092", "데이타에 새로운 자료를 추가합니다.", "", "", "");
-            strMsgModify = velrania.Module.GetVelraniaResource("__IAS_0093", "수정", "", "", "");
-            strMsgModifySrc = velrania.Module.GetVelraniaResource("__IAS_0094", "자료를 편집하여 수정합니다.", "", "", "");
-            strMsgModifyData = velrania.Module.GetVelraniaResource("__IAS_0095", "데이타를 수정합니다.", "", "", "");
-            strMsgSearch = velrania.Module.GetVelraniaResource("__IAS_0096", "조회", "", "", "");
-            strMsgSearchData = velrania.Module.GetVelraniaResource("__IAS_0097", "데이타를 조회 합니다.", "", "", "");
-            strMsgSearchComment = velrania.Module.GetVelraniaResource("__IAS_0098", "데이타의 내용을 조회합니다.", "", "", "");
-            strMsgNoData = velrania.Module.GetVelraniaResource("__IAS_0099", "데이타가 존재하지 않습니다.", "", "", "");
-            strMsgInputValue = velrania.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.", "", "", "");
+            strMsgTable = iasm.Module.GetVelraniaResource("__IAS_0072", "테이블", "", "", "");
+            strMsgDBType = iasm.Module.GetVelraniaResource("__IAS_0073", "DB 종류", "", "", "");
+            strMsgControl = iasm.Module.GetVelraniaResource("__IAS_0074", "DB 컨트롤", "", "", "");
+            strMsgWorkMode = iasm.Module.GetVelraniaResource("__IAS_0075", "DB 작업 모드", "", "", "");
+            strMsgInputDataList = iasm.Module.GetVelraniaResource("__IAS_0076", "[입력데이타목록]", "", "", "");
+            strMsgSQLStatement = iasm.Module.GetVelraniaResource("__IAS_0077", "[실행SQL문]", "", "", "");
+            strMsgAddnewData = iasm.Module.GetVelraniaResource("__IAS_0078", "데이타를 새로 추가 하였습니다.", "", "", "");
+            strMsgModiedData = iasm.Module.GetVelraniaResource("__IAS_0079", "데이타를 수정 하였습니다.", "", "", "");
+            strMsgEndAdd = iasm.Module.GetVelraniaResource("__IAS_0080", "추가완료", "", "", "");
+            strMsgEndModify = iasm.Module.GetVelraniaResource("__IAS_0081", "수정완료", "", "", "");
+            strMsgOpenErr = iasm.Module.GetVelraniaResource("__IAS_0082", "오류가 발생하였습니다.", "", "", "");
+            strMsgError = iasm.Module.GetVelraniaResource("__IAS_0083", "오류", "", "", "");
+            strMsgNodata = iasm.Module.GetVelraniaResource("__IAS_0084", "영향을 받은 데이타가 없습니다.", "", "", "");
+            strMsgFailAddModify = iasm.Module.GetVelraniaResource("__IAS_0085", "수정 또는 추가에 실패하였습니다.", "", "", "");
+            strMsgCanotAddData = iasm.Module.GetVelraniaResource("__IAS_0086", "데이타를 추가할수 없습니다", "", "", "");
+            strMsgReInput = iasm.Module.GetVelraniaResource("__IAS_0087", "오류내용을 확인하신후 다시 입력하시기 바랍니다.", "", "", "");
+            strMsgCanotModifyData = iasm.Module.GetVelraniaResource("__IAS_0088", "데이타를 수정할수 없습니다", "", "", "");
+            strMsgData = iasm.Module.GetVelraniaResource("__IAS_0089", "데이터", "", "", "");
+            strMsgAdd = iasm.Module.GetVelraniaResource("__IAS_0090", "추가", "", "", "");
+            strMsgAddByReInput = iasm.Module.GetVelraniaResource("__IAS_0091", "새 자료를 입력하여 추가합니다.", "", "", "");
+            strMsgAddNewInData = iasm.Module.GetVelraniaResource("__IAS_0092", "데이타에 새로운 자료를 추가합니다.", "", "", "");
+            strMsgModify = iasm.Module.GetVelraniaResource("__IAS_0093", "수정", "", "", "");
+            strMsgModifySrc = iasm.Module.GetVelraniaResource("__IAS_0094", "자료를 편집하여 수정합니다.", "", "", "");
+            strMsgModifyData = iasm.Module.GetVelraniaResource("__IAS_0095", "데이타를 수정합니다.", "", "", "");
+            strMsgSearch = iasm.Module.GetVelraniaResource("__IAS_0096", "조회", "", "", "");
+            strMsgSearchData = iasm.Module.GetVelraniaResource("__IAS_0097", "데이타를 조회 합니다.", "", "", "");
+            strMsgSearchComment = iasm.Module.GetVelraniaResource("__IAS_0098", "데이타의 내용을 조회합니다.", "", "", "");
+            strMsgNoData = iasm.Module.GetVelraniaResource("__IAS_0099", "데이타가 존재하지 않습니다.", "", "", "");
+            strMsgInputValue = iasm.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.", "", "", "");
 
             // The resource strings are refreshed before LoadData, which uses them in titles and
             // descriptions.
@@ -742,7 +740,7 @@ namespace sydetro.Win.DBControls
         {
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, 
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, 
                 this.lblTitle, this.lblDesc, null, 
                 this.PanBottom, "", "", 
                 HorizontalAlignment.Left, 3,
@@ -1957,7 +1955,7 @@ namespace sydetro.Win.DBControls
 
 
             string _DebugName = "LoadData(" + Mode.ToString() + ")";
-            velrania.Debug.AddProcess("DataListForm", _DebugName, "자동화 데이타를 로딩합니다.", 
+            iasm.Debug.AddProcess("DataListForm", _DebugName, "자동화 데이타를 로딩합니다.", 
                 ProcessTypeFlag.Called, null);
 
             string sql = "";
@@ -2419,7 +2417,7 @@ namespace sydetro.Win.DBControls
 
                 if(Editor != null) Editor.AfterDBLoad(sql);
 
-                velrania.Debug.AddProcess("DataListForm", _DebugName, "DB 불러오기 완료", 
+                iasm.Debug.AddProcess("DataListForm", _DebugName, "DB 불러오기 완료", 
                     ProcessTypeFlag.Process, null);
                 //-- 버튼 정리
                 if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy)
@@ -2515,7 +2513,7 @@ namespace sydetro.Win.DBControls
                     this.btnSave.Enabled = false;
                 }
 
-                velrania.Debug.AddProcess("DataListForm", _DebugName, "버튼 세팅 완료",
+                iasm.Debug.AddProcess("DataListForm", _DebugName, "버튼 세팅 완료",
                     ProcessTypeFlag.Process, null);
                 //-- 아이콘 처리
                 if (this.ListViewer != null)
@@ -2578,7 +2576,7 @@ namespace sydetro.Win.DBControls
                 }
                 //-- 아이콘 처리 끝
 
-                velrania.Debug.AddProcess("DataListForm", _DebugName, "PicIcon 세팅",
+                iasm.Debug.AddProcess("DataListForm", _DebugName, "PicIcon 세팅",
                     ProcessTypeFlag.Process, null);
 
 
@@ -2635,7 +2633,7 @@ namespace sydetro.Win.DBControls
                     DebugData.WriteLine(
                         LoadedTable.ToHtmlDebug(true, false, "", "", null, false, false, 1));
 
-                    velrania.Debug.AddProcess("DataListForm", _DebugName, "디버깅 정보 작성 완료",
+                    iasm.Debug.AddProcess("DataListForm", _DebugName, "디버깅 정보 작성 완료",
                     ProcessTypeFlag.Process, null);
                 } //-- end if isSuperUser
 
@@ -2663,7 +2661,7 @@ namespace sydetro.Win.DBControls
                     return;
                 } //-- end if
 
-                velrania.Debug.AddProcess("DataListForm", _DebugName, "DB Complete 이벤트 처리",
+                iasm.Debug.AddProcess("DataListForm", _DebugName, "DB Complete 이벤트 처리",
                     ProcessTypeFlag.Process, null);
 
 
@@ -2718,7 +2716,7 @@ namespace sydetro.Win.DBControls
                     _BeforeLoadFieldSection, _ItemTitleMode, _ItemmTitleViewMode, DefDataFields,
 				Editor == null ? null : Editor.Hash, Editor == null ? null : Editor.hashNames,
 				_GetSchemaField);
-                velrania.Debug.AddProcess("DataListForm", _DebugName, "자동화 로딩 완료",
+                iasm.Debug.AddProcess("DataListForm", _DebugName, "자동화 로딩 완료",
                     ProcessTypeFlag.Process, null);
                 tagDataLoad = dataEvt;
             } //-- end if 데이터 추가, 수정, 조회 모드
@@ -2735,7 +2733,7 @@ namespace sydetro.Win.DBControls
                 else
                 {
                     talroRo.Forms.DoFocus(Editor, null, 0);
-                    velrania.Debug.AddProcess("DataListForm", _DebugName, "포커스 작업 완료",
+                    iasm.Debug.AddProcess("DataListForm", _DebugName, "포커스 작업 완료",
                         ProcessTypeFlag.Process, null);
                 }
             } //-- end if mode;
@@ -2763,7 +2761,7 @@ namespace sydetro.Win.DBControls
             lfparg.AutoLoad = tagDataLoad;
 
             Editor.AfterLoadData(lfparg);
-            velrania.Debug.AddProcess("DataListForm", _DebugName, "AfterLoad 이벤트 처리 완료",
+            iasm.Debug.AddProcess("DataListForm", _DebugName, "AfterLoad 이벤트 처리 완료",
                 ProcessTypeFlag.Process, null);
 
             //-- (Must) onLoading End
@@ -2772,7 +2770,7 @@ namespace sydetro.Win.DBControls
 
             DataListForm_Resize(null, null);
 
-            velrania.Debug.AddProcess("DataListForm", _DebugName, 
+            iasm.Debug.AddProcess("DataListForm", _DebugName, 
                 "자동화 데이타를 모두 로딩하였습니다.",
                 ProcessTypeFlag.Complete, null);
         }

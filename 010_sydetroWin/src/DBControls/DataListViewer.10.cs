@@ -1,9 +1,7 @@
 using sydetro;
 using sydetro.Events;
-using sydetro.Js;
 using sydetro.Type;
 using sydetro.Win;
-using sydetro.Win.AForgeControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -105,7 +103,7 @@ namespace sydetro.Win.DBControls
 
                             // Only cells whose day value parses as a date are collected. Any other
                             // cell still counts toward TotalCellCount but joins no day.
-                            if (velrania.Identify.IsDateTime(DayStr))
+                            if (iasm.Identify.IsDateTime(DayStr))
                             {
                                 DataManageSelect CurItem = DataManageSelectInfo(DataManageSel.SelectedItems, DayStr, findcolcode);
                                 // A day before 1900 is skipped, so its cell is counted in

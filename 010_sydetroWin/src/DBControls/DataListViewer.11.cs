@@ -30,7 +30,7 @@ namespace sydetro.Win.DBControls
             if (be.Cancel) return result;
 
             // 실제 삭제작업 구현 
-            string sql = "delete from " + sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where recordno=" + ExtensionObject.ToInteger(drow["recordno"]).ToString();
+            string sql = "delete from " + sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where recordno=" + ExtensionObject.ToInteger(drow["recordno"]).ToString();
 
             // The delete targets exactly one record by its recordno column.
             ExecuteNoneQueryResult ExeNoneResult = new ExecuteNoneQueryResult();
@@ -187,7 +187,7 @@ namespace sydetro.Win.DBControls
                 if (strWhere == "") return;
 
                 // 실제 삭제
-                string sql = "delete " + sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where " + strWhere;
+                string sql = "delete " + sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where " + strWhere;
 
                 ExecuteNoneQueryResult ExeNoneResult = new ExecuteNoneQueryResult();
                 ExeNoneResult = ExecuteNoneQuery(sql);
@@ -279,7 +279,7 @@ namespace sydetro.Win.DBControls
                 if (strWhere == "") return;
 
                 // 실제 삭제
-                string sql = "delete " + sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where " + strWhere;
+                string sql = "delete " + sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + TableName + " where " + strWhere;
 
                 ExecuteNoneQueryResult ExeNoneResult = new ExecuteNoneQueryResult();
                 ExeNoneResult = ExecuteNoneQuery(sql);
@@ -401,13 +401,13 @@ namespace sydetro.Win.DBControls
             {
                 // DBType is set on a shared static member, so each direct call sets it again
                 // before querying.
-                sydetro.DB.ixlaVel.DBType = DBType;
-                result = sydetro.DB.ixlaVel.Base.FillPaging(sqlField, sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName(), sqlWhere, sqlOrderby, PageSize, CurPage, false, false
+                sydetro.ixlaVel.DBType = DBType;
+                result = sydetro.ixlaVel.Base.FillPaging(sqlField, sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName(), sqlWhere, sqlOrderby, PageSize, CurPage, false, false
                     , SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch);
             }
             else
             {
-                result = sydetro.DB.ixlaVel.Socket.FillPaging(sock_hand, DBType, sqlField, sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName(), sqlWhere, sqlOrderby, PageSize, CurPage, true, SQLTimeOut, null,
+                result = sydetro.ixlaVel.Socket.FillPaging(sock_hand, DBType, sqlField, sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName(), sqlWhere, sqlOrderby, PageSize, CurPage, true, SQLTimeOut, null,
                     SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch);
             }
 
@@ -415,7 +415,7 @@ namespace sydetro.Win.DBControls
             // page request can be reconstructed later.
             System.IO.StringWriter sw = new System.IO.StringWriter();
             sw.Write("sqlField" + Var.spField + sqlField + Var.spRecord2);
-            sw.Write("sqlTable" + Var.spField + sydetro.DB.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName() + Var.spRecord2);
+            sw.Write("sqlTable" + Var.spField + sydetro.ixlaVel.GetDBH(DBType, DataBaseName) + GetTableName() + Var.spRecord2);
             sw.Write("sqlWhere" + Var.spField + sqlWhere + Var.spRecord2);
             sw.Write("sqlOrderby" + Var.spField + sqlOrderby + Var.spRecord2);
             sw.Write("PageSize" + Var.spField + PageSize.ToString() + Var.spRecord2);
@@ -443,12 +443,12 @@ namespace sydetro.Win.DBControls
             {
                 // The shared DBType is set before each direct call because other controls may have
                 // changed it.
-                sydetro.DB.ixlaVel.DBType = m_DBType;
-                result = sydetro.DB.ixlaVel.Base.Fill(Sql, ShowError, FillSchema);
+                sydetro.ixlaVel.DBType = m_DBType;
+                result = sydetro.ixlaVel.Base.Fill(Sql, ShowError, FillSchema);
             }
             else
             {
-                result = sydetro.DB.ixlaVel.Socket.Fill(sock_hand, DBType, Sql, FillSchema, SQLTimeOut);
+                result = sydetro.ixlaVel.Socket.Fill(sock_hand, DBType, Sql, FillSchema, SQLTimeOut);
             }
 
             return result;
@@ -460,12 +460,12 @@ namespace sydetro.Win.DBControls
 
             if (sock_hand == null)
             {
-                sydetro.DB.ixlaVel.DBType = m_DBType;
-                result = sydetro.DB.ixlaVel.Base.FillRow(Sql, ShowError, FillSchema);
+                sydetro.ixlaVel.DBType = m_DBType;
+                result = sydetro.ixlaVel.Base.FillRow(Sql, ShowError, FillSchema);
             }
             else
             {
-                result = sydetro.DB.ixlaVel.Socket.FillRow(sock_hand, DBType, Sql, SQLTimeOut);
+                result = sydetro.ixlaVel.Socket.FillRow(sock_hand, DBType, Sql, SQLTimeOut);
             }
 
             return result;
@@ -477,12 +477,12 @@ namespace sydetro.Win.DBControls
 
             if (sock_hand == null)
             {
-                sydetro.DB.ixlaVel.DBType = m_DBType;
-                result = sydetro.DB.ixlaVel.Base.ExecuteNoneQuery(Sql, ShowError);
+                sydetro.ixlaVel.DBType = m_DBType;
+                result = sydetro.ixlaVel.Base.ExecuteNoneQuery(Sql, ShowError);
             }
             else
             {
-                result = sydetro.DB.ixlaVel.Socket.ExecuteNoneQuery(sock_hand, DBType, Sql, SQLTimeOut);
+                result = sydetro.ixlaVel.Socket.ExecuteNoneQuery(sock_hand, DBType, Sql, SQLTimeOut);
             }
 
             return result;
@@ -494,12 +494,12 @@ namespace sydetro.Win.DBControls
 
             if (sock_hand == null)
             {
-                sydetro.DB.ixlaVel.DBType = m_DBType;
-                result = sydetro.DB.ixlaVel.Base.ExecuteScalar(Sql, ShowError);
+                sydetro.ixlaVel.DBType = m_DBType;
+                result = sydetro.ixlaVel.Base.ExecuteScalar(Sql, ShowError);
             }
             else
             {
-                result = sydetro.DB.ixlaVel.Socket.ExecuteScalar(sock_hand, DBType, Sql, SQLTimeOut);
+                result = sydetro.ixlaVel.Socket.ExecuteScalar(sock_hand, DBType, Sql, SQLTimeOut);
             }
 
             return result;

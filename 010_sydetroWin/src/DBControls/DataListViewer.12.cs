@@ -12,7 +12,6 @@ using sydetro.Events;
 using sydetro.Type;
 using sydetro.Win.Forms;
 using sydetro.Win.Tool.UI;
-using talroRo;
 
 namespace sydetro.Win.DBControls
 {

@@ -7,7 +7,6 @@ using sydetro.Win.Tool.UI;
 using sydetro.Type;
 using System.Data;
 using System.Windows.Threading;
-using sydetro.Win.Events;
 using sydetro.Events;
 
 namespace sydetro.Win.DBControls
@@ -844,15 +843,6 @@ namespace sydetro.Win.DBControls
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

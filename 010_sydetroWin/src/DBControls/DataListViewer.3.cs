@@ -1,5 +1,4 @@
 using sydetro.Type;
-using sydetro.Var;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,13 +8,11 @@ using System.Security.Cryptography.X509Certificates;
 using System.Collections.Generic;
 using sydetro.Events;
 using sydetro.Base.Socket;
-using sydetro.Base.SmsSender;
 using System.Drawing.Printing;
 using System.Data.OleDb;
 using System.Drawing.Imaging;
 
 using System.Linq;
-using CommonExtensions.Security;
 using sydetro.Win.Tool.UI;
 
 
@@ -23,7 +20,7 @@ using sydetro.Win.Tool.UI;
 
 namespace sydetro.Win.DBControls
 {
-    public class DataListViewer : System.Windows.Forms.UserControl
+    public partial class DataListViewer : System.Windows.Forms.UserControl
     {
         public event ShowFormConfirmEventHandler ShowFormConfirm;
         public void OnShowFormConfirm(ShowFormConfirmEventArgs e)
@@ -114,7 +111,7 @@ namespace sydetro.Win.DBControls
         }
         public void InitDataView()
         {
-            velrania.Debug.AddProcess("DataListViewer", "InitDataView", "초기화 시작.", ProcessTypeFlag.InitStart);
+            iasm.Debug.AddProcess("DataListViewer", "InitDataView", "초기화 시작.", ProcessTypeFlag.InitStart);
             // Getting the host form may fail while the control is not parented yet. A failure here
             // only leaves Esc unbound to the close button and does not stop initialization.
             try
@@ -175,18 +172,18 @@ namespace sydetro.Win.DBControls
                 {
                     // Any non-empty language value is treated as not Korean, so initial-consonant
                     // modes fall back to plain A-Z buttons.
-                    if (velrania.Language != "")
+                    if (iasm.Language != "")
                     {
                         UseAlpha = DBAlphaMode.Alphabet; //한국어가 아니면 초성 표시모드를 알파벳 표시로 보정.
                     }
                 }
                 if (UseAlpha == DBAlphaMode.Alphabet)
                 {
-                    lblToolFields.Text = velrania.Module.GetVelraniaResource("__IAS_0134", "알파벳별");
+                    lblToolFields.Text = iasm.Module.GetVelraniaResource("__IAS_0134", "알파벳별");
                 }
                 else
                 {
-                    lblToolFields.Text = velrania.Module.GetVelraniaResource("__IAS_0135", "초성검색");
+                    lblToolFields.Text = iasm.Module.GetVelraniaResource("__IAS_0135", "초성검색");
                 }
 
                 ToolFields.ComboBoxControl.Items.Clear();
@@ -304,7 +301,7 @@ namespace sydetro.Win.DBControls
             // The page is reset to 1 before the refresh, so a re-init never opens on a page beyond
             // the new result count.
             CurPage = 1;
-            velrania.Debug.AddProcess("DataListViewer", "InitDataView", "초기화 완료.", ProcessTypeFlag.InitOk);
+            iasm.Debug.AddProcess("DataListViewer", "InitDataView", "초기화 완료.", ProcessTypeFlag.InitOk);
             RefreshData();
         }
 
@@ -577,12 +574,12 @@ namespace sydetro.Win.DBControls
 
         private void PanBottom_Paint(object sender, PaintEventArgs e)
         {
-            talroRo.Forms.T_Paint(sender, e, System.Drawing.Color.Gainsboro, PaintLocate.Top);
+            talroRo.Forms.T_Paint(sender, e, System.Drawing.Color.Gainsboro);
         }
 
         private void PanBottom3_Paint(object sender, PaintEventArgs e)
         {
-            talroRo.Forms.T_Paint(sender, e, System.Drawing.Color.Gainsboro, PaintLocate.Top);
+            talroRo.Forms.T_Paint(sender, e, System.Drawing.Color.Gainsboro);
         }
 
         #region 컬럼 정의 함수.

@@ -4,53 +4,11 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using sydetro.Type;
-using ixlaVel;
 
 namespace sydetro.Win.DBControls
 {
     public partial class DataListViewer : UserControl
     {
-        #region variable
-        public string Where;
-        public DateTime CurMonth;
-        public DateTime CurMonth_End;
-        public bool CanEdit;
-        public List<DefDataField> DefFields;
-        public List<SearchData> Searchs;
-        public List<FilterData> Filters;
-
-
-        string cmdSearchText = "";
-
-        /// <summary>
-        /// 단일 날짜 필드
-        /// </summary>
-        public string CalDateField { get; set; }
-        /// <summary>
-        /// 기간일 경우에 사용
-        /// </summary>
-        public string CalDateEndField { get; set; }
-
-        Tool.UI.Calendar Cal;
-        public bool isDataManageMode
-        {
-            get
-            {
-                return (this.ViewerMode == DataListViewerMode.WorkerEvaluation || this.ViewerMode == DataListViewerMode.WorkerResult);
-            }
-        }
-
-        public bool FullText_Use;
-        #region alpha
-        bool ApplyAlpha;
-        string AlphaField;
-        string[] AlphaData;
-        #endregion
-        #endregion
-
-        #region Mode and Calendar Configuration
-        public DataListViewerMode ViewerMode { get; set; }
-        #endregion
 
         public SqlWhereResult MakeSQLWhere(bool includeSearch = true, bool includeFilter = true, bool includeAlpha = true)
         {

@@ -8,15 +8,10 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Collections.Specialized;
 
-using velrania;
-using velrania.Type;
-using velrania.Events;
 using sydetro.Type;
 using sydetro.Events;
 using sydetro.Base;
 using sydetro.Base.Debug;
-using sydetro.Win.File;
-using sydetro.Win.Base;
 
 using sydetro.Win.Forms;
 using sydetro.Win.Tool.UI;
@@ -60,7 +55,7 @@ namespace sydetro.Win.DBControls
 
 			string P1 = "GetPagingData(" + reqPage + ", " + m_Month.Month + ")";
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "페이지 데이타 시작.", ProcessTypeFlag.Start, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "페이지 데이타 시작.", ProcessTypeFlag.Start, null);
 
 			arcCOl = null;
 			lblBack.Text = "Searching Data..";
@@ -131,7 +126,7 @@ namespace sydetro.Win.DBControls
 			// 언어 처리
 			if (USE_DEV_GRIDRES)
 			{
-				string sLang = Module.GetLanguage();
+				string sLang = iasm.Module.GetLanguage();
 				string grid_sec = "Fenbemex";
 				string grid_key = "Program";
 				// ProgramAppID is split on a space: the first word is the section and the second
@@ -144,21 +139,21 @@ namespace sydetro.Win.DBControls
 					grid_key = st[1];
 
 				string splitKey = "__dot__";
-				if (Module.HaveGridResource() && sLang != "")
+				if (iasm.Module.HaveGridResource() && sLang != "")
 				{
 					string tmpText;
 					//AdminItemName
-					tmpText = Module.GetGridResource(MenuID + ".AdminItemName".Replace(".", splitKey));
+					tmpText = iasm.Module.GetGridResource(MenuID + ".AdminItemName".Replace(".", splitKey));
 					// A value starting with "@" names another resource key. It is resolved one
 					// level deep only.
 					if (tmpText.Left(1) == "@")
-						tmpText = Module.GetGridResource(tmpText.Substring(1));
+						tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 					if (tmpText != "" && tmpText != AdminItemName)
 						AdminItemName = tmpText;
 					//UploadGubunData
-					tmpText = Module.GetGridResource(MenuID + ".UploadGubunData".Replace(".", splitKey));
+					tmpText = iasm.Module.GetGridResource(MenuID + ".UploadGubunData".Replace(".", splitKey));
 					if (tmpText.Left(1) == "@")
-						tmpText = Module.GetGridResource(tmpText.Substring(1));
+						tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 					if (tmpText != "" && tmpText != UploadGubunData)
 						UploadGubunData = tmpText;
 
@@ -167,15 +162,15 @@ namespace sydetro.Win.DBControls
 					{
 						FieldData T1 = Fields[i] as FieldData;
 						string mitem = MenuID + ".Fields." + T1.Field;
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						// Line endings are unified: CRLF is first reduced to LF so it is not
 						// doubled, then every LF becomes CRLF.
 						if (tmpText != "" && tmpText != T1.DisplayName)
 							T1.DisplayName = tmpText.Replace("\r\n", "\n").Replace("\n", "\r\n");
 						//Width
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
 						if (tmpText != "" && T1.ColumnWidth != tmpText.ToInteger())
 							T1.ColumnWidth = tmpText.ToInteger();
 					}
@@ -184,9 +179,9 @@ namespace sydetro.Win.DBControls
 					{
 						DefDataField T1 = DefFields[i] as DefDataField;
 						string mitem = MenuID + ".DefFields." + T1.Field;
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						if (tmpText != "" && tmpText != T1.DisplayName)
 							T1.DisplayName = tmpText.Replace("\r\n", "\n").Replace("\n", "\r\n");
 					}
@@ -196,9 +191,9 @@ namespace sydetro.Win.DBControls
 					{
 						SearchData T1 = Searchs[i] as SearchData;
 						string mitem = MenuID + ".Searchs." + T1.Field;
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						if (tmpText != "" && tmpText != T1.DisplayName)
 							T1.DisplayName = tmpText.Replace("\r\n", "\n").Replace("\n", "\r\n");
 					}
@@ -209,9 +204,9 @@ namespace sydetro.Win.DBControls
 						if (T1.isFromDB)
 							continue;
 						string mitem = MenuID + ".Transers." + T1.Field;
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						if (tmpText != "" && tmpText != T1.Data)
 							T1.Data = tmpText.Replace("\r\n", "\n").Replace("\n", "\r\n");
 					}
@@ -222,22 +217,22 @@ namespace sydetro.Win.DBControls
 						string mitem = MenuID + ".Filters." + T1.Field;
 						string cmpText = T1.DisplayName;
 						//DisplayName
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						if (tmpText != "" && tmpText != T1.DisplayName)
 							T1.DisplayName = tmpText.Replace("\r\n", "\n").Replace("\n", "\r\n");
 						//CmbWidth
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
 						if (tmpText != "" && T1.CmbWidth != tmpText.ToInteger())
 							T1.CmbWidth = tmpText.ToInteger();
 						//Datas
 						if (T1.isFromDB)
 							continue;
 						mitem = mitem + ".Data";
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						// The filter list is serialized in the same "*none*"/CRLF form as the
 						// resource text. It is replaced only when the two differ.
 						string cmized = T1.Datas.ToStringDebug("*none*", "\r\n");
@@ -250,13 +245,13 @@ namespace sydetro.Win.DBControls
 					{
 						GridViewButtonColumnEx T1 = Btns[i] as GridViewButtonColumnEx;
 						string mitem = MenuID + ".Btns." + T1.Name;
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey));
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey));
 						if (tmpText.Left(1) == "@")
-							tmpText = Module.GetGridResource(tmpText.Substring(1));
+							tmpText = iasm.Module.GetGridResource(tmpText.Substring(1));
 						if (tmpText != "" && tmpText != T1.HeaderText)
 							T1.HeaderText = tmpText;
 						//Width
-						tmpText = Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
+						tmpText = iasm.Module.GetGridResource(mitem.Replace(".", splitKey) + "_Width");
 						if (tmpText != "" && T1.Width != tmpText.ToInteger())
 							T1.Width = tmpText.ToInteger();
 					}
@@ -267,15 +262,15 @@ namespace sydetro.Win.DBControls
 				if (isSuperUser && sLang == "")
 				{
 					// 슈퍼유저라면 말만들기
-					string grid_path = velrania.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + grid_sec + "\\" + grid_key + "\\";
-					velrania.File.CreateDirectory(grid_path);
+					string grid_path = iasm.ComputerInfo.GetVELRANIAPath() + "GridLanguage\\" + grid_sec + "\\" + grid_key + "\\";
+					iasm.File.CreateDirectory(grid_path);
 
 					string fileName = MenuID + "_List.xml";
 					if (sLang != "")
 						fileName = MenuID + "_List" + sLang + ".xml";
 					// The file is written only in the demo version. A developer overwrites it on
 					// every load; otherwise it is written only when missing.
-					if (_isDemoVersion && (_isFenbemexDeveloper || !velrania.File.FileExist(grid_path + fileName, true)))
+					if (_isDemoVersion && (_isFenbemexDeveloper || !iasm.File.FileExist(grid_path + fileName, true)))
 					{
 						GridLangData T1 = new GridLangData();
 						//AdminItemName
@@ -341,24 +336,24 @@ namespace sydetro.Win.DBControls
 							T1.Set(mitem + "_Width", tmp.Width.ToString());
 						}
 
-						Xml.SaveXML(grid_path + fileName, T1);
+						iasm.Xml.SaveXML(grid_path + fileName, T1);
 					}
 				}
 
 				// 필드 설정 저장 및 불러오기
 				if (_UseFieldSetting)
 				{
-					string setting_path = velrania.ComputerInfo.GetVELRANIAPath() + "GridSetting\\" + grid_sec + "\\" + grid_key + "\\";
+					string setting_path = iasm.ComputerInfo.GetVELRANIAPath() + "GridSetting\\" + grid_sec + "\\" + grid_key + "\\";
 					string settingFile = MenuID + "_Setting.xml";
 					if (sLang != "")
 						settingFile = MenuID + "_Setting" + sLang + ".xml";
-					velrania.File.CreateDirectory(setting_path);
+					iasm.File.CreateDirectory(setting_path);
 
 					bool settingSaved = false;
 					FieldSettingData setting = new FieldSettingData();
 					// Same rule for settings. When no file is written, the saved settings are read
 					// and applied onto the fields below.
-					if (_isDemoVersion && (_isFenbemexDeveloper || !velrania.File.FileExist(setting_path + settingFile, true)))
+					if (_isDemoVersion && (_isFenbemexDeveloper || !iasm.File.FileExist(setting_path + settingFile, true)))
 					{
 						setting.Fields = Fields;
 						setting.DefFields = DefFields;
@@ -368,12 +363,12 @@ namespace sydetro.Win.DBControls
 						setting.Transers = Transers;
 						setting.Filters = Filters;
 						setting.DataUnits = DataUnits;
-						Xml.SaveXML(setting_path + settingFile, setting);
+						iasm.Xml.SaveXML(setting_path + settingFile, setting);
 						settingSaved = true;
 					}
 					else
 					{
-						setting = (FieldSettingData)Xml.ReadXML(setting_path + settingFile, setting.GetType()).result;
+						setting = (FieldSettingData)iasm.Xml.ReadXML(setting_path + settingFile, setting.GetType()).result;
 					}
 
 					// Freshly saved settings equal the current fields, so they are not re-applied.
@@ -439,7 +434,7 @@ namespace sydetro.Win.DBControls
 			/************ 여기부터 작동 *************/
 			/**************************************/
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "CheckComponent 후 작업 시작", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "CheckComponent 후 작업 시작", ProcessTypeFlag.Info, null);
 
 			if (isListMode)
 				lblPageSize.Visible = cmbPageSize.Visible = true;
@@ -487,7 +482,7 @@ namespace sydetro.Win.DBControls
 				}
 
 				Cal.Month = CurMonth;
-				velrania.Debug.AddProcess("DataListViewer", P1, "Calendar 만들기 완료.", ProcessTypeFlag.Info, null);
+				iasm.Debug.AddProcess("DataListViewer", P1, "Calendar 만들기 완료.", ProcessTypeFlag.Info, null);
 
 			}
 
@@ -638,7 +633,7 @@ namespace sydetro.Win.DBControls
 			//현재 필터표시값
 			_PageWhere = WhereLists.WhereLists.ToString();
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "쿼리문 만들기 완료.", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "쿼리문 만들기 완료.", ProcessTypeFlag.Info, null);
 
 			int cmdDataCount = 0; //쿼리의 행 갯수
 
@@ -691,7 +686,7 @@ namespace sydetro.Win.DBControls
 				}
 			}
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "데이타 획득 시작", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "데이타 획득 시작", ProcessTypeFlag.Info, null);
 			//데이타를 획득해 옵니다.
 			if (ViewerMode == DataListViewerMode.Calendar)
 			{//전체화면
@@ -1550,7 +1545,7 @@ namespace sydetro.Win.DBControls
 			//쿼리를 보여주기 위한 히든 라벨
 			lblTotalPage.Tag = retFillPaging.Sql;
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "데이타 획득 완료(" + retFillPaging.Sql + ")", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "데이타 획득 완료(" + retFillPaging.Sql + ")", ProcessTypeFlag.Info, null);
 
 
 			//--------------------------------
@@ -1582,7 +1577,7 @@ namespace sydetro.Win.DBControls
 				DebugData.WriteLine("ㆍ페이지크기 : " + PageSizeF.ToString() + "<br/>");
 				DebugData.WriteLine("ㆍ조회할 페이지 : " + reqPage.ToString() + "<br/>");
 
-				velrania.Debug.AddProcess("DataListViewer", P1, "디버깅 만들기1 완료.", ProcessTypeFlag.Info, null);
+				iasm.Debug.AddProcess("DataListViewer", P1, "디버깅 만들기1 완료.", ProcessTypeFlag.Info, null);
 
 				if (retFillPaging.Error)
 					cmdCode = "실패";
@@ -1601,7 +1596,7 @@ namespace sydetro.Win.DBControls
 				DebugData.WriteLine(retFillPaging.Argument.Replace(Var.spRecord2, "<br/>").Replace(Var.spField, "==> ") + "<br/>");
 				DebugData.WriteLine("<br/>");
 				DebugData.WriteLine("[FillPaging 전체 정보]<br/>");
-				DebugData.WriteLine(velrania.Convert.ClassDebug(retFillPaging, "=", "<br>", ",", false, true, null) + "<br/>");
+				DebugData.WriteLine(iasm.Convert.ClassDebug(retFillPaging, "=", "<br>", ",", false, true, null) + "<br/>");
 				if (retFillPaging.Error)
 				{
 					DebugData.WriteLine("<br/>");
@@ -1609,7 +1604,7 @@ namespace sydetro.Win.DBControls
 					DebugData.WriteLine(retFillPaging.SqlException + "<br/>");
 				}
 
-				velrania.Debug.AddProcess("DataListViewer", P1, "디버깅 만들기2 완료.", ProcessTypeFlag.Info, null);
+				iasm.Debug.AddProcess("DataListViewer", P1, "디버깅 만들기2 완료.", ProcessTypeFlag.Info, null);
 			}
 
 			// On failure, superusers get the HTML diagnostics report; other users get a message
@@ -1644,12 +1639,12 @@ namespace sydetro.Win.DBControls
 			// performed one.
 			isResized = false;
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "MakeListComponent 시작.", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "MakeListComponent 시작.", ProcessTypeFlag.Info, null);
 
 			MakeListComponent();
 
 			// 에디터가 붙어있는지 유무
-			velrania.Debug.AddProcess("DataListViewer", P1, "MakeListComponent 완료.", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "MakeListComponent 완료.", ProcessTypeFlag.Info, null);
 
 			// The editor state is checked again after the list is built. Without an editor, every
 			// editing button is turned off.
@@ -1670,7 +1665,7 @@ namespace sydetro.Win.DBControls
 					btnAdd.Visible = CanAddNew;
 				}
 			}
-			velrania.Debug.AddProcess("DataListViewer", P1, "OnNeedEditor 완료.", ProcessTypeFlag.Info, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "OnNeedEditor 완료.", ProcessTypeFlag.Info, null);
 			//-------------
 			// 리사이즈 하기
 			//-------------
@@ -1692,7 +1687,7 @@ namespace sydetro.Win.DBControls
 			// built.
 			toolTip1.SetToolTip(lblRecCount, DateTime.Now.Subtract(boot_time).TotalMilliseconds.ToString("0.000000") + " ms");
 
-			velrania.Debug.AddProcess("DataListViewer", P1, "페이지 데이타 완료.", ProcessTypeFlag.End, null);
+			iasm.Debug.AddProcess("DataListViewer", P1, "페이지 데이타 완료.", ProcessTypeFlag.End, null);
 
 			if (ViewerMode == DataListViewerMode.Calendar || isDataManageMode)
 			{

@@ -3,14 +3,11 @@ namespace sydetro.Win.DBControls
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using sydetro.Inf;
     using sydetro.Type;
     using sydetro.Events;
     using sydetro.Win.Forms;
     using sydetro.Win.Tool;
     using sydetro.Win.Tool.UI;
-    using sydetro.Win.Inf;
-    using sydetro.Win.Tool.Util;
 
     public partial class DataListViewer : UserControl
     {
@@ -160,7 +157,7 @@ namespace sydetro.Win.DBControls
         public static void SetRowHeight(DataGridView dvt)
         {
             // An empty Language gets a 30 pixel header; any other value gets 35.
-            if (velrania.Language == "")
+            if (iasm.Language == "")
             {
                 dvt.ColumnHeadersHeight = 30;  
             }

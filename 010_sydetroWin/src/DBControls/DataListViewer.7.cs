@@ -5,7 +5,6 @@ using System.IO;
 using System.Drawing;
 using System.Data;
 
-using velrania;
 using sydetro;
 using sydetro.DB;
 using sydetro.Type;
@@ -343,7 +342,7 @@ namespace sydetro.Win.DBControls
                                 {
                                     try
                                     {
-                                        if (row.Table.Columns.Contains(ContentsField[nc])) e.Desc = Html.RemoveAllHTMLTAG(row[ContentsField[nc]].ToTrim());
+                                        if (row.Table.Columns.Contains(ContentsField[nc])) e.Desc = iasm.Html.RemoveAllHTMLTAG(row[ContentsField[nc]].ToTrim());
                                     }
                                     catch
                                     {
@@ -422,8 +421,8 @@ namespace sydetro.Win.DBControls
                 txtSearch.Name = "txtSearch";
                 txtSearch.AutoSize = false;
                 txtSearch.Margin = lblPageSize.Margin;
-                // A wider box is used when velrania.Language is not empty.
-                if (velrania.Language == "") txtSearch.Width = 150; else txtSearch.Width = 170;
+                // A wider box is used when iasm.Language is not empty.
+                if (iasm.Language == "") txtSearch.Width = 150; else txtSearch.Width = 170;
                 txtSearch.Font = new Font("나눔고딕", 8.5f, FontStyle.Regular);
                 txtSearch.TextChanged += new EventHandler(txt_TextChanged);
                 txtSearch.KeyDown += new KeyEventHandler(txtSearch_KeyDown);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
-using sydetro.Classes;
 using sydetro.Type;
 using sydetro.Events;
 using sydetro.Win.Tool.UI;

@@ -1,17 +1,11 @@
-using velrania;
-using velrania.Exceptions;
-using velrania.Forms;
 using sydetro;
 using sydetro.Base;
 using sydetro.Base.Debug;
 using sydetro.Events;
-using sydetro.Provider;
 using sydetro.Type;
-using sydetro.Variable;
 using sydetro.Win;
 using sydetro.Win.Extension;
 using sydetro.Win.Forms;
-using talroRo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -69,9 +63,9 @@ namespace sydetro.Win.DBControls {
 						}
 						// The text is saved to a temp file and opened with its associated program,
 						// so the developer can copy the generated lines.
-						string tmpDebugCode = velrania.File.MakeTempFileName("debug_code.txt", false);
-						velrania.File.SaveText(tmpDebugCode, s.ToTrim());
-						velrania.Process.RunFile(tmpDebugCode, false);
+						string tmpDebugCode = iasm.File.MakeTempFileName("debug_code.txt", false);
+						iasm.File.SaveText(tmpDebugCode, s.ToTrim());
+						iasm.Process.RunFile(tmpDebugCode, false);
 					}
 				} 
 				//페이징
@@ -140,7 +134,7 @@ namespace sydetro.Win.DBControls {
 
 		#region Resize
 		private void DataListViewer_Resize(object sender, EventArgs e) {
-			velrania.Debug.AddProcess("DataListViewer", "DataListViewer_Resize", "Resize 시작.", ProcessTypeFlag.RESIZCONT);
+			iasm.Debug.AddProcess("DataListViewer", "DataListViewer_Resize", "Resize 시작.", ProcessTypeFlag.RESIZCONT);
 			Rectangle cr = this.ClientRectangle;
 			// The early return is needed because Resize fires during construction, before child
 			// controls exist. Note that ClientRectangle is read before this check.
@@ -191,7 +185,7 @@ namespace sydetro.Win.DBControls {
 			try {
 				ResizeGrid();
 				ResizeContents();
-				velrania.Debug.AddProcess("DataListViewer", "DataListViewer_Resize", "Resize 완료.", ProcessTypeFlag.RESIZEEND);
+				iasm.Debug.AddProcess("DataListViewer", "DataListViewer_Resize", "Resize 완료.", ProcessTypeFlag.RESIZEEND);
 			} catch {
 			}
 		}
@@ -291,7 +285,7 @@ namespace sydetro.Win.DBControls {
 				string FullFileName = saveFileDialog1.FileName;
 				// The format comes from the extension the user typed, not from the chosen filter.
 				// bmp and png are accepted even though the filter offers only gif, jpg and tif.
-				string Ext = velrania.File.GetFileExtension(saveFileDialog1.FileName, true).ToLower();
+				string Ext = iasm.File.GetFileExtension(saveFileDialog1.FileName, true).ToLower();
 				try {
 					if(Ext == "bmp") {
 						oBitmap.Save(FullFileName, ImageFormat.Bmp);
@@ -561,7 +555,7 @@ namespace sydetro.Win.DBControls {
 			if (printDocument.Tag.ToInteger() == 1) return;
 			if (PrintMode == DataListViewerPrintMode.IMAGEFILE) {
 				//이미지로 하여 출력하기(확대 없음. 아예 마진을 0으로 하면 확대는 자동으로 됨.)
-				if (!velrania.File.FileExist(PrintImgFile, true)) {
+				if (!iasm.File.FileExist(PrintImgFile, true)) {
 					e.Cancel = true;
 					return;
 				}
@@ -678,14 +672,14 @@ namespace sydetro.Win.DBControls {
 			if (saveFileDialog1.FileName != "" && fileSaveFlag) {
 				bool isSaved = false;
 				string FullFileName = saveFileDialog1.FileName;
-				string Ext = velrania.File.GetFileExtension(saveFileDialog1.FileName, true).ToLower();
+				string Ext = iasm.File.GetFileExtension(saveFileDialog1.FileName, true).ToLower();
 				List<string> SelectedColName = new List<string>();
 				List<string> SelectedFieldName = new List<string>();
 				for (int iT = 0; iT < Fields.Count; iT++) {
 					string tmpField = Fields[iT].Field.ToTrimLower();
 					// Fields are matched against SelectedColumn by trimmed, lower-cased name, and
 					// are written in Fields order, not in the order they were selected.
-					if (velrania.Identify.isExistInArray(SelectedColumn.ToArray(), tmpField)) {
+					if (iasm.Identify.isExistInArray(SelectedColumn.ToArray(), tmpField)) {
 						SelectedColName.Add(Fields[iT].DisplayName);
 						SelectedFieldName.Add(Fields[iT].Field);
 					}
@@ -699,7 +693,7 @@ namespace sydetro.Win.DBControls {
 						// Every occurrence of "5555" is stripped from the whole output text, data
 						// values included.
 						string oText = AllText.ToString().Replace("5555", "");
-						velrania.File.SaveText(FullFileName, oText);
+						iasm.File.SaveText(FullFileName, oText);
 						isSaved = true;
 					} catch {
 					}

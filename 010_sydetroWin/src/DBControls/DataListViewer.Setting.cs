@@ -6,7 +6,6 @@ namespace sydetro.Win.DBControls
     using System.Data;
     using System.Windows.Forms;
     using sydetro.Type;
-    using sydetro.Class;
     using System.IO;
 
     partial class DataListViewer

@@ -9,7 +9,7 @@ namespace sydetro.Win.DBForms
     /// <summary>
     /// Db Editor Form
     /// </summary>
-    public class FrmDBEditor : Form
+    public partial class FrmDBEditor : Form
     {
         /// <summary>화면 로딩 끝났는자 여부</summary>
         public bool LoadComplete = false;

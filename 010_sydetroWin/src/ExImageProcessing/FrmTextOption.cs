@@ -5,7 +5,6 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
 using sydetro.Win;
-using sydetro.Win.Core;
 
 namespace ExImageProcessing
 {

@@ -612,7 +612,7 @@ namespace sydetro.Win.Extension
 
                             RectangleF TOrect = new RectangleF(CurrentX + InnerMargin, CurrentY + InnerMargin, tmpWidth - InnerMargin * 2, tmpheight - InnerMargin);
 
-                            if (AutoMergeRow || (MergeRowFields != null && velrania.Identify.isExistInArray(MergeRowFields, TheDataGridView.Columns[col].Name)))
+                            if (AutoMergeRow || (MergeRowFields != null && iasm.Identify.isExistInArray(MergeRowFields, TheDataGridView.Columns[col].Name)))
                             {
                                 string _T1 = TheDataGridView.Rows[CurrentRow].Cells[col].EditedFormattedValue.ToString();
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Win;
 using sydetro.Win.Tool;

@@ -15,7 +15,7 @@ namespace sydetro.Win.Forms
 
 			// Header layout is applied right after InitializeComponent so the header controls
 			// already exist.
-			sydetro.velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+			sydetro.iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
 
 			this.SetStyle(ControlStyles.DoubleBuffer, true);
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);

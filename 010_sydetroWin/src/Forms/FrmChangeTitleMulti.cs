@@ -1,4 +1,3 @@
-using sydetro.iasm;
 using sydetro.Win.Properties;
 using System;
 using System.Windows.Forms;
@@ -12,7 +11,7 @@ namespace sydetro.Win.Forms
         public FrmChangeTitleMulti(System.Drawing.Image TitleBg, int SelRCCount, string m_OpenedText)
         {
             InitializeComponent();
-            Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null);
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null);
 
             this.SetStyle(System.Windows.Forms.ControlStyles.DoubleBuffer, true);
             this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using sydetro;
-using sydetro.Model;
 using sydetro.Win.Tool.UI;
 
 namespace sydetro.Win.Forms

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Drawing.Imaging;
 using sydetro.Type;
-using sydetro.velrania;
 
 namespace sydetro.Win.Forms
 {
@@ -94,7 +93,7 @@ namespace sydetro.Win.Forms
             // find a tab to write into.
             CheckTab(ProductID);
 
-            Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
         }
 
         public bool ShowFileLog = true;
@@ -461,7 +460,7 @@ namespace sydetro.Win.Forms
                     if (e.Packet.PacketType == PacketDataType.Byte)
                     {
                         List.SubItems.Add("byte");
-                        List.SubItems.Add(sydetro.velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                        List.SubItems.Add(sydetro.iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
                     else if (e.Packet.PacketType == PacketDataType.FileInfo)
                     {
@@ -630,7 +629,7 @@ namespace sydetro.Win.Forms
                     if (e.Packet.PacketType == PacketDataType.Byte)
                     {
                         List.SubItems.Add("byte");
-                        List.SubItems.Add(sydetro.velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                        List.SubItems.Add(sydetro.iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
                     else if (e.Packet.PacketType == PacketDataType.FileInfo)
                     {
@@ -769,8 +768,8 @@ namespace sydetro.Win.Forms
                         List.SubItems[iPos++].Text = e.TotalTime;
                         List.SubItems[iPos++].Text = e.SpanTime;
                         List.SubItems[iPos++].Text = e.RemainTime;
-                        List.SubItems[iPos++].Text = sydetro.velrania.Convert.FormatByte(e.info.FileSize);
-                        List.SubItems[iPos++].Text = sydetro.velrania.Convert.FormatByte(e.info.TransferSize);
+                        List.SubItems[iPos++].Text = sydetro.iasm.Convert.FormatByte(e.info.FileSize);
+                        List.SubItems[iPos++].Text = sydetro.iasm.Convert.FormatByte(e.info.TransferSize);
                         // BPS is divided by 1024 before display. The "###,###" format prints no
                         // digits for zero, so under 1024 the cell shows only " kbps".
                         List.SubItems[iPos++].Text = ((e.BPS / 1024)).ToString("###,###") + " kbps";
@@ -912,8 +911,8 @@ namespace sydetro.Win.Forms
                         List.SubItems[iPos++].Text = e.TotalTime;
                         List.SubItems[iPos++].Text = e.SpanTime;
                         List.SubItems[iPos++].Text = e.RemainTime;
-                        List.SubItems[iPos++].Text = sydetro.velrania.Convert.FormatByte(e.info.FileSize);
-                        List.SubItems[iPos++].Text = sydetro.velrania.Convert.FormatByte(e.info.TransferSize);
+                        List.SubItems[iPos++].Text = sydetro.iasm.Convert.FormatByte(e.info.FileSize);
+                        List.SubItems[iPos++].Text = sydetro.iasm.Convert.FormatByte(e.info.TransferSize);
                         List.SubItems[iPos++].Text = ((e.BPS / 1024)).ToString("###,###") + " kbps";
                         List.SubItems[iPos++].Text = "전송중";
                     }
@@ -984,7 +983,7 @@ namespace sydetro.Win.Forms
 
             if (nn.ListView == null) return;
 
-            string Filename = File.GetLogFileName(AppLogPath, "TcpComm", "CommLog", true);
+            string Filename = iasm.File.GetLogFileName(AppLogPath, "TcpComm", "CommLog", true);
             nn.ToLogFile(Filename, "TCP/IP 통신 로그", nn.ListView.Columns[7]);
         }
 
@@ -996,7 +995,7 @@ namespace sydetro.Win.Forms
         {
             if (!SaveClientLogText) return;
 
-            string Filename = File.GetLogFileName(AppLogPath, "TcpComm", "FileLog", true);
+            string Filename = iasm.File.GetLogFileName(AppLogPath, "TcpComm", "FileLog", true);
             nn.ToLogFile(Filename, "TCP/IP File 전송 로그", nn.ListView.Columns[7]);
         }
 

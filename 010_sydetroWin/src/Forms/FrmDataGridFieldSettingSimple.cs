@@ -162,7 +162,7 @@ namespace sydetro.Win.Forms
                 // unchecked.
                 if (def == "")
                     def = "false";
-                set.DefaultVisible = velrania.Convert.ToBool(def);
+                set.DefaultVisible = iasm.Convert.ToBool(def);
                 set.Visible = set.DefaultVisible;
                 set.Title = fieldDisp.Get(key);
                 if (set.Title == "")

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using sydetro;
-using sydetro.Model;
 using sydetro.Win.Tool.UI;
 using sydetro.Type;
 

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Base.Socket;
-using sydetro.ixlaVel;
 
-using sydetro.Win.Static;
 using sydetro.Win.Tool.UI;
 
 using Type=sydetro.Type;

@@ -2,8 +2,6 @@ using sydetro.Type;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using sydetro.ixlaVel;
-using sydetro.Win.Static;
 using sydetro.Win.Tool.UI;
 
 namespace sydetro.Win.Forms

@@ -84,7 +84,7 @@ namespace sydetro.Win.Forms
         public FrmGraphicsControl(System.Drawing.Image HeaderImg, sydetro.Type.DrawingItem _Item)
         {
             InitializeComponent();
-            sydetro.velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            sydetro.iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
             if (HeaderImg != null)
             {
                 this.PanHeader.BackgroundImage = HeaderImg;
@@ -442,7 +442,7 @@ namespace sydetro.Win.Forms
             // is min/min, max/min, max/max, min/max. For example, (10,5),(30,8),(28,20),(12,18)
             // becomes (10,5),(30,5),(30,20),(10,20). It needs exactly four entries in Pt and in
             // listView1, and the button is only shown when Lines.Length is 4.
-            MinMaxPointF MinMaxpf = sydetro.velrania.Graphic.PointMinMax(new PointF[] { Pt[0].Pt, Pt[1].Pt, Pt[2].Pt, Pt[3].Pt });
+            MinMaxPointF MinMaxpf = sydetro.iasm.Graphic.PointMinMax(new PointF[] { Pt[0].Pt, Pt[1].Pt, Pt[2].Pt, Pt[3].Pt });
             string Format = "0.00";
             Pt[0].Pt.X = MinMaxpf.Min.X;
             Pt[0].Pt.Y = MinMaxpf.Min.Y;

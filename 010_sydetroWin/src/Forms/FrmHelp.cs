@@ -66,7 +66,7 @@ namespace sydetro.Win.Forms
                 this.rtb1.Visible = false;
             }
             else {
-                if (sydetro.velrania.File.FileExist(FileName, true))
+                if (sydetro.iasm.File.FileExist(FileName, true))
                 {
                     // If the file check fails, nothing is loaded and the empty box is still shown.
                     rtb1.LoadFile(FileName);

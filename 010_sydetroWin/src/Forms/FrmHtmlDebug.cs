@@ -6,12 +6,7 @@ using sydetro;
 
 using sydetro.Win.Tool.UI;
 using sydetro.Win.Properties;
-using sydetro.Win.Logic;
 
-using sydetro.Win.Tool.iasm;
-using sydetro.Win.Tool.Win;
-using sydetro.Win.Tool.Math;
-using sydetro.Win.Tool.Drawing;
 using sydetro.Win.Tool;
 
 namespace sydetro.Win.Forms

@@ -1,4 +1,3 @@
-using sydetro.velrania;
 using sydetro.Win.Tool.UI;
 using System;
 using System.Windows.Forms;

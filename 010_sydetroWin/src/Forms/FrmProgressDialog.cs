@@ -28,7 +28,7 @@ namespace sydetro.Win.Forms
 		public FrmProgressDialog(bool m_CanCancel, String Title, int Bar1Max, int Bar2Max = 0, int m_useDebugHeight = 0,bool m_ShowPanTop = false, System.Drawing.Image TopBG = null, System.Drawing.Image TopIcon = null, int m_DebugClearCount = 1000, bool m_MaxSizeByTitle = true)
 		{
 			this.InitializeComponent();
-			sydetro.velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+			sydetro.iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
 
 			this.SetStyle(ControlStyles.DoubleBuffer, true);
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -388,7 +388,7 @@ namespace sydetro.Win.Forms
 			btnClose.ButtonImage = Properties.Resources.btn_delete;
 			// The Korean label is used when no language is set; any other language gets the
 			// English label.
-			if (sydetro.velrania.Language == "")
+			if (sydetro.iasm.Language == "")
 			{
 				btnClose.Text = "닫기";
 			}
@@ -409,7 +409,7 @@ namespace sydetro.Win.Forms
 				// can't cancel refuses to close.
 				if (CanCancel)
 				{
-					if (MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0155", "작업을 중단 하시겠습니까??","","","")  , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+					if (MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0155", "작업을 중단 하시겠습니까??","","","")  , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 					{
 						CancelFlag = true;
 					}

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Win.Tool.UI;
 
 namespace sydetro.Win.Forms
@@ -29,7 +28,7 @@ namespace sydetro.Win.Forms
     public FrmPwd(Image MainTitleBg, PWDWinMode _PWDMode, string _prevPWD, string newTitle = "", string newText = "", int tWidth = -1) {
       this.InitializeComponent();
 
-      Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
+      iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
       if(MainTitleBg != null)
         this.PanHeader.BackgroundImage = MainTitleBg;
 
@@ -44,28 +43,28 @@ namespace sydetro.Win.Forms
       
       // 창 모드별로 각각 초기화 한다.
       if(this.PWDMode == PWDWinMode.PWDChange) {
-        this.lblTitle.Text = Module.GetIasmResource("__IAS_0140", "신규 암호를 입력하세요.");
-        this.lblDesc.Text = Module.GetIasmResource("__IAS_0141", "암호를 정확하게 2번 동일하게 입력하시기 바랍니다.");
-        this.lblItem1.Text = Module.GetIasmResource("__IAS_0142", "신규암호");
-        this.lblItem2.Text = Module.GetIasmResource("__IAS_0143", "암호확인");
+        this.lblTitle.Text = iasm.Module.GetIasmResource("__IAS_0140", "신규 암호를 입력하세요.");
+        this.lblDesc.Text = iasm.Module.GetIasmResource("__IAS_0141", "암호를 정확하게 2번 동일하게 입력하시기 바랍니다.");
+        this.lblItem1.Text = iasm.Module.GetIasmResource("__IAS_0142", "신규암호");
+        this.lblItem2.Text = iasm.Module.GetIasmResource("__IAS_0143", "암호확인");
 
         // The form height ends 10 px below the last visible label. The unused rows are hidden.
         xStart = this.lblItem2.Top + this.lblItem2.Height + 10;
         this.textBoxEx3.Visible = this.lblItem3.Visible = false;
       }
       else if(this.PWDMode == PWDWinMode.PWDChange3) {
-        this.lblTitle.Text = Module.GetIasmResource("__IAS_0144", "변경할 암호를 입력하세요.");
-        this.lblDesc.Text = Module.GetIasmResource("__IAS_0141", "암호를 정확하게 2번 동일하게 입력하시기 바랍니다.");
-        this.lblItem1.Text = Module.GetIasmResource("__IAS_0145", "기존암호");
-        this.lblItem2.Text = Module.GetIasmResource("__IAS_0142", "신규암호");
-        this.lblItem3.Text = Module.GetIasmResource("__IAS_0143", "암호확인");
+        this.lblTitle.Text = iasm.Module.GetIasmResource("__IAS_0144", "변경할 암호를 입력하세요.");
+        this.lblDesc.Text = iasm.Module.GetIasmResource("__IAS_0141", "암호를 정확하게 2번 동일하게 입력하시기 바랍니다.");
+        this.lblItem1.Text = iasm.Module.GetIasmResource("__IAS_0145", "기존암호");
+        this.lblItem2.Text = iasm.Module.GetIasmResource("__IAS_0142", "신규암호");
+        this.lblItem3.Text = iasm.Module.GetIasmResource("__IAS_0143", "암호확인");
 
         xStart = this.lblItem3.Top + this.lblItem3.Height + 10;
       }
       else if(this.PWDMode == PWDWinMode.Login) {
-        this.lblTitle.Text = Module.GetIasmResource("__IAS_0146", "암호를 입력하세요.");
-        this.lblDesc.Text = Module.GetIasmResource("__IAS_0147", "암호를 정확하게 입력하시기 바랍니다.");
-        this.lblItem1.Text = Module.GetIasmResource("__IAS_0148", "암호입력");
+        this.lblTitle.Text = iasm.Module.GetIasmResource("__IAS_0146", "암호를 입력하세요.");
+        this.lblDesc.Text = iasm.Module.GetIasmResource("__IAS_0147", "암호를 정확하게 입력하시기 바랍니다.");
+        this.lblItem1.Text = iasm.Module.GetIasmResource("__IAS_0148", "암호입력");
 
         // Only one row is shown, so the form is cut below lblItem1.
         xStart = this.lblItem1.Top + this.lblItem1.Height + 10;
@@ -135,7 +134,7 @@ namespace sydetro.Win.Forms
         // 신규암호가 공백인가?
         if(this.textBoxEx1.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0140", "신규 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0140", "신규 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx1.DoFocus();
           return;
@@ -144,7 +143,7 @@ namespace sydetro.Win.Forms
         // 신규암호확인 이 공백인가?
         if(this.textBoxEx2.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0149", "암호를 한번 더 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0149", "암호를 한번 더 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx2.DoFocus();
           return;
@@ -153,7 +152,7 @@ namespace sydetro.Win.Forms
         // 두개가 같은지 확인 
         if(this.textBoxEx1.Text.Trim() != this.textBoxEx2.Text.Trim()) {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0150", "입력한 암호가 동일하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0150", "입력한 암호가 동일하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx2.DoFocus();
           return;
@@ -168,7 +167,7 @@ namespace sydetro.Win.Forms
         // 이전암호가 공백인가?
         if(this.textBoxEx1.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0151", "기존 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0151", "기존 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx1.DoFocus();
           return;
@@ -177,7 +176,7 @@ namespace sydetro.Win.Forms
         // 신규암호가 공백인가?
         if(this.textBoxEx2.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0144", "변경할 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0144", "변경할 암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx2.DoFocus();
           return;
@@ -186,7 +185,7 @@ namespace sydetro.Win.Forms
         // 신규암호확인 이 공백인가?
         if(this.textBoxEx3.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0149", "암호를 한번 더 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0149", "암호를 한번 더 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx3.DoFocus();
           return;
@@ -195,7 +194,7 @@ namespace sydetro.Win.Forms
         // 이전 암호가 일치 하나 ?
         if(this.textBoxEx1.Text.ToTrimLower() != this.prevPWD.ToTrimLower()) {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0152", "기존 암호가 일치 하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0152", "기존 암호가 일치 하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx1.DoFocus();
           return;
@@ -204,7 +203,7 @@ namespace sydetro.Win.Forms
         // 두개가 같은지 확인 
         if(this.textBoxEx2.Text.Trim() != this.textBoxEx3.Text.Trim()) {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0150", "입력한 암호가 동일하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0150", "입력한 암호가 동일하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx3.DoFocus();
           return;
@@ -213,7 +212,7 @@ namespace sydetro.Win.Forms
         // 기존 암호와 신규 암호가 같은지 확인 
         if(this.textBoxEx1.Text.Trim() == this.textBoxEx2.Text.Trim()) {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0153", "기존 암호와 새로 입력한 암호가 동일합니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0153", "기존 암호와 새로 입력한 암호가 동일합니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx3.DoFocus();
           return;
@@ -228,7 +227,7 @@ namespace sydetro.Win.Forms
         // 암호가 공백인가?
         if(this.textBoxEx1.Text.Trim() == "") {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0146", "암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0146", "암호를 입력하세요."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx1.DoFocus();
           return;
@@ -237,7 +236,7 @@ namespace sydetro.Win.Forms
         // 이전 암호가 일치 하나 ?
         if(this.textBoxEx1.Text.ToTrimLower() != this.prevPWD.ToTrimLower()) {
           if(isMsgBox) {
-            MessageBox.Show(Module.GetIasmResource("__IAS_0154", "암호가 일치 하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0154", "암호가 일치 하지 않습니다."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           if(!this.blockKeyup) this.textBoxEx1.DoFocus();
           return;
@@ -291,7 +290,7 @@ namespace sydetro.Win.Forms
         // 암호 하나만 입력하는 놈이라면 바로 OK 누름;
         if(this.PWDMode == PWDWinMode.Login) {
           this.btnOK_Click(null, null);
-          Process.Sleep(300, true);
+          iasm.Process.Sleep(300, true);
         }
         // 다음 입력 항목이 남아있다. 
         else {

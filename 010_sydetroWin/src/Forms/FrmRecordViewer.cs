@@ -57,7 +57,7 @@ namespace sydetro.Win.Forms
             ,bool m_InjectionSearch = false)
         {
             InitializeComponent();
-            velrania.Project.NormalizeForm(PanHeader, picIcon, null, null, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, null, null, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
             if (TitleBg != null) PanHeader.BackgroundImage = TitleBg;
 
 
@@ -79,13 +79,13 @@ namespace sydetro.Win.Forms
                 cmbProject.Items.Clear();
                 CCBoxStringItem item = new CCBoxStringItem("전체 테이블 조회", "[ALL]");
                 cmbProject.Items.Add(item);
-                string[] list = velrania.Module.GetDevProjectList();
+                string[] list = iasm.Module.GetDevProjectList();
                 if (list != null)
                 {
                     for (int i = 0; i < list.Length; i++)
                     {
                         string devid = list[i];
-                        ProgramInfo pi = velrania.Module.GetDevProjectInfo(devid);
+                        ProgramInfo pi = iasm.Module.GetDevProjectInfo(devid);
                         CCBoxStringItem c = new CCBoxStringItem(pi.CompanyName + " - " + pi.ProgramID, devid);
                         cmbProject.Items.Add(c);
                     }
@@ -250,7 +250,7 @@ namespace sydetro.Win.Forms
                     {
                         if (ProjectTables != null)
                         {
-                            if (!velrania.Identify.isExistInArray(ProjectTables, TableName)) continue;
+                            if (!iasm.Identify.isExistInArray(ProjectTables, TableName)) continue;
                         }
                     }
                     ListViewItem ls = new ListViewItem((lvTable.Items.Count + 1).ToString());
@@ -574,7 +574,7 @@ namespace sydetro.Win.Forms
                 ProjectTables = null;
             }
             else
-                ProjectTables = sydetro.velrania.Module.GetDevTableList(devid);
+                ProjectTables = sydetro.iasm.Module.GetDevTableList(devid);
 
             // During construction the combo can fire before loading is done; isLoadComplete stops
             // a refresh before the form is set up.
@@ -720,7 +720,7 @@ namespace sydetro.Win.Forms
                     }
                 }
                 fp.DoClose( true);
-                sydetro.velrania.Process.RunNotePadText(ss.ToString());
+                sydetro.iasm.Process.RunNotePadText(ss.ToString());
             }
             else if (dresult == DialogResult.No)
             {

@@ -102,7 +102,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
 
-            sydetro.velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc);
+            sydetro.iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc);
 
             AppID = _AppID;
 
@@ -129,7 +129,7 @@ namespace sydetro.Win.Forms
                 cmbProject.Items.Add(cb0);
 
                 // A null project list leaves only the "[ALL]" entry.
-                string[] List = sydetro.velrania.Module.GetDevProjectList();
+                string[] List = sydetro.iasm.Module.GetDevProjectList();
 
                 if (List != null)
                 {
@@ -137,7 +137,7 @@ namespace sydetro.Win.Forms
                     {
                         string ProgramId = List[i];
 
-                        sydetro.Type.ProgramInfo Info = sydetro.velrania.Module.GetDevProjectInfo(ProgramId);
+                        sydetro.Type.ProgramInfo Info = sydetro.iasm.Module.GetDevProjectInfo(ProgramId);
 
                         sydetro.Type.CCBoxStringItem cb = new CCBoxStringItem(Info.CompanyName + " - " + Info.ProgramID, ProgramId);
 
@@ -291,7 +291,7 @@ namespace sydetro.Win.Forms
                     if (!isCanAddTable(name.ToTrimLower())) continue;
                     // With a project selected, only tables in its list are shown. A null
                     // ProjectTables means the whole database.
-                    if (UseDevProject && ProjectTables != null && !sydetro.velrania.Identify.isExistInArray(ProjectTables, name)) continue;
+                    if (UseDevProject && ProjectTables != null && !sydetro.iasm.Identify.isExistInArray(ProjectTables, name)) continue;
 
                     // The displayed number counts only rows actually added, starting at 1, so
                     // filtered tables leave no gaps.
@@ -375,13 +375,13 @@ namespace sydetro.Win.Forms
 
                 if (IsBrowserOpen)
                 {
-                    string temp = sydetro.velrania.File.MakeTempFileName("DBFieldDescription.htm", false);
-                    sydetro.velrania.File.SaveText(temp, html);
-                    sydetro.velrania.Process.RunProcess(temp);
+                    string temp = sydetro.iasm.File.MakeTempFileName("DBFieldDescription.htm", false);
+                    sydetro.iasm.File.SaveText(temp, html);
+                    sydetro.iasm.Process.RunProcess(temp);
                 }
                 else
                 {
-                    sydetro.velrania.Process.RunDebugHtml(html);
+                    sydetro.iasm.Process.RunDebugHtml(html);
                 }
             }
 
@@ -1763,7 +1763,7 @@ namespace sydetro.Win.Forms
             }
             else
             {
-                ProjectTables = sydetro.velrania.Module.GetDevTableList(PROID);
+                ProjectTables = sydetro.iasm.Module.GetDevTableList(PROID);
             }
 
             // Changes made before loading finishes only update the filter. The first list load
@@ -1796,8 +1796,8 @@ namespace sydetro.Win.Forms
             // The same fixed path is written every time, so each run replaces the previous file
             // before it is opened in Notepad.
             string path = @"c:\SQL.txt";
-            sydetro.velrania.File.SaveText(path, sw.ToString());
-            sydetro.velrania.Process.RunNotePad(path);
+            sydetro.iasm.File.SaveText(path, sw.ToString());
+            sydetro.iasm.Process.RunNotePad(path);
 
             btnSaveSQL.Enabled = true;
         }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using sydetro;
 using sydetro.Base.Socket;
-using sydetro.velrania;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
 
@@ -41,13 +40,13 @@ namespace sydetro.Win.Forms
                 cmbProject.Items.Clear();
                 CCBoxStringItem itemAll = new CCBoxStringItem("전체 테이블 조회", "[ALL]");
                 cmbProject.Items.Add(itemAll);
-                string[] projects = Module.GetDevProjectList();
+                string[] projects = iasm.Module.GetDevProjectList();
                 if (projects != null)
                 {
                     for (int i = 0; i < projects.Length; i++)
                     {
                         string proj = projects[i];
-                        ProgramInfo pinfo = Module.GetDevProjectInfo(proj);
+                        ProgramInfo pinfo = iasm.Module.GetDevProjectInfo(proj);
                         CCBoxStringItem item = new CCBoxStringItem(pinfo.CompanyName + " - " + pinfo.ProgramID, proj);
                         cmbProject.Items.Add(item);
                     }
@@ -264,7 +263,7 @@ namespace sydetro.Win.Forms
                     {
                         if (ProjectTables != null)
                         {
-                            if (!Identify.isExistInArray(ProjectTables,tbname)) continue;
+                            if (!iasm.Identify.isExistInArray(ProjectTables,tbname)) continue;
                         }
                     }
 
@@ -810,7 +809,7 @@ namespace sydetro.Win.Forms
             }
             else
             {
-                ProjectTables = Module.GetDevTableList(project);
+                ProjectTables = iasm.Module.GetDevTableList(project);
             }
 
             if (isLoadComplete) btnRefreshTable_Click(null, null);

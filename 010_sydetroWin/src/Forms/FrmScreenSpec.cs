@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using sydetro.Type;
-using sydetro.talroRo;
 using sydetro;
 using sydetro.Win;
 using sydetro.Win.Tool.UI;
@@ -26,7 +25,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
             this.ScreenData = _ScreenData;
-            velrania.Project.NormalizeForm(PanHeader, picIcon, null, null, null, PanBottom, "", "", HorizontalAlignment.Right, 3, false, true, true);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, null, null, null, PanBottom, "", "", HorizontalAlignment.Right, 3, false, true, true);
             this.SetStyle(ControlStyles.DoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
             MenuID.Text = ScreenData.MenuID;
             MenuName.Text = ScreenData.MenuName;

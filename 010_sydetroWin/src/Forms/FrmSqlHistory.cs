@@ -1,5 +1,4 @@
 using sydetro.Events;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Win.Properties;
 using System;
@@ -91,7 +90,7 @@ namespace sydetro.Win.Forms
         public FrmSqlHistory(Image TitleBack, int _MaxLogScreen, bool _SaveClientLogText, string _AppLogPath)
         {
             InitializeComponent();
-            Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, lblDesc2, null, "", "", HorizontalAlignment.Left, 3, false, true);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, lblDesc2, null, "", "", HorizontalAlignment.Left, 3, false, true);
             MaxLogScreen = _MaxLogScreen;
             SaveClientLogText = _SaveClientLogText;
             AppLogPath = _AppLogPath;
@@ -272,7 +271,7 @@ namespace sydetro.Win.Forms
         {
             // Off unless enabled in the constructor. When off, nothing touches the file system.
             if (!SaveClientLogText) return;
-            string FileName = File.GetLogFileName(AppLogPath, "SQL", "SqlLog");
+            string FileName = iasm.File.GetLogFileName(AppLogPath, "SQL", "SqlLog");
             nn.ToLogFile(FileName, "관리자 SQL 사용 로그", FlexColumn);
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using sydetro.velrania;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -75,7 +74,7 @@ namespace sydetro.Win.Forms
             string m_EndMessage, bool m_isModifyMode, Icon icon, Bitmap HeaderBackImage, Bitmap HeaderImage, System.Drawing.Color m_BgColor = new System.Drawing.Color(), Bitmap CompanyLogo = null, int InitWidth = 647, int initHeight=661)
         {
             InitializeComponent();
-            Project.NormalizeForm(PanHeader, this.picIcon, this.lblTitle, this.lblDesc, this.lblDesc2, this.PanBottom, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(PanHeader, this.picIcon, this.lblTitle, this.lblDesc, this.lblDesc2, this.PanBottom, "", "", HorizontalAlignment.Left, 3, false, true, true);
             ShowHeader = m_ShowHeader;
             EndMessage = m_EndMessage;
             this.isModifyMode = m_isModifyMode;

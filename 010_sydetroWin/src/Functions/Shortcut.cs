@@ -55,7 +55,7 @@ namespace sydetro.Win.Functions
 
 			// The folder, including PDir, is created before saving because the link file cannot be
 			// written into a missing directory.
-			velrania.File.CreateDirectory(DirectoryPath);
+			iasm.File.CreateDirectory(DirectoryPath);
 
 			DirectoryInfo dir = new DirectoryInfo(DirectoryPath);
 			FileInfo _link = new FileInfo(ShortcutText);

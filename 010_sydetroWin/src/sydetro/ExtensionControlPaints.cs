@@ -1,4 +1,3 @@
-using sydetro.Win.Core;
 using System.Windows.Forms;
 
 namespace sydetro

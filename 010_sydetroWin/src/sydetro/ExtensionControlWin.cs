@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using sydetro.Type;
-using sydetro.Win.Core;
 
 namespace sydetro
 {

@@ -14,9 +14,9 @@ namespace sydetro
         /// <param name="_PGMINFO"></param>
         public static void SetProgram(sydetro.Type.ProgramInfo _PGMINFO)
         {
-            // This replaces the program info held in velrania.PGMINFO for everything that reads
+            // This replaces the program info held in iasm.PGMINFO for everything that reads
             // it, and a later call overwrites an earlier one.
-            velrania.PGMINFO = _PGMINFO;
+            iasm.PGMINFO = _PGMINFO;
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using sydetro.Type;
-using MainDraw;
 using System;
 using System.Windows;
 using System.Windows.Media;
-using TemplateIncludes;
 using static sydetro.Type.System_Drawing;
 
 namespace sydetro.Wpf.Tool.BDEditor

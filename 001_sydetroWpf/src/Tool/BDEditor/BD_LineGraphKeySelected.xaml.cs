@@ -39,10 +39,10 @@ namespace sydetro.Wpf.Tool.BDEditor
       this.ResizeMode = System.Windows.ResizeMode.NoResize;
 
       this.Width = 800; this.Height = 320;
-      this.Title = velrania.Module.GetAppResource(velrania.Langs.KEY.K_SET, "키 설정", "", "");
+      this.Title = iasm.Module.GetAppResource(iasm.Langs.KEY.K_SET, "키 설정", "", "");
 
-      btnokay.Text = velrania.Module.GetAppResource(velrania.Langs.KEY.S_OK, "확인", "", "");
-      btncancel.Text = velrania.Module.GetAppResource(velrania.Langs.KEY.S_CANCEL, "취소", "", "");
+      btnokay.Text = iasm.Module.GetAppResource(iasm.Langs.KEY.S_OK, "확인", "", "");
+      btncancel.Text = iasm.Module.GetAppResource(iasm.Langs.KEY.S_CANCEL, "취소", "", "");
     }
 
     /// <summary>
@@ -70,10 +70,10 @@ namespace sydetro.Wpf.Tool.BDEditor
       {
         case User_BD_GraphKeys.keyTypes.Normal:
           {
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource(velrania.Langs.KEY.S_FORMAT_LINE, "서식-선", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource(iasm.Langs.KEY.S_FORMAT_LINE, "서식-선", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[] { UsedLine }));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[] { LineColor, LineWidth, LineDash }));
-            DrawEditorStyle.TextBoxExStyle(UsedLine, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_USED_YN, "사용 여부", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.BOOLL, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(UsedLine, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_USED_YN, "사용 여부", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.BOOLL, DrawEditorStyle.Style_SettingTextboxWidth);
             // The handler is attached before Text is set, so assigning Text below runs it once and
             // greys out the colour, width and dash boxes when the line is unused.
             UsedLine.EventTextChanged = (e) =>
@@ -86,19 +86,19 @@ namespace sydetro.Wpf.Tool.BDEditor
             // the same value back into DrawData.
             UsedLine.Text = DrawData.UsedLine.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineColor, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
             LineColor.EventTextChanged = (e) =>
             {
               DrawData.LineColor = e.Text.ToStringARGBToColor();
             };
             LineColor.Text = DrawData.LineColor.ToSystemColorTransMediaColor();
-            DrawEditorStyle.TextBoxExStyle(LineWidth, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_WIDTH, "두께", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineWidth, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_WIDTH, "두께", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             // Width input is limited to the range 0.1 to 20.
             LineWidth.NumberArea = new double[] { 0.1, 20 };
             LineWidth.EventTextChanged = (e) => { DrawData.LineWidth = e.Text.ToDouble(); };
             LineWidth.Text = DrawData.LineWidth.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineDash, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.LIST, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.LIST, DrawEditorStyle.Style_SettingTextboxWidth);
             LineDash.IsComboxCustomMode = true;
             LineDash.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;
 
@@ -155,10 +155,10 @@ namespace sydetro.Wpf.Tool.BDEditor
             // Older data may have no point settings; one is created so the point editors below
             // have something to bind to.
             if (DrawData.Point == null) DrawData.Point = new BD_PointSetting();
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource(velrania.Langs.KEY.S_FORMAT_POINT, "서식-점", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource(iasm.Langs.KEY.S_FORMAT_POINT, "서식-점", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[] { PointUsed }));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[] { PointColor, PointSize }));
-            DrawEditorStyle.TextBoxExStyle(PointUsed, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_USED_YN, "사용 여부", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.BOOLL, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(PointUsed, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_USED_YN, "사용 여부", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.BOOLL, DrawEditorStyle.Style_SettingTextboxWidth);
             PointUsed.EventTextChanged = (e) =>
             {
               DrawData.Point.Used = e.Text.ToBool();
@@ -166,13 +166,13 @@ namespace sydetro.Wpf.Tool.BDEditor
               else ixsaFen.Visual.OpacityDisable(new UIElement[] { PointSize, PointColor });
             };
             PointUsed.Text = DrawData.Point.Used.ToString();
-            DrawEditorStyle.TextBoxExStyle(PointColor, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(PointColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
             PointColor.EventTextChanged = (e) =>
             {
               DrawData.Point.PointColor = e.Text.ToStringARGBToColor();
             };
             PointColor.Text = DrawData.Point.PointColor.ToSystemColorTransMediaColor();
-            DrawEditorStyle.TextBoxExStyle(PointSize, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_SIZE, "크기", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(PointSize, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_SIZE, "크기", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             // Point size uses the same 0.1 to 20 range as line width.
             PointSize.NumberArea = new double[] { 0.1, 20 };
             PointSize.EventTextChanged = (e) => { DrawData.Point.PointSize = e.Text.ToDouble(); };
@@ -181,9 +181,9 @@ namespace sydetro.Wpf.Tool.BDEditor
           break;
         case User_BD_GraphKeys.keyTypes.Title:
           {
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource(velrania.Langs.KEY.S_FORMAT, "서식", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource(iasm.Langs.KEY.S_FORMAT, "서식", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[] { KeyDisplay }));
-            DrawEditorStyle.TextBoxExStyle(KeyDisplay, velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_NAME, "명칭", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.STRING, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(KeyDisplay, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_NAME, "명칭", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.STRING, DrawEditorStyle.Style_SettingTextboxWidth);
             KeyDisplay.EventTextChanged = (e) =>
             {
               DrawData.KeyDisplay = e.Text;
@@ -209,7 +209,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       KeyInfo keyinfo = BD_DEFINE.GetKeyInfo(DrawData.KeyInfo.Key);
       if (keyinfo == null)
       {
-        MessageBoxEx.Show(velrania.Module.GetAppResource(velrania.Langs.KEY.DATA_KEY_NOT_CONTAINS, "키 값이 존재 하지 않습니다.", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
+        MessageBoxEx.Show(iasm.Module.GetAppResource(iasm.Langs.KEY.DATA_KEY_NOT_CONTAINS, "키 값이 존재 하지 않습니다.", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
         return;
       }
       DialogResult = true;

@@ -4,12 +4,10 @@ using System.Windows.Media;
 
 
 using sydetro.Type;
-using sydetro.Wpf.Type;
 using WpfColorFontDialog;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Xceed.Wpf.Toolkit;
-using static sydetro.Wpf.Tool.BDEditor.CustomEditor;
 using static sydetro.Type.System_Drawing;
 
 namespace sydetro.Wpf.Tool.BDEditor

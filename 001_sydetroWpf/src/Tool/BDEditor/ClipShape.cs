@@ -1,7 +1,6 @@
 using sydetro;
 using sydetro.Type;
 using ProtoBuf;
-using sydetro.XtraForm.BDEditor;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Documents;

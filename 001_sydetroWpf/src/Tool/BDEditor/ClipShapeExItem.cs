@@ -1,4 +1,3 @@
-using sydetro.Wpf.CNT;
 using sydetro.Type;
 using ProtoBuf;
 using System;

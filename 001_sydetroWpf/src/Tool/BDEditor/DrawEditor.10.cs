@@ -1,17 +1,8 @@
 using sydetro.Type;
-using sydetro.Type.ASM;
-using sydetro.Type.MaskedTextBox;
 using sydetro.Wpf;
-using sydetro.Wpf.Computer;
-using sydetro.Wpf.Converter;
 using sydetro.Wpf.Extension;
-using sydetro.Wpf.FileProcess;
-using sydetro.Wpf.Progress;
 using sydetro.Wpf.Progressbar;
 using sydetro.Wpf.Tool.BDEditor;
-using sydetro.Wpf.Tool.BDEditor.ResouceTableEditor;
-using sydetro.Wpf.Tool.FontEditor;
-using IWIN.UserControls;
 
 using System;
 using System.Collections.Generic;
@@ -33,14 +24,12 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Xps;
 
-using SKIAWIN;
 
 using static sydetro.Type.BD_DEFINE;
 
 using WinDm = System.Windows.Media;
 
 
-using velrania;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -152,7 +141,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // info. Only BD_ScriptCommon (DrawInfo) and BD_PannelGroupInfo (Image) supply a source
             // layer; any other type of info leaves SourceItem_GrpPanelInfo null, and the first
             // assignment below throws NullReferenceException.
-            EditorCommStruct CopyItem = velrania.Convert.CopyHwCommStruct<EditorCommStruct>(item);
+            EditorCommStruct CopyItem = iasm.Convert.CopyHwCommStruct<EditorCommStruct>(item);
             BD_GraphicsLayer CopyItem_GrpPanelInfo = Target_GetGraphicsLayerItem(CopyItem);
             BD_GraphicsLayer SourceItem_GrpPanelInfo = null;
             System.Type type = info.GetType();
@@ -182,7 +171,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // has changed.
             if (TopRibbon == null)
             {
-                TopRibbon = new Microsoft.Windows.Controls.Ribbon.Ribbon();
+                TopRibbon = new System.Windows.Controls.Ribbon.Ribbon();
                 switch (BDStyle)
                 {
                     case BDStyles.Office2019Black:
@@ -233,7 +222,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (icon_ImageLib_Custom == null)
                 icon_ImageLib_Custom = new System.Windows.Media.Imaging.BitmapImage(new Uri(IconTreeLocation("library_tr_custom"), UriKind.RelativeOrAbsolute));
             //MainTreeView 
-            bdEditorTreeview1 = new BDEditorTreeview(velrania.Module.GetAppResource("", "프로젝트"), DrawEditorStyle.TreeViewBorderColor, DrawEditorStyle.TreeViewTitlerColor);
+            bdEditorTreeview1 = new BDEditorTreeview(iasm.Module.GetAppResource("", "프로젝트"), DrawEditorStyle.TreeViewBorderColor, DrawEditorStyle.TreeViewTitlerColor);
             bdEditorTreeview1.ProjectTree.SelectedItemChanged += ProjectTree_SelectedItemChanged;
             bdEditorTreeview1.MouseRightButtonUp += BdEditorTreeview1_MouseRightButtonUp;
             bdEditorTreeview1.MouseDoubleClick += BdEditorTreeview1_MouseDoubleClick;
@@ -250,7 +239,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void InitProjectTree()
         {
             TreeDebug = Debugger.IsAttached;
-            ProjectRootNode = new TreeViewWithIcons() { IsExpanded = true, HeaderText2 = velrania.Module.GetAppResource("", "전체 프로젝트"), Icon = icon_MainProjectRoot, IconToolTip = "", NodeType = "root", TreeDebug = TreeDebug };
+            ProjectRootNode = new TreeViewWithIcons() { IsExpanded = true, HeaderText2 = iasm.Module.GetAppResource("", "전체 프로젝트"), Icon = icon_MainProjectRoot, IconToolTip = "", NodeType = "root", TreeDebug = TreeDebug };
             ProjectRootNode.SetTag("type", "root");
             bdEditorTreeview1.ProjectTree.Items.Add(ProjectRootNode);
         }
@@ -546,7 +535,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             foreach (var chk in chknew)
                             {
                                 string Value = chk.Info.ProjectName.ReplaceEx("newProject_", "", false);
-                                if (velrania.Identify.IsNumber(Value))
+                                if (iasm.Identify.IsNumber(Value))
                                     NumberInfo.Add(Value.ToInteger());
                             }
                             // The lowest unused positive suffix is chosen. For example, existing
@@ -628,7 +617,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     case ProjectSaveType.Normal:
                         // Declining the Save As prompt returns false before any dialog is shown.
-                        if (MessageBoxEx.Show("'" + project.Info.ProjectName + "' " + velrania.Module.GetAppResource("", "다른 이름으로 저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes) return ret;
+                        if (MessageBoxEx.Show("'" + project.Info.ProjectName + "' " + iasm.Module.GetAppResource("", "다른 이름으로 저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes) return ret;
                         SaveAsQuestion = true;
                         break;
                 }
@@ -644,7 +633,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // changes and the user confirms.
                             if (!project.AnyChanged) return ret;
                             if (SaveType == ProjectSaveType.AutoSave) return ret;
-                            if (MessageBoxEx.Show(project.Info.ProjectName + " " + velrania.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
+                            if (MessageBoxEx.Show(project.Info.ProjectName + " " + iasm.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
                             {
                                 return ret;
                             }
@@ -660,7 +649,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             if (!project.AnyChanged) return ret;
                             if (ShowMessage)
                             {
-                                if (MessageBoxEx.Show(project.Info.ProjectName + " " + velrania.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
+                                if (MessageBoxEx.Show(project.Info.ProjectName + " " + iasm.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
                                 {
                                     return ret;
                                 }
@@ -672,7 +661,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             if (!project.AnyChanged) return ret;
                             if (ShowMessage)
                             {
-                                if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "자동 저장") + "[" + project.Info.ProjectName + "] " + velrania.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
+                                if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "자동 저장") + "[" + project.Info.ProjectName + "] " + iasm.Module.GetAppResource("", "저장 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes)
                                 {
                                     return ret;
                                 }
@@ -689,9 +678,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                     if (isSaveAs || project.Info.ProjectLocation.IsNullOrEmpty())
                     {
                         System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
-                        sfd.Title = velrania.Module.GetAppResource("", "프로젝트를 저장 하세요.");
+                        sfd.Title = iasm.Module.GetAppResource("", "프로젝트를 저장 하세요.");
                         sfd.FileName = project.Info.ProjectName;
-                        if (file_path != "") sfd.InitialDirectory = velrania.File.GetFilePath(project.Info.ProjectLocation);
+                        if (file_path != "") sfd.InitialDirectory = iasm.File.GetFilePath(project.Info.ProjectLocation);
                         sfd.Filter = "Graphics Display View File|*GDV";
                         // A project with an empty name cannot be saved through the dialog.
                         if (sfd.FileName.ToTrim() == "") return false;
@@ -700,7 +689,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // ".GDV" is always appended to the chosen name, so the stored path
                             // ends with that extension even if the user typed it already.
                             file_path = sfd.FileName + ".GDV";
-                            if (project.Info.ProjectName.IsNullOrEmpty()) project.Info.ProjectName = velrania.File.GetFileOnlyName(file_path);
+                            if (project.Info.ProjectName.IsNullOrEmpty()) project.Info.ProjectName = iasm.File.GetFileOnlyName(file_path);
                         }
                         else
                         {
@@ -735,7 +724,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // For a normal save, the actual write begins in ContentRendered, once the
                     // progress window has been drawn. Autosave starts the worker directly with no
                     // window.
-                    SaveProgressBar = new ProgressBar_Single(velrania.Module.GetAppResource("", "저장중..."), false, true, 0, 1, 0, true);
+                    SaveProgressBar = new ProgressBar_Single(iasm.Module.GetAppResource("", "저장중..."), false, true, 0, 1, 0, true);
                     SaveProgressBar.ContentRendered += SaveProgressBar_ContentRendered;
                     SaveProgressBar.SimepleSetting(System.Windows.Media.Brushes.Gray,
                            System.Windows.Media.Brushes.Black,
@@ -744,7 +733,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     ExtensionControl.InvokeEx(this, () =>
                     {
                         SaveProgressBar.UpdateLayout();
-                        velrania.Process.Sleep(500);
+                        iasm.Process.Sleep(500);
                     }, AggregateExceptionHandle.MessageNotDisplay);
                     break;
                 case ProjectSaveType.AutoSave: CoreSaveTDoWork(); break;

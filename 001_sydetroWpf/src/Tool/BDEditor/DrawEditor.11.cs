@@ -80,7 +80,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             sydetro.Type.BD_ResouceTable table = new sydetro.Type.BD_ResouceTable();
             // The copy is made at paste time from the stored source, so each paste yields its own
             // table object.
-            table = velrania.Convert.CopyHwCommStruct(CopyResouceTableData);
+            table = iasm.Convert.CopyHwCommStruct(CopyResouceTableData);
             // The new key is one above the highest existing key, or 1 for an empty list. Example:
             // keys 1 and 4 give 5, and the name becomes "Name_05". Keys above 99 print with three
             // digits.
@@ -183,7 +183,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 if (ScreenCounterMaxCheck(project, isBaseScreen))
                 {
-                    sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("", "화면 최대 추가 개수를 초과 했습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+                    sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("", "화면 최대 추가 개수를 초과 했습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                     return false;
                 }
             }
@@ -228,12 +228,12 @@ namespace sydetro.Wpf.Tool.BDEditor
             System.Windows.Media.ImageSource icon = null;
             if (isBaseScreen == sydetro.Type.BD_ScreenTypes.BaseScreen)
             {
-                headerstring1 = velrania.Module.GetAppResource("", "기본 화면");
+                headerstring1 = iasm.Module.GetAppResource("", "기본 화면");
                 icon = icon_ScreenBase;
             }
             else if (isBaseScreen == sydetro.Type.BD_ScreenTypes.WindowScreen)
             {
-                headerstring1 = velrania.Module.GetAppResource("", " 윈도우 화면");
+                headerstring1 = iasm.Module.GetAppResource("", " 윈도우 화면");
                 icon = icon_ScreenWindow;
             }
 
@@ -432,7 +432,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (screen == null) return;
             if (withASK)
             {
-                if (!(sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("", "해당 화면을 시작 화면으로 설정 하시겠습니까?"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)) return;
+                if (!(sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("", "해당 화면을 시작 화면으로 설정 하시겠습니까?"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)) return;
             }
             StartProjectData = project;
             // Only base screens can be the start screen. Items are matched by ScreenNo, so every
@@ -516,7 +516,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public void CopyScreen(sydetro.Type.BD_Project project, sydetro.Type.BD_ScreenData screen, bool isMegShow)
         {
             sydetro.Type.BD_ScreenData CopyData = new sydetro.Type.BD_ScreenData();
-            CopyData = velrania.Convert.CopyHwCommStruct(screen);
+            CopyData = iasm.Convert.CopyHwCommStruct(screen);
 
             ClipShapeExItems item = new ClipShapeExItems();
             // The project hash code is kept with the clipboard data, so paste can tell a
@@ -531,7 +531,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // copied screen.
             TempClipBoardData = null;
             System.Windows.Clipboard.SetData(CopyScreenDataName, item);
-            if (isMegShow) sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("", "화면이 복사 되었습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (isMegShow) sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("", "화면이 복사 되었습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
         }
 
         /// <summary>
@@ -556,11 +556,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                 string Messagestring = "";
                 if (isDelete)
                 {
-                    Messagestring = "[" + screen.ScreenTitle + "] " + velrania.Module.GetAppResource("", "화면을 삭제 하시겠습니까?");
+                    Messagestring = "[" + screen.ScreenTitle + "] " + iasm.Module.GetAppResource("", "화면을 삭제 하시겠습니까?");
                 }
                 else
                 {
-                    Messagestring = "[" + screen.ScreenTitle + "] " + velrania.Module.GetAppResource("", "화면을 잘라내기 하시겠습니까?");
+                    Messagestring = "[" + screen.ScreenTitle + "] " + iasm.Module.GetAppResource("", "화면을 잘라내기 하시겠습니까?");
                 }
 
                 if (!(sydetro.Type.MessageBoxEx.Show(Messagestring, System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes))
@@ -638,12 +638,12 @@ namespace sydetro.Wpf.Tool.BDEditor
             // reached, before any data changes.
             if (copydata.ScData.ScreenType != screentype)
             {
-                sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("", "화면 종류가 다릅니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+                sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("", "화면 종류가 다릅니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 return;
             }
             else if (ScreenCounterMaxCheck(project, screentype))
             {
-                sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("", "화면 최대 추가 개수를 초과 했습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+                sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("", "화면 최대 추가 개수를 초과 했습니다."), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 return;
             }
 

@@ -1,6 +1,4 @@
-using velrania;
 using sydetro.Type;
-using ixsaFen;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using Geometry = ixsaFen.Geometry;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -184,7 +182,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // Arc, Chord and Fan all use DrawArcShape while moving, so a chord or
                             // fan is outlined as a plain arc during a drag. The selection outline
                             // below uses the matching chord or fan shape instead.
-                            GeometryGroup arcGeom = Geometry.DrawArcShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawArcShape(
                                 new Rect(TransMovePoint(item.ShapeExRenderSize.Location), item.ShapeExRenderSize.Size),
                                 drawArc.DrawData.StartAngle,
                                 drawArc.DrawData.EndAngle,
@@ -196,7 +194,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     case InsertTypes.Chord:
                         if (item is BD_DrawChordEx drawChord)
                         {
-                            GeometryGroup arcGeom = Geometry.DrawArcShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawArcShape(
                                 new Rect(TransMovePoint(item.ShapeExRenderSize.Location), item.ShapeExRenderSize.Size),
                                 drawChord.DrawData.StartAngle,
                                 drawChord.DrawData.EndAngle,
@@ -208,7 +206,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     case InsertTypes.Fan:
                         if (item is BD_DrawFanEx drawFan)
                         {
-                            GeometryGroup arcGeom = Geometry.DrawArcShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawArcShape(
                                 new Rect(TransMovePoint(item.ShapeExRenderSize.Location), item.ShapeExRenderSize.Size),
                                 drawFan.DrawData.StartAngle,
                                 drawFan.DrawData.EndAngle,
@@ -252,12 +250,12 @@ namespace sydetro.Wpf.Tool.BDEditor
                             pts.Add(item.Points[ind]);
                             pts2.Add(TransPoint(item.Points[ind]));
                         }
-                        dc.DrawGeometry(null, OutPen, Geometry.DrawPolyLine(pts));
+                        dc.DrawGeometry(null, OutPen, ixsaFen.Geometry.DrawPolyLine(pts));
                         if (!LastDrawPanel.ImagePreview)
                         {
                             if (main.isSizeChange)
                             {
-                                dc.DrawGeometry(null, PenSizeChange, Geometry.DrawPolyLine(pts2));
+                                dc.DrawGeometry(null, PenSizeChange, ixsaFen.Geometry.DrawPolyLine(pts2));
                             }
                         }
                         break;
@@ -348,12 +346,12 @@ namespace sydetro.Wpf.Tool.BDEditor
                         }
                         // Polygons are outlined through Geometry.DrawPolygon, not a hand-built
                         // figure. The transformed copy in pts2Py is only drawn while resizing.
-                        dc.DrawGeometry(null, OutPen, Geometry.DrawPolygon(ptsPy));
+                        dc.DrawGeometry(null, OutPen, ixsaFen.Geometry.DrawPolygon(ptsPy));
                         if (!LastDrawPanel.ImagePreview)
                         {
                             if (main.isSizeChange)
                             {
-                                dc.DrawGeometry(null, PenSizeChange, Geometry.DrawPolygon(pts2Py));
+                                dc.DrawGeometry(null, PenSizeChange, ixsaFen.Geometry.DrawPolygon(pts2Py));
                             }
                         }
                         break;
@@ -367,7 +365,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // Each of Arc, Chord and Fan builds its outline with the matching
                             // Geometry helper, using the same start angle, end angle and
                             // EllipseDirection.Big for both the stored outline and the preview.
-                            GeometryGroup arcGeom = Geometry.DrawArcShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawArcShape(
                                     p_ARect,
                                     drawArc.DrawData.StartAngle,
                                     drawArc.DrawData.EndAngle,
@@ -382,7 +380,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                     p_AE = TransPoint(new Point(item.Points[1].X, item.Points[1].Y));
                                     p_ARect = new Rect(p_AS, p_AE);
 
-                                    arcGeom = Geometry.DrawArcShape(
+                                    arcGeom = ixsaFen.Geometry.DrawArcShape(
                                      p_ARect,
                                      drawArc.DrawData.StartAngle,
                                      drawArc.DrawData.EndAngle,
@@ -399,7 +397,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             Point p_CE = new Point(item.Points[1].X, item.Points[1].Y);
                             Rect p_CRect = new Rect(p_CS, p_CE);
 
-                            GeometryGroup arcGeom = Geometry.DrawChordShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawChordShape(
                                     p_CRect,
                                     drawChord.DrawData.StartAngle,
                                     drawChord.DrawData.EndAngle,
@@ -414,7 +412,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                     p_CE = TransPoint(new Point(item.Points[1].X, item.Points[1].Y));
                                     p_CRect = new Rect(p_CS, p_CE);
 
-                                    arcGeom = Geometry.DrawChordShape(
+                                    arcGeom = ixsaFen.Geometry.DrawChordShape(
                                      p_CRect,
                                       drawChord.DrawData.StartAngle,
                                      drawChord.DrawData.EndAngle,
@@ -431,7 +429,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             Point p_FE = new Point(item.Points[1].X, item.Points[1].Y);
                             Rect p_FRect = new Rect(p_FS, p_FE);
 
-                            GeometryGroup arcGeom = Geometry.DrawFanShape(
+                            GeometryGroup arcGeom = ixsaFen.Geometry.DrawFanShape(
                                     p_FRect,
                                     drawFan.DrawData.StartAngle,
                                     drawFan.DrawData.EndAngle,
@@ -446,7 +444,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                     p_FE = TransPoint(new Point(item.Points[1].X, item.Points[1].Y));
                                     p_FRect = new Rect(p_FS, p_FE);
 
-                                    arcGeom = Geometry.DrawFanShape(
+                                    arcGeom = ixsaFen.Geometry.DrawFanShape(
                                      p_FRect,
                                       drawFan.DrawData.StartAngle,
                                      drawFan.DrawData.EndAngle,

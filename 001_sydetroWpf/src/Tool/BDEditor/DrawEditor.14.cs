@@ -1,5 +1,4 @@
 using HelixToolkit.Wpf;
-using sydetro.InterfaceFactory;
 using sydetro.Type;
 using sydetro.Wpf.Tool.BDEditor;
 using sydetro.Base;
@@ -13,7 +12,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using static sydetro.Win.Tool.BD_ProjectTracerForm;
 using static sydetro.Wpf.Tool.BDEditor.MainDraw;
 #nullable disable
 #pragma warning disable CS1591 // 필수 XML 주석이 누락됨
@@ -216,7 +214,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             LastDrawPanel.EventMoveChange = (ex) =>
             {
-                LastDrawPanel.UndoListMove(ex, velrania.Module.GetAppResource("", "이동", "", "", ""));
+                LastDrawPanel.UndoListMove(ex, iasm.Module.GetAppResource("", "이동", "", "", ""));
                 ScreenDisplayRefresh(LastDrawPanel, LastDrawPanel.ScData);
             };
             LastDrawPanel.UndoListMoveEvent = (ex) =>

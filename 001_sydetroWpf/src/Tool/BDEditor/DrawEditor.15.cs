@@ -518,7 +518,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 		public delegate void MenuCreateEventArgsHandler(object sender, MenuCreateEventArgs e);
 		public class MenuCreateEventArgs : EventArgs
 		{
-			public Microsoft.Windows.Controls.Ribbon.Ribbon MenuRibbon;
+			public System.Windows.Controls.Ribbon.Ribbon MenuRibbon;
 			public DrawEditor Main;
 			/// <summary>
 			/// Both icon lookups return an empty string when no editor is attached.

@@ -48,111 +48,111 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ContextProjectALL == null)
             {
                 ContextProjectALL = new ContextMenuEx();
-                ContextProjectALL.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNew, velrania.Module.GetAppResource("", "새 프로젝트", "", "", ""), velrania.Module.GetAppResource("", "새롭게 프로젝트를 생성 합니다.", "", "", ""), ""));
+                ContextProjectALL.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNew, iasm.Module.GetAppResource("", "새 프로젝트", "", "", ""), iasm.Module.GetAppResource("", "새롭게 프로젝트를 생성 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextProjectALL.Items.Add(ser);
-                ContextProjectALL.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectLoad, velrania.Module.GetAppResource("", "프로젝트 추가", "", "", ""), velrania.Module.GetAppResource("", "프로젝트를 추가 합니다.", "", "", ""), ""));
+                ContextProjectALL.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectLoad, iasm.Module.GetAppResource("", "프로젝트 추가", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 추가 합니다.", "", "", ""), ""));
             }
 
             if (ContextProject == null)
             {
                 ContextProject = new ContextMenuEx();
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectEnable, velrania.Module.GetAppResource("", "시작 프로젝트", "", "", ""), velrania.Module.GetAppResource("", "시작 프로젝트로 설정 합니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectEnable, iasm.Module.GetAppResource("", "시작 프로젝트", "", "", ""), iasm.Module.GetAppResource("", "시작 프로젝트로 설정 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextProject.Items.Add(ser);
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectSave, velrania.Module.GetAppResource("", "저장", "", "", ""), velrania.Module.GetAppResource("", "프로젝트를 저장 합니다.", "", "", ""), "Ctrl+S"));
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, velrania.Module.GetAppResource("", "다른 이름으로 저장", "", "", ""), velrania.Module.GetAppResource("", "프로젝트를 다른 이름으로 저장 합니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectSave, iasm.Module.GetAppResource("", "저장", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 저장 합니다.", "", "", ""), "Ctrl+S"));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, iasm.Module.GetAppResource("", "다른 이름으로 저장", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 다른 이름으로 저장 합니다.", "", "", ""), ""));
                 // This upload item reuses the Menu_Tree_ProjectNameSave id, so MakeMenuItemEx does
                 // not register it in Menuitems and its click reaches MenuLink with the same id as
                 // "save as".
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, velrania.Module.GetAppResource("", "업로드", "", "", ""), velrania.Module.GetAppResource("", "프로젝트를 업로드 합니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, iasm.Module.GetAppResource("", "업로드", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 업로드 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextProject.Items.Add(ser);
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectInfo, velrania.Module.GetAppResource("", "등록 정보", "", "", ""), velrania.Module.GetAppResource("", "프로젝트 등록 정보를 설정 합니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectInfo, iasm.Module.GetAppResource("", "등록 정보", "", "", ""), iasm.Module.GetAppResource("", "프로젝트 등록 정보를 설정 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextProject.Items.Add(ser);
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectClose, velrania.Module.GetAppResource("", "닫기", "", "", ""), velrania.Module.GetAppResource("", "프로젝트를 닫습니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectClose, iasm.Module.GetAppResource("", "닫기", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 닫습니다.", "", "", ""), ""));
             }
 
             if (ContextScreenBase == null)
             {
                 ContextScreenBase = new ContextMenuEx();
-                ContextScreenBase.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindows_New, velrania.Module.GetAppResource("", "새화면", "", "", ""), velrania.Module.GetAppResource("", "새화면을 생성 합니다.", "", "", ""), ""));
-                ContextScreenBase.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindows_Paste, velrania.Module.GetAppResource("", "붙여넣기", "", "", ""), velrania.Module.GetAppResource("", "화면을 붙여넣습니다.", "", "", ""), "Ctrl+V"));
+                ContextScreenBase.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindows_New, iasm.Module.GetAppResource("", "새화면", "", "", ""), iasm.Module.GetAppResource("", "새화면을 생성 합니다.", "", "", ""), ""));
+                ContextScreenBase.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindows_Paste, iasm.Module.GetAppResource("", "붙여넣기", "", "", ""), iasm.Module.GetAppResource("", "화면을 붙여넣습니다.", "", "", ""), "Ctrl+V"));
             }
 
 
             if (ContextScreenBaseSub == null)
             {
                 ContextScreenBaseSub = new ContextMenuEx();
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_StartScreen, velrania.Module.GetAppResource("", "시작 화면 설정", "", "", ""), velrania.Module.GetAppResource("", "시작 화면으로 설정 합니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_StartScreen, iasm.Module.GetAppResource("", "시작 화면 설정", "", "", ""), iasm.Module.GetAppResource("", "시작 화면으로 설정 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenBaseSub.Items.Add(ser);
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Open, velrania.Module.GetAppResource("", "열기", "", "", ""), velrania.Module.GetAppResource("", "화면을 엽니다.", "", "", ""), ""));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Close, velrania.Module.GetAppResource("", "닫기", "", "", ""), velrania.Module.GetAppResource("", "화면을 닫습니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Open, iasm.Module.GetAppResource("", "열기", "", "", ""), iasm.Module.GetAppResource("", "화면을 엽니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Close, iasm.Module.GetAppResource("", "닫기", "", "", ""), iasm.Module.GetAppResource("", "화면을 닫습니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenBaseSub.Items.Add(ser);
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Copy, velrania.Module.GetAppResource("", "복사", "", "", ""), velrania.Module.GetAppResource("", "화면을 복사 합니다.", "", "", ""), "Ctrl+C"));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Delete, velrania.Module.GetAppResource("", "삭제", "", "", ""), velrania.Module.GetAppResource("", "화면을 삭제 합니다.", "", "", ""), "Delete"));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Cut, velrania.Module.GetAppResource("", "잘라내기", "", "", ""), velrania.Module.GetAppResource("", "화면을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Copy, iasm.Module.GetAppResource("", "복사", "", "", ""), iasm.Module.GetAppResource("", "화면을 복사 합니다.", "", "", ""), "Ctrl+C"));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Delete, iasm.Module.GetAppResource("", "삭제", "", "", ""), iasm.Module.GetAppResource("", "화면을 삭제 합니다.", "", "", ""), "Delete"));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Cut, iasm.Module.GetAppResource("", "잘라내기", "", "", ""), iasm.Module.GetAppResource("", "화면을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenBaseSub.Items.Add(ser);
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Print, velrania.Module.GetAppResource("", "인쇄", "", "", ""), velrania.Module.GetAppResource("", "화면을 인쇄 합니다.", "", "", ""), ""));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_PrintPage, velrania.Module.GetAppResource("", "페이지 설정", "", "", ""), velrania.Module.GetAppResource("", "화면 페이지를 설정 합니다.", "", "", ""), ""));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_PrintSet, velrania.Module.GetAppResource("", "프린터 설정", "", "", ""), velrania.Module.GetAppResource("", "화면 프린터 설정 합니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Print, iasm.Module.GetAppResource("", "인쇄", "", "", ""), iasm.Module.GetAppResource("", "화면을 인쇄 합니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_PrintPage, iasm.Module.GetAppResource("", "페이지 설정", "", "", ""), iasm.Module.GetAppResource("", "화면 페이지를 설정 합니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_PrintSet, iasm.Module.GetAppResource("", "프린터 설정", "", "", ""), iasm.Module.GetAppResource("", "화면 프린터 설정 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenBaseSub.Items.Add(ser);
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_NameChange, velrania.Module.GetAppResource("", "이름 바꾸기", "", "", ""), velrania.Module.GetAppResource("", "화면 이름을 변경 합니다.", "", "", ""), "F2"));
-                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Setting, velrania.Module.GetAppResource("", "설정", "", "", ""), velrania.Module.GetAppResource("", "화면 설정을 변경 합니다.", "", "", ""), ""));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_NameChange, iasm.Module.GetAppResource("", "이름 바꾸기", "", "", ""), iasm.Module.GetAppResource("", "화면 이름을 변경 합니다.", "", "", ""), "F2"));
+                ContextScreenBaseSub.Items.Add(MakeMenuItemEx(Menu_Tree_BaseWindowsSub_Setting, iasm.Module.GetAppResource("", "설정", "", "", ""), iasm.Module.GetAppResource("", "화면 설정을 변경 합니다.", "", "", ""), ""));
             }
 
             if (ContextScreenWindow == null)
             {
                 ContextScreenWindow = new ContextMenuEx();
-                ContextScreenWindow.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindows_New, velrania.Module.GetAppResource("", "새화면", "", "", ""), velrania.Module.GetAppResource("", "새화면을 생성 합니다.", "", "", ""), ""));
-                ContextScreenWindow.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindows_Paste, velrania.Module.GetAppResource("", "붙여넣기", "", "", ""), velrania.Module.GetAppResource("", "화면을 붙여넣습니다.", "", "", ""), "Ctrl+V"));
+                ContextScreenWindow.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindows_New, iasm.Module.GetAppResource("", "새화면", "", "", ""), iasm.Module.GetAppResource("", "새화면을 생성 합니다.", "", "", ""), ""));
+                ContextScreenWindow.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindows_Paste, iasm.Module.GetAppResource("", "붙여넣기", "", "", ""), iasm.Module.GetAppResource("", "화면을 붙여넣습니다.", "", "", ""), "Ctrl+V"));
             }
 
             if (ContextScreenWindowSub == null)
             {
                 ContextScreenWindowSub = new ContextMenuEx();
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Open, velrania.Module.GetAppResource("", "열기", "", "", ""), velrania.Module.GetAppResource("", "화면을 엽니다.", "", "", ""), ""));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Close, velrania.Module.GetAppResource("", "닫기", "", "", ""), velrania.Module.GetAppResource("", "화면을 닫습니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Open, iasm.Module.GetAppResource("", "열기", "", "", ""), iasm.Module.GetAppResource("", "화면을 엽니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Close, iasm.Module.GetAppResource("", "닫기", "", "", ""), iasm.Module.GetAppResource("", "화면을 닫습니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenWindowSub.Items.Add(ser);
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Copy, velrania.Module.GetAppResource("", "복사", "", "", ""), velrania.Module.GetAppResource("", "화면을 복사 합니다.", "", "", ""), "Ctrl+C"));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Delete, velrania.Module.GetAppResource("", "삭제", "", "", ""), velrania.Module.GetAppResource("", "화면을 삭제 합니다.", "", "", ""), "Delete"));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Cut, velrania.Module.GetAppResource("", "잘라내기", "", "", ""), velrania.Module.GetAppResource("", "화면을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Copy, iasm.Module.GetAppResource("", "복사", "", "", ""), iasm.Module.GetAppResource("", "화면을 복사 합니다.", "", "", ""), "Ctrl+C"));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Delete, iasm.Module.GetAppResource("", "삭제", "", "", ""), iasm.Module.GetAppResource("", "화면을 삭제 합니다.", "", "", ""), "Delete"));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Cut, iasm.Module.GetAppResource("", "잘라내기", "", "", ""), iasm.Module.GetAppResource("", "화면을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenWindowSub.Items.Add(ser);
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Print, velrania.Module.GetAppResource("", "인쇄", "", "", ""), velrania.Module.GetAppResource("", "화면을 인쇄 합니다.", "", "", ""), ""));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_PrintPage, velrania.Module.GetAppResource("", "페이지 설정", "", "", ""), velrania.Module.GetAppResource("", "화면 페이지를 설정 합니다.", "", "", ""), ""));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_PrintSet, velrania.Module.GetAppResource("", "프린터 설정", "", "", ""), velrania.Module.GetAppResource("", "화면 프린터 설정 합니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Print, iasm.Module.GetAppResource("", "인쇄", "", "", ""), iasm.Module.GetAppResource("", "화면을 인쇄 합니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_PrintPage, iasm.Module.GetAppResource("", "페이지 설정", "", "", ""), iasm.Module.GetAppResource("", "화면 페이지를 설정 합니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_PrintSet, iasm.Module.GetAppResource("", "프린터 설정", "", "", ""), iasm.Module.GetAppResource("", "화면 프린터 설정 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextScreenWindowSub.Items.Add(ser);
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_NameChange, velrania.Module.GetAppResource("", "이름 바꾸기", "", "", ""), velrania.Module.GetAppResource("", "화면 이름을 변경 합니다.", "", "", ""), "F2"));
-                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Setting, velrania.Module.GetAppResource("", "설정", "", "", ""), velrania.Module.GetAppResource("", "화면 설정을 변경 합니다.", "", "", ""), ""));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_NameChange, iasm.Module.GetAppResource("", "이름 바꾸기", "", "", ""), iasm.Module.GetAppResource("", "화면 이름을 변경 합니다.", "", "", ""), "F2"));
+                ContextScreenWindowSub.Items.Add(MakeMenuItemEx(Menu_Tree_WindowWindowsSub_Setting, iasm.Module.GetAppResource("", "설정", "", "", ""), iasm.Module.GetAppResource("", "화면 설정을 변경 합니다.", "", "", ""), ""));
             }
 
             if (ContextRessourceTable == null)
             {
                 ContextRessourceTable = new ContextMenuEx();
-                ContextRessourceTable.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_New, velrania.Module.GetAppResource("", "삽입", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 삽입 합니다.", "", "", ""), ""));
-                ContextRessourceTable.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Paste, velrania.Module.GetAppResource("", "붙여넣기", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 붙여넣기 합니다.", "", "", ""), "Ctrl+V"));
+                ContextRessourceTable.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_New, iasm.Module.GetAppResource("", "삽입", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 삽입 합니다.", "", "", ""), ""));
+                ContextRessourceTable.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Paste, iasm.Module.GetAppResource("", "붙여넣기", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 붙여넣기 합니다.", "", "", ""), "Ctrl+V"));
             }
 
             if (ContextRessourceTableItem == null)
             {
                 ContextRessourceTableItem = new ContextMenuEx();
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Open, velrania.Module.GetAppResource("", "열기", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 엽니다.", "", "", ""), ""));
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Close, velrania.Module.GetAppResource("", "닫기", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 닫습니다.", "", "", ""), ""));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Open, iasm.Module.GetAppResource("", "열기", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 엽니다.", "", "", ""), ""));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Close, iasm.Module.GetAppResource("", "닫기", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 닫습니다.", "", "", ""), ""));
                 // Separators here are added inline rather than through the shared ser variable;
                 // the list ends with a separator after the rename item.
                 ContextRessourceTableItem.Items.Add(new System.Windows.Controls.Separator());
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Copy, velrania.Module.GetAppResource("", "복사", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 복사 합니다.", "", "", ""), "Ctrl+C"));
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Delete, velrania.Module.GetAppResource("", "삭제", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 삭제 합니다.", "", "", ""), "Delete"));
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Cut, velrania.Module.GetAppResource("", "잘라내기", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
-                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_NameChange, velrania.Module.GetAppResource("", "이름 변경", "", "", ""), velrania.Module.GetAppResource("", "다국어 테이블을 이름 변경 합니다.", "", "", ""), "F2"));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Copy, iasm.Module.GetAppResource("", "복사", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 복사 합니다.", "", "", ""), "Ctrl+C"));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Delete, iasm.Module.GetAppResource("", "삭제", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 삭제 합니다.", "", "", ""), "Delete"));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_Cut, iasm.Module.GetAppResource("", "잘라내기", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 잘라내기 합니다.", "", "", ""), "Ctrl+X"));
+                ContextRessourceTableItem.Items.Add(MakeMenuItemEx(Menu_Tree_Resource_NameChange, iasm.Module.GetAppResource("", "이름 변경", "", "", ""), iasm.Module.GetAppResource("", "다국어 테이블을 이름 변경 합니다.", "", "", ""), "F2"));
                 ContextRessourceTableItem.Items.Add(new System.Windows.Controls.Separator());
             }
 
@@ -309,7 +309,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         private void InitItems()
         {
-            bdEditorTreeviewItems = new BDEditorTreeview(velrania.Module.GetAppResource("", "아이템", "", "", ""), DrawEditorStyle.TreeViewBorderColor, DrawEditorStyle.TreeViewTitlerColor);
+            bdEditorTreeviewItems = new BDEditorTreeview(iasm.Module.GetAppResource("", "아이템", "", "", ""), DrawEditorStyle.TreeViewBorderColor, DrawEditorStyle.TreeViewTitlerColor);
             eh_item.Child = bdEditorTreeviewItems;
             Defaultitem();
         }
@@ -320,7 +320,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         private void Defaultitem()
         {
-            TrShapes.Header = velrania.Module.GetAppResource("", "도형", "", "", "");
+            TrShapes.Header = iasm.Module.GetAppResource("", "도형", "", "", "");
             TrShapes.IsExpanded = true;
             TrShapes.Items.Add(Createitem("", Menu_Selected));
             TrShapes.Items.Add(Createitem("", Menu_BD_DrawLine));

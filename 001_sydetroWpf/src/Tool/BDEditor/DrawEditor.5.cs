@@ -1,9 +1,6 @@
-using Extension;
 using HelixToolkit.Wpf;
-using velrania;
-using sydetro.Layer;
 using sydetro.Wpf.Extension;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using PdfSharp.Xps;
 using System;
 using System.Collections.Generic;
@@ -40,13 +37,13 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // Only the large and small images of this plain button are checked for existence
                 // before loading; the other Create methods build the BitmapImage straight from the
                 // path.
-                if (velrania.File.FileExist(LargeImageSource,true))
+                if (iasm.File.FileExist(LargeImageSource,true))
                     newcmd.LargeImageSource = new BitmapImage(new System.Uri(LargeImageSource, UriKind.RelativeOrAbsolute));
             }                
 
             if (!SmallImageSource.IsNullOrEmpty())
             {
-                if (velrania.File.FileExist(SmallImageSource, true))
+                if (iasm.File.FileExist(SmallImageSource, true))
                     newcmd.SmallImageSource = new BitmapImage(new System.Uri(SmallImageSource, UriKind.RelativeOrAbsolute));
             }
 
@@ -509,7 +506,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // AppPath is concatenated with no separator, so its result has to end with a backslash
             // for the path to be correct.
             string rtv = Module.AppPath()+ @"Images\Treeviewicons\" + Key + ".ico";
-            if (velrania.File.FileExist(rtv,true) == false)
+            if (iasm.File.FileExist(rtv,true) == false)
                 rtv = "";
             return rtv;
         }
@@ -517,7 +514,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public string IconExternalTreeLocation(string Key)
         {
             string rtv = Module.AppPath() + @"Images\TreeviewExternalicons\" + Key + ".ico";
-            if (velrania.File.FileExist(rtv,true) == false)
+            if (iasm.File.FileExist(rtv,true) == false)
                 rtv = "";
             return rtv;
         }

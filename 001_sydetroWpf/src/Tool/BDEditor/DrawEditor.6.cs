@@ -1,9 +1,5 @@
-using velrania;
-using sydetro.Draw;
-using sydetro.Drawing;
 using sydetro.Type;
 using PdfSharp.Pdf.Annotations;
-using Savetransfer;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
@@ -74,7 +70,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 sw.WriteLine("                {");
                 sw.WriteLine("                    // 메모리 복사");
                 sw.WriteLine("                    ConvertData = new " + item.Name + "();");
-                sw.WriteLine("                    ConvertData = velrania.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")NewData);");
+                sw.WriteLine("                    ConvertData = iasm.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")NewData);");
                 sw.WriteLine("                }");
                 sw.WriteLine("");
                 sw.WriteLine("                // 변환 여부 체크");
@@ -113,7 +109,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 sw1.WriteLine("                " + item.Name + "Ex Item = (" + item.Name + "Ex)AddItem;");
                 sw1.WriteLine("");
                 sw1.WriteLine("                " + item.Name + " CopyInfo = new " + item.Name + "();");
-                sw1.WriteLine("                CopyInfo = velrania.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")Item.DrawData);");
+                sw1.WriteLine("                CopyInfo = iasm.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")Item.DrawData);");
                 sw1.WriteLine("                CopyInfo.GraphicLayer.ObjectKey = DrawKey;");
                 sw1.WriteLine("");
                 // With isAdd, all three point modes apply. Without it, only CustomPoint moves the
@@ -240,7 +236,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // The snapshot is taken before the dialog opens, so BeforeData holds the pre-edit
                 // state. UpdateData is copied only after LoadData has applied the result. Together
                 // they form the before/after pair stored in the panel tags.
-                sw2.WriteLine("                    BeforeData = velrania.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")Item.DrawData);");
+                sw2.WriteLine("                    BeforeData = iasm.Convert.CopyHwCommStruct<" + item.Name + ">((" + item.Name + ")Item.DrawData);");
                 sw2.WriteLine("");
                 sw2.WriteLine("                    // 클릭으로 인한 조회");
                 sw2.WriteLine("                    FrmSet FrmItem = new FrmSet(this, Item.DrawData);");
@@ -253,7 +249,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 sw2.WriteLine("                        Item.LoadData(UpdateDrawItem(screen, Item.DrawData) as " + item.Name + ");");
                 sw2.WriteLine("");
                 sw2.WriteLine("                        // 업데이트 정보 저장");
-                sw2.WriteLine("                        UpdateData = velrania.Convert.CopyHwCommStruct<" + item.Name + ">(Item.DrawData);");
+                sw2.WriteLine("                        UpdateData = iasm.Convert.CopyHwCommStruct<" + item.Name + ">(Item.DrawData);");
                 // The escaped quotes make the output contain ordinary string literals for the tag
                 // keys.
                 sw2.WriteLine("                        DrawPannel.SetTag(\"BeforeData\", BeforeData);");

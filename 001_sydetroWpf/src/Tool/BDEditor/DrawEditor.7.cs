@@ -55,7 +55,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     tmpStruct = new BD_DrawLine();
                     // The value from CopyHwCommStruct replaces the object created on the line
                     // above, so that object is never used.
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawLine>(NewData as BD_DrawLine);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawLine>(NewData as BD_DrawLine);
                 }
 
                 // InitPointItem runs only when the stored layer has at least one point, and it
@@ -85,7 +85,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawMultiLine();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawMultiLine>(NewData as BD_DrawMultiLine);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawMultiLine>(NewData as BD_DrawMultiLine);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -104,7 +104,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawRect();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawRect>(NewData as BD_DrawRect);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawRect>(NewData as BD_DrawRect);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -123,7 +123,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawRoundRectangle();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawRoundRectangle>(NewData as BD_DrawRoundRectangle);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawRoundRectangle>(NewData as BD_DrawRoundRectangle);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -142,7 +142,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawPolygon();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawPolygon>(NewData as BD_DrawPolygon);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawPolygon>(NewData as BD_DrawPolygon);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -161,7 +161,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawCircle();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawCircle>(NewData as BD_DrawCircle);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawCircle>(NewData as BD_DrawCircle);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -181,7 +181,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawText();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawText>(NewData as BD_DrawText);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawText>(NewData as BD_DrawText);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -200,7 +200,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawChord();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawChord>(NewData as BD_DrawChord);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawChord>(NewData as BD_DrawChord);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -219,7 +219,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawArc();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawArc>(NewData as BD_DrawArc);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawArc>(NewData as BD_DrawArc);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -238,7 +238,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawCustom();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawCustom>(NewData as BD_DrawCustom);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawCustom>(NewData as BD_DrawCustom);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -257,7 +257,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawFan();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawFan>(NewData as BD_DrawFan);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawFan>(NewData as BD_DrawFan);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -277,7 +277,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DrawImage();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DrawImage>(NewData as BD_DrawImage);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DrawImage>(NewData as BD_DrawImage);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -305,7 +305,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_NumberDisplay();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_NumberDisplay>(NewData as BD_NumberDisplay);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_NumberDisplay>(NewData as BD_NumberDisplay);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -325,7 +325,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_TextDisplay();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_TextDisplay>(NewData as BD_TextDisplay);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_TextDisplay>(NewData as BD_TextDisplay);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -345,7 +345,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_ImageDisplay();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_ImageDisplay>(NewData as BD_ImageDisplay);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_ImageDisplay>(NewData as BD_ImageDisplay);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -365,7 +365,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_ScreenSwitch();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_ScreenSwitch>(NewData as BD_ScreenSwitch);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_ScreenSwitch>(NewData as BD_ScreenSwitch);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -385,7 +385,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_Animation();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_Animation>(NewData as BD_Animation);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_Animation>(NewData as BD_Animation);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -405,7 +405,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_RotateAnimation();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_RotateAnimation>(NewData as BD_RotateAnimation);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_RotateAnimation>(NewData as BD_RotateAnimation);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -427,7 +427,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_Pannel();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_Pannel>(NewData as BD_Pannel);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_Pannel>(NewData as BD_Pannel);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -447,7 +447,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_Datagrid();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_Datagrid>(NewData as BD_Datagrid);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_Datagrid>(NewData as BD_Datagrid);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -467,7 +467,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_DateTime();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_DateTime>(NewData as BD_DateTime);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_DateTime>(NewData as BD_DateTime);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -487,7 +487,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_Table();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_Table>(NewData as BD_Table);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_Table>(NewData as BD_Table);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -507,7 +507,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_RectBarGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_RectBarGraph>(NewData as BD_RectBarGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_RectBarGraph>(NewData as BD_RectBarGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -527,7 +527,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_LineGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_LineGraph>(NewData as BD_LineGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_LineGraph>(NewData as BD_LineGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -547,7 +547,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_TrendGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_TrendGraph>(NewData as BD_TrendGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_TrendGraph>(NewData as BD_TrendGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -567,7 +567,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_OrbitGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_OrbitGraph>(NewData as BD_OrbitGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_OrbitGraph>(NewData as BD_OrbitGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -587,7 +587,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_TimebaseXYGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_TimebaseXYGraph>(NewData as BD_TimebaseXYGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_TimebaseXYGraph>(NewData as BD_TimebaseXYGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -607,7 +607,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_XYGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_XYGraph>(NewData as BD_XYGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_XYGraph>(NewData as BD_XYGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -627,7 +627,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_ShaftCenterLine();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_ShaftCenterLine>(NewData as BD_ShaftCenterLine);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_ShaftCenterLine>(NewData as BD_ShaftCenterLine);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -647,7 +647,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_PointBar();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_PointBar>(NewData as BD_PointBar);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_PointBar>(NewData as BD_PointBar);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -667,7 +667,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_RangeBar();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_RangeBar>(NewData as BD_RangeBar);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_RangeBar>(NewData as BD_RangeBar);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -687,7 +687,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_3DGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_3DGraph>(NewData as BD_3DGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_3DGraph>(NewData as BD_3DGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -707,7 +707,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_BodeGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_BodeGraph>(NewData as BD_BodeGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_BodeGraph>(NewData as BD_BodeGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -727,7 +727,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_PolarGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_PolarGraph>(NewData as BD_PolarGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_PolarGraph>(NewData as BD_PolarGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -747,7 +747,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_StatisticsGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_StatisticsGraph>(NewData as BD_StatisticsGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_StatisticsGraph>(NewData as BD_StatisticsGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -767,7 +767,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_PannelGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_PannelGraph>(NewData as BD_PannelGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_PannelGraph>(NewData as BD_PannelGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -787,7 +787,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_PieGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_PieGraph>(NewData as BD_PieGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_PieGraph>(NewData as BD_PieGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -807,7 +807,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_SingleWireDrawing();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_SingleWireDrawing>(NewData as BD_SingleWireDrawing);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_SingleWireDrawing>(NewData as BD_SingleWireDrawing);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -827,7 +827,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_TimeBaseGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_TimeBaseGraph>(NewData as BD_TimeBaseGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_TimeBaseGraph>(NewData as BD_TimeBaseGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -847,7 +847,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_SpectrumGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_SpectrumGraph>(NewData as BD_SpectrumGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_SpectrumGraph>(NewData as BD_SpectrumGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));
@@ -867,7 +867,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     tmpStruct = new BD_RadarGraph();
-                    tmpStruct = velrania.Convert.CopyHwCommStruct<BD_RadarGraph>(NewData as BD_RadarGraph);
+                    tmpStruct = iasm.Convert.CopyHwCommStruct<BD_RadarGraph>(NewData as BD_RadarGraph);
                 }
 
                 if (tmpStruct.GraphicLayer.Point.Count != 0) tmp.InitPointItem(DrawPannel.PointTrans(tmpStruct.GraphicLayer.Point));

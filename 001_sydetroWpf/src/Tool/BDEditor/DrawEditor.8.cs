@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using sydetro.Wpf.Tool.Comm;
 using System.Windows;
 using System.Windows.Media.Media3D;
 using System.Windows.Shapes;
@@ -9,7 +8,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using sydetro.Type;
 using System.Xaml;
-using iasm;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Effects;
@@ -21,8 +19,6 @@ using Xceed.Wpf.Toolkit.PropertyGrid;
 using Microsoft.Win32;
 using System.Linq.Dynamic;
 using System.Windows.Documents.Serialization;
-using sydetro.Type.ENToolStruct;
-using sydetro.Extension;
 using static sydetro.Wpf.Tool.BDEditor.DrawEditor;
 
 namespace sydetro.Wpf.Tool.BDEditor

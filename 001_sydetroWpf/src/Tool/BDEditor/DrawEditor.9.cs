@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Input;
-using velrania;
 using sydetro.Type;
 using sydetro.Win;
 
@@ -105,7 +104,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         // The before-edit copy is taken ahead of ClearChanged and the dialog. If
                         // it were moved after ShowDialog, the undo pair would record the edited
                         // state as its before side.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         // Same reset as in the add path. AnyChanged read after the dialog reflects
                         // only what happened from here on.
@@ -124,7 +123,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawLine)); //複製內容
                             // Taken after UpdateDrawItem and LoadData have run, so the after side
                             // reflects DrawData at the end of the edit.
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is stored even when AnyChanged is false. Code reading these
                             // tags needs the return value, not their presence, to know whether
                             // anything changed. Each confirmed edit overwrites the previous pair.
@@ -168,7 +167,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataUpdate = new BD_DrawMultiLine();
                         // The before copy must be taken ahead of the dialog to serve as the undo
                         // side.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
@@ -176,7 +175,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawMultiLine)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, whether or not AnyChanged was set.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -216,7 +215,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataUpdate = new BD_DrawRect();
                         // The before copy is taken ahead of the dialog, which gives the undo pair
                         // its first side.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
@@ -225,7 +224,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                             // count.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawRect)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -267,7 +266,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawRoundRectangle();
                         var DataUpdate = new BD_DrawRoundRectangle();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
@@ -275,7 +274,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                             // Only changes made after ClearChanged count toward the return value.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawRoundRectangle)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -315,14 +314,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawPolygon();
                         var DataUpdate = new BD_DrawPolygon();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawPolygon)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -361,14 +360,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawCircle();
                         var DataUpdate = new BD_DrawCircle();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawCircle)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -406,14 +405,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawText();
                         var DataUpdate = new BD_DrawText();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawText)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -458,14 +457,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawChord();
                         var DataUpdate = new BD_DrawChord();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawChord)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -507,14 +506,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawArc();
                         var DataUpdate = new BD_DrawArc();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawArc)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -553,14 +552,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawCustom();
                         var DataUpdate = new BD_DrawCustom();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawCustom)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -602,14 +601,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawFan();
                         var DataUpdate = new BD_DrawFan();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawFan)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -647,14 +646,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DrawImage();
                         var DataUpdate = new BD_DrawImage();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawImage)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -697,7 +696,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_NumberDisplay();
                         var DataUpdate = new BD_NumberDisplay();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
@@ -706,7 +705,7 @@ namespace sydetro.Wpf.Tool.BDEditor{
                             // count.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_NumberDisplay)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -745,14 +744,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_TextDisplay();
                         var DataUpdate = new BD_TextDisplay();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TextDisplay)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -791,14 +790,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_ImageDisplay();
                         var DataUpdate = new BD_ImageDisplay();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ImageDisplay)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -837,14 +836,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_ScreenSwitch();
                         var DataUpdate = new BD_ScreenSwitch();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ScreenSwitch)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -883,14 +882,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_Animation();
                         var DataUpdate = new BD_Animation();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Animation)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -930,14 +929,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_RotateAnimation();
                         var DataUpdate = new BD_RotateAnimation();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RotateAnimation)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -976,14 +975,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_Pannel();
                         var DataUpdate = new BD_Pannel();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Pannel)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1022,14 +1021,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_Datagrid();
                         var DataUpdate = new BD_Datagrid();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Datagrid)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1068,14 +1067,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_DateTime();
                         var DataUpdate = new BD_DateTime();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DateTime)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1115,14 +1114,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_Table();
                         var DataUpdate = new BD_Table();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Table)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1161,14 +1160,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_RectBarGraph();
                         var DataUpdate = new BD_RectBarGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RectBarGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1207,14 +1206,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_LineGraph();
                         var DataUpdate = new BD_LineGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_LineGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1254,14 +1253,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_TrendGraph();
                         var DataUpdate = new BD_TrendGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TrendGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1300,14 +1299,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_OrbitGraph();
                         var DataUpdate = new BD_OrbitGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_OrbitGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1347,14 +1346,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_XYGraph();
                         var DataUpdate = new BD_XYGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_XYGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1393,14 +1392,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_ShaftCenterLine();
                         var DataUpdate = new BD_ShaftCenterLine();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ShaftCenterLine)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1440,14 +1439,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_TimebaseXYGraph();
                         var DataUpdate = new BD_TimebaseXYGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TimebaseXYGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1486,14 +1485,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_PointBar();
                         var DataUpdate = new BD_PointBar();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PointBar)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1532,14 +1531,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_RangeBar();
                         var DataUpdate = new BD_RangeBar();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RangeBar)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1578,14 +1577,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_3DGraph();
                         var DataUpdate = new BD_3DGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_3DGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1624,14 +1623,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_BodeGraph();
                         var DataUpdate = new BD_BodeGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_BodeGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1670,14 +1669,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_PolarGraph();
                         var DataUpdate = new BD_PolarGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PolarGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1717,14 +1716,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_StatisticsGraph();
                         var DataUpdate = new BD_StatisticsGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_StatisticsGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1764,14 +1763,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_PannelGraph();
                         var DataUpdate = new BD_PannelGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PannelGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1810,14 +1809,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_PieGraph();
                         var DataUpdate = new BD_PieGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PieGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1857,14 +1856,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_SingleWireDrawing();
                         var DataUpdate = new BD_SingleWireDrawing();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_SingleWireDrawing)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1905,14 +1904,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_TimeBaseGraph();
                         var DataUpdate = new BD_TimeBaseGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TimeBaseGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1951,14 +1950,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_SpectrumGraph();
                         var DataUpdate = new BD_SpectrumGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_SpectrumGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // Stored on every confirmed edit, changed or not.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);
@@ -1997,14 +1996,14 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         var DataBefore = new BD_RadarGraph();
                         var DataUpdate = new BD_RadarGraph();
                         // The before copy is taken ahead of the dialog.
-                        DataBefore = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
+                        DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
                         bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
                         if (bbb == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RadarGraph)); //複製內容
-                            DataUpdate = velrania.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
+                            DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
                             // The pair is written whether or not anything changed.
                             DrawPannel.SetTag("BeforeData", DataBefore);
                             DrawPannel.SetTag("UpdateData", DataUpdate);

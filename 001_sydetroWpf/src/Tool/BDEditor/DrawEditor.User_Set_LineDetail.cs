@@ -6,11 +6,10 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System.Printing;
-using ixsaFen;
+using static sydetro.iasm;
 using System.ComponentModel;
 using MessageBox = System.Windows.MessageBox;
 

@@ -47,21 +47,6 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         MainDraw _LastDrawPanel = null;
 
-        Panel panel1;
-        Panel panel3;
-        Panel panel4;
-        Panel panel2;
-        System.Windows.Forms.Integration.ElementHost eh_RibbonMenu;
-        Panel panel5;
-        Panel panel6;
-        System.Windows.Forms.Integration.ElementHost eh_Treeview;
-        Panel panCenter;
-        System.Windows.Forms.Integration.ElementHost eh_item;
-        sydetro.Win.Tool.UI.PanelD panelD1;
-        sydetro.Win.Tool.UI.PanelD panMain;
-        sydetro.Win.Tool.UI.PanelD panRight;
-        Splitter splitter1;
-        Splitter splitter2;
         BDEditorTreeview bdEditorTreeviewItems;
 
         /// <summary>
@@ -76,20 +61,20 @@ namespace sydetro.Wpf.Tool.BDEditor
         public string LibFileName = @"Ribbon.dll";
         public string LibVersionFileName = @"Ribbon.ver";
 
-        Microsoft.Windows.Controls.Ribbon.Ribbon TopRibbon;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Project;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Shape;//도형
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Object;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Graph;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Edit;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Show;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_ViewAlign;
-        Microsoft.Windows.Controls.Ribbon.RibbonTab MenuTab_Setting;
+        System.Windows.Controls.Ribbon.Ribbon TopRibbon;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Project;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Shape;//도형
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Object;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Graph;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Edit;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Show;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_ViewAlign;
+        System.Windows.Controls.Ribbon.RibbonTab MenuTab_Setting;
 
         /// <summary>
         /// 리본메뉴 옵션 설정.
         /// </summary>
-        public Action<Microsoft.Windows.Controls.Ribbon.RibbonApplicationMenu> TopApplicationMenuSetting;
+        public Action<System.Windows.Controls.Ribbon.RibbonApplicationMenu> TopApplicationMenuSetting;
 
 
         #region [Tree View Image]
@@ -190,9 +175,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                 return;
 
             ShapeCopyClass sCopy = new ShapeCopyClass();
-            // ValueData is the graphics layer converted through velrania.Convert.CopyHwCommStruct.
+            // ValueData is the graphics layer converted through iasm.Convert.CopyHwCommStruct.
             // It is the data that drawn shapes paste from.
-            sCopy.ValueData = velrania.Convert.CopyHwCommStruct(graphic_temp);
+            sCopy.ValueData = iasm.Convert.CopyHwCommStruct(graphic_temp);
             // ValueRealData keeps a reference to the source object itself. It is used for the type
             // check and is cloned only at paste time, so display objects and graphs paste the
             // source's state as it is then, not as it was when copied.
@@ -266,7 +251,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 BD_GraphicsLayer temp = new BD_GraphicsLayer();
                 // The layer is rebuilt from the stored copy on each paste. Its members are
                 // assigned to the target below.
-                temp = velrania.Convert.CopyHwCommStruct<BD_GraphicsLayer>(shapeCopyClass.ValueData);
+                temp = iasm.Convert.CopyHwCommStruct<BD_GraphicsLayer>(shapeCopyClass.ValueData);
 
 
                 // Each branch copies only style members such as line, fill and outline. Geometry,

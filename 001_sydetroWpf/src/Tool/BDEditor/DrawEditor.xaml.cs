@@ -1,14 +1,9 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
-using sydetro.Wpf.Multilanguage;
 using sydetro.Wpf.Progressbar;
-using sydetro.Wpf.Tool.Function;
-using sydetro.Wpf.Tool.Picturebox;
-using sydetro.Wpf.Win;
 using sydetro.Win.Forms;
 using Microsoft.Win32;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,13 +17,12 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Threading;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
     public partial class DrawEditor : System.Windows.Forms.UserControl
     {
-        public MainDraw LastDrawPanel { get; set; } //최종 드로우 판넬
-        public BD_ScreenData LastScreenData { get; set; } //최종 활성 스트린 데이터
 
         #region iassupport.save event function
 
@@ -71,11 +65,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             byte[] SaveData = ProjectData.ToProtobufBytes();
             // The folder part of ProjectLocation is created first when missing, so the binary
             // write has a directory to land in.
-            string filepath =velrania.File.RemoveLastFilePath( ProjectData.Info.ProjectLocation);
+            string filepath =iasm.File.RemoveLastFilePath( ProjectData.Info.ProjectLocation);
 
-            bool FilePathExist = velrania.File.DirectoryExist(filepath);
-            if (!FilePathExist) velrania.File.CreateDirectory(filepath);
-            bool Saveok = velrania.File.SaveBinary(ProjectData.Info.ProjectLocation, SaveData);
+            bool FilePathExist = iasm.File.DirectoryExist(filepath);
+            if (!FilePathExist) iasm.File.CreateDirectory(filepath);
+            bool Saveok = iasm.File.SaveBinary(ProjectData.Info.ProjectLocation, SaveData);
             if (!Saveok)
             {
                 this.ErrorMeg = Module.GetAppResource("", "프로젝트가 저장되지 않았습니다");
@@ -136,11 +130,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // The message is copied because ErrorMeg is cleared at the end of this
                             // method, before the delayed task shows it.
                             string ViewMeg = ErrorMeg;
-                            velrania.TaskEx(delegate ()
+                            iasm.TaskEx(delegate ()
                             {
                                 // The short wait lets the progress bar close before the error box
                                 // appears.
-                                velrania.Process.Sleep(100);
+                                iasm.Process.Sleep(100);
 
                                 this.InvokeEx(delegate ()
                                 {
@@ -219,13 +213,13 @@ namespace sydetro.Wpf.Tool.BDEditor
             
             
             //최초 BD 파일 부분 열기
-            if (!velrania.File.FileExist(filename))
+            if (!iasm.File.FileExist(filename))
             {
                 rlst.Message = "프로젝트 파일(" + filename + ")이 존재하지 않습니다";
             }
             else
             {
-                bfile = velrania.File.OpenBinary(filename);
+                bfile = iasm.File.OpenBinary(filename);
 
                 // An unreadable file returns silently, with no message shown.
                 if (bfile == null) return;
@@ -241,7 +235,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         PD.Owner = TopForm;
                     PD.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     PD.Show();
-                    velrania.Process.Sleep(250);
+                    iasm.Process.Sleep(250);
                     PD.SetMainPercent(1, Module.GetAppResource("", "데이터 가져오는중") + "....");
                     dd = dd.FromBytes<BD_Project>(bfile);
 
@@ -319,7 +313,6 @@ namespace sydetro.Wpf.Tool.BDEditor
         }
         #endregion - CloseAllProject
         #region CloseProject
-        public delegate void CloseProjectEventArgsHandler(object sender, CloseProjectEventArgs e);
         public event CloseProjectEventArgsHandler CloseProjectEvent;
         /// <summary>
         /// Removes a project from the tree and from ALLPROJECT and raises CloseProjectEvent. If it

@@ -1,11 +1,5 @@
-using velrania;
-using velrania.Type;
 using sydetro.Type;
-using sydetro.Wpf.OtherWindow;
 using sydetro.Wpf.Tool.BDEditor;
-using sydetro.Wpf.Tool.BDEditor.AlignUtil;
-using sydetro.Wpf.TableArrayTag;
-using sydetro.Wpf.Tag;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -494,7 +488,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // The source group's info is deep-copied before its key is changed, so the
                         // original group on the screen keeps its own info. Find returns null if no
                         // group with that key exists in Gitems[0].
-                        sydetro.Type.BD_GroupInfo item = velrania.Convert.CopyHwCommStruct<sydetro.Type.BD_GroupInfo>((Screen.Gitems[0].items.Find(CheckData => CheckData.Groupkey == Copyitem.GroupKey)));
+                        sydetro.Type.BD_GroupInfo item = iasm.Convert.CopyHwCommStruct<sydetro.Type.BD_GroupInfo>((Screen.Gitems[0].items.Find(CheckData => CheckData.Groupkey == Copyitem.GroupKey)));
                         item.Groupkey = Model.GroupKey;
 
                         SubGroupChange(item, false);

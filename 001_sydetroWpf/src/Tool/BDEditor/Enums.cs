@@ -7,6 +7,15 @@ namespace sydetro.Wpf.Tool.BDEditor
         CustomPoint = 2
     }
 
+    /// <summary>
+    /// What MainDraw.EventUnDoRedo reports (passed as int)
+    /// </summary>
+    public enum MainDrawEventUnDoRedePreddTypes
+    {
+        UnDo,
+        Redo
+    }
+
     public enum DrawItemFuncType
     {
         ItemNewAdd,

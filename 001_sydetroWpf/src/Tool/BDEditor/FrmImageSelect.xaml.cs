@@ -1,10 +1,10 @@
+using static sydetro.iasm;
 namespace sydetro.Wpf.Tool.BDEditor
 {
     using System;
     using System.Windows;
     using System.Windows.Controls;
     using sydetro.Type;
-    using velrania;
 
     public partial class FrmImageSelect : Window
     {

@@ -129,8 +129,8 @@ namespace sydetro.Wpf.Tool.BDEditor
     {
       InitializeComponent();
 
-      btnokay.Text = velrania.Module.GetAppResource(velrania.Langs.KEY.S_OK, "확인", "", "");
-      btncancel.Text = velrania.Module.GetAppResource(velrania.Langs.KEY.S_CANCEL, "취소", "", "");
+      btnokay.Text = iasm.Module.GetAppResource(iasm.Langs.KEY.S_OK, "확인", "", "");
+      btncancel.Text = iasm.Module.GetAppResource(iasm.Langs.KEY.S_CANCEL, "취소", "", "");
 
       this.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
       this.WindowStyle = System.Windows.WindowStyle.SingleBorderWindow;
@@ -150,13 +150,13 @@ namespace sydetro.Wpf.Tool.BDEditor
     {
       langsinfos = m_langsinfos;
       DataGridTemplateColumn column1 = new DataGridTemplateColumn();
-      column1.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_LANGUAGE, "언어", "", ""), 390, 15);
+      column1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_LANGUAGE, "언어", "", ""), 390, 15);
       column1.CellTemplate = CreateTextBlock("LanguageDisplayName");
       dglangs.Columns.Add(column1);
 
       DataGridComboBoxColumn combox1 = new DataGridComboBoxColumn();
       combox1.CanUserSort = false;
-      combox1.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_FONT, "타입", "", ""), 200, 15);
+      combox1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_FONT, "타입", "", ""), 200, 15);
       // The font-type column is built and bound to FontType but kept hidden, and its item source
       // stays empty.
       combox1.Visibility = Visibility.Collapsed;
@@ -173,7 +173,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       dglangs.Columns.Add(combox1);
       if (LanguageName == null)
       {
-        this.Title = velrania.Module.GetAppResource(velrania.Langs.KEY.K_LANGUAGE_SET_CHOICE, "언어 선택", "", "");
+        this.Title = iasm.Module.GetAppResource(iasm.Langs.KEY.K_LANGUAGE_SET_CHOICE, "언어 선택", "", "");
         foreach (System_Drawing.LanguageInfomation addlang in System_Drawing.VectorLanguageInfos)
         {
           // Exists matches case-sensitively and without trimming, unlike the lookup used for
@@ -186,7 +186,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       }
       else
       {
-        this.Title = velrania.Module.GetAppResource(velrania.Langs.KEY.K_LANGUAGE_SET_FONT_EDIT, "언어 폰트 수정", "", "");
+        this.Title = iasm.Module.GetAppResource(iasm.Langs.KEY.K_LANGUAGE_SET_FONT_EDIT, "언어 폰트 수정", "", "");
         System_Drawing.LanguageInfomation langinfo = System_Drawing.VectorLanguageInfos.Find(data => data.LanguageName.ToTrimLower() == LanguageName.Lang.ToTrimLower());
         if (langinfo != null)
         {
@@ -288,7 +288,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       }
       else
       {
-        MessageBoxEx.Show(velrania.Module.GetAppResource(velrania.Langs.KEY.SYSTEM_NONE_SELECT, "선택된 항목이 없습니다.", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
+        MessageBoxEx.Show(iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_NONE_SELECT, "선택된 항목이 없습니다.", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
       }
     }
 

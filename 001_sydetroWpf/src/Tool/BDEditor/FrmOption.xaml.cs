@@ -1,7 +1,7 @@
+using static sydetro.iasm;
 namespace sydetro.Wpf.Tool.BDEditor
 {
     using System.Collections.Generic;
-    using velrania;
     using sydetro.Type;
     using sydetro.Wpf.Tool.UI;
     using System.Windows;

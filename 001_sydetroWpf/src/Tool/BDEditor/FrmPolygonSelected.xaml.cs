@@ -1,11 +1,10 @@
-using velrania;
 using sydetro.Base;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using talroRo.DBLink;
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -52,27 +51,27 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         public void LoadData()
         {
-            sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupCreate(Module.GetAppResource("", "추가 방법"),
+            sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupCreate(Module.GetAppResource("", "추가 방법"),
                                              DrawEditorStyle.Style_SettingTitleSize,
                                              DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                              DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(),
                                              1, new Thickness(0, 0, 0, 5)));
 
-            sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
+            sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
             {
                 PolyType,
             }));
 
-            sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupCreate(Module.GetAppResource("", "설정"),
+            sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupCreate(Module.GetAppResource("", "설정"),
                                              DrawEditorStyle.Style_SettingTitleSize,
                                              DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                              DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(),
                                              1, new Thickness(0, 0, 0, 5)));
-            sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
+            sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
             {
                  Count,                
             }));
-            sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
+            sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), new FrameworkElement[]
             {
                 Radius,                
                 Angle,                               

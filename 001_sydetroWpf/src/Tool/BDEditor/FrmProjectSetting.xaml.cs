@@ -1,7 +1,7 @@
+using static sydetro.iasm;
 namespace sydetro.Wpf.Tool.BDEditor
 {
     using System.Linq;
-    using velrania;
     using sydetro.Type;
     using System;
     using System.Windows;

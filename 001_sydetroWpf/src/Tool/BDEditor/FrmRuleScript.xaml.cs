@@ -1,15 +1,14 @@
-using velrania;
 using sydetro.Base;
 using sydetro.Base.Forms;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using talroRo.DBLink;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -81,7 +80,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (DataTitle.Visibility == Visibility.Visible)
             {
-                sp.Children.Add(sydetro.Wpf.Tool.UI.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 5), new FrameworkElement[] { DataTitle }));
+                sp.Children.Add(sydetro.Wpf.Tool.DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 5), new FrameworkElement[] { DataTitle }));
 
                 DrawEditorStyle.TextBoxExStyle(DataTitle, Module.GetAppResource("", "타이틀"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.String_All, 300);
                 // Writes every edit straight into Data.Title, so the title change stays on Data

@@ -1,12 +1,6 @@
-using velrania;
-using sydetro.III.CScript;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
-using sydetro.Wpf.MESSAGE;
-using sydetro.Wpf.UI;
-using sydetro.Wpf.Win;
 using Microsoft.Win32;
-using RibbonControlsLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +8,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Xps.Packaging;
-using static sydetro.Type.BDOBJECT;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -29,12 +22,12 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void BD_OrbitGraph_Load()
         {
             var Items = new List<TabTreeItem>();
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
             // The X and Y tabs share drawEditor.Tab_Axis but get their own keys, "xr" and "yr", so
             // the select event can tell them apart.
-            Items.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("X축", "X축", "x", "x", "x"), true));
-            Items.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("Y축", "Y축", "y", "y", "y"), true));
-            Items.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
+            Items.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("X축", "X축", "x", "x", "x"), true));
+            Items.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("Y축", "Y축", "y", "y", "y"), true));
+            Items.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
             // Every page below reads from and edits this same object. If Data is not a
             // BD_OrbitGraph, the cast gives null and the first page access throws.
             var DrawData = Data as BD_OrbitGraph;
@@ -61,14 +54,14 @@ namespace sydetro.Wpf.Tool.BDEditor
                         {
                             // X and Y each get a titled group and their own key selector. Both
                             // selectors accept only HwMem_N_Point_Long points.
-                            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("X축", "X축", "x", "x", "x"),
+                            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("X축", "X축", "x", "x", "x"),
                             DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                             var userKeySelected = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData) { Margin = new Thickness(0, 0, 0, 5) };
                             userKeySelected.LoadData(DrawData.KeyinfoX, new List<PointDataClassify>() { PointDataClassify.HwMem_N_Point_Long });
                             sp.Children.Add(userKeySelected);
                         }
                         {
-                            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("Y축", "Y축", "y", "y", "y"),
+                            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("Y축", "Y축", "y", "y", "y"),
                             DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                             var userKeySelected = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData) { Margin = new Thickness(0, 0, 0, 5) };
                             userKeySelected.LoadData(DrawData.KeyinfoY, new List<PointDataClassify>() { PointDataClassify.HwMem_N_Point_Long });
@@ -149,7 +142,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
                         // The border editor works directly on GraphicLayer.OutLine.
-                        var userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("테두리", "테두리", "Border", "Border", "Border"), false) { Margin = new Thickness(0, 0, 0, 5) };
+                        var userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("테두리", "테두리", "Border", "Border", "Border"), false) { Margin = new Thickness(0, 0, 0, 5) };
                         userLineSetting.EventPropertyChanged = (item) =>
                         {
                             IMGPreview.Refresh();
@@ -209,10 +202,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void BD_PannelGraph_Load()
         {
             var Items = new List<TabTreeItem>();
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_Ruler, velrania.Module.GetAppResource("눈금", "눈금", "Scale", "Scale", "Scale"), true));
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_Niddle, velrania.Module.GetAppResource("바늘", "바늘", "Needle", "Needle", "Needle"), true));
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_BACK, velrania.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_Ruler, iasm.Module.GetAppResource("눈금", "눈금", "Scale", "Scale", "Scale"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_Niddle, iasm.Module.GetAppResource("바늘", "바늘", "Needle", "Needle", "Needle"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_BACK, iasm.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
             // If Data is not a BD_PannelGraph, this is null and every page fails.
             var DrawData = Data as BD_PannelGraph;
             TabTreeItems.TabItemSelectEvent = (pos) =>
@@ -392,10 +385,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void BD_PieGraph_Load()
         {
             var Items = new List<TabTreeItem>();
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
-            Items.Add(CreateTabTreeItem(drawEditor.Tab_Ruler, velrania.Module.GetAppResource("눈금", "눈금", "Scale", "Scale", "Scale"), true));
-            Items.Add(CreateTabTreeItem("fill", drawEditor.Tab_BACK, velrania.Module.GetAppResource("배경", "채우기", "fill", "fill", "fill"), true));
-            Items.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("기본", "기본", "basic", "basic", "basic"), true));
+            Items.Add(CreateTabTreeItem(drawEditor.Tab_Ruler, iasm.Module.GetAppResource("눈금", "눈금", "Scale", "Scale", "Scale"), true));
+            Items.Add(CreateTabTreeItem("fill", drawEditor.Tab_BACK, iasm.Module.GetAppResource("배경", "채우기", "fill", "fill", "fill"), true));
+            Items.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("배경", "배경", "background", "background", "background"), true));
             // If Data is not a BD_PieGraph, this is null and every page fails.
             var DrawData = Data as BD_PieGraph;
             TabTreeItems.TabItemSelectEvent = (pos) =>

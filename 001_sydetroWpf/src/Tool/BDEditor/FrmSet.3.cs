@@ -29,14 +29,14 @@ using System.Drawing.Drawing2D;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
-    public partial class FrmSet : velrania.Wpf.CustomWindows
+    public partial class FrmSet : iasm.Wpf.CustomWindows
     {
         void BD_PolarGraph_Load()
         {
             var tabs = new List<TabTreeItem>();
-            tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("ui.lb.font.item.title.default", "기본"), true));
-            tabs.Add(CreateTabTreeItem("amp", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("ui.x.property.ampruler", "진폭눈금"), true));
-            tabs.Add(CreateTabTreeItem("phase", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("ui.x.property.phaseruler", "위상눈금"), true));
+            tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("ui.lb.font.item.title.default", "기본"), true));
+            tabs.Add(CreateTabTreeItem("amp", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("ui.x.property.ampruler", "진폭눈금"), true));
+            tabs.Add(CreateTabTreeItem("phase", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("ui.x.property.phaseruler", "위상눈금"), true));
 
             var DrawData = Data as sydetro.Type.BD_PolarGraph;
             // Each tab builds its panel only the first time it is selected, guarded by TX.Child ==
@@ -61,7 +61,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         var array_key1 = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         array_key1.Margin = new Thickness(0, 0, 0, 5);
-                        array_key1.TitleName = velrania.Module.GetAppResource("ui.lb.property.key_amp", "키 - 진폭");
+                        array_key1.TitleName = iasm.Module.GetAppResource("ui.lb.property.key_amp", "키 - 진폭");
                         // Both key pickers accept only Y1-classified points. The amplitude key is
                         // the one the scale editor below is tied to.
                         array_key1.LoadData(DrawData.Keyinfo_Value, new List<sydetro.Type.PointDataClassify>() { sydetro.Type.PointDataClassify.Y1 });
@@ -69,12 +69,12 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         var array_key2 = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         array_key2.Margin = new Thickness(0, 0, 0, 5);
-                        array_key2.TitleName = velrania.Module.GetAppResource("ui.lb.property.key_phase", "키 - 위상");
+                        array_key2.TitleName = iasm.Module.GetAppResource("ui.lb.property.key_phase", "키 - 위상");
                         array_key2.LoadData(DrawData.Keyinfo_Phase, new List<sydetro.Type.PointDataClassify>() { sydetro.Type.PointDataClassify.Y1 });
                         stackPanel1.Children.Add(array_key2);
 
                         var array_scale1 = new User_BD_AxisScale();
-                        array_scale1.Title = velrania.Module.GetAppResource("ui.lb.property.scale_amp", "스케일 - 진폭");
+                        array_scale1.Title = iasm.Module.GetAppResource("ui.lb.property.scale_amp", "스케일 - 진폭");
                         // The amplitude scale is loaded together with the amplitude key,
                         // Keyinfo_Value, and not the phase key.
                         array_scale1.LoadScaleKeyValue(DrawData.Scale, DrawData.Keyinfo_Value);
@@ -96,29 +96,29 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // Group headers and rows are added to the panel before their text boxes
                         // are styled and filled. The boxes exist already, so the order of adding
                         // and filling does not change the layout.
-                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("ui.lb.property.datacolor", "데이터 색상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("ui.lb.property.datacolor", "데이터 색상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         stackPanel1.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
                          DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(10, 0, 0, 0), new FrameworkElement[] { AmpColor, NAmpColor }));
 
-                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("ui.lb.property.area", "영역"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("ui.lb.property.area", "영역"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         stackPanel1.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
                          DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(10, 0, 0, 0), new FrameworkElement[] { AreaON }));
 
                         // Area sub-groups are indented by 10 on the left so they read as children
                         // of the area switch above them.
-                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("ui.x.property.color", "색상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
+                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("ui.x.property.color", "색상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
                         stackPanel1.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
                          DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(10, 0, 0, 0), new FrameworkElement[] { AreaColor, NotAreaColor }));
 
-                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("ui.lb.property.size", "크기"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
+                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("ui.lb.property.size", "크기"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
                         stackPanel1.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
                          DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(10, 0, 0, 0), new FrameworkElement[] { AmpStart, AmpEnd }));
 
-                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("ui.x.axis.phase", "위상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
+                        stackPanel1.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("ui.x.axis.phase", "위상"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(10, 0, 0, 5)));
                         stackPanel1.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
                          DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(10, 0, 0, 0), new FrameworkElement[] { PhaseStart, PhaseEnd }));
 
-                        DrawEditorStyle.TextBoxExStyle(AmpColor, velrania.Module.GetAppResource("ui.lb.property.dataname", "데이터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(AmpColor, iasm.Module.GetAppResource("ui.lb.property.dataname", "데이터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The handler is set before Text is assigned, so the initial assignment
                         // below also writes the same colour back through ToStringARGBToColor and
                         // refreshes the preview once. The same order is used for every box below.
@@ -129,7 +129,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         AmpColor.Text = DrawData.ValueColor.ToSystemColorTransMediaColor();
 
-                        DrawEditorStyle.TextBoxExStyle(NAmpColor, velrania.Module.GetAppResource("ui.lb.property.dataname_last", "마지막 데이터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(NAmpColor, iasm.Module.GetAppResource("ui.lb.property.dataname_last", "마지막 데이터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         NAmpColor.EventTextChanged = (TextBoxEx e) =>
                         {
                             DrawData.LastValueColor = e.Text.ToStringARGBToColor();
@@ -138,7 +138,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         NAmpColor.Text = DrawData.LastValueColor.ToSystemColorTransMediaColor();
 
 
-                        DrawEditorStyle.TextBoxExStyle(AreaON, velrania.Module.GetAppResource("ui.lb.c0.area", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(AreaON, iasm.Module.GetAppResource("ui.lb.c0.area", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         AreaON.CheckBoxTitle = "";
                         // Assigning AreaON.Text at the end of this block runs this handler once as
                         // well as on user clicks. That first run gives the colour and limit boxes
@@ -157,7 +157,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         AreaON.Text = DrawData.UsedArea.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(AreaColor, velrania.Module.GetAppResource("ui.x.c0.area.fault", "영역색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(AreaColor, iasm.Module.GetAppResource("ui.x.c0.area.fault", "영역색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         AreaColor.EventTextChanged = (TextBoxEx e) =>
                         {
                             DrawData.AreaColor = e.Text.ToStringARGBToColor();
@@ -165,7 +165,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         AreaColor.Text = DrawData.AreaColor.ToSystemColorTransMediaColor();
 
-                        DrawEditorStyle.TextBoxExStyle(NotAreaColor, velrania.Module.GetAppResource("ui.lb.c0.area.warning", "경고색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(NotAreaColor, iasm.Module.GetAppResource("ui.lb.c0.area.warning", "경고색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         NotAreaColor.EventTextChanged = (TextBoxEx e) =>
                         {
                             DrawData.NotAreaColor = e.Text.ToStringARGBToColor();
@@ -173,7 +173,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         NotAreaColor.Text = DrawData.NotAreaColor.ToSystemColorTransMediaColor();
 
-                        DrawEditorStyle.TextBoxExStyle(AmpStart, velrania.Module.GetAppResource("ui.lb.property.start", "시작"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(AmpStart, iasm.Module.GetAppResource("ui.lb.property.start", "시작"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
                         // Amplitude limits are open to the whole double range, negatives included,
                         // because they follow the data's own units rather than a fixed scale.
                         AmpStart.NumberArea = new double[] { double.MinValue, double.MaxValue };
@@ -184,7 +184,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         AmpStart.Text = DrawData.AmpStart.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(AmpEnd, velrania.Module.GetAppResource("ui.lb.size.amp_start_end_time_end", "끝"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(AmpEnd, iasm.Module.GetAppResource("ui.lb.size.amp_start_end_time_end", "끝"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
                         AmpEnd.NumberArea = new double[] { double.MinValue, double.MaxValue };
                         AmpEnd.EventTextChanged = (TextBoxEx e) =>
                         {
@@ -193,7 +193,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         AmpEnd.Text = DrawData.AmpEnd.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(PhaseStart, velrania.Module.GetAppResource("ui.lb.property.start", "시작"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(PhaseStart, iasm.Module.GetAppResource("ui.lb.property.start", "시작"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
                         PhaseStart.NumberArea = new double[] { -720, 720 };
                         PhaseStart.EventTextChanged = (TextBoxEx e) =>
                         {
@@ -202,7 +202,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         PhaseStart.Text = DrawData.PhaseStart.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(PhaseEnd, velrania.Module.GetAppResource("ui.lb.size.amp_start_end_time_end", "끝"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(PhaseEnd, iasm.Module.GetAppResource("ui.lb.size.amp_start_end_time_end", "끝"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.FloatSign, DrawEditorStyle.Style_SettingTextboxWidth);
                         PhaseEnd.NumberArea = new double[] { -720, 720 };
                         PhaseEnd.EventTextChanged = (TextBoxEx e) =>
                         {
@@ -227,7 +227,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         var user_base = new User_BD_LineGraphRuler(this, drawEditor, drawEditor.LastProjectData);
 
                         TextBoxEx CheckBoxTitle = new TextBoxEx();
-                        DrawEditorStyle.TextBoxExStyle(CheckBoxTitle, velrania.Module.GetAppResource("ui.x.digit.item.showDatum", "표시 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(CheckBoxTitle, iasm.Module.GetAppResource("ui.x.digit.item.showDatum", "표시 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         CheckBoxTitle.CheckBoxTitle = "";
                         // The same pattern as AreaON applies here. The first Text assignment below
                         // dims or enables user_base to match the stored ShowAmpRuler, and

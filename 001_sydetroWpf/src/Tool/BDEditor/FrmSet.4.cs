@@ -10,8 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Effects;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
-using ixsaFen;
-using velrania;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,14 +1,10 @@
 using HelixToolkit.Wpf;
-using velrania;
 using sydetro;
-using sydetro.Graph;
-using sydetro.Library.LibDraw;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;
-using ixsaFen;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -16,11 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using static velrania.Module;
-using static sydetro.Type.BitMapGenAttribute;
-using static sydetro.Type.DrawingTools;
 using static sydetro.Type.SystemCOMMCODEINFO;
-using static ixsaFen.Visual;
 using Application = System.Windows.Application;
 using Color = System.Windows.Media.Color;
 using MessageBox = System.Windows.MessageBox;
@@ -39,10 +31,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DateTime_Load()
         {
             List<TabTreeItem> Tabitems = new List<TabTreeItem>();
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, GetAppResource("", "기본"), true));
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_CHAR, GetAppResource("", "문자"), true));
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BACK, GetAppResource("", "배경"), true));
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, GetAppResource("", "테두리"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_CHAR, iasm.Module.GetAppResource("", "문자"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, iasm.Module.GetAppResource("", "테두리"), true));
 
             BD_DateTime DrawData = Data as BD_DateTime;
             // The selected tab key is saved in the element's "itemPos" tag at the end of every
@@ -80,7 +72,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region 타입
 
-                        DrawEditorStyle.TextBoxExStyle(DataType, GetAppResource("", "타입"), 120, InputMode.ComboBoxStyle, 250);
+                        DrawEditorStyle.TextBoxExStyle(DataType, iasm.Module.GetAppResource("", "타입"), 120, InputMode.ComboBoxStyle, 250);
                         DataType.ListData = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_DateTimeValueTypes));
                         DataType.EventTextChanged = (sydetro.Wpf.Tool.UI.TextBoxEx e) =>
                         {
@@ -108,7 +100,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // stay after the handler is attached.
                         DataType.Text = DrawData.ValueType.ToInteger().ToString();
 
-                        panel.Children.Add(DrawEditorStyle.GroupCreate(GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        panel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         panel.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), DataType));
 
                         panel.Children.Add(keySelect);
@@ -126,7 +118,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region 오프셋
 
-                        panel.Children.Add(DrawEditorStyle.GroupCreate(GetAppResource("", "오프셋"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        panel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "오프셋"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
                         var useOffset = new TextBoxEx();
                         var isPlus = new TextBoxEx();
@@ -139,13 +131,13 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region 오프셋 설정
 
-                        DrawEditorStyle.TextBoxExStyle(useOffset, GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CheckBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(useOffset, iasm.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CheckBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
                         useOffset.CheckBoxTitle = "";
                         useOffset.EventTextChanged = (sydetro.Wpf.Tool.UI.TextBoxEx e) =>
                         {
                             DrawData.UseOffset = e.Text.ToBool();
-                            if (DrawData.UseOffset) OpacityEnable(isPlus, TimeH, TimeM, TimeS);
-                            else OpacityDisable(isPlus, TimeH, TimeM, TimeS);
+                            if (DrawData.UseOffset) ixsaFen.Visual.OpacityEnable(isPlus, TimeH, TimeM, TimeS);
+                            else ixsaFen.Visual.OpacityDisable(isPlus, TimeH, TimeM, TimeS);
                         };
                         // Setting Text after the handler is attached runs the handler once, so the
                         // opacity of the sign and time boxes matches the stored flag when the tab
@@ -162,11 +154,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                             DrawData.Offset = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
                         };
 
-                        DrawEditorStyle.TextBoxExStyle(isPlus, GetAppResource("", "시간"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(isPlus, iasm.Module.GetAppResource("", "시간"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
                         isPlus.ListData = new List<NameValue>()
                         {
-                            new NameValue(GetAppResource("", "더하기"),"1"),
-                            new NameValue(GetAppResource("", "빼기"),"0"),
+                            new NameValue(iasm.Module.GetAppResource("", "더하기"),"1"),
+                            new NameValue(iasm.Module.GetAppResource("", "빼기"),"0"),
                         };
 
                         isPlus.EventTextChanged = (e) =>
@@ -235,7 +227,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region UTC
 
-                        panel.Children.Add(DrawEditorStyle.GroupCreate(GetAppResource("", "UTC 시간"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        panel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "UTC 시간"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
                         var isUTC = new TextBoxEx();
                         var UTCinfo = new TextBoxEx();
@@ -246,19 +238,19 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region UTC 설정
 
-                        DrawEditorStyle.TextBoxExStyle(isUTC, GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CheckBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(isUTC, iasm.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CheckBoxStyle, DrawEditorStyle.Style_SettingTextboxWidth);
                         isUTC.CheckBoxTitle = "";
                         isUTC.EventTextChanged = (sydetro.Wpf.Tool.UI.TextBoxEx e) =>
                         {
                             DrawData.isUTC = e.Text.ToBool();
-                            if (DrawData.isUTC) OpacityEnable(UTCinfo);
-                            else OpacityDisable(UTCinfo);
+                            if (DrawData.isUTC) ixsaFen.Visual.OpacityEnable(UTCinfo);
+                            else ixsaFen.Visual.OpacityDisable(UTCinfo);
                         };
                         // As with the offset, assigning Text after the handler runs it once, so
                         // UTCinfo's opacity matches the stored flag.
                         isUTC.Text = DrawData.isUTC.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(UTCinfo, GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboBoxStyle, 400);
+                        DrawEditorStyle.TextBoxExStyle(UTCinfo, iasm.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboBoxStyle, 400);
                         ReadOnlyCollection<TimeZoneInfo> zones = TimeZoneInfo.GetSystemTimeZones();
                         List<NameValue> list = new List<NameValue>();
                         // The combo shows each zone's DisplayName and stores its Id, so
@@ -344,7 +336,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         UserControlSET(panel);
                         panel.Orientation = Orientation.Vertical;
 
-                        var outline = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, GetAppResource("", "테두리"), true);
+                        var outline = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리"), true);
                         outline.Margin = new Thickness(0, 0, 0, 5);
                         outline.EventPropertyChanged = (BD_LineSetting item) =>
                         {
@@ -442,7 +434,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_ImageDisplay_Load()
         {
             List<TabTreeItem> Tabitems = new List<TabTreeItem>();
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, GetAppResource("", "기본"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
 
             BD_ImageDisplay DrawData = Data as BD_ImageDisplay;
             TabTreeItems.TabItemSelectEvent = (string pos) =>
@@ -542,9 +534,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_NumberDisplay_Load()
         {
             List<TabTreeItem> Tabitems = new List<TabTreeItem>();
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, GetAppResource("", "기본"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
             // This overload passes "format" as the key, with Tab_CHAR as a further argument.
-            Tabitems.Add(CreateTabTreeItem("format", drawEditor.Tab_CHAR, GetAppResource("", "서식"), true));
+            Tabitems.Add(CreateTabTreeItem("format", drawEditor.Tab_CHAR, iasm.Module.GetAppResource("", "서식"), true));
 
             BD_NumberDisplay DrawData = Data as BD_NumberDisplay;
             TabTreeItems.TabItemSelectEvent = (string pos) =>
@@ -572,7 +564,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region 반복문자
 
-                        panel.Children.Add(DrawEditorStyle.GroupCreate(GetAppResource("", "반복문자"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        panel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "반복문자"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
                         User_BD_Iteration user_BD_Iteration = new User_BD_Iteration();
                         user_BD_Iteration.Margin = new Thickness(0, 0, 0, 5);
@@ -681,8 +673,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_Pannel_Load()
         {
             List<TabTreeItem> Tabitems = new List<TabTreeItem>();
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, GetAppResource("", "기본"), true));
-            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, GetAppResource("", "테두리"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
+            Tabitems.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, iasm.Module.GetAppResource("", "테두리"), true));
 
             BD_Pannel DrawData = Data as BD_Pannel;
             TabTreeItems.TabItemSelectEvent = (string pos) =>
@@ -726,7 +718,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         UserControlSET(panel);
                         panel.Orientation = Orientation.Vertical;
 
-                        var outline = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, GetAppResource("", "테두리"), true);
+                        var outline = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리"), true);
                         outline.Margin = new Thickness(0, 0, 0, 5);
                         outline.EventPropertyChanged = (BD_LineSetting item) =>
                         {

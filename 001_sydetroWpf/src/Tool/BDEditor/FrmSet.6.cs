@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
@@ -8,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 
 namespace sydetro.Wpf.Tool.BDEditor
@@ -80,9 +80,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawCircle_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
             BD_DrawCircle DrawData = Data as BD_DrawCircle;
 
@@ -114,7 +114,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         stackPanel.Children.Add(userFillSetting);
 
-                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "테두리"), true);
+                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource("", "테두리"), true);
                         userLineSetting.Margin = new Thickness(0, 0, 0, 5);
                         userLineSetting.EventPropertyChanged = (item) =>
                         {
@@ -214,9 +214,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawCustom_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
             // This handler is empty, so no panel is built on either tab for a custom shape.
             TabTreeItems.TabItemSelectEvent = (pos) =>
@@ -269,9 +269,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawFan_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
             // Data must hold a BD_DrawFan, or the first tab selection throws on DrawData.
             BD_DrawFan DrawData = Data as BD_DrawFan;
@@ -295,7 +295,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         stackPanel.Children.Add(userFillSetting);
 
-                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "테두리"), true);
+                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource("", "테두리"), true);
                         userLineSetting.Margin = new Thickness(0, 0, 0, 5);
                         userLineSetting.EventPropertyChanged = (item) =>
                         {
@@ -391,9 +391,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawImage_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
 
             // Data must hold a BD_DrawImage, or the first tab selection throws on DrawData.
@@ -446,7 +446,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "테두리"), true);
+                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource("", "테두리"), true);
                         userLineSetting.Margin = new Thickness(0, 0, 0, 5);
                         userLineSetting.EventPropertyChanged = (item) =>
                         {
@@ -556,9 +556,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawLine_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
 
             // Data must hold a BD_DrawLine, or the first tab selection throws on DrawData.
@@ -580,7 +580,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         // A line has no fill section. Its stroke is edited under the label "선"
                         // instead of "테두리", and the last argument is false here.
-                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "선"), false);
+                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource("", "선"), false);
                         userLineSetting.Margin = new Thickness(0, 0, 0, 10);
                         userLineSetting.EventPropertyChanged = (item) =>
                         {
@@ -700,9 +700,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         void BD_DrawMultiLine_Load()
         {
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "기본"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, Module.GetAppResource("", "기본"), true));
             if (!isScript)
-                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "공통설정"), false));
+                TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, Module.GetAppResource("", "공통설정"), false));
 
 
             BD_DrawMultiLine DrawData = Data as BD_DrawMultiLine;
@@ -723,7 +723,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         // A multi-line, like a line, has only stroke and end-point settings and no
                         // fill.
-                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource(tags: ManagerResource.TagsMessageBox, Text: "선"), false);
+                        User_BD_LineSetting userLineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, Module.GetAppResource("", "선"), false);
                         userLineSetting.Margin = new Thickness(0, 0, 0, 10);
                         userLineSetting.EventPropertyChanged = (item) =>
                         {

@@ -8,11 +8,9 @@ using System.Windows.Shapes;
 using sydetro.Wpf.Tool.UI;
 using System.Windows.Interop;
 using sydetro.Type;
-using static sydetro.Type.TransClass;
 using TabControl = System.Windows.Controls.TabControl;
 using TabItem = System.Windows.Controls.TabItem;
 using Path = System.Windows.Shapes.Path;
-using velrania;
 using System.Windows.Media.Effects;
 
 namespace sydetro.Wpf.Tool.BDEditor

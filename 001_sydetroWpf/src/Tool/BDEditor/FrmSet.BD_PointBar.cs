@@ -11,19 +11,12 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 
-using talroRo;
-using velrania;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Wpf.Graph;
-using ExtensionColor = talroRo.ExtensionColor;
-using ExtensionFile = talroRo.ExtensionFile;
-using controlEx = sydetro.Wpf.Tool.UI.controlEx;
-using static talroRo.WinFormPInvoke;
 using System.Windows.Controls.Primitives;
 using Xceed.Wpf.Toolkit.Core.Converters;
 using System.Windows.Input.StylusPlugIns;
-using ExtensionDrawing = talroRo.ExtensionDrawing;
-using static sydetro.Wpf.Tool.BDEditor.DrawEditorStyle;
+using static sydetro.Wpf.Tool.DrawEditorStyle;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -41,11 +34,11 @@ namespace sydetro.Wpf.Tool.BDEditor
 			// "yright".
 			var Listitem = new List<TabTreeItem>
 			{
-				CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본", "", "", ""), true),
-				CreateTabTreeItem("x",drawEditor.Tab_Ruler,velrania.Module.GetAppResource("", "X축", "", "", ""), true),
-				CreateTabTreeItem("yleft", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("", "Y축(좌측)", "", "", ""), true),
-				CreateTabTreeItem("yright", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("", "Y축(우측)", "", "", ""), true),
-				CreateTabTreeItem("c", drawEditor.Tab_Cursor, velrania.Module.GetAppResource("", "커서", "", "", ""), true),
+				CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본", "", "", ""), true),
+				CreateTabTreeItem("x",drawEditor.Tab_Ruler,iasm.Module.GetAppResource("", "X축", "", "", ""), true),
+				CreateTabTreeItem("yleft", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("", "Y축(좌측)", "", "", ""), true),
+				CreateTabTreeItem("yright", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("", "Y축(우측)", "", "", ""), true),
+				CreateTabTreeItem("c", drawEditor.Tab_Cursor, iasm.Module.GetAppResource("", "커서", "", "", ""), true),
 			};
 
 			#region "자료형 캐스팅"
@@ -77,7 +70,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 						TextBoxEx ETextTypes = new TextBoxEx();
 
-						menu.Children.Add(GroupCreate(velrania.Module.GetAppResource("", "데이터 종류", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
+						menu.Children.Add(GroupCreate(iasm.Module.GetAppResource("", "데이터 종류", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
 							Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
 						#region "종류"
@@ -86,7 +79,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						{
 						ETextTypes}));
 
-						TextBoxExStyle(ETextTypes, velrania.Module.GetAppResource("", "종류", "", "", ""),
+						TextBoxExStyle(ETextTypes, iasm.Module.GetAppResource("", "종류", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.Conmbobox, Style_SettingTextboxWidth);
 
 						// The combobox text holds the integer value of a BD_KeyDataTypes member.
@@ -107,7 +100,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						#endregion
 
 						#region "매핑"
-						menu.Children.Add(GroupCreate(velrania.Module.GetAppResource("", "매핑", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
+						menu.Children.Add(GroupCreate(iasm.Module.GetAppResource("", "매핑", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
 						Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 5, 0, 5)));
 
 						//----------------------------
@@ -123,7 +116,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						#endregion
 
 						#region "서식"
-						menu.Children.Add(GroupCreate(velrania.Module.GetAppResource("", "서식", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
+						menu.Children.Add(GroupCreate(iasm.Module.GetAppResource("", "서식", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
 							Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
 						#region "색상"
@@ -134,7 +127,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						{
 						BackColor}));
 
-						TextBoxExStyle(BackColor, velrania.Module.GetAppResource("", "색상", "", "", ""),
+						TextBoxExStyle(BackColor, iasm.Module.GetAppResource("", "색상", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.Color, Style_SettingTextboxWidth);
 
 						// Changing the colour writes it straight into the element and repaints the
@@ -221,10 +214,10 @@ namespace sydetro.Wpf.Tool.BDEditor
 						var tc = new System.Windows.Controls.TabControl();
 
 						TabItem tab1 = new TabItem();
-						tab1.Header = velrania.Module.GetAppResource("", "키 정보", "", "", "");
+						tab1.Header = iasm.Module.GetAppResource("", "키 정보", "", "", "");
 
 						TabItem tab2 = new TabItem();
-						tab2.Header = velrania.Module.GetAppResource("", "축 서식", "", "", "");
+						tab2.Header = iasm.Module.GetAppResource("", "축 서식", "", "", "");
 
 						tc.SelectionChanged += (object sender, SelectionChangedEventArgs ex) =>
 						{
@@ -304,10 +297,10 @@ namespace sydetro.Wpf.Tool.BDEditor
 						var tc = new System.Windows.Controls.TabControl();
 
 						TabItem tab1 = new TabItem();
-						tab1.Header = velrania.Module.GetAppResource("", "키 정보", "", "", "");
+						tab1.Header = iasm.Module.GetAppResource("", "키 정보", "", "", "");
 
 						TabItem tab2 = new TabItem();
-						tab2.Header = velrania.Module.GetAppResource("", "축 서식", "", "", "");
+						tab2.Header = iasm.Module.GetAppResource("", "축 서식", "", "", "");
 
 						tc.SelectionChanged += (object sender, SelectionChangedEventArgs ex) =>
 						{
@@ -374,7 +367,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						TextBoxEx CursorUnit = new TextBoxEx();
 
 						#region "서식"
-						menu.Children.Add(GroupCreate(velrania.Module.GetAppResource("", "서식", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
+						menu.Children.Add(GroupCreate(iasm.Module.GetAppResource("", "서식", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
 							Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
 						TextBoxEx CursorColor = new TextBoxEx();
@@ -384,7 +377,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						{
 						CursorColor,CursorWidth}));
 
-						TextBoxExStyle(CursorColor, velrania.Module.GetAppResource("", "색상", "", "", ""),
+						TextBoxExStyle(CursorColor, iasm.Module.GetAppResource("", "색상", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.Color, Style_SettingTextboxWidth);
 
 						CursorColor.EventTextChanged = (TextBoxEx e) =>
@@ -394,7 +387,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						};
 						CursorColor.Text = DrawData.CursorColor.ToSystemColorTransMediaColor();
 
-						TextBoxExStyle(CursorWidth, velrania.Module.GetAppResource("", "두께", "", "", ""),
+						TextBoxExStyle(CursorWidth, iasm.Module.GetAppResource("", "두께", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.NumberPositiveInteger, Style_SettingTextboxWidth);
 
 						// Cursor thickness is limited to the range 1 to 10. It is stored as a
@@ -417,7 +410,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						#region "단위"
 
 
-						menu.Children.Add(GroupCreate(velrania.Module.GetAppResource("", "단위", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
+						menu.Children.Add(GroupCreate(iasm.Module.GetAppResource("", "단위", "", "", ""), Style_SettingTitleSize, Style_SettingTitleColor.ToSolidColorBrush(),
 							Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
 
@@ -432,7 +425,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						{
 						CursorMoveUnit,CursorUnit}));
 
-						TextBoxExStyle(ETextTypes, velrania.Module.GetAppResource("", "종류", "", "", ""),
+						TextBoxExStyle(ETextTypes, iasm.Module.GetAppResource("", "종류", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.Conmbobox, Style_SettingTextboxWidth);
 
 						ETextTypes.ListData =sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_CursorMoveTypes));
@@ -458,7 +451,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						// type.
 						ETextTypes.Text = DrawData.CursorMoveType.ToInteger().ToString();
 
-						TextBoxExStyle(CursorMoveUnit, velrania.Module.GetAppResource("", "단위", "", "", ""),
+						TextBoxExStyle(CursorMoveUnit, iasm.Module.GetAppResource("", "단위", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.Conmbobox, Style_SettingTextboxWidth);
 
 						CursorMoveUnit.ListData =sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_PointMoveTypes));
@@ -472,7 +465,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 						CursorMoveUnit.Text = DrawData.CursorMoveUnit.ToInteger().ToString();
 
-						TextBoxExStyle(CursorUnit, velrania.Module.GetAppResource("", "간격", "", "", ""),
+						TextBoxExStyle(CursorUnit, iasm.Module.GetAppResource("", "간격", "", "", ""),
 							Style_SettingTextboxHeadWidth, InputMode.NumberPositiveInteger, Style_SettingTextboxWidth);
 
 						// Cursor spacing is a positive integer limited to 1 to 10.

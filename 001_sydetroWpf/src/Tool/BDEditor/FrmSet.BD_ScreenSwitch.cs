@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool;
-using sydetro.Wpf.Tool.Flowchart;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Wpf.Graph;
 

@@ -4,14 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool;
-using sydetro.Wpf.Tool.Flowchart;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Wpf.Graph;
-using static sydetro.Wpf.Tool.BDEditor.DrawEditorHelp;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

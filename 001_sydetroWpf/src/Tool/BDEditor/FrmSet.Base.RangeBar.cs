@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
 
-using static sydetro.Type.Enumeration;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -18,11 +17,11 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             //----------------------------------------------------------------------------
             List<TabTreeItem> TabItemList = new List<TabTreeItem>();
-            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본"), true));
-            TabItemList.Add(CreateTabTreeItem("x", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("", "X축"), true));
-            TabItemList.Add(CreateTabTreeItem("yleft", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("", "Y축(좌측)"), true));
-            TabItemList.Add(CreateTabTreeItem("yright", drawEditor.Tab_Ruler, velrania.Module.GetAppResource("", "Y축(우측)"), true));
-            TabItemList.Add(CreateTabTreeItem("c", drawEditor.Tab_Cursor, velrania.Module.GetAppResource("", "커서"), true));
+            TabItemList.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
+            TabItemList.Add(CreateTabTreeItem("x", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("", "X축"), true));
+            TabItemList.Add(CreateTabTreeItem("yleft", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("", "Y축(좌측)"), true));
+            TabItemList.Add(CreateTabTreeItem("yright", drawEditor.Tab_Ruler, iasm.Module.GetAppResource("", "Y축(우측)"), true));
+            TabItemList.Add(CreateTabTreeItem("c", drawEditor.Tab_Cursor, iasm.Module.GetAppResource("", "커서"), true));
             //----------------------------------------------------------------------------
             Type.BD_RangeBar DrawData = Data as Type.BD_RangeBar;
             //----------------------------------------------------------------------------
@@ -47,9 +46,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                         //------------------------------------------------------------------------------
                         UI.TextBoxEx edit_KeyDataTypes = new UI.TextBoxEx();
 
-                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "데이터 종류"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "데이터 종류"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_KeyDataTypes));
-                        DrawEditorStyle.TextBoxExStyle(edit_KeyDataTypes, velrania.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_KeyDataTypes, iasm.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The combo items come from the common-code list for BD_KeyDataTypes, so
                         // each item's value must be that enum's integer.
                         edit_KeyDataTypes.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_KeyDataTypes));
@@ -63,7 +62,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // raises the change event, it writes the same value back into the data.
                         edit_KeyDataTypes.Text = ((int)(Type.BD_KeyDataTypes)DrawData.KeyDataTypes).ToString();
                         //------------------------------------------------------------------------------
-                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "매핑"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "매핑"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         User_BD_MappingData uMapping = new User_BD_MappingData();
                         // The mapping control edits MappingKey against the data of the last drawn
                         // panel, in range-bar mode.
@@ -74,9 +73,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                         //------------------------------------------------------------------------------
                         UI.TextBoxEx edit_BackColor = new UI.TextBoxEx();
 
-                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_BackColor));
-                        DrawEditorStyle.TextBoxExStyle(edit_BackColor, velrania.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_BackColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         edit_BackColor.EventTextChanged = new Action<UI.TextBoxEx>((UI.TextBoxEx e) =>
                         {
                             // The colour field holds an ARGB string. It is turned into a colour,
@@ -158,8 +157,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                         TabControl tabc = new TabControl();
                         TabItem tab1 = new TabItem();
                         TabItem tab2 = new TabItem();
-                        tab1.Header = velrania.Module.GetAppResource("", "키 정보");
-                        tab2.Header = velrania.Module.GetAppResource("", "축 서식");
+                        tab1.Header = iasm.Module.GetAppResource("", "키 정보");
+                        tab2.Header = iasm.Module.GetAppResource("", "축 서식");
                         tabc.SelectionChanged += new SelectionChangedEventHandler((object sender, SelectionChangedEventArgs exx) =>
                         {
                             // A selection change can arrive with nothing added. Indexing
@@ -227,8 +226,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                         TabControl tabc = new TabControl();
                         TabItem tab1 = new TabItem();
                         TabItem tab2 = new TabItem();
-                        tab1.Header = velrania.Module.GetAppResource("", "키 정보");
-                        tab2.Header = velrania.Module.GetAppResource("", "축 서식");
+                        tab1.Header = iasm.Module.GetAppResource("", "키 정보");
+                        tab2.Header = iasm.Module.GetAppResource("", "축 서식");
                         tabc.SelectionChanged += new SelectionChangedEventHandler((object sender, SelectionChangedEventArgs exx) =>
                         {
                             if (exx.AddedItems.Count == 0) return;
@@ -287,10 +286,10 @@ namespace sydetro.Wpf.Tool.BDEditor
                         UI.TextBoxEx edit_CursorWidth = new UI.TextBoxEx();
                         UI.TextBoxEx edit_CursorColor = new UI.TextBoxEx();
 
-                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         // Colour and thickness share one group row, in the order given here.
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_CursorColor, edit_CursorWidth));
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorColor, velrania.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         edit_CursorColor.EventTextChanged = new Action<UI.TextBoxEx>((UI.TextBoxEx e) =>
                         {
                             DrawData.CursorColor = e.Text.ToStringARGBToColor();
@@ -298,7 +297,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         });
                         edit_CursorColor.Text = DrawData.CursorColor.ToSystemColorTransMediaColor();
 
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorWidth, velrania.Module.GetAppResource("", "두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._IntText, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorWidth, iasm.Module.GetAppResource("", "두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._IntText, DrawEditorStyle.Style_SettingTextboxWidth);
                         // Cursor thickness is kept between 1 and 10. It is parsed as a float, so
                         // the data keeps a float even though the field accepts only integers.
                         edit_CursorWidth.NumberArea = new double[] { 1, 10 };
@@ -309,10 +308,10 @@ namespace sydetro.Wpf.Tool.BDEditor
                         });
                         edit_CursorWidth.Text = DrawData.CursorWidth.ToString();
                         //------------------------------------------------------------------------------
-                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         // Move type and step share one group row, with the move type first.
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_CursorMoveUnit, edit_CursorUnit));
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorMoveUnit, velrania.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorMoveUnit, iasm.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The combo items come from the common-code list for BD_PointMoveTypes.
                         // The stored text is the enum's integer.
                         edit_CursorMoveUnit.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_PointMoveTypes));
@@ -322,7 +321,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         });
                         edit_CursorMoveUnit.Text = ((int)DrawData.CursorMoveUnit).ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorUnit, velrania.Module.GetAppResource("", "간격"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._IntText, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorUnit, iasm.Module.GetAppResource("", "간격"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._IntText, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The cursor step is kept between 1 and 10 and stored as an integer.
                         edit_CursorUnit.NumberArea = new double[] { 1, 10 };
                         edit_CursorUnit.EventTextChanged = new Action<UI.TextBoxEx>((UI.TextBoxEx e) =>

@@ -2,7 +2,6 @@ using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool.BDEditor;
-using sydetro.Wpf.Tool.BDEditor.Shape;
 using sydetro.Wpf.Tool.UI;
 using System;
 using System.Collections.Generic;

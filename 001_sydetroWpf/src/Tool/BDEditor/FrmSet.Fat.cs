@@ -1,6 +1,4 @@
-using velrania.Cam100;
 using sydetro.Type;
-using sydetro.Type.Dataview;
 using sydetro.Wpf.Graph;
 using System;
 using System.Collections.Generic;
@@ -58,12 +56,12 @@ namespace sydetro.Wpf.Tool.BDEditor
             // with an empty panel.
             List<TabTreeItem> Tabmode = new List<TabTreeItem>();
 
-            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본"), true));
+            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
             // Both axis tabs pass drawEditor.Tab_Axis as the second argument. Only the first
             // argument, "xr" or "yr", tells them apart in the select handler.
-            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "X축"), true));
-            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "Y축"), true));
-            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "배경"), true));
+            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "X축"), true));
+            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "Y축"), true));
+            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경"), true));
 
             // The "as" cast gives null when Data is some other element type. The handler would
             // then fail on its first property access, so Data must really be a BD_XYGraph here.
@@ -90,7 +88,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         BDD.LoadData_Title(DrawData.GraphicLayer);
                         SP.Children.Add(BDD);
 
-                        SP.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "X축"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        SP.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "X축"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         User_KeySelected KeysX = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         KeysX.Margin = new Thickness(0, 0, 0, 5);
                         // The X key picker offers only Analog points. The Y picker below applies
@@ -98,7 +96,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         KeysX.LoadData(DrawData.KeyinfoX, new List<PointDataClassify>() { PointDataClassify.Analog });
                         SP.Children.Add(KeysX);
 
-                        SP.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "Y축"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        SP.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "Y축"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         User_KeySelected KeysY = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         KeysY.Margin = new Thickness(0, 0, 0, 5);
                         KeysY.LoadData(DrawData.KeyinfoY, new List<PointDataClassify>() { PointDataClassify.Analog });
@@ -174,7 +172,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         SP.Children.Add(BDB);
 
-                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리"));
+                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리"));
                         BDBOut.Margin = new Thickness(0, 0, 0, 5);
                         BDBOut.EventPropertyChanged = (BD_LineSetting item) =>
                         {
@@ -238,10 +236,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             List<TabTreeItem> Tabmode = new List<TabTreeItem>();
 
-            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본"), true));
-            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "X축"), true));
-            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "Y축"), true));
-            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "배경"), true));
+            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
+            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "X축"), true));
+            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "Y축"), true));
+            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경"), true));
 
             // Data must be a BD_TimeBaseGraph. Otherwise the cast yields null and the handler
             // fails on its first property access.
@@ -265,7 +263,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         BDD.LoadData_Title(DrawData.GraphicLayer);
                         SP.Children.Add(BDD);
 
-                        SP.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "키"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        SP.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "키"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         User_BD_GraphKeys Keys = new User_BD_GraphKeys(this, drawEditor, drawEditor.LastProjectData);
                         // Keys are limited to Float points.
                         Keys.Load(DrawData.Keyinfos, 150, new List<PointDataClassify>() { PointDataClassify.Float }, User_BD_GraphKeys.keyTypes.Normal);
@@ -340,7 +338,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         SP.Children.Add(BDB);
 
-                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리"));
+                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리"));
                         BDBOut.Margin = new Thickness(0, 0, 0, 5);
                         BDBOut.EventPropertyChanged = (BD_LineSetting item) =>
                         {
@@ -400,10 +398,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             List<TabTreeItem> Tabmode = new List<TabTreeItem>();
 
-            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본"), true));
-            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "X축"), true));
-            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "Y축"), true));
-            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "배경"), true));
+            Tabmode.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본"), true));
+            Tabmode.Add(CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "X축"), true));
+            Tabmode.Add(CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "Y축"), true));
+            Tabmode.Add(CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경"), true));
 
             // Data must be a BD_SpectrumGraph, or the cast yields null.
             BD_SpectrumGraph DrawData = this.Data as BD_SpectrumGraph;
@@ -426,7 +424,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         BDD.LoadData_Title(DrawData.GraphicLayer);
                         SP.Children.Add(BDD);
 
-                        SP.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "키"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        SP.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "키"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         User_BD_GraphKeys Keys = new User_BD_GraphKeys(this, drawEditor, drawEditor.LastProjectData);
                         // The key picker's filter here is PointDataClassify.Non, where the
                         // time-based graph uses Float.
@@ -504,7 +502,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         SP.Children.Add(BDB);
 
-                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리"));
+                        User_BD_LineSetting BDBOut = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리"));
                         BDBOut.Margin = new Thickness(0, 0, 0, 5);
                         BDBOut.EventPropertyChanged = (BD_LineSetting item) =>
                         {

@@ -1,10 +1,10 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool.UI;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

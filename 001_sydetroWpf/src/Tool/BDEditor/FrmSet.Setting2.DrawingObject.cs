@@ -3,7 +3,6 @@ namespace sydetro.Wpf.Tool.BDEditor
     using HelixToolkit.Wpf;
     using sydetro.Type;
     using sydetro.Wpf.Tool.UI;
-    using sydetro.Wpf.Tool.ZERO;
     using Microsoft.Win32;
     using System;
     using System.Collections;
@@ -26,9 +25,9 @@ namespace sydetro.Wpf.Tool.BDEditor
             var Tabs = new List<TabTreeItem>();
 
 
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("","기본","","",""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("","기본","","",""), true));
             if (isScript == false) 
-                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, velrania.Module.GetAppResource("","공통설정","","",""), false));
+                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, iasm.Module.GetAppResource("","공통설정","","",""), false));
 
             var DrawData = Data as BD_DrawPolygon;
 
@@ -59,7 +58,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     };
                     Panel.Children.Add(UserSetFill);
 
-                    var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, velrania.Module.GetAppResource("","테두리","","",""), true);
+                    var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.FigureLine, iasm.Module.GetAppResource("","테두리","","",""), true);
                     UserSetLine.Margin = new Thickness(0, 0, 0, 5);
                     UserSetLine.EventPropertyChanged = (sydetro.Type.BD_LineSetting item) =>
                     {
@@ -167,10 +166,10 @@ namespace sydetro.Wpf.Tool.BDEditor
             var Tabs = new List<TabTreeItem>();
 
 
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("","기본","","",""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("","기본","","",""), true));
             // In script mode the common settings tab is left out entirely.
             if (isScript == false)
-                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, velrania.Module.GetAppResource("","공통설정","","",""), false));
+                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, iasm.Module.GetAppResource("","공통설정","","",""), false));
 
 
             var DrawData = Data as BD_DrawRect;
@@ -199,7 +198,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         Panel.Children.Add(UserSetFill);
 
-                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리", "", "", ""),true);
+                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리", "", "", ""),true);
                         UserSetLine.Margin = new Thickness(0, 0, 0, 5);
                         UserSetLine.EventPropertyChanged = (sydetro.Type.BD_LineSetting item) =>
                         {
@@ -287,9 +286,9 @@ namespace sydetro.Wpf.Tool.BDEditor
             var Tabs = new List<TabTreeItem>();
 
 
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("","기본","","",""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("","기본","","",""), true));
             if (isScript == false)
-                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, velrania.Module.GetAppResource("","공통설정","","",""), false));
+                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, iasm.Module.GetAppResource("","공통설정","","",""), false));
 
 
             var DrawData = Data as BD_DrawRoundRectangle;
@@ -316,7 +315,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         };
                         Panel.Children.Add(UserSetFill);
 
-                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리", "", "", ""), true);
+                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리", "", "", ""), true);
                         UserSetLine.Margin = new Thickness(0, 0, 0, 5);
                         UserSetLine.EventPropertyChanged = (sydetro.Type.BD_LineSetting item) =>
                         {
@@ -409,12 +408,12 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             var Tabs = new List<TabTreeItem>();
 
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본", "", "", ""), true));
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "배경", "", "", ""), true));
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, velrania.Module.GetAppResource("", "테두리", "", "", ""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본", "", "", ""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경", "", "", ""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, iasm.Module.GetAppResource("", "테두리", "", "", ""), true));
 
             if (isScript == false)
-                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, velrania.Module.GetAppResource("", "공통설정", "", "", ""), false));
+                Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, iasm.Module.GetAppResource("", "공통설정", "", "", ""), false));
 
             var DrawData = Data as BD_DrawText;
 
@@ -481,7 +480,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         UserControlSET(Panel, Double.NaN, Double.NaN);
                         Panel.Orientation = Orientation.Vertical;
 
-                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리", "", "", ""), true);
+                        var UserSetLine = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리", "", "", ""), true);
                         UserSetLine.Margin = new Thickness(0, 0, 0, 5);
                         UserSetLine.EventPropertyChanged = (sydetro.Type.BD_LineSetting item) =>
                         {
@@ -592,12 +591,12 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void BD_ScreenData_Load()
         {
 
-            this.Title = velrania.Module.GetAppResource("", "기본 화면", "", "", "");
+            this.Title = iasm.Module.GetAppResource("", "기본 화면", "", "", "");
 
             var Tabs = new List<TabTreeItem>();
 
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본", "", "", ""), true));
-            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, velrania.Module.GetAppResource("", "고급", "", "", ""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본", "", "", ""), true));
+            Tabs.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, iasm.Module.GetAppResource("", "고급", "", "", ""), true));
 
 
 
@@ -624,14 +623,14 @@ namespace sydetro.Wpf.Tool.BDEditor
                         TextBoxEx TXTScreenName = new TextBoxEx();
                         TextBoxEx TXTScreenComm = new TextBoxEx();
 
-                        Panel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("","기본","","",""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                        Panel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","기본","","",""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         Panel.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), TXTScreenNO));
                         Panel.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin,  new Thickness(5, 0, 0, 0), TXTScreenName));
                         // Only the description row is passed true for the second flag, unlike the
                         // number and name rows.
                         Panel.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin,  new Thickness(5, 0, 0, 0), TXTScreenComm));
 
-                        DrawEditorStyle.TextBoxExStyle(TXTScreenNO, velrania.Module.GetAppResource("","번호","","",""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.NUMERIC_INTEGER, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(TXTScreenNO, iasm.Module.GetAppResource("","번호","","",""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.NUMERIC_INTEGER, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The box limits input to 1 through int.MaxValue. ScreenNo is unsigned, so
                         // this range fits in it.
                         TXTScreenNO.NumberArea = new double[2] { 1, int.MaxValue };
@@ -646,7 +645,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // also runs the handler once, which writes the same number back.
                         TXTScreenNO.Text = DrawData.ScreenNo.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(TXTScreenName, velrania.Module.GetAppResource("", "이름", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.All, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(TXTScreenName, iasm.Module.GetAppResource("", "이름", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.All, DrawEditorStyle.Style_SettingTextboxWidth);
                         TXTScreenName.ControllTextAlignment = TextAlignment.Left;
                         TXTScreenName.EventTextChanged = (TextBoxEx e) =>
                         {
@@ -656,7 +655,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // then writes the same value back, so ScreenTitle is not changed by
                         // opening the dialog.
                         TXTScreenName.Text = DrawData.ScreenTitle;
-                        DrawEditorStyle.TextBoxExStyle(TXTScreenComm, velrania.Module.GetAppResource("", "설명", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.All, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(TXTScreenComm, iasm.Module.GetAppResource("", "설명", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.All, DrawEditorStyle.Style_SettingTextboxWidth);
                         TXTScreenComm.ControllTextAlignment = TextAlignment.Left;
                         TXTScreenComm.EventTextChanged = (TextBoxEx e) =>
                         {
@@ -718,7 +717,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // convert to a number.
             if (DrawData.ScreenNo == 0)
             {
-                sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("","화면 번호가 올바르지 않습니다.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
+                sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("","화면 번호가 올바르지 않습니다.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
                 return true;
             }
 
@@ -735,7 +734,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         {
                             if (ScreenData.ScreenNo == DrawData.ScreenNo)
                             {
-                                sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("","같은 화면 번호가 존재합니다.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
+                                sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("","같은 화면 번호가 존재합니다.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
                                 return true;
                             }
                         }
@@ -746,7 +745,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // reports the number.
             if (DrawData.ScreenTitle.IsNullOrEmpty())
             {
-                sydetro.Type.MessageBoxEx.Show(velrania.Module.GetAppResource("","화면 이름을 입력하세요.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
+                sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("","화면 이름을 입력하세요.","","",""), MessageBoxButton.OK, MessageBoxImage.Hand, -1);
                 return true;
             }
             return R;

@@ -1,6 +1,5 @@
 using HelixToolkit.Wpf;
 using PdfSharp;
-using RibbonControlsLibrary;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,7 +18,6 @@ using System.Windows.Threading;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using sydetro.Type;
 using static System.Net.Mime.MediaTypeNames;
-using static sydetro.Type.Module;
 using static sydetro.Wpf.Tool.BDEditor.WindowsTabTreeview;
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -27,7 +25,6 @@ namespace sydetro.Wpf.Tool.BDEditor
     {
         private DrawEditor drawEditor;
         private HwCommStruct Data;
-        private static SortedList<string, MethodInfo> TotalMethod;
         public bool isScript = false;
         public FrmSet(DrawEditor m_drawEditor, HwCommStruct m_item)
         {

@@ -7,16 +7,16 @@ namespace sydetro.Wpf.Tool.BDEditor
     /// <summary>
     /// Interaction logic for FrmSet.xaml
     /// </summary>
-    public partial class FrmSet : WindowsWpf.CustomWindows
+    public partial class FrmSet : CustomWindows
     {
         // 1)framewrok type1
         private void BD_TimebaseXYGraph_Load()
         {
-            List<WindowsWpf.TabTreeItem> List = new List<WindowsWpf.TabTreeItem>();
-            List.Add(this.CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "X축", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "Y축", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "배경", "", "", ""), true));
+            List<TabTreeItem> List = new List<TabTreeItem>();
+            List.Add(this.CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "X축", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "Y축", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "배경", "", "", ""), true));
 
             // The 'as' cast gives null if Data is another type. The handler below reads DrawData
             // without a check, so Data must be a BD_TimebaseXYGraph before any tab is selected.
@@ -45,7 +45,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         User_BD_DataType.LoadData_Title(DrawData.GraphicLayer);
                         spanel.Children.Add(User_BD_DataType);
 
-                        spanel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
+                        spanel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
                             DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
                         User_KeySelected User_KeySelectedX = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
 
@@ -57,7 +57,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         spanel.Children.Add(User_KeySelectedX);
 
 
-                        spanel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
+                        spanel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
                             DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
                         User_KeySelected User_KeySelectedY = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         User_KeySelectedY.Margin = new System.Windows.Thickness(0, 0, 0, 5);
@@ -148,7 +148,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // This outline editor works directly on GraphicLayer.OutLine. Its change
                         // callback only repaints the preview, because the edit is already on the
                         // data.
-                        User_BD_LineSetting User_BD_LineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리", "", "", ""), false);
+                        User_BD_LineSetting User_BD_LineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리", "", "", ""), false);
                         User_BD_LineSetting.Margin = new System.Windows.Thickness(0, 0, 0, 5);
                         User_BD_LineSetting.EventPropertyChanged = (item) =>
                         {
@@ -198,7 +198,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // which a WPF Rect does not accept.
             IMGPreview.LowPaint += (e) => DrawDataExPreview.OnRenderDrawing(e.gr, new System.Windows.Rect(PreviewMargin / 2, PreviewMargin / 2, IMGPreview.ActualWidth - PreviewMargin, IMGPreview.ActualHeight - PreviewMargin), sydetro.Type.BDEditorViewTypes.Thumbnail);
 
-            this.TabTreeItems.PreviewSetting(WindowsWpf.WindowsTabTreeview.PreviewMode.Single, IMGPreview, null, 100);
+            this.TabTreeItems.PreviewSetting(WindowsTabTreeview.PreviewMode.Single, IMGPreview, null, 100);
         }
 
 
@@ -206,11 +206,11 @@ namespace sydetro.Wpf.Tool.BDEditor
         // 2) Shaft CenterLine
         private void BD_ShaftCenterLine_Load()
         {
-            List<WindowsWpf.TabTreeItem> List = new List<WindowsWpf.TabTreeItem>();
-            List.Add(this.CreateTabTreeItem(drawEditor.Tab_BASE, velrania.Module.GetAppResource("", "기본", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("xr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "X축", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("yr", drawEditor.Tab_Axis, velrania.Module.GetAppResource("", "Y축", "", "", ""), true));
-            List.Add(this.CreateTabTreeItem("back", drawEditor.Tab_BACK, velrania.Module.GetAppResource("", "서식", "", "", ""), true));
+            List<TabTreeItem> List = new List<TabTreeItem>();
+            List.Add(this.CreateTabTreeItem(drawEditor.Tab_BASE, iasm.Module.GetAppResource("", "기본", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("xr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "X축", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("yr", drawEditor.Tab_Axis, iasm.Module.GetAppResource("", "Y축", "", "", ""), true));
+            List.Add(this.CreateTabTreeItem("back", drawEditor.Tab_BACK, iasm.Module.GetAppResource("", "서식", "", "", ""), true));
 
             // Data must be a BD_ShaftCenterLine. A failed cast leaves DrawData null, and every tab
             // handler below dereferences it.
@@ -235,7 +235,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         User_BD_DataType.LoadData_Title(DrawData.GraphicLayer);
                         spanel.Children.Add(User_BD_DataType);
 
-                        spanel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
+                        spanel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
                             DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
                         User_KeySelected User_KeySelectedX = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
 
@@ -247,7 +247,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         spanel.Children.Add(User_KeySelectedX);
 
 
-                        spanel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
+                        spanel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
                             DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
                         User_KeySelected User_KeySelectedY = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         User_KeySelectedY.Margin = new System.Windows.Thickness(0, 0, 0, 5);
@@ -331,7 +331,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         spanel.Children.Add(User_BD_FillSetting);
 
-                        User_BD_LineSetting User_BD_LineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, velrania.Module.GetAppResource("", "테두리", "", "", ""), false);
+                        User_BD_LineSetting User_BD_LineSetting = new User_BD_LineSetting(this, drawEditor, DrawData.GraphicLayer.OutLine, iasm.Module.GetAppResource("", "테두리", "", "", ""), false);
                         User_BD_LineSetting.Margin = new System.Windows.Thickness(0, 0, 0, 5);
                         User_BD_LineSetting.EventPropertyChanged = (item) =>
                         {
@@ -346,13 +346,13 @@ namespace sydetro.Wpf.Tool.BDEditor
                         var LineSize = new sydetro.Wpf.Tool.UI.TextBoxEx();
                         var LineType = new sydetro.Wpf.Tool.UI.TextBoxEx();
 
-                        spanel.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "선 스타일", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
+                        spanel.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "선 스타일", "", "", ""), DrawEditorStyle.Style_SettingTitleSize,
                             DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
                         // Colour and width share one row. The dash picker gets a row of its own.
                         spanel.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new System.Windows.Thickness(5, 0, 0, 0), LineColor, LineSize));
                         spanel.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new System.Windows.Thickness(5, 0, 0, 0), LineType));
 
-                        DrawEditorStyle.TextBoxExStyle(LineColor, velrania.Module.GetAppResource("", "색상", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.HEXColor, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource("", "색상", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.HEXColor, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The colour text is parsed as ARGB and written straight into DrawData,
                         // then the preview is repainted.
                         LineColor.EventTextChanged = (e) =>
@@ -364,7 +364,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // raised by this assignment only writes the current colour back.
                         LineColor.Text = DrawData.LineColor.ToSystemColorTransMediaColor();
 
-                        DrawEditorStyle.TextBoxExStyle(LineSize, velrania.Module.GetAppResource("", "두께", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.MDLineSize, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(LineSize, iasm.Module.GetAppResource("", "두께", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.MDLineSize, DrawEditorStyle.Style_SettingTextboxWidth);
                         // Line width input is limited to the range 0.1 to 20.
                         LineSize.NumberArea = new double[] { 0.1, 20 };
                         LineSize.EventTextChanged = (e) =>
@@ -376,7 +376,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // same width back.
                         LineSize.Text = DrawData.LineWidth.ToString();
 
-                        DrawEditorStyle.TextBoxExStyle(LineType, velrania.Module.GetAppResource("", "대시", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.MDLineDash, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(LineType, iasm.Module.GetAppResource("", "대시", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.MDLineDash, DrawEditorStyle.Style_SettingTextboxWidth);
                         // Custom combo mode lets the items be images instead of text.
                         LineType.IsComboxCustomMode = true;
                         LineType.Control_ComboBox.ItemContainerStyle = TryFindResource("ComboBoxItemStyle1") as System.Windows.Style;
@@ -456,7 +456,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         // This editor works on BoundariStyle directly, the same way the outline
                         // editor works on OutLine.
-                        User_BD_LineSetting w = new User_BD_LineSetting(this, drawEditor, DrawData.BoundariStyle, velrania.Module.GetAppResource("", "원 지름 스타일", "", "", ""), false);
+                        User_BD_LineSetting w = new User_BD_LineSetting(this, drawEditor, DrawData.BoundariStyle, iasm.Module.GetAppResource("", "원 지름 스타일", "", "", ""), false);
                         w.Margin = new System.Windows.Thickness(0, 0, 0, 5);
                         w.EventPropertyChanged = (item) =>
                         {
@@ -506,7 +506,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             IMGPreview.LowPaint += (e) => DrawDataExPreview.OnRenderDrawing(e.gr, new System.Windows.Rect(PreviewMargin / 2, PreviewMargin / 2, IMGPreview.ActualWidth - PreviewMargin, IMGPreview.ActualHeight - PreviewMargin), sydetro.Type.BDEditorViewTypes.Thumbnail);
 
             // Single preview mode with this image control, and 100 passed as its size setting.
-            this.TabTreeItems.PreviewSetting(WindowsWpf.WindowsTabTreeview.PreviewMode.Single, IMGPreview, null, 100);
+            this.TabTreeItems.PreviewSetting(WindowsTabTreeview.PreviewMode.Single, IMGPreview, null, 100);
         }
     }
 }

@@ -66,12 +66,12 @@ namespace sydetro.Wpf.Tool.BDEditor {
 			WindowStartupLocation = WindowStartupLocation.CenterOwner;
 			WindowStyle = WindowStyle.SingleBorderWindow;
 			ResizeMode = System.Windows.ResizeMode.NoResize;
-			this.Title = velrania.Module.GetAppResource("다국어 테이블", "다국어 테이블", "다국어 테이블", "多言語テーブル", "다국어 테이블"); btnokay.Text = velrania.Module.GetAppResource("확인", "확인", "확인", "確認", "확인"); btncancel.Text = velrania.Module.GetAppResource("취소", "취소", "취소", "取り消し", "취소");
+			this.Title = iasm.Module.GetAppResource("다국어 테이블", "다국어 테이블", "다국어 테이블", "多言語テーブル", "다국어 테이블"); btnokay.Text = iasm.Module.GetAppResource("확인", "확인", "확인", "確認", "확인"); btncancel.Text = iasm.Module.GetAppResource("취소", "취소", "취소", "取り消し", "취소");
 
 			Setting(dg);
 
 			DataGridTemplateColumn t1 = new DataGridTemplateColumn();
-			t1.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("문자열", "문자열", "文字列", "文字列", "문자열"));
+			t1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("문자열", "문자열", "文字列", "文字列", "문자열"));
 			t1.CellTemplate = CreateDefault("T1");
 			t1.CanUserReorder = false;
 			t1.CanUserResize = false;
@@ -119,7 +119,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
 					Value = info.Lang.ToString()
 				});
 			}
-			DrawEditorStyle.TextBoxExStyle(txtexlangs, velrania.Module.GetAppResource("언어 종류", "언어 종류", "言語の種類", "言語の種類", "언어 종류"), 80, InputMode.None, double.NaN);
+			DrawEditorStyle.TextBoxExStyle(txtexlangs, iasm.Module.GetAppResource("언어 종류", "언어 종류", "言語の種類", "言語の種類", "언어 종류"), 80, InputMode.None, double.NaN);
 			txtexlangs.EventTextChangedExtend += new TextBoxEx.EventTextChangedHandler(txtexlangs_EventTextChangedExtend);
 			txtexlangs.ListData = listlang;
 			txtexlangs.Height = 30;
@@ -140,7 +140,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
 				});
 			}
 
-			DrawEditorStyle.TextBoxExStyle(txtextables, velrania.Module.GetAppResource("다국어 테이블", "다국어 테이블", "多言語テーブル", "多言語テーブル", "다국어 테이블"), 80, InputMode.None, double.NaN);
+			DrawEditorStyle.TextBoxExStyle(txtextables, iasm.Module.GetAppResource("다국어 테이블", "다국어 테이블", "多言語テーブル", "多言語テーブル", "다국어 테이블"), 80, InputMode.None, double.NaN);
 			txtextables.Height = 30;
 			txtextables.EventTextChangedExtend += new TextBoxEx.EventTextChangedHandler(txtextables_EventTextChangedExtend);
 			txtextables.ListData = list;

@@ -1,5 +1,4 @@
 using sydetro.Type;
-using sydetro.Wpf.Dialog.BdEditor;
 using sydetro.Wpf.Graph;
 using System;
 using System.CodeDom;

@@ -1,8 +1,6 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Shapes;
-using static sydetro.Wpf.Graph.SimpleDesigner;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -513,7 +510,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                                     {
                                                         pt3 = SelectedObjectaLayerResizeAdorner.items[0].Points[0];
                                                     }
-                                                    DestPoint = CheckPannelMouseOutLine(velrania.MathEx.LineFunc_VerHoriPoint(pt3, pt1));
+                                                    DestPoint = CheckPannelMouseOutLine(iasm.MathEx.LineFunc_VerHoriPoint(pt3, pt1));
                                                 }
                                                 else if (SelectedObjectaLayerResizeAdorner.items[0].DrawType == InsertTypes.MultiLine || SelectedObjectaLayerResizeAdorner.items[0].DrawType == InsertTypes.Polygon)
                                                 {
@@ -530,7 +527,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                                         pt3 = SelectedObjectaLayerResizeAdorner.items[0].Points[index - 1];
                                                     }
                                                     var pt2 = DestPoint;
-                                                    DestPoint = CheckPannelMouseOutLine(velrania.MathEx.LineFunc_VerHoriPoint(pt3, pt2));
+                                                    DestPoint = CheckPannelMouseOutLine(iasm.MathEx.LineFunc_VerHoriPoint(pt3, pt2));
                                                 }
                                             }
 
@@ -624,12 +621,12 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                                                 //startpoint ------------------------
 
-                                                var itemCP = velrania.MathEx.Point_CenterPoint(item.ShapeExRenderSize);
+                                                var itemCP = iasm.MathEx.Point_CenterPoint(item.ShapeExRenderSize);
                                                 // The angle is measured from the bounds center,
                                                 // starting at three o'clock and going clockwise; NaN
                                                 // for the other end tells the handler to leave that
                                                 // end unchanged.
-                                                var getnAngle = velrania.MathEx.Point_GradeAngle(itemCP, RelativelyoutPt, AngleStart.ThreeOClock_0, AngleCourse.Clockwise_1);
+                                                var getnAngle = iasm.MathEx.Point_GradeAngle(itemCP, RelativelyoutPt, AngleStart.ThreeOClock_0, AngleCourse.Clockwise_1);
                                                 if (item.EventArcAnglChange != null) item.EventArcAnglChange(getnAngle, double.NaN);
                                                 SelectedObjectaLayerResizeAdorner.InvalidateVisual();
                                                 // The start handle takes precedence when both flags
@@ -645,8 +642,8 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                                                 //endpoint ------------------------
 
-                                                var itemCP = velrania.MathEx.Point_CenterPoint(item.ShapeExRenderSize);
-                                                var getnAngle = velrania.MathEx.Point_GradeAngle(itemCP, RelativelyoutPt, AngleStart.ThreeOClock_0, AngleCourse.Clockwise_1);
+                                                var itemCP = iasm.MathEx.Point_CenterPoint(item.ShapeExRenderSize);
+                                                var getnAngle = iasm.MathEx.Point_GradeAngle(itemCP, RelativelyoutPt, AngleStart.ThreeOClock_0, AngleCourse.Clockwise_1);
                                                 if (item.EventArcAnglChange != null) item.EventArcAnglChange(double.NaN, getnAngle);
                                                 SelectedObjectaLayerResizeAdorner.InvalidateVisual();
                                                 return;

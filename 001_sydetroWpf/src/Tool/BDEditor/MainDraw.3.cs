@@ -1,9 +1,6 @@
-using sydetro.Common;
 using sydetro.Type;
 using sydetro.Win;
 using sydetro.Wpf.Graph;
-using sydetro.Wpf.Tool.BDEditor.ListView;
-using sydetro.Wpf.Tool.BDEditor.Undo;
 using sydetro.Wpf.Tool.UI;
 using System;
 using System.Collections.Concurrent;

@@ -1,4 +1,3 @@
-using sydetro.Logic;
 using System;
 using System.Collections.Generic;
 using System.Windows;

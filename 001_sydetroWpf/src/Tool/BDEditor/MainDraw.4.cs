@@ -4,11 +4,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using velrania;
 using sydetro.Base;
 using sydetro.Type;
 using Point = System.Windows.Point;
 using UIElement = System.Windows.UIElement;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor;
 

@@ -1,10 +1,6 @@
 using sydetro.Type;
-using sydetro.Wpf.LayerItem;
-using sydetro.Wpf.Tool.BDEditor.UndoList;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.UI;
 using Microsoft.Win32;
-using RibbonLibraryData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,11 +13,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using HwExtension;
 using System.Windows.Media.Effects;
-using sydetro.Wpf.UI.RenderObject;
 using Color = System.Windows.Media.Color;
-using ixsaFen;
+using static sydetro.ixsaFen;
 
 #region 주석해제 수정
 namespace sydetro.Wpf.Tool.BDEditor

@@ -65,7 +65,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 								{
 										// Groups show a localized group name in place of an object
 										// name.
-										string name = velrania.Module.GetAppResource("", "그룹", "", "", "");
+										string name = iasm.Module.GetAppResource("", "그룹", "", "", "");
 										string key = "-";
 										result = name + "," + key + "," + TextData;
 								}
@@ -82,7 +82,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 												key = bd.ObjectKey;
 												break;
 										case GroupTypes.Group:
-												name = velrania.Module.GetAppResource("", "그룹", "", "", "");
+												name = iasm.Module.GetAppResource("", "그룹", "", "", "");
 												key = "-";
 												break;
 								}
@@ -177,7 +177,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 								// Only the top-left of the stored points' bounding box is used.
 								// For example, points (10,20) and (50,80) move the shape to
 								// (10,20); the size is left as it is.
-								Rect oldrect = velrania.MathEx.Point_RectPointofRange(New);
+								Rect oldrect = iasm.MathEx.Point_RectPointofRange(New);
 								Shape.TransMove(oldrect.TopLeft, default(Rect), PointCalcultypes.RawPoint, SizeChangeTypes.None);
 						}
 						if (ALLUndoRedoInvoke)
@@ -409,7 +409,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						// The label is fixed text and does not carry WorkName. The two leading "-"
 						// fields keep the same name,key,text layout that UndoListViewText builds.
 						DefaultUndoManager.RegisterInvocation(this, "-," + "-," + "" +
-								velrania.Module.GetAppResource("", "그룹화해제", "", "", ""), p => p.RedoGroup(Item, false, isGroup));
+								iasm.Module.GetAppResource("", "그룹화해제", "", "", ""), p => p.RedoGroup(Item, false, isGroup));
 						if (!isAdd)
 						{
 								if (Item != null) CoreGroupFunc(Item, false, isGroup);
@@ -420,7 +420,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 				void RedoGroup(UndoListModifyInfos Item, bool isAdd, bool isGroup)
 				{
 						DefaultUndoManager.RegisterInvocation(this, "-," + "-," + "" +
-								velrania.Module.GetAppResource("", "그룹화", "", "", ""), p => p.UndoGroup(Item, false, isGroup));
+								iasm.Module.GetAppResource("", "그룹화", "", "", ""), p => p.UndoGroup(Item, false, isGroup));
 						if (!isAdd)
 						{
 								if (Item != null) CoreGroupFunc(Item, true, isGroup);
@@ -600,7 +600,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 						UndoListModifyInfos data = new UndoListModifyInfos();
 						// Builds a name,key label from the first changed item with the localized
 						// rotate text. With more than one item, the "··" marker is added.
-						data.WorkName = UndoListViewText(ChangeData, velrania.Module.GetAppResource("", "회전", "", "", ""));
+						data.WorkName = UndoListViewText(ChangeData, iasm.Module.GetAppResource("", "회전", "", "", ""));
 						foreach (var item in ChangeData)
 						{
 								UndoListModifyInfo Undoitem = new UndoListModifyInfo();

@@ -9,8 +9,6 @@ using sydetro.Wpf;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool.UI;
-using Shapes;
-using static ClipboardMonitor;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -27,16 +25,6 @@ namespace sydetro.Wpf.Tool.BDEditor
             public string GroupKey = "";
             public GroupDataInfo Parent = null;
             public List<GroupDataInfo> Childen = new List<GroupDataInfo>();
-        }
-
-        /// <summary>
-        /// Pairs a coordinate with the shape it belongs to, used as a snap or alignment candidate.
-        /// </summary>
-        public class DockingValueInfo
-        {
-            public double Value;
-            public ShapeEx Item;
-            public DockingValueInfo(double m_Value, ShapeEx m_Item) { Value = m_Value; Item = m_Item; }
         }
 
         public class AlignmentInfo

@@ -7,8 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using ixsaFen;
-using velrania;
+using static sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 

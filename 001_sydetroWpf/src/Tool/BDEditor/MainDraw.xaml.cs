@@ -17,7 +17,6 @@ using DrawingContext = System.Windows.Media.DrawingContext;
 using Path = System.Windows.Shapes.Path;
 using System.Windows.Threading;
 using sydetro.Type;
-using sydetro.Common.ExtenssionHelper;
 using Pen = System.Windows.Media.Pen;
 using ListBox = System.Windows.Controls.ListBox;
 using Ellipse = System.Windows.Shapes.Ellipse;

@@ -1,4 +1,4 @@
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
@@ -271,7 +271,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 // Deleting a resource table asks for confirmation first; the selection is only
                 // checked after the user answers Yes.
-                if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == DialogResult.Yes)
                 {
                     if (LastProjectData != null)
                         if (LastResouceTableData != null)
@@ -280,7 +280,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (Key == Menu_Tree_Resource_Cut)
             {
-                if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == DialogResult.Yes)
                 {
                     if (LastProjectData != null)
                         if (LastResouceTableData != null)

@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using sydetro.Wpf.Tool.BDEditor.Design;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

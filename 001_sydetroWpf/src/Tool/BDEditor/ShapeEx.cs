@@ -7,12 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Documents;
 using System.Windows.Shapes;
-using velrania;
-using sydetro.Helper;
-using velrania.Win;
 using sydetro.Type;
-using sydetro.Model;
-using sydetro.Communication;
 using System.Windows.Ink;
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -700,7 +695,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 case GroupTypes.item:
                     if (DrawType == InsertTypes.MultiLine||DrawType==InsertTypes.Polygon)
                     {                        
-                        TotalSize = velrania.MathEx.Point_RectPointofRange(_Points);
+                        TotalSize = iasm.MathEx.Point_RectPointofRange(_Points);
                         if(!isShapeExRenderSizeSave)
                         {
 
@@ -718,7 +713,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     {                        
                         StartPoint = _Points[0];
                         EndPoint = _Points[1];
-                        ShapeExRenderSize = TotalSize = velrania.MathEx.Point_RectPointofRange(_Points);                                                    
+                        ShapeExRenderSize = TotalSize = iasm.MathEx.Point_RectPointofRange(_Points);                                                    
                     }
                     else
                     {
@@ -1648,7 +1643,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             // The angle state is copied after it has been changed, so BeforeAngle holds the new
             // values rather than the previous ones.
-            BeforeAngle =  velrania.Convert.CopyHwCommStruct<sydetro.Type.BD_AngleInfo>(Angle);
+            BeforeAngle =  iasm.Convert.CopyHwCommStruct<sydetro.Type.BD_AngleInfo>(Angle);
 
 
             // The turn centre is the middle of the current render rectangle. For a rectangle at
@@ -2226,9 +2221,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                 this.ContextMenu = new System.Windows.Controls.ContextMenu();
                 System.Windows.Controls.MenuItem MenuFixed = new System.Windows.Controls.MenuItem();
                 if (Sitem.isFixed)
-                    MenuFixed.Header = velrania.Module.GetAppResource("", "고정핀 해제", "", "", "");  
+                    MenuFixed.Header = iasm.Module.GetAppResource("", "고정핀 해제", "", "", "");  
                 else
-                    MenuFixed.Header = velrania.Module.GetAppResource("", "고정핀 설정", "", "", ""); 
+                    MenuFixed.Header = iasm.Module.GetAppResource("", "고정핀 설정", "", "", ""); 
                 MenuFixed.Click += (ss, ex) =>
                 {
                     // The selection is cleared before the lock changes, so that a shape that

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using velrania;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,8 +1,8 @@
-using velrania;
 using sydetro.Type;
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -7,11 +7,9 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 
-using velrania;
-using ixsaFen;
+using static sydetro.iasm;
 using sydetro;
 using sydetro.Type;
-using sydetro.Ladder;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.BDEditor;

@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System;
@@ -8,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

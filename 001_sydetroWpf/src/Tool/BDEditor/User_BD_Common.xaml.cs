@@ -32,12 +32,12 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             InitializeComponent();
 
-            btnadd.Text = velrania.Module.GetAppResource("", "추가", "", "", "");
-            btndelete.Text = velrania.Module.GetAppResource("", "삭제", "", "", "");
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "상태 조건", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            btnadd.Text = iasm.Module.GetAppResource("", "추가", "", "", "");
+            btndelete.Text = iasm.Module.GetAppResource("", "삭제", "", "", "");
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "상태 조건", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 5), UsedCondition));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 5), ScriptType));
-            DrawEditorStyle.TextBoxExStyle(ScriptType, velrania.Module.GetAppResource("", "종류", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Integer, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(ScriptType, iasm.Module.GetAppResource("", "종류", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Integer, DrawEditorStyle.Style_SettingTextboxWidth);
             List<NameValue> List = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_ScriptLanguage));
             // The FormulasAll entry is taken out of the choices offered for the script type; the
             // loop stops after the first match, so only one such entry is removed.
@@ -54,7 +54,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // also writes the value back into CommonData.ScriptType.
             ScriptType.EventTextChanged = e => { CommonData.ScriptType = (BD_ScriptLanguage)e.Text.ToInteger(); };
             ScriptType.Text = ((int)CommonData.ScriptType).ToString();
-            DrawEditorStyle.TextBoxExStyle(UsedCondition, velrania.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Boolean, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(UsedCondition, iasm.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Boolean, DrawEditorStyle.Style_SettingTextboxWidth);
             // Turning the condition off only dims the script type box and the rule grid; the
             // stored rules are kept.
             UsedCondition.EventTextChanged = e =>
@@ -82,25 +82,25 @@ namespace sydetro.Wpf.Tool.BDEditor
             dg.BorderBrush = new SolidColorBrush(DrawEditorStyle.Style_SettingMainBorder);
 
             DataGridTemplateColumn DataGridTemplateColumn1 = new DataGridTemplateColumn();
-            DataGridTemplateColumn1.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "순서", "", "", ""));
+            DataGridTemplateColumn1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "순서", "", "", ""));
             DataGridTemplateColumn1.CellTemplate = CreateDefault("Number");
             DataGridTemplateColumn1.Width = new DataGridLength(40, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridTemplateColumn1);
 
             DataGridTemplateColumn DataGridTemplateColumn2 = new DataGridTemplateColumn();
-            DataGridTemplateColumn2.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "종류", "", "", ""));
+            DataGridTemplateColumn2.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "종류", "", "", ""));
             DataGridTemplateColumn2.CellTemplate = CreateDefault("Type");
             DataGridTemplateColumn2.Width = new DataGridLength(100, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridTemplateColumn2);
 
             DataGridTemplateColumn DataGridTemplateColumn3 = new DataGridTemplateColumn();
-            DataGridTemplateColumn3.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "명칭", "", "", ""));
+            DataGridTemplateColumn3.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "명칭", "", "", ""));
             DataGridTemplateColumn3.CellTemplate = CreateDefault("Title");
             DataGridTemplateColumn3.Width = new DataGridLength(150, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridTemplateColumn3);
 
             DataGridTemplateColumn DataGridTemplateColumn4 = new DataGridTemplateColumn();
-            DataGridTemplateColumn4.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "서식", "", "", ""));
+            DataGridTemplateColumn4.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "서식", "", "", ""));
             DataGridTemplateColumn4.CellTemplate = CreateButtonBox();
             DataGridTemplateColumn4.Width = new DataGridLength(50, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridTemplateColumn4);
@@ -199,7 +199,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             Data.Data.Type = CommonData.ScriptType;
             // The new rule starts from a copy of the item's graphics layer, so editing the rule's
             // drawing does not change the item itself.
-            Data.Data.DrawInfo = velrania.Convert.CopyHwCommStruct<BD_GraphicsLayer>(((BD_DEFINE.Target_GetGraphicsLayerItem(item))));
+            Data.Data.DrawInfo = iasm.Convert.CopyHwCommStruct<BD_GraphicsLayer>(((BD_DEFINE.Target_GetGraphicsLayerItem(item))));
             
             // Only the Null script type builds a root rule group here; for Bool, Double and String
             // RuleInfo stays as the new BD_ScriptCommon created it, and line 220 then dereferences
@@ -249,7 +249,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (Info == null)
                 return;
 
-            if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 // The model rule and its grid row are removed as a pair, and renumbering then
                 // closes the gap, for example rows 1,2,3 become 1,2 after deleting row 2.
@@ -267,7 +267,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (Info == null)
                 return;
 
-            if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 CommonData.Datas.Remove(Info.Tag as BD_ScriptCommon);
                 DataInfos.Remove(Info);

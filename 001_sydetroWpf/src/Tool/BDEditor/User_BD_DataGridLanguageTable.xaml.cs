@@ -6,7 +6,6 @@
 #pragma warning disable CS8625
 
 using HelixToolkit.Wpf;
-using sydetro.Arithmetic.Text;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using ProtoBuf;
@@ -355,8 +354,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         public User_BD_DataGridLanguageTable()
         {
             InitializeComponent();
-            txtexdirect.ListData = new List<sydetro.Type.NameValue> { new sydetro.Type.NameValue(velrania.Module.GetAppResource("", "위로"), "1"),
-            new sydetro.Type.NameValue(velrania.Module.GetAppResource("", "아래로"), "2") };
+            txtexdirect.ListData = new List<sydetro.Type.NameValue> { new sydetro.Type.NameValue(iasm.Module.GetAppResource("", "위로"), "1"),
+            new sydetro.Type.NameValue(iasm.Module.GetAppResource("", "아래로"), "2") };
             txtexdirect.Text = "2";
             txtexFindText.Height = 25;
             txtexFindText.HeaderSize = 60;
@@ -370,8 +369,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             else btnfind.IsEnabled = true;
 
 
-            txtexReplace_Direct.ListData = new List<sydetro.Type.NameValue> { new sydetro.Type.NameValue(velrania.Module.GetAppResource("", "위로"), "1"),
-            new sydetro.Type.NameValue(velrania.Module.GetAppResource("", "아래로"), "2") };
+            txtexReplace_Direct.ListData = new List<sydetro.Type.NameValue> { new sydetro.Type.NameValue(iasm.Module.GetAppResource("", "위로"), "1"),
+            new sydetro.Type.NameValue(iasm.Module.GetAppResource("", "아래로"), "2") };
             this.txtexReplace_Direct.Text = "2";
             txtexReplace_Direct.Height = 25;
             txtexReplace_ChangeText.Height = txtexReplace_FindText.Height = 25;
@@ -408,31 +407,31 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             txtexMove_LineNumber.Text = "0";
 
-            txtexFindText.HeaderTitle = velrania.Module.GetAppResource("", "찾을 내용");
-            txtexType.HeaderTitle = velrania.Module.GetAppResource("", "대/소문자구분");
-            txtexdirect.HeaderTitle = velrania.Module.GetAppResource("", "방향");
-            btnfind.Text = velrania.Module.GetAppResource("", "찾기");
-            btnfindhide.Text = velrania.Module.GetAppResource("", "감추기");
+            txtexFindText.HeaderTitle = iasm.Module.GetAppResource("", "찾을 내용");
+            txtexType.HeaderTitle = iasm.Module.GetAppResource("", "대/소문자구분");
+            txtexdirect.HeaderTitle = iasm.Module.GetAppResource("", "방향");
+            btnfind.Text = iasm.Module.GetAppResource("", "찾기");
+            btnfindhide.Text = iasm.Module.GetAppResource("", "감추기");
 
-            txtexReplace_FindText.HeaderTitle = velrania.Module.GetAppResource("", "찾을 내용");
-            txtexReplace_ChangeText.HeaderTitle = velrania.Module.GetAppResource("", "바꿀 내용");
-            txtexReplace_Type.HeaderTitle = velrania.Module.GetAppResource("", "대/소문자구분");
-            txtexReplace_Direct.HeaderTitle = velrania.Module.GetAppResource("", "방향");
-            txtexReplace_btnFind.Text = velrania.Module.GetAppResource("", "찾기");
-            txtexReplace_btnReplace.Text = velrania.Module.GetAppResource("", "바꾸기");
-            txtexReplace_btnAllReplace.Text = velrania.Module.GetAppResource("", "모두바꾸기");
-            txtexMove_MoveHide_Copy.Text = velrania.Module.GetAppResource("", "감추기");
+            txtexReplace_FindText.HeaderTitle = iasm.Module.GetAppResource("", "찾을 내용");
+            txtexReplace_ChangeText.HeaderTitle = iasm.Module.GetAppResource("", "바꿀 내용");
+            txtexReplace_Type.HeaderTitle = iasm.Module.GetAppResource("", "대/소문자구분");
+            txtexReplace_Direct.HeaderTitle = iasm.Module.GetAppResource("", "방향");
+            txtexReplace_btnFind.Text = iasm.Module.GetAppResource("", "찾기");
+            txtexReplace_btnReplace.Text = iasm.Module.GetAppResource("", "바꾸기");
+            txtexReplace_btnAllReplace.Text = iasm.Module.GetAppResource("", "모두바꾸기");
+            txtexMove_MoveHide_Copy.Text = iasm.Module.GetAppResource("", "감추기");
 
-            txtexMove_LineNumber.HeaderTitle = velrania.Module.GetAppResource("", "줄번호");
-            txtexMove_Move.Text = velrania.Module.GetAppResource("", "이동");
-            txtexMove_MoveHide.Text = velrania.Module.GetAppResource("", "감추기");
+            txtexMove_LineNumber.HeaderTitle = iasm.Module.GetAppResource("", "줄번호");
+            txtexMove_Move.Text = iasm.Module.GetAppResource("", "이동");
+            txtexMove_MoveHide.Text = iasm.Module.GetAppResource("", "감추기");
 
 
-            tbselectlang.Text = velrania.Module.GetAppResource("", "편집 할 언어 선택");
-            txtexSetting_btnall.Text = velrania.Module.GetAppResource("", "전체선택");
-            txtexSetting_btnzero.Text = velrania.Module.GetAppResource("", "전체해제");
-            txtexSetting_btnreverse.Text = velrania.Module.GetAppResource("", "선택반전");
-            txtexSetting_btnHide.Text = velrania.Module.GetAppResource("", "감추기");
+            tbselectlang.Text = iasm.Module.GetAppResource("", "편집 할 언어 선택");
+            txtexSetting_btnall.Text = iasm.Module.GetAppResource("", "전체선택");
+            txtexSetting_btnzero.Text = iasm.Module.GetAppResource("", "전체해제");
+            txtexSetting_btnreverse.Text = iasm.Module.GetAppResource("", "선택반전");
+            txtexSetting_btnHide.Text = iasm.Module.GetAppResource("", "감추기");
 
             Setting(dg);
         }
@@ -762,7 +761,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // The result then keeps Type None, and Rdata and the grid are unchanged.
                         if (items.Lang == "en-us")
                         {
-                            if (velrania.Identify.IsEnglishNumberCheck(Resource))
+                            if (iasm.Identify.IsEnglishNumberCheck(Resource))
                             {
                                 result.BeforeResource = Datainfos[RowIndex].GetPropertyValue(BindingName).ToString();
                                 items.Items[items.Items.FindIndex(data => data.RowIndex == RowIndex)].VectorValue = Resource;
@@ -786,7 +785,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     {
                         if (items.Lang == "en-us")
                         {
-                            if (velrania.Identify.IsEnglishNumberCheck(Resource))
+                            if (iasm.Identify.IsEnglishNumberCheck(Resource))
                             {
                                 items.Items.Add(
                                 new BD_ResourceItemSub
@@ -1188,7 +1187,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             //=========================복사
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "복사");
+            item.Header = iasm.Module.GetAppResource("", "복사");
             item.InputGestureText = "Ctrl+C";
             item.IsEnabled = true;
             item.Command = System.Windows.Input.ApplicationCommands.Copy;
@@ -1198,21 +1197,21 @@ namespace sydetro.Wpf.Tool.BDEditor
             contextMenu.Items.Add(item);
             //===============J===========잘라내기
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "잘라내기");
+            item.Header = iasm.Module.GetAppResource("", "잘라내기");
             item.InputGestureText = "Ctrl+X";
             item.IsEnabled = true;
             item.Click += menu_Cut_Click;
             contextMenu.Items.Add(item);
             //===============J===========붙여놓기
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "붙여놓기");
+            item.Header = iasm.Module.GetAppResource("", "붙여놓기");
             item.InputGestureText = "Ctrl+V";
             item.IsEnabled = true;
             item.Click += menu_Paste_Click;
             contextMenu.Items.Add(item);
             //=============J=============삭제
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "삭제");
+            item.Header = iasm.Module.GetAppResource("", "삭제");
             item.IsEnabled = true;
             item.Click += menu_Delete_Click;
             contextMenu.Items.Add(item);
@@ -1220,21 +1219,21 @@ namespace sydetro.Wpf.Tool.BDEditor
             contextMenu.Items.Add(new Separator());
             //===============H===========찾기
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "찾기");
+            item.Header = iasm.Module.GetAppResource("", "찾기");
             item.InputGestureText = "Ctrl+F";
             item.IsEnabled = true;
             item.Click += menu_Find_Click;
             contextMenu.Items.Add(item);
             //==============H==============바꾸기
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "바꾸기");
+            item.Header = iasm.Module.GetAppResource("", "바꾸기");
             item.InputGestureText = "Ctrl+R";
             item.IsEnabled = true;
             item.Click += menu_Replace_Click;
             contextMenu.Items.Add(item);
             //==============H==============이동
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "이동");
+            item.Header = iasm.Module.GetAppResource("", "이동");
             item.InputGestureText = "Ctrl+M";
             item.Click += menu_Move_Click;
             item.IsEnabled = true;
@@ -1243,7 +1242,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             contextMenu.Items.Add(new Separator());
             //================================언어선택
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "편집 언어 선택");
+            item.Header = iasm.Module.GetAppResource("", "편집 언어 선택");
             item.Click += menu_Setting_Click;
             item.IsEnabled = true;
             contextMenu.Items.Add(item);
@@ -1251,7 +1250,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             contextMenu.Items.Add(new Separator());
             //==============손===================열선택
             item = new MenuItem();
-            item.Header = velrania.Module.GetAppResource("", "열선택");
+            item.Header = iasm.Module.GetAppResource("", "열선택");
             item.Click += menu_ColumSelected_Click;
             item.IsEnabled = true;
             contextMenu.Items.Add(item);
@@ -1259,7 +1258,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             item = new MenuItem();
             // item.Name makes this menu entry addressable by name.
             item.Name = "ColumHide";
-            item.Header = velrania.Module.GetAppResource("", "열숨기기");
+            item.Header = iasm.Module.GetAppResource("", "열숨기기");
             item.Click += menu_ColumHide_Click;
             item.IsEnabled = true;
             contextMenu.Items.Add(item);
@@ -1386,7 +1385,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             if (FindText.IsNullOrEmpty())
             {
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "단어를 입력하세요."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "단어를 입력하세요."));
                 return;
             }
             // An open edit is cancelled first so that the programmatic BeginEdit in SelectedCell
@@ -1441,7 +1440,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         }
                     }
                 }
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "찾는 단어가 없습니다."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "찾는 단어가 없습니다."));
             }
             else
             {
@@ -1509,7 +1508,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             if (FindText.IsNullOrEmpty())
             {
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "단어를 입력하세요."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "단어를 입력하세요."));
                 return;
             }
             if (isCellEditMode) dg.CancelEdit();
@@ -1623,7 +1622,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         }
                     }
                 }
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "찾는 단어가 없습니다."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "찾는 단어가 없습니다."));
             }
             else
             {
@@ -1666,7 +1665,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             if (FindText.IsNullOrEmpty())
             {
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "단어를 입력하세요."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "단어를 입력하세요."));
                 return;
             }
             if (isCellEditMode) dg.CancelEdit();

@@ -1,4 +1,3 @@
-using ixsaFen;
 using System;
 using System.Text;
 using System.Windows;
@@ -56,7 +55,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             WindowButton btnModify = new WindowButton();
             btnModify.Width = 60;
             btnModify.Height = 25;
-            btnModify.Text = velrania.Module.GetAppResource("", "수정", "", "", "");
+            btnModify.Text = iasm.Module.GetAppResource("", "수정", "", "", "");
             btnModify.Click += new WindowButton.ClickEventArgsEventHandler((sender, e) =>
             {
                 // Datas is checked again at click time because the list can change after loading.
@@ -122,7 +121,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-            this.sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "수식 변환", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1.0
+            this.sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "수식 변환", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1.0
                 , new Thickness(0, 0, 0, 5)));
 
 
@@ -133,7 +132,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-            DrawEditorStyle.TextBoxExStyle(tbEditor, velrania.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Boolean, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(tbEditor, iasm.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Boolean, DrawEditorStyle.Style_SettingTextboxWidth);
             tbEditor.EventTextChanged = new Action<UI.TextBoxEx>((e) =>
             {
                 Value.Common.UsedCondition = e.Text.ToBool();
@@ -147,7 +146,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             tbEditor.Text = Value.Common.UsedCondition.ToString();
 
 
-            DrawEditorStyle.TextBoxExStyle(ScriptType, velrania.Module.GetAppResource("", "종류", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CommCode, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(ScriptType, iasm.Module.GetAppResource("", "종류", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.CommCode, DrawEditorStyle.Style_SettingTextboxWidth);
             var r = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_ScriptLanguage));
             // None is removed from the choices so the user cannot pick it; only the first match is
             // removed before the loop stops.

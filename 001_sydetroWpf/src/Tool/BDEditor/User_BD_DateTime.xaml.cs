@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
@@ -6,6 +5,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,7 +1,6 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using ixsaFen;
+using static sydetro.iasm;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -536,7 +535,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // EMF and WMF images get the opacity box disabled; every other
                             // extension leaves it enabled. The same check is repeated after
                             // picking an image.
-                            string extension = velrania.File.GetFileExtension(FILLData.ResourcePath).ToTrimLower();
+                            string extension = iasm.File.GetFileExtension(FILLData.ResourcePath).ToTrimLower();
                             if (extension == "emf" || extension == "wmf")
                             {
                                 ixsaFen.Visual.OpacityDisable(txtexImageOpacity);
@@ -745,7 +744,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // Assumes a confirmed dialog always has an ImageItem selected.
                 var item = FrmSet.userMain.lstIMG.SelectedItem as ImageItem;
                 FILLData.ResourcePath = item.ImagePath;
-                string extension = velrania.File.GetFileExtension(FILLData.ResourcePath).ToTrimLower();
+                string extension = iasm.File.GetFileExtension(FILLData.ResourcePath).ToTrimLower();
                 if (extension == "emf" || extension == "wmf")
                 {
                     ixsaFen.Visual.OpacityDisable(txtexImageOpacity);

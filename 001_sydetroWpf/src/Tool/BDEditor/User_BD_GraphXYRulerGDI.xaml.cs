@@ -221,7 +221,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             DrawData = m_DrawData;
 
             //1. 눈금 카테고리
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "눈금"), DrawEditorStyle.Style_SettingTitleSize + 1,
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "눈금"), DrawEditorStyle.Style_SettingTitleSize + 1,
                            ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleColor), ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor), 1, new Thickness(0, 0, 0, 5)));
 
             // The show/hide checkbox row is optional, but the count/length/offset and colour/width
@@ -255,11 +255,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ShowText)
             {
                 //2. 문자 카테고리
-                sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "문자"), DrawEditorStyle.Style_SettingTitleSize + 1,
+                sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "문자"), DrawEditorStyle.Style_SettingTitleSize + 1,
                     ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleColor), ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor), 1, new Thickness(0, 10, 0, 5)));
 
                 //문자 보이기
-                sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "보이기"), DrawEditorStyle.Style_SettingTitleSize,
+                sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "보이기"), DrawEditorStyle.Style_SettingTitleSize,
                                ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleColor), ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor), 1, new Thickness(10, 0, 0, 5)));
 
                 sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor),
@@ -277,7 +277,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (ShowDisplayType)
             {
-                sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "표시"), DrawEditorStyle.Style_SettingTitleSize + 1,
+                sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "표시"), DrawEditorStyle.Style_SettingTitleSize + 1,
                     ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleColor), ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor), 1, new Thickness(10, 10, 0, 5)));
 
                 grDisplay = DrawEditorStyle.GroupitemCreate(true, false, ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor),
@@ -305,7 +305,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ShowRulerSnap)
             {
                 //3. 격자 카테고리
-                sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "격자"), DrawEditorStyle.Style_SettingTitleSize + 1,
+                sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "격자"), DrawEditorStyle.Style_SettingTitleSize + 1,
                                ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleColor), ExtensionColor.ToSolidColorBrush(DrawEditorStyle.Style_SettingTitleOutLineColor), 1, new Thickness(0, 10, 0, 5)));
 
 
@@ -323,7 +323,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 sp.Children.Add(Snapdash);
             }
 
-            DrawEditorStyle.TextBoxExStyle(isRulerShow, velrania.Module.GetAppResource("", "표시여부"),
+            DrawEditorStyle.TextBoxExStyle(isRulerShow, iasm.Module.GetAppResource("", "표시여부"),
                        DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Char_CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
             // The empty checkbox caption leaves the header text as the only label for this box.
             isRulerShow.CheckBoxTitle = "";
@@ -344,7 +344,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             isRulerShow.Text = DrawData.isRulerShow.ToString();
             
 
-            DrawEditorStyle.TextBoxExStyle(RulerCount, velrania.Module.GetAppResource("", "개수"),
+            DrawEditorStyle.TextBoxExStyle(RulerCount, iasm.Module.GetAppResource("", "개수"),
                       DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Int, 150);
             // A ruler has at least 1 and at most 100 ticks.
             RulerCount.NumberArea = new double[] { 1, 100 };
@@ -356,7 +356,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             RulerCount.Text = DrawData.RulerCount.ToString();
 
 
-            DrawEditorStyle.TextBoxExStyle(RulerLength, velrania.Module.GetAppResource("", "길이"),
+            DrawEditorStyle.TextBoxExStyle(RulerLength, iasm.Module.GetAppResource("", "길이"),
                       DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Int, 150);
             // A length of 0 is allowed; the upper limit is 1000.
             RulerLength.NumberArea = new double[] { 0, 1000 };
@@ -368,7 +368,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             RulerLength.Text = DrawData.RulerLength.ToString();
             
 
-            DrawEditorStyle.TextBoxExStyle(RulerOffset, velrania.Module.GetAppResource("", "오프셋"),
+            DrawEditorStyle.TextBoxExStyle(RulerOffset, iasm.Module.GetAppResource("", "오프셋"),
                 DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Int, 150);
             // The range spans the whole float range, so negative offsets are accepted. The value
             // is still stored as a double.
@@ -382,7 +382,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             RulerOffset.Text = DrawData.RulerOffset.ToString();
             
 
-            DrawEditorStyle.TextBoxExStyle(RulerColor, velrania.Module.GetAppResource("", "색상"),
+            DrawEditorStyle.TextBoxExStyle(RulerColor, iasm.Module.GetAppResource("", "색상"),
                 DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_CommonCode, DrawEditorStyle.Style_SettingTextboxWidth);
             RulerColor.EventTextChanged = (e) =>
             {
@@ -395,7 +395,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             RulerColor.Text = DrawData.RulerColor.ToSystemColorTransMediaColor();
             
 
-            DrawEditorStyle.TextBoxExStyle(RulerWidth, velrania.Module.GetAppResource("", "두께"),
+            DrawEditorStyle.TextBoxExStyle(RulerWidth, iasm.Module.GetAppResource("", "두께"),
                 DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
             // Tick line width is limited to 1 to 20.
             RulerWidth.NumberArea = new double[] { 1, 20 };
@@ -414,7 +414,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ShowDashAlign)
             {
                 /// DashStyle
-                DrawEditorStyle.TextBoxExStyle(RulerDashStyle, velrania.Module.GetAppResource("", "대시"),
+                DrawEditorStyle.TextBoxExStyle(RulerDashStyle, iasm.Module.GetAppResource("", "대시"),
                     DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 // Custom mode lets the combo hold the preview images added below instead of a
                 // name/value list.
@@ -490,7 +490,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     //X
                     /// Align
-                    DrawEditorStyle.TextBoxExStyle(RulerXAlign, velrania.Module.GetAppResource("", "정렬"),
+                    DrawEditorStyle.TextBoxExStyle(RulerXAlign, iasm.Module.GetAppResource("", "정렬"),
                         DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                     // X rulers take vertical alignment values.
                     RulerXAlign.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_VAlign));
@@ -509,7 +509,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else
                 {
                     //Y
-                    DrawEditorStyle.TextBoxExStyle(RulerYAlign, velrania.Module.GetAppResource("", "정렬"),
+                    DrawEditorStyle.TextBoxExStyle(RulerYAlign, iasm.Module.GetAppResource("", "정렬"),
                         DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                     // Y rulers take horizontal alignment values.
                     RulerYAlign.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_HAlign));
@@ -528,7 +528,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ShowText)
             {
                 //Text
-                DrawEditorStyle.TextBoxExStyle(isText, velrania.Module.GetAppResource("", "표시 여부"),
+                DrawEditorStyle.TextBoxExStyle(isText, iasm.Module.GetAppResource("", "표시 여부"),
                           DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Char_CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                 isText.CheckBoxTitle = "";
                 // Hiding text greys out the text style and all number format groups. If
@@ -567,7 +567,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ShowDisplayType)
             {
                 //Number Format
-                DrawEditorStyle.TextBoxExStyle(DisplayType, velrania.Module.GetAppResource("", "데이터 종류"),
+                DrawEditorStyle.TextBoxExStyle(DisplayType, iasm.Module.GetAppResource("", "데이터 종류"),
                            120, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 DisplayType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_NumberFormatTypes));
                 DisplayType.EventTextChanged = (TextBoxEx e) =>
@@ -595,7 +595,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 DisplayType.Text = ((int)DrawData.NumberFormat.DisplayType).ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(UpCount, velrania.Module.GetAppResource("", "정수 개수"),
+                DrawEditorStyle.TextBoxExStyle(UpCount, iasm.Module.GetAppResource("", "정수 개수"),
                     120, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
                 // At least one integer digit is required, up to 100.
                 UpCount.NumberArea = new double[] { 1, 100 };
@@ -607,7 +607,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 UpCount.Text = DrawData.NumberFormat.UpCount.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(DownCount, velrania.Module.GetAppResource("", "소수점 개수"),
+                DrawEditorStyle.TextBoxExStyle(DownCount, iasm.Module.GetAppResource("", "소수점 개수"),
                        120, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
                 // The number of decimal places may be 0, for whole numbers, up to 100.
                 DownCount.NumberArea = new double[] { 0, 100 };
@@ -619,7 +619,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 DownCount.Text = DrawData.NumberFormat.DownCount.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(UsedFillZero, velrania.Module.GetAppResource("", "0으로 채우기"),
+                DrawEditorStyle.TextBoxExStyle(UsedFillZero, iasm.Module.GetAppResource("", "0으로 채우기"),
                       120, InputMode.Char_CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                 UsedFillZero.EventTextChanged = (e) =>
                 {
@@ -642,7 +642,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 UsedFillZero.Text = DrawData.NumberFormat.UsedFillZero.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(UsedComma, velrania.Module.GetAppResource("", "천단위 표시"),
+                DrawEditorStyle.TextBoxExStyle(UsedComma, iasm.Module.GetAppResource("", "천단위 표시"),
                       120, InputMode.Char_CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                 UsedComma.EventTextChanged = (e) =>
                 {
@@ -652,7 +652,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 UsedComma.Text = DrawData.NumberFormat.UsedComma.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(Exp_UpCount, velrania.Module.GetAppResource("", "앞자리 개수"),
+                DrawEditorStyle.TextBoxExStyle(Exp_UpCount, iasm.Module.GetAppResource("", "앞자리 개수"),
                       120, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
                 // The exponent format needs at least 1 leading digit, up to 100.
                 Exp_UpCount.NumberArea = new double[] { 1, 100 };
@@ -664,7 +664,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 Exp_UpCount.Text = DrawData.NumberFormat.Exp_UpCount.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(Exp_DownCount, velrania.Module.GetAppResource("", "뒷자리 개수"),
+                DrawEditorStyle.TextBoxExStyle(Exp_DownCount, iasm.Module.GetAppResource("", "뒷자리 개수"),
                           120, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
                 // Unlike the normal decimal count, the exponent format needs at least 1 trailing
                 // digit.
@@ -682,7 +682,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (ShowRulerSnap)
             {
-                DrawEditorStyle.TextBoxExStyle(isRulerSnapGrid, velrania.Module.GetAppResource("", "표시 여부"),
+                DrawEditorStyle.TextBoxExStyle(isRulerSnapGrid, iasm.Module.GetAppResource("", "표시 여부"),
                       DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Char_CheckBox, DrawEditorStyle.Style_SettingTextboxWidth);
                 isRulerSnapGrid.CheckBoxTitle = "";
                 // Turning the grid off greys out its colour/width and dash groups but keeps their
@@ -700,7 +700,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 isRulerSnapGrid.Text = DrawData.isRulerSnapGrid.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(RulerSnapGridColor, velrania.Module.GetAppResource("", "색상"),
+                DrawEditorStyle.TextBoxExStyle(RulerSnapGridColor, iasm.Module.GetAppResource("", "색상"),
                     DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_CommonCode, DrawEditorStyle.Style_SettingTextboxWidth);
                 RulerSnapGridColor.EventTextChanged = (e) =>
                 {
@@ -710,7 +710,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 RulerSnapGridColor.Text = DrawData.RulerSnapGridColor.ToSystemColorTransMediaColor();
                 
 
-                DrawEditorStyle.TextBoxExStyle(RulerSnapGridWidth, velrania.Module.GetAppResource("", "두께"),
+                DrawEditorStyle.TextBoxExStyle(RulerSnapGridWidth, iasm.Module.GetAppResource("", "두께"),
                     DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Int, DrawEditorStyle.Style_SettingTextboxWidth);
                 // Grid line width has the same 1 to 20 limit as tick width.
                 RulerSnapGridWidth.NumberArea = new double[] { 1, 20 };
@@ -722,7 +722,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 RulerSnapGridWidth.Text = DrawData.RulerSnapGridWidth.ToString();
                 
 
-                DrawEditorStyle.TextBoxExStyle(RulerSnapDashStyle, velrania.Module.GetAppResource("", "대시"),
+                DrawEditorStyle.TextBoxExStyle(RulerSnapDashStyle, iasm.Module.GetAppResource("", "대시"),
                     DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 RulerSnapDashStyle.IsComboxCustomMode = true;
                 RulerSnapDashStyle.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;

@@ -74,7 +74,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
         public void LoadData(BD_AxisScale Scale, BD_GraphXYRulerGDI LargeRuler, BD_GraphXYRulerGDI SmallRuler,bool isX) {
             if (Scale != null) {
                 //눈금
-                sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("","스케일"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","스케일"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
                 bool HaveOther = false;
                 double HaveOtherBottomMargin = 0;
@@ -99,27 +99,27 @@ namespace sydetro.Wpf.Tool.BDEditor {
 
                 if (this.UsedUnit.Visibility == Visibility.Visible && this.Unit.Visibility == Visibility.Visible) {
                     //단위눈금
-                    sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("","단위 눈금"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+                    sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","단위 눈금"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                     if(isX == false)
                         sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5,0, 0, 5),UsedUnit, Unit));
                     else
                         sp.Children.Add(DrawEditorStyle.GroupitemCreate(true,true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,DrawEditorStyle.Style_SettingTextboxLeftMargin,new Thickness(5,0,0,5), UsedUnit, Unit));
                 }
 
-                DrawEditorStyle.TextBoxExStyle(UerRate, velrania.Module.GetAppResource("", "영역 비율"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(UerRate, iasm.Module.GetAppResource("", "영역 비율"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
                 // The area share is a percentage, limited to 0 to 100; 40 means the axis takes 40%
                 // of the area.
                 UerRate.NumberArea = new double[] { 0, 100 };
                 UerRate.Unit = "%";
                 UerRate.FocusShowToolTip = true;
-                UerRate.DescText = velrania.Module.GetAppResource("", "축 범위를 퍼센트로 지정 합니다.");
+                UerRate.DescText = iasm.Module.GetAppResource("", "축 범위를 퍼센트로 지정 합니다.");
                 UerRate.EventTextChanged = delegate (TextBoxEx e) {
                     Scale.UserRate = e.Text.ToDouble();
                     FireEventPropertyChanged();
                 };
                 UerRate.Text = Scale.UserRate.ToString();
 
-                DrawEditorStyle.TextBoxExStyle(ScaleType, velrania.Module.GetAppResource("", "타입"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(ScaleType, iasm.Module.GetAppResource("", "타입"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo, DrawEditorStyle.Style_SettingTextboxWidth);
                 ScaleType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_AxisScaleTypes));
                 // The Min and Max boxes are greyed only for Auto and enabled only for Set; any
                 // other scale type leaves their look unchanged.
@@ -135,7 +135,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
                 // back with ToInteger.
                 ScaleType.Text = ((int)Scale.ScaleType).ToString();
 
-                DrawEditorStyle.TextBoxExStyle(Min, velrania.Module.GetAppResource("", "최소값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(Min, iasm.Module.GetAppResource("", "최소값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
                 // Min and Max accept any double, and nothing here keeps Min below Max.
                 Min.NumberArea = new double[] { double.MinValue, double.MaxValue };
                 Min.EventTextChanged = delegate (TextBoxEx e) {
@@ -144,7 +144,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
                 };
                 Min.Text = Scale.Min.ToString();
 
-                DrawEditorStyle.TextBoxExStyle(Max, velrania.Module.GetAppResource("", "최대값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(Max, iasm.Module.GetAppResource("", "최대값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
                 Max.NumberArea = new double[] { double.MinValue, double.MaxValue };
                 Max.EventTextChanged = delegate (TextBoxEx e) {
                     Scale.Max = e.Text.ToDouble();
@@ -152,7 +152,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
                 };
                 Max.Text = Scale.Max.ToString();
 
-                DrawEditorStyle.TextBoxExStyle(UsedUnit, velrania.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(UsedUnit, iasm.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
                 UsedUnit.EventTextChanged = delegate (TextBoxEx e) {
                     Scale.UsedUnit = e.Text.ToBool();
                     // Unit is greyed out while unit ticks are off, but its stored value is kept.
@@ -163,7 +163,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
 
                 UsedUnit.Text = Scale.UsedUnit.ToString();
 
-                DrawEditorStyle.TextBoxExStyle(Unit, velrania.Module.GetAppResource("", "눈금 값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(Unit, iasm.Module.GetAppResource("", "눈금 값"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
                 // The tick step is at least 1, so a non-positive step cannot be entered here.
                 Unit.NumberArea = new double[] { 1, double.MaxValue };
                 Unit.EventTextChanged = delegate (TextBoxEx e) {
@@ -178,8 +178,8 @@ namespace sydetro.Wpf.Tool.BDEditor {
             // that moment, not when LoadData runs.
             TabControl tc = new TabControl();
 
-            TabItem tab1 = new TabItem(); tab1.Header = velrania.Module.GetAppResource("", "큰눈금");
-            TabItem tab2 = new TabItem(); tab2.Header = velrania.Module.GetAppResource("", "작은눈금");
+            TabItem tab1 = new TabItem(); tab1.Header = iasm.Module.GetAppResource("", "큰눈금");
+            TabItem tab2 = new TabItem(); tab2.Header = iasm.Module.GetAppResource("", "작은눈금");
 
             // The handler is attached before the tabs are added so the first tab's selection is
             // caught and its editor is built.

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using talroRo.UI;
-using ixsaFen;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
@@ -35,8 +33,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         public User_BD_MultiPageKey()
         {
             InitializeComponent();
-            btnadd.Text = velrania.Module.GetAppResource("","추가");
-            btndelete.Text = velrania.Module.GetAppResource("", "삭제");
+            btnadd.Text = iasm.Module.GetAppResource("","추가");
+            btndelete.Text = iasm.Module.GetAppResource("", "삭제");
         }
         /// <summary>
         /// Must be called once, after construction and before any button or grid event fires. Every
@@ -54,12 +52,12 @@ namespace sydetro.Wpf.Tool.BDEditor
             TextBoxEx textBoxEx_Name = new TextBoxEx();
             TextBoxEx textBoxEx_Title = new TextBoxEx();
 
-            this.sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "다중 화면"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
+            this.sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "다중 화면"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
            DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
             this.sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 5),
                       textBoxEx_Option));
-            DrawEditorStyle.TextBoxExStyle(textBoxEx_Option, velrania.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ListCode, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(textBoxEx_Option, iasm.Module.GetAppResource("", "사용 여부"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ListCode, DrawEditorStyle.Style_SettingTextboxWidth);
             textBoxEx_Option.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_ScreenOptions));
 
             // The handler is attached before Text is assigned below, so that assignment already
@@ -104,13 +102,13 @@ namespace sydetro.Wpf.Tool.BDEditor
             dg.BorderBrush = new SolidColorBrush(DrawEditorStyle.Style_SettingMainBorder);
 
             DataGridTemplateColumn DataGridColumn_Number = new DataGridTemplateColumn();
-            DataGridColumn_Number.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "번호"));
+            DataGridColumn_Number.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "번호"));
             DataGridColumn_Number.CellTemplate = CreateDefault("Number");
             DataGridColumn_Number.Width = new DataGridLength(40, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridColumn_Number);
 
             DataGridTemplateColumn DataGridColumn_Title = new DataGridTemplateColumn();
-            DataGridColumn_Title.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "명칭"));
+            DataGridColumn_Title.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "명칭"));
             DataGridColumn_Title.CellTemplate = CreateDefault("Title");
             DataGridColumn_Title.Width = new DataGridLength(150, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(DataGridColumn_Title);
@@ -224,7 +222,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             if (datagrid.SelectedItem != null)
             {
-                if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     DatagridViewInfo view = datagrid.SelectedItem as DatagridViewInfo;
                     ScData.MultiPageInfo.Keyinfos.Remove(view.Tag as sydetro.Type.BD_MultiScreenPage);

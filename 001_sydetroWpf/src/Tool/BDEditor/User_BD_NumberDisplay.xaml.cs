@@ -108,7 +108,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             //항목 단위
             sp.Children.Add(
                 DrawEditorStyle.GroupCreate(
-                velrania.Module.GetAppResource("", "단위", "", "", ""),
+                iasm.Module.GetAppResource("", "단위", "", "", ""),
                 DrawEditorStyle.Style_SettingTitleSize,
                 DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                 DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(),
@@ -156,7 +156,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             DrawEditorStyle.TextBoxExStyle(
                 m_ControlStyle: UsedSystemUnit,
-                m_Head_Title: velrania.Module.GetAppResource("", "시스템 설정 사용", "", "", ""),
+                m_Head_Title: iasm.Module.GetAppResource("", "시스템 설정 사용", "", "", ""),
                 m_HeadWidth: 120,
                 m_InputMode: InputMode.BOOLCOMBOBOX,
                 m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
@@ -180,7 +180,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             DrawEditorStyle.TextBoxExStyle(
                 m_ControlStyle: ShowUnit,
-                m_Head_Title: velrania.Module.GetAppResource("", "표시 여부", "", "", ""),
+                m_Head_Title: iasm.Module.GetAppResource("", "표시 여부", "", "", ""),
                 m_HeadWidth: 120,
                 m_InputMode: InputMode.BOOLCOMBOBOX,
                 m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
@@ -197,7 +197,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             
             DrawEditorStyle.TextBoxExStyle(
                 m_ControlStyle: DisplayUnit,
-                m_Head_Title: velrania.Module.GetAppResource("", "단위명", "", "", ""),
+                m_Head_Title: iasm.Module.GetAppResource("", "단위명", "", "", ""),
                 m_HeadWidth: 120,
                 m_InputMode: InputMode.STRING,
                 m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
@@ -215,7 +215,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             #region 단위 간격
             DrawEditorStyle.TextBoxExStyle(
                 m_ControlStyle: UnitMargin,
-                m_Head_Title: velrania.Module.GetAppResource("", "간격", "", "", ""),
+                m_Head_Title: iasm.Module.GetAppResource("", "간격", "", "", ""),
                 m_HeadWidth: 120,
                 m_InputMode: InputMode.INTEGER,
                 m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using ixsaFen;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
@@ -61,7 +60,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         public void LoadData(BD_NumberFormat DrawData)
         {
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "표시"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "표시"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
              DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
             if (ShowUsedSystemSetting == true)
@@ -95,7 +94,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (ShowUsedSystemSetting == true)
             {
-                DrawEditorStyle.TextBoxExStyle(UsedSystemSetting, velrania.Module.GetAppResource("", "시스템 설정 사용"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.TextBoxExStyle(UsedSystemSetting, iasm.Module.GetAppResource("", "시스템 설정 사용"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
                 UsedSystemSetting.EventTextChanged = (e) =>
                 {
 
@@ -120,7 +119,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 };
                 UsedSystemSetting.Text = DrawData.UsedSystemSetting.ToString();
             }
-            DrawEditorStyle.TextBoxExStyle(DisplayType, velrania.Module.GetAppResource("", "데이터 종류"), 120, InputMode.ListCode, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(DisplayType, iasm.Module.GetAppResource("", "데이터 종류"), 120, InputMode.ListCode, DrawEditorStyle.Style_SettingTextboxWidth);
             DisplayType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_NumberFormatTypes));
             DisplayType.EventTextChanged = (e) =>
             {
@@ -149,7 +148,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             };
             DisplayType.Text = ((int)DrawData.DisplayType).ToString();
 
-            DrawEditorStyle.TextBoxExStyle(UpCount, velrania.Module.GetAppResource("", "정수 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(UpCount, iasm.Module.GetAppResource("", "정수 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
             // NumberArea gives the allowed range, here 1 to 100 integer digits. The decimal-digit
             // count below allows 0.
             UpCount.NumberArea = new double[] { 1, 100 };
@@ -160,7 +159,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 FireEventPropertyChanged();
             };
             UpCount.Text = DrawData.UpCount.ToString();
-            DrawEditorStyle.TextBoxExStyle(DownCount, velrania.Module.GetAppResource("", "소수점 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(DownCount, iasm.Module.GetAppResource("", "소수점 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
             DownCount.NumberArea = new double[] { 0, 100 };
             DownCount.EventTextChanged = (e) =>
             {
@@ -170,7 +169,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             };
             DownCount.Text = DrawData.DownCount.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(UsedFillZero, velrania.Module.GetAppResource("", "0으로 채우기"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(UsedFillZero, iasm.Module.GetAppResource("", "0으로 채우기"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
             UsedFillZero.EventTextChanged = (e) =>
             {
 
@@ -189,7 +188,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             };
             UsedFillZero.Text = DrawData.UsedFillZero.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(UsedComma, velrania.Module.GetAppResource("", "천단위 표시"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(UsedComma, iasm.Module.GetAppResource("", "천단위 표시"), 120, InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
             UsedComma.EventTextChanged = (e) =>
             {
 
@@ -201,7 +200,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-            DrawEditorStyle.TextBoxExStyle(Exp_UpCount, velrania.Module.GetAppResource("", "앞자리 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(Exp_UpCount, iasm.Module.GetAppResource("", "앞자리 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
             Exp_UpCount.NumberArea = new double[] { 1, 100 };
             Exp_UpCount.EventTextChanged = (e) =>
             {
@@ -210,7 +209,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 FireEventPropertyChanged();
             };
             Exp_UpCount.Text = DrawData.Exp_UpCount.ToString();
-            DrawEditorStyle.TextBoxExStyle(Exp_DownCount, velrania.Module.GetAppResource("", "뒷자리 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(Exp_DownCount, iasm.Module.GetAppResource("", "뒷자리 개수"), 120, InputMode.Number, DrawEditorStyle.Style_SettingTextboxWidth);
             Exp_DownCount.NumberArea = new double[] { 1, 100 };
             Exp_DownCount.EventTextChanged = (e) =>
             {

@@ -7,7 +7,6 @@ namespace sydetro.Wpf.Tool.BDEditor {
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Media;
-    using static sydetro.Type.ControlData;
     /// <summary>
     /// User_BD_OrbitGraph.xaml에 대한 상호 작용 논리
     /// </summary>
@@ -33,19 +32,19 @@ namespace sydetro.Wpf.Tool.BDEditor {
         /// </summary>
         public void LoadData(BD_OrbitGraph DrawData) {
 
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("","서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), LineColor, LineWidth));
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), LineDash));
 
-            DrawEditorStyle.TextBoxExStyle(LineColor, velrania.Module.GetAppResource("","색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource("","색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
             LineColor.EventTextChanged = delegate (TextBoxEx e) {
                 DrawData.LineColor = e.Text.ToStringARGBToColor();
                 FireEventPropertyChanged();
             };
             LineColor.Text = DrawData.LineColor.ToSystemColorTransMediaColor();
 
-            DrawEditorStyle.TextBoxExStyle(LineWidth, velrania.Module.GetAppResource("","두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineWidth, iasm.Module.GetAppResource("","두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Decimal, DrawEditorStyle.Style_SettingTextboxWidth);
             // Line width is limited to 0.1 to 20.
             LineWidth.NumberArea = new double[] { 0.1, 20 };
             LineWidth.EventTextChanged = delegate (TextBoxEx e) {
@@ -54,7 +53,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
             };
             LineWidth.Text = DrawData.LineWidth.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineDash, velrania.Module.GetAppResource("","대시"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource("","대시"), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo, DrawEditorStyle.Style_SettingTextboxWidth);
             // Custom mode lets the combo show drawn preview images in place of the dash type
             // names.
             LineDash.IsComboxCustomMode = true;

@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System;
@@ -50,8 +49,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             // Button captions are set at construction, but the grid and group rows are filled only
             // when LoadData is called.
             this.InitializeComponent();
-            btnadd.Text = velrania.Module.GetAppResource("", "추가", "", "", "");
-            btndelete.Text = velrania.Module.GetAppResource("", "삭제", "", "", "");
+            btnadd.Text = iasm.Module.GetAppResource("", "추가", "", "", "");
+            btndelete.Text = iasm.Module.GetAppResource("", "삭제", "", "", "");
         }
 
         /// <summary>
@@ -70,7 +69,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             //헤더
             sp.Children.Add(
                 DrawEditorStyle.GroupCreate(
-                velrania.Module.GetAppResource("", "그룹", "", "", ""),
+                iasm.Module.GetAppResource("", "그룹", "", "", ""),
                 DrawEditorStyle.Style_SettingTitleSize,
                 DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                 DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(),
@@ -93,7 +92,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             #region 항목 명칭
             DrawEditorStyle.TextBoxExStyle(
                 m_ControlStyle: GroupTitle,
-                m_Head_Title: velrania.Module.GetAppResource("", "명칭", "", "", ""),
+                m_Head_Title: iasm.Module.GetAppResource("", "명칭", "", "", ""),
                 m_HeadWidth: DrawEditorStyle.Style_SettingTextboxHeadWidth,
                 m_InputMode: sydetro.Type.InputMode.STRING,
                 m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
@@ -116,19 +115,19 @@ namespace sydetro.Wpf.Tool.BDEditor
             dg.BorderBrush = new SolidColorBrush(DrawEditorStyle.Style_SettingMainBorder);
 
             DataGridTemplateColumn clm1 = new DataGridTemplateColumn();
-            clm1.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "순서", "", "", ""));
+            clm1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "순서", "", "", ""));
             clm1.CellTemplate = CreateDefault("Number");
             clm1.Width = new DataGridLength(40, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(clm1);
 
             DataGridTemplateColumn clm2 = new DataGridTemplateColumn();
-            clm2.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "명칭", "", "", ""));
+            clm2.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "명칭", "", "", ""));
             clm2.CellTemplate = CreateDefault("Title");
             clm2.Width = new DataGridLength(150, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(clm2);
 
             DataGridTemplateColumn clm4 = new DataGridTemplateColumn();
-            clm4.HeaderTemplate = CreateHeader(velrania.Module.GetAppResource("", "서식", "", "", ""));
+            clm4.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "서식", "", "", ""));
             clm4.CellTemplate = CreateButtonBox();
             clm4.Width = new DataGridLength(50, DataGridLengthUnitType.Pixel);
             dg.Columns.Add(clm4);
@@ -191,7 +190,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (ExtensionString.IsNullOrEmpty(GroupTitle.Text))
             {
                 //명칭을 입력 하세요.
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "명칭을 입력 하세요.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "명칭을 입력 하세요.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
 
@@ -200,7 +199,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (data != null)
             {
                 //같은 명칭이 존재 합니다.
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "같은 명칭이 존재 합니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "같은 명칭이 존재 합니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
 
@@ -232,7 +231,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             // Deletion removes the selected row from both the model and the grid, then renumbers
             // so numbers stay contiguous, e.g. 1, 2, 3 becomes 1, 2 after removing row 2.
-            if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""),
+            if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""),
                 MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 // Relies on a row being selected; with no selection SelectNumber is null and the

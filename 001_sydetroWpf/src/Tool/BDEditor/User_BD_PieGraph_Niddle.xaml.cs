@@ -3,9 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -7,9 +7,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using sydetro.Type;
-using velrania;
-using velrania.Win;
 using Microsoft.Win32;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -11,7 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using velrania;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,10 +1,9 @@
-using velrania;
 using sydetro.Type;
-using sydetro.Wpf.Controls.UI;
 using sydetro.Wpf.Tool.UI;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,10 +1,10 @@
-using velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -90,7 +90,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             #region 초기입력
 
-            DrawEditorStyle.TextBoxExStyle(Direct, velrania.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(Direct, iasm.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
             Direct.ListData = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_BarDirect));
             // Handlers are attached before each initial Text is set, so loading can already write
             // back to drawData and raise the change event.
@@ -121,7 +121,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // the display name.
             Direct.Text = drawData.Direct.ToInteger().ToString();
 
-            DrawEditorStyle.TextBoxExStyle(VertiDataDirect, velrania.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(VertiDataDirect, iasm.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
             // VertiDataDirect is filled from BD_BarHori and HoriDataDirect from BD_BarVerti, each
             // paired with the setter that casts to the same enum type.
             VertiDataDirect.ListData = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_BarHori));
@@ -132,7 +132,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             };
             VertiDataDirect.Text = drawData.VertiDataDirect.ToInteger().ToString();
 
-            DrawEditorStyle.TextBoxExStyle(HoriDataDirect, velrania.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(HoriDataDirect, iasm.Module.GetAppResource("", "방향"), 120, InputMode.ComboBoxList, DrawEditorStyle.Style_SettingTextboxWidth);
             HoriDataDirect.ListData = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_BarVerti));
             HoriDataDirect.EventTextChanged = (o) =>
             {

@@ -6,10 +6,9 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
-using velrania;
 
 using sydetro;
-using ixsaFen;
+using static sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.BDEditor;
 using sydetro.Wpf.Tool.UI;
@@ -63,7 +62,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             DrawData = m_DrawData;
 
             //종류
-            sp.Children.Add(DrawEditorStyle.GroupCreate(Module.GetAppResource(eResourceSyntax.UI, "종류"),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(Module.GetAppResource("", "종류"),
 
                DrawEditorStyle.Style_SettingTitleSize,
                DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
@@ -108,7 +107,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // The key picker needs the main form and the editor's LastProjectData, so it is
             // created only here and not as a field initializer like the text boxes.
             RPMKey = new User_KeySelected(m_FrmMain, m_drawEditor, m_drawEditor.LastProjectData);
-            RPMKey.TitleName = Module.GetAppResource(eResourceSyntax.UI, "RPM 키");
+            RPMKey.TitleName = Module.GetAppResource("", "RPM 키");
             // Only points classified as ASYN_FFT_WAVETDATA are offered as the RPM reference.
             RPMKey.LoadData(DrawData.RPMKey, new List<PointDataClassify> { PointDataClassify.ASYN_FFT_WAVETDATA });
             RPMKey.Width = 545;
@@ -118,7 +117,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-            DrawEditorStyle.TextBoxExStyle(DataTypes, Module.GetAppResource(eResourceSyntax.UI, "필터", ""),
+            DrawEditorStyle.TextBoxExStyle(DataTypes, Module.GetAppResource("", "필터", ""),
                          DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             DataTypes.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_WaveFFTDataType));
             // The combo box carries each enum's integer value as its text, so the value is cast
@@ -139,7 +138,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             FFTScale.Text =  DrawData.FFTScale.ToString();
 
             
-            DrawEditorStyle.TextBoxExStyle(FFTWindowType, Module.GetAppResource(eResourceSyntax.UI, "변환 종류"), 
+            DrawEditorStyle.TextBoxExStyle(FFTWindowType, Module.GetAppResource("", "변환 종류"), 
                 DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             FFTWindowType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTWindowType));
             FFTWindowType.EventTextChanged = (e) => { DrawData.FFTWindowType = (BD_FFTWindowType)e.Text.ToInteger(); };
@@ -153,7 +152,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
 
-            DrawEditorStyle.TextBoxExStyle(SampleRev, Module.GetAppResource(eResourceSyntax.UI, "SampleRev"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(SampleRev, Module.GetAppResource("", "SampleRev"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.DOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             SampleRev.NumberArea = new double[] { double.MinValue, double.MaxValue };
             SampleRev.EventTextChanged = (e) => { DrawData.SampleRev = e.Text.ToDouble(); };
             SampleRev.Text =  DrawData.SampleRev.ToString();
@@ -192,7 +191,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             MaxFreq.EventTextChanged = (e) => { DrawData.MaxFreq = e.Text.ToDouble(); ; };
             MaxFreq.Text =  DrawData.MaxFreq.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(FFType, Module.GetAppResource(eResourceSyntax.UI, "표시"),
+            DrawEditorStyle.TextBoxExStyle(FFType, Module.GetAppResource("", "표시"),
                         DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             FFType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTXType));
             FFType.EventTextChanged = (e) => { DrawData.FFType = (BD_FFTXType)e.Text.ToInteger(); };
@@ -200,7 +199,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             FFType.Text =  ((int)DrawData.FFType).ToString();
 
 
-            DrawEditorStyle.TextBoxExStyle(isBoiler, Module.GetAppResource(eResourceSyntax.UI, "보일러 사용"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.BOOL, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(isBoiler, Module.GetAppResource("", "보일러 사용"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.BOOL, DrawEditorStyle.Style_SettingTextboxWidth);
             // Boiler mode changes which fields apply under the Async type, so the dimming is
             // recomputed here as well as when the type changes.
             isBoiler.EventTextChanged = (e) => { DrawData.isBoiler = e.Text.ToBool(); DataTypesChange(); ; };

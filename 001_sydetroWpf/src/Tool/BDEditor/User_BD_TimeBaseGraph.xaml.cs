@@ -61,7 +61,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             DrawData = m_DrawData;
 
             //타이틀
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "종류"),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "종류"),
                                                 DrawEditorStyle.Style_SettingTitleSize, 
                                                 DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                                 DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(),1,
@@ -76,7 +76,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                               DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), Filter, DataTypes));
 
             // 변수
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("","변수"),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","변수"),
                                                     DrawEditorStyle.Style_SettingTitleSize, 
                                                     DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                                     DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
@@ -93,7 +93,7 @@ namespace sydetro.Wpf.Tool.BDEditor
              
 
             // 센서
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "센서"),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "센서"),
                                                 DrawEditorStyle.Style_SettingTitleSize, 
                                                 DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                                 DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
@@ -106,7 +106,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
             //=== 필터
-            DrawEditorStyle.TextBoxExStyle(Filter, velrania.Module.GetAppResource("","필터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(Filter, iasm.Module.GetAppResource("","필터"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
             Filter.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_ChartsDataTypes));
             // Filter and DataTypes both call FilterDataTypesCheck, because the fields that apply
             // depend on the two values together.
@@ -126,7 +126,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
             //=== 데이타타입
-            DrawEditorStyle.TextBoxExStyle(DataTypes, velrania.Module.GetAppResource("","타입"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(DataTypes, iasm.Module.GetAppResource("","타입"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
             DataTypes.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_WaveFFTDataType));
             DataTypes.EventTextChanged = new Action<Tool.UI.TextBoxEx>(e =>
             {
@@ -162,7 +162,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             RPM.Text = DrawData.RPM.ToString();
 
             //=== SampleRev
-            DrawEditorStyle.TextBoxExStyle(SampleRev, velrania.Module.GetAppResource("","SampleRev"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(SampleRev, iasm.Module.GetAppResource("","SampleRev"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             SampleRev.NumberArea = new double[] { double.MinValue, double.MaxValue };
             SampleRev.EventTextChanged = new Action<Tool.UI.TextBoxEx>(e =>
             {
@@ -194,7 +194,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             Rev.Text = DrawData.Rev.ToString();
 
             //=== Angle
-            DrawEditorStyle.TextBoxExStyle(Angle, velrania.Module.GetAppResource("","각도"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(Angle, iasm.Module.GetAppResource("","각도"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             Angle.NumberArea = new double[] { double.MinValue, double.MaxValue };
             Angle.EventTextChanged = new Action<Tool.UI.TextBoxEx>(e =>
             {
@@ -204,7 +204,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             Angle.Text = DrawData.Angle.ToString();
 
             //=== FFTWindowType
-            DrawEditorStyle.TextBoxExStyle(FFTWindowType, velrania.Module.GetAppResource("","변환 종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(FFTWindowType, iasm.Module.GetAppResource("","변환 종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
             FFTWindowType.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_FFTWindowType));
             FFTWindowType.EventTextChanged = new Action<Tool.UI.TextBoxEx>(e =>
             {
@@ -224,7 +224,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             amp.Text = DrawData.amp.ToString();
 
             //=== XRange
-            DrawEditorStyle.TextBoxExStyle(XRange, velrania.Module.GetAppResource("","X축 범위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(XRange, iasm.Module.GetAppResource("","X축 범위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             // XRange is measured in seconds and is limited to zero or more.
             XRange.NumberArea = new double[] { 0, double.MaxValue };
             XRange.Unit = "sec";
@@ -247,7 +247,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             SensorRev.Text = DrawData.SensorRev.ToString();
 
             //=== SensorRevColor
-            DrawEditorStyle.TextBoxExStyle(SensorRevColor, velrania.Module.GetAppResource("","색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputCOLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(SensorRevColor, iasm.Module.GetAppResource("","색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputCOLOR, DrawEditorStyle.Style_SettingTextboxWidth);
             SensorRevColor.EventTextChanged = new Action<Tool.UI.TextBoxEx>(e =>
             {
                 DrawData.SensorRevColor = e.Text.ToStringARGBToColor();

@@ -53,7 +53,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public void LoadData(Type.BD_TimebaseXYGraph DrawData)
         {
             //=== 서식    
-            sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "서식"),
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "서식"),
                                               DrawEditorStyle.Style_SettingTitleSize,
                                               DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(),
                                               DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1,
@@ -67,7 +67,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                                DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0),LineDash));
 
             //=== 색상
-            DrawEditorStyle.TextBoxExStyle(LineColor, velrania.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputCOLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputCOLOR, DrawEditorStyle.Style_SettingTextboxWidth);
             LineColor.EventTextChanged = new System.Action<Tool.UI.TextBoxEx>(e =>
             {
                 DrawData.LineColor = e.Text.ToStringARGBToColor();
@@ -77,7 +77,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineColor.Text = DrawData.LineColor.ToSystemColorTransMediaColor();
 
             //=== 두께
-            DrawEditorStyle.TextBoxExStyle(LineWidth, velrania.Module.GetAppResource("", "두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineWidth, iasm.Module.GetAppResource("", "두께"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputDOUBLE, DrawEditorStyle.Style_SettingTextboxWidth);
             // Line width is limited to between 0.1 and 20.
             LineWidth.NumberArea = new double[] { 0.1, 20 };
             LineWidth.EventTextChanged = new System.Action<Tool.UI.TextBoxEx>(e =>
@@ -89,7 +89,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineWidth.Text = DrawData.LineWidth.ToString();
 
             //=== 대시
-            DrawEditorStyle.TextBoxExStyle(LineDash, velrania.Module.GetAppResource("", "대시"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource("", "대시"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.InputEDIT, DrawEditorStyle.Style_SettingTextboxWidth);
             // In custom mode the combo box holds rendered Image previews instead of text entries
             // from ListData. The selected dash therefore comes from each image's Tag, not from the
             // box text.

@@ -25,8 +25,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         public WindowsTabTreeview()
         {
             this.InitializeComponent();
-            gr_default.HeaderText2 = velrania.Module.GetAppResource("", "기본");
-            gr_expander.HeaderText2 = velrania.Module.GetAppResource("", "확장");
+            gr_default.HeaderText2 = iasm.Module.GetAppResource("", "기본");
+            gr_expander.HeaderText2 = iasm.Module.GetAppResource("", "확장");
         }
         /// <summary>
         /// Adds every tab to the basic or extended group by its isDefault flag, then selects

@@ -1,6 +1,4 @@
-using velrania;
 using sydetro.Type;
-using sydetro.Wpf.Tool.Base;
 using sydetro.Wpf.Tool.UI;
 using System;
 using System.Collections.Generic;
@@ -8,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -11,6 +10,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -1,5 +1,4 @@
 using sydetro.Type;
-using sydetro.Win.HelixToolkitEx.wpf;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using sydetro.Wpf.Extension;
 using sydetro.Wpf.Tool.UI;
 using System.Windows.Media.Effects;
 using System.IO;
-using sydetro.Type.Geometry;
 using System.Windows.Media.Media3D;
 using HelixToolkit.Wpf;
 using System.Windows.Interop;
@@ -55,8 +53,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 TreeDebug = false
             };
             trmain.Items.Add(mainTree);
-            mainTree.Items.Add(CreateTopTreeItem(ImageLibraryTypes.BaseImage, velrania.Module.GetAppResource("", "기본"), "Base", m_DefalutIcon, m_DefalutIcon));
-            mainTree.Items.Add(CreateTopTreeItem(ImageLibraryTypes.CustomImage, velrania.Module.GetAppResource("", "사용자정의"), "Custom", CustomIcon, CustomIcon));
+            mainTree.Items.Add(CreateTopTreeItem(ImageLibraryTypes.BaseImage, iasm.Module.GetAppResource("", "기본"), "Base", m_DefalutIcon, m_DefalutIcon));
+            mainTree.Items.Add(CreateTopTreeItem(ImageLibraryTypes.CustomImage, iasm.Module.GetAppResource("", "사용자정의"), "Custom", CustomIcon, CustomIcon));
 
 
             lstIMG.MouseLeftButtonDown += lst_MouseLeftButtonDown;
@@ -95,7 +93,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 cm = new ContextMenuEx();
                 MenuItemEx add = new MenuItemEx();
-                add.Header = velrania.Module.GetAppResource("", "폴더 추가");
+                add.Header = iasm.Module.GetAppResource("", "폴더 추가");
                 add.Click += add_Click;
                 add.Tag = trSelect;
                 cm.Items.Add(add);                
@@ -108,21 +106,21 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     cm = new ContextMenuEx();
                     MenuItemEx Imageadd = new MenuItemEx();
-                    Imageadd.Header = velrania.Module.GetAppResource("", "이미지 삽입");
+                    Imageadd.Header = iasm.Module.GetAppResource("", "이미지 삽입");
                     Imageadd.Click += Imageadd_Click;
                     Imageadd.Tag = trSelect;
                     cm.Items.Add(Imageadd);
                     cm.Items.Add(new Separator());
 
                     MenuItemEx Delete = new MenuItemEx();
-                    Delete.Header = velrania.Module.GetAppResource("", "폴더 삭제");
+                    Delete.Header = iasm.Module.GetAppResource("", "폴더 삭제");
                     Delete.InputGestureText = "Del";
                     Delete.Click += Delete_Click;
                     Delete.Tag = trSelect;
                     cm.Items.Add(Delete);
 
                     MenuItemEx Imagenamechange = new MenuItemEx();
-                    Imagenamechange.Header = velrania.Module.GetAppResource("", "이름 변경");
+                    Imagenamechange.Header = iasm.Module.GetAppResource("", "이름 변경");
                     Imagenamechange.InputGestureText = "F2";
                     Imagenamechange.Click += Imagenamechange_Click;
                     Imagenamechange.Tag = trSelect;
@@ -161,7 +159,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             string[] _Directorys = null;
             if (isFolder)
-                _Directorys = velrania.File.GetDirectory(item);
+                _Directorys = iasm.File.GetDirectory(item);
             else
                 _Directorys = new string[] { item };
             for (int i = 0; i < _Directorys.Length; i++)
@@ -169,7 +167,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 string Key = _Directorys[i];
                 var CreateSubitem = new TreeViewWithIcons();
                 CreateSubitem.IsExpanded = true;
-                CreateSubitem.HeaderText2 = velrania.File.GetFileLastPath(Key);
+                CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(Key);
                 CreateSubitem.NodeKey = NodeKey;
                 CreateSubitem.Tag = Key;
                 CreateSubitem.Icon = m_CustomIcon;
@@ -210,7 +208,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // shown again. The flag is cleared so the next edit is handled normally.
                         if (isEscape)
                         {
-                            CreateSubitem.Textbox.Text = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                            CreateSubitem.Textbox.Text = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                             isEscape = false;
                             return;
                         }
@@ -218,11 +216,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                         //변경 이벤트 처리
                         if (e.ReplaceEx(" ", "", false).IsNullOrEmpty())
                         {
-                            CreateSubitem.Textbox.Text = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                            CreateSubitem.Textbox.Text = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                         }
                         else if (e.IsNullOrEmpty())
                         {
-                            CreateSubitem.HeaderText2 = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                            CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                         }
                         else
                         {
@@ -231,29 +229,29 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 string ori = CreateSubitem.Tag.ToString();
                                 // des keeps the trailing backslash so it can be compared with Tag
                                 // values and with the folder names GetDirectory returns.
-                                string des = velrania.File.RemoveLastFilePath(Key) + e + "\\";
+                                string des = iasm.File.RemoveLastFilePath(Key) + e + "\\";
                                 if (ori == des)
                                 {
-                                    CreateSubitem.HeaderText2 = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                                    CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                                     return;
                                 }
                                 //해당 경로에 이름이 이미 있는지 확인.
-                                string[] dirs = velrania.File.GetDirectory(velrania.File.RemoveLastFilePath(ori), "", SearchOption.TopDirectoryOnly);
+                                string[] dirs = iasm.File.GetDirectory(iasm.File.RemoveLastFilePath(ori), "", SearchOption.TopDirectoryOnly);
                                 // A sibling folder with the new name already exists, so the old
                                 // header is restored and nothing is moved.
                                 if (dirs.Contains(des))
                                 {
-                                    CreateSubitem.HeaderText2 = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                                    CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                                     return;
                                 }
                                 if (isFileOpenCheck(ori))
                                 {
-                                    CreateSubitem.HeaderText2 = velrania.File.GetFileLastPath(CreateSubitem.Tag.ToString());
+                                    CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                                     return;
                                 }
 
                                 //파일 가지고 있는지 확인
-                                string[] files = velrania.File.GetFiles(ori);
+                                string[] files = iasm.File.GetFiles(ori);
                                 // The folder is announced as deleted before it is moved, so
                                 // listeners still see the files under the old path. The same node
                                 // is then announced as added under the new path. Passing ori and
@@ -261,8 +259,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 // rename.
                                 ImageLibraryTypes type = (ImageLibraryTypes)CreateSubitem.NodeKey.ToInteger();
                                 FireImageLibrary(ImageLibraryModifyTypes.FolderDelete, CreateSubitem);
-                                velrania.File.CreateDirectory(des);
-                                velrania.File.MoveDirectory(ori, des);
+                                iasm.File.CreateDirectory(des);
+                                iasm.File.MoveDirectory(ori, des);
                                 CreateSubitem.Tag = des;
                                 FireImageLibrary(ImageLibraryModifyTypes.FolderAdd, CreateSubitem, ori, des);
                                 CreateSubitem.HeaderText2 = e; 
@@ -386,7 +384,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             // The folder key is DataKey with its last segment removed. It must match a folder path
             // stored in Totalitems exactly.
-            string key = velrania.File.RemoveLastFilePath(DataKey);
+            string key = iasm.File.RemoveLastFilePath(DataKey);
             if (Totalitems.ContainsKey(key))
             {
                 Totalitems[key].IsSelected = true;
@@ -428,11 +426,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (tr == null) return;
             string Root = tr.Tag.ToString() ;
             //새폴더 번호 생성.
-            string[] _directors = velrania.File.GetDirectory(Root);
+            string[] _directors = iasm.File.GetDirectory(Root);
             // Names are tried as the base name followed by 1, 2, 3 and so on. The scan starts
             // again after each bump, so if names ending in 1 and 2 exist, 3 is used.
             int CheckNum = 1;
-            string Foldername = velrania.Module.GetAppResource("", "새폴더");
+            string Foldername = iasm.Module.GetAppResource("", "새폴더");
             string NewFolderName = Foldername + CheckNum.ToString();
             while (true)
             {
@@ -441,7 +439,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     // The candidate is lowercased before it is compared with the existing folder
                     // names.
-                    if (NewFolderName.ToLower() == velrania.File.GetFileLastPath(s))
+                    if (NewFolderName.ToLower() == iasm.File.GetFileLastPath(s))
                     {
                         isCheckFolderNam = true;
                         NewFolderName = Foldername + (++CheckNum).ToString();
@@ -454,7 +452,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 }
             }
             string resultlast = Root + @"\" + NewFolderName + @"\";
-            velrania.File.CreateDirectory(resultlast);
+            iasm.File.CreateDirectory(resultlast);
             string nkey = "";
             // A folder added under the Custom root belongs to library 1, and one added under the
             // Image root to library 2. Below that level the key stays empty.
@@ -486,7 +484,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             bool isDelete = false;
             if (isCheckFile)
             {
-                if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "파일이 존재 합니다. 삭제 하시겠습니까?"),
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "파일이 존재 합니다. 삭제 하시겠습니까?"),
                                       MessageBoxButton.YesNo,
                                       MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
@@ -508,7 +506,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 //이벤트.
                 FireImageLibrary(ImageLibraryModifyTypes.FolderDelete, DeleteItem);
 
-                velrania.File.DeleteDirectory(path, true);
+                iasm.File.DeleteDirectory(path, true);
                 (DeleteItem.Parent as TreeViewWithIcons).Items.Remove(DeleteItem);
                 if (DeleteItem == null) return;
                 if (DeleteItem.Tag == null) return;
@@ -543,11 +541,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             _imgs += ",*.PNG";
             _imgs += ",*.EMF";
             _imgs += ",*.WMF";
-            string mul = velrania.Module.GetAppResource("", "지원되는 모든 형식");
-            string sin = " " + velrania.Module.GetAppResource("", "이미지");
+            string mul = iasm.Module.GetAppResource("", "지원되는 모든 형식");
+            string sin = " " + iasm.Module.GetAppResource("", "이미지");
             // Any language setting other than the default uses fixed English labels in place of
             // the translated ones.
-            if (velrania.Language != "")
+            if (iasm.Language != "")
             {
                 mul = "All Images";
                 sin = "";
@@ -573,22 +571,22 @@ namespace sydetro.Wpf.Tool.BDEditor
             TreeViewWithIcons trSelect = cm.Tag as TreeViewWithIcons;
             OpenFileDialog openDlg = new OpenFileDialog();
             openDlg.Multiselect = true;
-            openDlg.Title = velrania.Module.GetAppResource("", "삽입");
+            openDlg.Title = iasm.Module.GetAppResource("", "삽입");
             openDlg.Filter = PictureFileFilter(false);
             if (openDlg.ShowDialog().Value)
             {
                 string Root = trSelect.Tag.ToString();
-                string[] Files = velrania.File.GetFiles(Root);
+                string[] Files = iasm.File.GetFiles(Root);
                 List<string> _add = new List<string>();
                 foreach (string fn in openDlg.FileNames)
                 {
-                    string writename = velrania.File.GetFileName(fn);
+                    string writename = iasm.File.GetFileName(fn);
                     bool isSameName = false;
                     for (int i = 0; i < Files.Length; i++)
                     {
                         // Names are compared trimmed and lowercased, so case alone does not make a
                         // name new.
-                        if (writename.ToTrimLower() == velrania.File.GetFileName(Files[i]).ToTrimLower())
+                        if (writename.ToTrimLower() == iasm.File.GetFileName(Files[i]).ToTrimLower())
                         {
                             isSameName = true;
                             break;
@@ -598,9 +596,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                     {
                         // "_1" is added once before the extension. For example, a.png becomes
                         // a_1.png. That name is not checked against the folder again.
-                        string ModifyName = velrania.File.GetFileOnlyName(fn) + "_1." + velrania.File.GetFileExtension(fn, true);
+                        string ModifyName = iasm.File.GetFileOnlyName(fn) + "_1." + iasm.File.GetFileExtension(fn, true);
                         string alert = String.Format("{0} -> {1}", writename, ModifyName);
-                        if (MessageBoxEx.Show(alert + " " + velrania.Module.GetAppResource("", "이름을 변경 하여 추가 하시겠습니까?"),
+                        if (MessageBoxEx.Show(alert + " " + iasm.Module.GetAppResource("", "이름을 변경 하여 추가 하시겠습니까?"),
                                               MessageBoxButton.YesNo,
                                               MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
@@ -615,7 +613,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // name is simply appended.
                     string Afterfile = Root + writename;
                     // The copy overwrites an existing file at the target path.
-                    velrania.File.CopyFile(fn, Afterfile, true);
+                    iasm.File.CopyFile(fn, Afterfile, true);
                     _add.Add(Afterfile);
                 }
 
@@ -639,7 +637,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (sitem == null) return;
             // A file in use by the project is not deleted. The check shows its own message.
             if (isFileOpenCheck(sitem.ImagePath, true)) return;
-            if (MessageBoxEx.Show(velrania.Module.GetAppResource("", "삭제 하시겠습니까?"),
+            if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?"),
                                       MessageBoxButton.YesNo,
                                       MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
             {
@@ -647,7 +645,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // disk.
                 lstIMG.Datainfos.Remove(sitem);
                 FireImageLibrary(ImageLibraryModifyTypes.FileRemove, tr, sitem.ImagePath);
-                velrania.File.DeleteFile(sitem.ImagePath);
+                iasm.File.DeleteFile(sitem.ImagePath);
             }
         }
 
@@ -664,20 +662,20 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (tr.NodeKey.ToInteger() == 0) isModify = false;
 
             string Root = tr.Tag.ToString();
-            string[] imageFiles = velrania.File.GetFiles(Root);
+            string[] imageFiles = iasm.File.GetFiles(Root);
             List<string> lst = imageFiles.ToList();
             // Files are shown in natural order, matching how the folders are sorted.
             lst.Sort(new NaturalComparer());
             for (int i = 0; i < lst.Count; i++)
             {
-                ImageItem ii = LibItemCreate(velrania.File.GetFileOnlyName(lst[i]), lst[i]);
+                ImageItem ii = LibItemCreate(iasm.File.GetFileOnlyName(lst[i]), lst[i]);
                 ii.SetTag("Path", lst[i]);
                 ii.isNameChange = isModify;
                 if (isModify)
                 {
                     ContextMenuEx cm = new ContextMenuEx();
                     MenuItemEx Mod = new MenuItemEx();
-                    Mod.Header = velrania.Module.GetAppResource("", "이름 변경");
+                    Mod.Header = iasm.Module.GetAppResource("", "이름 변경");
                     Mod.InputGestureText = "F2";
                     Mod.Click += (object senderx, RoutedEventArgs ex) =>
                     {
@@ -687,7 +685,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     cm.Items.Add(Mod);
 
                     MenuItemEx Del = new MenuItemEx();
-                    Del.Header = velrania.Module.GetAppResource("", "삭제");
+                    Del.Header = iasm.Module.GetAppResource("", "삭제");
                     Del.InputGestureText = "Del";
                     Del.Click += (object senderx, RoutedEventArgs ex) =>
                     {
@@ -722,8 +720,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 lstIMG.NameChangeEvent = (ii) =>
                 {
                     string item_ori_path = ii.ImagePath;
-                    string Format = velrania.File.GetFileExtension(ii.ImagePath, true);
-                    string FileRoot = velrania.File.RemoveLastFilePath(ii.ImagePath); // 마지막 경로.
+                    string Format = iasm.File.GetFileExtension(ii.ImagePath, true);
+                    string FileRoot = iasm.File.RemoveLastFilePath(ii.ImagePath); // 마지막 경로.
                     string Standard = ii.ImagePath; // 실제 경로
                     // The extension is kept from the old path, and only the name typed by the user
                     // changes. For example, C:\lib\a.png renamed to b becomes C:\lib\b.png.
@@ -732,7 +730,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // the name still on disk.
                     if (isFileOpenCheck(Standard, true))
                     {
-                        ii.Name = velrania.File.GetFileOnlyName(Standard);
+                        ii.Name = iasm.File.GetFileOnlyName(Standard);
                         return;
                     }
 
@@ -740,7 +738,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     FireImageLibrary(ImageLibraryModifyTypes.FileRemove, tr, ii.ImagePath);
 
                     //이름 변경 처리.
-                    velrania.File.ReNameFile(Standard, Afterfile);
+                    iasm.File.ReNameFile(Standard, Afterfile);
                     ii.ImagePath = Afterfile;
 
                     //파일 추가 알림.
@@ -852,11 +850,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else
             {
-                filenames = velrania.File.GetFiles(root);
+                filenames = iasm.File.GetFiles(root);
             }
             foreach (string name in filenames)
             {
-                if (velrania.File.isFileOpen(name))
+                if (iasm.File.isFileOpen(name))
                 {
                     isFileOpen = true;
                     break;
@@ -864,7 +862,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             if (isFileOpen)
             {
-                MessageBoxEx.Show(velrania.Module.GetAppResource("", "프로젝트에서 이미지를 사용 하고 있습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "프로젝트에서 이미지를 사용 하고 있습니다."),
                                       MessageBoxButton.OK,
                                       MessageBoxImage.Error);
                 return isFileOpen;
@@ -892,7 +890,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 case ImageLibraryModifyTypes.FolderAdd:
                     TreeViewWithIcons tr = Data[0] as TreeViewWithIcons;
                     string path = tr.Tag.ToString();
-                    string[] Files = velrania.File.GetFiles(path);
+                    string[] Files = iasm.File.GetFiles(path);
                     type = (ImageLibraryTypes)tr.NodeKey.ToInteger();
                     // For folder events the file list is read from disk at the moment of the call.
                     // That is why callers fire FolderDelete before removing or moving the folder,

@@ -4,9 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using velrania;
 using sydetro.Type;
-using ixsaFen;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -45,14 +43,14 @@ namespace sydetro.Wpf.Tool.BDEditor
       drawData = m_drawData;
 
       // 구역
-      sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "막대", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+      sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "막대", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
       // Rate and outline colour share one row, and the two alignment boxes share the next. Only
       // one alignment box is shown at a time.
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), BarRate, BarOutlineColor));
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), BarHori, BarVerti));
 
       // 테두리 색상
-      DrawEditorStyle.TextBoxExStyle(BarOutlineColor, velrania.Module.GetAppResource("", "테두리 색상", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.RGBAColor, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(BarOutlineColor, iasm.Module.GetAppResource("", "테두리 색상", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.RGBAColor, DrawEditorStyle.Style_SettingTextboxWidth);
       // Each handler is attached before the initial Text is set. If setting Text raises the
       // handler, it only writes back the value that was just loaded.
       BarOutlineColor.EventTextChanged = (e) =>
@@ -65,7 +63,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       BarOutlineColor.Text = drawData.BarOutlineColor.ToSystemColorTransMediaColor();
 
       // 비율
-      DrawEditorStyle.TextBoxExStyle(BarRate, velrania.Module.GetAppResource("", "비율", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(BarRate, iasm.Module.GetAppResource("", "비율", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       // The value is limited to 1–100 and shown with a percent unit.
       BarRate.NumberArea = new double[2] { 1, 100 };
       BarRate.Unit = "%";
@@ -78,7 +76,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
       // 방향
-      DrawEditorStyle.TextBoxExStyle(BarHori, velrania.Module.GetAppResource("", "방향", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(BarHori, iasm.Module.GetAppResource("", "방향", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
       // The list holds the code/value pairs of BD_HAlign. The box's text is the integer code, so
       // it is cast back to the enum.
       BarHori.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_HAlign));
@@ -90,7 +88,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       // The enum is shown as its integer code so it matches an entry in ListData.
       BarHori.Text = drawData.BarHori.ToInteger().ToString();
 
-      DrawEditorStyle.TextBoxExStyle(BarVerti, velrania.Module.GetAppResource("", "방향", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(BarVerti, iasm.Module.GetAppResource("", "방향", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
       BarVerti.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_VAlign));
       BarVerti.EventTextChanged = (e) =>
       {
@@ -104,14 +102,14 @@ namespace sydetro.Wpf.Tool.BDEditor
       userFill = new User_BD_FillSetting();
       // The fill setting gets a one-item list that holds the item's own FigureFill object. Its
       // edits change that object directly, and this panel only relays the notification.
-      userFill.LoadData(FrmMain, drawEditor, new List<BD_FillSetting>() { drawData.GraphicLayer.FigureFill }, null, velrania.Module.GetAppResource("", "채우기", "", "", ""));
+      userFill.LoadData(FrmMain, drawEditor, new List<BD_FillSetting>() { drawData.GraphicLayer.FigureFill }, null, iasm.Module.GetAppResource("", "채우기", "", "", ""));
       userFill.EventPropertyChanged = (Item) => { FireEventPropertyChanged(); };
       sp.Children.Add(userFill);
 
       // 배경      
       userBack = new User_BD_FillSetting();
       // This is the same pattern as the fill, applied to the GraphicLayer.Background object.
-      userBack.LoadData(FrmMain, drawEditor, new List<BD_FillSetting>() { drawData.GraphicLayer.Background }, null, velrania.Module.GetAppResource("", "배경", "", "", ""));
+      userBack.LoadData(FrmMain, drawEditor, new List<BD_FillSetting>() { drawData.GraphicLayer.Background }, null, iasm.Module.GetAppResource("", "배경", "", "", ""));
       userBack.EventPropertyChanged = (Item) => { FireEventPropertyChanged(); };
       sp.Children.Add(userBack);
 

@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using velrania;
 using sydetro.Type;
-using ixsaFen;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -47,15 +45,15 @@ namespace sydetro.Wpf.Tool.BDEditor
     {
       #region Title CodeItem Setting
       //===============================
-      sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "REF모드", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+      sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "REF모드", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
       // The mode has its own row, and the X and Y reference points share the next row.
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), RefMode));
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), RefX, RefY));
       //===============================
-      sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "센서 스케일", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+      sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "센서 스케일", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), X_SenSorScale, Y_SenSorScale));
       //===============================
-      sp.Children.Add(DrawEditorStyle.GroupCreate(velrania.Module.GetAppResource("", "원 지름", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+      sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "원 지름", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
       // The use flag, the start position, and the two clearances each sit on their own rows. The
       // clearances share one row.
       sp.Children.Add(DrawEditorStyle.GroupitemCreate(true, false, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), UseBoundaries));
@@ -64,7 +62,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       #endregion
 
       #region RefMode
-      DrawEditorStyle.TextBoxExStyle(RefMode, velrania.Module.GetAppResource("", "기준 전압 성분", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(RefMode, iasm.Module.GetAppResource("", "기준 전압 성분", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
       RefMode.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_RefMode));
       // Besides storing the mode, this handler greys out the X and Y reference boxes for Default
       // and enables them for Custom. Any other mode leaves them in their current state. This
@@ -87,7 +85,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       // on boxes that are not yet configured. Restyling them later must not reset that opacity.
       RefMode.Text = DrawData.RefMode.ToInteger().ToString();
 
-      DrawEditorStyle.TextBoxExStyle(RefX, velrania.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(RefX, iasm.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       // These float fields write into the item without notifying the editor. The change takes
       // effect only when something else triggers a redraw.
       RefX.EventTextChanged = (e) =>
@@ -98,7 +96,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       };
       RefX.Text = DrawData.RefX.ToString();
 
-      DrawEditorStyle.TextBoxExStyle(RefY, velrania.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(RefY, iasm.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       RefY.EventTextChanged = (e) =>
       {
         DrawData.RefY = e.Text.ToFloat();
@@ -107,7 +105,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       #endregion
 
       #region 센서 스케일
-      DrawEditorStyle.TextBoxExStyle(X_SenSorScale, velrania.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(X_SenSorScale, iasm.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       X_SenSorScale.EventTextChanged = (e) =>
       {
         // The sensor scales are stored per axis and can differ, so X and Y are edited separately.
@@ -115,7 +113,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       };
       X_SenSorScale.Text = DrawData.X_SenSorScale.ToString();
 
-      DrawEditorStyle.TextBoxExStyle(Y_SenSorScale, velrania.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(Y_SenSorScale, iasm.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       Y_SenSorScale.EventTextChanged = (e) =>
       {
         DrawData.Y_SenSorScale = e.Text.ToFloat();
@@ -125,7 +123,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
       #region 원 지름
 
-      DrawEditorStyle.TextBoxExStyle(UseBoundaries, velrania.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.OX, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(UseBoundaries, iasm.Module.GetAppResource("", "사용 여부", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.OX, DrawEditorStyle.Style_SettingTextboxWidth);
       // Turning the boundary off greys out the start position and both clearances but keeps their
       // values. Turning it back on restores the same settings.
       UseBoundaries.EventTextChanged = (e) =>
@@ -147,7 +145,7 @@ namespace sydetro.Wpf.Tool.BDEditor
       UseBoundaries.Text = DrawData.UseBoundaries.ToString();
 
       // 시작 지점 위치
-      DrawEditorStyle.TextBoxExStyle(BoundariesPos, velrania.Module.GetAppResource("", "시작 지점 위치", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(BoundariesPos, iasm.Module.GetAppResource("", "시작 지점 위치", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.SelectNum, DrawEditorStyle.Style_SettingTextboxWidth);
       // The list holds the code/value pairs of BD_BoundPos. The box holds the integer code, which
       // is cast back to the enum.
       BoundariesPos.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_BoundPos));
@@ -162,14 +160,14 @@ namespace sydetro.Wpf.Tool.BDEditor
 
       // This is the clearance along X used for the boundary circle. X and Y are kept separately,
       // so the boundary is not forced to be a circle of one diameter.
-      DrawEditorStyle.TextBoxExStyle(XClearance, velrania.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(XClearance, iasm.Module.GetAppResource("", "X축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       XClearance.EventTextChanged = (e) =>
       {
         DrawData.XClearance = e.Text.ToFloat();
       };
       XClearance.Text = DrawData.XClearance.ToString();
 
-      DrawEditorStyle.TextBoxExStyle(YClearance, velrania.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
+      DrawEditorStyle.TextBoxExStyle(YClearance, iasm.Module.GetAppResource("", "Y축", "", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.FloatNum, DrawEditorStyle.Style_SettingTextboxWidth);
       YClearance.EventTextChanged = (e) =>
       {
         DrawData.YClearance = e.Text.ToFloat();

@@ -50,7 +50,7 @@ namespace sydetro.Wpf.Tool.DeepZoom {
             xbapLocation = m_xbapLocation;
             RunInMaximize = m_RunInMaximize;
 
-            string CodeRoot = velrania.ComputerInfo.GetVELRANIAPath()+"DeepZoom\\";
+            string CodeRoot = iasm.ComputerInfo.GetVELRANIAPath()+"DeepZoom\\";
             // The version's dots become underscores in the file name, e.g. "1.0" gives
             // "FenbeMex_1_0.html".
             string HtmlFileName = "FenbeMex_" + DeepZoomVer.Replace(".", "_") + ".html";
@@ -71,7 +71,7 @@ namespace sydetro.Wpf.Tool.DeepZoom {
             m_br.AllowNavigation = true;
             m_br.Navigate(DeepZoomFullFileName);
             // Pumps messages so the navigation starts before AllowNavigation is turned back off.
-            velrania.DoEvents();
+            iasm.DoEvents();
             m_br.AllowNavigation = false;
             // Called directly to size the browser to the client area once, since no resize event
             // has fired yet.
@@ -173,8 +173,8 @@ namespace sydetro.Wpf.Tool.DeepZoom {
             sb.WriteLine("</html>");
             sb.WriteLine("");
 
-            velrania.File.DeleteFile(DeepZoomFullFileName);
-            velrania.File.SaveText(DeepZoomFullFileName, ExtensionObject.ToTrim(sb));
+            iasm.File.DeleteFile(DeepZoomFullFileName);
+            iasm.File.SaveText(DeepZoomFullFileName, ExtensionObject.ToTrim(sb));
         }
 
         private void FrmDeepZoom_Shown(object sender, EventArgs e) {

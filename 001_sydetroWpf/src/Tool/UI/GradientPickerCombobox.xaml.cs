@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using System;
 using System.Windows;

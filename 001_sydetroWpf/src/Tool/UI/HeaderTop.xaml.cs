@@ -23,7 +23,7 @@ namespace sydetro.Wpf.Tool.UI
             InitializeComponent();
 
             // A missing background file leaves the default background.
-            if (velrania.File.FileExist(BackGroundImagePath))
+            if (iasm.File.FileExist(BackGroundImagePath))
                 main.Background = ixsaFen.Picture.ImageBrushToPath(BackGroundImagePath, BitmapCreateOptions.IgnoreImageCache);
 
             tbtitle.Text = Title;
@@ -35,7 +35,7 @@ namespace sydetro.Wpf.Tool.UI
             // value keeps both images.
             if (ImageDirect == HeaderImageDirect.Left)
             {
-                if (velrania.File.FileExist(MenuIconPath))
+                if (iasm.File.FileExist(MenuIconPath))
                     Imgleft.Source = ixsaFen.Picture.ImageBrushToPath(MenuIconPath, BitmapCreateOptions.IgnoreImageCache).ImageSource;
                 // Zero size removes the empty right slot, so its margin alone still offsets the
                 // text.
@@ -43,7 +43,7 @@ namespace sydetro.Wpf.Tool.UI
             }
             else if (ImageDirect == HeaderImageDirect.Right)
             {
-                if (velrania.File.FileExist(MenuIconPath))
+                if (iasm.File.FileExist(MenuIconPath))
                     imgright.Source = ixsaFen.Picture.ImageBrushToPath(MenuIconPath, BitmapCreateOptions.IgnoreImageCache).ImageSource;
                 Imgleft.Height = Imgleft.Width = 0;
             }

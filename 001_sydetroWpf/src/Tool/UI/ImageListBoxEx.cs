@@ -1,5 +1,3 @@
-using velrania;
-using velrania.Extension;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -319,9 +317,9 @@ namespace sydetro.Wpf.Tool.UI
                 Rect rcRect = new Rect(StartPt, EndPt);
                 rcRect.Offset(Offset);
          
-                if (velrania.File.FileExist(ImagePath, true))
+                if (iasm.File.FileExist(ImagePath, true))
                 {
-                    string ext = velrania.File.GetFileExtension(ImagePath, true).ToTrimLower();
+                    string ext = iasm.File.GetFileExtension(ImagePath, true).ToTrimLower();
 
                     // Metafiles are converted to a bitmap and drawn stretched, without the
                     // aspect-ratio fit applied below.

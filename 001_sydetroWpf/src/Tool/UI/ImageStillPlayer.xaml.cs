@@ -1,4 +1,3 @@
-using sydetro.Base.Handler;
 
 using sydetro.Type;
 using System;

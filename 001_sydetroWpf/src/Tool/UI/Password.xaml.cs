@@ -1,4 +1,3 @@
-using iasm;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Drawing;
-using ixsaFen;
 
 /// <summary>
 /// 동적으로 생성되는 TabControl 입니다.

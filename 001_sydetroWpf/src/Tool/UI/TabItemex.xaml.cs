@@ -1,7 +1,5 @@
-using sydetro.File;
-using sydetro.Project;
 using sydetro.Type;
-using ixsaFen;
+using static sydetro.ixsaFen;
 using System;
 using System.Windows;
 using System.Windows.Controls;

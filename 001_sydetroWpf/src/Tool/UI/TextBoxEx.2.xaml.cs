@@ -2,7 +2,6 @@
 
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using sydetro.Type.FILE;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

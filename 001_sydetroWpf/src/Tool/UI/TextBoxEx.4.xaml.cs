@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using Microsoft.Win32;
 using System;
@@ -12,6 +11,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using Xceed.Wpf.Toolkit;
+using static sydetro.iasm;
 
 namespace sydetro.Wpf.Tool.UI
 {
@@ -361,7 +361,7 @@ namespace sydetro.Wpf.Tool.UI
             }
             else if (TextInputMode == sydetro.Type.InputMode.Numer_Updown)
             {
-                if (velrania.Identify.IsNumber(this.Control_NumberUpDown.Value.ToDouble()) == false)
+                if (iasm.Identify.IsNumber(this.Control_NumberUpDown.Value.ToDouble()) == false)
                 {
                     result.isValid = false;
                     result.ValidErr = "숫자가 아닙니다.";
@@ -614,7 +614,7 @@ namespace sydetro.Wpf.Tool.UI
                 // Korean syllable uses 3 bytes while an ASCII letter uses 1.
                 if (this.TextMaxInputByte != -1)
                 {
-                    if (velrania.Convert.EncodingTextByte(Encoding.UTF8, Control_TextBox.Text).Length > TextMaxInputByte)
+                    if (iasm.Convert.EncodingTextByte(Encoding.UTF8, Control_TextBox.Text).Length > TextMaxInputByte)
                     {
                         foreach (var item in e.Changes)
                         {
@@ -654,20 +654,20 @@ namespace sydetro.Wpf.Tool.UI
                     // The text is turned into a number of the chosen width and reformatted on
                     // every change, and the caret is moved to the end. A typed "1234" shows as
                     // formatted by FormatNumber.
-                    Control_TextBox.Text = velrania.Convert.RemoveDot(Control_TextBox.Text);
-                    Control_TextBox.Text = velrania.Convert.FormatNumber(Control_TextBox.Text.ToShort());
+                    Control_TextBox.Text = iasm.Convert.RemoveDot(Control_TextBox.Text);
+                    Control_TextBox.Text = iasm.Convert.FormatNumber(Control_TextBox.Text.ToShort());
                     Control_TextBox.Select(Control_TextBox.Text.Length, 0);
                 }
                 else if (_NumberType == NumberTypes.Int)
                 {
-                    Control_TextBox.Text = velrania.Convert.RemoveDot(Control_TextBox.Text);
-                    Control_TextBox.Text = velrania.Convert.FormatNumber(Control_TextBox.Text.ToInteger());
+                    Control_TextBox.Text = iasm.Convert.RemoveDot(Control_TextBox.Text);
+                    Control_TextBox.Text = iasm.Convert.FormatNumber(Control_TextBox.Text.ToInteger());
                     Control_TextBox.Select(Control_TextBox.Text.Length, 0);
                 }
                 else if (_NumberType == NumberTypes.Long)
                 {
-                    Control_TextBox.Text = velrania.Convert.RemoveDot(Control_TextBox.Text);
-                    Control_TextBox.Text = velrania.Convert.FormatNumber(Control_TextBox.Text.ToLong());
+                    Control_TextBox.Text = iasm.Convert.RemoveDot(Control_TextBox.Text);
+                    Control_TextBox.Text = iasm.Convert.FormatNumber(Control_TextBox.Text.ToLong());
                     Control_TextBox.Select(Control_TextBox.Text.Length, 0);
                 }
             }

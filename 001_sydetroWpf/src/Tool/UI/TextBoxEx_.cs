@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Controls;
 using System.Linq;
-using velrania;
 using sydetro;
-using ixsaFen;
+using static sydetro.ixsaFen;
 using System.Windows.Media;
 using System.Collections.Generic;
 using Xceed.Wpf.Toolkit;
@@ -212,14 +211,14 @@ namespace sydetro.Wpf.Tool.UI
                                 if (m2.Length == v2.Length)
                                     mStr += v2;
                                 else
-                                    mStr += velrania.Convert.ToSpaceString(v2, m2.Length, " ", true);
+                                    mStr += iasm.Convert.ToSpaceString(v2, m2.Length, " ", true);
 
                                 mStr += ")";
 
                                 if (m3.Length == v3.Length)
                                     mStr += v3;
                                 else
-                                    mStr += velrania.Convert.ToSpaceString(v3, m3.Length, " ", true);
+                                    mStr += iasm.Convert.ToSpaceString(v3, m3.Length, " ", true);
 
                                 mStr += "-";
                                 // The last part is added without padding, whatever its length.
@@ -279,7 +278,7 @@ namespace sydetro.Wpf.Tool.UI
                                             }
                                             else
                                             {
-                                                s1 += velrania.Convert.ToSpaceString(nums[i], cs[i].Length, " ", true);
+                                                s1 += iasm.Convert.ToSpaceString(nums[i], cs[i].Length, " ", true);
                                             }
                                             // A dash is placed between groups but not after the
                                             // last one.
@@ -771,10 +770,10 @@ namespace sydetro.Wpf.Tool.UI
                                 if (value.IndexOf(",") >= 0)
                                 {
                                     // A value with a comma is taken as colour parts for
-                                    // velrania.Convert.ToColor. A value with "#" is taken as a hex
+                                    // iasm.Convert.ToColor. A value with "#" is taken as a hex
                                     // string. An all-digit value is taken as a packed ARGB
                                     // integer. Anything else is taken as a known colour name.
-                                    HColors hc = new HColors(velrania.Convert.ToColor(value));
+                                    HColors hc = new HColors(iasm.Convert.ToColor(value));
                                     Control_ColorPicker.SelectedColor = hc.HColor;
                                     // This branch fires the event itself, and the other branch
                                     // fires it after its own work, so each call raises the event
@@ -832,7 +831,7 @@ namespace sydetro.Wpf.Tool.UI
                             {
                                 if (value.IndexOf(",") >= 0)
                                 {
-                                    HColors hc = new HColors(velrania.Convert.ToColor(value));
+                                    HColors hc = new HColors(iasm.Convert.ToColor(value));
                                     Control_ColorPicker.SelectedColor = hc.HColor;
 
                                     FireTextTotalEvent();
@@ -1146,7 +1145,7 @@ namespace sydetro.Wpf.Tool.UI
                             {
                                 // A non-numeric value leaves the spinner unchanged instead of
                                 // resetting it.
-                                if (velrania.Identify.IsNumber(value))
+                                if (iasm.Identify.IsNumber(value))
                                 {
                                     Control_NumberUpDown.Value = value.ToDouble();
                                 }
@@ -1187,7 +1186,7 @@ namespace sydetro.Wpf.Tool.UI
                                     double d = value.ToDouble();
                                     // The slider changes only when the parsed number passes
                                     // IsNumber.
-                                    if (velrania.Identify.IsNumber(d)) Control_Slider.Value = d;
+                                    if (iasm.Identify.IsNumber(d)) Control_Slider.Value = d;
                                 }
                             }
                             break;

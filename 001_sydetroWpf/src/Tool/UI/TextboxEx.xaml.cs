@@ -28,12 +28,6 @@ namespace sydetro.Wpf.Tool.UI
         private System.Windows.Media.Brush _ControlBackGround;
         private DrawingTextData PrintType;
 
-        #region Layout
-        internal TextBoxEx userControl;
-        internal Grid grid;
-        internal TextBoxExHeaderBox HeaderControl;
-        internal Border InputControl;
-        #endregion
          
     #region Type 
 

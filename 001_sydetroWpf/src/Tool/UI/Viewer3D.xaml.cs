@@ -156,8 +156,8 @@ namespace sydetro.Wpf.Tool.UI
             if (((System.Diagnostics.Debugger.IsAttached == true) || (isAdmin == true)) && (e.Key == Key.F9) && (e.KeyStates == KeyStates.Down))
             {
                 string xamlFile = "c:\\Viewer3dCode.txt";
-                velrania.File.SaveText(xamlFile, CameraCode("viewer3D1"));
-                velrania.Process.RunNotePad(xamlFile);
+                iasm.File.SaveText(xamlFile, CameraCode("viewer3D1"));
+                iasm.Process.RunNotePad(xamlFile);
             }
 
         }
@@ -336,9 +336,9 @@ namespace sydetro.Wpf.Tool.UI
             if (m_Background != null)
                 Background = m_Background;
 
-            if (xamlFile != null && velrania.File.FileExist(xamlFile, true))
+            if (xamlFile != null && iasm.File.FileExist(xamlFile, true))
             {
-                string directoryPath = velrania.File.GetFilePath(xamlFile);
+                string directoryPath = iasm.File.GetFilePath(xamlFile);
                 ParserContext pc = new ParserContext();
                 pc.BaseUri = new Uri(directoryPath, UriKind.Absolute);
 

@@ -1,4 +1,3 @@
-using sydetro.Base.UI;
 using sydetro.Base.Extension;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,6 @@ using System.Windows.Threading;
 using System.Windows.Xps;
 using System.Windows.Xps.Packaging;
 using System.Windows.Xps.Serialization;
-using Win32;
 
 using Xceed.Wpf.Toolkit.Primitives;
 using Size = System.Windows.Size;
@@ -469,7 +467,7 @@ namespace sydetro.Wpf.Tool.UI
             // PackageStore at once. An empty key uses the shared default URI.
             if (Key.IsNullOrEmpty()) URL = "pack://report.xps"; else URL = "pack://report" + Key.ToString() + ".xps";
             PackageStore.RemovePackage(new Uri(URL));
-            velrania.Process.Sleep(100);
+            iasm.Process.Sleep(100);
             int i = 0;
             // Removal is retried until the URI is no longer registered, up to 100 attempts.
             // AddPackage below needs the URI to be free.
@@ -507,7 +505,7 @@ namespace sydetro.Wpf.Tool.UI
       
             if (MainDocument != null)
             {
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     ExtensionControl.InvokeEx(this, () =>
                     {
@@ -900,7 +898,7 @@ namespace sydetro.Wpf.Tool.UI
                 // repeated exports.
                 PDFConvert.ConvertProgressEvent -= PDFConvert_ConvertProgressEvent;
                 PDFConvert.ConvertProgressEvent += PDFConvert_ConvertProgressEvent;
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     // The PDF is converted from the in-memory XPS package of the last
                     // CreateReport, not from the live flow document.
@@ -1136,7 +1134,7 @@ namespace sydetro.Wpf.Tool.UI
         public System.Windows.Controls.Image GetImage(String Path)
         {
             // A missing file gives an empty Image rather than null.
-            if (velrania.File.FileExist(Path, true) == false) return new System.Windows.Controls.Image();
+            if (iasm.File.FileExist(Path, true) == false) return new System.Windows.Controls.Image();
 
             BitmapImage image1 = new BitmapImage();
 
@@ -1154,7 +1152,7 @@ namespace sydetro.Wpf.Tool.UI
         public BitmapImage GetBitmapImage(String Path)
         {
             // A missing file gives null. Callers must check before use.
-            if (velrania.File.FileExist(Path, true) == false)
+            if (iasm.File.FileExist(Path, true) == false)
             {
 
                 return null;

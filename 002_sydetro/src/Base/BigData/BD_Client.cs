@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using sydetro.Type;
-using sydetro.ixlaVel;
 using sydetro.DB;
 
 using sydetro.Base.Socket;
@@ -185,7 +184,7 @@ namespace sydetro.Base.BigData
         {
             Connect(DataSyncMode, this.BDI_ServerAddr, this.BDI_ServerPort, this.LimitID, true, this.userUseAutoConnect, true);
         }
-        public BD_FS_MODE DataSyncMode = BD_FS_MODE.NONE;
+        public BD_FS_MODE DataSyncMode = BD_FS_MODE.None;
         public bool userUseAutoConnect = false;
         /// <summary>
         /// Shared entry point for all connect paths. It clears disConnectFlag so the reconnect
@@ -287,11 +286,11 @@ namespace sydetro.Base.BigData
                     {
                         if (LoginForm.chkRecentData.Checked)
                         {
-                            DataSyncMode = BD_FS_MODE.RecentWithData;
+                            DataSyncMode = BD_FS_MODE.KeyData_RealAadRecent;
                         }
                         else
                         {
-                            DataSyncMode = BD_FS_MODE.Recent;
+                            DataSyncMode = BD_FS_MODE.KeyData_Real;
                         }
                     }
                 }
@@ -358,7 +357,7 @@ namespace sydetro.Base.BigData
                         ixlaVel.BigData.bdinitalized = true;
                         ixlaVel.BigData.KeyLoadingComplete();
                         BD_DEFINE.SystemInfo.useBDSystem = true;
-                        BD_DEFINE.FireBDLoadComplete(BD_EVENTSOURCE.None, null, false);
+                        BD_DEFINE.FireBDLoadComplete(BD_EVENTSOURCE.Unknown, null, false);
                         BD_DEFINE.SaveLocalRefreshSyncData(SendConfig, BDCompanyName, BDSystemName, PGMID, OemID, LimitID, ManagedKey);
                         BaseMessage("Remote 서버 초기화 완료(비동기화된 초기화함수로 구동됨. 메인 서버 접속이 필요함)"+ messae);
                     }
@@ -511,7 +510,7 @@ namespace sydetro.Base.BigData
         {
             get
             {
-                if (this.SendConfig != null) return BD_EVENTSOURCE.Client;
+                if (this.SendConfig != null) return BD_EVENTSOURCE.ClientPGM;
                 return BD_EVENTSOURCE.Server;
             }
         }
@@ -734,7 +733,7 @@ namespace sydetro.Base.BigData
                 // The cached data begins with a ushort key count. It is applied only when that
                 // count equals the number of loaded keys, so any mismatch silently skips the
                 // cached data.
-                if (received.SyncDataMode == BD_FS_MODE.Recent || received.SyncDataMode == BD_FS_MODE.RecentWithData)
+                if (received.SyncDataMode == BD_FS_MODE.KeyData_Real || received.SyncDataMode == BD_FS_MODE.KeyData_RealAadRecent)
                 {
                     ByteControl bb = new ByteControl(received.SyncDataBytes, BigEndian);
                     int keycount = bb.ReadUShort();
@@ -747,9 +746,9 @@ namespace sydetro.Base.BigData
                         {
                             string compmes = string.Format("서버의 메모리 도착({0}개, {1}Byte). 적용작업", ExtensionNumber.FormatNumber(BD_DEFINE.ALL_KEYINFO.Count), ExtensionNumber.FormatByte(bb.ByteData.Length));
                             prog = new FrmProgressDialogEx("ApplyData", 1, keycount, true, true);
-                            velrania.MainForm.InvokeEx(() => { prog.Show(velrania.MainForm); prog.DoStep(1, compmes, keycount); });  //FileSave관련 부모Form은 항상 메인폼으로 해야 한다
+                            iasm.MainForm.InvokeEx(() => { prog.Show(iasm.MainForm); prog.DoStep(1, compmes, keycount); });  //FileSave관련 부모Form은 항상 메인폼으로 해야 한다
                         }
-                        velrania.TaskEx(() =>
+                        iasm.TaskEx(() =>
                         {
                             SOCKETDEFINE.ApplyReceiveSyncData(received.SyncDataMode, false, keycount, bb, prog);
                         });
@@ -888,16 +887,16 @@ namespace sydetro.Base.BigData
             }
             else if (Mode == BD_ClientMode.SystemClient || Mode == BD_ClientMode.Client)
             {
-                limitid = sydetro.velrania.File.GetFileOnlyName(sydetro.velrania.Module.AppExecute()) + ":" + OemID + this.LimitID;
+                limitid = sydetro.iasm.File.GetFileOnlyName(sydetro.iasm.Module.AppExecute()) + ":" + OemID + this.LimitID;
             }
 
             if (limitid == "")
             {
-                limitid = velrania.ComputerInfo.GetComputerName();
+                limitid = iasm.ComputerInfo.GetComputerName();
             }
             else
             {
-                limitid = limitid.ReplaceEx("{PCName}", velrania.ComputerInfo.GetComputerName());
+                limitid = limitid.ReplaceEx("{PCName}", iasm.ComputerInfo.GetComputerName());
             }
 
             HwCommList<NameBytes> PRODUCT_INFO = new HwCommList<NameBytes>();
@@ -963,7 +962,7 @@ namespace sydetro.Base.BigData
         /// Sends request code 31993 with three string arguments in a fixed order: mode number,
         /// showMessage, then MaxRecentCount.
         /// </summary>
-        public void SendDataSync(BD_FS_MODE flag, int MaxRecentCount, bool showMessage)
+        public void SendDataSync(BD_FS_MODE flag, int MaxRecentCount, bool showMessage = true)
         {
             m_Client.Manager.Send(31993, new byte[] { }, new string[]{flag.ToInteger().ToString() , showMessage.ToString(), MaxRecentCount.ToString() });
         }

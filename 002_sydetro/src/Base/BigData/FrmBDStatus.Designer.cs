@@ -118,7 +118,7 @@ namespace sydetro.Base.BigData
             this.PanMessage.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanMessage.BorderColorRight = System.Drawing.Color.Empty;
             this.PanMessage.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanMessage.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanMessage.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanMessage.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanMessage.Controls.Add(this.richTextBoxEx1);
             this.PanMessage.Controls.Add(this.panelEx1);
@@ -169,7 +169,7 @@ namespace sydetro.Base.BigData
             this.panelEx1.BorderColorLeft = System.Drawing.Color.Empty;
             this.panelEx1.BorderColorRight = System.Drawing.Color.Empty;
             this.panelEx1.BorderColorTop = System.Drawing.Color.Empty;
-            this.panelEx1.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.panelEx1.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.panelEx1.BorderSize = new System.Windows.Forms.Padding(0);
             this.panelEx1.Controls.Add(this.tableLayoutPanelEx2);
             this.panelEx1.Controls.Add(this.tableLayoutPanelEx1);
@@ -242,7 +242,7 @@ namespace sydetro.Base.BigData
             this.btnDeleteMessage.BorderColorLeft = System.Drawing.Color.Gainsboro;
             this.btnDeleteMessage.BorderColorRight = System.Drawing.Color.Empty;
             this.btnDeleteMessage.BorderColorTop = System.Drawing.Color.Empty;
-            this.btnDeleteMessage.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.btnDeleteMessage.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.btnDeleteMessage.BorderSize = new System.Windows.Forms.Padding(2, 0, 0, 0);
             this.btnDeleteMessage.ButtonDisableImage = null;
             this.btnDeleteMessage.ButtonImage = null;
@@ -324,7 +324,7 @@ namespace sydetro.Base.BigData
             this.PanTop.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanTop.BorderColorRight = System.Drawing.Color.Empty;
             this.PanTop.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanTop.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanTop.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanTop.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanTop.Controls.Add(this.TopTable);
             this.PanTop.Dock = System.Windows.Forms.DockStyle.Top;
@@ -380,7 +380,7 @@ namespace sydetro.Base.BigData
             this.panelEx5.BorderColorLeft = System.Drawing.Color.Empty;
             this.panelEx5.BorderColorRight = System.Drawing.Color.Empty;
             this.panelEx5.BorderColorTop = System.Drawing.Color.Empty;
-            this.panelEx5.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.panelEx5.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.panelEx5.BorderSize = new System.Windows.Forms.Padding(0);
             this.panelEx5.Controls.Add(this.TableDBSetting);
             this.panelEx5.Controls.Add(this.PanDBList);
@@ -439,7 +439,7 @@ namespace sydetro.Base.BigData
             this.PanDBList.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanDBList.BorderColorRight = System.Drawing.Color.Empty;
             this.PanDBList.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanDBList.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanDBList.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanDBList.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanDBList.Controls.Add(this.TableBtnDBSetting);
             this.PanDBList.Controls.Add(this.btmDBSetting);
@@ -549,7 +549,7 @@ namespace sydetro.Base.BigData
             this.PanSendList.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanSendList.BorderColorRight = System.Drawing.Color.Empty;
             this.PanSendList.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanSendList.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanSendList.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanSendList.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanSendList.Controls.Add(this.TableBtnSendSetting);
             this.PanSendList.Controls.Add(this.btnSendSetting);
@@ -638,7 +638,7 @@ namespace sydetro.Base.BigData
             this.PanTrasfers.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanTrasfers.BorderColorRight = System.Drawing.Color.Empty;
             this.PanTrasfers.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanTrasfers.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanTrasfers.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanTrasfers.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanTrasfers.Controls.Add(this.TableTrasfers);
             this.PanTrasfers.Controls.Add(this.TitleTrasfers);
@@ -696,7 +696,7 @@ namespace sydetro.Base.BigData
             this.TitleTrasfers.BorderColorLeft = System.Drawing.Color.Empty;
             this.TitleTrasfers.BorderColorRight = System.Drawing.Color.Empty;
             this.TitleTrasfers.BorderColorTop = System.Drawing.Color.Empty;
-            this.TitleTrasfers.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.TitleTrasfers.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.TitleTrasfers.BorderSize = new System.Windows.Forms.Padding(0);
             this.TitleTrasfers.Controls.Add(this.tableCoomStatusBtns);
             this.TitleTrasfers.Controls.Add(this.btnResetComm);
@@ -763,7 +763,7 @@ namespace sydetro.Base.BigData
             this.btnResetComm.BorderColorLeft = System.Drawing.Color.Gainsboro;
             this.btnResetComm.BorderColorRight = System.Drawing.Color.Empty;
             this.btnResetComm.BorderColorTop = System.Drawing.Color.Empty;
-            this.btnResetComm.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.btnResetComm.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.btnResetComm.BorderSize = new System.Windows.Forms.Padding(2, 0, 0, 0);
             this.btnResetComm.ButtonDisableImage = null;
             this.btnResetComm.ButtonImage = null;
@@ -790,7 +790,7 @@ namespace sydetro.Base.BigData
             this.PanConInfo.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanConInfo.BorderColorRight = System.Drawing.Color.Empty;
             this.PanConInfo.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanConInfo.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanConInfo.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanConInfo.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanConInfo.Controls.Add(this.TableConInfo);
             this.PanConInfo.Controls.Add(this.TitleConInfo);
@@ -849,7 +849,7 @@ namespace sydetro.Base.BigData
             this.TitleConInfo.BorderColorLeft = System.Drawing.Color.Empty;
             this.TitleConInfo.BorderColorRight = System.Drawing.Color.Empty;
             this.TitleConInfo.BorderColorTop = System.Drawing.Color.Empty;
-            this.TitleConInfo.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.TitleConInfo.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.TitleConInfo.BorderSize = new System.Windows.Forms.Padding(0);
             this.TitleConInfo.Controls.Add(this.tableSyncStatusBtns);
             this.TitleConInfo.Dock = System.Windows.Forms.DockStyle.Top;
@@ -910,7 +910,7 @@ namespace sydetro.Base.BigData
             this.PanSystemInfo.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanSystemInfo.BorderColorRight = System.Drawing.Color.Empty;
             this.PanSystemInfo.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanSystemInfo.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanSystemInfo.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanSystemInfo.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanSystemInfo.Controls.Add(this.TablePGMInfo);
             this.PanSystemInfo.Controls.Add(this.TitlePGMInfo);
@@ -969,7 +969,7 @@ namespace sydetro.Base.BigData
             this.TitlePGMInfo.BorderColorLeft = System.Drawing.Color.Empty;
             this.TitlePGMInfo.BorderColorRight = System.Drawing.Color.Empty;
             this.TitlePGMInfo.BorderColorTop = System.Drawing.Color.Empty;
-            this.TitlePGMInfo.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.TitlePGMInfo.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.TitlePGMInfo.BorderSize = new System.Windows.Forms.Padding(0);
             this.TitlePGMInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.TitlePGMInfo.DoubleBuffering = true;
@@ -1026,7 +1026,7 @@ namespace sydetro.Base.BigData
             this.TitleSystemInfo.BorderColorLeft = System.Drawing.Color.Empty;
             this.TitleSystemInfo.BorderColorRight = System.Drawing.Color.Empty;
             this.TitleSystemInfo.BorderColorTop = System.Drawing.Color.Empty;
-            this.TitleSystemInfo.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.TitleSystemInfo.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.TitleSystemInfo.BorderSize = new System.Windows.Forms.Padding(0);
             this.TitleSystemInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.TitleSystemInfo.DoubleBuffering = true;
@@ -1063,7 +1063,7 @@ namespace sydetro.Base.BigData
             this.PanOper.BorderColorLeft = System.Drawing.Color.White;
             this.PanOper.BorderColorRight = System.Drawing.Color.Silver;
             this.PanOper.BorderColorTop = System.Drawing.Color.White;
-            this.PanOper.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanOper.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanOper.BorderSize = new System.Windows.Forms.Padding(1);
             this.PanOper.Controls.Add(this.PanSTLocalSR);
             this.PanOper.Controls.Add(this.panelEx4);
@@ -1117,7 +1117,7 @@ namespace sydetro.Base.BigData
             this.PanSTLocalSR.BorderColorLeft = System.Drawing.Color.Empty;
             this.PanSTLocalSR.BorderColorRight = System.Drawing.Color.Empty;
             this.PanSTLocalSR.BorderColorTop = System.Drawing.Color.Empty;
-            this.PanSTLocalSR.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.PanSTLocalSR.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.PanSTLocalSR.BorderSize = new System.Windows.Forms.Padding(0);
             this.PanSTLocalSR.Controls.Add(this.chkSTLocalSR);
             this.PanSTLocalSR.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1164,7 +1164,7 @@ namespace sydetro.Base.BigData
             this.panelEx4.BorderColorLeft = System.Drawing.Color.Empty;
             this.panelEx4.BorderColorRight = System.Drawing.Color.Empty;
             this.panelEx4.BorderColorTop = System.Drawing.Color.Empty;
-            this.panelEx4.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.panelEx4.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.panelEx4.BorderSize = new System.Windows.Forms.Padding(0);
             this.panelEx4.Controls.Add(this.btnRunDBPooler);
             this.panelEx4.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1203,7 +1203,7 @@ namespace sydetro.Base.BigData
             this.btnRunDBPooler.BorderColorLeft = System.Drawing.Color.Gainsboro;
             this.btnRunDBPooler.BorderColorRight = System.Drawing.Color.Empty;
             this.btnRunDBPooler.BorderColorTop = System.Drawing.Color.Empty;
-            this.btnRunDBPooler.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.btnRunDBPooler.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.btnRunDBPooler.BorderSize = new System.Windows.Forms.Padding(0);
             this.btnRunDBPooler.ButtonDisableImage = null;
             this.btnRunDBPooler.ButtonImage = null;
@@ -1228,7 +1228,7 @@ namespace sydetro.Base.BigData
             this.panelEx2.BorderColorLeft = System.Drawing.Color.Empty;
             this.panelEx2.BorderColorRight = System.Drawing.Color.Empty;
             this.panelEx2.BorderColorTop = System.Drawing.Color.Empty;
-            this.panelEx2.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.panelEx2.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.panelEx2.BorderSize = new System.Windows.Forms.Padding(0);
             this.panelEx2.Controls.Add(this.chkSaveMode);
             this.panelEx2.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1275,7 +1275,7 @@ namespace sydetro.Base.BigData
             this.panelEx3.BorderColorLeft = System.Drawing.Color.Empty;
             this.panelEx3.BorderColorRight = System.Drawing.Color.Empty;
             this.panelEx3.BorderColorTop = System.Drawing.Color.Empty;
-            this.panelEx3.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.panelEx3.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.panelEx3.BorderSize = new System.Windows.Forms.Padding(0);
             this.panelEx3.Controls.Add(this.chkSaveDB);
             this.panelEx3.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1342,7 +1342,7 @@ namespace sydetro.Base.BigData
             this.btnRefresh.BorderColorLeft = System.Drawing.Color.Gainsboro;
             this.btnRefresh.BorderColorRight = System.Drawing.Color.Empty;
             this.btnRefresh.BorderColorTop = System.Drawing.Color.Empty;
-            this.btnRefresh.BorderSetType = sydetro.Type.PanelBorderSetType.Normal;
+            this.btnRefresh.BorderSetType = sydetro.Type.PanelBorderSetType.None;
             this.btnRefresh.BorderSize = new System.Windows.Forms.Padding(2, 0, 0, 0);
             this.btnRefresh.ButtonDisableImage = null;
             this.btnRefresh.ButtonImage = null;

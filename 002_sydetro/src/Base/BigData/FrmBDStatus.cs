@@ -1,3 +1,4 @@
+using static sydetro.iasm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -5,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
-using sydetro.ixlaVel;
 using sydetro;
-using sydetro.velrania;
 using sydetro.Base.Socket;
 using sydetro.Base;
 using sydetro.Type;
@@ -86,7 +85,7 @@ namespace sydetro.Base.BigData
 
         private void FrmBDStatus_Load(object sender, EventArgs e)
         {
-            velrania.Forms.AutoRestoreFormStatus(AppIDS, this, "");
+            iasm.Forms.AutoRestoreFormStatus(AppIDS, this, "");
             // This runs after the saved form state is restored, so a stored count wins. An empty,
             // zero or non-numeric value falls back to 1000 lines.
             if (txtClearLineCount.Text.ToInteger() == 0) txtClearLineCount.Text = "1000";
@@ -112,7 +111,7 @@ namespace sydetro.Base.BigData
             BD_DEFINE.BD_MessageFnc = null;
             BD_DEFINE.BD_StatusMessageFnc = null;
             // Form state is saved under the same AppIDS key that Load restored from.
-            velrania.Forms.AutoSaveFormStatus(AppIDS, this, "");
+            iasm.Forms.AutoSaveFormStatus(AppIDS, this, "");
         }
         #endregion
 
@@ -159,7 +158,7 @@ namespace sydetro.Base.BigData
                             // The text is appended to the file before the box is cleared, so no
                             // message is lost when the page empties. Both steps run in one
                             // UI-thread call so no other line can land between them.
-                            velrania.File.AppendLine(@"c:\BD_Message.log", richTextBoxEx1.Text, "");
+                            iasm.File.AppendLine(@"c:\BD_Message.log", richTextBoxEx1.Text, "");
                             richTextBoxEx1.Text = "";
                         });
                         // This resets to 1, not 0, because the message that caused the clear is
@@ -169,7 +168,7 @@ namespace sydetro.Base.BigData
                 }
             }
 
-            string timetxt = "[" + ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.Unknown) + "] ";
+            string timetxt = "[" + ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.None) + "] ";
             string errortxt = "";
             if (isError) errortxt = " *ERROR!! ";
             richTextBoxEx1.InvokeEx(() =>
@@ -448,13 +447,13 @@ namespace sydetro.Base.BigData
         /// <param name="e"></param>
         private void btnRunDBPooler_Click(object sender, EventArgs e)
         {
-            string path = velrania.Module.AppPath() + "BD_Pooler_Manager.exe";
+            string path = iasm.Module.AppPath() + "BD_Pooler_Manager.exe";
             // The external program is started only when the file exists beside this application.
             // It is passed the pool directory as "-rootdir:".
-            if (velrania.File.FileExist(path, true))
+            if (iasm.File.FileExist(path, true))
             {
                 string param = "-rootdir:" + BD_DEFINE.SystemInfo.DBPoolDir;
-                velrania.Process.RunProcess(path, param);
+                iasm.Process.RunProcess(path, param);
             }
         }
 
@@ -476,7 +475,7 @@ namespace sydetro.Base.BigData
         {
             get
             {
-                BDDataSaveMode rel = BDDataSaveMode.NoSave;
+                BDDataSaveMode rel = BDDataSaveMode.NONE;
                 // The combo index is shifted by one to reach the save mode. Index 0 ("DB Direct",
                 // tag 1) gives mode 1 and index 1 ("DB Poller", tag 2) gives mode 2. When "DB 저장"
                 // is unchecked the result is always NoSave, whatever is selected.
@@ -573,7 +572,7 @@ namespace sydetro.Base.BigData
                     break;
                 case TransferType.STLocalSR:
                     break;
-                case TransferType.FTPClient:
+                case TransferType.FTP:
                     storeinfo.Add(new DrawTableItem("FTP서버", st_setting.FTP_Address, "", HorizontalAlignment.Left));
                     storeinfo.Add(new DrawTableItem("FTP포트", st_setting.FTP_Port.FormatNumber(), "", HorizontalAlignment.Left));
                     storeinfo.Add(new DrawTableItem("ID", st_setting.FTP_ID, "", HorizontalAlignment.Left));
@@ -744,7 +743,7 @@ namespace sydetro.Base.BigData
                     else
                     {
                         // Each flagged key is listed as "UKey : sending time" in a text window.
-                        velrania.Process.RunNotePadText(sw.ToTrim(""));
+                        iasm.Process.RunNotePadText(sw.ToTrim(""));
                     }
                 }else if(SelCommDebug==1)
                 {

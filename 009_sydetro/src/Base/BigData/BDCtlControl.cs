@@ -358,7 +358,7 @@ namespace sydetro.Base.BigData
                                                                  Color.Gainsboro, 1, ButtonBorderStyle.Solid,
                                                                  Color.Silver, 1, ButtonBorderStyle.Solid,
                                                                  Color.Silver, 1, ButtonBorderStyle.Solid);
-                    e.Graphics.DrawString(contextText, BD_DEFINE.SmallFontB, Brushes.SteelBlue, btnRect, velrania.AllCenterFormat);
+                    e.Graphics.DrawString(contextText, BD_DEFINE.SmallFontB, Brushes.SteelBlue, btnRect, iasm.AllCenterFormat);
                 }
                 else
                 {
@@ -368,7 +368,7 @@ namespace sydetro.Base.BigData
                                                                     Color.Gainsboro, 1, ButtonBorderStyle.Solid,
                                                                     Color.Silver, 1, ButtonBorderStyle.Solid,
                                                                     Color.Silver, 1, ButtonBorderStyle.Solid);
-                    e.Graphics.DrawString(contextText, BD_DEFINE.SmallFont, Brushes.Gray, btnRect, velrania.AllCenterFormat);
+                    e.Graphics.DrawString(contextText, BD_DEFINE.SmallFont, Brushes.Gray, btnRect, iasm.AllCenterFormat);
                 }
 
                 //새셀에 대한 필요한 텍스트 저장

@@ -146,81 +146,81 @@ namespace sydetro.Base.BigData
                 case 0:
                     if(para_c==0)
                     {
-                        e.Graphics.DrawString("키(UKey)", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("키(UKey)", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(info.UKey, fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(info.UKey, fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 1:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("표시명(단축)", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("표시명(단축)", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(setting.SimpleName, fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(setting.SimpleName, fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 2:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("표시명(전체)", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("표시명(전체)", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(setting.FullName, fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(setting.FullName, fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 3:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("설명", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("설명", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(setting.DescriptionAdmin + " " + setting.DescriptionDev, fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(setting.DescriptionAdmin + " " + setting.DescriptionDev, fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 4:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("사용처", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("사용처", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(info.KeyUsage, fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(info.KeyUsage, fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 5:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("데이터형식", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("데이터형식", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.DataType, false), fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.DataType, false), fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 6:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("알람 설정", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("알람 설정", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.Alarm, "", true), fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.Alarm, "", true), fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 7:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("최대최소 설정", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("최대최소 설정", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.MinMax, "", true), fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(BD_DEFINE.ToText(setting.MinMax, "", true), fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 // Row 8 paints only its header. Its value cell is occupied by the bdvalue control
@@ -228,7 +228,7 @@ namespace sydetro.Base.BigData
                 case 8:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("데이터값", fntHeader, Brushes.Black, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("데이터값", fntHeader, Brushes.Black, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
@@ -237,24 +237,24 @@ namespace sydetro.Base.BigData
                 case 9:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("알람 여부", fntHeader, brh, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("알람 여부", fntHeader, brh, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
                         // With no data, the value cells of rows 9 and 10 stay empty.
-                        if(data != null) e.Graphics.DrawString(BD_DEFINE.ToTextAlarm(data.Alarm), fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                        if(data != null) e.Graphics.DrawString(BD_DEFINE.ToTextAlarm(data.Alarm), fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                     }
                     break;
                 case 10:
                     if (para_c == 0)
                     {
-                        e.Graphics.DrawString("수신시간", fntHeader, brh, rectf, velrania.AllCenterFormat);
+                        e.Graphics.DrawString("수신시간", fntHeader, brh, rectf, iasm.AllCenterFormat);
                     }
                     else
                     {
                         if (data != null)
                         {
-                            e.Graphics.DrawString(data.TimeData.SystemTime.ToStringDBMIL(true, DataBaseType.MsSql), fntData, Brushes.Black, rectf, velrania.AllLeftFormat);
+                            e.Graphics.DrawString(data.TimeData.SystemTime.ToStringDBMIL(true, DataBaseType.MsSql), fntData, Brushes.Black, rectf, iasm.AllLeftFormat);
                         }
                     }
                     break;

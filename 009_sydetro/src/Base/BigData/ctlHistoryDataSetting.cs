@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -228,7 +227,7 @@ namespace sydetro.Base.BigData
             {
                 e.Graphics.DrawString(
                     (e.Row + 1).FormatNumber(), tableNoFont, System.Drawing.Brushes.SteelBlue,
-                    e.CellBounds, velrania.AllCenterFormat
+                    e.CellBounds, iasm.AllCenterFormat
                     );
             }
 

@@ -203,7 +203,7 @@ namespace sydetro.Base.BigData
             if (e.Column == 1)
             {
                 // Column 1 shows a 1-based row number, so grid row 0 is drawn as "1".
-                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, velrania.AllCenterFormat);
+                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, iasm.AllCenterFormat);
 
             }
             if (e.Row >= 0)

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
-using velrania;
 
 using sydetro.Type;
 using sydetro.Win;
@@ -375,7 +374,7 @@ namespace sydetro.Base.BigData
             // Column 1 shows a 1-based row number, so row 0 is drawn as "1".
             if (e.Column == 1)
             {
-                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, velrania.AllCenterFormat);                
+                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, iasm.AllCenterFormat);                
             }
 
             if (e.Row >= 0)

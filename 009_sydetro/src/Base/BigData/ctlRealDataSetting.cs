@@ -262,7 +262,7 @@ namespace sydetro.Base.BigData
             // Column 1 holds no control. It shows the 1-based row number, so row 0 is drawn as 1.
             if (e.Column == 1)
             {
-                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, velrania.AllCenterFormat);
+                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, iasm.AllCenterFormat);
             }
 
             if (e.Row >= 0)

@@ -237,7 +237,7 @@ namespace sydetro.Base.BigData
       {
         // Row numbers are painted rather than held in controls, so they follow the row index; row
         // 0 shows "1".
-        e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, velrania.AllCenterFormat);
+        e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, iasm.AllCenterFormat);
       }
       if(e.Row >= 0) e.Graphics.DrawLine(Pens.Gainsboro, e.CellBounds.ToLeftTopPoint(), e.CellBounds.ToRightTopPoint());
     }

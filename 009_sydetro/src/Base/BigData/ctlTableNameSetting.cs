@@ -222,7 +222,7 @@ namespace sydetro.Base.BigData
             // Column 1 shows a 1-based row number. For example, row 0 is drawn as 1.
             if (e.Column == 1)
             {
-                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, velrania.AllCenterFormat);
+                e.Graphics.DrawString((e.Row + 1).FormatNumber(), tableNoFont, Brushes.SteelBlue, e.CellBounds, iasm.AllCenterFormat);
             }
             // A separator line is drawn along the top of every cell.
             if (e.Row >= 0)

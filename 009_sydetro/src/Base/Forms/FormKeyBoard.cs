@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using sydetro.Type;
-using iasm;
 
 namespace sydetro.Base.Forms
 {

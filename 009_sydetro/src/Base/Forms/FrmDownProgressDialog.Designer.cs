@@ -118,8 +118,8 @@ namespace sydetro.Base.Forms {
 
         public void SetCurrentFile(int no, Double MaxLen) {
             string pathname = "", filename = "";
-            pathname = velrania.File.GetFilePath(info[no - 1].LocalFileName);
-            filename = velrania.File.GetFileName(info[no - 1].LocalFileName);
+            pathname = iasm.File.GetFilePath(info[no - 1].LocalFileName);
+            filename = iasm.File.GetFileName(info[no - 1].LocalFileName);
             lblfile.Text = "Download " + filename + " to " + pathname;
             lblinfo1.Text = no.ToString() + " / " + info.Length.ToString();
             pbar1.Value = no;
@@ -182,7 +182,7 @@ namespace sydetro.Base.Forms {
             lblinfo1.Text = "1 / " + pbar1.Maximum.ToString();
             lblinfo2.Text = "";
             lblfile.Text = "";
-            velrania.DoEvents(false);
+            iasm.DoEvents(false);
             this.Size = new Size(496, 108);
         }
 
@@ -194,7 +194,7 @@ namespace sydetro.Base.Forms {
                     pbar1.Value = no;
                 } catch {
                 }
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }, AggregateExceptionHandle.MessageBox);
         }
 
@@ -206,14 +206,14 @@ namespace sydetro.Base.Forms {
                     pbar1.Value = no;
                 } catch {
                 }
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }, AggregateExceptionHandle.MessageBox);
         }
 
         public void SetFileTitle(string fileName) {
             this.InvokeEx(delegate () {
                 lblfile.Text = fileName ?? "";
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }, AggregateExceptionHandle.MessageBox);
         }
 
@@ -225,7 +225,7 @@ namespace sydetro.Base.Forms {
                     pbar2.Value = percent;
                 } catch {
                 }
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }, AggregateExceptionHandle.MessageBox);
         }
 
@@ -237,7 +237,7 @@ namespace sydetro.Base.Forms {
                     pbar2.Value = percent;
                 } catch {
                 }
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }, AggregateExceptionHandle.MessageBox);
         }
 
@@ -245,9 +245,9 @@ namespace sydetro.Base.Forms {
             if (FinishFlag) return;
             DialogResult ret = DialogResult.Cancel;
             if (isDownloadDlg) {
-                ret = MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0004", "파일 다운로드를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                ret = MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0004", "파일 다운로드를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             } else {
-                ret = MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0005", "압축 해제를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                ret = MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0005", "압축 해제를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
             if (ret == DialogResult.Yes) {
                 CancelFlag = true;

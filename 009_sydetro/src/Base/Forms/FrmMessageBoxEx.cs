@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using velrania;
 using System.Runtime.InteropServices;
 using sydetro.Type;
 using sydetro.Desing;
@@ -248,7 +247,7 @@ namespace sydetro.Base.Forms
 
             // Re-centres after the layout is done; the designer's CenterScreen start position
             // alone is not relied on.
-            velrania.Forms.CenterScreen(this);
+            iasm.Forms.CenterScreen(this);
         }
 
         /// <summary>

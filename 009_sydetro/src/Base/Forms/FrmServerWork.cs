@@ -1,6 +1,5 @@
 namespace sydetro.Base.Forms
 {
-    using velrania;
     using sydetro;
     using sydetro.Type;
     using sydetro.Win.Tool.UI;

@@ -3,7 +3,6 @@ namespace sydetro.Base.Forms
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using velrania;
     using sydetro;
     using sydetro.Win.Tool.UI;
 
@@ -36,7 +35,7 @@ namespace sydetro.Base.Forms
             this.Source = m_Source;
             this.Translated = m_Translated;
             this.InitializeComponent();
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblVersion, this.lblVersion2, null, null, "", "", HorizontalAlignment.Left,3, false, true, true);
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblVersion, this.lblVersion2, null, null, "", "", HorizontalAlignment.Left,3, false, true, true);
             lblSource.Text = this.Source;
             lblTranslate.Text = this.Translated;
             // Result starts as the untranslated source, so closing without Yes hands the caller

@@ -156,8 +156,8 @@ namespace sydetro.Base.Forms
             e.AddRectInfo(myRect, new object[] { 1, item });
 
             Rect dwDisplay = new Rect(myRect.Left, myRect.Top - 20, myRect.Width, 20);
-            e.DrawString(item.UseCell.ToString() + "Block", sFont, Brushes.WhiteSmoke, dwDisplay, velrania.AllLeftBottomFormat);
-            if (item.DisplayName.ToTrim() != null) e.DrawString(item.DisplayName, sFont, Brushes.Silver, dwDisplay, velrania.AllRightBottomFormat);
+            e.DrawString(item.UseCell.ToString() + "Block", sFont, Brushes.WhiteSmoke, dwDisplay, iasm.AllLeftBottomFormat);
+            if (item.DisplayName.ToTrim() != null) e.DrawString(item.DisplayName, sFont, Brushes.Silver, dwDisplay, iasm.AllRightBottomFormat);
             // Only the Cell 1 node, the top column, gets the full true/false fill and the RULE
             // caption. Deeper groups get a 4x4 marker in the corner instead.
             if(item.Cell == 1 && item.RuleResult != null)
@@ -172,17 +172,17 @@ namespace sydetro.Base.Forms
                     e.DrawRectangle(Pens.Silver, myRect);
                 }
                      
-                e.DrawStringFull("AND1", item.ConditionAndOr.ToTrimUpper(), sFont.Name, FontStyle.Bold, Brushes.White, myRect, 1, velrania.AllCenterFormat);
+                e.DrawStringFull("AND1", item.ConditionAndOr.ToTrimUpper(), sFont.Name, FontStyle.Bold, Brushes.White, myRect, 1, iasm.AllCenterFormat);
                 if(item.RuleResult != null)
                 {
                     Rect rect = new Rect(myRect.Left, myRect.Bottom + 2, myRect.Width, 30);
                     if (item.RuleResult.Value)
                     {
-                        e.DrawStringFull("RULE: FALSE", "RULE: true", sFont.Name, FontStyle.Bold, Brushes.SteelBlue, rect, 1, velrania.AllRightTopFormat);
+                        e.DrawStringFull("RULE: FALSE", "RULE: true", sFont.Name, FontStyle.Bold, Brushes.SteelBlue, rect, 1, iasm.AllRightTopFormat);
                     }
                     else
                     {
-                        e.DrawStringFull("RULE: FALSE", "RULE: false", sFont.Name, FontStyle.Bold, Brushes.IndianRed, rect, 1, velrania.AllRightTopFormat);
+                        e.DrawStringFull("RULE: FALSE", "RULE: false", sFont.Name, FontStyle.Bold, Brushes.IndianRed, rect, 1, iasm.AllRightTopFormat);
                     }
                 }
                     
@@ -191,7 +191,7 @@ namespace sydetro.Base.Forms
             {
                 e.FillRectangle(Brushes.White, myRect, false);
                 e.DrawRectangle(Pens.Silver, myRect);
-                e.DrawStringFull("AND1", item.ConditionAndOr.ToTrimUpper(), sFont.Name, FontStyle.Bold, Brushes.SteelBlue, myRect, 1, velrania.AllCenterFormat);
+                e.DrawStringFull("AND1", item.ConditionAndOr.ToTrimUpper(), sFont.Name, FontStyle.Bold, Brushes.SteelBlue, myRect, 1, iasm.AllCenterFormat);
 
                 Rect ndown = new Rect(myRect.Right - 6, myRect.Bottom - 6, 4, 4);
                 if (item.RuleResult == null){}
@@ -298,7 +298,7 @@ namespace sydetro.Base.Forms
                 }
             }
             Rect dwDisplay = new Rect(myRect.Left, myRect.Top - 20, myRect.Width, 20);
-            if(dDisplay!=null) e.DrawString(dDisplay, sFont, Brushes.Silver, dwDisplay, velrania.AllRightBottomFormat);
+            if(dDisplay!=null) e.DrawString(dDisplay, sFont, Brushes.Silver, dwDisplay, iasm.AllRightBottomFormat);
 
        
             String cdText = "";
@@ -320,11 +320,11 @@ namespace sydetro.Base.Forms
 
             if(display)
             {
-                e.DrawString("입력필요", itemFont, Brushes.Silver, myRect, velrania.AllCenterFormat);
+                e.DrawString("입력필요", itemFont, Brushes.Silver, myRect, iasm.AllCenterFormat);
             }
             else
             {
-                e.DrawString(cdText, itemFont, Brushes.Black, myRect, velrania.AllCenterFormat);
+                e.DrawString(cdText, itemFont, Brushes.Black, myRect, iasm.AllCenterFormat);
             }
             
             bool noDisplay = true;
@@ -350,7 +350,7 @@ namespace sydetro.Base.Forms
 
                     Rect rR1 = new Rect(myRect.Left, myRect.Bottom + 1, myRect.Width - 1, 15);
                 
-                    e.DrawString("input=" + item.InputValueText, sFont, Brushes.Silver, rR1, velrania.AllRightTopFormat);
+                    e.DrawString("input=" + item.InputValueText, sFont, Brushes.Silver, rR1, iasm.AllRightTopFormat);
                 }
             }
                 
@@ -359,7 +359,7 @@ namespace sydetro.Base.Forms
 
         private void btnRuleScreen_Click(object sender, EventArgs e)
         {
-            velrania.Forms.ShowFullWindow("전체 화면", gdiEditor1, FormWindowState.Maximized, true);
+            iasm.Forms.ShowFullWindow("전체 화면", gdiEditor1, FormWindowState.Maximized, true);
         }
 
         private void gdiEditor1_MouseInfoChange(object sender, MouseInfoChangeArgs e)
@@ -488,7 +488,7 @@ namespace sydetro.Base.Forms
         }
         private void btnFullWindows_Click(object sender, EventArgs e)
         {
-            velrania.Forms.ShowFullWindow("전체화면", gdiEditor1, FormWindowState.Maximized, true);
+            iasm.Forms.ShowFullWindow("전체화면", gdiEditor1, FormWindowState.Maximized, true);
         }
 
         private void btnGDZoomIn_Click(object sender, EventArgs e)

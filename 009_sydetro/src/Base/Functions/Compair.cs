@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Type;
 using Microsoft.Win32;
@@ -165,7 +164,7 @@ namespace sydetro.Base.Functions
 
         public bool isSameFileText(string file1, string file2)
         {
-            return velrania.File.isSameFileText(file1, file2);
+            return iasm.File.isSameFileText(file1, file2);
         }
 
         /// <summary>

@@ -14,12 +14,12 @@ namespace sydetro.Base.Functions
 
         public byte[] Compress(byte[] data, int Index = 0, int DataLength = 0)
         {
-            return velrania.Zip.CompressGZip(data, null, null);
+            return iasm.Zip.CompressGZip(data, null, null);
         }
 
         public byte[] Decompress(byte[] data, int Index = 0, int DataLength = 0)
         {
-            return velrania.Zip.DeCompressGZip(data, null, null);
+            return iasm.Zip.DeCompressGZip(data, null, null);
         }
     }
 }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
-using velrania;
 using sydetro;
 namespace sydetro.Base.Functions
 {
@@ -194,7 +193,7 @@ namespace sydetro.Base.Functions
                 System.Type Element = SourceType.GetElementType();
                 // The array length equals the part count, so "1/2/" (with spField as the
                 // separator) yields three elements, the last from "".
-                Array arr = velrania.Convert.GetNewObjectArray(Element, datas.Length);
+                Array arr = iasm.Convert.GetNewObjectArray(Element, datas.Length);
                 for (int i = 0; i < arr.Length; i++)
                 {
                     try
@@ -622,7 +621,7 @@ namespace sydetro.Base.Functions
                 System.Type ttExt = tp.GetGenericArguments()[0];
                 // The List is built through velrania's GetNewObject and cast to IList. A null from
                 // it would throw on Add.
-                IList arr = (IList)velrania.Convert.GetNewObject(tp);
+                IList arr = (IList)iasm.Convert.GetNewObject(tp);
                 string[] datas = Value.ToTrim().Split(AppendData);
                 for (int i = 0; i < datas.Length; i++)
                 {
@@ -647,7 +646,7 @@ namespace sydetro.Base.Functions
             else if (tp == typeof(List<string>))
             {
                 System.Type ttExt = tp.GetGenericArguments()[0];
-                IList arr = (IList)velrania.Convert.GetNewObject(tp);
+                IList arr = (IList)iasm.Convert.GetNewObject(tp);
                 string[] datas = Value.ToTrim().Split(AppendData);
                 for (int i = 0; i < datas.Length; i++)
                 {
@@ -789,7 +788,7 @@ namespace sydetro.Base.Functions
             if (tType == typeof(string))
                 return sourceObject.ToTrim("");
             else if (tType == typeof(bool))   return sourceObject.ToBool().ToTrimLower();
-            else if (velrania.Identify.isNumbericField(tType)) return sourceObject.ToTrim("");
+            else if (iasm.Identify.isNumbericField(tType)) return sourceObject.ToTrim("");
             else if (tType == typeof(DateTime))
             {
                 return sourceObject.ToDateTime().ToStringDB(false, DataBaseType.MsSql);
@@ -813,7 +812,7 @@ namespace sydetro.Base.Functions
                     catch { }
                 }
 
-                if (velrania.Identify.IsDateTime(tType)) return sourceObject.ToDateTime().ToStringDB(false, DataBaseType.MsSql);
+                if (iasm.Identify.IsDateTime(tType)) return sourceObject.ToDateTime().ToStringDB(false, DataBaseType.MsSql);
 
                 // Any other sequence, including string-keyed dictionaries that are not
                 // IDictionary<string,object>, prints as items joined by spField with no escaping.
@@ -844,7 +843,7 @@ namespace sydetro.Base.Functions
                         while (geer.MoveNext())
                         {
                             KeyValuePair<string, object> kvp = geer.Current;
-                            if (SkipName != null && velrania.Identify.isExistInArray(SkipName, kvp.Key))continue;
+                            if (SkipName != null && iasm.Identify.isExistInArray(SkipName, kvp.Key))continue;
                             string val = ToStringValue(kvp.Value, AppendData, "\r\n");
                             rr.Write(kvp.Key + AfterKey + val);
                             rr.Write(AfterLine);
@@ -862,14 +861,14 @@ namespace sydetro.Base.Functions
                     {
                         try
                         {
-                            if (SkipName != null && velrania.Identify.isExistInArray(SkipName, Item.Name)) continue;
+                            if (SkipName != null && iasm.Identify.isExistInArray(SkipName, Item.Name)) continue;
                             object value = Item.GetValue(sourceObject, null);
                             string SourceValue = "";
                             // A null property value prints as an empty value, not as "null".
                             if (value != null) SourceValue = ToStringValue(value, AppendData, "\r\n");
                             // URL encoding applies only to the value, never to the member name or
                             // the separators.
-                            if (useUrlEncode) SourceValue = velrania.Net.UrlEncode(SourceValue);
+                            if (useUrlEncode) SourceValue = iasm.Net.UrlEncode(SourceValue);
                             rr.Write(Item.Name + AfterKey + SourceValue);
                             rr.Write(AfterLine);
                             rr.WriteLine();
@@ -882,9 +881,9 @@ namespace sydetro.Base.Functions
                     {
                         try
                         {
-                            if (SkipName != null && velrania.Identify.isExistInArray(SkipName, Item.Name)) continue;
+                            if (SkipName != null && iasm.Identify.isExistInArray(SkipName, Item.Name)) continue;
                             string SourceValue = ToStringValue(Item.GetValue(sourceObject), AppendData, "\r\n");
-                            if (useUrlEncode) SourceValue = velrania.Net.UrlEncode(SourceValue);
+                            if (useUrlEncode) SourceValue = iasm.Net.UrlEncode(SourceValue);
                             rr.Write(Item.Name + AfterKey + SourceValue);
                             rr.Write(AfterLine);
                             rr.WriteLine();
@@ -947,7 +946,7 @@ namespace sydetro.Base.Functions
                     object value = Item.GetValue(sourceObject, null);
                     string SourceValue = ToStringValue(value, AppendData, "\r\n");
                     System.Type _type = Item.PropertyType;
-                    if (useUrlEncode) SourceValue = velrania.Net.UrlEncode(SourceValue);
+                    if (useUrlEncode) SourceValue = iasm.Net.UrlEncode(SourceValue);
                     rr.Write(DeptChar);
                     if (Dept > 0) rr.Write("[" + Dept.ToString() + "] ");
                     rr.Write(Item.Name);
@@ -977,7 +976,7 @@ namespace sydetro.Base.Functions
                     System.Type _type = Item.FieldType;
                     bool isClassType = (_type.IsClass && _type.IsAutoLayout && !_type.IsLayoutSequential && _type.IsSecurityCritical && !_type.IsValueType && Dept2 < 10);
                     IEnumerable value2 = value as IEnumerable;
-                    if (useUrlEncode) SourceValue = velrania.Net.UrlEncode(SourceValue);
+                    if (useUrlEncode) SourceValue = iasm.Net.UrlEncode(SourceValue);
                     rr.Write(DeptChar);
                     if (Dept > 0)
                     {

@@ -241,7 +241,7 @@ namespace sydetro.Base.Functions
             ret.WriteLine("");
             
                   // The HTML is shown only when runie is true. It is returned either way.
-                  if (runie ) velrania.Process.RunInternetExplorerHtml(ret.ToString());
+                  if (runie ) iasm.Process.RunInternetExplorerHtml(ret.ToString());
             return ret.ToTrim("");
 
         }
@@ -1020,7 +1020,7 @@ namespace sydetro.Base.Functions
                 }
                 if (doevents)
                 {
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
             }
             return ret;

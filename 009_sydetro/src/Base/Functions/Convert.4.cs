@@ -3,7 +3,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Reflection;
 using System.Collections.Generic;
-using velrania;
 using sydetro.Type;
 
 namespace sydetro.Base.Functions
@@ -126,9 +125,9 @@ namespace sydetro.Base.Functions
             for (i = tindex; i < numAreaString.Length; i++)
             {
                 ch = numAreaString.Substring(i, 1);
-                if (skipText != null && Identify.isExistInArray(skipText, ch))
+                if (skipText != null && iasm.Identify.isExistInArray(skipText, ch))
                     continue;
-                if (endText != null && Identify.isExistInArray(endText, ch))
+                if (endText != null && iasm.Identify.isExistInArray(endText, ch))
                 {
                     break;
                 }
@@ -247,12 +246,12 @@ namespace sydetro.Base.Functions
             // so a runtime-built empty string reaches the IsNumber check instead.
             if (inputArg == "") return result;
             if (inputArg.GetType() == typeof(string)) {
-                if(!Identify.IsNumber(inputArg.ToString())) return result;
+                if(!iasm.Identify.IsNumber(inputArg.ToString())) return result;
             }
             if (inputArg.GetType() == typeof(string))
             {
                 var source = (string)inputArg;
-                if (!Identify.IsNumber(source))
+                if (!iasm.Identify.IsNumber(source))
                 {
                     return result;
                 }
@@ -287,7 +286,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return result; ;
             }
 
 
@@ -328,7 +327,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return Result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return Result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return Result; ;
             }
             try
             {
@@ -350,7 +349,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return Result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return Result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return Result; ;
             }
             try
             {
@@ -369,7 +368,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return Result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return Result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return Result; ;
             }
             try
             {
@@ -389,7 +388,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return Result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return Result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return Result; ;
             }
             try
             {
@@ -410,7 +409,7 @@ namespace sydetro.Base.Functions
             if (inputArg == "") return Result;
             if (inputArg.GetType() == typeof(string))
             {
-                if (!Identify.IsNumber(inputArg.ToString())) return Result; ;
+                if (!iasm.Identify.IsNumber(inputArg.ToString())) return Result; ;
             }
             try
             {
@@ -432,7 +431,7 @@ namespace sydetro.Base.Functions
             // returns 0 before the type checks.
             if (inputType == typeof(DBNull)) return 0;
             if (inputType==typeof(string) && (string)inputArg == "") return Result;
-            if (inputType == typeof(string) && !Identify.IsNumber(inputArg.ToString()))
+            if (inputType == typeof(string) && !iasm.Identify.IsNumber(inputArg.ToString()))
             {
                 if (inputArg.ToString().Contains("e"))
                 {
@@ -474,7 +473,7 @@ namespace sydetro.Base.Functions
             Result = 0;
             if (inputArg == null) return Result;
             if (inputArg.GetType() == typeof(string) && (string)inputArg == "") return Result;
-            if (inputArg.GetType() == typeof(string) && !Identify.IsNumber(inputArg.ToString())) return Result;
+            if (inputArg.GetType() == typeof(string) && !iasm.Identify.IsNumber(inputArg.ToString())) return Result;
 
             try
             {
@@ -522,7 +521,7 @@ namespace sydetro.Base.Functions
         public string FormatNumber(string source, int dotafter)
         {
             string rt = "";
-            if (Identify.IsNumber(source))
+            if (iasm.Identify.IsNumber(source))
             {
                 rt = FormatNumber(System.Convert.ToDouble(source), dotafter);
             }

@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 
 using sydetro.Base.Extension;
 using st = sydetro.Base.Encrypt;
-using velrania;
 using System.Drawing;
 using ComBase.Controls;
 using ControlEx;
@@ -29,7 +28,7 @@ namespace sydetro.Base.Functions
         /// </summary>
         public DateTime ToDateTime(object inputArg)
         {
-            DateTime result = velrania.Convert.FromTimeStamp();
+            DateTime result = iasm.Convert.FromTimeStamp();
             if (inputArg == null) return result;
 
             System.Type type = inputArg.GetType();
@@ -73,7 +72,7 @@ namespace sydetro.Base.Functions
                         if (szArg.Length == 17)
                     {
 
-                        if (velrania.Identify.IsDateTime(szArg))
+                        if (iasm.Identify.IsDateTime(szArg))
                         {
                             if (szArg.Length > 0)
                             {
@@ -112,7 +111,7 @@ namespace sydetro.Base.Functions
                     szArg = szArg.Substring("'", "'");
                 }
 
-                if (szArg.Length == 8 && velrania.Identify.IsNumber(szArg))
+                if (szArg.Length == 8 && iasm.Identify.IsNumber(szArg))
                 {
                     szArg = szArg.Substring(0, 4) + "-" + szArg.Substring(4, 2) + "-" + szArg.Substring(6, 2);
                     if (DateTime.TryParse(szArg, out result))
@@ -272,28 +271,28 @@ namespace sydetro.Base.Functions
             }
             if (Output.WeekSeq == 1)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0006", "첫째주");
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0006", "첫째주");
                 Output.WeekStart = firstdt;
             }
             else if (Output.WeekSeq == 2)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0007", "둘째주");
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0007", "둘째주");
             }
             else if (Output.WeekSeq == 3)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0008", "셋째주"); ;
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0008", "셋째주"); ;
             }
             else if (Output.WeekSeq == 4)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0009", "넷째주");
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0009", "넷째주");
             }
             else if (Output.WeekSeq == 5)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0010", "다섯째주"); ;
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0010", "다섯째주"); ;
             }
             else if (Output.WeekSeq == 6)
             {
-                Output.WeekSeqName = velrania.Module.GetVelraniaResource("__IAS_0011", "여섯째주"); ;
+                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0011", "여섯째주"); ;
             }
 
             Output.WeekStart = new DateTime(Output.WeekStart.Year, Output.WeekStart.Month, Output.WeekStart.Day);
@@ -333,31 +332,31 @@ namespace sydetro.Base.Functions
             string strRet = "";
             if (flag == DayOfWeek.Sunday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0012", "일요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0012", "일요일");
             }
             else if (flag == DayOfWeek.Monday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0013", "월요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0013", "월요일");
             }
             else if (flag == DayOfWeek.Tuesday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0014", "화요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0014", "화요일");
             }
             else if (flag == DayOfWeek.Wednesday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0015", "수요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0015", "수요일");
             }
             else if (flag == DayOfWeek.Thursday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0016", "목요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0016", "목요일");
             }
             else if (flag == DayOfWeek.Friday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0017", "금요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0017", "금요일");
             }
             else if (flag == DayOfWeek.Saturday)
             {
-                strRet = velrania.Module.GetVelraniaResource("__IAS_0018", "토요일");
+                strRet = iasm.Module.GetVelraniaResource("__IAS_0018", "토요일");
             }
             if (!full) strRet = strRet.Substring(0, 1);
             return strRet;
@@ -570,7 +569,7 @@ namespace sydetro.Base.Functions
         /// <returns></returns>
         public string ByteToHexDisplay(byte source)
         {
-            return velrania.Convert.ToSpaceString(System.Convert.ToString(source, 16), 2, "0");
+            return iasm.Convert.ToSpaceString(System.Convert.ToString(source, 16), 2, "0");
         }
         /// <summary>
         /// EQ: A5 00 00 55 → 55 00 00 A5
@@ -960,8 +959,8 @@ namespace sydetro.Base.Functions
         /// <returns></returns>
         public object CopyClass(object data, System.Type copyType)
         {
-            byte[] cd = velrania.Convert.StructToXmlBytes(data);            
-            var ret = velrania.Convert.XmlBytesToStruct(cd, copyType) ;
+            byte[] cd = iasm.Convert.StructToXmlBytes(data);            
+            var ret = iasm.Convert.XmlBytesToStruct(cd, copyType) ;
             return ret;
         }
 
@@ -1021,7 +1020,7 @@ namespace sydetro.Base.Functions
                 {
                     continue;
                 }
-                if (skipName != null && velrania.Identify.isExistInArray(skipName, info.Name))
+                if (skipName != null && iasm.Identify.isExistInArray(skipName, info.Name))
                 {
                     continue;
                 }
@@ -1058,7 +1057,7 @@ namespace sydetro.Base.Functions
                 {
                     continue;
                 }
-                if (skipName != null && velrania.Identify.isExistInArray(skipName, info.Name))
+                if (skipName != null && iasm.Identify.isExistInArray(skipName, info.Name))
                 {
                     continue;
                 }

@@ -1,4 +1,3 @@
-using velrania;
 using velrania.Module;
 using MathNet.Numerics;
 using System;
@@ -192,9 +191,9 @@ namespace sydetro.Base.Functions
             {
                 // The HTML is saved to a temporary file, because the browser is opened on a file
                 // path.
-                string filename = velrania.File.MakeTempFileName("DataRowDebug.html", false);
-                velrania.File.SaveText(filename, sw.ToString());
-                velrania.Process.RunInternetExplorer(filename);
+                string filename = iasm.File.MakeTempFileName("DataRowDebug.html", false);
+                iasm.File.SaveText(filename, sw.ToString());
+                iasm.Process.RunInternetExplorer(filename);
             }
             return sw.ToString();
         }
@@ -701,7 +700,7 @@ namespace sydetro.Base.Functions
             {
                 using (MemoryStream stream = new MemoryStream())
                 {
-                    Xml.DataTableProtoWrite(dt, stream);
+                    iasm.Xml.DataTableProtoWrite(dt, stream);
                     buffers = stream.ToArray();
                 }
             }
@@ -822,7 +821,7 @@ namespace sydetro.Base.Functions
             {
                 using (MemoryStream stream = new MemoryStream(data))
                 {
-                    dt = Xml.DataTableProtoRead(stream);
+                    dt = iasm.Xml.DataTableProtoRead(stream);
                 }
             }
 

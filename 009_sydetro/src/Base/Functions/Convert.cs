@@ -1172,7 +1172,7 @@ namespace sydetro.Base.Functions
             if (view == null) return;
 
 
-            if (!velrania.File.FileExist(FileName, true))
+            if (!iasm.File.FileExist(FileName, true))
             {
                 StringWriter head = new StringWriter();
                 for (int i = 0; i < view.Columns.Count; i++)
@@ -1198,8 +1198,8 @@ namespace sydetro.Base.Functions
                 }
 
 
-                velrania.File.AppendLine(FileName, "[D]" + LogEnc(FileDesc), "");
-                velrania.File.AppendLine(FileName, "[H]" + head.ToString(), "");
+                iasm.File.AppendLine(FileName, "[D]" + LogEnc(FileDesc), "");
+                iasm.File.AppendLine(FileName, "[H]" + head.ToString(), "");
             }
 
 
@@ -1219,7 +1219,7 @@ namespace sydetro.Base.Functions
                 }
                 // Each row ends with the item's fore and back colours as ARGB integers, after the
                 // spLog2 separator.
-                velrania.File.AppendLine(FileName, sb.ToString() + Var.spLog2 +
+                iasm.File.AppendLine(FileName, sb.ToString() + Var.spLog2 +
                                           dr.ForeColor.ToArgb().ToString() + Var.spLog2 + dr.BackColor.ToArgb().ToString(), "");
             }
 
@@ -1243,7 +1243,7 @@ namespace sydetro.Base.Functions
             bool showColumnOmitZeroColumn = false;
             bool showColumnOmitCheckCond = false;
 
-            if (!velrania.File.FileExist(FileName, true))
+            if (!iasm.File.FileExist(FileName, true))
             {
                 StringWriter head = new StringWriter();
                 for (int i = 0; i < view.Columns.Count; i++)
@@ -1265,8 +1265,8 @@ namespace sydetro.Base.Functions
                     }
                 }
 
-                velrania.File.AppendLine(FileName, "[D]" + LogEnc(FileDesc), "");
-                velrania.File.AppendLine(FileName, "[H]" + head.ToString(), "");
+                iasm.File.AppendLine(FileName, "[D]" + LogEnc(FileDesc), "");
+                iasm.File.AppendLine(FileName, "[H]" + head.ToString(), "");
             }
 
             StringWriter sb = new StringWriter();
@@ -1288,7 +1288,7 @@ namespace sydetro.Base.Functions
                     }
 
                 }
-                velrania.File.AppendLine(FileName, sb.ToString() + Var.spLog2 +
+                iasm.File.AppendLine(FileName, sb.ToString() + Var.spLog2 +
                                           nn.ForeColor.ToArgb().ToString() + Var.spLog2 + nn.BackColor.ToArgb().ToString(), "");
             }
             catch

@@ -274,7 +274,7 @@ namespace sydetro.Base.Functions
             {
                 // Directory creation failures are ignored. The write below then fails and reports
                 // false.
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(fileName));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(fileName));
             }
             catch { }
             bool bret = false;
@@ -293,7 +293,7 @@ namespace sydetro.Base.Functions
             bool bret = false;
             try
             {
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(fileName));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(fileName));
             }
             catch { }
             int icount = 0;
@@ -308,7 +308,7 @@ namespace sydetro.Base.Functions
                     // The name filenotexist is inverted: it holds true when the file already
                     // exists with content. The header is therefore written only when the file is
                     // missing or empty and FirstText is set.
-                    if (FirstText != "") filenotexist = velrania.File.FileExist(fileName, true);
+                    if (FirstText != "") filenotexist = iasm.File.FileExist(fileName, true);
                     objWriter = new StreamWriter(fileName, true, System.Text.Encoding.UTF8, 1024);
                     if (!filenotexist && FirstText != "")
                     {
@@ -351,14 +351,14 @@ namespace sydetro.Base.Functions
         {
             try
             {
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(fileName));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(fileName));
             }
             catch { }
 
             bool bret = false;
             // A missing or empty file is recreated from scratch. Otherwise the bytes are appended
             // at the end.
-            if (!velrania.File.FileExist(fileName) || velrania.File.GetFileSize(fileName) <= 0)
+            if (!iasm.File.FileExist(fileName) || iasm.File.GetFileSize(fileName) <= 0)
             {
                 try
                 {
@@ -537,7 +537,7 @@ namespace sydetro.Base.Functions
             }
             try
             {
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(fileName));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(fileName));
             }
             catch { }
             try
@@ -556,7 +556,7 @@ namespace sydetro.Base.Functions
             if (enc == null) enc = Encoding.UTF8;
             try
             {
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(fileName));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(fileName));
             }
             catch { }
             try
@@ -1086,7 +1086,7 @@ namespace sydetro.Base.Functions
         }
         public string GetFileVersion(string FileFullPath)
         {
-            return velrania.Version.GetVersion(FileFullPath);
+            return iasm.Version.GetVersion(FileFullPath);
         }
         public sydetro.Type.FileInfoStruct GetFileInfo(string fileFullName)
         {
@@ -1129,8 +1129,8 @@ namespace sydetro.Base.Functions
             bool bret = true;
             // Both files are read as code page 949; a missing or empty file compares as "". So two
             // missing files count as the same.
-            string s1 = velrania.File.OpenText(file1);
-            string s2 = velrania.File.OpenText(file2);
+            string s1 = iasm.File.OpenText(file1);
+            string s2 = iasm.File.OpenText(file2);
             if ((s1 != s2))
             {
                 bret = false;
@@ -1267,12 +1267,12 @@ namespace sydetro.Base.Functions
         {
             string str = SourcePath;
             //get file name.
-            string fileName = velrania.File.GetFileName(SourcePath);
+            string fileName = iasm.File.GetFileName(SourcePath);
             //get path name
-            string filePath = velrania.File.GetFilePath(SourcePath);
+            string filePath = iasm.File.GetFilePath(SourcePath);
 
 
-            for (var i = 0; i < newLastPath.Length; i++) filePath = velrania.File.RemoveLastFilePath(filePath);
+            for (var i = 0; i < newLastPath.Length; i++) filePath = iasm.File.RemoveLastFilePath(filePath);
 
             //set default
             var seperator = "/";
@@ -1375,8 +1375,8 @@ namespace sydetro.Base.Functions
                 bool foundEx=false;
                 for (var i = 0; i < arr.Count; i++)
                 {
-                    var fileName = velrania.File.GetFileName(arr[i]);
-                    var fileNameOnly = velrania.File.GetFileOnlyName(fileName);
+                    var fileName = iasm.File.GetFileName(arr[i]);
+                    var fileNameOnly = iasm.File.GetFileOnlyName(fileName);
 
                     if (fileNameOnly.indexOfEx(Search) < 0)
                     {
@@ -1387,7 +1387,7 @@ namespace sydetro.Base.Functions
                         foundEx = true;
                     }
                     else
-                    if (sext!="*" && velrania.File.GetFileExtension(fileName,true).ToTrimLower() != sext)
+                    if (sext!="*" && iasm.File.GetFileExtension(fileName,true).ToTrimLower() != sext)
                     {
                         arr.RemoveAt(i);
                         i--;
@@ -1635,7 +1635,7 @@ namespace sydetro.Base.Functions
                                         temp.FileName = "";
                                         temp.Attributes = fd.dwFileAttributes;
                                         temp.FileSize = 0;
-                                        temp.Keywords = velrania.Net.MakeNameToWeb(fd.cFileName, true).Replace("@", "_").Split("_");
+                                        temp.Keywords = iasm.Net.MakeNameToWeb(fd.cFileName, true).Replace("@", "_").Split("_");
                                         temp.CreateDate = (DateTime)fd.ftCreationTime;
                                         temp.ModifyDate = (DateTime)fd.ftLastWriteTime;
 
@@ -1699,8 +1699,8 @@ namespace sydetro.Base.Functions
                         else
                         {
                             string file = directory.AddRight("\\") + fd.cFileName;
-                            string fileName = velrania.File.GetFileOnlyName(fd.cFileName);
-                            if (sext!="*" && velrania.File.GetFileExtension(file,true).ToTrimLower() != sext)
+                            string fileName = iasm.File.GetFileOnlyName(fd.cFileName);
+                            if (sext!="*" && iasm.File.GetFileExtension(file,true).ToTrimLower() != sext)
                             {
                                 // continue inside do-while jumps to the FindNextFile condition, so
                                 // the enumeration still advances.
@@ -1742,7 +1742,7 @@ namespace sydetro.Base.Functions
                                 temp.FileName = fd.cFileName;
                                 temp.Attributes = fd.dwFileAttributes;
                                 temp.FileSize = fileSize;
-                                temp.Keywords = velrania.Net.MakeNameToWeb(fileName, true).Replace("@", "_").Split("_");
+                                temp.Keywords = iasm.Net.MakeNameToWeb(fileName, true).Replace("@", "_").Split("_");
                                 temp.CreateDate = (DateTime)fd.ftCreationTime;
                                 temp.ModifyDate = (DateTime)fd.ftLastWriteTime;
 
@@ -1796,7 +1796,7 @@ namespace sydetro.Base.Functions
             int i = 0;
             int folders = 0;
             long datasize = 0;
-            velrania.File.ApiDirectorySize(directory, ref datasize, ref i, ref folders, LoopSub, searchPattern, Search, Filter, wMessage);
+            iasm.File.ApiDirectorySize(directory, ref datasize, ref i, ref folders, LoopSub, searchPattern, Search, Filter, wMessage);
             var jret = new sydetro.Type.ApiFileAndSize();
             jret.FileSize = datasize;
             jret.FileCount = i;
@@ -1841,13 +1841,13 @@ namespace sydetro.Base.Functions
                         else
                         {
                             var n = directory.AddRight("\\") + fd.cFileName;
-                            if (sext != "*" && velrania.File.GetFileExtension(n, true).ToTrimLower() != sext)
+                            if (sext != "*" && iasm.File.GetFileExtension(n, true).ToTrimLower() != sext)
                             {
                                 continue;
                             }
                             if (Search != "")
                             {
-                                string fileName = velrania.File.GetFileOnlyName(fd.cFileName);
+                                string fileName = iasm.File.GetFileOnlyName(fd.cFileName);
                                 if (fileName.indexOfEx(Search) < 0)
                                 {
                                     continue;
@@ -1930,13 +1930,13 @@ namespace sydetro.Base.Functions
                         else
                         {
                             var n = directory.AddRight("\\") + fd.cFileName;
-                            if (sext != "*" && velrania.File.GetFileExtension(n, true).ToTrimLower() != sext)
+                            if (sext != "*" && iasm.File.GetFileExtension(n, true).ToTrimLower() != sext)
                             {
                                 continue;
                             }
                             if (Search != "")
                             {
-                                string fileName = velrania.File.GetFileOnlyName(fd.cFileName);
+                                string fileName = iasm.File.GetFileOnlyName(fd.cFileName);
                                 if (fileName.indexOfEx(Search) < 0)
                                 {
                                     continue;
@@ -2028,7 +2028,7 @@ namespace sydetro.Base.Functions
                         foundEx = true;
                     }
 
-                    var fileNameOnly = velrania.File.GetFileLastPath(si);
+                    var fileNameOnly = iasm.File.GetFileLastPath(si);
                     if (Search != "" && fileNameOnly.indexOfEx(Search) < 0)
                     {
                         arr.RemoveAt(i);
@@ -2118,7 +2118,7 @@ namespace sydetro.Base.Functions
         /// </summary>
         void GetDirectoryList(ref List<string> data, string path)
         {
-            if (!velrania.File.DirectoryExist(path)) return;
+            if (!iasm.File.DirectoryExist(path)) return;
             string[] files = System.IO.Directory.GetFiles(path, "*.*");
             for (int i = 0; i < files.Length; i++) data.Add(files[i]);
             string[] dirs = System.IO.Directory.GetDirectories(path);
@@ -2221,7 +2221,7 @@ namespace sydetro.Base.Functions
                                     temp.FilePath = n;
                                     temp.PathName = fd.cFileName;
                                     temp.Attributes = fd.dwFileAttributes;
-                                    temp.Keywords = velrania.Net.MakeNameToWeb(temp.PathName, true).Replace("@", "_").Split("_");
+                                    temp.Keywords = iasm.Net.MakeNameToWeb(temp.PathName, true).Replace("@", "_").Split("_");
                                     temp.CreateDate = (DateTime)fd.ftCreationTime;
                                     temp.ModifyDate = (DateTime)fd.ftLastWriteTime;
                                     if (orderdFiles != null)
@@ -2631,16 +2631,16 @@ namespace sydetro.Base.Functions
             }
         public string MakeTempFileName(string targetFileName, bool MakeOneFileDir=false)
         {
-            string tempDir = velrania.ComputerInfo.GetLocalTempDir();
+            string tempDir = iasm.ComputerInfo.GetLocalTempDir();
 
-            if (targetFileName.IndexOf(@"\")>=0) targetFileName = velrania.File.GetFileName(targetFileName); 
+            if (targetFileName.IndexOf(@"\")>=0) targetFileName = iasm.File.GetFileName(targetFileName); 
             // With MakeOneFileDir, the file is placed in its own uniquely named subfolder under
             // the temp directory.
-            return GetFileNameRandom(tempDir + (MakeOneFileDir ? velrania.File.GetFileOnlyName(targetFileName) + DateTime.Now.ToStringFileName(true, false) + "_" + sydetro.Type.Var.RND.Next().ToString() + "\\" : "") + targetFileName);
+            return GetFileNameRandom(tempDir + (MakeOneFileDir ? iasm.File.GetFileOnlyName(targetFileName) + DateTime.Now.ToStringFileName(true, false) + "_" + sydetro.Type.Var.RND.Next().ToString() + "\\" : "") + targetFileName);
         }
         public string MakeTempFileName(string BaseDir, string targetFileName)
         {
-            if (targetFileName.IndexOf(@"\") >= 0) targetFileName = velrania.File.GetFileName(targetFileName);
+            if (targetFileName.IndexOf(@"\") >= 0) targetFileName = iasm.File.GetFileName(targetFileName);
             return GetFileNameRandom(BaseDir + targetFileName);
         }
 
@@ -2663,9 +2663,9 @@ namespace sydetro.Base.Functions
                 itype = 2;
             }
             string sDir = "";
-            if (itype > 0) sDir = velrania.File.GetFilePath(fullFile);
-            string sFileName = velrania.File.GetFileOnlyName(fullFile);
-            string sExt = velrania.File.GetFileExtension(fullFile);
+            if (itype > 0) sDir = iasm.File.GetFilePath(fullFile);
+            string sFileName = iasm.File.GetFileOnlyName(fullFile);
+            string sExt = iasm.File.GetFileExtension(fullFile);
             if (itype == 0) { ss = sFileName + addName; } else
                 if (itype == 1) { ss = sDir + @"\" + sFileName + addName; } else
                 if (itype == 2) { ss = sDir + @"/" + sFileName + addName; }
@@ -2676,7 +2676,7 @@ namespace sydetro.Base.Functions
         public string GetFileNameRandom(string filefullName)
         {
             //파일명만 들어온경우
-            if ((filefullName.indexOfEx(@"\") < 0)) filefullName = velrania.ComputerInfo.GetLocalTempDir() + filefullName;
+            if ((filefullName.indexOfEx(@"\") < 0)) filefullName = iasm.ComputerInfo.GetLocalTempDir() + filefullName;
             string fullFile = filefullName;
             
             if (!System.IO.File.Exists(filefullName)) return filefullName;
@@ -2775,7 +2775,7 @@ namespace sydetro.Base.Functions
             {
                 if (isFile)
                 {
-                    if (!velrania.File.FileExist(fName, true)) return;
+                    if (!iasm.File.FileExist(fName, true)) return;
                     // The file attributes are reset to Normal, which also clears Hidden and System
                     // when the file is read-only. Zero-length files are skipped.
                     if ((System.IO.File.GetAttributes(fName) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly) System.IO.File.SetAttributes(fName, FileAttributes.Normal);
@@ -2816,7 +2816,7 @@ namespace sydetro.Base.Functions
             for (var i = 0; i < source.Length; i++)
             {
                 var item = source[i];
-                if (velrania.File.FileExist(item, true))
+                if (iasm.File.FileExist(item, true))
                 {
                     ret = item;
                     break;
@@ -2877,16 +2877,16 @@ namespace sydetro.Base.Functions
             bool ret = false;
             // Only the top-level files that match the pattern are copied. Subfolders are not
             // copied, and true is returned even if copies failed.
-            if (!velrania.File.DirectoryExist(sourcePath)) return ret;
+            if (!iasm.File.DirectoryExist(sourcePath)) return ret;
             destPath = destPath.AddRight(@"\");
 
-            velrania.File.CreateDirectory(destPath);
+            iasm.File.CreateDirectory(destPath);
             //파일을 넣고
             string[] fn = System.IO.Directory.GetFiles(sourcePath, searchPattern);
             for (int i = 0; i < fn.Length; i++)
             {
                 string f = fn[i];
-                string ofile = velrania.File.GetFileName(f);
+                string ofile = iasm.File.GetFileName(f);
                 CopyFile(f, destPath + ofile);
             }
             ret = true;
@@ -2899,19 +2899,19 @@ namespace sydetro.Base.Functions
         public bool CopyDirectoryFileIfNotExistFile(string sourcePath, string destPath, string searchPattern)
         {
             bool ret = false;
-            if (!velrania.File.DirectoryExist(sourcePath)) return ret;
+            if (!iasm.File.DirectoryExist(sourcePath)) return ret;
             destPath = destPath.AddRight(@"\");
 
-            velrania.File.CreateDirectory(destPath);
+            iasm.File.CreateDirectory(destPath);
             //파일을 넣고
             string[] fn = System.IO.Directory.GetFiles(sourcePath, searchPattern);
             for (int i = 0; i < fn.Length; i++)
             {
                 string f = fn[i];
-                string ofile = velrania.File.GetFileName(f);
+                string ofile = iasm.File.GetFileName(f);
                 // Existing non-empty destination files are kept. Empty ones count as missing and
                 // are overwritten.
-                if (!velrania.File.FileExist(destPath + ofile, true)) CopyFile(f, destPath + ofile);
+                if (!iasm.File.FileExist(destPath + ofile, true)) CopyFile(f, destPath + ofile);
             }
             ret = true;
             return ret;
@@ -2922,10 +2922,10 @@ namespace sydetro.Base.Functions
             string[] spFolders;
             bool ret = true;
             // A missing source reports success.
-            if (!velrania.File.DirectoryExist(sourcePath)) return ret;
+            if (!iasm.File.DirectoryExist(sourcePath)) return ret;
             destPath = destPath.AddRight(@"\");
 
-            velrania.File.CreateDirectory(destPath);
+            iasm.File.CreateDirectory(destPath);
             //파일을 넣고
             spFiles = System.IO.Directory.GetFiles(sourcePath);
             // Files and subfolders are copied in parallel. ret is only ever set to false, so
@@ -2933,7 +2933,7 @@ namespace sydetro.Base.Functions
             System.Threading.Tasks.Parallel.For(0, spFiles.Length, i =>
             {
                 string f = spFiles[i];
-                string ofile = velrania.File.GetFileName(f);
+                string ofile = iasm.File.GetFileName(f);
                 if (!CopyFile(f, destPath + ofile))
                 {
                     ret = false;
@@ -2945,9 +2945,9 @@ namespace sydetro.Base.Functions
             System.Threading.Tasks.Parallel.For(0, spFolders.Length, i =>
             {
                 string f = spFolders[i].AddRight(@"\");
-                string nextTargetPath = velrania.File.GetFileLastPath(f);
+                string nextTargetPath = iasm.File.GetFileLastPath(f);
                 string nFolder = destPath + nextTargetPath;
-                velrania.File.CreateDirectory(nFolder);
+                iasm.File.CreateDirectory(nFolder);
                 if (!CopyDirectory(f, nFolder))
                 {
                     ret = false;
@@ -2957,16 +2957,16 @@ namespace sydetro.Base.Functions
         }
         public void CopyDirectoryPLL(string sourcePath, string destPath)
         {
-            if (!velrania.File.DirectoryExist(sourcePath)) return;
+            if (!iasm.File.DirectoryExist(sourcePath)) return;
             destPath = destPath.AddRight(@"\");
 
-            velrania.File.CreateDirectory(destPath);
+            iasm.File.CreateDirectory(destPath);
             //파일을 넣고
              string[] spFiles = System.IO.Directory.GetFiles(sourcePath);
             System.Threading.Tasks.Parallel.For(0, spFiles.Length, i =>
             {
                 string f = spFiles[i];
-                string ofile = velrania.File.GetFileName(f);
+                string ofile = iasm.File.GetFileName(f);
                 CopyFile(f, destPath + ofile);
             });
 
@@ -2975,7 +2975,7 @@ namespace sydetro.Base.Functions
             System.Threading.Tasks.Parallel.For(0, spFolders.Length, i =>
             {
                 string f = spFolders[i].AddRight(@"\");
-                string nextTargetPath = velrania.File.GetFileLastPath(f);
+                string nextTargetPath = iasm.File.GetFileLastPath(f);
                 CopyDirectoryPLL(f, destPath + nextTargetPath);
             });
         }
@@ -3125,7 +3125,7 @@ namespace sydetro.Base.Functions
 
             if (includeSubFolder)
             {
-                if (velrania.File.DirectoryExist(targetDirectory))
+                if (iasm.File.DirectoryExist(targetDirectory))
                 {
                     var folders = System.IO.Directory.GetDirectories(targetDirectory);
 
@@ -3257,7 +3257,7 @@ namespace sydetro.Base.Functions
         }
         public bool DeleteLockFile(string FileName, bool DelAllFiles = false)
         {
-            return DeleteLockFile(velrania.File.GetFilePath(FileName), velrania.File.GetFileName(FileName), DelAllFiles);
+            return DeleteLockFile(iasm.File.GetFilePath(FileName), iasm.File.GetFileName(FileName), DelAllFiles);
         }
         /// <summary>
         /// This deletes the file. If the delete fails, the file is renamed to the first free
@@ -3335,7 +3335,7 @@ namespace sydetro.Base.Functions
             catch
             { }
 
-            if (velrania.File.FileExist(file, true))
+            if (iasm.File.FileExist(file, true))
             {
                 bres = false;
             }
@@ -3349,7 +3349,7 @@ namespace sydetro.Base.Functions
         public bool DeleteFiles(string targetDirectory, string SearchPattern = "*.*")
         {
             DeleteFileInDirectory(targetDirectory, SearchPattern, false);
-            if (velrania.File.DirectoryExist(targetDirectory))
+            if (iasm.File.DirectoryExist(targetDirectory))
             {
                 // This checks all files, not just the pattern matches, so leftover non-matching
                 // files make the result false.
@@ -3407,18 +3407,18 @@ namespace sydetro.Base.Functions
         public string CreateTempDirectory(string tempName, bool checkDup)
         {
             int i = 1;
-            string path = (velrania.ComputerInfo.GetLocalTempDir().AddRight(@"\") + tempName.AddRight(@"\"));
+            string path = (iasm.ComputerInfo.GetLocalTempDir().AddRight(@"\") + tempName.AddRight(@"\"));
             if (checkDup)
             {
                 // With checkDup, a counter is appended until the name is unused. For example, "w",
                 // "w1", "w2", and so on.
-                while (velrania.File.DirectoryExist(path))
+                while (iasm.File.DirectoryExist(path))
                 {
-                    path = velrania.ComputerInfo.GetLocalTempDir().AddRight(@"\") + (tempName + i.ToString()).AddRight(@"\");
+                    path = iasm.ComputerInfo.GetLocalTempDir().AddRight(@"\") + (tempName + i.ToString()).AddRight(@"\");
                     i++;
                 }
             }
-            velrania.File.CreateDirectory(path);
+            iasm.File.CreateDirectory(path);
             return path;
         }
         public string CreateTempDirectory(string BaseDir, string tempName, bool checkDup)
@@ -3427,20 +3427,20 @@ namespace sydetro.Base.Functions
             string path = (BaseDir.AddRight(@"\") + tempName.AddRight(@"\"));
             if (checkDup)
             {
-                while (velrania.File.DirectoryExist(path))
+                while (iasm.File.DirectoryExist(path))
                 {
                     path = BaseDir.AddRight(@"\") + (tempName + i.ToString()).AddRight(@"\");
                     i++;
                 }
             }
-            velrania.File.CreateDirectory(path);
+            iasm.File.CreateDirectory(path);
             return path;
         }
         public string DeleteTempDirectory(string tempName)
         {
             string ret = "";
-            string path = (velrania.ComputerInfo.GetLocalTempDir().AddRight(@"\") + tempName.AddRight(@"\"));
-            velrania.File.DeleteDirectory(path);
+            string path = (iasm.ComputerInfo.GetLocalTempDir().AddRight(@"\") + tempName.AddRight(@"\"));
+            iasm.File.DeleteDirectory(path);
             return ret;
         }
 
@@ -3493,7 +3493,7 @@ namespace sydetro.Base.Functions
             // folder name such as "v1.2" loses its last segment.
             if (targetDirectory.IndexOf(".") >= 0)
             {
-                targetDirectory = velrania.File.GetFilePath(targetDirectory);
+                targetDirectory = iasm.File.GetFilePath(targetDirectory);
             }
 
             if (DirectoryExist(targetDirectory)) return blnResult;
@@ -3514,7 +3514,7 @@ namespace sydetro.Base.Functions
             bool bret = false;
             // The destination is deleted first, because Directory.Move fails when the target
             // exists. Any existing content there is lost even if the move then fails.
-            velrania.File.DeleteDirectory(destDirName);
+            iasm.File.DeleteDirectory(destDirName);
             try
             {
                 System.IO.Directory.Move(targetDirectory, destDirName);

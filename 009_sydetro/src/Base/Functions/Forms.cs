@@ -5,7 +5,6 @@ namespace sydetro.Base.Functions
   using System.IO;
   using System.Runtime.InteropServices;
   using System.Windows.Forms;
-  using velrania;
   using sydetro.Type;
   using sydetro.Win.Forms;
   using EV = sydetro.Type.ExtensionObject;
@@ -187,8 +186,8 @@ namespace sydetro.Base.Functions
             // Check mode stops at the first listed control whose stored value exists and is
             // non-empty. The break only leaves this level, so recursion into deeper children can
             // still run, but HaveAnySaved stays true once set.
-            string BufferTxt = Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
-            if (Registry.isHaveValue(AppID, frmName + "_" + Ctl.Name) && BufferTxt != "")
+            string BufferTxt = iasm.Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
+            if (iasm.Registry.isHaveValue(AppID, frmName + "_" + Ctl.Name) && BufferTxt != "")
             {
               this.HaveAnySaved = true;
               break;
@@ -203,11 +202,11 @@ namespace sydetro.Base.Functions
             {
               if (WorkType == 0)
               {
-                Registry.SetValue(AppID, frmName + "_" + Ctl.Name, Ctl.Text);
+                iasm.Registry.SetValue(AppID, frmName + "_" + Ctl.Name, Ctl.Text);
               }
               else if (WorkType == 1)
               {
-                Ctl.Text = Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
+                Ctl.Text = iasm.Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
               }
               if (mes != null) mes.WriteLine(wtxt + Ctl.Name);
             }
@@ -226,17 +225,17 @@ namespace sydetro.Base.Functions
                   // integer from Color.ToArgb, for example opaque red is saved as "-65536", and
                   // restore converts that number back.
                   s = Me.Colors.ToArgb().ToString();
-                  Registry.SetValue(AppID, frmName + "_" + Ctl.Name, s);
+                  iasm.Registry.SetValue(AppID, frmName + "_" + Ctl.Name, s);
                 }
                 else if (WorkType == 1)
                 {
-                  string s = Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
+                  string s = iasm.Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
                   // An empty stored value shows "(no)" and leaves Colors unchanged rather than
                   // converting an empty string.
                   if (s == "") Me.Text = "(no)";
                   else
                   {
-                    Me.Colors = velrania.Convert.ToColor(s);
+                    Me.Colors = iasm.Convert.ToColor(s);
                   }
                     
                 }
@@ -245,11 +244,11 @@ namespace sydetro.Base.Functions
               {
                 if (WorkType == 0)
                 {
-                  Registry.SetValue(AppID, frmName + "_" + Ctl.Name, Ctl.Text);
+                  iasm.Registry.SetValue(AppID, frmName + "_" + Ctl.Name, Ctl.Text);
                 }
                 else if (WorkType == 1)
                 {
-                  Ctl.Text = Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
+                  Ctl.Text = iasm.Registry.GetValue(AppID, frmName + "_" + Ctl.Name);
                 }
               }
               if (mes != null) mes.WriteLine(wtxt + Ctl.Name);
@@ -259,11 +258,11 @@ namespace sydetro.Base.Functions
               CheckBox OB = (CheckBox)Ctl;
               if (WorkType == 0)
               {
-                Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Checked.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Checked.ToString());
               }
               else if (WorkType == 1)
               {
-                string s = Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim();
+                string s = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim();
                 // Empty means never saved, so the check state is left as designed instead of being
                 // forced to false.
                 if (s != "") OB.Checked = s.ToBool();
@@ -275,11 +274,11 @@ namespace sydetro.Base.Functions
               RadioButton OB = (RadioButton)Ctl;
               if (WorkType == 0)
               {
-                Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Checked.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Checked.ToString());
               }
               else if (WorkType == 1)
               {
-                string s = Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim();
+                string s = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim();
                 if (s != "") OB.Checked = s.ToBool();
               }
               if (mes != null) mes.WriteLine(wtxt + Ctl.Name);
@@ -291,17 +290,17 @@ namespace sydetro.Base.Functions
               {
                 // The range is saved along with the value so restore can widen the bar before
                 // placing the value.
-                Registry.SetValue(AppID, frmName + "_" + OB.Name + "_min", OB.Minimum.ToString());
-                Registry.SetValue(AppID, frmName + "_" + OB.Name + "_max", OB.Maximum.ToString());
-                Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Value.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name + "_min", OB.Minimum.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name + "_max", OB.Maximum.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.Value.ToString());
               }
               else if (WorkType == 1)
               {
                 try
                 {
-                  string s = Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim(); ;
-                  string maxs = Registry.GetValue(AppID, frmName + "_" + OB.Name + "_max").ToTrim();
-                  string mins = Registry.GetValue(AppID, frmName + "_" + OB.Name + "_min").ToTrim();
+                  string s = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name).ToTrim(); ;
+                  string maxs = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name + "_max").ToTrim();
+                  string mins = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name + "_min").ToTrim();
                   // Maximum is set before Minimum and Value last, so a stored value outside the
                   // designer range can still be placed. If any assignment throws, the rest are
                   // skipped by the empty catch and the bar keeps whatever was set so far.
@@ -320,7 +319,7 @@ namespace sydetro.Base.Functions
               {
                 // Stores the index, not the text, so a restore maps to whatever item now sits at
                 // that position.
-                Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.SelectedIndex.ToString());
+                iasm.Registry.SetValue(AppID, frmName + "_" + OB.Name, OB.SelectedIndex.ToString());
               }
               else if (WorkType == 1)
               {
@@ -329,7 +328,7 @@ namespace sydetro.Base.Functions
                   // A missing or non-numeric value either throws or yields a number; any exception
                   // is swallowed and the selection stays as it is. A stored -1 passes the bound
                   // check and clears the selection.
-                  int lbi = Registry.GetValue(AppID, frmName + "_" + OB.Name).ToInteger();
+                  int lbi = iasm.Registry.GetValue(AppID, frmName + "_" + OB.Name).ToInteger();
                   // Only the upper bound is checked, so a stored index is applied only while the
                   // list still has at least that many items.
                   if (lbi < OB.Items.Count) OB.SelectedIndex = lbi;  // 그 동안 갯수가 변경되었을 경우 대비
@@ -351,7 +350,7 @@ namespace sydetro.Base.Functions
               {
                 try
                 {
-                  DT.Value = Registry.GetValue(AppID , frmName + "_" + DT.Name).ToDateTime();
+                  DT.Value = iasm.Registry.GetValue(AppID , frmName + "_" + DT.Name).ToDateTime();
                 }
                 catch { }
               }
@@ -846,7 +845,7 @@ namespace sydetro.Base.Functions
     {
       string FrmReg = list.Name + "_";
       // 데이타 갯수 일단 가져옴
-      int DataCount = Registry.GetValue(AppID, FrmReg + "count").ToInteger();
+      int DataCount = iasm.Registry.GetValue(AppID, FrmReg + "count").ToInteger();
       // Reads a stored count, then one value per row and column under keys "row_column"; a missing
       // count converts to 0 and nothing is added. Existing items are kept, so restoring twice
       // doubles the rows.
@@ -856,7 +855,7 @@ namespace sydetro.Base.Functions
         for (int k = 0; k < list.Columns.Count; k++)
         {
           string ky = j.ToString() + "_" + k.ToString();
-          string ks = Registry.GetValue(AppID, FrmReg + ky);
+          string ks = iasm.Registry.GetValue(AppID, FrmReg + ky);
           if (px == null)
           {
             // The first column becomes the item text and the rest sub-items, so rows always have
@@ -878,7 +877,7 @@ namespace sydetro.Base.Functions
     {
       string FrmReg = list.Name + "_";
       // Keys from an earlier, longer list are not removed; restore reads only up to the new count.
-      Registry.SetValue(AppID, FrmReg + "count", list.Items.Count);
+      iasm.Registry.SetValue(AppID, FrmReg + "count", list.Items.Count);
       for (int i = 0; i < list.Items.Count; i++)
       {
         ListViewItem py = list.Items[i];
@@ -886,7 +885,7 @@ namespace sydetro.Base.Functions
         {
           string ky = i.ToString() + "_" + k.ToString();
           // Throws if a row has fewer sub-items than the list has columns.
-          Registry.SetValue(AppID, FrmReg + ky, py.SubItems[k].Text);
+          iasm.Registry.SetValue(AppID, FrmReg + ky, py.SubItems[k].Text);
         }
       }
     }

@@ -623,12 +623,12 @@ namespace sydetro.Base.Functions
             }
             #endregion
             e.Graphics.FillRectangle(backc, rect);
-            // A null format falls back to velrania.AllCenterFormat.
+            // A null format falls back to iasm.AllCenterFormat.
             if (txtformat == null)
             {
                 //............................................
                 // 문자출력(showtext)
-                e.Graphics.DrawString(showtext, fnt, forec, rect.ToRectangleF(), velrania.AllCenterFormat);
+                e.Graphics.DrawString(showtext, fnt, forec, rect.ToRectangleF(), iasm.AllCenterFormat);
             }
             else
             {
@@ -688,7 +688,7 @@ namespace sydetro.Base.Functions
             //............................................
             if (txtformat == null)
             {
-                e.Graphics.DrawString(showtext, fnt, forec, rect.ToRectangleF(), velrania.AllCenterFormat);
+                e.Graphics.DrawString(showtext, fnt, forec, rect.ToRectangleF(), iasm.AllCenterFormat);
             }
             else
             {
@@ -730,7 +730,7 @@ namespace sydetro.Base.Functions
             //............................................
             if (txtformat == null)
             {
-                e.Graphics.DrawString(targetText, fnt, ForeColor, rect.ToRectangleF(), velrania.AllCenterFormat);
+                e.Graphics.DrawString(targetText, fnt, ForeColor, rect.ToRectangleF(), iasm.AllCenterFormat);
             }
             else
             {
@@ -770,7 +770,7 @@ namespace sydetro.Base.Functions
             if (BackImage != null) e.Graphics.DrawImage(BackImage, rect);
             //............................................
             if (txtformat == null)
-                e.Graphics.DrawString(Text, fnt, ForeColor, rect.ToRectangleF(), velrania.AllCenterFormat);
+                e.Graphics.DrawString(Text, fnt, ForeColor, rect.ToRectangleF(), iasm.AllCenterFormat);
             else
                 e.Graphics.DrawString(Text, fnt, ForeColor, rect.ToRectangleF(), txtformat);
             //............................................
@@ -894,12 +894,12 @@ namespace sydetro.Base.Functions
             // HeaerBack is drawn without a null check, so an image is required.
             g.DrawImage(HeaerBack, headrect);//배경이미지 그리기
             ControlPaint.DrawBorder(g, headrect.ToRectangle(), HeaderBorderColor, ButtonBorderStyle.Solid);
-            g.DrawString(HeaderText, HeaderFont, new SolidBrush(HeaderForeColor), headrect, velrania.AllCenterFormat);//라벨그리기
+            g.DrawString(HeaderText, HeaderFont, new SolidBrush(HeaderForeColor), headrect, iasm.AllCenterFormat);//라벨그리기
             // Any exception from drawing the value text is swallowed, so the value border below is
             // still drawn.
             try
             {
-                g.DrawString(DataText, DataFont, new SolidBrush(DataForeColor), brect, velrania.AllRightFormat);//박스텍스트그리기
+                g.DrawString(DataText, DataFont, new SolidBrush(DataForeColor), brect, iasm.AllRightFormat);//박스텍스트그리기
             }
             catch
             {
@@ -933,11 +933,11 @@ namespace sydetro.Base.Functions
 
             g.FillRectangle(new SolidBrush(HeaerBack), headrect);//배경색 그리기
             ControlPaint.DrawBorder(g, headrect.ToRectangle(), HeaderBorderColor, ButtonBorderStyle.Solid);
-            g.DrawString(HeaderText, HeaderFont, new SolidBrush(HeaderForeColor), headrect, velrania.AllCenterFormat);//라벨그리기
+            g.DrawString(HeaderText, HeaderFont, new SolidBrush(HeaderForeColor), headrect, iasm.AllCenterFormat);//라벨그리기
             // Any exception from drawing the value text is swallowed, so the border still follows.
             try
             {
-                g.DrawString(DataText, DataFont, new SolidBrush(DataForeColor), brect, velrania.AllRightFormat);//박스텍스트그리기
+                g.DrawString(DataText, DataFont, new SolidBrush(DataForeColor), brect, iasm.AllRightFormat);//박스텍스트그리기
             }
             catch
             {

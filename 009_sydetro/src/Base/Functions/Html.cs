@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using sydetro.Type;
 
-using velrania;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 
@@ -20,7 +19,7 @@ namespace sydetro.Base.Functions {
         {
             string ret = source;
             if (RemoveAllTAG)
-                ret = velrania.Html.RemoveAllHTMLTAG(source);
+                ret = iasm.Html.RemoveAllHTMLTAG(source);
 
             
             if (PreviewLen == 0)			// 자리수 없으면 모두
@@ -31,7 +30,7 @@ namespace sydetro.Base.Functions {
                 if (ret.Length > PreviewLen)
                 {
                     if (!RemoveAllTAG)
-                        ret = velrania.Html.RemoveAllHTMLTAG(source);
+                        ret = iasm.Html.RemoveAllHTMLTAG(source);
                     if (ret.Length > PreviewLen)
                     {
                         ret = ret.Substring(0, PreviewLen - 2) + "..";
@@ -239,7 +238,7 @@ namespace sydetro.Base.Functions {
                     {
                         if (skipInsideDelete && EndSkipTagName != "")
                         {
-                            int posEnd = velrania.ExtensionString.indexOfEx(m_Tag, EndSkipTagName, i);
+                            int posEnd = iasm.ExtensionString.indexOfEx(m_Tag, EndSkipTagName, i);
                             if (posEnd >= 0)
                             {
                                 i = posEnd + EndSkipTagName.Length;
@@ -613,7 +612,7 @@ namespace sydetro.Base.Functions {
 
 
             // 절대경로 구함
-            string LocalWebPath = velrania.File.GetFilePath(LocalHtmlFile);
+            string LocalWebPath = iasm.File.GetFilePath(LocalHtmlFile);
 
 
             #region Html의 body 만 구합
@@ -707,7 +706,7 @@ namespace sydetro.Base.Functions {
                         {
                             // local image root를 제거해서 상대경로로 바꿈
                             ParamValue = ParamValue.RemoveLeft(LocalWebPath);
-                            if (velrania.File.GetFilePath(ParamValue.RemoveLeft("file:///")).Replace("/", "\\").AddRight("\\").ToTrimLower() == WebPath.ToTrimLower())
+                            if (iasm.File.GetFilePath(ParamValue.RemoveLeft("file:///")).Replace("/", "\\").AddRight("\\").ToTrimLower() == WebPath.ToTrimLower())
                             {
                             }
                             else
@@ -720,7 +719,7 @@ namespace sydetro.Base.Functions {
                                         if (ParamValue.Left("file:///".Length).ToTrimLower() == "file:///" || ParamValue.indexOfEx(":/") >= 0)
                                         {
                                             ParamValue = ParamValue.RemoveLeft("file:///");
-                                            string ParamPath = WebPath.AddRight(@"\") + velrania.File.GetFileName(ParamValue);
+                                            string ParamPath = WebPath.AddRight(@"\") + iasm.File.GetFileName(ParamValue);
                                             System.Uri SetURI = new Uri(ParamPath);
                                             ParameterTrans = "\"" + SetURI.AbsoluteUri + "\"" + CurrentString;
                                         }

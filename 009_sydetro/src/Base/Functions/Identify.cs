@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Type;
 using System;
@@ -72,7 +71,7 @@ namespace sydetro.Base.Functions
             double Temp;
             try
             {
-                Temp = Convert.ToDouble(source);
+                Temp = iasm.Convert.ToDouble(source);
                 result = true;
             }
             catch { }
@@ -703,7 +702,7 @@ namespace sydetro.Base.Functions
                     return result;
 
                 if (lFileName == "")
-                    lFileName = velrania.File.GetFileName(fullFIle).ToTrimLower();
+                    lFileName = iasm.File.GetFileName(fullFIle).ToTrimLower();
 
                 if (lFileName == "resource.h")
                     return result;
@@ -739,7 +738,7 @@ namespace sydetro.Base.Functions
         public bool isZipFile(string FileName)
         {
             bool result = false;
-            string Ext =velrania.File.GetFileExtension(FileName, true).ToTrimLower();
+            string Ext =iasm.File.GetFileExtension(FileName, true).ToTrimLower();
             if (Ext == "zip")
                 result = true;
             return result;
@@ -897,7 +896,7 @@ namespace sydetro.Base.Functions
 
             string str = encoding.GetString(bytes);
 
-            bool isASCII = velrania.Identify.IsASCII(Text);
+            bool isASCII = iasm.Identify.IsASCII(Text);
             bool isEnglishNation = LanguageNationText.ToTrimLower() == "en-us";
 
             // For en-us, or when ASCII is allowed, a lossless round trip is enough. Otherwise the

@@ -40,7 +40,7 @@ namespace sydetro.Base.Functions
                     // 대상 서버 획득
                     if (SMTPServer == "") // 로컬 MTA 없이 바로 보냄
                     {
-                        string[] mxs = velrania.Mail.GetMXRecords(toAddress);
+                        string[] mxs = iasm.Mail.GetMXRecords(toAddress);
                         if (mxs is null || mxs.Length == 0)
                         {
                             rtn.ErrorMessage = "대상 메일 서버를 획득하지 못하였습니다. MX Error";
@@ -91,7 +91,7 @@ namespace sydetro.Base.Functions
                     rtn.Sender = new sydetro.Type.NameMailAddress(fromAddr.Address, fromAddr.DisplayName);
                     rtn.Receiver = new sydetro.Type.NameMailAddress(toAddr.Address, toAddr.DisplayName);
 
-                    if (velrania.Identify.isHangle(Subject)) // 한글 포함
+                    if (iasm.Identify.isHangle(Subject)) // 한글 포함
                     {
                         MailMsg.SubjectEncoding = Encoding.UTF8;
                         MailMsg.Subject = Subject;
@@ -112,7 +112,7 @@ namespace sydetro.Base.Functions
                         string zipFilePath = "";
                         try
                         {
-                            zipFilePath = (velrania.ComputerInfo.GetLocalTempDir().AddRight("\\"));
+                            zipFilePath = (iasm.ComputerInfo.GetLocalTempDir().AddRight("\\"));
                         }
                         catch
                         {
@@ -124,21 +124,21 @@ namespace sydetro.Base.Functions
                         for (int i = 0; i < AttachFiles.Length; i++)
                         {
                             string fileName = AttachFiles[i];
-                            string Ext = velrania.File.GetFileExtension(fileName, true);
+                            string Ext = iasm.File.GetFileExtension(fileName, true);
                             if (Ext == "exe" || Ext == "com")
                             {
                                 if (!bTempDir)
-                                    zipFilePath = velrania.File.GetFilePath(fileName);
+                                    zipFilePath = iasm.File.GetFilePath(fileName);
 
-                                string zipName1 = velrania.File.GetFileNameRandom((zipFilePath + velrania.File.GetFileOnlyName(fileName)) + "." + Ext + ".zip");
-                                if (velrania.Zip.CreateZip(1, fileName, zipName1))
+                                string zipName1 = iasm.File.GetFileNameRandom((zipFilePath + iasm.File.GetFileOnlyName(fileName)) + "." + Ext + ".zip");
+                                if (iasm.Zip.CreateZip(1, fileName, zipName1))
                                 {
                                     fileName = zipName1;
                                     deleteFiles.Add(zipName1);
                                 }
                             }
 
-                            var attach = CreateAttachment(fileName, velrania.File.GetFileName(fileName), TransferEncoding.Base64);
+                            var attach = CreateAttachment(fileName, iasm.File.GetFileName(fileName), TransferEncoding.Base64);
 
                             MailMsg.Attachments.Add(attach);
                         }
@@ -210,7 +210,7 @@ namespace sydetro.Base.Functions
             }
             for (int i = 0; i < deleteFiles.Count; i++)
             {
-                velrania.File.DeleteFile(deleteFiles[i]);
+                iasm.File.DeleteFile(deleteFiles[i]);
             }
             return rtn;
         }
@@ -232,7 +232,7 @@ namespace sydetro.Base.Functions
             }
             else
             {
-                if (velrania.Picture.isPictureFile(ext))
+                if (iasm.Picture.isPictureFile(ext))
                 {
                     if (ext == "gif")
                     {
@@ -298,7 +298,7 @@ namespace sydetro.Base.Functions
             string cc = encodingtoken;
 
             if (attachment.TransferEncoding == TransferEncoding.QuotedPrintable)
-                cc = velrania.Net.UrlEncode(displayName).Replace("+", " ").Replace("%", "=");
+                cc = iasm.Net.UrlEncode(displayName).Replace("+", " ").Replace("%", "=");
             else
                 cc = Convert.ToBase64String(Encoding.UTF8.GetBytes(displayName));
 

@@ -8,7 +8,6 @@ using sydetro.Base;
 using System.Windows.Forms;
 using System.Dynamic;
 using System.Drawing;
-using velrania;
 using Point = System.Windows.Point;
 namespace sydetro.Base.Functions
 {
@@ -241,7 +240,7 @@ namespace sydetro.Base.Functions
         /// <returns>Angle</returns>
         public double Point_GradeAngle(System.Windows.Point m_StartPoint, System.Windows.Point m_EndPoint, AngleStart m_AngleStart, AngleCourse m_AngleCourse)
         {
-            return velrania.MathEx.TriFunc_RadianToAngle(this.Point_GradeRadian(m_StartPoint, m_EndPoint, m_AngleStart, m_AngleCourse));
+            return iasm.MathEx.TriFunc_RadianToAngle(this.Point_GradeRadian(m_StartPoint, m_EndPoint, m_AngleStart, m_AngleCourse));
         }
         /// <summary>
         /// 2점을 이용하여 그 2점사이의 각도를 계산 : 기본 스타트 각도에서 +각도
@@ -257,7 +256,7 @@ namespace sydetro.Base.Functions
                 double offset = TriFunc_AngleToRadian(AngleOffset);
                 mRadian -= offset;
             }
-            return velrania.MathEx.TriFunc_RadianToAngle(mRadian);
+            return iasm.MathEx.TriFunc_RadianToAngle(mRadian);
         }
         /// <summary>
         /// 2점을 이용하여 그 2점사이의 각도를 계산 : 기본 스타트 각도에서 +각도
@@ -271,7 +270,7 @@ namespace sydetro.Base.Functions
                 double offset = TriFunc_AngleToRadian(AngleOffset);
                 mRadian -= offset;
             }
-            return velrania.MathEx.TriFunc_RadianToAngle(mRadian);
+            return iasm.MathEx.TriFunc_RadianToAngle(mRadian);
         }
         /// <summary>
         /// 2점을 이용하여 그 2점사이의 거리를 계산
@@ -977,10 +976,10 @@ namespace sydetro.Base.Functions
             // All four vertices lie at the half-diagonal distance from the centre. Each diagonal
             // contributes two opposite vertices by adding or subtracting 180°. The list order
             // follows that pairing, and callers may depend on it.
-            vertices.Add(Point_NextPoint(center, radian + 180, velrania.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian2 - 180, velrania.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian, velrania.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian2, velrania.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, radian + 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, radian2 - 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, radian, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, radian2, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
 
             return vertices;
         }

@@ -1,4 +1,3 @@
-using velrania;
 using System;
 using System.Linq;
 
@@ -9,9 +8,9 @@ namespace sydetro.Base.Functions
         public double[,] GetArrayFromCSV(string dir, string filecore, string fileext = ".txt")
         {
             string ff = dir + filecore + fileext;
-            if (!File.FileExist(ff, true)) return null;
+            if (!iasm.File.FileExist(ff, true)) return null;
 
-            string[] datas = File.OpenTextLine(ff);
+            string[] datas = iasm.File.OpenTextLine(ff);
 
             // Ouput Row Size 구함:  for Max
             int rowsize = datas.Length;
@@ -39,9 +38,9 @@ namespace sydetro.Base.Functions
         public double[,] GetArrayFromCSV(string dir, string filename)
         {
             string ff = dir + filename;
-            if (!File.FileExist(ff, true)) return null;
+            if (!iasm.File.FileExist(ff, true)) return null;
 
-            string[] datas = File.OpenTextLine(ff);
+            string[] datas = iasm.File.OpenTextLine(ff);
 
             // Ouput Row Size 구함:  for Max
             int rowsize = datas.Length;

@@ -58,16 +58,16 @@ namespace sydetro.Base.Functions
             bool b = false;
 
             // 파일 경로를 받아온다 썸네일 생성.
-            string filepath = velrania.File.GetFilePath(FileName);
+            string filepath = iasm.File.GetFilePath(FileName);
             // 파일명을 받아온다.
-            string filename = velrania.File.GetFileName(FileName);
+            string filename = iasm.File.GetFileName(FileName);
             // 받아온 파일경로에 작은 썸네일 파일명을 붙인다.
             string filename_small = ExtensionString.AddRight(filepath, "\\") + "preview_" + fnameadd + filename;
             if (resultFile != null) resultFile = filename_small;
             
             System.Drawing.Image img;
             // 파일이 존재하는지 확인
-            if (!velrania.File.FileExist(FileName, true))
+            if (!iasm.File.FileExist(FileName, true))
             {
                 return b;
             }
@@ -103,7 +103,7 @@ namespace sydetro.Base.Functions
 				// GetThumbnailImage with a callback that always returns true, so the operation is
 				// never aborted.
 				Image im = img.GetThumbnailImage(tSize.Width, tSize.Height, new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
-				velrania.Picture.SaveImage(filename_small, im, THUMBQUALITY, "");
+				iasm.Picture.SaveImage(filename_small, im, THUMBQUALITY, "");
 
                 return true;
             }
@@ -176,7 +176,7 @@ namespace sydetro.Base.Functions
         public Size GetImageWidth(string imgFile)
         {
             Size sz = new Size(0, 0);
-            if (!velrania.File.FileExist(imgFile, true)) return sz;
+            if (!iasm.File.FileExist(imgFile, true)) return sz;
 
             try
             {
@@ -617,12 +617,12 @@ namespace sydetro.Base.Functions
 
         public System.Drawing.Bitmap CaptureScreen(bool withCursor = false)
         {
-            return velrania.Api.CaptureScreen(withCursor);
+            return iasm.Api.CaptureScreen(withCursor);
         }
 
         public System.Drawing.Bitmap CaptureScreen(bool withCursor, ref System.Drawing.Rectangle ScreensArea)
         {
-            return velrania.Api.CaptureScreen(withCursor, ref ScreensArea);
+            return iasm.Api.CaptureScreen(withCursor, ref ScreensArea);
         }
         
         public Bitmap CaptureControl(Control con)
@@ -662,7 +662,7 @@ namespace sydetro.Base.Functions
             {
                 try
                 {
-                    string fileEx = velrania.File.GetFileExtension(save.FileName, true).ToLower();
+                    string fileEx = iasm.File.GetFileExtension(save.FileName, true).ToLower();
 
                     if (fileEx == "bmp")
                         cbit.Save(save.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -702,9 +702,9 @@ namespace sydetro.Base.Functions
         public bool SaveImage(string FileName, System.Drawing.Image bitmap, long Quality, string extForce = "")
         {
             bool rt = false;
-            velrania.File.DeleteFile(FileName);
+            iasm.File.DeleteFile(FileName);
 
-            string curext = ExtensionString.ToTrimLower(velrania.File.GetFileExtension(FileName, true));
+            string curext = ExtensionString.ToTrimLower(iasm.File.GetFileExtension(FileName, true));
 
             if (extForce == "") extForce = curext;
 
@@ -883,7 +883,7 @@ namespace sydetro.Base.Functions
             {
                 bool istopmost = frm.TopMost;
                 if (isShown) frm.TopMost = true;
-                velrania.Process.ForegroundWindow(frm);
+                iasm.Process.ForegroundWindow(frm);
                 Bitmap b = new Bitmap(frm.Width, frm.Height);
                 Graphics g = Graphics.FromImage(b);
                 g.CopyFromScreen(frm.Left, frm.Top, 0, 0, frm.Size, CopyPixelOperation.SourceCopy);
@@ -1038,7 +1038,7 @@ namespace sydetro.Base.Functions
             ext = ExtensionString.ToTrimLower(ExtensionString.RemoveRight(ExtensionString.RemoveLeft(ext, "."), "."));
 
             if (ExtensionString.indexOfEx(ext, "\\") >= 0 || (ExtensionString.indexOfEx(ext, ".") >= 0))
-                ext = velrania.File.GetFileExtension(ext, true);
+                ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "jpg" || ext == "jpeg") return true;
 
@@ -1053,7 +1053,7 @@ namespace sydetro.Base.Functions
             bool fg = false;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "png" ||
                 ext == "gif" ||
@@ -1078,7 +1078,7 @@ namespace sydetro.Base.Functions
             rt = System.Drawing.Imaging.ImageFormat.Bmp;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "jpg" || ext == "jpeg")
             {
@@ -1167,7 +1167,7 @@ namespace sydetro.Base.Functions
                 string Last_Name = " 이미지";
 
                 // Any non-empty Language setting switches the labels to English.
-                if(velrania.Language != "")
+                if(iasm.Language != "")
                 {
                     All_Name = "All Images";
                     Last_Name = "";
@@ -1195,7 +1195,7 @@ namespace sydetro.Base.Functions
             string rt = "";
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             switch (ext)
             {
@@ -1220,7 +1220,7 @@ namespace sydetro.Base.Functions
             bool fg = false;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "avi" ||
                 ext == "flv" ||
@@ -1258,7 +1258,7 @@ namespace sydetro.Base.Functions
             bool fg = false;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "wav" ||
                 ext == "mp3")
@@ -1274,7 +1274,7 @@ namespace sydetro.Base.Functions
             bool fg = false;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "minfo")
             {
@@ -1289,7 +1289,7 @@ namespace sydetro.Base.Functions
             bool fg = false;
 
             ext = ExtensionString.RemoveLeft(ExtensionString.ToTrimLower(ext), ".");
-            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = velrania.File.GetFileExtension(ext, true);
+            if (ExtensionString.indexOfEx(ext, ".") >= 0) ext = iasm.File.GetFileExtension(ext, true);
 
             if (ext == "smi")
             {
@@ -2151,7 +2151,7 @@ namespace sydetro.Base.Functions
                             break;
                     }
 
-                    velrania.File.CreateDirectory(MakeFileName);
+                    iasm.File.CreateDirectory(MakeFileName);
                     SaveImage(MakeFileName, bmp);
                 }
             }
@@ -2490,18 +2490,18 @@ namespace sydetro.Base.Functions
             bool rt = false;
 
             TransExt = ExtensionString.RemoveLeft(TransExt, ".");
-            string ext = ExtensionString.ToTrimLower(velrania.File.GetFileExtension(curFile, true));
+            string ext = ExtensionString.ToTrimLower(iasm.File.GetFileExtension(curFile, true));
 
-            string scp = velrania.File.GetFilePath(curFile);
+            string scp = iasm.File.GetFilePath(curFile);
             if (ForcedCachePath != "") scp = ForcedCachePath;
-            string item = velrania.File.GetFileName(curFile);
+            string item = iasm.File.GetFileName(curFile);
             string itempath = "";
 
             // With TransExt the extension of the cache file is replaced, for example so that sound
             // files get a picture extension.
             if (TransExt != "") // Minfo.. waves mp3 등 음악파일은 필수로 jpg 화 시킨다. 
             {
-                itempath = scp + FileHeader + x.ToString() + "@" + velrania.File.GetFileOnlyName(item) + "." + TransExt;
+                itempath = scp + FileHeader + x.ToString() + "@" + iasm.File.GetFileOnlyName(item) + "." + TransExt;
             }
             else
             {
@@ -2509,10 +2509,10 @@ namespace sydetro.Base.Functions
             }
 
             // ------------ 이미 캐시 파일로 복제가 되어 있다면 복제 하지 않는다.
-            if (SkipExist && velrania.File.FileExist(itempath, true)) return rt;
+            if (SkipExist && iasm.File.FileExist(itempath, true)) return rt;
                         
             // ------------ 디렉토리를 생성.
-            velrania.File.CreateDirectory(curFile);
+            iasm.File.CreateDirectory(curFile);
 
             // ------------ 확대, 축소 설정을 한다.
             float hhorgh = bmp.Width;
@@ -2523,12 +2523,12 @@ namespace sydetro.Base.Functions
             if (x == 0)
             {
                 //-- 무조건 xZeroLimit 사이즈로 축소.
-                System.Windows.Size nzsize = velrania.Picture.RatioSize(xZeroLimit, xZeroLimit, hhorgh, vvergh);
+                System.Windows.Size nzsize = iasm.Picture.RatioSize(xZeroLimit, xZeroLimit, hhorgh, vvergh);
 
                 try
                 {
                     nb = ExtensionDrawing.ResizeBitmap(bmp, (int)nzsize.Width, (int)nzsize.Height, 0, 0, true, true);
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
                 catch (Exception ee)
                 {
@@ -2542,7 +2542,7 @@ namespace sydetro.Base.Functions
                 try
                 {
                     nb = ExtensionDrawing.ResizeBitmap(bmp, (int)(hhorgh * n), (int)(vvergh * n), 0, 0, true, true);
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
                 catch (Exception ee)
                 {
@@ -2554,13 +2554,13 @@ namespace sydetro.Base.Functions
             {
                 try
                 {
-                    velrania.File.DeleteFile(itempath);
+                    iasm.File.DeleteFile(itempath);
                 }
                 catch (Exception ee)
                 {
                 }
 
-                velrania.Picture.SaveImage(itempath, nb, THUMBQUALITY, TransExtRealImage);
+                iasm.Picture.SaveImage(itempath, nb, THUMBQUALITY, TransExtRealImage);
 
                 nb.Dispose();
                 nb = null;
@@ -2568,7 +2568,7 @@ namespace sydetro.Base.Functions
 
             // ----------------------< 결과
 
-            if (itempath != "" && velrania.File.FileExist(itempath, true))
+            if (itempath != "" && iasm.File.FileExist(itempath, true))
             {
                 rt = true;
             }
@@ -3268,15 +3268,15 @@ namespace sydetro.Base.Functions
         {
             VideoInformation rt = new VideoInformation();
             rt.FileName = Filename;
-            rt.Ext = velrania.File.GetFileExtension(Filename, true);
+            rt.Ext = iasm.File.GetFileExtension(Filename, true);
 
-            if (!velrania.File.FileExist(rt.FileName, true)) return rt;
+            if (!iasm.File.FileExist(rt.FileName, true)) return rt;
 
-            string ffmpegpath = velrania.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
+            string ffmpegpath = iasm.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
 
-            if (!velrania.File.FileExist(ffmpegpath, true))
+            if (!iasm.File.FileExist(ffmpegpath, true))
             {
-                if (velrania.Module.isWebApp())
+                if (iasm.Module.isWebApp())
                 {
                 }
                 else
@@ -3286,7 +3286,7 @@ namespace sydetro.Base.Functions
             }
 
             string p = " -i \""+ EscapeArgument(Filename) +"\"";
-            ReadProcessResult r = velrania.Process.ReadProcess(ffmpegpath, p, System.Diagnostics.ProcessWindowStyle.Hidden, 60);
+            ReadProcessResult r = iasm.Process.ReadProcess(ffmpegpath, p, System.Diagnostics.ProcessWindowStyle.Hidden, 60);
 
             rt.Message = r.ErrorMessage;
 
@@ -3301,7 +3301,7 @@ namespace sydetro.Base.Functions
                 // ignored.
                 inittime = ExtensionString.Substring(trt, "creation_time", "\r\n", false, false).ToTrim().RemoveLeft(":").ToTrim();
 
-                if (velrania.Identify.IsDateTime(inittime))
+                if (iasm.Identify.IsDateTime(inittime))
                 {
                     rt.HaveDateTime = true;
                     rt.DateTime = inittime.ToDateTime();
@@ -3345,8 +3345,8 @@ namespace sydetro.Base.Functions
         /// </summary>
         public ReadProcessResult MakeVideoThumb(string Filename, string ResultFile, TimeSpan TargetFrame, int SeekTimeAccruateSec = 1, int PixelMarginValue = 0, int WhenMarginAddSecond = 5)
         {
-            string ffmpegpath = velrania.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
-            if (!velrania.File.FileExist(ffmpegpath, true))
+            string ffmpegpath = iasm.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
+            if (!iasm.File.FileExist(ffmpegpath, true))
             {
                 string m = ffmpegpath + " 파일이 존재하지 않습니다. 프로젝트에서 Data\\Component에 해당 파일을 추가하고 배포하였는지 확인 바랍니다.";
                 System.Windows.Forms.MessageBox.Show(m, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -3373,12 +3373,12 @@ namespace sydetro.Base.Functions
                 param.Write(" \"" + EscapeArgument(ResultFile) + "\"");
                 param.Write(" -y"); //덮어씌우기
 
-                velrania.File.CreateDirectory(velrania.File.GetFilePath(ResultFile));
+                iasm.File.CreateDirectory(iasm.File.GetFilePath(ResultFile));
 
-                ReadProcessResult r = velrania.Process.ReadProcess(ffmpegpath, ExtensionObject.ToTrim(param, ""), System.Diagnostics.ProcessWindowStyle.Hidden, 120);
+                ReadProcessResult r = iasm.Process.ReadProcess(ffmpegpath, ExtensionObject.ToTrim(param, ""), System.Diagnostics.ProcessWindowStyle.Hidden, 120);
                 if (r.isSuccess)
                 {
-                    if (velrania.File.FileExist(ResultFile, true))
+                    if (iasm.File.FileExist(ResultFile, true))
                     {
                         if (PixelMarginValue > 0)
                         {
@@ -3422,22 +3422,22 @@ namespace sydetro.Base.Functions
             int successCount = 0;
 
             bool rt = false;
-            string ffmpegpath = velrania.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
-            if (!velrania.File.FileExist(ffmpegpath, true))
+            string ffmpegpath = iasm.Module.AppPath() + "Data\\Component\\ffmpeg.exe";
+            if (!iasm.File.FileExist(ffmpegpath, true))
                 System.Windows.Forms.MessageBox.Show(ffmpegpath + " 파일이 존재하지 않습니다. 프로젝트에서 Data\\Component에 해당 파일을 추가하고 배포하였는지 확인 바랍니다.", "오류", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 
-            VideoInformation info = velrania.Picture.GetVideoInforation(Filename);
+            VideoInformation info = iasm.Picture.GetVideoInforation(Filename);
             if (!info.Success) return rt;
 
-            string resultFileNamePre = velrania.Net.MakeNameToWeb(velrania.File.GetFileName(Filename),true) + "_";
-            if(AddFileNameToSize) resultFileNamePre = resultFileNamePre + velrania.File.GetFileSize(Filename) + "_";
+            string resultFileNamePre = iasm.Net.MakeNameToWeb(iasm.File.GetFileName(Filename),true) + "_";
+            if(AddFileNameToSize) resultFileNamePre = resultFileNamePre + iasm.File.GetFileSize(Filename) + "_";
 
             double imgTemp = info.Duration.TotalSeconds;
 
             if (imgTemp < MinTotalSeconds) return true;
             imgTemp = imgTemp - (StartEndSpaceSec * 2);
 
-            velrania.File.CreateDirectory(ResultPath);
+            iasm.File.CreateDirectory(ResultPath);
 
             for (int x = 0; x < ImageCount; x++)
             {
@@ -3456,12 +3456,12 @@ namespace sydetro.Base.Functions
                 // once; successCount is not used then.
                 if (!WaitResult)
                 {
-                    velrania.TaskEx(() =>
+                    iasm.TaskEx(() =>
                     {
                         ReadProcessResult r = MakeVideoThumb(Filename, ResultFile, new TimeSpan(0, 0, cursecs), SeekTimeAccruateSec, PixelMarginValue, AddSeconds);
 
                         bool ss = false;
-                        if (r.isSuccess && velrania.File.FileExist(ResultFile, true))
+                        if (r.isSuccess && iasm.File.FileExist(ResultFile, true))
                         {
                             ss = true;
                         }
@@ -3479,7 +3479,7 @@ namespace sydetro.Base.Functions
                     ReadProcessResult r = MakeVideoThumb(Filename, ResultFile, new TimeSpan(0, 0, cursecs), SeekTimeAccruateSec, PixelMarginValue, AddSeconds);
 
                     bool ss = false;
-                    if (r.isSuccess && velrania.File.FileExist(ResultFile, true))
+                    if (r.isSuccess && iasm.File.FileExist(ResultFile, true))
                     {
                         ss = true;
                     }
@@ -3811,7 +3811,7 @@ namespace sydetro.Base.Functions
             while (wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 // Wait to load.
-                velrania.DoEvents(false);
+                iasm.DoEvents(false);
             }
 
             int scWidth = System.Windows.Forms.SystemInformation.VerticalScrollBarWidth;
@@ -4002,14 +4002,14 @@ namespace sydetro.Base.Functions
             svrPath = ExtensionString.AddRight(svrPath, @"\");
             CachePath = ExtensionString.AddRight(CachePath, @"\");
 
-            velrania.File.CreateDirectory(CachePath);
+            iasm.File.CreateDirectory(CachePath);
             if (CacheRealParent == "") CacheRealParent = CachePath;
 
             FileInfoData[] flist = null;
 
             try
             {
-                flist = velrania.File.ApiGetFiles(svrPath, "*.*");
+                flist = iasm.File.ApiGetFiles(svrPath, "*.*");
             }
             catch
             {
@@ -4025,14 +4025,14 @@ namespace sydetro.Base.Functions
                 string shsource = citem.File;
 
                 string cname = citem.FileName;
-                string sname = velrania.File.GetFileExtension(shsource, true);
+                string sname = iasm.File.GetFileExtension(shsource, true);
 
                 string thumbcache = CachePath + cname + Var.CacheImageExtension;
                 string thumbMcache = CachePath + Var.CacheMiddle + cname + Var.CacheImageExtension;
 
                 string CacheFail = CachePath + Var.CacheDefaultFile;
 
-                if (!velrania.Picture.isPictureFile(shsource) && !velrania.Picture.isMovieFile(shsource) && !velrania.Picture.isMusicFile(shsource)) continue;
+                if (!iasm.Picture.isPictureFile(shsource) && !iasm.Picture.isMovieFile(shsource) && !iasm.Picture.isMusicFile(shsource)) continue;
 
                 bool mkfile = false;
 
@@ -4044,11 +4044,11 @@ namespace sydetro.Base.Functions
                 }
                 else
                 {
-                    if (velrania.Picture.isMusicFile(shsource))
+                    if (iasm.Picture.isMusicFile(shsource))
                     {
                         string souceMinfo = CachePath + cname + ".minfo";
 
-                        if (velrania.File.FileExist(thumbcache, true) && velrania.File.FileExist(thumbMcache, true) && velrania.File.FileExist(souceMinfo, true))
+                        if (iasm.File.FileExist(thumbcache, true) && iasm.File.FileExist(thumbMcache, true) && iasm.File.FileExist(souceMinfo, true))
                         {
                             mkfile = false;
                         }
@@ -4059,7 +4059,7 @@ namespace sydetro.Base.Functions
                     }
                     else
                     {
-                        if (velrania.File.FileExist(thumbcache, true) && velrania.File.FileExist(thumbMcache, true))
+                        if (iasm.File.FileExist(thumbcache, true) && iasm.File.FileExist(thumbMcache, true))
                         {
                             mkfile = false;
                         }
@@ -4094,7 +4094,7 @@ namespace sydetro.Base.Functions
 
                 try
                 {
-                    dlist = velrania.File.ApiGetDirectory(svrPath);
+                    dlist = iasm.File.ApiGetDirectory(svrPath);
                 }
                 catch
                 {
@@ -4128,7 +4128,7 @@ namespace sydetro.Base.Functions
         {
             // ---------------------------> 경로 설정 
             cachePath = ExtensionString.AddRight(cachePath, "\\");
-            string cname = velrania.File.GetFileName(sourceFile);
+            string cname = iasm.File.GetFileName(sourceFile);
             string thumbcache = cachePath + cname + Var.CacheImageExtension;
             string thumbMcache = cachePath + Var.CacheMiddle + cname + Var.CacheImageExtension;
 
@@ -4139,7 +4139,7 @@ namespace sydetro.Base.Functions
             }
             else
             {
-                cd = !velrania.File.FileExist(cachePath + Var.CacheDefaultFile, true);
+                cd = !iasm.File.FileExist(cachePath + Var.CacheDefaultFile, true);
             }
 
             return MakeMediaCacheFile(sourceFile, thumbcache, thumbMcache, cd, CacheRealParent, Quality, SmallSize, MiddleSize, CacheDefaultSize, Image_Description);
@@ -4153,35 +4153,35 @@ namespace sydetro.Base.Functions
         {
             bool rt = false;
 
-            string cachePath = velrania.File.GetFilePath(cacheFile);
-            velrania.File.CreateDirectory(cachePath);
+            string cachePath = iasm.File.GetFilePath(cacheFile);
+            iasm.File.CreateDirectory(cachePath);
 
             string CacheFail = cachePath + Var.CacheDefaultFile;
 
-            if (!velrania.File.FileExist(sourceFile, true)) return rt;
+            if (!iasm.File.FileExist(sourceFile, true)) return rt;
 
             string TempImageFile = "";
 
             //----------------------------> 동영상이면 _Thumb_ 이라고 생성함.
-            if (velrania.Picture.isMovieFile(sourceFile))
+            if (iasm.Picture.isMovieFile(sourceFile))
             {
                 int takeSec = 10;
-                VideoInformation inf = velrania.Picture.GetVideoInforation(sourceFile);
+                VideoInformation inf = iasm.Picture.GetVideoInforation(sourceFile);
                 // Short videos use their midpoint, with at least 1 s; a 6 s clip gives 3 s.
                 if(inf.Duration.TotalSeconds <= takeSec) takeSec = (int)(inf.Duration.TotalSeconds / 2);
 
                 if (takeSec <= 0) takeSec = 1;
 
-                TempImageFile = cachePath + "_Thumb_" + velrania.File.GetFileName(cacheFile);
-                velrania.File.DeleteFile(TempImageFile);
+                TempImageFile = cachePath + "_Thumb_" + iasm.File.GetFileName(cacheFile);
+                iasm.File.DeleteFile(TempImageFile);
 
-                ReadProcessResult ret = velrania.Picture.MakeVideoThumb(sourceFile, TempImageFile, new TimeSpan(0, 0, takeSec), 1, 0, 5);
+                ReadProcessResult ret = iasm.Picture.MakeVideoThumb(sourceFile, TempImageFile, new TimeSpan(0, 0, takeSec), 1, 0, 5);
 
                 if (ret.isSuccess) sourceFile = TempImageFile;
             }
 
             //----------------------------> MP3 파일이면 _Thumb_ 이라고 생성함.
-            if (velrania.Picture.isMusicFile(sourceFile))
+            if (iasm.Picture.isMusicFile(sourceFile))
             {
                 string sourceFile2 = cacheFile;
 
@@ -4193,7 +4193,7 @@ namespace sydetro.Base.Functions
 
                 string souceMinfo = sourceFile2 + ".minfo";
 
-                TempImageFile = cachePath + "_Thumb_" + velrania.File.GetFileName(cacheFile);
+                TempImageFile = cachePath + "_Thumb_" + iasm.File.GetFileName(cacheFile);
 
                 MP3TagData m = new MP3TagData();
                 Mp3Lib.Mp3File mFile = null;
@@ -4235,7 +4235,7 @@ namespace sydetro.Base.Functions
 
                 // The .minfo XML is saved even when tag reading failed, in which case it holds
                 // default values.
-                velrania.Xml.SaveXML(souceMinfo, m);
+                iasm.Xml.SaveXML(souceMinfo, m);
 
                 if (mFile != null)
                 {
@@ -4245,12 +4245,12 @@ namespace sydetro.Base.Functions
                         {
                             // Without embedded art a blank 100x100 image stands in, so the file
                             // still gets a cache picture.
-                            velrania.Picture.SaveImage(TempImageFile, mFile.TagHandler.Picture, 100, "jpg");
+                            iasm.Picture.SaveImage(TempImageFile, mFile.TagHandler.Picture, 100, "jpg");
                         }
                         else
                         {
                             Bitmap b = new Bitmap(100, 100);
-                            velrania.Picture.SaveImage(TempImageFile, b, 100, "jpg");
+                            iasm.Picture.SaveImage(TempImageFile, b, 100, "jpg");
                             b.Dispose();
                             b = null;
                         }
@@ -4260,7 +4260,7 @@ namespace sydetro.Base.Functions
                     {
                         //이미지가 없으면 기본으로 만듬.
                         Bitmap b = new Bitmap(100, 100);
-                        velrania.Picture.SaveImage(TempImageFile, b, 100, "jpg");
+                        iasm.Picture.SaveImage(TempImageFile, b, 100, "jpg");
                         b.Dispose();
                         b = null;
                     }
@@ -4271,7 +4271,7 @@ namespace sydetro.Base.Functions
             
 
             //----------------> Origin Image Check
-            if (velrania.Picture.isPictureFile(sourceFile))
+            if (iasm.Picture.isPictureFile(sourceFile))
             {
                 Bitmap img = null;
 
@@ -4279,9 +4279,9 @@ namespace sydetro.Base.Functions
                 {
                     img = new Bitmap(sourceFile);
 
-                    string _Image_Description = velrania.Picture.GetExifPropertyString(img, ExIFID.Image_Description);
+                    string _Image_Description = iasm.Picture.GetExifPropertyString(img, ExIFID.Image_Description);
 
-                    velrania.File.CreateDirectory(cachePath);
+                    iasm.File.CreateDirectory(cachePath);
 
                     RECTPICTURE sz;
                     sz = new RECTPICTURE();
@@ -4289,56 +4289,56 @@ namespace sydetro.Base.Functions
                     //-------------- small image
                     if (SmallSize > 0)
                     {
-                        sz = velrania.Picture.GetPhotoWidth(SmallSize, SmallSize, img.Width, img.Height, false, false);
+                        sz = iasm.Picture.GetPhotoWidth(SmallSize, SmallSize, img.Width, img.Height, false, false);
 
                         // Images already inside the limit are copied unchanged instead of
                         // re-encoded.
                         if (img.Width > SmallSize || img.Height > SmallSize)
                         {
-                            Bitmap ns = (Bitmap)velrania.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
+                            Bitmap ns = (Bitmap)iasm.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
 
                             //--- 설명 넣기
                             if (Image_Description != "")
                             {
-                                velrania.Picture.SetExifProperty(ns, ExIFID.Image_Description, Image_Description);
+                                iasm.Picture.SetExifProperty(ns, ExIFID.Image_Description, Image_Description);
                             }
                             else
                             {
-                                if (_Image_Description != "") velrania.Picture.SetExifProperty(ns, ExIFID.Image_Description, _Image_Description);
+                                if (_Image_Description != "") iasm.Picture.SetExifProperty(ns, ExIFID.Image_Description, _Image_Description);
                             }
 
-                            velrania.Picture.SaveImage(cacheFile, ns, Quality);
+                            iasm.Picture.SaveImage(cacheFile, ns, Quality);
                             ns.Dispose();
                         }
                         else
                         {
-                            velrania.File.CopyFile(sourceFile, cacheFile, true);
+                            iasm.File.CopyFile(sourceFile, cacheFile, true);
                         }
                     }
                     //-------------- middle image
                     if (MiddleSize > 0)
                     {
-                        sz = velrania.Picture.GetPhotoWidth(MiddleSize, MiddleSize, img.Width, img.Height, false, false);
+                        sz = iasm.Picture.GetPhotoWidth(MiddleSize, MiddleSize, img.Width, img.Height, false, false);
                         if (img.Width > MiddleSize || img.Height > MiddleSize)
                         {
-                            Bitmap ns = (Bitmap)velrania.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
+                            Bitmap ns = (Bitmap)iasm.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
 
                             //--- 설명 넣기
                             if (Image_Description != "")
                             {
-                                velrania.Picture.SetExifProperty(ns, ExIFID.Image_Description, Image_Description);
+                                iasm.Picture.SetExifProperty(ns, ExIFID.Image_Description, Image_Description);
                             }
                             else
                             {
-                                if (_Image_Description != "") velrania.Picture.SetExifProperty(ns, ExIFID.Image_Description, _Image_Description);
+                                if (_Image_Description != "") iasm.Picture.SetExifProperty(ns, ExIFID.Image_Description, _Image_Description);
                             }
 
-                            velrania.Picture.SaveImage(cacheFileMD, ns, Quality);
+                            iasm.Picture.SaveImage(cacheFileMD, ns, Quality);
                             ns.Dispose();
                         }
                         else
                         {
-                            velrania.File.CopyFile(sourceFile, cacheFileMD, true);
+                            iasm.File.CopyFile(sourceFile, cacheFileMD, true);
                         }
                     }
 
@@ -4358,28 +4358,28 @@ namespace sydetro.Base.Functions
                     {
                         if (img == null) img = new Bitmap(sourceFile);
 
-                        RECTPICTURE sz = velrania.Picture.GetPhotoWidth(CacheDefaultSize, CacheDefaultSize, img.Width, img.Height, false, true);
-                        Bitmap nd = (Bitmap)velrania.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
-                        Bitmap nd2 = (Bitmap)velrania.Picture.CopyBitmap(nd, new RectangleF((nd.Width - CacheDefaultSize) / 2f, (nd.Height - CacheDefaultSize) / 2f, CacheDefaultSize, CacheDefaultSize), false, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                        RECTPICTURE sz = iasm.Picture.GetPhotoWidth(CacheDefaultSize, CacheDefaultSize, img.Width, img.Height, false, true);
+                        Bitmap nd = (Bitmap)iasm.Picture.ResizeBitmap(img, sz.Width, sz.Height, 0, 0, true, false);
+                        Bitmap nd2 = (Bitmap)iasm.Picture.CopyBitmap(nd, new RectangleF((nd.Width - CacheDefaultSize) / 2f, (nd.Height - CacheDefaultSize) / 2f, CacheDefaultSize, CacheDefaultSize), false, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-                        if (Image_Description != "") velrania.Picture.SetExifProperty(nd2, ExIFID.Image_Description, Image_Description);
+                        if (Image_Description != "") iasm.Picture.SetExifProperty(nd2, ExIFID.Image_Description, Image_Description);
 
-                        velrania.Picture.SaveImage(CacheFail, nd2, 70);
+                        iasm.Picture.SaveImage(CacheFail, nd2, 70);
 
                         try
                         {
                             nd.Dispose();
                             nd2.Dispose();
                             //---------------> 상위 폴더에 기본 이미지를 복사함.
-                            velrania.File.DeleteFile(CacheFail + "_tmp");
+                            iasm.File.DeleteFile(CacheFail + "_tmp");
                             string tcachepath = cachePath;
                             // Copies the default image into each parent folder up to
                             // CacheRealParent, keeping existing ones unless forced.
                             while (true)
                             {
                                 if (tcachepath.Length <= CacheRealParent.Length) break;
-                                tcachepath = velrania.File.RemoveLastFilePath(tcachepath);
-                                if (!velrania.File.FileExist(tcachepath + Var.CacheDefaultFileA, true) | MakeDefaultForced) velrania.File.CopyFile(CacheFail, tcachepath + Var.CacheDefaultFileA, true);
+                                tcachepath = iasm.File.RemoveLastFilePath(tcachepath);
+                                if (!iasm.File.FileExist(tcachepath + Var.CacheDefaultFileA, true) | MakeDefaultForced) iasm.File.CopyFile(CacheFail, tcachepath + Var.CacheDefaultFileA, true);
                             }
                         }
                         catch
@@ -4399,7 +4399,7 @@ namespace sydetro.Base.Functions
                 }
             }
 
-            if (TempImageFile != "") velrania.File.DeleteFile(TempImageFile);
+            if (TempImageFile != "") iasm.File.DeleteFile(TempImageFile);
 
             return rt;
         }
@@ -4585,8 +4585,8 @@ namespace sydetro.Base.Functions
         {
             bool rt = false;
 
-            System.DateTime dt = velrania.File.GetFileDateLastWrite(filename);
-            string fileName = velrania.File.GetFileName(filename);
+            System.DateTime dt = iasm.File.GetFileDateLastWrite(filename);
+            string fileName = iasm.File.GetFileName(filename);
 
             for (int sx = 0; sx < exid.Length; sx++)
                 EXIFextractor.setTag(bmp, exid[sx], txtdata[sx]);
@@ -4595,8 +4595,8 @@ namespace sydetro.Base.Functions
             // Quality outside 1..100 becomes 100.
             if (qual <= 0 || qual > 100) qual = 100;
 
-            string tempFilename = velrania.File.MakeTempFileName(fileName);
-            velrania.Picture.SaveImage(tempFilename, bmp, qual);
+            string tempFilename = iasm.File.MakeTempFileName(fileName);
+            iasm.Picture.SaveImage(tempFilename, bmp, qual);
 
             bmp.Dispose();
             bmp = null;
@@ -4607,8 +4607,8 @@ namespace sydetro.Base.Functions
             {
                 try
                 {
-                    velrania.File.CopyFile(tempFilename, filename, true);
-                    velrania.File.DeleteFile(tempFilename);
+                    iasm.File.CopyFile(tempFilename, filename, true);
+                    iasm.File.DeleteFile(tempFilename);
                     rt = true;
                 }
                 catch
@@ -4637,8 +4637,8 @@ namespace sydetro.Base.Functions
         {
             bool rt = false;
 
-            System.DateTime dt = velrania.File.GetFileDateLastWrite(filename);
-            string fileName = velrania.File.GetFileName(filename);
+            System.DateTime dt = iasm.File.GetFileDateLastWrite(filename);
+            string fileName = iasm.File.GetFileName(filename);
 
             int xc = 0;
 
@@ -4665,8 +4665,8 @@ namespace sydetro.Base.Functions
 
             if (qual <= 0 || qual > 100) qual = 100;
 
-            string tempFilename = velrania.File.MakeTempFileName(fileName);
-            velrania.Picture.SaveImage(tempFilename, bmp, qual);
+            string tempFilename = iasm.File.MakeTempFileName(fileName);
+            iasm.Picture.SaveImage(tempFilename, bmp, qual);
 
             bmp.Dispose();
             bmp = null;
@@ -4677,8 +4677,8 @@ namespace sydetro.Base.Functions
             {
                 try
                 {
-                    velrania.File.CopyFile(tempFilename, filename, true);
-                    velrania.File.DeleteFile(tempFilename);
+                    iasm.File.CopyFile(tempFilename, filename, true);
+                    iasm.File.DeleteFile(tempFilename);
                     rt = true;
                 }
                 catch
@@ -4754,7 +4754,7 @@ namespace sydetro.Base.Functions
         {
             Bitmap rt = null;
 
-            if (rt == null && (ExtensionString.ToTrimLower(velrania.File.GetFileExtension(file, true)) == "tif" || ExtensionString.ToTrimLower(velrania.File.GetFileExtension(file, true)) == "tiff"))
+            if (rt == null && (ExtensionString.ToTrimLower(iasm.File.GetFileExtension(file, true)) == "tif" || ExtensionString.ToTrimLower(iasm.File.GetFileExtension(file, true)) == "tiff"))
             {
                 try
                 {
@@ -4826,20 +4826,20 @@ namespace sydetro.Base.Functions
                         if (TransPixelFormat && (rt.PixelFormat != PTarget) && TransSize)
                         {
                             SizeF siz = new SizeF(newSize_Width, newSize_Height);
-                            Bitmap bit = velrania.Picture.CopyBitmap(rt, siz, PTarget);
+                            Bitmap bit = iasm.Picture.CopyBitmap(rt, siz, PTarget);
                             rt.Dispose();
                             rt = bit;
                         }
                         else if (TransPixelFormat && (rt.PixelFormat != PTarget) && (!TransSize))
                         {
-                            Bitmap bit = velrania.Picture.CopyBitmap(rt, PTarget);
+                            Bitmap bit = iasm.Picture.CopyBitmap(rt, PTarget);
                             rt.Dispose();
                             rt = bit;
                         }
                         else if ((!TransPixelFormat) && TransSize)
                         {
                             SizeF siz = new SizeF(newSize_Width, newSize_Height);
-                            Bitmap bit = velrania.Picture.CopyBitmap(rt, siz, rt.PixelFormat);
+                            Bitmap bit = iasm.Picture.CopyBitmap(rt, siz, rt.PixelFormat);
                             rt.Dispose();
                             rt = bit;
                         }
@@ -4869,11 +4869,11 @@ namespace sydetro.Base.Functions
             }
 
             // Orientation values above 1 are applied at load, so the bitmap comes back upright.
-            int or = ExtensionString.ToInteger(velrania.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.Orientation));
+            int or = ExtensionString.ToInteger(iasm.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.Orientation));
 
             if (or > 1)
             {
-                System.Drawing.RotateFlipType rotateFlip = velrania.Picture.OrientationToFlipType(or);
+                System.Drawing.RotateFlipType rotateFlip = iasm.Picture.OrientationToFlipType(or);
                 bmp.RotateFlip(rotateFlip);
             }
 
@@ -4891,8 +4891,8 @@ namespace sydetro.Base.Functions
             System.IO.Stream iconStream = new System.IO.FileStream(iconFilename, FileMode.Open);
             System.Windows.Media.Imaging.IconBitmapDecoder decoder = new System.Windows.Media.Imaging.IconBitmapDecoder(iconStream, System.Windows.Media.Imaging.BitmapCreateOptions.PreservePixelFormat, System.Windows.Media.Imaging.BitmapCacheOption.None);
 
-            string fileonlyname = velrania.File.GetFileOnlyName(iconFilename);
-            string filePath = velrania.File.GetFilePath(iconFilename);
+            string fileonlyname = iasm.File.GetFileOnlyName(iconFilename);
+            string filePath = iasm.File.GetFilePath(iconFilename);
 
             foreach (System.Windows.Media.Imaging.BitmapFrame frame in decoder.Frames)
             {
@@ -4921,8 +4921,8 @@ namespace sydetro.Base.Functions
         public bool PngImageIconFile(string imageFilename, int size, bool keep_aspect_ratio = true)
         {
             bool rt = false;
-            string fileonlyname = velrania.File.GetFileOnlyName(imageFilename);
-            string filePath = velrania.File.GetFilePath(imageFilename);
+            string fileonlyname = iasm.File.GetFileOnlyName(imageFilename);
+            string filePath = iasm.File.GetFilePath(imageFilename);
 
             string fname = filePath + fileonlyname +  ".ico";
 
@@ -5061,7 +5061,7 @@ namespace sydetro.Base.Functions
             string modistring;
             MediaDateResult ret = new MediaDateResult();
 
-            string finfoname = velrania.File.GetFileOnlyName(file);
+            string finfoname = iasm.File.GetFileOnlyName(file);
             System.IO.FileInfo finfo = new System.IO.FileInfo(file);
 
             Bitmap bmp = null;            
@@ -5077,24 +5077,24 @@ namespace sydetro.Base.Functions
 
             if (bmp != null)
             {
-                expstring = velrania.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.Date_Time);
+                expstring = iasm.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.Date_Time);
 
                 if (expstring != "")
                 {
                     // EXIF dates with a year before 1977 are ignored, so the fallback below can
                     // still run.
                     if (expstring.Substring(0, 4).ToInteger() >= 1977)
-                        ret = velrania.Picture.CheckMediaDate(expstring, finfo.LastWriteTime, true);
+                        ret = iasm.Picture.CheckMediaDate(expstring, finfo.LastWriteTime, true);
                 }
 
                 // The original-date tag is read after the general date tag, so when both are
                 // present its result replaces the first one.
-                modistring = velrania.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.DTOrig);
+                modistring = iasm.Picture.GetExifPropertyString(bmp, sydetro.Type.ExIFID.DTOrig);
 
                 if (modistring != "" && modistring.Length >= 10)
                 {
                     if (modistring.Substring(0, 4).ToInteger() >= 1977)
-                        ret = velrania.Picture.CheckMediaDate(modistring, finfo.LastWriteTime, true);
+                        ret = iasm.Picture.CheckMediaDate(modistring, finfo.LastWriteTime, true);
                 }
 
                 bmp.Dispose();
@@ -5102,7 +5102,7 @@ namespace sydetro.Base.Functions
             }
 
             // 파일명으로 설정된 날짜 찾기
-            if (!ret.FinedDate) ret = velrania.Picture.CheckMediaDate(finfoname, finfo.LastWriteTime, false);
+            if (!ret.FinedDate) ret = iasm.Picture.CheckMediaDate(finfoname, finfo.LastWriteTime, false);
 
             return ret;
         }
@@ -5291,7 +5291,7 @@ namespace sydetro.Base.Functions
         public Bitmap CenterOpacityMask(string SourceFile, bool changeBright, float fxMulti, float overDist = 50f, float overMulti = 2f)
         {
             PixelFormat format = PixelFormat.Format32bppArgb;
-            Bitmap bmp = velrania.Picture.LoadBitmapFile(SourceFile, true, format, false, 0f, 0f);
+            Bitmap bmp = iasm.Picture.LoadBitmapFile(SourceFile, true, format, false, 0f, 0f);
 
             CenterOpacityMask(bmp, changeBright, fxMulti, overDist, overMulti);
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using velrania;
 using sydetro;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
@@ -39,11 +38,11 @@ namespace sydetro.Base.Functions
         public NameValueCollection GetProjectFromSin(string TargetSin)
         {
             //솔루션 경로
-            string SolutionPath = File.GetFilePath(TargetSin);
+            string SolutionPath = iasm.File.GetFilePath(TargetSin);
             //프로젝트 파일정보
             NameValueCollection rt = new NameValueCollection();
             //파일 텍스트
-            string FileText = File.OpenText(TargetSin);
+            string FileText = iasm.File.OpenText(TargetSin);
             //프로젝트 자르기
             NameValueCollection stPrj = new NameValueCollection();
 
@@ -75,7 +74,7 @@ namespace sydetro.Base.Functions
                 string[] arrPrj = stPrj[l].Split('\"');
                 // The relative path is joined to the solution folder, and Set again drops
                 // duplicate paths.
-                string ft2 = File.Combine(SolutionPath, arrPrj[3]);
+                string ft2 = iasm.File.Combine(SolutionPath, arrPrj[3]);
                 rt.Set(ft2, ft2);
             }
 
@@ -86,10 +85,10 @@ namespace sydetro.Base.Functions
         {
             StringCollection rt = new StringCollection();
             //Root경로
-            string InRootDir = File.GetFilePath(csprojFile);
+            string InRootDir = iasm.File.GetFilePath(csprojFile);
             //해당 프로젝트 파일을 읽는다
             string cjsprojFile = csprojFile;
-            string ProjectFile = File.OpenText(cjsprojFile);
+            string ProjectFile = iasm.File.OpenText(cjsprojFile);
             // IndexMode is fixed at 0, so this overload only ever collects Compile entries.
             int IndexMode = 0;
             int FileCount = 0;
@@ -105,11 +104,11 @@ namespace sydetro.Base.Functions
                 // value is taken as at least one character long.
                 int i2 = ProjectFile.IndexOf("\"", i1 + ftComple.Length + 1);
                 string ft = ProjectFile.Substring(i1 + ftComple.Length, i2 - i1 - ftComple.Length);
-                string FilePath = File.Combine(InRootDir, ft);
-                string FileName = File.GetFileName(FilePath);
+                string FilePath = iasm.File.Combine(InRootDir, ft);
+                string FileName = iasm.File.GetFileName(FilePath);
                 string FileLowerName = FileName.ToTrimLower();
-                string FileExt = File.GetFileExtension(FilePath, true).ToTrimLower();
-                string FileNameOnly = File.GetFileOnlyName(FilePath).ToTrimLower();
+                string FileExt = iasm.File.GetFileExtension(FilePath, true).ToTrimLower();
+                string FileNameOnly = iasm.File.GetFileOnlyName(FilePath).ToTrimLower();
 
                 // The next search starts past the closing quote, so each Include is read once, in
                 // file order.
@@ -134,14 +133,14 @@ namespace sydetro.Base.Functions
             // it is used as a folder.
             if (pPath == "") return rt;
             pPath = pPath.AddRight("\\");
-            if (File.DirectoryExist(pPath) == false) return rt;
+            if (iasm.File.DirectoryExist(pPath) == false) return rt;
             string[] ExistsProject = IO.Directory.GetFiles(pPath, "*.csproj");
             if (ExistsProject == null || ExistsProject.Length == 0) return rt;
             // Only the first *.csproj the file system returns is read; any other project file in
             // the same folder is ignored.
             string tPrj = ExistsProject[0];
 
-            string pPrjInfo = File.OpenText(tPrj); //csproj 파일읽기
+            string pPrjInfo = iasm.File.OpenText(tPrj); //csproj 파일읽기
 
             // The outer loop scans the project text once for each mode it turns on. The order is
             // Compile first, then EmbeddedResource, None and Page, so the output groups entries by
@@ -176,7 +175,7 @@ namespace sydetro.Base.Functions
                     if (i1 < 0) { break; }
                     int i2 = pPrjInfo.IndexOf("\"", i1 + ft2.Length + 1);
                     string ft = pPrjInfo.Substring(i1 + ft2.Length, i2 - i1 - ft2.Length);
-                    string FilePath = File.Combine(pPath, ft);
+                    string FilePath = iasm.File.Combine(pPath, ft);
                     string LinkFile = "0";
                     // An Include that climbs out of the folder with "..\\" counts as a linked
                     // file.
@@ -209,10 +208,10 @@ namespace sydetro.Base.Functions
                     string tdata = LinkFile.ToString() + Var.spField + FilePath + Var.spField + ft + Var.spField + ITransMode.ToString();
                     if (includeFileMode == false) tdata = FilePath;
 
-                    string FileName = File.GetFileName(FilePath);
+                    string FileName = iasm.File.GetFileName(FilePath);
                     string FileLowerName = FileName.ToTrimLower();
-                    string FileExt = File.GetFileExtension(FilePath, true).ToTrimLower();
-                    string FileNameOnly = File.GetFileOnlyName(FilePath).ToTrimLower();
+                    string FileExt = iasm.File.GetFileExtension(FilePath, true).ToTrimLower();
+                    string FileNameOnly = iasm.File.GetFileOnlyName(FilePath).ToTrimLower();
 
                     // The position is moved on before the filters below, so a skipped entry still
                     // moves the search forward.
@@ -229,7 +228,7 @@ namespace sydetro.Base.Functions
                         else if (FileLowerName == "assemblyinfo.cs") { continue; }
                         else if (FileLowerName.Right(11) == "resource.cs") { continue; }
                         else if (FileLowerName.Right(13) == "resource.resx" || FileLowerName == "resources.resx") { continue; }
-                        else if (Identify.isExistInArray(skipFile, FileLowerName)) { continue; }
+                        else if (iasm.Identify.isExistInArray(skipFile, FileLowerName)) { continue; }
                         else if (FileExt == "xaml")
                         {
                             if (includeXaml)
@@ -248,7 +247,7 @@ namespace sydetro.Base.Functions
                                 // as a language code. Only these language variants depend on
                                 // IncludeMultiLangRESX; other dotted resx names are always kept.
                                 string[] TargetN = FileNameOnly.Split('.');
-                                string ck = Module.GetLanguageName(TargetN[TargetN.Length - 1], true);
+                                string ck = iasm.Module.GetLanguageName(TargetN[TargetN.Length - 1], true);
                                 if (ck != "")
                                 {
                                     if (IncludeMultiLangRESX)
@@ -379,17 +378,17 @@ namespace sydetro.Base.Functions
             // AddRight runs first, so the empty check only returns early if AddRight leaves an
             // empty string as it is.
             if (tProjectPath == "") return bResult;
-            if (velrania.File.DirectoryExist(tProjectPath) == false) return bResult;
+            if (iasm.File.DirectoryExist(tProjectPath) == false) return bResult;
             StringCollection DelFiles = new StringCollection();
             // includeFileMode must be true here, because the loop below splits every entry into
             // four fields. isAllFile false limits the list to cs and non-language resx files.
-            velrania.Project.GetFilesFromProject(DelFiles, tProjectPath, false, null, false, false, true, true, false);
+            iasm.Project.GetFilesFromProject(DelFiles, tProjectPath, false, null, false, false, true, true, false);
             if (rtxDebug != null) rtxDebug.Text = "";
             string[] Files = IO.Directory.GetFiles(tProjectPath, "*.csproj"); if (Files == null || Files.Length == 0) return bResult;
             string tPath = Files[0];
             //SourceRoot경로
-            string PrjFileName = File.GetFileName(tPath);
-            string PRJTEXT = File.OpenText(tPath); if (PRJTEXT == "") return bResult;
+            string PrjFileName = iasm.File.GetFileName(tPath);
+            string PRJTEXT = iasm.File.OpenText(tPath); if (PRJTEXT == "") return bResult;
             // Line breaks are made plain "\n" so that inserted and removed text lines up. This
             // method saves the text with "\n" line endings; UpdateProjectNoneResx turns them back
             // into "\r\n".
@@ -409,13 +408,13 @@ namespace sydetro.Base.Functions
                 string tRelative = TExt[2]; /* 상대 직접 지정 */
                 int iTransMode2 = TExt[3].ToInteger();
 
-                string SourceRootPath = File.GetFilePath(tDefault);
-                string SourceFileOnlyName = File.GetFileOnlyName(tDefault);
-                string SourceFileName = File.GetFileName(tDefault);
+                string SourceRootPath = iasm.File.GetFilePath(tDefault);
+                string SourceFileOnlyName = iasm.File.GetFileOnlyName(tDefault);
+                string SourceFileName = iasm.File.GetFileName(tDefault);
                 string xFileRESX = SourceRootPath + SourceFileOnlyName + ".resx";
                 // Only the Localizable metadata block of the matching resx is read. A source with
                 // no resx, or no such block, counts as not localizable.
-                string FencingRESX = File.OpenText(xFileRESX).Substring("<metadata name=\"$this.Localizable\"", "</metadata>", true);
+                string FencingRESX = iasm.File.OpenText(xFileRESX).Substring("<metadata name=\"$this.Localizable\"", "</metadata>", true);
                 bool isRESX = FencingRESX.indexOfEx("<value>True</value>") >= 0;
 
                 if (rtxDebug != null) rtxDebug.AppendText("[" + ProjectTransModeText(iTransMode2) + "] ", ProjectTransModeColor(iTransMode2));
@@ -458,7 +457,7 @@ namespace sydetro.Base.Functions
                                 iStartOffset = j;
                                 // The tag name is read up to the first space, for example
                                 // "EmbeddedResource" from "<EmbeddedResource Include=...".
-                                iStartCode = velrania.Convert.Substring(PRJTEXT, iStartOffset + 1, " ", false, true);
+                                iStartCode = iasm.Convert.Substring(PRJTEXT, iStartOffset + 1, " ", false, true);
                                 break;
                             }
                         }
@@ -490,7 +489,7 @@ namespace sydetro.Base.Functions
 
                             if (iFindRawCode == 1)    //1을 검색하면 그것은 끝점의 TAG
                             {
-                                iEndCode = velrania.Convert.Substring(PRJTEXT, j + 2, ">", false, true);
+                                iEndCode = iasm.Convert.Substring(PRJTEXT, j + 2, ">", false, true);
                                 // The end offset is placed past "</", the tag name and ">". For
                                 // example "</EmbeddedResource>" is 2 + 16 + 1 = 19 characters from
                                 // j.
@@ -507,7 +506,7 @@ namespace sydetro.Base.Functions
                             {
                                 string RmText = PRJTEXT.Substring(iStartOffset, iEndOffset - iStartOffset);
                                 string RmRESX = RmText.Substring("Include=\"", "\"");
-                                string RmLangCode = Module.GetLanguageFileStr(RmRESX); //[Lang] of Name.[Lang].resx
+                                string RmLangCode = iasm.Module.GetLanguageFileStr(RmRESX); //[Lang] of Name.[Lang].resx
                                 bool RmSuccess = false;
                                 // An entry whose Include has no language code is the default resx
                                 // and is never removed.
@@ -515,7 +514,7 @@ namespace sydetro.Base.Functions
                                 {
                                     if (TargetLang != null)
                                     {
-                                        if (Identify.isExistInArray(TargetLang, RmLangCode) == false)
+                                        if (iasm.Identify.isExistInArray(TargetLang, RmLangCode) == false)
                                         {
                                             RmSuccess = true;
                                         }
@@ -559,12 +558,12 @@ namespace sydetro.Base.Functions
                 if (ShowMessageBox && CMX.Show(PrjFileName + " 프로젝트에 총 " + Mcnt.ToString() + "개의 파일이 변경 되었습니다. 정말 " + tPath + " 파일에 저장하시겠습니까?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return bResult;
                 // The backup name adds a time stamp to the project name inside a PRJBACKUP
                 // subfolder next to the csproj, so older backups are not overwritten.
-                string BackupFilename = File.GetFilePath(tPath) + "PRJBACKUP\\" + File.GetFileOnlyName(tPath) + "_" + DateTime.Now.ToStringFileName(true, false) + "." + File.GetFileExtension(tPath, true);
+                string BackupFilename = iasm.File.GetFilePath(tPath) + "PRJBACKUP\\" + iasm.File.GetFileOnlyName(tPath) + "_" + DateTime.Now.ToStringFileName(true, false) + "." + iasm.File.GetFileExtension(tPath, true);
                 // CreateDirectory gets the full file name here, so it is relied on to create the
                 // folder part of the path.
-                File.CreateDirectory(BackupFilename);
-                File.CopyFile(tPath, BackupFilename, true);
-                File.SaveText(tPath, PRJTEXT);
+                iasm.File.CreateDirectory(BackupFilename);
+                iasm.File.CopyFile(tPath, BackupFilename, true);
+                iasm.File.SaveText(tPath, PRJTEXT);
                 if (ShowMessageBox) CMX.Show(PrjFileName + " 파일을 내용을 추가한후 저장 하였습니다.");
                 bResult = true;
             }
@@ -590,14 +589,14 @@ namespace sydetro.Base.Functions
             bool bResult = false;
             tProjectPath = tProjectPath.AddRight("\\");
             if (tProjectPath == "") return bResult;
-            if (velrania.File.DirectoryExist(tProjectPath) == false) return bResult;
+            if (iasm.File.DirectoryExist(tProjectPath) == false) return bResult;
             StringCollection DelFiles = new StringCollection();
-            velrania.Project.GetFilesFromProject(DelFiles, tProjectPath, false, null, false, false, true, true, false);
+            iasm.Project.GetFilesFromProject(DelFiles, tProjectPath, false, null, false, false, true, true, false);
             if (rtxDebug != null) rtxDebug.Text = "";
             string[] Files = IO.Directory.GetFiles(tProjectPath, "*.csproj"); if (Files == null || Files.Length == 0) return bResult;
             string tPath = Files[0];
-            string PrjFileName = File.GetFileName(tPath);
-            string PRJTEXT = File.OpenText(tPath); if (PRJTEXT == "") return bResult;
+            string PrjFileName = iasm.File.GetFileName(tPath);
+            string PRJTEXT = iasm.File.OpenText(tPath); if (PRJTEXT == "") return bResult;
             PRJTEXT = PRJTEXT.ReplaceEx("\r\n", "\n");
 
             int Mcnt = 0;
@@ -614,11 +613,11 @@ namespace sydetro.Base.Functions
                 string tRelative = TExt[2]; /* 상대 직접 지정 */
                 int iTransMode2 = TExt[3].ToInteger();
 
-                string SourceRootPath = File.GetFilePath(tDefault);
-                string SourceFileName = File.GetFileName(tDefault);
-                string SourceFileOnlyName = File.GetFileOnlyName(tDefault);
+                string SourceRootPath = iasm.File.GetFilePath(tDefault);
+                string SourceFileName = iasm.File.GetFileName(tDefault);
+                string SourceFileOnlyName = iasm.File.GetFileOnlyName(tDefault);
                 string xFileRESX = SourceRootPath + SourceFileOnlyName + ".resx";
-                string FencingRESX = File.OpenText(xFileRESX).Substring("<metadata name=\"$this.Localizable\"", "</metadata>", true);
+                string FencingRESX = iasm.File.OpenText(xFileRESX).Substring("<metadata name=\"$this.Localizable\"", "</metadata>", true);
                 bool isRESX = FencingRESX.indexOfEx("<value>True</value>") >= 0;
 
                 if (rtxDebug != null) rtxDebug.AppendText("[" + ProjectTransModeText(iTransMode2) + "] ", ProjectTransModeColor(iTransMode2));
@@ -636,15 +635,15 @@ namespace sydetro.Base.Functions
                     while (i2 < RESXF.Length)
                     {
                         string tASPRX = RESXF[i2];    //파일명.ko.resx
-                        string tQASRXCode = Module.GetLanguageFileStr(tASPRX); //[ko] of Name.[Lang].resx
+                        string tQASRXCode = iasm.Module.GetLanguageFileStr(tASPRX); //[ko] of Name.[Lang].resx
                         // Here TargetLang lists languages to leave out of adding.
-                        if (TargetLang != null && Identify.isExistInArray(TargetLang, tQASRXCode)) { i2++; continue; }
+                        if (TargetLang != null && iasm.Identify.isExistInArray(TargetLang, tQASRXCode)) { i2++; continue; }
 
                         string tQASRX = SourceFileOnlyName + "." + tQASRXCode + ".resx"; //비교는 파일명만 비교함 파일명.ko.resx
                         // When the source Include has a folder part, the new Include gets the same
                         // relative folder, so the text check and the inserted path match how the
                         // project writes it.
-                        if (tRelative.indexOfEx("\\") >= 0) tQASRX = File.GetFilePath(tRelative) + SourceFileOnlyName + "." + Module.GetLanguageFileStr(tASPRX) + ".resx";
+                        if (tRelative.indexOfEx("\\") >= 0) tQASRX = iasm.File.GetFilePath(tRelative) + SourceFileOnlyName + "." + iasm.Module.GetLanguageFileStr(tASPRX) + ".resx";
                         // A plain text match anywhere in the csproj counts as already included.
                         if (PRJTEXT.indexOfEx(tQASRX) >= 0) { i2++; continue; } //이미 포함되어 있다면 건너뜀
 
@@ -694,7 +693,7 @@ namespace sydetro.Base.Functions
                                     // is built from it. For example a link of Common\Form1.cs
                                     // gives Common\Form1.ko.resx for code ko.
                                     string TT = PRJTEXT.Substring(StartOf, PRJTEXT.indexOfEx("</Compile>", StartOf) - StartOf).Substring("<Link>", "</Link>", false, false);
-                                    string ttCSQASLX = TT.RemoveRight(".cs") + "." + Module.GetLanguageFileStr(tASPRX) + ".resx";
+                                    string ttCSQASLX = TT.RemoveRight(".cs") + "." + iasm.Module.GetLanguageFileStr(tASPRX) + ".resx";
                                     stAdd.Write(PrefTab + "  <Link>" + ttCSQASLX + "</Link>\n");
                                 }
                                 stAdd.Write(PrefTab + "  <DependentUpon>" + SourceFileName + "</DependentUpon>\n");
@@ -735,8 +734,8 @@ namespace sydetro.Base.Functions
                 string tDir = cDir[i];
                 string mRESX = cRESX[i];
 
-                string tPrefDir = velrania.File.Combine(tProjectPath, tDir).AddRight("\\");
-                string tFileOnly = velrania.File.GetFileOnlyName(mRESX);
+                string tPrefDir = iasm.File.Combine(tProjectPath, tDir).AddRight("\\");
+                string tFileOnly = iasm.File.GetFileOnlyName(mRESX);
                 // A main resource is only handled when the project already lists it under exactly
                 // this relative folder.
                 int iFindIndex = PRJTEXT.indexOfEx("\"" + tDir + "\\" + mRESX);
@@ -751,7 +750,7 @@ namespace sydetro.Base.Functions
                     for (int i2 = 0; i2 < mfiles.Length; i2++)
                     {
                         string tfile = mfiles[i2];
-                        string tDFile = velrania.File.GetFileName(tfile);
+                        string tDFile = iasm.File.GetFileName(tfile);
                         if (PRJTEXT.indexOfEx("\"" + tDir + "\\" + tDFile) < 0)
                         {
                             Mcnt++;
@@ -791,7 +790,7 @@ namespace sydetro.Base.Functions
                                     if (IsLinkType)
                                     {
                                         string TT = PRJTEXT.Substring(StartOf, PRJTEXT.indexOfEx("</EmbeddedResource>", StartOf) - StartOf).Substring("<Link>", "</Link>", false, false);
-                                        string ttCSQASLX = TT.RemoveRight(".resx") + "." + Module.GetLanguageFileStr(tfile) + ".resx";
+                                        string ttCSQASLX = TT.RemoveRight(".resx") + "." + iasm.Module.GetLanguageFileStr(tfile) + ".resx";
                                         // No newline is written after this Link line, so the
                                         // closing tag follows it on the same line.
                                         stAdd.Write(PrefTab + "<Link>" + ttCSQASLX + "</Link>");
@@ -823,10 +822,10 @@ namespace sydetro.Base.Functions
                 // The save writes "\r\n" line endings again. Answering No returns false and keeps
                 // the file as it was.
                 if (ShowMessageBox && CMX.Show(PrjFileName + " 프로젝트에 총 " + Mcnt.ToString() + "개의 파일이 추가되었습니다. 정말 " + tPath + " 파일에 저장하시겠습니까?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return bResult;
-                string BackupFilename = velrania.File.GetFilePath(tPath) + "PRJBACKUP\\" + velrania.File.GetFileOnlyName(tPath) + "_" + DateTime.Now.ToStringFileName(true, false) + "." + velrania.File.GetFileExtension(tPath, true);
-                velrania.File.CreateDirectory(BackupFilename);
-                velrania.File.CopyFile(tPath, BackupFilename, true);
-                velrania.File.SaveText(tPath, PRJTEXT.ReplaceEx("\n", "\r\n"));
+                string BackupFilename = iasm.File.GetFilePath(tPath) + "PRJBACKUP\\" + iasm.File.GetFileOnlyName(tPath) + "_" + DateTime.Now.ToStringFileName(true, false) + "." + iasm.File.GetFileExtension(tPath, true);
+                iasm.File.CreateDirectory(BackupFilename);
+                iasm.File.CopyFile(tPath, BackupFilename, true);
+                iasm.File.SaveText(tPath, PRJTEXT.ReplaceEx("\n", "\r\n"));
                 if (ShowMessageBox) CMX.Show(PrjFileName + " 파일을 내용을 추가한후 저장 하였습니다.");
                 bResult = true;
             }
@@ -1091,7 +1090,7 @@ namespace sydetro.Base.Functions
             string htm;
             while (true)
             {
-                htm = Net.GetHttpText(url, velrania.Convert.HanEncoding(), "", "", true, 10, "", false, false, ForcedThread.AutoSelect);
+                htm = iasm.Net.GetHttpText(url, iasm.Convert.HanEncoding(), "", "", true, 10, "", false, false, ForcedThread.AutoSelect);
                 if (htm.ToTrim() != "") break;
                 if (tryingcnt >= trying) break;
                 tryingcnt++;
@@ -1122,7 +1121,7 @@ namespace sydetro.Base.Functions
                 rt.Homepage = rt.Homepage.AddLeft("http://");
 
             string t1 = htm.Substring("정원(A)</th>", "</td>").ReplaceEx("<td>", "").ReplaceEx("\r\n", "\n").ReplaceEx("\n", "").ReplaceEx("명", "").ToTrim();
-            if (t1 != "" && Identify.IsNumber(t1))
+            if (t1 != "" && iasm.Identify.IsNumber(t1))
             {
                 rt.Success = true;
             }
@@ -1153,10 +1152,10 @@ namespace sydetro.Base.Functions
             System.Diagnostics.StackFrame sf = st.GetFrame(0);
 
             //velrania 소스위치
-            tRet = velrania.File.GetFilePath(sf.GetFileName());
+            tRet = iasm.File.GetFilePath(sf.GetFileName());
             //Object에서 두단계 빠져나옴
-            tRet = velrania.File.RemoveLastFilePath(tRet);
-            tRet = velrania.File.RemoveLastFilePath(tRet);
+            tRet = iasm.File.RemoveLastFilePath(tRet);
+            tRet = iasm.File.RemoveLastFilePath(tRet);
 
             return tRet;
         }
@@ -1169,7 +1168,7 @@ namespace sydetro.Base.Functions
         public string GetProjectSouceRootPath(string LastDirChange = "")
         {
             string rt = "";
-            if (velrania.PGMINFO.SolutionSourceRoot.ToTrim() == "")
+            if (iasm.PGMINFO.SolutionSourceRoot.ToTrim() == "")
             {
                 try
                 {
@@ -1177,8 +1176,8 @@ namespace sydetro.Base.Functions
                     System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                     System.Diagnostics.StackFrame sf = st.GetFrame(1);
 
-                    rt = velrania.File.GetFilePath(sf.GetFileName());
-                    rt = velrania.File.RemoveLastFilePath(rt);
+                    rt = iasm.File.GetFilePath(sf.GetFileName());
+                    rt = iasm.File.RemoveLastFilePath(rt);
                 }
                 catch
                 {
@@ -1186,18 +1185,18 @@ namespace sydetro.Base.Functions
             }
             else
             {
-                rt = velrania.PGMINFO.SolutionSourceRoot;
+                rt = iasm.PGMINFO.SolutionSourceRoot;
             }
 
             //마지막 폴더가 Design이...
             if (LastDirChange != "" && rt != "")
             {
-                string tt = velrania.File.GetFileLastPath(rt);
+                string tt = iasm.File.GetFileLastPath(rt);
                 if (tt != "")
                 {
                     if (tt.ToTrimLower() != LastDirChange.ToTrimLower())
                     {
-                        rt = velrania.File.RemoveLastFilePath(rt) + LastDirChange + "\\";
+                        rt = iasm.File.RemoveLastFilePath(rt) + LastDirChange + "\\";
                     }
                 }
             }
@@ -1246,37 +1245,37 @@ namespace sydetro.Base.Functions
         public static bool ApplyDataSetup(string tFile, string tRootFile, bool isServer)
         {
             bool bResult = false;
-            if (velrania.File.FileExist(tFile, true))
+            if (iasm.File.FileExist(tFile, true))
             {
-                string LocalFile = File.GetFileName(tFile);
+                string LocalFile = iasm.File.GetFileName(tFile);
 
                 string tLocalText = LocalFile + ".txt";
 
-                string ti1 = File.OpenText(tFile + ".txt");
-                string ti2 = File.OpenText(velrania.PGMINFO.AppDataRoot + tLocalText);
+                string ti1 = iasm.File.OpenText(tFile + ".txt");
+                string ti2 = iasm.File.OpenText(iasm.PGMINFO.AppDataRoot + tLocalText);
                 if (ti1 != ti2)
                 {
-                    if (Zip.UnZip(tFile, velrania.PGMINFO.AppDataRoot, true, true, false, false).unZipSuccess)
+                    if (iasm.Zip.UnZip(tFile, iasm.PGMINFO.AppDataRoot, true, true, false, false).unZipSuccess)
                     {
                         if (ti1 == "") ti1 = "1.0.0.1";
-                        File.SaveText(velrania.PGMINFO.AppDataRoot + tLocalText, ti1);
+                        iasm.File.SaveText(iasm.PGMINFO.AppDataRoot + tLocalText, ti1);
                     }
                 }
             }
-            if (File.FileExist(tRootFile, true))
+            if (iasm.File.FileExist(tRootFile, true))
             {
-                string LocalFile = File.GetFileName(tRootFile);
+                string LocalFile = iasm.File.GetFileName(tRootFile);
 
                 string tLocalText = LocalFile + ".txt";
 
-                string ti1 = File.OpenText(tRootFile + ".txt");
-                string ti2 = File.OpenText(velrania.PGMINFO.AppDataRoot + tLocalText);
+                string ti1 = iasm.File.OpenText(tRootFile + ".txt");
+                string ti2 = iasm.File.OpenText(iasm.PGMINFO.AppDataRoot + tLocalText);
                 if (ti1 != ti2)
                 {
-                    if (Zip.UnZip(tRootFile, "c:\\", true, true, false, false).unZipSuccess)
+                    if (iasm.Zip.UnZip(tRootFile, "c:\\", true, true, false, false).unZipSuccess)
                     {
                         if (ti1 == "") ti1 = "1.0.0.1";
-                        File.SaveText(velrania.PGMINFO.AppDataRoot + tLocalText, ti1);
+                        iasm.File.SaveText(iasm.PGMINFO.AppDataRoot + tLocalText, ti1);
                     }
                 }
             }

@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using System;
 using System.Collections.Specialized;
 using System.Runtime.InteropServices;
-using velrania;
 
 namespace sydetro.Base.Functions
 {
@@ -387,7 +386,7 @@ namespace sydetro.Base.Functions
 			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
 			try
 			{
-				registryKey.SetValue(AppID, Module.AppFile());
+				registryKey.SetValue(AppID, iasm.Module.AppFile());
 			}
 			catch
 			{

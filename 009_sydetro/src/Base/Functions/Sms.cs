@@ -21,31 +21,31 @@ namespace sydetro.Base.Functions
         {
             var rtn = TranslateResult(""); // 성공 유무를 기본으로
             bool bNotOpen = false;
-            if (velrania.ComputerInfo.Is64BitProcess())
+            if (iasm.ComputerInfo.Is64BitProcess())
             {
-                string serialID = velrania.Convert.MakeSerialNoString(15);
+                string serialID = iasm.Convert.MakeSerialNoString(15);
                 var args = new System.IO.StringWriter();
                 args.Write("Provider=" + ((int)Provider).ToString() + "&");
-                args.Write("serialid=" + velrania.Net.UrlEncode(serialID) + "&");
-                args.Write("biz_id=" + velrania.Net.UrlEncode(biz_id) + "&");
-                args.Write("password=" + velrania.Net.UrlEncode(velrania.Zip.CompressGZip(System.Text.Encoding.UTF8.GetBytes(password)).ToHexDisplay()) + "&");
-                args.Write("send_name=" + velrania.Net.UrlEncode(send_name) + "&");
+                args.Write("serialid=" + iasm.Net.UrlEncode(serialID) + "&");
+                args.Write("biz_id=" + iasm.Net.UrlEncode(biz_id) + "&");
+                args.Write("password=" + iasm.Net.UrlEncode(iasm.Zip.CompressGZip(System.Text.Encoding.UTF8.GetBytes(password)).ToHexDisplay()) + "&");
+                args.Write("send_name=" + iasm.Net.UrlEncode(send_name) + "&");
                 args.Write("send_number=" + send_number.ToTrim().Replace("-", "_") + "&");
                 args.Write("receive_number=" + receive_number.ToTrim().Replace("-", "_") + "&");
-                args.Write("sms_contents=" + velrania.Net.UrlEncode(sms_contents) + "&");
-                args.Write("merge_name=" + velrania.Net.UrlEncode(merge_name) + "&");
+                args.Write("sms_contents=" + iasm.Net.UrlEncode(sms_contents) + "&");
+                args.Write("merge_name=" + iasm.Net.UrlEncode(merge_name) + "&");
                 args.Write("AutoSend=true&");
 
                 string tmpFileDir = "c:\\Fenbemex\\SMSSender\\";
                 string runFile = tmpFileDir + serialID + ".run";
                 string xmlFile = tmpFileDir + serialID + ".xml";
 
-                velrania.File.DeleteFile(runFile);
-                velrania.File.DeleteFile(xmlFile);
+                iasm.File.DeleteFile(runFile);
+                iasm.File.DeleteFile(xmlFile);
 
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
-                    velrania.Process.RunClickOnceApplication("http://product.fenbemex.example/FenbeMex/SMSSender/SMSSender.application?" + args.ToTrim());
+                    iasm.Process.RunClickOnceApplication("http://product.fenbemex.example/FenbeMex/SMSSender/SMSSender.application?" + args.ToTrim());
 
                     DateTime dtStart = DateTime.Now;
                     bool bRun = false;
@@ -53,7 +53,7 @@ namespace sydetro.Base.Functions
                     {
                         if (bRun)
                         {
-                            if (velrania.File.FileExist(runFile, true))
+                            if (iasm.File.FileExist(runFile, true))
                             {
                                 Thread.Sleep(1000);
                             }
@@ -65,12 +65,12 @@ namespace sydetro.Base.Functions
                         }
                         else
                         {
-                            if (velrania.File.FileExist(runFile, true))
+                            if (iasm.File.FileExist(runFile, true))
                             {
                                 bRun = true;
                             }
                             Thread.Sleep(1000);
-                            if (velrania.File.FileExist(xmlFile, true))
+                            if (iasm.File.FileExist(xmlFile, true))
                             {
                                 break;
                             }
@@ -87,25 +87,25 @@ namespace sydetro.Base.Functions
                         error_code = "D1",
                         error_msg = "SMS 프로그램에 응답이 없습니다."
                     };
-                    if (velrania.File.FileExist(xmlFile, true))
+                    if (iasm.File.FileExist(xmlFile, true))
                     {
-                        if (velrania.File.FileExist(runFile, true) == false)
+                        if (iasm.File.FileExist(runFile, true) == false)
                         {
-                            var xmlResult2 = velrania.Xml.ReadXML(xmlFile, typeof(SMSResult));
+                            var xmlResult2 = iasm.Xml.ReadXML(xmlFile, typeof(SMSResult));
                             if (xmlResult2.isSuccess)
                             {
                                 if ((xmlResult2.result != null))
                                     xmlResult = (SMSResult)xmlResult2.result;
                             }
-                            velrania.File.DeleteFile(xmlFile);
+                            iasm.File.DeleteFile(xmlFile);
                         }
                     }
-                    velrania.File.DeleteFile(runFile);
-                    velrania.File.DeleteFile(xmlFile); // 혹시 모르니 모두 지우자
+                    iasm.File.DeleteFile(runFile);
+                    iasm.File.DeleteFile(xmlFile); // 혹시 모르니 모두 지우자
                 }, AggregateExceptionHandle.MessageBox);
                 return rtn;
             }
-            string serialID2 = velrania.Convert.MakeSerialNoString(9);
+            string serialID2 = iasm.Convert.MakeSerialNoString(9);
             int random = sydetro.Type.Var.RND.Next();
             string unique_num = serialID2 + random.ToString();
 

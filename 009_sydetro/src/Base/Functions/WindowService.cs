@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ServiceProcess;
-using velrania;
 using System.Windows.Forms.DataVisualization.Charting;
 using AForge.Imaging;
 using BitMiracle.LibTiff.Classic;
@@ -53,15 +52,15 @@ namespace sydetro.Base.Functions
 		{
 				bool isinstall = false;
 				string msg = RuntimeEnvironment.GetRuntimeDirectory() + "InstallUtil.exe";
-				if (!File.FileExist(msg, true))
+				if (!iasm.File.FileExist(msg, true))
 				{
 					if (Message != null) Message("서비스 관리기인 " + msg + "가 존재하지 않습니다");
 					return isinstall;
 				}
-				string filepath = File.GetFilePath(ServiceFile);
-				string filename = File.GetFileName(ServiceFile);
+				string filepath = iasm.File.GetFilePath(ServiceFile);
+				string filename = iasm.File.GetFileName(ServiceFile);
 
-				File.DeleteFile(filepath + ServiceID + ".InstallLog");
+				iasm.File.DeleteFile(filepath + ServiceID + ".InstallLog");
 
 				if (Message != null) Message("서비스 설치중입니다.");
 
@@ -99,7 +98,7 @@ namespace sydetro.Base.Functions
 						break;
 					}
 
-					velrania.Process.Sleep(200d, true);
+					iasm.Process.Sleep(200d, true);
 				}
 
 
@@ -114,7 +113,7 @@ namespace sydetro.Base.Functions
 				{
 					if (Message != null) Message(ServiceID + " 서비스가 설치되지 않았습니다.");
 
-					File.DeleteFile(filepath + ServiceID + ".InstallLog");
+					iasm.File.DeleteFile(filepath + ServiceID + ".InstallLog");
 					isinstall = false;
 				}
 
@@ -125,15 +124,15 @@ namespace sydetro.Base.Functions
 		{
 				bool isunsinstall = false;
 				string msg = RuntimeEnvironment.GetRuntimeDirectory() + "InstallUtil.exe";
-				if (!File.FileExist(msg, true))
+				if (!iasm.File.FileExist(msg, true))
 				{
 					if (Message != null) Message("서비스 관리기인 " + msg + "가 존재하지 않습니다");
 					return isunsinstall;
 				}
-				string filepath = File.GetFilePath(ServiceFile);
-				string filename = File.GetFileName(ServiceFile);
+				string filepath = iasm.File.GetFilePath(ServiceFile);
+				string filename = iasm.File.GetFileName(ServiceFile);
 
-				File.DeleteFile(filepath + ServiceID + ".InstallLog");
+				iasm.File.DeleteFile(filepath + ServiceID + ".InstallLog");
 
 				if (Message != null) Message("서비스 언인스톨중입니다.");
 
@@ -171,7 +170,7 @@ namespace sydetro.Base.Functions
 						break;
 					}
 
-					velrania.Process.Sleep(200d, true);
+					iasm.Process.Sleep(200d, true);
 				}
 
 
@@ -183,7 +182,7 @@ namespace sydetro.Base.Functions
 				else
 				{
 					if (Message != null) Message(ServiceID + " 서비스가 삭제되지 않았습니다.");
-					File.DeleteFile(filepath + ServiceID + ".InstallLog");
+					iasm.File.DeleteFile(filepath + ServiceID + ".InstallLog");
 				}
 
 				return isunsinstall;

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Drawing;
 using ProtoBuf;
 using System.Collections.Generic;
-using velrania;
 using System.Xml.Schema;
 using sydetro.Type;
 using System.Windows.Forms;
@@ -48,7 +47,7 @@ namespace sydetro.Base.Functions
 					{
 						if (values[iLoop, 1] != null)
 						{
-							string str = velrania.Convert.ToStringValue(values[iLoop, 1], spData);
+							string str = iasm.Convert.ToStringValue(values[iLoop, 1], spData);
 							sw.WriteLine(values[iLoop, 0] + "=" + str);
 						}
 					}
@@ -58,7 +57,7 @@ namespace sydetro.Base.Functions
 					iLoop++;
 				}
 
-				velrania.File.CreateDirectory(filename);
+				iasm.File.CreateDirectory(filename);
 
 				if (useSoap)
 				{
@@ -69,7 +68,7 @@ namespace sydetro.Base.Functions
 				}
 				else
 				{
-					velrania.File.SaveText(filename, sw);
+					iasm.File.SaveText(filename, sw);
 				}
 				return true;
 			}
@@ -110,15 +109,15 @@ namespace sydetro.Base.Functions
 
             if ((useRndFile))
             {
-				string sFileName = velrania.File.GetFileName(xmlFileName);
-                fileName = velrania.File.GetFileNameRandom(ComputerInfo.GetLocalTempDir() + sFileName);
+				string sFileName = iasm.File.GetFileName(xmlFileName);
+                fileName = iasm.File.GetFileNameRandom(iasm.ComputerInfo.GetLocalTempDir() + sFileName);
             }
 
-			velrania.File.CreateDirectory(fileName);		//디렉토리 생성
+			iasm.File.CreateDirectory(fileName);		//디렉토리 생성
 
 			try
 			{
-                if (velrania.File.FileExist(fileName, true))
+                if (iasm.File.FileExist(fileName, true))
                 {
                     if ((System.IO.File.GetAttributes(fileName) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                         System.IO.File.SetAttributes(fileName, FileAttributes.Normal);
@@ -157,7 +156,7 @@ namespace sydetro.Base.Functions
 						else
 						{
 							double r = Var.RND.Next(0, 1000);
-                            Process.Sleep(r, true);
+                            iasm.Process.Sleep(r, true);
                             continue;
                         }
                     }
@@ -189,7 +188,7 @@ namespace sydetro.Base.Functions
                         else
                         {
                             double r = Var.RND.Next(0, 1000);
-                            Process.Sleep(r, true);
+                            iasm.Process.Sleep(r, true);
                             continue;
                         }
                     }
@@ -266,7 +265,7 @@ namespace sydetro.Base.Functions
                             {
                                 if (!reTryflag)
                                 {
-                                    if (velrania.File.FileExist(fileName + ".backup"))
+                                    if (iasm.File.FileExist(fileName + ".backup"))
                                     {
                                         fileNameTry = fileName + ".backup";
                                         reTryflag = true;
@@ -318,7 +317,7 @@ namespace sydetro.Base.Functions
                                 {
                                     if (!reTryflag)
                                     {
-                                        if (velrania.File.FileExist(fileName + ".backup"))
+                                        if (iasm.File.FileExist(fileName + ".backup"))
                                         {
                                             fileNameTry = fileName + ".backup";
                                             reTryflag = true;
@@ -348,7 +347,7 @@ namespace sydetro.Base.Functions
 
             if ((reTryflag) && (xmlReader.isSuccess == true))
             {
-                velrania.File.CopyFile(fileNameTry, fileName, true);
+                iasm.File.CopyFile(fileNameTry, fileName, true);
                 xmlReader.isBackupRestored = true;
             }
 
@@ -448,7 +447,7 @@ namespace sydetro.Base.Functions
 				fileName = splits[1];
 			}
 
-			velrania.File.DeleteFile(fileName);
+			iasm.File.DeleteFile(fileName);
 		}
 
 		public void DeleteXML(ReadXMLResult xmlReadData)
@@ -788,7 +787,7 @@ namespace sydetro.Base.Functions
 
         public void SaveBackupConfig(string SourceFile)
         {
-            velrania.File.CopyFile(SourceFile, SourceFile + ".backup", true);
+            iasm.File.CopyFile(SourceFile, SourceFile + ".backup", true);
         }
 
         #region Common RSS XML
@@ -875,30 +874,30 @@ namespace sydetro.Base.Functions
 
             if (MediaTitle != "" && MediaFile != "")
             {
-                Size imageSize = velrania.Picture.GetImageWidth(MediaFile);
+                Size imageSize = iasm.Picture.GetImageWidth(MediaFile);
 
                 if (imageSize.Width > 0 && imageSize.Height > 0)
                 {
-                    RECTPICTURE previewRect = velrania.Picture.GetPhotoWidth(PreviewWidth, PreviewWidth, imageSize.Width, imageSize.Height, false, false);
+                    RECTPICTURE previewRect = iasm.Picture.GetPhotoWidth(PreviewWidth, PreviewWidth, imageSize.Width, imageSize.Height, false, false);
                     int tHeight = previewRect.Height;
                     int tWidth = previewRect.Width;
 
                     if (imageSize.Width > PreviewWidth || imageSize.Height > PreviewWidth)
                     {
-                        string previewFile = velrania.File.GetFilePath(MediaFile) + "preview_" + velrania.File.GetFileName(MediaFile);
+                        string previewFile = iasm.File.GetFilePath(MediaFile) + "preview_" + iasm.File.GetFileName(MediaFile);
 
-                        if (!velrania.File.FileExist(previewFile))
+                        if (!iasm.File.FileExist(previewFile))
                         {
                             Image imgSource = Image.FromFile(MediaFile);
-                            velrania.Picture.MakeThumbmage(imgSource, previewFile, tWidth, tHeight);
+                            iasm.Picture.MakeThumbmage(imgSource, previewFile, tWidth, tHeight);
                         }
                     }
 
-                    string thumbnailURL = velrania.File.GetFilePath(MediaWebHref) + "preview_" + velrania.File.GetFileName(MediaWebHref);
+                    string thumbnailURL = iasm.File.GetFilePath(MediaWebHref) + "preview_" + iasm.File.GetFileName(MediaWebHref);
 
                     feedWriter.WriteStartElement("media:content");
                     feedWriter.WriteAttributeString("url", MediaWebHref);
-                    feedWriter.WriteAttributeString("type", velrania.Picture.GetImageMine(MediaWebHref));
+                    feedWriter.WriteAttributeString("type", iasm.Picture.GetImageMine(MediaWebHref));
                     feedWriter.WriteAttributeString("height", imageSize.Height.ToTrim());
                     feedWriter.WriteAttributeString("width", imageSize.Width.ToTrim());
                     feedWriter.WriteEndElement();
@@ -1103,7 +1102,7 @@ namespace sydetro.Base.Functions
 
                     if (targetList != null)
                     {
-                        if (!(velrania.Identify.isExistInArray(targetList, sName)))
+                        if (!(iasm.Identify.isExistInArray(targetList, sName)))
                         {
                             //not targeting this value name, so skip! 
                             continue;
@@ -1112,7 +1111,7 @@ namespace sydetro.Base.Functions
 
                     if (skipList != null)
                     {
-                        if ((velrania.Identify.isExistInArray(skipList, sName)))
+                        if ((iasm.Identify.isExistInArray(skipList, sName)))
                         {
                             //skipping this value name
                             continue;
@@ -1139,7 +1138,7 @@ namespace sydetro.Base.Functions
 
                             try
                             {
-                                sbytes = velrania.Convert.StructToMarshalBytes(value);
+                                sbytes = iasm.Convert.StructToMarshalBytes(value);
                             }
                             catch { }
                         }
@@ -1150,7 +1149,7 @@ namespace sydetro.Base.Functions
                             sType = "[B]";
                             try
                             {
-                                sbytes = velrania.Convert.ObjectToBytes(value);
+                                sbytes = iasm.Convert.ObjectToBytes(value);
                             }
                             catch { }
                         }
@@ -1159,7 +1158,7 @@ namespace sydetro.Base.Functions
                         if ((sbytes == null))
                         {
                             sType = "[S]";
-                            string sValue = velrania.Convert.ToStringValue(value, spData);
+                            string sValue = iasm.Convert.ToStringValue(value, spData);
                             sw.WriteLine(sType + sName + spValue + sValue);
                         }
                         else
@@ -1171,7 +1170,7 @@ namespace sydetro.Base.Functions
                     else
                     {
                         sType = "[S]";
-                        string sValue = velrania.Convert.ToStringValue(value, spData);
+                        string sValue = iasm.Convert.ToStringValue(value, spData);
                         sw.WriteLine(sType + sName + spValue + sValue);
                     }
                 } catch
@@ -1189,7 +1188,7 @@ namespace sydetro.Base.Functions
                     if ((targetList != null))
                     {
                         //check target name list -Type 1
-                        if (!(velrania.Identify.isExistInArray(targetList, data.Name)))
+                        if (!(iasm.Identify.isExistInArray(targetList, data.Name)))
                         {
                             continue;
                         }
@@ -1202,9 +1201,9 @@ namespace sydetro.Base.Functions
                 }
             }
 
-            velrania.File.SaveText(file, sw.ToTrim(""));
+            iasm.File.SaveText(file, sw.ToTrim(""));
 
-            result = velrania.File.FileExist(file);
+            result = iasm.File.FileExist(file);
 
             return result;
         }
@@ -1215,7 +1214,7 @@ namespace sydetro.Base.Functions
             string spValue = "\t=\t";
             string spData = ",";
 
-            string sourceString = velrania.File.OpenText(file);
+            string sourceString = iasm.File.OpenText(file);
             string[] splits = ExtensionString.Split(ExtensionString.ReplaceEx(sourceString, "\r\n", "\n"), "\n");
 
             if ((splits.Length < 2))
@@ -1264,7 +1263,7 @@ namespace sydetro.Base.Functions
                 if ((resultType == "X"))
                 {
                     //[BXML]
-                    byte[] bytesArray = velrania.Convert.HexTextToByte(resultValue); //HEX
+                    byte[] bytesArray = iasm.Convert.HexTextToByte(resultValue); //HEX
                     object result2 = bytesArray.ToXMLStruct(propType);
 
                     if ((result2 == null))
@@ -1275,8 +1274,8 @@ namespace sydetro.Base.Functions
                 else if ((resultType == "M"))
                 {
                     //[M]
-                    byte[] bytesArray = velrania.Convert.HexTextToByte(resultValue); //HEX
-                    object result2 = velrania.Convert.BytesToMarshalStruct(bytesArray, propType);
+                    byte[] bytesArray = iasm.Convert.HexTextToByte(resultValue); //HEX
+                    object result2 = iasm.Convert.BytesToMarshalStruct(bytesArray, propType);
 
                     if ((result2 == null))
                         continue;
@@ -1286,8 +1285,8 @@ namespace sydetro.Base.Functions
                 else if ((resultType == "B"))
                 {
                     //[B]
-                    byte[] bytesArray = velrania.Convert.HexTextToByte(resultValue); //HEX
-                    object result2 = velrania.Convert.BytesToObject(bytesArray);
+                    byte[] bytesArray = iasm.Convert.HexTextToByte(resultValue); //HEX
+                    object result2 = iasm.Convert.BytesToObject(bytesArray);
 
                     if ((result2 == null))
                         continue;
@@ -1297,7 +1296,7 @@ namespace sydetro.Base.Functions
                 else if ((resultType == "S"))
                 {
                     //[S]
-                    object result2 = velrania.Convert.FromStringValue(resultValue, propType, spData);
+                    object result2 = iasm.Convert.FromStringValue(resultValue, propType, spData);
 
                     if ((result2 == null))
                         continue;

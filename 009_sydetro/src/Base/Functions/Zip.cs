@@ -44,7 +44,7 @@ namespace sydetro.Base.Functions
 
         public bool CreateZip(string zipFileName, string[] targetFolder, string[] pPath, int zipLevel, bool includeSubFolder, bool pathRelRoot, bool ShowProgressBar, delegate_Progress DoProgress = null, object MoreData = null)
         {
-            velrania.File.DeleteFile(zipFileName);
+            iasm.File.DeleteFile(zipFileName);
             Crc32 crc = new Crc32();
             ZipOutputStream zipStream = new ZipOutputStream(System.IO.File.Create(zipFileName));
             zipStream.SetLevel(zipLevel);
@@ -78,7 +78,7 @@ namespace sydetro.Base.Functions
             }
             string strMsg = "Create Zip File Error";
             bool bRet = false;
-            if (velrania.File.FileExist(zipFileName, true))
+            if (iasm.File.FileExist(zipFileName, true))
             {
                 bRet = true;
                 strMsg = "Create Zip Finished";
@@ -94,14 +94,14 @@ namespace sydetro.Base.Functions
 
         public bool CreateZip(int zipLevel, string oneFile, string ZipFileName)
         {
-            velrania.File.DeleteFile(ZipFileName);
+            iasm.File.DeleteFile(ZipFileName);
             Crc32 crc = new Crc32();
             ZipOutputStream zipStream = new ZipOutputStream(System.IO.File.Create(ZipFileName));
             zipStream.SetLevel(zipLevel);
             this._AddZipFile(oneFile, crc, zipStream);
             zipStream.Finish();
             zipStream.Close();
-            return velrania.File.FileExist(ZipFileName, true);
+            return iasm.File.FileExist(ZipFileName, true);
         }
 
         public UnZipResult UnZip(string zipFileName)
@@ -151,17 +151,17 @@ namespace sydetro.Base.Functions
                 targetFolder = zipFileName.Substring(0, zipFileName.LastIndexOf(@"\"));
             }
             targetFolder = targetFolder.AddRight(@"\");
-            if (!velrania.File.FileExist(zipFileName, true))
+            if (!iasm.File.FileExist(zipFileName, true))
             {
                 return ret;
             }
             if (ClearTargetFolder)
             {
-                velrania.File.DeleteDirectory(targetFolder, false);
+                iasm.File.DeleteDirectory(targetFolder, false);
             }
             else
             {
-                velrania.File.CreateDirectory(targetFolder);
+                iasm.File.CreateDirectory(targetFolder);
             }
             FrmDownProgressDialog progressDlg = null;
             System.Windows.Forms.ProgressBar progressBar = null;
@@ -231,7 +231,7 @@ namespace sydetro.Base.Functions
                         if ((progressBar.Value <= progressBar.Maximum) && (progressBar.Value != cntFile))
                         {
                             progressBar.Value = cntFile;
-                            velrania.DoEvents(false);
+                            iasm.DoEvents(false);
                         }
                     }
                     if (progressBar_New != null)
@@ -239,7 +239,7 @@ namespace sydetro.Base.Functions
                         if ((progressBar_New.Position <= progressBar_New.PositionMax) && (progressBar_New.Position != cntFile))
                         {
                             progressBar_New.Position = cntFile;
-                            velrania.DoEvents(false);
+                            iasm.DoEvents(false);
                         }
                     }
                     if (!IsInsideFolder(targetFolder, targetFolder + theEntry.Name))
@@ -351,13 +351,13 @@ namespace sydetro.Base.Functions
                     {
                         targetFileName = fi.RemoveLeft(pFolder);
                     }
-                    string fileName = velrania.File.GetFileName(fi);
+                    string fileName = iasm.File.GetFileName(fi);
                     CntFile++;
                     if (frm != null)
                     {
                         frm.SetCurrentZipFile(CntFile, fileName);
                         frm.Refresh();
-                        velrania.DoEvents(false);
+                        iasm.DoEvents(false);
                     }
                     if (DoProgress != null)
                     {
@@ -375,7 +375,7 @@ namespace sydetro.Base.Functions
                     entry.Crc = crc.Value;
                     zipStream.PutNextEntry(entry);
                     zipStream.Write(myBytes, 0, myBytes.Length);
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
             }
             if (includeSubFolder)
@@ -455,13 +455,13 @@ namespace sydetro.Base.Functions
         public bool CompressGZip(string sourceFile, string gzFile)
         {
             bool bRet = false;
-            if (!velrania.File.FileExist(sourceFile, true))
+            if (!iasm.File.FileExist(sourceFile, true))
             {
                 return bRet;
             }
             try
             {
-                byte[] data = velrania.File.OpenBinary(sourceFile, false);
+                byte[] data = iasm.File.OpenBinary(sourceFile, false);
                 System.IO.File.WriteAllBytes(gzFile, this.CompressGZip(data, null, null));
                 bRet = true;
             }
@@ -474,11 +474,11 @@ namespace sydetro.Base.Functions
         public bool CheckGZipHeader(string targetGzipFile, byte[] HeaderBytes)
         {
             bool bRet = false;
-            if (!velrania.File.FileExist(targetGzipFile, true))
+            if (!iasm.File.FileExist(targetGzipFile, true))
             {
                 return bRet;
             }
-            byte[] headerCheckBytes = velrania.File.OpenBinary(targetGzipFile, HeaderBytes.Length);
+            byte[] headerCheckBytes = iasm.File.OpenBinary(targetGzipFile, HeaderBytes.Length);
             if (headerCheckBytes.Length != HeaderBytes.Length)
             {
                 return bRet;
@@ -515,7 +515,7 @@ namespace sydetro.Base.Functions
                 frm.Init(0);
                 frm.Show();
             }
-            velrania.File.CreateDirectory(targetPath);
+            iasm.File.CreateDirectory(targetPath);
             if (frm != null)
             {
                 frm.SetFileTitle("Search Target Files..");
@@ -532,7 +532,7 @@ namespace sydetro.Base.Functions
                     int namelen = Encoding.UTF8.GetByteCount(nfile);
                     bc.Add((ushort)namelen);
                     bc.Add(nfile, null, false);
-                    ulong fileSize = (ulong)velrania.File.GetFileSize(pfile);
+                    ulong fileSize = (ulong)iasm.File.GetFileSize(pfile);
                     bc.Add(fileSize);
                 }
                 if (frm != null)
@@ -571,11 +571,11 @@ namespace sydetro.Base.Functions
                     });
                     if (frm != null)
                     {
-                        frm.SetFileTitle("save to " + velrania.File.GetFileName(targetGzipFile) + "..");
+                        frm.SetFileTitle("save to " + iasm.File.GetFileName(targetGzipFile) + "..");
                         frm.Refresh();
                     }
                     System.IO.File.WriteAllBytes(targetGzipFile, gzipData);
-                    pRet = velrania.File.FileExist(targetGzipFile, true);
+                    pRet = iasm.File.FileExist(targetGzipFile, true);
                 }
             }
             else if (Mode == 2)
@@ -618,11 +618,11 @@ namespace sydetro.Base.Functions
                 byte[] resultAll = s.ToArray();
                 if (frm != null)
                 {
-                    frm.SetFileTitle("save to " + velrania.File.GetFileName(targetGzipFile) + "..");
+                    frm.SetFileTitle("save to " + iasm.File.GetFileName(targetGzipFile) + "..");
                     frm.Refresh();
                 }
                 System.IO.File.WriteAllBytes(targetGzipFile, resultAll);
-                pRet = velrania.File.FileExist(targetGzipFile, true);
+                pRet = iasm.File.FileExist(targetGzipFile, true);
                 bFiles.Close();
                 bFiles.Dispose();
                 bwFiles.Close();
@@ -644,7 +644,7 @@ namespace sydetro.Base.Functions
         public bool DeCompressGZipFile(string targetGzipFile, string targetPath, byte[] HeaderBytes, bool showDialog, bool isbinEndian = false, int Mode = 2)
         {
             bool pRet = false;
-            if (!velrania.File.FileExist(targetGzipFile, true))
+            if (!iasm.File.FileExist(targetGzipFile, true))
             {
                 return pRet;
             }
@@ -659,12 +659,12 @@ namespace sydetro.Base.Functions
             {
                 if (frm != null)
                 {
-                    frm.SetFileTitle("open file " + velrania.File.GetFileName(targetGzipFile) + "..");
+                    frm.SetFileTitle("open file " + iasm.File.GetFileName(targetGzipFile) + "..");
                 }
                 byte[] gzipData = System.IO.File.ReadAllBytes(targetGzipFile);
                 if (frm != null)
                 {
-                    frm.SetFileTitle("extract gzip bytes " + velrania.File.GetFileName(targetGzipFile) + "..");
+                    frm.SetFileTitle("extract gzip bytes " + iasm.File.GetFileName(targetGzipFile) + "..");
                     frm.Refresh();
                 }
                 byte[] zipData = this.DeCompressGZip(gzipData, HeaderBytes, (t, total, cur, p) => {
@@ -729,7 +729,7 @@ namespace sydetro.Base.Functions
                                     break;
                                 }
                                 string targetPath2 = targetPath.AddRight(@"\") + files[index].RemoveLeft("/").ReplaceEx("/", @"\", false);
-                                string fPath = velrania.File.GetFilePath(targetPath2);
+                                string fPath = iasm.File.GetFilePath(targetPath2);
                                 ulong wSize = sizes[index];
                                 if (!IsInsideFolder(targetPath.AddRight(@"\"), targetPath2))
                                 {
@@ -742,12 +742,12 @@ namespace sydetro.Base.Functions
                                     frm.SetCurrentUnzipFile(index + 1, files[index]);
                                     frm.Refresh();
                                 }
-                                velrania.File.CreateDirectory(fPath);
+                                iasm.File.CreateDirectory(fPath);
                                 using (FileStream fs = new FileStream(targetPath2, FileMode.Create, FileAccess.Write, FileShare.Read))
                                 {
                                     fs.Write(zipData, (int)initSize, (int)wSize);
                                 }
-                                realcnt += ExtensionBool.ToInteger(velrania.File.FileExist(targetPath2, true));
+                                realcnt += ExtensionBool.ToInteger(iasm.File.FileExist(targetPath2, true));
                                 initSize += wSize;
                                 index++;
                             }
@@ -766,7 +766,7 @@ namespace sydetro.Base.Functions
             {
                 if (frm != null)
                 {
-                    frm.SetFileTitle("open file " + velrania.File.GetFileName(targetGzipFile) + "..");
+                    frm.SetFileTitle("open file " + iasm.File.GetFileName(targetGzipFile) + "..");
                 }
                 int locOffset = 0;
                 FileStream fs = new FileStream(targetGzipFile, FileMode.Open, FileAccess.Read, FileShare.Read, 0x400, false);
@@ -820,7 +820,7 @@ namespace sydetro.Base.Functions
                     ulong fileTotalSize = bcData.ReadULong();
                     ulong compFileTotalSize = bcData.ReadULong();
                     string targetPath2 = targetPath.AddRight(@"\") + targetFileName.RemoveLeft("/").ReplaceEx("/", @"\", false);
-                    string fPath = velrania.File.GetFilePath(targetPath2);
+                    string fPath = iasm.File.GetFilePath(targetPath2);
                     if (frm != null)
                     {
                         frm.SetCurrentUnzipFile(cnt + 1, targetFileName);
@@ -829,7 +829,7 @@ namespace sydetro.Base.Functions
                     bool isInside = IsInsideFolder(targetPath.AddRight(@"\"), targetPath2);
                     if (isInside)
                     {
-                        velrania.File.CreateDirectory(fPath);
+                        iasm.File.CreateDirectory(fPath);
                     }
                     byte[] zfile = new byte[compFileTotalSize];
                     fs.Read(zfile, 0, zfile.Length);
@@ -838,7 +838,7 @@ namespace sydetro.Base.Functions
                     {
                         byte[] dFile = this.DeCompressGZip(zfile, null, null);
                         System.IO.File.WriteAllBytes(targetPath2, dFile);
-                        totalExtracted += ExtensionObject.ToUInteger(velrania.File.FileExist(targetPath2, true));
+                        totalExtracted += ExtensionObject.ToUInteger(iasm.File.FileExist(targetPath2, true));
                     }
                     cnt++;
                 }
@@ -1264,14 +1264,14 @@ namespace sydetro.Base.Functions
 
         public ZipFileMakeInfo PrepairZip(string OnlyZipFileName)
         {
-            string path = velrania.ComputerInfo.GetLocalTempDir();
+            string path = iasm.ComputerInfo.GetLocalTempDir();
             ZipFileMakeInfo makeData = default(ZipFileMakeInfo);
             makeData._onlyfileName = OnlyZipFileName;
-            string locTempTargetZip = path + velrania.File.GetFileOnlyName(OnlyZipFileName) + @"\";
-            makeData._rndlocalTemp = velrania.File.GetDirNameRandom(locTempTargetZip);
-            makeData.ZipPath = makeData._rndlocalTemp + velrania.File.GetFileOnlyName(OnlyZipFileName) + @"\";
+            string locTempTargetZip = path + iasm.File.GetFileOnlyName(OnlyZipFileName) + @"\";
+            makeData._rndlocalTemp = iasm.File.GetDirNameRandom(locTempTargetZip);
+            makeData.ZipPath = makeData._rndlocalTemp + iasm.File.GetFileOnlyName(OnlyZipFileName) + @"\";
             makeData.ZipFileName = makeData._rndlocalTemp + OnlyZipFileName;
-            velrania.File.CreateDirectory(makeData.ZipPath);
+            iasm.File.CreateDirectory(makeData.ZipPath);
             return makeData;
         }
 
@@ -1282,12 +1282,12 @@ namespace sydetro.Base.Functions
 
         public void DeleteZip(string fileName)
         {
-            string locPath = velrania.File.GetFilePath(fileName);
-            string locfName = velrania.File.GetFileName(fileName);
-            string locfNameOnly = velrania.File.GetFileOnlyName(locfName);
+            string locPath = iasm.File.GetFilePath(fileName);
+            string locfName = iasm.File.GetFileName(fileName);
+            string locfNameOnly = iasm.File.GetFileOnlyName(locfName);
             string locTempTargetZip = locPath + locfNameOnly;
-            velrania.File.DeleteFile(fileName);
-            velrania.File.DeleteDirectory(locTempTargetZip, false);
+            iasm.File.DeleteFile(fileName);
+            iasm.File.DeleteDirectory(locTempTargetZip, false);
         }
 
         public void DeleteZip(ZipFileMakeInfo makeData)
@@ -1301,7 +1301,7 @@ namespace sydetro.Base.Functions
             }
             try
             {
-                velrania.File.DeleteFile(makeData._rndlocalTemp);
+                iasm.File.DeleteFile(makeData._rndlocalTemp);
             }
             catch
             {
@@ -1332,11 +1332,11 @@ namespace sydetro.Base.Functions
                 return ret;
             }
             ret.zipFileName = zipFileName;
-            string path = velrania.File.GetFilePath(zipFileName);
-            string locfName = velrania.File.GetFileName(zipFileName);
-            string locfNameOnly = velrania.File.GetFileOnlyName(locfName);
+            string path = iasm.File.GetFilePath(zipFileName);
+            string locfName = iasm.File.GetFileName(zipFileName);
+            string locfNameOnly = iasm.File.GetFileOnlyName(locfName);
             string locTempPath = path + locfNameOnly + @"\";
-            locTempPath = velrania.File.GetDirNameRandom(locTempPath);
+            locTempPath = iasm.File.GetDirNameRandom(locTempPath);
             ret.extractDir = locTempPath;
             try
             {

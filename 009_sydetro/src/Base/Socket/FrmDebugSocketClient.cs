@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using velrania = sydetro.Base.velrania;
 
 namespace sydetro.Base.Socket {
     public partial class FrmDebugSocketClient : System.Windows.Forms.Form {
@@ -27,7 +26,7 @@ namespace sydetro.Base.Socket {
         private DateTime beReceiveTime = DateTime.Now;
         private bool beReceiving = false;
         /// <summary>
-        /// Counts Message calls so that every tenth one calls velrania.DoEvents.
+        /// Counts Message calls so that every tenth one calls iasm.DoEvents.
         /// </summary>
         private int mesCount = 0;
 
@@ -143,7 +142,7 @@ namespace sydetro.Base.Socket {
             mesCount++;
             // Fires on the 10th, 20th, 30th... call, before the UI update is queued.
             if(mesCount % 10 == 0)
-                velrania.DoEvents();
+                iasm.DoEvents();
             this.InvokeEx(new Action(() => {
                 if(StatusMessage.ForeColor != color)
                     StatusMessage.ForeColor = color;
@@ -297,7 +296,7 @@ namespace sydetro.Base.Socket {
                         // goes back through BeginInvokeEx. Each call schedules its own reset, so a
                         // label hit twice within 500 ms turns back when the first call's reset
                         // runs.
-                        global::sydetro.Base.velrania.TaskEx(
+                        global::sydetro.iasm.TaskEx(
                             new Action(() => {
                                 System.Threading.Thread.Sleep(500);
                                 this.BeginInvokeEx(new Action(() => {
@@ -376,7 +375,7 @@ namespace sydetro.Base.Socket {
                 // A null resultAuth.Message becomes an empty line.
                 wr.WriteLine(e.resultAuth.Message ?? "");
                 wr.WriteLine("");
-                wr.WriteLine(velrania.Module.GetAppGlobalResource("__GLO_0463", " 기존 접속된 사용자에 대한 정보는 아래와 같습니다."));
+                wr.WriteLine(iasm.Module.GetAppGlobalResource("__GLO_0463", " 기존 접속된 사용자에 대한 정보는 아래와 같습니다."));
                 wr.WriteLine("ㆍ컴퓨터명 : " + e.InUserData.ComputerName);
                 wr.WriteLine("ㆍ로그인명 : " + e.InUserData.LoginName);
                 wr.WriteLine("ㆍ사용자명 : " + e.InUserData.UserName);
@@ -444,7 +443,7 @@ namespace sydetro.Base.Socket {
                 // neither, so every later subitem lands two columns further left.
                 if(e.Packet.PacketType == PacketDataType.BYTES_DATA) {
                     newItem.SubItems.Add("byte");
-                    newItem.SubItems.Add(velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                    newItem.SubItems.Add(iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                 } else if(e.Packet.PacketType == PacketDataType.FILE_DATA) {
                     newItem.SubItems.Add("file");
                     newItem.SubItems.Add(e.Packet.Data.FileInfo.FileName + " | " + e.Packet.Data.FileInfo.SaveFileName + " | " + e.Packet.Data.FileInfo.FileSize);
@@ -510,7 +509,7 @@ namespace sydetro.Base.Socket {
             if(!beSending) {
                 beSendTime = DateTime.Now;
                 beSending = true;
-                global::sydetro.Base.velrania.TaskEx(new Action(() => {
+                global::sydetro.iasm.TaskEx(new Action(() => {
                     this.InvokeEx(new Action(() => {
                         if(StatusS.Text != "S") StatusS.Text = "S";
                         if(StatusS.BackColor != Color.FromName("SteelBlue")) StatusS.BackColor = Color.FromName("SteelBlue");
@@ -553,7 +552,7 @@ namespace sydetro.Base.Socket {
 
                 if(e.Packet.PacketType == PacketDataType.BYTES_DATA) {
                     newItem.SubItems.Add("byte");
-                    newItem.SubItems.Add(velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                    newItem.SubItems.Add(iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                 } else if(e.Packet.PacketType == PacketDataType.FILE_DATA) {
                     newItem.SubItems.Add("file");
                     newItem.SubItems.Add(e.Packet.Data.FileInfo.FileName + " | " + e.Packet.Data.FileInfo.SaveFileName + " | " + e.Packet.Data.FileInfo.FileSize);
@@ -615,7 +614,7 @@ namespace sydetro.Base.Socket {
             if(!beReceiving) {
                 beReceiveTime = DateTime.Now;
                 beReceiving = true;
-                global::sydetro.Base.velrania.TaskEx(new Action(() => {
+                global::sydetro.iasm.TaskEx(new Action(() => {
                     this.InvokeEx(new Action(() => {
                         if(StatusR.Text != "R") StatusR.Text = "R";
                         if(StatusR.BackColor != Color.FromName("SteelBlue")) StatusR.BackColor = Color.FromName("SteelBlue");
@@ -645,7 +644,7 @@ namespace sydetro.Base.Socket {
             if((ls.SelectedItems != null) && (ls.SelectedItems.Count == 1)) {
                 ListViewItem tag = ls.SelectedItems[0];
 
-                sydetro.Base.Forms.FrmTextDebug frm = new Forms.FrmTextDebug(velrania.Module.GetAppGlobalResource("", "통신 디버깅"), tag.ToStringDebug(true));
+                sydetro.Base.Forms.FrmTextDebug frm = new Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), tag.ToStringDebug(true));
                 frm.ShowDialog(this);
             }
         }

@@ -299,7 +299,7 @@ namespace sydetro.Base.Socket {
         public void Message(string txt, System.Drawing.Color color, string desc = "") {
             mesCount++;
             // Runs DoEvents(false) on every tenth call, for example calls 10, 20 and 30.
-            if (mesCount % 10 == 0) velrania.DoEvents(false);
+            if (mesCount % 10 == 0) iasm.DoEvents(false);
 
             this.InvokeEx(() => {
                 if (StatusMessage.ForeColor != color) StatusMessage.ForeColor = color;
@@ -409,7 +409,7 @@ namespace sydetro.Base.Socket {
                 // Each event schedules its own reset after 500 ms off the UI thread. Under
                 // frequent events, an earlier reset can return the label to normal while newer
                 // events are still arriving.
-                velrania.TaskEx(() => {
+                iasm.TaskEx(() => {
                     Thread.Sleep(500);
                     this.BeginInvokeEx(() => {
                         target.BackColor = Color.Transparent;
@@ -499,7 +499,7 @@ namespace sydetro.Base.Socket {
                     ListViewItem target = new ListViewItem((listClient.Items.Count + 1).ToString());
 
                     target.SubItems.Add(DateTime.Now.ToStringDB(false));
-                    target.SubItems.Add(velrania.Module.GetAppGlobalResource("__GLO_0238", "접속"));
+                    target.SubItems.Add(iasm.Module.GetAppGlobalResource("__GLO_0238", "접속"));
                     target.SubItems.Add(e.ClientInfo.ProductID);
                     target.SubItems.Add(e.ClientInfo.ClientID);
                     target.SubItems.Add(e.ClientInfo.ClientName + " -" + e.ClientInfo.UserStatus.ToStringClientUserStatus());
@@ -536,11 +536,11 @@ namespace sydetro.Base.Socket {
                     // gets no update.
                     e.ClientInfo.lvITEM = target;
 
-                    Message(velrania.Module.GetAppGlobalResource("__GLO_0239", "{a}[{b}] Client가 신규 접속하였습니다.").Replace("{a}", e.ClientInfo.ClientID).Replace("{b}", e.ClientInfo.ProductID));
+                    Message(iasm.Module.GetAppGlobalResource("__GLO_0239", "{a}[{b}] Client가 신규 접속하였습니다.").Replace("{a}", e.ClientInfo.ClientID).Replace("{b}", e.ClientInfo.ProductID));
                 }
                 else if (e.Flag == ClientChangeFlag.MODIFY_CLIENT) {
                     if (e.ClientInfo.lvITEM != null) {
-                        e.ClientInfo.lvITEM.SubItems[2].Text = velrania.Module.GetAppGlobalResource("", "변경");
+                        e.ClientInfo.lvITEM.SubItems[2].Text = iasm.Module.GetAppGlobalResource("", "변경");
                         e.ClientInfo.lvITEM.SubItems[5].Text = e.ClientInfo.ClientName + " -" + e.ClientInfo.UserStatus.ToStringClientUserStatus();
                     }
                 }
@@ -556,15 +556,15 @@ namespace sydetro.Base.Socket {
                     // logs nothing.
                     if (e.RemovedFLAG == ClientRemoveTypeFlag.Normal) {
                         statuscloseText = "Disconnected" + closeCode;
-                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + velrania.Module.GetAppGlobalResource("__GLO_0241", "Client가 접속을 끊었습니다.") + closeCode);
+                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + iasm.Module.GetAppGlobalResource("__GLO_0241", "Client가 접속을 끊었습니다.") + closeCode);
                     }
                     else if (e.RemovedFLAG == ClientRemoveTypeFlag.KeepAliveFail) {
                         statuscloseText = "KeepAliveErr" + closeCode;
-                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + velrania.Module.GetAppGlobalResource("__GLO_0242", "Client가 KeepAlive에 응답하지 않아 해지 처리 하였습니다.") + closeCode);
+                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + iasm.Module.GetAppGlobalResource("__GLO_0242", "Client가 KeepAlive에 응답하지 않아 해지 처리 하였습니다.") + closeCode);
                     }
                     else if (e.RemovedFLAG == ClientRemoveTypeFlag.Etc) {
                         statuscloseText = "ETC" + closeCode;
-                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + velrania.Module.GetAppGlobalResource("__GLO_0243", "Client가 알수없는 오류로 해지 처리되었습니다.") + closeCode);
+                        Message(e.ClientInfo.ClientID + "[" + e.ClientInfo.ProductID + "] " + iasm.Module.GetAppGlobalResource("__GLO_0243", "Client가 알수없는 오류로 해지 처리되었습니다.") + closeCode);
                     }
 
                     // Only the first row matching both IDs is removed. With duplicate IDs, the
@@ -617,10 +617,10 @@ namespace sydetro.Base.Socket {
             // value, which is shown as seconds.
             int tspn = (int)DateTime.Now.Subtract(Info.ConnectionTime).TotalSeconds;
             if (tspn < 60) {
-                connectSpan = tspn.ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                connectSpan = tspn.ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
             else {
-                connectSpan = (tspn / 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0245", "분") + (tspn % 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                connectSpan = (tspn / 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0245", "분") + (tspn % 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
             item.SubItems[inx++].Text = Info.ConnectionTime.ToStringDB(false) + " [" + connectSpan + "]";
             // Counts are listed as system packets | packets | files | send errors, for example "12
@@ -630,10 +630,10 @@ namespace sydetro.Base.Socket {
             // Last Send
             int lspn = (int)DateTime.Now.Subtract(Info.Manager.LastCommSendTime).TotalSeconds;
             if (lspn < 60) {
-                item.SubItems[inx++].Text = lspn.ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                item.SubItems[inx++].Text = lspn.ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
             else {
-                item.SubItems[inx++].Text = (lspn / 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0245", "분") + (lspn % 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                item.SubItems[inx++].Text = (lspn / 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0245", "분") + (lspn % 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
 
             item.SubItems[inx++].Text = Info.Manager.CntReceiveSystemPacket.ToString() + " | " + Info.Manager.CntReceivePacket.ToString() + " | " + Info.Manager.CntReceiveFile.ToString() + " | " + Info.Manager.CntErrorReceive.ToString();
@@ -641,10 +641,10 @@ namespace sydetro.Base.Socket {
             // Last Recv
             int rspn = (int)DateTime.Now.Subtract(Info.Manager.LastCommRecvTime).TotalSeconds;
             if (rspn < 60) {
-                item.SubItems[inx++].Text = rspn.ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                item.SubItems[inx++].Text = rspn.ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
             else {
-                item.SubItems[inx++].Text = (rspn / 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0245", "분") + (rspn % 60).ToString() + velrania.Module.GetAppGlobalResource("__GLO_0244", "초");
+                item.SubItems[inx++].Text = (rspn / 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0245", "분") + (rspn % 60).ToString() + iasm.Module.GetAppGlobalResource("__GLO_0244", "초");
             }
         }
         #endregion
@@ -667,7 +667,7 @@ namespace sydetro.Base.Socket {
 
                 target.SubItems.Add(inx.ToString());
                 target.SubItems.Add(DateTime.Now.ToStringDB(false));
-                target.SubItems.Add(velrania.Module.GetAppGlobalResource("__GLO_0207", "수신"));
+                target.SubItems.Add(iasm.Module.GetAppGlobalResource("__GLO_0207", "수신"));
                 target.SubItems.Add(e.Client.ClientID);
                 if (e.Packet.isSystemPacket) {
                     target.SubItems.Add("Y");
@@ -714,7 +714,7 @@ namespace sydetro.Base.Socket {
                         target.SubItems.Add(Var.ByteLongText + "[" + ExtensionNumber.FormatNumber(byteSize) + "Bytes]");
                     }
                     else {
-                        target.SubItems.Add(velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                        target.SubItems.Add(iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
                 }
                 else if (e.Packet.PacketType == PacketDataType.FILE_DATA) {
@@ -836,7 +836,7 @@ namespace sydetro.Base.Socket {
                 this.beReceiveTime = DateTime.Now;
                 this.beReceiving = true;
 
-                velrania.TaskEx(() => {
+                iasm.TaskEx(() => {
                     this.InvokeEx(() => {
                         if (StatusR.Text != "R") StatusR.Text = "R";
                         if (StatusR.BackColor != System.Drawing.Color.FromName("SteelBlue")) StatusR.BackColor = System.Drawing.Color.FromName("SteelBlue");
@@ -859,7 +859,7 @@ namespace sydetro.Base.Socket {
 
             ListViewItem selectedItem = lv.SelectedItems[0];
 
-            Forms.FrmTextDebug sda = new Forms.FrmTextDebug(velrania.Module.GetAppGlobalResource("", "통신 디버깅"), selectedItem.ToStringDebug(true), null, null);
+            Forms.FrmTextDebug sda = new Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), selectedItem.ToStringDebug(true), null, null);
             sda.ShowDialog(this);
         }
         /// <summary>
@@ -936,7 +936,7 @@ namespace sydetro.Base.Socket {
                         target.SubItems.Add(Var.ByteLongText + "[" + ExtensionNumber.FormatNumber(byteSize) + "Bytes]");
                     }
                     else {
-                        target.SubItems.Add(velrania.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
+                        target.SubItems.Add(iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
                 }
                 else if (e.Packet.PacketType == PacketDataType.FILE_DATA) {
@@ -1029,7 +1029,7 @@ namespace sydetro.Base.Socket {
                 this.beSendTime = DateTime.Now;
                 this.beSending = true;
 
-                velrania.TaskEx(() => {
+                iasm.TaskEx(() => {
                     this.InvokeEx(() => {
                         if (StatusS.Text != "S") StatusS.Text = "S";
                         if (StatusS.BackColor != System.Drawing.Color.FromName("SteelBlue")) StatusS.BackColor = System.Drawing.Color.FromName("SteelBlue");
@@ -1073,8 +1073,8 @@ namespace sydetro.Base.Socket {
                                 target.SubItems[infoidx++].Text = e.TotalTime;
                                 target.SubItems[infoidx++].Text = e.SpanTime;
                                 target.SubItems[infoidx++].Text = e.RemainTime;
-                                target.SubItems[infoidx++].Text = velrania.Convert.FormatByte(e.info.FileSize);
-                                target.SubItems[infoidx++].Text = velrania.Convert.FormatByte(e.info.TransferSize);
+                                target.SubItems[infoidx++].Text = iasm.Convert.FormatByte(e.info.FileSize);
+                                target.SubItems[infoidx++].Text = iasm.Convert.FormatByte(e.info.TransferSize);
                                 // BPS is divided by 1024 and grouped. For example, 2,560,000 gives
                                 // "2,500 kbps". A result that rounds to zero formats as an empty
                                 // number under "###,###", leaving only " kbps".
@@ -1083,10 +1083,10 @@ namespace sydetro.Base.Socket {
                                 if (e.isSuccess == false) {
                                     target.ForeColor = System.Drawing.Color.White;
                                     target.BackColor = System.Drawing.Color.IndianRed;
-                                    target.SubItems[infoidx++].Text = velrania.Module.GetAppGlobalResource("__GLO_0205", "오류");
+                                    target.SubItems[infoidx++].Text = iasm.Module.GetAppGlobalResource("__GLO_0205", "오류");
                                 }
                                 else {
-                                    target.SubItems[infoidx++].Text = velrania.Module.GetAppGlobalResource("__GLO_0209", "완료");
+                                    target.SubItems[infoidx++].Text = iasm.Module.GetAppGlobalResource("__GLO_0209", "완료");
                                 }
                             }
                             break;
@@ -1128,7 +1128,7 @@ namespace sydetro.Base.Socket {
                                 target.SubItems[infoidx++].Text = "Send";
                             }
                             else {
-                                target.SubItems[infoidx++].Text = velrania.Module.GetAppGlobalResource("__GLO_0207", "수신");
+                                target.SubItems[infoidx++].Text = iasm.Module.GetAppGlobalResource("__GLO_0207", "수신");
                             }
                             target.SubItems[infoidx++].Text = e.Client.ClientID;
                             if (e.isSystemPacket) {
@@ -1167,7 +1167,7 @@ namespace sydetro.Base.Socket {
                             target.SubItems[infoidx++].Text = "";
                             target.SubItems[infoidx++].Text = "";
                             target.SubItems[infoidx++].Text = "";
-                            target.SubItems[infoidx++].Text = velrania.Module.GetAppGlobalResource("__GLO_0211", "시작");
+                            target.SubItems[infoidx++].Text = iasm.Module.GetAppGlobalResource("__GLO_0211", "시작");
 
                             if (isInsert) {
                                 listFile.Items.Add(target);
@@ -1191,10 +1191,10 @@ namespace sydetro.Base.Socket {
                                 target.SubItems[infoidx++].Text = e.TotalTime;
                                 target.SubItems[infoidx++].Text = e.SpanTime;
                                 target.SubItems[infoidx++].Text = e.RemainTime;
-                                target.SubItems[infoidx++].Text = velrania.Convert.FormatByte(e.info.FileSize);
-                                target.SubItems[infoidx++].Text = velrania.Convert.FormatByte(e.info.TransferSize);
+                                target.SubItems[infoidx++].Text = iasm.Convert.FormatByte(e.info.FileSize);
+                                target.SubItems[infoidx++].Text = iasm.Convert.FormatByte(e.info.TransferSize);
                                 target.SubItems[infoidx++].Text = (e.BPS / 1024).ToString("###,###") + " kbps";
-                                target.SubItems[infoidx++].Text = velrania.Module.GetAppGlobalResource("__GLO_0212", "전송중");
+                                target.SubItems[infoidx++].Text = iasm.Module.GetAppGlobalResource("__GLO_0212", "전송중");
                             }
                             break;
                         }

@@ -99,7 +99,7 @@ namespace sydetro.Base.Socket
             InitializeComponent();
             this.PKinfo = _info;
             this.isSend = m_issend;
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
             this.lblMessage.Text = "대상에 연결중입니다. 잠시만 기다려주시기 바랍니다.";
             this.FileTotalSize.Text = ExtensionNumber.FormatByte(this.PKinfo.FileSize) + " Bytes";
             if (this.isSend)
@@ -124,7 +124,7 @@ namespace sydetro.Base.Socket
             }
             this.isSend = m_isSend;
             InitializeComponent();
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
             this.isSystemFileMode = _isSystemFileMode;
             this.lblMessage.Text = "대상에 연결중입니다. 잠시만 기다려주시기 바랍니다.";
             this.FileTotalSize.Text = ExtensionNumber.FormatByte(this.FInfo.FileSize) + " Bytes";
@@ -144,13 +144,13 @@ namespace sydetro.Base.Socket
         private void FrmFileProgress_Load(object sender, EventArgs e)
         {
             base.TopMost = true;
-            velrania.Process.ForegroundWindow(this);
+            iasm.Process.ForegroundWindow(this);
         }
 
         private void FrmFileProgress_Shown(object sender, EventArgs e)
         {
             this.isShowned = true;
-            velrania.DoEvents(false);
+            iasm.DoEvents(false);
         }
 
         private void FrmFileProgress_Resize(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace sydetro.Base.Socket
                 num = num2 + 1;
                 if (num % 5 == 0)
                 {
-                    velrania.DoEvents(false);
+                    iasm.DoEvents(false);
                 }
                 if (DateTime.Now.Subtract(now).TotalSeconds > 5.0)
                 {
@@ -208,8 +208,8 @@ namespace sydetro.Base.Socket
                 filename = this.PKinfo.TargetFile;
                 remoteFile = this.PKinfo.ReceiveFile;
             }
-            string fileName = velrania.File.GetFileName(filename);
-            string fileName2 = velrania.File.GetFileName(remoteFile);
+            string fileName = iasm.File.GetFileName(filename);
+            string fileName2 = iasm.File.GetFileName(remoteFile);
             if (ExtensionString.ToTrimLower(fileName) == ExtensionString.ToTrimLower(fileName2))
             {
                 this.FileName.Text = fileName;
@@ -221,7 +221,7 @@ namespace sydetro.Base.Socket
             FileTypeIcon fileTypeIcon = null;
             try
             {
-                fileTypeIcon = velrania.Picture.GetFileTypeIcon(filename, true);
+                fileTypeIcon = iasm.Picture.GetFileTypeIcon(filename, true);
             }
             catch
             {

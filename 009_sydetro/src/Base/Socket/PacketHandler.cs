@@ -656,11 +656,11 @@ namespace sydetro.Base.Socket
                             sydetro.Base.Extension.ByteControl _ByteControl = new sydetro.Base.Extension.ByteControl(packet.Data.Byte, sydetro.Type.COMMDEFINE.HwBigEndian, true);
                             sydetro.Type.HeaderFromByteResult headerResult = sydetro.Type.COMMDEFINE.HeaderFromByte(_ByteControl);
 
-                            sydetro.Type.COMMDEFINE.DefaultTypeTransArgs e = new sydetro.Type.COMMDEFINE.DefaultTypeTransArgs(null,velrania.PGMINFO.ProgramID,(ushort)headerResult.Header.Get("StructID").ToInteger(),headerResult.Header.Get("Version").ToInteger(), null);
+                            sydetro.Type.COMMDEFINE.DefaultTypeTransArgs e = new sydetro.Type.COMMDEFINE.DefaultTypeTransArgs(null,iasm.PGMINFO.ProgramID,(ushort)headerResult.Header.Get("StructID").ToInteger(),headerResult.Header.Get("Version").ToInteger(), null);
                             sydetro.Type.COMMDEFINE.OnDefaultTypeTrans(e);
                             
                 
-                            object obj = velrania.Convert.GetNewObject(e.TargetType);
+                            object obj = iasm.Convert.GetNewObject(e.TargetType);
 
                             packet.Data.HwCommData = (sydetro.Type.HwCommStruct)obj;
 

@@ -217,18 +217,18 @@ namespace sydetro.Base.Socket
                     
                         // 서버의 시스템 정보 준비
                         byte[] ServerSystemInfo_Bytes = BD_DEFINE.SystemInfo.ToProtobufBytes<BD_SystemInfo>();
-                        string ServerSystemInfo_HashCode = velrania.File.GetiasmHashString(ServerSystemInfo_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                        string ServerSystemInfo_HashCode = iasm.File.GetiasmHashString(ServerSystemInfo_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                         byte[] ALL_KEYINFO_Bytes = null;
                         string ALL_KEYINFO_HashCode = "";
                         // Pgm 세팅설정
                         byte[] ALL_PGM_SETTING_bytes = ExtensionObject.ToProtobufBytes<List<BD_PGMSetting>>(BD_DEFINE.ALL_PGM_SETTING.Values.ToList());
-                        string ALL_PGM_SETTING_HashCode = velrania.File.GetiasmHashString(ALL_PGM_SETTING_bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                        string ALL_PGM_SETTING_HashCode = iasm.File.GetiasmHashString(ALL_PGM_SETTING_bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                         // BDVarTemplate
                         byte[] BDVarTemplate_Bytes = BD_DEFINE.BDVarTemplate.ToProtobufBytes<List<NameValue>>();
-                        string BDVarTemplate_HashCode = velrania.File.GetiasmHashString(BDVarTemplate_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                        string BDVarTemplate_HashCode = iasm.File.GetiasmHashString(BDVarTemplate_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                         // LogSetting
                         byte[] LogSetting_bytes = ExtensionObject.ToProtobufBytes<List<LogSystemSetting>>(BD_DEFINE.LogRegistered.Values.ToList());
-                        string LogSetting_HashCode = velrania.File.GetiasmHashString(LogSetting_bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                        string LogSetting_HashCode = iasm.File.GetiasmHashString(LogSetting_bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
 
                         bool NeedKeyCompare = false; // 클라이언트키와 비교하여 다른 시스템의 키만 전송하도록 처리하기 위한 변수
                         string ManagedKey = ExtensionString.ToTrimLower(ClientReq.ManagedKey);
@@ -260,7 +260,7 @@ namespace sydetro.Base.Socket
                                     else
                                     {
                                         BytesKeyInfo = LocalKeyInfo.ToProtobufBytes<KeyInfo>();
-                                        string LocalkeyInfoHash = velrania.File.GetiasmHashString(BytesKeyInfo, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                                        string LocalkeyInfoHash = iasm.File.GetiasmHashString(BytesKeyInfo, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                                         if (curHashCode != LocalkeyInfoHash)
                                             NeedUpdated = true;
                                     }
@@ -295,7 +295,7 @@ namespace sydetro.Base.Socket
                                     }
                                 }
                                 ALL_KEYINFO_Bytes = ALL_KEYINFO.ToProtobufBytes();
-                                ALL_KEYINFO_HashCode = velrania.File.GetiasmHashString(ALL_KEYINFO_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                                ALL_KEYINFO_HashCode = iasm.File.GetiasmHashString(ALL_KEYINFO_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                                 BD_DEFINE.Message(CommHead + $"ManageKey({ClientReq.ManagedKey}) ServerKeysTotal:{BD_DEFINE.ALL_KEYINFO.Count.FormatNumber()} Sync :{ALL_KEYINFO.Count.FormatNumber()}");
                             }
                             else
@@ -307,7 +307,7 @@ namespace sydetro.Base.Socket
                                     if(!UkeySync.Contains(k)) UkeySync.Add(k);
                                 }
                                 ALL_KEYINFO_Bytes = BD_DEFINE.ALL_KEYINFO.ToProtobufBytes();
-                                ALL_KEYINFO_HashCode = velrania.File.GetiasmHashString(ALL_KEYINFO_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                                ALL_KEYINFO_HashCode = iasm.File.GetiasmHashString(ALL_KEYINFO_Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                                 BD_DEFINE.Message(CommHead + $"Total Key Sync :{BD_DEFINE.ALL_KEYINFO.Count.FormatNumber()}");
                             }
                             NeedKeyCompare = ClientReq.HashCode_Keys != ALL_KEYINFO_HashCode;
@@ -325,7 +325,7 @@ namespace sydetro.Base.Socket
                                 if(curByte != null)
                                 {
                                     curByte.Bytes = ExtensionObject.ToProtobufBytes((object)curByte.SourceObject);
-                                    curByte.HashCode = velrania.File.GetiasmHashString(curByte.Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                                    curByte.HashCode = iasm.File.GetiasmHashString(curByte.Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                                     if(hashbyte.HashCode != curByte.HashCode)
                                     {
                                         ServerRes.MoreSyncData.Add(new BD_KEYHASHBYTES(hashbyte.Key, curByte.HashCode, curByte.Bytes));
@@ -341,7 +341,7 @@ namespace sydetro.Base.Socket
                             {
                                 BD_KEYHASHBYTES curByte = BD_DEFINE.ServerSyncData[i];
                                 curByte.Bytes = ExtensionObject.ToProtobufBytes((object)curByte.SourceObject);
-                                curByte.HashCode = velrania.File.GetiasmHashString(curByte.Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
+                                curByte.HashCode = iasm.File.GetiasmHashString(curByte.Bytes, BD_DEFINE.usesha1, BD_DEFINE.usecrc64);
                                 ServerRes.MoreSyncData.Add(new BD_KEYHASHBYTES(curByte.Key, curByte.HashCode, curByte.Bytes));
                                 NeedMoreData = true;
                                 ServerRes.ReponseCode++;
@@ -479,19 +479,19 @@ namespace sydetro.Base.Socket
                         else if (BD_DEFINE.PgmInfo.PgmType == BD_PGMType.LocalServer)
                         {
 
-                            velrania.File.SaveBinary(BD_DEFINE.FullSyncData.FilePath, BD_DEFINE.FullSyncData.ToProtobufBytes());
+                            iasm.File.SaveBinary(BD_DEFINE.FullSyncData.FilePath, BD_DEFINE.FullSyncData.ToProtobufBytes());
                         }
                         else
                         {
 
-                            velrania.File.SaveBinary(BD_DEFINE.FullSyncData.FilePath, BD_DEFINE.FullSyncData.ToProtobufBytes());
+                            iasm.File.SaveBinary(BD_DEFINE.FullSyncData.FilePath, BD_DEFINE.FullSyncData.ToProtobufBytes());
                         }
                     }
                 }
             }
             else if (code == ((UInt16)BCode.BD_DATA_ACK_KEY)) // 키만 응답처리
             {
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     bool _BigEndian = hand.pHandler.Option.SVRBigEndian;
                     byte[] bbdata = packet.Data.Byte;
@@ -565,7 +565,7 @@ namespace sydetro.Base.Socket
             }
             else if (code == ((UInt16)BCode.BD_REQ_FULLKEYDATA_SYNC)) // 키 Full 데이터 요청
             {
-                velrania.TaskEx(() =>
+                iasm.TaskEx(() =>
                 {
                     byte[] bb;
                     BD_FS_MODE flad = (BD_FS_MODE)packet.TypeData[0].ToInteger();
@@ -577,7 +577,7 @@ namespace sydetro.Base.Socket
                         int bigSize = 1048576; // 1 메가 씩 전송
                         int Seq = 0;
                         var seqTotal = (int)System.Math.Ceiling((double)bb.Length / bigSize);
-                        var FILE_KEY = "D" + ExtensionDateTime.ToStringFileName(DateTime.Now, true, true) + "_" + velrania.Convert.MakeSerialNoString(20, true, false, false);
+                        var FILE_KEY = "D" + ExtensionDateTime.ToStringFileName(DateTime.Now, true, true) + "_" + iasm.Convert.MakeSerialNoString(20, true, false, false);
 
                         // 최초 진행 정보 요청
                         hand.SendWaitResponse((ushort)BCode.BIG_FULLKEYDATA_RESPONSE , (ushort)BCode.BIG_FULLKEYDATA_RESPONSE_WAIT, new String[] { ExtensionObject.ToInteger(flad).ToString(), SkipNoRecord.ToString(), FILE_KEY, seqTotal.ToString(), bb.Length.ToString() }, packet.TypeData);
@@ -600,7 +600,7 @@ namespace sydetro.Base.Socket
                             else
                             {
                                 hand.Send((ushort)BCode.BIG_FULLKEYDATA_RESPONSE_SEQ, readBytes, new String[] { ExtensionObject.ToInteger(flad).ToString(), SkipNoRecord.ToString(), FILE_KEY, (i + 1).ToString(), seqTotal.ToString(), bigSize.ToString(), reSendArr.ToInteger().ToString() }, 0);
-                                velrania.Process.Sleep(1, true);
+                                iasm.Process.Sleep(1, true);
                             }
                             offset += readSize;
                             Seq += readSize;
@@ -646,9 +646,9 @@ namespace sydetro.Base.Socket
                     SperatorBD_Link = null;
                 }
                 SperatorBD_Link = new FrmProgressDialogEx("동기화 데이터수신",1,maxSeq,false,false);
-                ExtensionControl.InvokeEx(velrania.MainForm, new Action(() => 
+                ExtensionControl.InvokeEx(iasm.MainForm, new Action(() => 
                 {
-                    SperatorBD_Link.Show(velrania.MainForm);
+                    SperatorBD_Link.Show(iasm.MainForm);
                     SperatorBD_Link.DoStep(1,"Download Wait..",maxSeq);
                 }),AggregateExceptionHandle.MessageBox);
                 hand.Send((ushort)BCode.BIG_FULLKEYDATA_RESPONSE_WAIT,new byte[]{1},null,packet.OperationNo);
@@ -786,8 +786,8 @@ namespace sydetro.Base.Socket
                                 if (pgmInfo.PgmType == BD_PGMType.MainServer)
                                 {
                                     byte[] data = record_sed.ToProtobufBytes();
-                                    var file = BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + velrania.Net.MakeNameToWeb(record_sed.PgmID, true) + ".bin";
-                                    velrania.File.SaveBinary(file, data);
+                                    var file = BD_DEFINE.SystemInfo.PGMSettingDir + "pmgsetting@" + iasm.Net.MakeNameToWeb(record_sed.PgmID, true) + ".bin";
+                                    iasm.File.SaveBinary(file, data);
                                 }
 
                             }
@@ -800,7 +800,7 @@ namespace sydetro.Base.Socket
             {
                 ActionResult Result = new ActionResult();
                 
-                velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Start", ProcessTypeFlag.StartFunction);
+                iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Start", ProcessTypeFlag.StartFunction);
                 bool isSinglePort = ((UInt16)code >= SinglePortCodeStart && (UInt16)code <= (UInt16)BCode.BDKEYDATASTART+BD_DEFINE.MaxBDKeys);
 
                 byte[] bbdata = packet.Data.Byte;
@@ -971,12 +971,12 @@ namespace sydetro.Base.Socket
                         byte[] headerBytes = bb.CopyBytes(offset, bb.index - offset);
                         bdcomm.headerbytes = headerBytes;
 
-                        velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Header Trans Complete", ProcessTypeFlag.InProcess);
+                        iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Header Trans Complete", ProcessTypeFlag.InProcess);
                         byte[] bytesData = new byte[bb.ByteLength - bb.index];
                         Buffer.BlockCopy(bb.ByteData, bb.index, bytesData, 0, bytesData.Length);
 
                         bdcomm.bytedata = bytesData;
-                        velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Block Copyed", ProcessTypeFlag.InProcess);
+                        iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Block Copyed", ProcessTypeFlag.InProcess);
                        
                         SortedList<ushort,byte> SparceAlarm = new SortedList<ushort, byte>();
                         if(bdcomm.Info.HEADERMODE == BD_HEADERTYPE.BD)
@@ -994,7 +994,7 @@ namespace sydetro.Base.Socket
                                 }while(chfo.index < bdcomm.Info.Header3.Alarm.Length);
                             }
                         }
-                        velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Alarm Trans Complete", ProcessTypeFlag.InProcess);
+                        iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Alarm Trans Complete", ProcessTypeFlag.InProcess);
 
                         for (int i = 0; i < keySet.Length; i++)
                         {
@@ -1100,7 +1100,7 @@ namespace sydetro.Base.Socket
                     }
                     res.Result = bdcomm;
                     res.data = bdcomm;
-                    velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Key Trans Complete",ProcessTypeFlag.InProcess);
+                    iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","Key Trans Complete",ProcessTypeFlag.InProcess);
 
                     Result.isSuccess = true;
                     if(bdcomm.Info.ACKMODE == BD_ACKMODE.Ack)
@@ -1142,7 +1142,7 @@ namespace sydetro.Base.Socket
                     CompleteEvents(completeArgs);
                     BD_DEFINE.DebugMessage("OnBDCommCompleteEventArgs 완료");
                     
-                    velrania.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","End",ProcessTypeFlag.EndFunction);
+                    iasm.Debug.AddProcess("SocketGlobal","Manager_SystemTransData","End",ProcessTypeFlag.EndFunction);
 
                 }
 
@@ -1183,11 +1183,11 @@ namespace sydetro.Base.Socket
             PACKET packet = e.Packet;
             switch (packet.Code)
             {
-                case (UInt16)RcodeManager.MD_CLICKONCE_START:
-                    velrania.Module.UpdateClickOnceForced();
+                case (UInt16)BCode.MD_CLICKONCE_START:
+                    iasm.Module.UpdateClickOnceForced();
                     ret = true;
                     break;
-                case (UInt16)RcodeManager.MD_MESSAGE_BOX:
+                case (UInt16)BCode.MD_MESSAGE_BOX:
                     if (packet.Data.StringArray.Length >= 4)
                     {
                         string message = packet.Data.StringArray[0];
@@ -1200,7 +1200,7 @@ namespace sydetro.Base.Socket
                 case (UInt16)BCode.MD_MAIL_SEND:
                     {
                         SendMailArgument args = (SendMailArgument)packet.Data.Byte.ToXMLStruct(typeof(SendMailArgument));
-                        SendMailResult results = velrania.Mail.SendDirect(args.toAddress, args.toName, args.MailSenderAddr, args.MailSenderName, args.Subject, args.HtmlBody, args.RetryCnt, args.AttachFiles, args.cc, args.bcc, args.SMTPServer, args.SMTPPort, args.SMTPServerID, args.SMTPServerPWD, false);
+                        SendMailResult results = iasm.Mail.SendDirect(args.toAddress, args.toName, args.MailSenderAddr, args.MailSenderName, args.Subject, args.HtmlBody, args.RetryCnt, args.AttachFiles, args.cc, args.bcc, args.SMTPServer, args.SMTPPort, args.SMTPServerID, args.SMTPServerPWD, false);
                         hand.Send((ushort)BCode.MD_MAIL_SEND_RES, results.ToXMLBytes(false), packet.TypeData, packet.OperationNo);
                     }
                     break;
@@ -1236,38 +1236,38 @@ namespace sydetro.Base.Socket
                         sms_prefix = packet.Data.StringArray[10];
                         sms_unit = packet.Data.StringArray[11];
                         sms_ref = packet.Data.StringArray[12];
-                        if(velrania.ComputerInfo.Is64BitProcess()) 
+                        if(iasm.ComputerInfo.Is64BitProcess()) 
                         {
                             
-                            string SerialNo = velrania.Convert.MakeSerialNoString(15, true, false, false);
+                            string SerialNo = iasm.Convert.MakeSerialNoString(15, true, false, false);
                             var urlWriter = new StringWriter();
                             urlWriter.Write("Provider=" + ((int)sms_provider).ToString() + "&");
-                            urlWriter.Write("serialid=" + velrania.Net.UrlEncode(SerialNo) + "&");
-                            urlWriter.Write("biz_id=" + velrania.Net.UrlEncode(sms_biz_id) + "&");
-                            urlWriter.Write("password=" + velrania.Net.UrlEncode(velrania.Zip.CompressGZip(System.Text.Encoding.UTF8.GetBytes(sms_biz_pw)).ToHexDisplay()) + "&");
-                            urlWriter.Write("send_name=" + velrania.Net.UrlEncode(sms_callback) + "&");
+                            urlWriter.Write("serialid=" + iasm.Net.UrlEncode(SerialNo) + "&");
+                            urlWriter.Write("biz_id=" + iasm.Net.UrlEncode(sms_biz_id) + "&");
+                            urlWriter.Write("password=" + iasm.Net.UrlEncode(iasm.Zip.CompressGZip(System.Text.Encoding.UTF8.GetBytes(sms_biz_pw)).ToHexDisplay()) + "&");
+                            urlWriter.Write("send_name=" + iasm.Net.UrlEncode(sms_callback) + "&");
                             urlWriter.Write("send_number=" + sms_phone.Replace("-", "_") + "&");
                             urlWriter.Write("receive_number=" + sms_mobile_phone.Replace("-", "_") + "&");
-                            urlWriter.Write("sms_contents=" + velrania.Net.UrlEncode(sms_text) + "&");
-                            urlWriter.Write("merge_name=" + velrania.Net.UrlEncode(sms_companyname) + "&");
+                            urlWriter.Write("sms_contents=" + iasm.Net.UrlEncode(sms_text) + "&");
+                            urlWriter.Write("merge_name=" + iasm.Net.UrlEncode(sms_companyname) + "&");
                             urlWriter.Write("AutoSend=true&");
                             
                             
                             string TempPath = @"c:\Fenbemex\SMSSender\";
                             string runFile = TempPath + SerialNo + ".run";
                             string xmlFile = TempPath + SerialNo + ".xml";
-                            velrania.File.DeleteFile(runFile);
-                            velrania.File.DeleteFile(xmlFile);
-                            velrania.TaskEx(() =>
+                            iasm.File.DeleteFile(runFile);
+                            iasm.File.DeleteFile(xmlFile);
+                            iasm.TaskEx(() =>
                                 {
-                                    velrania.Process.RunClickOnceApplication("http://product.example/SMSSender/SMSSender.application?" + ExtensionObject.ToTrim(urlWriter,""));
+                                    iasm.Process.RunClickOnceApplication("http://product.example/SMSSender/SMSSender.application?" + ExtensionObject.ToTrim(urlWriter,""));
                                     DateTime startTime = DateTime.Now;
                                     bool hasRun = false;
                                     while(true)
                                     {
                                         if(hasRun)
                                         {
-                                            if(!velrania.File.FileExist(runFile))
+                                            if(!iasm.File.FileExist(runFile))
                                             {
                                                 Thread.Sleep(1000);
                                                 break;
@@ -1276,9 +1276,9 @@ namespace sydetro.Base.Socket
                                         }
                                         else
                                         {
-                                            hasRun = velrania.File.FileExist(runFile);
+                                            hasRun = iasm.File.FileExist(runFile);
                                             Thread.Sleep(1000);
-                                            if(velrania.File.FileExist(xmlFile))
+                                            if(iasm.File.FileExist(xmlFile))
                                             {
                                                 break;
                                             }
@@ -1293,9 +1293,9 @@ namespace sydetro.Base.Socket
                                     results.success = 92;
                                     results.error_code = "D1";
                                     results.error_msg = "SMS 프로그램에 응답이 없습니다.";
-                                    if(velrania.File.FileExist(xmlFile) && !velrania.File.FileExist(runFile))
+                                    if(iasm.File.FileExist(xmlFile) && !iasm.File.FileExist(runFile))
                                     {
-                                        ReadXMLResult rr = velrania.Xml.ReadXML(xmlFile,typeof(SMSResult));
+                                        ReadXMLResult rr = iasm.Xml.ReadXML(xmlFile,typeof(SMSResult));
                                         if(rr.isSuccess)
                                         {
                                             if(rr.result  != null)
@@ -1303,17 +1303,17 @@ namespace sydetro.Base.Socket
                                                 results = (SMSResult)rr.result;
                                             }
                                         }
-                                        velrania.File.DeleteFile(xmlFile);
+                                        iasm.File.DeleteFile(xmlFile);
                                     }
                                     hand.Send((ushort)BCode.MD_SMS_SEND_RES, results.ToXMLBytes(false), packet.TypeData, packet.OperationNo);
-                                    velrania.File.DeleteFile(runFile);
-                                    velrania.File.DeleteFile(xmlFile);
+                                    iasm.File.DeleteFile(runFile);
+                                    iasm.File.DeleteFile(xmlFile);
                                 }, AggregateExceptionHandle.MessageBox
                             );
                         }
                         else
                         {
-                            SMSResult results = velrania.Sms.SendSMS(sms_provider, sms_biz_id, sms_biz_pw, 
+                            SMSResult results = iasm.Sms.SendSMS(sms_provider, sms_biz_id, sms_biz_pw, 
                                 sms_option, 
                                 sms_phone,
                                 sms_callback,
@@ -1482,13 +1482,13 @@ namespace sydetro.Base.Socket
             {
                 string compmes = $"서버의 메모리 도착({BD_DEFINE.ALL_KEYINFO.Count.FormatNumber()}개, {bb.ByteData.Length.FormatByte()}Byte). 적용작업";
                 prog = new FrmProgressDialogEx("ApplyData",1, keycount,true, flad == BD_FS_MODE.KeyData_RealAadRecent);
-                ExtensionControl.InvokeEx(velrania.MainForm, new Action(()=>{
-                    prog.Show(velrania.MainForm);
+                ExtensionControl.InvokeEx(iasm.MainForm, new Action(()=>{
+                    prog.Show(iasm.MainForm);
                     prog.DoStep(1,compmes,keycount);
                 }), AggregateExceptionHandle.MessageBox);
             }
 
-            velrania.TaskEx(() =>
+            iasm.TaskEx(() =>
             {
                 ApplyReceiveSyncData(flad,ShowMessage,  keycount,bb,   prog,isFile:false, includeRecentifHave:true,MaxRecentRestoreCount:0);
             }, AggregateExceptionHandle.MessageBox);

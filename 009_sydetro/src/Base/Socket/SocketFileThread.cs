@@ -10,7 +10,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using sydetro.Type;
-using velrania; // <== 이 Assembly 저당 Class 참조
 
 namespace sydetro.Base.Socket
 {
@@ -116,7 +115,7 @@ namespace sydetro.Base.Socket
 			myStream = new NetworkStream(this.Socket);
 
 			byte[] bfarrInfo = new byte[2];
-			byte[] cmpInfo = velrania.Compress.Compress(info.ToXMLBytes(false), 0, 0);
+			byte[] cmpInfo = iasm.Compress.Compress(info.ToXMLBytes(false), 0, 0);
 			myStream.Write(cmpInfo, 0, cmpInfo.Length);
 			myStream.Flush();
 
@@ -344,7 +343,7 @@ namespace sydetro.Base.Socket
 			if(skif!=null) skif.LastTime = DateTime.Now;
 
 			byte[] decdata = cmpdata;
-			try {decdata = velrania.Compress.Decompress(cmpdata, 0, 0); }catch { }
+			try {decdata = iasm.Compress.Decompress(cmpdata, 0, 0); }catch { }
 
 			try { info = (FileTransResult)decdata.ToXMLStruct(typeof(FileTransResult)); } catch { }
 			if (info == null)
@@ -503,7 +502,7 @@ namespace sydetro.Base.Socket
 						
 						#region // Thumbnail 처리 ---------------------------------------------------------------------------->>
 
-						if (AttImage_Thumb && velrania.Picture.isPictureFile(info.RemoteFile))
+						if (AttImage_Thumb && iasm.Picture.isPictureFile(info.RemoteFile))
 						{
 							string fn = "";
 							try
@@ -512,11 +511,11 @@ namespace sydetro.Base.Socket
 
 								if (img.Width > AttImage_Width || img.Height > AttImage_Height)
 								{
-									velrania.Picture.MakeThumbmage(info.RemoteFile, AttImage_Width, AttImage_Height, "", ref fn, AttImage_Quality, img);
+									iasm.Picture.MakeThumbmage(info.RemoteFile, AttImage_Width, AttImage_Height, "", ref fn, AttImage_Quality, img);
 								}
 								else
 								{
-									velrania.File.CopyFile(info.RemoteFile, velrania.File.GetFilePath(info.RemoteFile) + "Preview_" + velrania.File.GetFileName(info.RemoteFile), true);
+									iasm.File.CopyFile(info.RemoteFile, iasm.File.GetFilePath(info.RemoteFile) + "Preview_" + iasm.File.GetFileName(info.RemoteFile), true);
 								}
 							}
 							catch { } // System.Drawing.Image로 열 수 없는 경우는 에러 없이 넘어 간다.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using velrania;
 using sydetro.Win.Tool.UI;
 
 namespace sydetro.Base.Socket
@@ -296,7 +295,7 @@ namespace sydetro.Base.Socket
                         case 10: v_str = "ETX"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 1)
                 {
@@ -327,7 +326,7 @@ namespace sydetro.Base.Socket
                         case 10: v_str = "1b (0x" + SOCKETDEFINE.PacketEndVar.ToHexDisplay() + ")"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 2)
                 {
@@ -347,7 +346,7 @@ namespace sydetro.Base.Socket
                         case 10: v_str = "프레임끝"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 3)
                 {
@@ -411,7 +410,7 @@ namespace sydetro.Base.Socket
                         // the other cells goes on.
                         try
                         {
-                            e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, velrania.AllCenterFormat);
+                            e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, iasm.AllCenterFormat);
                         }
                         catch { }
                     }
@@ -435,7 +434,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "ETX"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 1)
                 {
@@ -450,7 +449,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "1b (0x" + SOCKETDEFINE.PacketEndVar.ToHexDisplay() + ")"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 2)
                 {
@@ -470,7 +469,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "프레임끝"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 3)
                 {
@@ -501,7 +500,7 @@ namespace sydetro.Base.Socket
                     // The data row of these two formats uses the larger black data font, while the
                     // FENBEMEX data row uses the small gray one.
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, pdata_font, p_data_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, pdata_font, p_data_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 v_isbar = true;
             }
@@ -520,7 +519,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "ETX"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font_top, p_top_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 1)
                 {
@@ -537,7 +536,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "8b (0x" + SOCKETDEFINE.LongPacketEndVar.ToString("X") + ")"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_center_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 2)
                 {
@@ -556,7 +555,7 @@ namespace sydetro.Base.Socket
                         case 5: v_str = "프레임끝"; break;
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, p_font, p_bottom_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 else if (e.Row == 3)
                 {
@@ -585,7 +584,7 @@ namespace sydetro.Base.Socket
                         }
                     }
                     if (v_str != "")
-                        e.Graphics.DrawString(v_str, pdata_font, p_data_fnt, e.CellBounds, velrania.AllCenterFormat);
+                        e.Graphics.DrawString(v_str, pdata_font, p_data_fnt, e.CellBounds, iasm.AllCenterFormat);
                 }
                 v_isbar = true;
             }

@@ -135,7 +135,7 @@ namespace sydetro.Win.Extension
 		/// <param name="_TopHeaderImage">상단로고</param>
 		public Loader(ProgramInfo PGMInfo, Mutex AppsMutex, Image _TopHeaderImage)
 		{
-            velrania.PGMINFO = PGMInfo;
+            iasm.PGMINFO = PGMInfo;
 			CompanyID = PGMInfo.CompanyID;
 			ProductID = PGMInfo.AppID;
 			ProductGRID = PGMInfo.ProgramID;
@@ -152,7 +152,7 @@ namespace sydetro.Win.Extension
         /// <param name="AppsMutex">뮤텍스 클래스</param>
         public Loader(Mutex AppsMutex)
         {
-            ProductID = velrania.Module.SearchProductID();
+            ProductID = iasm.Module.SearchProductID();
             AppMutex = AppsMutex;
             Init();
         }
@@ -162,7 +162,7 @@ namespace sydetro.Win.Extension
         /// </summary>
         public Loader()
         {
-            ProductID = velrania.Module.SearchProductID();
+            ProductID = iasm.Module.SearchProductID();
             AppMutex = new Mutex();
             Init();
         }
@@ -178,7 +178,7 @@ namespace sydetro.Win.Extension
 		{
 			Encoding _encoding = Encoding.UTF8;
 			myWebClient.Encoding = _encoding;
-            velraniaRoot = velrania.ComputerInfo.GetVELRANIAPath();
+            velraniaRoot = iasm.ComputerInfo.GetVELRANIAPath();
 		}
 
 		/// <summary>
@@ -188,7 +188,7 @@ namespace sydetro.Win.Extension
 		/// <param name="webDataFile">서버에서 다운로드 받아야할 파일</param>
 		public void AddEssentialData(string CheckExistFile, string webDataFile)
 		{
-            nEssentialData.Set(CheckExistFile.ToLower(), webDataFile + "||" + velrania.File.GetFilePath(CheckExistFile) + "||False");
+            nEssentialData.Set(CheckExistFile.ToLower(), webDataFile + "||" + iasm.File.GetFilePath(CheckExistFile) + "||False");
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace sydetro.Win.Extension
         /// <param name="withVersion">Version검사등</param>
 		public void AddEssentialData(string CheckExistFile, string webDataFile, bool withVersion)
 		{
-            nEssentialData.Set(CheckExistFile.ToLower(), webDataFile + "||" + velrania.File.GetFilePath(CheckExistFile) + "||" + withVersion.ToString());
+            nEssentialData.Set(CheckExistFile.ToLower(), webDataFile + "||" + iasm.File.GetFilePath(CheckExistFile) + "||" + withVersion.ToString());
 		}
 
         /// <summary>
@@ -239,10 +239,10 @@ namespace sydetro.Win.Extension
                     _return = false;
 
             //업로드 ActiveX 등록
-            string dpath = velrania.PGMINFO.AppPath + "Data\\" + "IxnotecUpload.ocx";
-            if (velrania.File.FileExist(dpath, true))
+            string dpath = iasm.PGMINFO.AppPath + "Data\\" + "IxnotecUpload.ocx";
+            if (iasm.File.FileExist(dpath, true))
             {
-                RegistActiveXResult regist = velrania.Module.RegistActiveX(dpath);
+                RegistActiveXResult regist = iasm.Module.RegistActiveX(dpath);
                 if (!regist.Success)
                 {
                     MessageBoxEx.Show(dpath + "이 등록되지 않습니다. 해당 ActiveX와 관련된 컴포넌트가 일부 없거나, 재부팅이 필요한 상황입니다." + "\n" + regist.Message, MessageBoxButtons.OK, MessageBoxIcon.Stop, -1, "", "", "", "", "", "", "");
@@ -271,7 +271,7 @@ namespace sydetro.Win.Extension
 		/// <returns>환경시스템자료 웹루트</returns>
 		public string GetProductWebSystemData()
 		{
-		    return velrania.Process.GetProductWebRoot(this.CompanyID, this.ProductGRID, this.ProductID);
+		    return iasm.Process.GetProductWebRoot(this.CompanyID, this.ProductGRID, this.ProductID);
 		}
 
 
@@ -303,7 +303,7 @@ namespace sydetro.Win.Extension
                 {
                 }
 
-                velrania.File.CreateDirectory(LocalData);
+                iasm.File.CreateDirectory(LocalData);
 
                 string folderName = "";
                 string localCheckFileName = CheckFileName;
@@ -335,12 +335,12 @@ namespace sydetro.Win.Extension
                     pDownInfo[0].LocalCheckFolder = folderName;
 
                     //데이타 받기
-                    velrania.Net.GetHttpFiles(pDownInfo, FrmShowDialogFlag.Show, withVersion, null, "", "", true, null, null);
+                    iasm.Net.GetHttpFiles(pDownInfo, FrmShowDialogFlag.Show, withVersion, null, "", "", true, null, null);
 
-                    if (ExtensionString.ToTrimLower(velrania.File.GetFileExtension(downloadFilename, true)) == "zip")
+                    if (ExtensionString.ToTrimLower(iasm.File.GetFileExtension(downloadFilename, true)) == "zip")
                     {
-                        velrania.Zip.UnZip(downloadFilename, LocalData, true, true, false, false);
-                        velrania.File.DeleteFile(downloadFilename);
+                        iasm.Zip.UnZip(downloadFilename, LocalData, true, true, false, false);
+                        iasm.File.DeleteFile(downloadFilename);
                     }
                     
                 }//if1 END
@@ -364,7 +364,7 @@ namespace sydetro.Win.Extension
 			bool _return = true;
 			string webRoot = GetProductWebSystemData();
 
-			string localData = velrania.ComputerInfo.GetWindowSystemPath();
+			string localData = iasm.ComputerInfo.GetWindowSystemPath();
 
 			if (pathID.ToUpper() == "AppActiveX".ToUpper())
 			{
@@ -374,7 +374,7 @@ namespace sydetro.Win.Extension
 			    }
                 else
                 {
-                    localData = velrania.Module.AppPath();
+                    localData = iasm.Module.AppPath();
                 }
 			}
 
@@ -407,19 +407,19 @@ namespace sydetro.Win.Extension
 						}
 
 						//데이타 받기
-						velrania.Net.GetHttpFiles(pDownInfo,FrmShowDialogFlag.Show, null, "", "", true, null, null);
+						iasm.Net.GetHttpFiles(pDownInfo,FrmShowDialogFlag.Show, null, "", "", true, null, null);
 					}
 
 					if ( !System.IO.File.Exists(filenameActiveXPath ) )
 						break;
 
 					//버젼 점검
-					string localVer = velrania.File.GetFileVersion(filenameActiveXPath);
+					string localVer = iasm.File.GetFileVersion(filenameActiveXPath);
 
 					string webURL =  sydetro.Type.Var.AppWebProduct + "Component/" + pathID + "/" + filenameActiveX + ".txt";
 					if (pathID.ToUpper() == "AppActiveX".ToUpper()) webURL =  webRoot + filenameActiveX + ".txt";
 
-					string webVer = velrania.Net.GetHttpText(webURL,null,"","",true, 10 , "", false, false, ForcedThread.AutoSelect);
+					string webVer = iasm.Net.GetHttpText(webURL,null,"","",true, 10 , "", false, false, ForcedThread.AutoSelect);
 					if (!(localVer != "" && webVer != "" && ExtensionString.ToTrim(localVer)  != ExtensionString.ToTrim(webVer)))
 					{
 						registComponent = true;
@@ -453,7 +453,7 @@ namespace sydetro.Win.Extension
 				if (!registComponent)
 					continue;
 
-				RegistActiveXResult regist = velrania.Module.RegistActiveX(filenameActiveXPath);
+				RegistActiveXResult regist = iasm.Module.RegistActiveX(filenameActiveXPath);
 				if (!regist.Success)
 				{
 					_return = false;
@@ -476,7 +476,7 @@ namespace sydetro.Win.Extension
 		{
 			bool _return = true;
 
-            if (velrania.Process.isProgramRestartWait(velrania.Module.AppPath(),velrania.Module.AppExecute()))
+            if (iasm.Process.isProgramRestartWait(iasm.Module.AppPath(),iasm.Module.AppExecute()))
             {
                 _return = false;
                 return _return;
@@ -489,7 +489,7 @@ namespace sydetro.Win.Extension
 			{
 				if (!AppMutex.IsSingleInstance)
 				{
-					velrania.Process.Sleep(300,true);
+					iasm.Process.Sleep(300,true);
 					//다시 한번확인
 					if (!AppMutex.IsSingleInstance)
 					{
@@ -674,7 +674,7 @@ namespace sydetro.Win.Extension
 			if (!histVerItemValid)
 				return newWindows;
 
-			string nv = velrania.Registry.GetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer, "");
+			string nv = iasm.Registry.GetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer, "");
 
 			if (reNotice)
 				nv = "";
@@ -692,12 +692,12 @@ namespace sydetro.Win.Extension
 
 			    if (newWindows.DoNotNotifyMore)
 			    {
-			        velrania.Registry.SetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer,
+			        iasm.Registry.SetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer,
 			                               DateTime.Now.ToStringDB(false, DataBaseType.MsSql));
 			    }
 			    else
 			    {
-			        velrania.Registry.SetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer, "");
+			        iasm.Registry.SetValue(CompanyID + ProductGRID + ProductID, "Notice_" + curVer, "");
 			    }
 
 
@@ -715,7 +715,7 @@ namespace sydetro.Win.Extension
 		/// </summary>
 		public void AddTipData()
 		{
-            string[] tipData = velrania.File.OpenTextLine(AppDataPath + "tipData.txt", null);
+            string[] tipData = iasm.File.OpenTextLine(AppDataPath + "tipData.txt", null);
 			if (tipData!=null)
 			{
 				for(int i=0;i<tipData.Length;i++)
@@ -860,7 +860,7 @@ namespace sydetro.Win.Extension
 					IntPtr handler = item.MainWindowHandle;
 					if (sydetro.Type.API.IsIconic(handler))
 					{
-					    velrania.Api.ShowWindowAsync(handler, sydetro.Type.ShowWindowStyles.RESTORE);
+					    iasm.Api.ShowWindowAsync(handler, sydetro.Type.ShowWindowStyles.RESTORE);
 					}
 					sydetro.Type.API.SetForegroundWindow(handler);
 					break;

@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Win.Tool.UI;
 using sydetro.Type;
@@ -39,10 +38,10 @@ namespace sydetro.Win.Forms
         public FrmBDEditorSelectedDate(string Key)
         {
             InitializeComponent();
-            this.Text = Module.GetAppResource("", "범위 선택");
-            btnSave.Text = Module.GetAppResource("", "검색");
-            btnClose.Text = Module.GetAppResource("", "닫기");
-            txtexSearchDateTimeType.HeaderText = Module.GetAppResource("", "종류");
+            this.Text = iasm.Module.GetAppResource("", "범위 선택");
+            btnSave.Text = iasm.Module.GetAppResource("", "검색");
+            btnClose.Text = iasm.Module.GetAppResource("", "닫기");
+            txtexSearchDateTimeType.HeaderText = iasm.Module.GetAppResource("", "종류");
             // Appending the caller's key gives each caller its own saved choice under a separate
             // registry path.
             ProgramAppIDS += Key;
@@ -53,23 +52,23 @@ namespace sydetro.Win.Forms
         {
             this.txtexSearchDateTimeType.TextInputMode = InputMode.ComboSelect;
             this.txtexSearchDateTimeType.ListData = new List<NameValue>
-                                 {new NameValue(Module.GetAppResource("", "사용자 지정"), SerachDateTimes.User.ToInteger()),
-                                new NameValue(Module.GetAppResource("", "1시간전"), SerachDateTimes.Hours1.ToInteger()),
-                                new NameValue(Module.GetAppResource("", "3시간전"), SerachDateTimes.Hours3.ToInteger()),
-                                 new NameValue(Module.GetAppResource("", "6시간전"), SerachDateTimes.Hours6.ToInteger()),
-                                 new NameValue(Module.GetAppResource("", "12시간전"), SerachDateTimes.Hours12.ToInteger()),
-                                new NameValue(Module.GetAppResource("", "하루"),SerachDateTimes.Day.ToInteger()),
-                                new NameValue(Module.GetAppResource("", "일주일"),SerachDateTimes.Week.ToInteger()),
-                                new NameValue(Module.GetAppResource("", "한달"),SerachDateTimes.Month.ToInteger()),
+                                 {new NameValue(iasm.Module.GetAppResource("", "사용자 지정"), SerachDateTimes.User.ToInteger()),
+                                new NameValue(iasm.Module.GetAppResource("", "1시간전"), SerachDateTimes.Hours1.ToInteger()),
+                                new NameValue(iasm.Module.GetAppResource("", "3시간전"), SerachDateTimes.Hours3.ToInteger()),
+                                 new NameValue(iasm.Module.GetAppResource("", "6시간전"), SerachDateTimes.Hours6.ToInteger()),
+                                 new NameValue(iasm.Module.GetAppResource("", "12시간전"), SerachDateTimes.Hours12.ToInteger()),
+                                new NameValue(iasm.Module.GetAppResource("", "하루"),SerachDateTimes.Day.ToInteger()),
+                                new NameValue(iasm.Module.GetAppResource("", "일주일"),SerachDateTimes.Week.ToInteger()),
+                                new NameValue(iasm.Module.GetAppResource("", "한달"),SerachDateTimes.Month.ToInteger()),
                                  };
             this.txtexSearchDateTimeType.TextChange += new EventHandler(txtexSearchDateTimeType_TextChange);
             // Only a stored value above zero is restored. Setting Text below raises TextChange,
             // which is already subscribed, so the restore also saves the choice again, sets the
             // pickers' enabled state and refreshes the range. Keep the subscription before this
             // block.
-            if (Registry.GetValue(ProgramAppIDS, "LastSelecteDateType", "").ToInteger() > 0)
+            if (iasm.Registry.GetValue(ProgramAppIDS, "LastSelecteDateType", "").ToInteger() > 0)
             {
-                SerachDateTime = (SerachDateTimes)Registry.GetValue(ProgramAppIDS, "LastSelecteDateType", "").ToInteger();
+                SerachDateTime = (SerachDateTimes)iasm.Registry.GetValue(ProgramAppIDS, "LastSelecteDateType", "").ToInteger();
                 txtexSearchDateTimeType.Text = ((int)SerachDateTime).ToString();
             }
             // Set only after the restore, so TextChange raised during loading runs while this is
@@ -91,7 +90,7 @@ namespace sydetro.Win.Forms
                 dtEnd.Enabled = false;
             }
             // The choice is saved as soon as it changes, not only when the user presses Search.
-            Registry.SetValue(ProgramAppIDS, "LastSelecteDateType", ((int)SerachDateTime).ToString());
+            iasm.Registry.SetValue(ProgramAppIDS, "LastSelecteDateType", ((int)SerachDateTime).ToString());
             CoreDateTimeRefresh();
         }
         private void CoreDateTimeRefresh()

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro;
-using velrania;
 
 namespace sydetro.Win.Forms
 {
@@ -79,7 +78,7 @@ namespace sydetro.Win.Forms
             this.TopMost = false;
             this.TopMost = true;
 
-            velrania.Process.ForegroundWindow(this);
+            iasm.Process.ForegroundWindow(this);
         }
     }
 }

@@ -1,5 +1,4 @@
 using sydetro;
-using velrania;
 using sydetro.Type;
 
 using Microsoft.VisualBasic;

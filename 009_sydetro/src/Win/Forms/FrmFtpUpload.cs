@@ -108,7 +108,7 @@ namespace sydetro.Win.Forms
             this.ProgressFnc = m_ProgressFnc;
             this.ProgressFncData = m_ProgressFncData;
 
-            velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", HorizontalAlignment.Left, 3, false, true, true);
 
             // ==================
             // 초기화
@@ -185,14 +185,14 @@ namespace sydetro.Win.Forms
                 {
                     // A missing local file leaves a size of 0; it still takes part in the transfer
                     // and adds nothing to TotalSIZE.
-                    if (velrania.File.FileExist(LOCFN, true)) _FI.FizeSIZE = velrania.File.GetFileSize(LOCFN);
+                    if (iasm.File.FileExist(LOCFN, true)) _FI.FizeSIZE = iasm.File.GetFileSize(LOCFN);
 
                 }
                 else
                 {
                     // Downloads ask the server for each size here, so building the form makes one
                     // FTP round trip per file before any window appears.
-                    _FI.FizeSIZE = (long)velrania.Net.GetFtpFileSize(REMFN, _FI.UserID, _FI.PWD, _FI.PASSIVE, 10);
+                    _FI.FizeSIZE = (long)iasm.Net.GetFtpFileSize(REMFN, _FI.UserID, _FI.PWD, _FI.PASSIVE, 10);
                 }
                 _FI.local_full = LOCFN;
                 _FI.svr_full = REMFN;
@@ -295,7 +295,7 @@ namespace sydetro.Win.Forms
             }
 
             // 여기서 처리 시작. 
-            var T = velrania.TaskEx(() =>
+            var T = iasm.TaskEx(() =>
             {
                 for (int i = 0; i < this.ListFile.Items.Count; i++)
                 {
@@ -382,7 +382,7 @@ namespace sydetro.Win.Forms
             // Pauses the transfer loops while the question is open, so no data moves while the
             // user decides.
             this.isClosDiag = true;
-            if (MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0037", "파일 {a}를 중단 하시겠습니까??").ReplaceEx("{a}", this.UpDownStr), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0037", "파일 {a}를 중단 하시겠습니까??").ReplaceEx("{a}", this.UpDownStr), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 events.Set();
                 // events is set before CancelFlag; the loops see the flag on their next block and
@@ -446,7 +446,7 @@ namespace sydetro.Win.Forms
             if (isUpload)
             {
                 // 업로드
-                TranSIZE = velrania.File.GetFileSize((info.LocalPath.AddRight("\\")) + info.LocalFile);
+                TranSIZE = iasm.File.GetFileSize((info.LocalPath.AddRight("\\")) + info.LocalFile);
             }
             else
             {
@@ -460,7 +460,7 @@ namespace sydetro.Win.Forms
                 }, AggregateExceptionHandle.MessageBox);
 
 
-                TranSIZE = (long)velrania.Net.GetFtpFileSize(SVR + SVR_DIR + info.RemoteFile, info.UserID, info.PWD, info.PASSIVE, 10);
+                TranSIZE = (long)iasm.Net.GetFtpFileSize(SVR + SVR_DIR + info.RemoteFile, info.UserID, info.PWD, info.PASSIVE, 10);
             }
             return TranSIZE;
         }
@@ -513,7 +513,7 @@ namespace sydetro.Win.Forms
                     }
 
 
-                    var iFI = velrania.Picture.GetFileTypeIcon(info.LocalPath + info.LocalFile, true);
+                    var iFI = iasm.Picture.GetFileTypeIcon(info.LocalPath + info.LocalFile, true);
                     this.lblFileType.Text = iFI.szTypeName;
                     // The previous icon bitmap is disposed only after the new one is set, so the
                     // PictureBox never holds a disposed image.
@@ -638,7 +638,7 @@ namespace sydetro.Win.Forms
                                 while (this.isClosDiag)
                                 {
                                     IT++;
-                                    if (IT % 1000 == 0) velrania.DoEvents();
+                                    if (IT % 1000 == 0) iasm.DoEvents();
                                 }
                             }
 
@@ -1055,7 +1055,7 @@ namespace sydetro.Win.Forms
                         while (this.isClosDiag)
                         {
                             IT++;
-                            if (IT % 1000 == 0) velrania.DoEvents();
+                            if (IT % 1000 == 0) iasm.DoEvents();
                         }
                     }
 

@@ -16,7 +16,7 @@ namespace sydetro.Win.Forms
                 editor = m_editor;
                 MinPts = m_MinPts;
 
-                velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
+                iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, null, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
                 if (HeaderImg != null)
                 {
                     PanHeader.BackgroundImage = HeaderImg;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using sydetro.Win.Property;
 using sydetro.Win.Tool.UI;
 using sydetro.Type;
 
@@ -122,7 +121,7 @@ namespace sydetro.Win.Forms
             #region 기본 프로퍼티를 설정
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, PanBottom, "", "",
+            iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, null, PanBottom, "", "",
                                   HorizontalAlignment.Left, 3, false, true, true);
 
             Text = lblTitle.Text = Title;
@@ -258,7 +257,7 @@ namespace sydetro.Win.Forms
         #region Load : 로드
         private void FrmInputListEx_Load(object sender, EventArgs e)
         {
-            velrania.Process.ForegroundWindow(this);
+            iasm.Process.ForegroundWindow(this);
             // Runs the layout once before the first show, because no Resize may happen before
             // then.
             FrmInputListEx_Resize(null, null);
@@ -416,7 +415,7 @@ namespace sydetro.Win.Forms
             titem.tooltip_item = toolTip1;
 
             // 인풋 모드를 구한
-            InputMode im = velrania.Convert.ToSingleInputMode(item.TextInputMode);
+            InputMode im = iasm.Convert.ToSingleInputMode(item.TextInputMode);
 
             titem.TextInputMode = im;
             titem.Tag = item;
@@ -463,7 +462,7 @@ namespace sydetro.Win.Forms
                 // The registry name is SaveRestoreKey + "_" + control name under "FrmInputListEx".
                 // It must match the name SaveComplete writes, or the last values are never
                 // restored.
-                string RegData = velrania.Registry.GetValue("FrmInputListEx", SaveRestoreKey + "_" + titem.Name);
+                string RegData = iasm.Registry.GetValue("FrmInputListEx", SaveRestoreKey + "_" + titem.Name);
                 if (RegData != "") titem.Text = RegData;
             }
             #endregion
@@ -473,7 +472,7 @@ namespace sydetro.Win.Forms
             {
                 if (AutoObject != null)
                     titem.Text =
-                        velrania.Convert.ToTextBoxEx
+                        iasm.Convert.ToTextBoxEx
                         (
                             im,
                             item.SourceType == null ? null : item.SourceType.Type,
@@ -541,7 +540,7 @@ namespace sydetro.Win.Forms
                         // 빈 배열을 만드는게 아니면 생략한다.
                         if (!MakeLengthZero)
                         {
-                            object oPropValue2 = velrania.Convert.GetNewObjectArray(item.SourceType.Type.GetElementType(), 0);
+                            object oPropValue2 = iasm.Convert.GetNewObjectArray(item.SourceType.Type.GetElementType(), 0);
                             oPropValue = oPropValue2;
                         }
                     }
@@ -592,7 +591,7 @@ namespace sydetro.Win.Forms
                         // 빈 배열을 만드는게 아니면 생략한다.                    
                         if (!MakeLengthZero)
                         {
-                            object op2 = velrania.Convert.GetNewObject(item.SourceType.Type);
+                            object op2 = iasm.Convert.GetNewObject(item.SourceType.Type);
                             op = op2;
                         }
                     }
@@ -652,11 +651,11 @@ namespace sydetro.Win.Forms
             // 단. 배열이라는 것만 보장함, 요소가 다른 객체여도 오류는 발생하지 않음.
             if (tess.SourceType.Type.IsArray)
             {
-                a = velrania.Convert.GetNewObjectArray(tess.SourceType.Type.GetElementType(), itemCount);
+                a = iasm.Convert.GetNewObjectArray(tess.SourceType.Type.GetElementType(), itemCount);
             }
             else
             {
-                l = (IList)velrania.Convert.GetNewObject(tess.SourceType.Type);
+                l = (IList)iasm.Convert.GetNewObject(tess.SourceType.Type);
             }
 
             // 기존 값 복사
@@ -674,13 +673,13 @@ namespace sydetro.Win.Forms
                     // 배열일 경우
                     if (a != null)
                     {
-                        item = velrania.Convert.GetNewObject(tess.SourceType.Type.GetElementType());
+                        item = iasm.Convert.GetNewObject(tess.SourceType.Type.GetElementType());
                         a.SetValue(item, i);
                     }
                     // 리스트일 경우
                     else
                     {
-                        item = velrania.Convert.GetNewObject(tess.SourceType.Type.GetGenericArguments()[0]);
+                        item = iasm.Convert.GetNewObject(tess.SourceType.Type.GetGenericArguments()[0]);
                         l.Add(item);
                     }
                 }
@@ -698,7 +697,7 @@ namespace sydetro.Win.Forms
             }
 
             // 기존 패널 내용 지우기
-            Panel ListPanel = (Panel)velrania.Forms.FindControl(PanMain, tess.Field + "_ListPanel", false);
+            Panel ListPanel = (Panel)iasm.Forms.FindControl(PanMain, tess.Field + "_ListPanel", false);
             // Removes the previous element editors before building new ones for the new count.
             ListPanel.Controls.Clear();
 
@@ -742,7 +741,7 @@ namespace sydetro.Win.Forms
                             specialtype = true;
                         }
                     }
-                    if (!specialtype) tmode = velrania.Convert.ToSingleInputMode(tmode);
+                    if (!specialtype) tmode = iasm.Convert.ToSingleInputMode(tmode);
                     TextBoxEx ctitem = new TextBoxEx();
                     ctitem.Name = tess.Field + "_txt" + i.ToString();
                     ctitem.TextInputMode = tmode;
@@ -778,7 +777,7 @@ namespace sydetro.Win.Forms
                             t = tess.SourceType.Type.GetGenericArguments()[0];
                         }
                     }
-                    ctitem.Text = velrania.Convert.ToTextBoxEx(velrania.Convert.ToSingleInputMode(tess.TextInputMode),
+                    ctitem.Text = iasm.Convert.ToTextBoxEx(iasm.Convert.ToSingleInputMode(tess.TextInputMode),
                             t,
                             value);
                     ctitem.Height = ListPanel.Height;
@@ -812,7 +811,7 @@ namespace sydetro.Win.Forms
                 // SaveComplete assigns that same collection back to AutoObject, so element edits
                 // take effect there on OK.
                 IList lstIList = (IList)titemParent.TagData5;
-                lstIList[buttonNumber] = velrania.Convert.FromTextBoxEx(velrania.Convert.ToSingleInputMode(tess.TextInputMode), tess.SourceType==null?null:tess.SourceType.Type.GetGenericArguments()[0], titem.Text);
+                lstIList[buttonNumber] = iasm.Convert.FromTextBoxEx(iasm.Convert.ToSingleInputMode(tess.TextInputMode), tess.SourceType==null?null:tess.SourceType.Type.GetGenericArguments()[0], titem.Text);
             }
             else
             {
@@ -822,7 +821,7 @@ namespace sydetro.Win.Forms
                 System.Type t = null;
                 if (tess != null && tess.SourceType != null) t = tess.SourceType.Type;
                 if (tess.SourceType.Type.GetElementType() != null) t = tess.SourceType.Type.GetElementType();
-                object value = velrania.Convert.FromTextBoxEx(velrania.Convert.ToSingleInputMode(titem.TextInputMode), t, titem.Text);
+                object value = iasm.Convert.FromTextBoxEx(iasm.Convert.ToSingleInputMode(titem.TextInputMode), t, titem.Text);
                 arrData.SetValue(value, buttonNumber);
             }
         }
@@ -845,7 +844,7 @@ namespace sydetro.Win.Forms
                     HwCommStruct hw = arrHwComm[buttonNumber];
                     if (hw == null)
                     {
-                        object oarrHwComm = velrania.Convert.GetNewObject(tess.SourceType.Type.GetElementType());
+                        object oarrHwComm = iasm.Convert.GetNewObject(tess.SourceType.Type.GetElementType());
                         hw = (HwCommStruct)oarrHwComm;
                         arrHwComm[buttonNumber] = hw;
                     }
@@ -883,7 +882,7 @@ namespace sydetro.Win.Forms
                     // opens.
                     if (hw == null)
                     {
-                        object lstHwComm2 = velrania.Convert.GetNewObject(tess.SourceType.Type.GetGenericArguments()[0]);
+                        object lstHwComm2 = iasm.Convert.GetNewObject(tess.SourceType.Type.GetGenericArguments()[0]);
                         hw = (HwCommStruct)lstHwComm2;
                         lstHwComm[buttonNumber] = hw;
                     }
@@ -929,7 +928,7 @@ namespace sydetro.Win.Forms
                     // assigns this instance.
                     if (hw == null)
                     {
-                        object hw2 = velrania.Convert.GetNewObject(tess.SourceType.Type);
+                        object hw2 = iasm.Convert.GetNewObject(tess.SourceType.Type);
                         titem.TagData5 = hw2;
                         hw = (HwCommStruct)hw2;
                     }
@@ -1157,7 +1156,7 @@ namespace sydetro.Win.Forms
 
                 SelectedBox.Add(titem);
                 // 변경시점 마다 컨트롤 이름을 비으?하여 하나의 키로 만듬
-                if (SaveRestoreKey != "") velrania.Registry.SetValue("FrmInputListEx", SaveRestoreKey + "_" + titem.Name, titem.Text);
+                if (SaveRestoreKey != "") iasm.Registry.SetValue("FrmInputListEx", SaveRestoreKey + "_" + titem.Name, titem.Text);
                 SelectedValue.Add(titem.Name, titem.Text);
             }
 
@@ -1212,7 +1211,7 @@ namespace sydetro.Win.Forms
                     }
                     else
                     {
-                        object ovalue = velrania.Convert.FromTextBoxEx(velrania.Convert.ToSingleInputMode(titem.TextInputMode), tess.SourceType.Type, titem.Text);
+                        object ovalue = iasm.Convert.FromTextBoxEx(iasm.Convert.ToSingleInputMode(titem.TextInputMode), tess.SourceType.Type, titem.Text);
                         if (ForcedInput)
                         {
                             if (!AutoObject.SetPropertyValue(tess.Field, ovalue)) AutoObject.SetField("_" + tess.Field, ovalue);

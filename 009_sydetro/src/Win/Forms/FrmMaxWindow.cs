@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Security;
 using System.Windows.Forms;
-using velrania;
 using sydetro.Type;
 
 namespace sydetro.Win.Forms
@@ -118,7 +117,7 @@ namespace sydetro.Win.Forms
             // 344.
             if (this.WindowState == FormWindowState.Normal)
             {
-                Point extrborder = velrania.Forms.GetFormBorder(this);
+                Point extrborder = iasm.Forms.GetFormBorder(this);
                 int margin = 5;
                 int lowestControl = 0;
 

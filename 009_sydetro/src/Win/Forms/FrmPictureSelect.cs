@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 
-using sydetro.Tool;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
 
@@ -298,7 +297,7 @@ namespace sydetro.Win.Forms
             }
             else
             {
-                g.DrawString("No Data", NoDataImgNameFont, NoDataImgNameBr, ImgRect, velrania.AllCenterFormat);
+                g.DrawString("No Data", NoDataImgNameFont, NoDataImgNameBr, ImgRect, iasm.AllCenterFormat);
             }
 
 
@@ -308,7 +307,7 @@ namespace sydetro.Win.Forms
             // The caption sits under the image. With height 140 + 54 = 194, its top is 194 − 54 −
             // 2 = 138.
             RectangleF rfName = new RectangleF(DefaultSpace, pp.Height - DefaultTextHeight - DefaultSpace/2, w, DefaultTextHeight);
-            g.DrawString(item.Text, ImgNameFont, item.isEnabled?ImgNameBr :ImgNameBrDisabled, rfName, velrania.AllLeftFormat);
+            g.DrawString(item.Text, ImgNameFont, item.isEnabled?ImgNameBr :ImgNameBrDisabled, rfName, iasm.AllLeftFormat);
 
             if (item.isEnabled == false)
             {

@@ -40,7 +40,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
                 System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
 
             this.Text = this.lblTitle.Text = Title;
@@ -63,7 +63,7 @@ namespace sydetro.Win.Forms
                 int m_value = ExtensionObject.ToInteger(values.GetValue(i));
                 if (this.TargetOnlyEnum != null)
                 {
-                    if (!velrania.Identify.isExistInArray(this.TargetOnlyEnum,m_value)) { continue; }
+                    if (!iasm.Identify.isExistInArray(this.TargetOnlyEnum,m_value)) { continue; }
                 }
 
                 sydetro.Type.CCBoxStringItem q = new sydetro.Type.CCBoxStringItem(names[i], m_value);
@@ -99,8 +99,8 @@ namespace sydetro.Win.Forms
 
             MakeScreen();
 
-            this.btnClose.Text = velrania.Module.GetVelraniaResource("__IAS_0054", "닫기(&C)");
-            this.btnOK.Text = velrania.Module.GetVelraniaResource("__IAS_0055", "확인(&O)");            
+            this.btnClose.Text = iasm.Module.GetIasmResource("__IAS_0054", "닫기(&C)");
+            this.btnOK.Text = iasm.Module.GetIasmResource("__IAS_0055", "확인(&O)");            
         }
 
         public FrmSelect(string Title, string Desc, System.Collections.Specialized.NameValueCollection nvDatas, int m_DefaultSelected = -1, Image TitleBg = null, 
@@ -108,7 +108,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
                 System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
 
             this.Text = this.lblTitle.Text = Title;
@@ -137,8 +137,8 @@ namespace sydetro.Win.Forms
 
             MakeScreen();
 
-            this.btnClose.Text = velrania.Module.GetVelraniaResource("__IAS_0054", "닫기(&C)");
-            this.btnOK.Text = velrania.Module.GetVelraniaResource("__IAS_0055", "확인(&O)");
+            this.btnClose.Text = iasm.Module.GetIasmResource("__IAS_0054", "닫기(&C)");
+            this.btnOK.Text = iasm.Module.GetIasmResource("__IAS_0055", "확인(&O)");
         }
 
         public FrmSelect(string Title, string Desc, List<sydetro.Type.NameValue> nvDatas, int m_DefaultSelectedIndex = -1, Image TitleBg = null, 
@@ -149,7 +149,7 @@ namespace sydetro.Win.Forms
 
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
                 System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
 
             this.Text = this.lblTitle.Text = Title;
@@ -179,8 +179,8 @@ namespace sydetro.Win.Forms
 
             MakeScreen();
 
-            this.btnClose.Text = velrania.Module.GetVelraniaResource("__IAS_0054", "닫기(&C)");
-            this.btnOK.Text = velrania.Module.GetVelraniaResource("__IAS_0055", "확인(&O)");
+            this.btnClose.Text = iasm.Module.GetIasmResource("__IAS_0054", "닫기(&C)");
+            this.btnOK.Text = iasm.Module.GetIasmResource("__IAS_0055", "확인(&O)");
         }
 
         public FrmSelect(string Title, string Desc, List<sydetro.Type.NameValue> nvDatas, string m_DefaultText="", Image TitleBg = null, 
@@ -188,7 +188,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
                 System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
 
             this.Text = this.lblTitle.Text = Title;
@@ -221,8 +221,8 @@ namespace sydetro.Win.Forms
 
             MakeScreen();
 
-            this.btnClose.Text = velrania.Module.GetVelraniaResource("__IAS_0054", "닫기(&C)");
-            this.btnOK.Text = velrania.Module.GetVelraniaResource("__IAS_0055", "확인(&O)");
+            this.btnClose.Text = iasm.Module.GetIasmResource("__IAS_0054", "닫기(&C)");
+            this.btnOK.Text = iasm.Module.GetIasmResource("__IAS_0055", "확인(&O)");
         }
 
         public FrmSelect(string Title, string Desc, string[] strDatas, string m_DefaultSelected = "", Image TitleBg = null,
@@ -230,7 +230,7 @@ namespace sydetro.Win.Forms
         {
             InitializeComponent();
 
-            velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
+            iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "",
                 System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
 
             this.Text = this.lblTitle.Text = Title;
@@ -275,8 +275,8 @@ namespace sydetro.Win.Forms
 
             MakeScreen();
 
-            this.btnClose.Text = velrania.Module.GetVelraniaResource("__IAS_0054", "닫기(&C)");
-            this.btnOK.Text = velrania.Module.GetVelraniaResource("__IAS_0055", "확인(&O)");
+            this.btnClose.Text = iasm.Module.GetIasmResource("__IAS_0054", "닫기(&C)");
+            this.btnOK.Text = iasm.Module.GetIasmResource("__IAS_0055", "확인(&O)");
         }
         
         public void MakeScreen()

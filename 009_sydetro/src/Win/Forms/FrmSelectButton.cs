@@ -47,7 +47,7 @@ namespace sydetro.Win.Forms {
             // Called directly because any Resize that fired before LoadComplete was set did
             // nothing.
             FrmSelectButton_Resize(null, null);
-            velrania.Forms.CenterScreen(this);
+            iasm.Forms.CenterScreen(this);
 
         }
 

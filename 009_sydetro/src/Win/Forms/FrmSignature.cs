@@ -75,7 +75,7 @@ namespace sydetro.Win.Forms {
                 }
             } else {
                 // The prompt shows only while no stroke exists.
-                e.Graphics.DrawString("사인을 입력해주세요.\r\n\r\n사인은 본인의 이름으로 해주시기 바랍니다", fntstr, bostr.Brush, PanMain.ClientRectangle, velrania.AllCenterFormat);
+                e.Graphics.DrawString("사인을 입력해주세요.\r\n\r\n사인은 본인의 이름으로 해주시기 바랍니다", fntstr, bostr.Brush, PanMain.ClientRectangle, iasm.AllCenterFormat);
             }
         }
 

@@ -42,9 +42,9 @@ namespace sydetro.Win.Forms
                 }
             }
 
-            this.Text = velrania.Module.GetVelraniaResource("__IAS_0049", "파일 구분 선택");
+            this.Text = iasm.Module.GetIasmResource("__IAS_0049", "파일 구분 선택");
 
-            this.SEQ.Items.Add("------ " + velrania.Module.GetVelraniaResource("__IAS_0050", "선택하십시요") + " ------");
+            this.SEQ.Items.Add("------ " + iasm.Module.GetIasmResource("__IAS_0050", "선택하십시요") + " ------");
 
             // Each non-empty entry becomes one combo item after the placeholder, in order;
             // btnOk_Click relies on this order to map the selection back.
@@ -97,10 +97,10 @@ namespace sydetro.Win.Forms
                 this.SEQ.SelectedIndex = 0;
             }
 
-            LocalFile.Text = velrania.File.GetFileName(m_data.LocalFile);
+            LocalFile.Text = iasm.File.GetFileName(m_data.LocalFile);
             // The "Bytes" suffix is appended after the formatted number, e.g. "1,024Bytes" if
             // FormatByte groups digits.
-            FileSize.Text = ExtensionNumber.FormatByte(velrania.File.GetFileSize(m_data.LocalFile)) + "Bytes";
+            FileSize.Text = ExtensionNumber.FormatByte(iasm.File.GetFileSize(m_data.LocalFile)) + "Bytes";
             szTypeName.Text = m_data.szTypeName;
 
             //화면 센터로 이동
@@ -151,7 +151,7 @@ namespace sydetro.Win.Forms
             }
             else
             {
-                string curExt = ExtensionString.ToTrimLower(velrania.File.GetFileExtension(data.LocalFile, true));
+                string curExt = ExtensionString.ToTrimLower(iasm.File.GetFileExtension(data.LocalFile, true));
 
                 //확장자 검사
                 int SelectSEQ = -1;

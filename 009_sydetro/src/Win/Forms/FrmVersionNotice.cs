@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using velrania;
 
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
@@ -78,7 +77,7 @@ namespace sydetro.Win.Forms
         public FrmVersionNotice(Image TitleBg)
         {
             InitializeComponent();
-            velrania.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, lblDesc2, null);
+            iasm.Project.NormalizeForm(PanHeader, picIcon, lblTitle, lblDesc, lblDesc2, null);
             if (TitleBg != null) PanHeader.BackgroundImage = TitleBg;
         }
 

@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using velrania;
 
 using sydetro.Type;
-using sydetro.Model;
-using sydetro.Type.IMAGE;
 using sydetro.Win.Tool;
 using sydetro.Win.Tool.UI;
 

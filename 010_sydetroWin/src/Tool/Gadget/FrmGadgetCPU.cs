@@ -100,8 +100,8 @@ namespace sydetro.Win.Tool.Gadget
 
 			// Position keys are prefixed with the host control's name, so each host keeps its own
 			// position and a floating gadget uses the bare "Left" and "Top".
-			int wLeft = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
-			int wTop = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
+			int wLeft = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
+			int wTop = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
 			// A zero or negative coordinate is treated as no saved position, so a window placed at
 			// the screen edge is not restored.
 			if (wLeft > 0 && wTop > 0 && restoreLastPoint)
@@ -117,12 +117,12 @@ namespace sydetro.Win.Tool.Gadget
 
 		private void FrmGadgetCPU_Load(object sender, EventArgs e)
 		{
-			if (velrania.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
+			if (iasm.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
 			{
 				// Moves the form off screen so it is not seen before the warning and close.
 				this.Left = -100000;
 				this.Top = -100000;
-				MessageBox.Show(velrania.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(iasm.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Close();
 				return;
 			}
@@ -150,8 +150,8 @@ namespace sydetro.Win.Tool.Gadget
 
 		private void FrmGadgetCPU_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
-			velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
+			iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
+			iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
 
 			return;
 		}
@@ -224,15 +224,15 @@ namespace sydetro.Win.Tool.Gadget
 			this.Hide();
 			string langExt = "";
 			// Any non-empty language setting selects the English package.
-			if (velrania.Language != "")
+			if (iasm.Language != "")
             {
 				// 설정언어가 영어 인 경우만...
 				langExt = ".en-us";
             }
 
-			string localPath = velrania.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
+			string localPath = iasm.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
 			gadGetPath = localPath + gadGetID + ".Gadget" + langExt + @"\";
-			velrania.File.CreateDirectory(gadGetPath);
+			iasm.File.CreateDirectory(gadGetPath);
 
 			gadGetFile = gadGetPath + gadGetID + ".html";
 
@@ -240,18 +240,18 @@ namespace sydetro.Win.Tool.Gadget
 			string compressFileName = gadGetID + ".Gadget" + langExt + ".zip";
 			// Reuses an existing page first; the local archive is unpacked only when the page is
 			// missing and the archive exists, otherwise the page is fetched from the server.
-			if (!velrania.File.FileExist(gadGetFile, true) && velrania.File.FileExist(OfflinePath + compressFileName, true))
+			if (!iasm.File.FileExist(gadGetFile, true) && iasm.File.FileExist(OfflinePath + compressFileName, true))
 			{
 				// 권한상 굳이 다운로드 할 필요가 없는 경우.....
-				velrania.Zip.UnZip(OfflinePath + compressFileName, velrania.File.GetFilePath(gadGetFile), true, true, false, false);
+				iasm.Zip.UnZip(OfflinePath + compressFileName, iasm.File.GetFilePath(gadGetFile), true, true, false, false);
 			}
 			else
 			{
-				velrania.Net.GetHttpZipFile(gadGetFile, sServerProductRoot, compressFileName, true, FrmShowDialogFlag.showDialog, "", "", true);
+				iasm.Net.GetHttpZipFile(gadGetFile, sServerProductRoot, compressFileName, true, FrmShowDialogFlag.showDialog, "", "", true);
 			}
 			// Whichever branch ran, the window closes when the page is still missing, so later
 			// steps can assume gadGetFile exists.
-			if (!velrania.File.FileExist(gadGetFile, true))
+			if (!iasm.File.FileExist(gadGetFile, true))
             {
 				Close();
 				return;
@@ -301,8 +301,8 @@ namespace sydetro.Win.Tool.Gadget
 			// The timer is stopped while the counters are read and scripts run, so ticks cannot
 			// overlap; it is re-enabled with a fixed 1000 ms interval.
 			TimerMeter.Enabled = false;
-			int cpu_usage = (int)velrania.PerfCounter.GetCpuUsagePercent();
-			int mem_usage = (int)velrania.PerfCounter.GetMemUsagePercent();
+			int cpu_usage = (int)iasm.PerfCounter.GetCpuUsagePercent();
+			int mem_usage = (int)iasm.PerfCounter.GetMemUsagePercent();
 
 			// 실제로 값이 변동 될 경우만 표시하도록...
 			if (last_cpu != cpu_usage || last_mem != mem_usage)

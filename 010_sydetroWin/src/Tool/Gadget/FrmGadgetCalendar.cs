@@ -88,8 +88,8 @@ namespace sydetro.Win.Tool.Gadget
                 lblTitle.Visible = false;
             }
 
-            int pLeft = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
-            int pTop = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
+            int pLeft = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
+            int pTop = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
 
             // Zero or negative saved values, including missing entries, keep the designer
             // position.
@@ -107,12 +107,12 @@ namespace sydetro.Win.Tool.Gadget
         }
         private void FrmGadgetCalendar_Load(object sender, EventArgs e)
         {
-            if (velrania.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
+            if (iasm.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
             {
                 // Moved off screen so the form is not seen while the warning is up and it closes.
                 this.Left = -100000;
                 this.Top = -100000;
-                MessageBox.Show(velrania.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(iasm.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
                 return;
             }
@@ -125,7 +125,7 @@ namespace sydetro.Win.Tool.Gadget
 
         private void init()
         {
-            if (velrania.Language == "en-us") gadGetTitle = "Calendar - velrania Gadget";
+            if (iasm.Language == "en-us") gadGetTitle = "Calendar - velrania Gadget";
             this.Text = gadGetTitle;
             lblTitle.Text = gadGetTitle;
 
@@ -136,8 +136,8 @@ namespace sydetro.Win.Tool.Gadget
 
         private void FrmGadgetCalendar_FormClosing(object sender, FormClosingEventArgs e)
         {
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
         }
 
         private void FrmGadgetCalendar_FormClosed(object sender, FormClosedEventArgs e)
@@ -188,27 +188,27 @@ namespace sydetro.Win.Tool.Gadget
         {
             this.Hide();
             // 파일 존재 여부 확인
-            String gadgetDir = velrania.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
+            String gadgetDir = iasm.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
             // One package for all languages, unlike the weather gadget.
             gadGetPath = gadgetDir + gadGetID + ".Gadget" + @"\";
-            velrania.File.CreateDirectory(gadGetPath);
+            iasm.File.CreateDirectory(gadGetPath);
             gadGetFile = gadGetPath + gadGetID + ".html";
             String URL = sydetro.Type.Var.AppWebProduct + "Component/Gadget/";
             String FileName = gadGetID + ".Gadget" + ".zip";
 
             // The local copy is used only when the page is not installed yet; otherwise the
             // download path runs.
-            if ((!velrania.File.FileExist(gadGetFile, true)) && velrania.File.FileExist(OfflinePath + FileName, true))
+            if ((!iasm.File.FileExist(gadGetFile, true)) && iasm.File.FileExist(OfflinePath + FileName, true))
             {
-                velrania.Zip.UnZip(OfflinePath + FileName, velrania.File.GetFilePath(gadGetFile), true, true, false, false);
+                iasm.Zip.UnZip(OfflinePath + FileName, iasm.File.GetFilePath(gadGetFile), true, true, false, false);
             }
             else
             {
-                velrania.Net.GetHttpZipFile(gadGetFile, URL, FileName, true, sydetro.Type.FrmShowDialogFlag.dialogCompulsionDownload, "", "", true);
+                iasm.Net.GetHttpZipFile(gadGetFile, URL, FileName, true, sydetro.Type.FrmShowDialogFlag.dialogCompulsionDownload, "", "", true);
             }
 
             // Closing covers both a failed unzip and a failed download.
-            if (!velrania.File.FileExist(gadGetFile, true)) { this.Close(); }
+            if (!iasm.File.FileExist(gadGetFile, true)) { this.Close(); }
             else m_br.Navigate(gadGetFile);
         }
 

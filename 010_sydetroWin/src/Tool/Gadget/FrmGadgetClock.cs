@@ -92,8 +92,8 @@ namespace sydetro.Win.Tool.Gadget
             }
             // Positions are stored per host control name, so the same gadget docked in different
             // hosts remembers separate spots.
-            int left = sydetro.ExtensionString.ToInteger(velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left"));
-            int top = sydetro.ExtensionString.ToInteger(velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top"));
+            int left = sydetro.ExtensionString.ToInteger(iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left"));
+            int top = sydetro.ExtensionString.ToInteger(iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top"));
 
             // A stored 0 or a missing value (which converts to 0, hence the > 0 check) keeps the
             // default location.
@@ -108,13 +108,13 @@ namespace sydetro.Win.Tool.Gadget
 
         private void FrmGadgetClock_Load(object sender, EventArgs e)
         {
-            if (sydetro.ExtensionString.ToInteger(velrania.ComputerInfo.GetIEMainVersion()) < 7)
+            if (sydetro.ExtensionString.ToInteger(iasm.ComputerInfo.GetIEMainVersion()) < 7)
             {
                 // The form is moved far off-screen before the warning, so the unusable window is
                 // not seen behind the message box.
                 this.Left = -100000;
                 this.Top = -100000;
-                MessageBox.Show(velrania.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(iasm.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
                 return;
             }
@@ -126,7 +126,7 @@ namespace sydetro.Win.Tool.Gadget
 
         private void init()
         {
-            if (velrania.Language == "en-us") gadGetTitle = "Clock - velrania Gadget";
+            if (iasm.Language == "en-us") gadGetTitle = "Clock - velrania Gadget";
             this.Text = gadGetTitle;
             lblTitle.Text = gadGetTitle;
             Rectangle rect = this.ClientRectangle;
@@ -138,8 +138,8 @@ namespace sydetro.Win.Tool.Gadget
 
         private void FrmGadgetClock_FormClosing(object sender, FormClosingEventArgs e)
         {
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
         }
 
         private void FrmGadgetClock_FormClosed(object sender, FormClosedEventArgs e)
@@ -220,9 +220,9 @@ namespace sydetro.Win.Tool.Gadget
         public void LoadGadget()
         {
             this.Hide();
-            string gadAppPath = velrania.ComputerInfo.GetVELRANIAPath() + "Gadget\\";
+            string gadAppPath = iasm.ComputerInfo.GetVELRANIAPath() + "Gadget\\";
             gadGetPath = gadAppPath + gadGetID + ".Gadget\\";
-            velrania.File.CreateDirectory(gadGetPath);
+            iasm.File.CreateDirectory(gadGetPath);
             gadGetFile = gadGetPath + gadGetID + ".html";
             string httpGadGetPath = sydetro.Type.Var.AppWebProduct + "Component/Gadget/";
             string httpGadGetZip = gadGetID + ".Gadget.zip";
@@ -230,18 +230,18 @@ namespace sydetro.Win.Tool.Gadget
             // Prefer the offline archive only when the cached HTML is missing and the archive
             // exists. Otherwise fall back to the web download, which also runs when the cache is
             // already present.
-            if (!velrania.File.FileExist(gadGetFile, true) && velrania.File.FileExist(OfflinePath + httpGadGetZip, true))
+            if (!iasm.File.FileExist(gadGetFile, true) && iasm.File.FileExist(OfflinePath + httpGadGetZip, true))
             {
-                velrania.Zip.UnZip(OfflinePath + httpGadGetZip, velrania.File.GetFilePath(gadGetFile), true, true, false, false);
+                iasm.Zip.UnZip(OfflinePath + httpGadGetZip, iasm.File.GetFilePath(gadGetFile), true, true, false, false);
             }
             else
             {
-                velrania.Net.GetHttpZipFile(gadGetFile, httpGadGetPath, httpGadGetZip, true, sydetro.Type.FrmShowDialogFlag.DialogOffMessage_MDI, "", "", true);
+                iasm.Net.GetHttpZipFile(gadGetFile, httpGadGetPath, httpGadGetZip, true, sydetro.Type.FrmShowDialogFlag.DialogOffMessage_MDI, "", "", true);
             }
 
             // Whichever source was used, the form closes quietly if no clock HTML exists
             // afterwards, so nothing is navigated and the form is never shown.
-            if (!velrania.File.FileExist(gadGetFile, true))
+            if (!iasm.File.FileExist(gadGetFile, true))
             {
                 Close();
                 return;
@@ -374,7 +374,7 @@ namespace sydetro.Win.Tool.Gadget
                 return;
             }
             string prevName = gadGetPath + "images\\" + path;
-            if (velrania.File.FileExist(prevName, true))
+            if (iasm.File.FileExist(prevName, true))
             {
                 picPreview.Image = Image.FromFile(prevName);
             }

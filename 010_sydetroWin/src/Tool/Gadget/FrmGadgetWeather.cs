@@ -97,8 +97,8 @@ namespace sydetro.Win.Tool.Gadget
                 lblTitle.Visible = false;
             }
 
-            int pLeft = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
-            int pTop = velrania.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
+            int pLeft = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left").ToInteger();
+            int pTop = iasm.Registry.GetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top").ToInteger();
             // Zero or negative saved values, including a missing or unparsable entry, leave the
             // designer position.
             if (pLeft > 0 && pTop > 0 && restoreLastPoint)
@@ -112,13 +112,13 @@ namespace sydetro.Win.Tool.Gadget
 
         private void FrmGadgetWeather_Load(object sender, EventArgs e)
         {
-            if (velrania.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
+            if (iasm.ComputerInfo.GetIEMainVersion().ToInteger() < 7)
             {
                 // Moved far off screen so the form is not seen while the warning is up and it
                 // closes.
                 this.Left = -100000;
                 this.Top = -100000;
-                MessageBox.Show(velrania.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(iasm.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
                 return;
             }    
@@ -133,7 +133,7 @@ namespace sydetro.Win.Tool.Gadget
 
         private void init()
         {
-            if (velrania.Language == "en-us") gadGetTitle = "Weather - velrania Gadget";
+            if (iasm.Language == "en-us") gadGetTitle = "Weather - velrania Gadget";
             this.Text = gadGetTitle;
             lblTitle.Text = gadGetTitle;
 
@@ -146,8 +146,8 @@ namespace sydetro.Win.Tool.Gadget
 
         private void FrmGadgetWeather_FormClosing(object sender, FormClosingEventArgs e)
         {
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
-            velrania.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Left", this.Left.ToString());
+            iasm.Registry.SetValue("velraniaGadget." + gadGetID, addedTargetparentName + "Top", this.Top.ToString());
         }
 
         private void FrmGadgetWeather_FormClosed(object sender, FormClosedEventArgs e)
@@ -233,10 +233,10 @@ namespace sydetro.Win.Tool.Gadget
             String m_subJuso = "";
             // Any non-empty language selects the ".en-us" package, e.g.
             // "Weather.Gadget.en-us.zip".
-            if (velrania.Language != "") { m_subJuso = ".en-us"; }
-            String gadgetDir = velrania.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
+            if (iasm.Language != "") { m_subJuso = ".en-us"; }
+            String gadgetDir = iasm.ComputerInfo.GetVELRANIAPath() + @"Gadget\";
             gadGetPath = gadgetDir + gadGetID + ".Gadget" + m_subJuso + @"\";
-            velrania.File.CreateDirectory(gadGetPath);
+            iasm.File.CreateDirectory(gadGetPath);
             gadGetFile = gadGetPath + gadGetID + ".html";
             gadGetFileSetting = gadGetPath + "settings.html";
             String URL = sydetro.Type.Var.AppWebProduct + "Component/Gadget/";
@@ -244,17 +244,17 @@ namespace sydetro.Win.Tool.Gadget
 
             // The local copy is used only when the page is not installed yet; in every other case
             // the download path runs.
-            if ((!velrania.File.FileExist(gadGetFile, true)) && velrania.File.FileExist(OfflinePath + FileName, true))
+            if ((!iasm.File.FileExist(gadGetFile, true)) && iasm.File.FileExist(OfflinePath + FileName, true))
             {
-                velrania.Zip.UnZip(OfflinePath + FileName, velrania.File.GetFilePath(gadGetFile), true, true, false, false);
+                iasm.Zip.UnZip(OfflinePath + FileName, iasm.File.GetFilePath(gadGetFile), true, true, false, false);
             }
             else
             {
-                velrania.Net.GetHttpZipFile(gadGetFile, URL, FileName, true, sydetro.Type.FrmShowDialogFlag.dialogCompulsionDownload, "", "", true);
+                iasm.Net.GetHttpZipFile(gadGetFile, URL, FileName, true, sydetro.Type.FrmShowDialogFlag.dialogCompulsionDownload, "", "", true);
             }
 
             // Closing here covers both a failed unzip and a failed download.
-            if (!velrania.File.FileExist(gadGetFile, true)) { this.Close(); }
+            if (!iasm.File.FileExist(gadGetFile, true)) { this.Close(); }
             else
             {
                 m_br.Navigate(gadGetFile);

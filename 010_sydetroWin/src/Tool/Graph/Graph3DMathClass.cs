@@ -992,7 +992,7 @@ namespace sydetro.Win.Tool.Graph
         public void GraphAreaPartZoom(System.Windows.Forms.Padding Margin)
         {
             // Fits the projected box corners plus a margin into the client area.
-            var Rect = velrania.MathEx.Point_RectPointofRange(EdgePoints());
+            var Rect = iasm.MathEx.Point_RectPointofRange(EdgePoints());
             var Width = Rect.Width + Margin.Horizontal;
             var Height = Rect.Height + Margin.Vertical;
             var X = Rect.Left - Margin.Left;

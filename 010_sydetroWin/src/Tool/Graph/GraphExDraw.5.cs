@@ -1,4 +1,3 @@
-using velrania;
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
@@ -469,23 +468,23 @@ namespace sydetro.Win.Tool.Graph
 
                 // The returned points lie on the circumference itself, regardless of where the
                 // tick is aligned.
-                PointF ep = MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle, AngleOffSet);
+                PointF ep = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle, AngleOffSet);
                 ret.Add(ep);
 
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Both:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
 
                         break;
                     case GraphEllipseAlignments.Inside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Outside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -524,21 +523,21 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double ts = AngleOneUnit * i;
-                PointF ep = MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle);
+                PointF ep = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Both:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle);
 
                         break;
                     case GraphEllipseAlignments.Inside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.Outside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle);
                         break;
                 }
 
@@ -601,22 +600,22 @@ namespace sydetro.Win.Tool.Graph
                 // MINDATETIME plus one step.
                 if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime) incDate = incDate.AddTicks(IncTicks);
 
-                PointF ep = MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle, AngleOffSet);
+                PointF ep = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle, AngleOffSet);
                 ret.Add(ep);
 
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Both:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, -radiusVal, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Outside:
-                        p1 = MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
-                        p2 = MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        p1 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, radiusVal, Rulerinfo.StartAngle, AngleOffSet);
+                        p2 = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -649,7 +648,7 @@ namespace sydetro.Win.Tool.Graph
                     if (ExtensionString.IsNullOrEmpty(Value)) continue;
                     // The label is placed TextOffset (scaled by Zoom) outward from the
                     // circumference. Unlike the tick, it does not apply AngleOffSet.
-                    PointF txt_s = MathEx.Ellipse_PointFCircum(GraphArea, ts, TextInfo.TextOffset * Zoom, Rulerinfo.StartAngle);
+                    PointF txt_s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, TextInfo.TextOffset * Zoom, Rulerinfo.StartAngle);
 
                     //각도별로 텍스트 회전처리
                     if (Rulerinfo.StartAngle == AngleStart.Left) TextInfo.Angle = ts;

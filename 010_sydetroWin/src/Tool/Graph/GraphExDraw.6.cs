@@ -1,4 +1,3 @@
-using velrania;
 using sydetro;
 using sydetro.Type;
 using System;
@@ -115,16 +114,16 @@ namespace sydetro.Win.Tool.Graph
                         case GraphEllipseAlignments.out_radialIn:
                             // A positive offset goes inward and a negative offset goes outward
                             // from the ellipse edge. The two points together span the tick.
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.out_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.in_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
                             break;
                         default:
                             break;
@@ -138,16 +137,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.out_radialIn:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.out_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.in_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
                             break;
                         default:
                             break;
@@ -239,16 +238,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.out_radialIn:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.out_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.in_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, largeEllipseRulerRadius, LargeRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, LargeRulerinfo.StartAngle);
                             break;
                         default:
                             break;
@@ -264,16 +263,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.out_radialIn:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.out_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, -smallRulerRadius, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.in_radial:
-                            st = MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
-                            ed = MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
+                            st = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, smallRulerRadius, SmallRulerinfo.StartAngle);
+                            ed = iasm.MathEx.Ellipse_PointFCircum(GraphArea, angle, 0.0, SmallRulerinfo.StartAngle);
                             break;
                         default:
                             break;
@@ -334,18 +333,18 @@ namespace sydetro.Win.Tool.Graph
                 switch (EllipseRuler.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.out_radialIn:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, EllipseRuler.StartAngle);
                         break;
                     case GraphEllipseAlignments.out_radial:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, -rulerRadius, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, -rulerRadius, EllipseRuler.StartAngle);
                         break;
                     case GraphEllipseAlignments.in_radial:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
                         break;
                 }
                 // Labels are placed at TextOffset (scaled by Zoom) from the edge. The tick point
                 // st computed above does not move them.
-                PointF dp = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, (double)(Info.TextOffset * this.Zoom), EllipseRuler.StartAngle);//each PointDraw Text Offset point
+                PointF dp = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, (double)(Info.TextOffset * this.Zoom), EllipseRuler.StartAngle);//each PointDraw Text Offset point
 
                 // The text is rotated to follow the radius. A fixed quarter-turn is added per
                 // StartAngle, so the labels stay aligned with the oriented half circle.
@@ -410,13 +409,13 @@ namespace sydetro.Win.Tool.Graph
                 switch (EllipseRuler.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.out_radialIn:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
                         break;
                     case GraphEllipseAlignments.out_radial:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, -rulerRadius, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, -rulerRadius, EllipseRuler.StartAngle);
                         break;
                     case GraphEllipseAlignments.in_radial:
-                        st = MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
+                        st = iasm.MathEx.Ellipse_PointFCircum(this.GraphArea, angle, rulerRadius, EllipseRuler.StartAngle);
                         break;
                 }
                 if (ActionIF != null) ActionIF.Invoke(gr, i, EllipseRuler.EllipseRulerCounter, Datas[i], st, (float)angle);
@@ -442,12 +441,12 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.In:
-                    rPoint = MathEx.Point_NextPointF(this.GraphCenter, rangle, rlength,AngleStart.In_top,AngleOffSet);
+                    rPoint = iasm.MathEx.Point_NextPointF(this.GraphCenter, rangle, rlength,AngleStart.In_top,AngleOffSet);
                     break;
                 case EllipseDirection.Out:
                     // Out mirrors the angle across the half circle, so 45 degrees becomes 135
                     // degrees and the direction of travel reverses.
-                    rPoint = MathEx.Point_NextPointF(this.GraphCenter, 180 - rangle, rlength, AngleStart.In_top, AngleOffSet);
+                    rPoint = iasm.MathEx.Point_NextPointF(this.GraphCenter, 180 - rangle, rlength, AngleStart.In_top, AngleOffSet);
                     break;
             }
             return rPoint;
@@ -468,10 +467,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.In:
-                    rPoint = MathEx.Point_NextPointF(Start, rangle, rlength, AngleStart.In_top, AngleOffSet);
+                    rPoint = iasm.MathEx.Point_NextPointF(Start, rangle, rlength, AngleStart.In_top, AngleOffSet);
                     break;
                 case EllipseDirection.Out:
-                    rPoint = MathEx.Point_NextPointF(Start, 180 - rangle, rlength, AngleStart.In_top, AngleOffSet);
+                    rPoint = iasm.MathEx.Point_NextPointF(Start, 180 - rangle, rlength, AngleStart.In_top, AngleOffSet);
                     break;
             }
             return rPoint;

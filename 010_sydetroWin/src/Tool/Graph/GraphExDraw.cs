@@ -14,7 +14,7 @@ namespace sydetro.Win.Tool.Graph {
     /// scroll offset and origin corner all come from CreateData, so every conversion reflects the
     /// state of the last CreateData call.
     /// </summary>
-    public class GraphExDraw {
+    public partial class GraphExDraw {
         /// <summary>
         /// 指定的可以畫範圍
         /// </summary>

@@ -6,15 +6,8 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 
-using velrania;
-using velrania.Units;
-using velrania.Service;
-using velrania.DB;
 using sydetro.Type;
 using sydetro.Base;
-using sydetro.DBService;
-using sydetro.DBService.Web;
-using sydetro.DBService.Local;
 
 using AForge.Imaging;
 using AForge.Imaging.Filters;
@@ -115,18 +108,18 @@ namespace sydetro.Win.Tool.Graph
                         case GraphEllipseAlignments.In:
                             // In: start LRH outward from the rim and end LRH inward, centred on
                             // the ellipse.
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Align:
                             // Align: start on the rim and run the full length inward.
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Out:
                             // Out: start the full length outward and end on the rim.
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
                             break;
                     }
                 }
@@ -138,16 +131,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.In:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Align:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Out:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
                             break;
                     }
                 }
@@ -237,16 +230,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.In:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Align:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Out:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, LargeRulerinfo.StartAngle, 0);
                             break;
                     }
                     // The callback runs after the end points are computed; this overload never
@@ -261,16 +254,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.In:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Align:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -SRH, SmallRulerinfo.StartAngle, 0);
                             break;
                         case GraphEllipseAlignments.Out:
-                            s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
-                            e = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
+                            s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, SRH, SmallRulerinfo.StartAngle, 0);
+                            e = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, SmallRulerinfo.StartAngle, 0);
                             break;
                     }
                     // Small ticks report false as the last argument so the callback can tell them
@@ -327,15 +320,15 @@ namespace sydetro.Win.Tool.Graph
                 switch (LargeRulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.In:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
                         break;
                     case GraphEllipseAlignments.Align:
                         // Align puts the label the full length inside the rim, In and Out half or
                         // the full length outside.
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, 0);
                         break;
                     case GraphEllipseAlignments.Out:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, 0);
                         break;
                 }
 
@@ -398,13 +391,13 @@ namespace sydetro.Win.Tool.Graph
                 switch (LargeRulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.In:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Align:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -LRH, LargeRulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Out:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, LRH, LargeRulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -429,11 +422,11 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.Clock:
-                    r = velrania.MathEx.Point_NextPointF(GraphCenter, Angle, Length * Zoom, AngleDirect, AngleOffSet);
+                    r = iasm.MathEx.Point_NextPointF(GraphCenter, Angle, Length * Zoom, AngleDirect, AngleOffSet);
                     break;
                 case EllipseDirection.CounterClock:
                     // Counter-clockwise mirrors the angle, so 90 becomes 270.
-                    r = velrania.MathEx.Point_NextPointF(GraphCenter, 360 - Angle, Length * Zoom, AngleDirect, AngleOffSet);
+                    r = iasm.MathEx.Point_NextPointF(GraphCenter, 360 - Angle, Length * Zoom, AngleDirect, AngleOffSet);
                     break;
                 // Any other direction returns an empty PointF, the origin.
                 default:
@@ -457,10 +450,10 @@ namespace sydetro.Win.Tool.Graph
                 // pairs must stay opposite to those in DrawEllipsecCalCulPoint for a round trip to
                 // hold.
                 case EllipseDirection.CounterClock:
-                    r = velrania.MathEx.Point_GradeAngle(GraphCenter, DataPoint, AngleDirect, AngleCourse.Right, AngleOffSet);
+                    r = iasm.MathEx.Point_GradeAngle(GraphCenter, DataPoint, AngleDirect, AngleCourse.Right, AngleOffSet);
                     break;
                 case EllipseDirection.Clock:
-                    r = velrania.MathEx.Point_GradeAngle(GraphCenter, DataPoint, AngleDirect, AngleCourse.Left, AngleOffSet);
+                    r = iasm.MathEx.Point_GradeAngle(GraphCenter, DataPoint, AngleDirect, AngleCourse.Left, AngleOffSet);
                     break;
                 // Any other direction returns 0.
                 default:
@@ -512,21 +505,21 @@ namespace sydetro.Win.Tool.Graph
                 double a = Angle * (i) + 180.0;
                 // The rim point without offset is returned so callers can place their own marks on
                 // the ticks.
-                PointF Px = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, Rulerinfo.StartAngle, AngleOffSet);
+                PointF Px = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, Rulerinfo.StartAngle, AngleOffSet);
                 rList.Add(Px);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.In:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Align:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Out:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, a, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -567,21 +560,21 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double cAngle = Angle * (i) + 180.0;
-                PointF px = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, Rulerinfo.StartAngle, AngleOffSet);
+                PointF px = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, Rulerinfo.StartAngle, AngleOffSet);
 
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.In:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Align:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Out:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -640,21 +633,21 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double cAngle = Angle * (i) + 180.0;
-                PointF Px = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, Rulerinfo.StartAngle, AngleOffSet);
+                PointF Px = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, Rulerinfo.StartAngle, AngleOffSet);
                 rList.Add(Px);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.In:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Align:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, -H, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Out:
-                        s = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
-                        d = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        s = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, H, Rulerinfo.StartAngle, AngleOffSet);
+                        d = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
                 gr.DrawLine(Rulerinfo.EllipseRulerPenStyle, s, d);
@@ -688,7 +681,7 @@ namespace sydetro.Win.Tool.Graph
                         if (!ExtensionString.IsNullOrEmpty(viewText))
                         {
                             // 문자열위치 찾기
-                            PointF p = velrania.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, TextInfo.TextOffset * Zoom, Rulerinfo.StartAngle, 0);
+                            PointF p = iasm.MathEx.Ellipse_PointFCircum(GraphArea, cAngle, TextInfo.TextOffset * Zoom, Rulerinfo.StartAngle, 0);
 
                             // 문자열 각도 설정하기
                             if (Rulerinfo.StartAngle == sydetro.Type.AngleStart.N) TextInfo.Angle = cAngle;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using velrania;
 using sydetro.Type;
 
 
@@ -2441,23 +2440,23 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double Ellipse_Angle = SegTick * i;
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
                         // The third argument is the radial offset from the rim. Positive points
                         // outward and negative inward, per the Inner and OffScreen pairs below.
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
                 gr.DrawLine(Rulerinfo.EllipseRulerPenStyle, Start, End);
@@ -2500,20 +2499,20 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double Ellipse_Angle = SegTick * i;
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength,Rulerinfo.StartAngle);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength,Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle);
                         break;
                 }
                 if (ActionIF != null)
@@ -2580,21 +2579,21 @@ namespace sydetro.Win.Tool.Graph
                 if (DataValue.RullerDisplayType == RullerDisplayTypes.Times)
                     sTime = sTime.AddTicks(OnyUnitTicks);
 
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -2624,7 +2623,7 @@ namespace sydetro.Win.Tool.Graph
                         {
                             // Labels are placed without AngleOffSet, so with a nonzero offset they
                             // sit apart from their ticks.
-                            Point Gp = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, TextInfo.TextOffset, Rulerinfo.StartAngle);
+                            Point Gp = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, TextInfo.TextOffset, Rulerinfo.StartAngle);
 
                             // Rotates the label to follow the tick. This writes into the caller's
                             // TextInfo, and the last angle stays set after the call.
@@ -2719,16 +2718,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
                             break;
                     }
 
@@ -2740,16 +2739,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
                             break;
                     }
 
@@ -2833,16 +2832,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
                             break;
                     }
                     if (ActionIF != null)
@@ -2855,16 +2854,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
                             break;
                     }
 
@@ -2921,17 +2920,17 @@ namespace sydetro.Win.Tool.Graph
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                 }
 
-                Point MarginPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Info.TextMargin, Rulerinfo.StartAngle);
+                Point MarginPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Info.TextMargin, Rulerinfo.StartAngle);
                 // Mutates the caller's Info.Angle for each label.
                 if (Rulerinfo.StartAngle == AngleStart.T00) Info.Angle = Ellipse_Angle;
                 if (Rulerinfo.StartAngle == AngleStart.T90) Info.Angle = Ellipse_Angle + 90;
@@ -2986,13 +2985,13 @@ namespace sydetro.Win.Tool.Graph
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength,Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
                 if (ActionIF != null) ActionIF(gr, i, Rulerinfo.EllipseRulerCounter, Datas[i], End, Ellipse_Angle);
@@ -3011,10 +3010,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.CW:
-                    Pt = MathEx.Point_NextPoint(GraphCenter, Angle, Length, AngleDirect, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, Angle, Length, AngleDirect, AngleOffSet);
                     break;
                 case EllipseDirection.CCW:
-                    Pt = MathEx.Point_NextPoint(GraphCenter, 360 - Angle, Length, AngleDirect, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, 360 - Angle, Length, AngleDirect, AngleOffSet);
                     break;
             }
             return Pt;
@@ -3057,21 +3056,21 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double Ellipse_Angle = (SegTick * i) + 180;
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
                 gr.DrawLine(Rulerinfo.EllipseRulerPenStyle, Start, End);
@@ -3113,20 +3112,20 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double Ellipse_Angle = (SegTick * i) + 180;
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
                 if (ActionIF != null)
@@ -3190,21 +3189,21 @@ namespace sydetro.Win.Tool.Graph
             {
                 double Ellipse_Angle = (SegTick * i) + 180;
 
-                Point GridPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
+                Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
+                        Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle, AngleOffSet);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, Rulerinfo.StartAngle, AngleOffSet);
                         break;
                 }
 
@@ -3229,7 +3228,7 @@ namespace sydetro.Win.Tool.Graph
                         }
                         if (!Finalstr.IsNullOrEmpty())
                         {
-                            Point Gp = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, TextInfo.TextOffset, Rulerinfo.StartAngle);
+                            Point Gp = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, TextInfo.TextOffset, Rulerinfo.StartAngle);
 
                             if (Rulerinfo.StartAngle == AngleStart.T00) TextInfo.Angle = Ellipse_Angle;
                             if (Rulerinfo.StartAngle == AngleStart.T90) TextInfo.Angle = Ellipse_Angle + 90;
@@ -3321,16 +3320,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
                             break;
                     }
 
@@ -3342,16 +3341,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
                             break;
                     }
 
@@ -3435,16 +3434,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (LargeRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, LargeOffscreenEndLength, LargeRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, LargeRulerinfo.StartAngle);
                             break;
                     }
                     if (ActionIF != null)
@@ -3457,16 +3456,16 @@ namespace sydetro.Win.Tool.Graph
                     switch (SmallRulerinfo.EllipseRulerAlignment)
                     {
                         case GraphEllipseAlignments.Middle:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.Inner:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
                             break;
                         case GraphEllipseAlignments.OffScreen:
-                            Start = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
-                            End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
+                            Start = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, SmallOffscreenEndLength, SmallRulerinfo.StartAngle);
+                            End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, 0, SmallRulerinfo.StartAngle);
                             break;
                     }
 
@@ -3520,17 +3519,17 @@ namespace sydetro.Win.Tool.Graph
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                 }
 
-                Point MarginPoint = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Info.TextMargin, Rulerinfo.StartAngle);
+                Point MarginPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Info.TextMargin, Rulerinfo.StartAngle);
                 if (Rulerinfo.StartAngle == AngleStart.T00) Info.Angle = Ellipse_Angle;
                 if (Rulerinfo.StartAngle == AngleStart.T90) Info.Angle = Ellipse_Angle + 90;
                 if (Rulerinfo.StartAngle == AngleStart.T180) Info.Angle = Ellipse_Angle + 180;
@@ -3583,13 +3582,13 @@ namespace sydetro.Win.Tool.Graph
                 switch (Rulerinfo.EllipseRulerAlignment)
                 {
                     case GraphEllipseAlignments.Middle:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.Inner:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, -OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                     case GraphEllipseAlignments.OffScreen:
-                        End = MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
+                        End = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, OffscreenEndLength, Rulerinfo.StartAngle);
                         break;
                 }
                 if (ActionIF != null) ActionIF(gr, i, Rulerinfo.EllipseRulerCounter, Datas[i], End, (float)Ellipse_Angle);
@@ -3613,10 +3612,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.CW:
-                    Pt = MathEx.Point_NextPoint(GraphCenter, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
                     break;
                 case EllipseDirection.CCW:
-                    Pt = MathEx.Point_NextPoint(GraphCenter, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
                     break;
             }
             return Pt;
@@ -3630,10 +3629,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.CW:
-                    Pt = MathEx.Point_NextPoint(Start, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(Start, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
                     break;
                 case EllipseDirection.CCW:
-                    Pt = MathEx.Point_NextPoint(Start, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(Start, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
                     break;
             }
             return Pt;

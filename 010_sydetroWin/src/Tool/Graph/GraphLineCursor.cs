@@ -482,7 +482,7 @@ namespace sydetro.Win.Tool.Graph
             foreach (var cx in FindCursorData)
             {
                 //각각의 커서끼리의 길이가 가장 작은것을 fix 해야함. 
-                var ret = velrania.MathEx.Point_LengthFromPoint(new System.Windows.Point(pt.X, pt.Y), new System.Windows.Point(cx.CursorPos.X, cx.CursorPos.Y));
+                var ret = iasm.MathEx.Point_LengthFromPoint(new System.Windows.Point(pt.X, pt.Y), new System.Windows.Point(cx.CursorPos.X, cx.CursorPos.Y));
                 // A point at exactly zero distance is skipped, so a candidate under the probe
                 // itself is never chosen.
                 if (ret == 0) continue;

@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Collections.Specialized;
 
-using talroRo;
-using velrania;
 namespace sydetro.Win.Tool.Skin {
     /// <summary>
     /// Bar made of three child images: imgFirst and imgLast keep their natural size, imgCenter
@@ -337,19 +335,19 @@ namespace sydetro.Win.Tool.Skin {
 
             PictureBox a = anyLoadedImage();
 
-            if (velrania.Identify.IsNumber(WidthPoint)) {
+            if (iasm.Identify.IsNumber(WidthPoint)) {
                 this.Width = WidthPoint.ToInteger();
             }
 
-            if (velrania.Identify.IsNumber(HeightPoint)) {
+            if (iasm.Identify.IsNumber(HeightPoint)) {
                 this.Height = HeightPoint.ToInteger();
             }
 
-            if (velrania.Identify.IsNumber(TopPoint)) {
+            if (iasm.Identify.IsNumber(TopPoint)) {
                 this.Top = TopPoint.ToInteger();
             }
 
-            if (velrania.Identify.IsNumber(LeftPoint)) {
+            if (iasm.Identify.IsNumber(LeftPoint)) {
                 this.Left = LeftPoint.ToInteger();
             }
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using velrania;
-using velrania.Object;
 using sydetro.Type;
 using sydetro.Events;
 
@@ -1030,19 +1028,19 @@ namespace sydetro.Win.Tool.Skin
 
 				// Only numeric values are applied; "*" or an empty value keeps the current size or
 				// position.
-				if (Identify.IsNumber(WidthPoint)) 
+				if (iasm.Identify.IsNumber(WidthPoint)) 
 				{
 					this.Width = WidthPoint.ToInteger();
 				}
-				if (Identify.IsNumber(HeightPoint)) 
+				if (iasm.Identify.IsNumber(HeightPoint)) 
 				{
 					this.Height = HeightPoint.ToInteger();
 				}
-				if (Identify.IsNumber(TopPoint)) 
+				if (iasm.Identify.IsNumber(TopPoint)) 
 				{
 					this.Top = TopPoint.ToInteger();	
 				}
-				if (Identify.IsNumber(LeftPoint)) 
+				if (iasm.Identify.IsNumber(LeftPoint)) 
 				{
 					this.Left = LeftPoint.ToInteger();
 				}

@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using velrania;
 using sydetro.Type;
 using System.Data.SqlClient;
 using sydetro;
-using sydetro.Control;
 using sydetro.Win.Tool.Skin;
 using sydetro.Win;
 

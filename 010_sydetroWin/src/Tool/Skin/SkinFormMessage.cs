@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using velrania;
 using sydetro.Type;
 using System.Data.SqlClient;
 using sydetro;
-using sydetro.Control;
 using sydetro.Win.Tool.Skin;
 using sydetro.Win;
 
@@ -181,19 +179,19 @@ namespace sydetro.Win.Tool.Skin
 
             // Only numeric values are applied. For example, "*" leaves the width unchanged, while
             // "300" sets it to 300 pixels.
-            if (velrania.Identify.IsNumber(WidthPoint))
+            if (iasm.Identify.IsNumber(WidthPoint))
             {
                 this.Width = WidthPoint.ToInteger();
             }
-            if (velrania.Identify.IsNumber(HeightPoint))
+            if (iasm.Identify.IsNumber(HeightPoint))
             {
                 this.Height = HeightPoint.ToInteger();
             }
-            if (velrania.Identify.IsNumber(TopPoint))
+            if (iasm.Identify.IsNumber(TopPoint))
             {
                 this.Top = TopPoint.ToInteger();
             }
-            if (velrania.Identify.IsNumber(LeftPoint))
+            if (iasm.Identify.IsNumber(LeftPoint))
             {
                 this.Left = LeftPoint.ToInteger();
             }

@@ -237,7 +237,7 @@ namespace sydetro.Win.Tool.Skin
 			if (releasePath == "") return;
 			// A number sets the size directly; "*" takes it from the loaded image; any other value
 			// leaves the current size as it is.
-			if (sydetro.Type.velrania.Identify.IsNumber(WidthPoint))
+			if (sydetro.iasm.Identify.IsNumber(WidthPoint))
 			{
 				this.Width = WidthPoint.ToInteger();
 			}
@@ -249,7 +249,7 @@ namespace sydetro.Win.Tool.Skin
 				}
 			}
 			
-			if (sydetro.Type.velrania.Identify.IsNumber(HeightPoint))
+			if (sydetro.iasm.Identify.IsNumber(HeightPoint))
 			{
 				this.Height = HeightPoint.ToInteger();
 			}
@@ -260,11 +260,11 @@ namespace sydetro.Win.Tool.Skin
 					this.Height = TargetImage.Height;
 				}
 			}
-			if (sydetro.Type.velrania.Identify.IsNumber(TopPoint))
+			if (sydetro.iasm.Identify.IsNumber(TopPoint))
 			{
 				this.Top = TopPoint.ToInteger();
 			}
-			if (sydetro.Type.velrania.Identify.IsNumber(LeftPoint))
+			if (sydetro.iasm.Identify.IsNumber(LeftPoint))
 			{
 				this.Left = LeftPoint.ToInteger();
 			}

@@ -223,7 +223,7 @@ namespace sydetro.Win.Tool.Skin
 		public void ReAlignControl()
 		{
 			if (releasePath == "") return;
-			if (sydetro.Type.velrania.Identify.IsNumber(WidthPoint))
+			if (sydetro.iasm.Identify.IsNumber(WidthPoint))
 			{
 				this.Width = WidthPoint.ToInteger();
 			}
@@ -234,7 +234,7 @@ namespace sydetro.Win.Tool.Skin
 				if (this.BackgroundImage != null) this.Width = this.BackgroundImage.Width;
 			}
 			
-			if (sydetro.Type.velrania.Identify.IsNumber(HeightPoint))
+			if (sydetro.iasm.Identify.IsNumber(HeightPoint))
 			{
 				this.Height = HeightPoint.ToInteger();
 			}
@@ -242,11 +242,11 @@ namespace sydetro.Win.Tool.Skin
 			{
 				if (this.BackgroundImage != null) this.Height = this.BackgroundImage.Height;
 			}
-			if (sydetro.Type.velrania.Identify.IsNumber(TopPoint))
+			if (sydetro.iasm.Identify.IsNumber(TopPoint))
 			{
 				this.Top = TopPoint.ToInteger();
 			}
-			if (sydetro.Type.velrania.Identify.IsNumber(LeftPoint))
+			if (sydetro.iasm.Identify.IsNumber(LeftPoint))
 			{
 				this.Left = LeftPoint.ToInteger();
 			}

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Drawing;
 using System.ComponentModel.Design;
-using velrania;
 using sydetro.Type;
 
 namespace sydetro.Win.Tool.Skin
@@ -347,12 +346,12 @@ namespace sydetro.Win.Tool.Skin
 			}
 
 			// Blank or non-numeric coordinates leave that axis where the designer put it.
-			if (velrania.Identify.IsNumber(this.TopPoint))
+			if (iasm.Identify.IsNumber(this.TopPoint))
 			{
 				this.Top = this.TopPoint.ToInteger();
 			}
 
-			if (velrania.Identify.IsNumber(this.LeftPoint))
+			if (iasm.Identify.IsNumber(this.LeftPoint))
 			{
 				this.Left = this.LeftPoint.ToInteger();
 			}

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.DB;
-using sydetro.Win.Tool.Util;
 using sydetro.Events;
 
 namespace sydetro.Win.Tool.UI

@@ -6,7 +6,6 @@ using System.Data;
 using System.Collections.Generic;
 using sydetro.Type;
 using sydetro.Events;
-using sydetro.Controls;
 using sydetro.Win.Forms;
 using sydetro.Win.Tool;
 

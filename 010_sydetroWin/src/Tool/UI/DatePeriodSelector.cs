@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using sydetro.iasm;
 using sydetro.Type;
-using sydetro.Win.Tool.Service;
-using sydetro.ixlaVel;
 
 namespace sydetro.Win.Tool.UI
 {
@@ -532,7 +529,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public DateTime[] SetDataByPrevData(int Prev)
         {
-            var rs = Chart.SetDataByPrevData(DateType, Prev);
+            var rs = iasm.Chart.SetDataByPrevData(DateType, Prev);
             System.Type retType = typeof(DateTime);
 
             switch (DateType)

@@ -1,5 +1,4 @@
 using sydetro.Events;
-using sydetro.velrania;
 using sydetro.Type;
 using System;
 using System.Drawing;
@@ -75,7 +74,7 @@ namespace sydetro.Win.Tool.UI
         }
         public void LoadFolder()
         {
-            if (m_RootFolder == "") m_RootFolder = Module.AppPath();
+            if (m_RootFolder == "") m_RootFolder = iasm.Module.AppPath();
             MakeFolder(m_RootFolder);
         }
 
@@ -128,7 +127,7 @@ namespace sydetro.Win.Tool.UI
                         MakeFolder(txt);
                     }
                 }
-                else if (item.SubItems[1].Text == Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "Folder" || item.SubItems[1].Text == "")
+                else if (item.SubItems[1].Text == iasm.Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "Folder" || item.SubItems[1].Text == "")
                 {
                     // lblTitle always holds the current folder ending in a backslash, and column 2
                     // holds only the entry name, so joining them gives the full path.
@@ -165,7 +164,7 @@ namespace sydetro.Win.Tool.UI
             item.BackColor = Color.White;
             item.Font = fnt;
             item.SubItems.Add("..");
-            item.SubItems.Add(Module.GetVelraniaResource("__IAS_0158", "상위폴더로"));
+            item.SubItems.Add(iasm.Module.GetVelraniaResource("__IAS_0158", "상위폴더로"));
             listFile.Items.Add(item);
 
             // Folders are added before files so the parent entry and subfolders always sit at the
@@ -177,7 +176,7 @@ namespace sydetro.Win.Tool.UI
                 // The backslash is appended before GetFileLastPath so the last folder name can be
                 // taken from a trailing-separator path.
                 string _full = folders[i].AddRight("\\");
-                string _lastpath = velrania.File.GetFileLastPath(_full);
+                string _lastpath = iasm.File.GetFileLastPath(_full);
                 item = new ListViewItem((listFile.Items.Count + 1).ToString(), 1);
                 item.ForeColor = Color.Black;
                 item.BackColor = Color.White;
@@ -193,14 +192,14 @@ namespace sydetro.Win.Tool.UI
             for (int i = 0; i < files.Length; i++)
             {
                 string _full = files[i];
-                string FileName = velrania.File.GetFileName(_full);
+                string FileName = iasm.File.GetFileName(_full);
 
                 item = new ListViewItem((listFile.Items.Count + 1).ToString(), 2);
                 item.ForeColor = Color.Black;
                 item.BackColor = Color.Ivory;
 
                 item.Font = fnt_file;
-                item.SubItems.Add(Module.GetVelraniaResource("__IAS_0159", "파일"));
+                item.SubItems.Add(iasm.Module.GetVelraniaResource("__IAS_0159", "파일"));
                 item.SubItems.Add(FileName);
                 listFile.Items.Add(item);
             }
@@ -240,7 +239,7 @@ namespace sydetro.Win.Tool.UI
                         this.OnSelectedItemChange(SelectorFileType.ParentFolder, txt);
                     }
                 }
-                else if (item.SubItems[1].Text == Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "")
+                else if (item.SubItems[1].Text == iasm.Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "")
                 {
                     string txt = lblTitle.Text.AddRight("\\") + item.SubItems[2].Text;
                     if (isDoubleClick)

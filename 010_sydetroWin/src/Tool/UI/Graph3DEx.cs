@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using sydetro.Type;
-using sydetro.Base.UI;
 using System.Drawing;
 using sydetro.Win.Tool.Graph;
-using sydetro.velrania;
 
 namespace sydetro.Win.Tool.UI
 {
@@ -637,7 +635,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public void SaveImage()
         {
-            Picture.SaveImage(this);
+            iasm.Picture.SaveImage(this);
         }
 
         #endregion
@@ -782,7 +780,7 @@ namespace sydetro.Win.Tool.UI
 
             // The control is captured again for every page, so the printed picture is whatever is
             // on screen at print time. The bitmap is disposed at the end of this method.
-            Bitmap _image = Picture.CaptureControl(this);
+            Bitmap _image = iasm.Picture.CaptureControl(this);
 
             switch (IsFullSrceen)
             {
@@ -799,7 +797,7 @@ namespace sydetro.Win.Tool.UI
                     // AutoFit scales the capture into the margin area and then centres it. For
                     // example, an 800x600 area with a scaled size of 800x450 gives a start of (0,
                     // 75) from the margin corner.
-                    RECTPICTURE _size = Picture.GetPhotoWidth(_printArea.Width, _printArea.Height, _image.Width, _image.Height, true, false);
+                    RECTPICTURE _size = iasm.Picture.GetPhotoWidth(_printArea.Width, _printArea.Height, _image.Width, _image.Height, true, false);
                     int _startX = (Math.Abs(_printArea.Width - _size.Width) / 2);
                     int _startY = (Math.Abs(_printArea.Height - _size.Height) / 2);
                     e.Graphics.DrawImage(_image, e.MarginBounds.Location.X + _startX, e.MarginBounds.Location.Y + _startY, _size.Width, _size.Height);
@@ -831,7 +829,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public void CopyClipBoard()
         {
-            Bitmap _tBm = Picture.CaptureControl(this);
+            Bitmap _tBm = iasm.Picture.CaptureControl(this);
             // If the capture returns null, nothing is placed on the clipboard. Otherwise the
             // bitmap is disposed right after it is handed over.
             if (_tBm != null)

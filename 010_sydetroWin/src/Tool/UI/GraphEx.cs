@@ -1,4 +1,3 @@
-using sydetro.iasm;
 using sydetro.Type;
 using System;
 using System.Drawing;
@@ -475,7 +474,7 @@ namespace sydetro.Win.Tool.UI
 		//畫面ScreenShot而保存圖片
 		public void SaveImage()
 		{
-			Picture.SaveImage(this);
+			iasm.Picture.SaveImage(this);
 		}
 
 		#region 列印函式                
@@ -617,7 +616,7 @@ namespace sydetro.Win.Tool.UI
 			e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 			e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
-			Bitmap bmp = Picture.CaptureControl(this);
+			Bitmap bmp = iasm.Picture.CaptureControl(this);
 			if (DrawingPrintMode == null)
 			{
 				switch (IsFullSrceen)
@@ -632,7 +631,7 @@ namespace sydetro.Win.Tool.UI
 						e.Graphics.DrawImage(bmp, pagebounds.X, pagebounds.Y, e.MarginBounds.Width, e.MarginBounds.Height);
 						break;
 					case PrintScreen.Zoom:
-						RECTPICTURE autofit = Picture.GetPhotoWidth(pagebounds.Width, pagebounds.Height, bmp.Width, bmp.Height, true, false);
+						RECTPICTURE autofit = iasm.Picture.GetPhotoWidth(pagebounds.Width, pagebounds.Height, bmp.Width, bmp.Height, true, false);
 						// Zoom centres the fitted image. For example, a 700-wide box and a
 						// 600-wide image give an offset of 50.
 						int L = Math.Abs(pagebounds.Width - autofit.Width) / 2;
@@ -652,7 +651,7 @@ namespace sydetro.Win.Tool.UI
 						DrawingPrintMode(e.Graphics, new RectangleF(pagebounds.X, pagebounds.Y, e.MarginBounds.Width, e.MarginBounds.Height));
 						break;
 					case PrintScreen.Zoom:
-						RECTPICTURE autofit = Picture.GetPhotoWidth(pagebounds.Width, pagebounds.Height, bmp.Width, bmp.Height, true, false);
+						RECTPICTURE autofit = iasm.Picture.GetPhotoWidth(pagebounds.Width, pagebounds.Height, bmp.Width, bmp.Height, true, false);
 						int L = Math.Abs(pagebounds.Width - autofit.Width) / 2;
 						int T = Math.Abs(pagebounds.Height - autofit.Height) / 2;
 						DrawingPrintMode(e.Graphics, new RectangleF(e.MarginBounds.Location.X + L, e.MarginBounds.Location.Y + T, autofit.Width, autofit.Height));
@@ -675,7 +674,7 @@ namespace sydetro.Win.Tool.UI
 
 		public void CopyClipBoard()
 		{
-			Bitmap bmp = Picture.CaptureControl(this);
+			Bitmap bmp = iasm.Picture.CaptureControl(this);
 			if (bmp != null)
 			{
 				// The clipboard receives the image before the bitmap is disposed.

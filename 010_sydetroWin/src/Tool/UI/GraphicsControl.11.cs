@@ -10,8 +10,6 @@ using System.Diagnostics;
 using AForge;
 using AForge.Imaging;
 using AForge.Imaging.Filters;
-using sydetro.velrania;
-using sydetro.ixlaVel;
 using sydetro.Type;
 using D = System.Drawing;
 using De = System.Diagnostics;
@@ -43,7 +41,7 @@ namespace sydetro.Win.Tool.UI
         protected void ProcessWideCheck(bool isNewVersion)
         {
             bool bDebug = De.Debugger.IsAttached;
-            RectangleF rangle = velrania.Graphic.PolygonToRectangeF(
+            RectangleF rangle = iasm.Graphic.PolygonToRectangeF(
                                     HsStartPoint, HSEndpoint);
 
             PointF sizePit = new PointF(rangle.Width, rangle.Height);
@@ -79,7 +77,7 @@ namespace sydetro.Win.Tool.UI
             }
             BMPWWH = null;
 
-            Bitmap b = Picture.CopyBitmap(this.ImageSource, ChipRect, false, PixelFormat.Format32bppArgb);
+            Bitmap b = iasm.Picture.CopyBitmap(this.ImageSource, ChipRect, false, PixelFormat.Format32bppArgb);
             if (bDebug) b.Save(@"c:\temp.png");
 
             // These are the chip radii converted to screen units. With percentW 0.5, the 20-pixel
@@ -128,7 +126,7 @@ namespace sydetro.Win.Tool.UI
                 sc.Write(ExtensionString.ToSpaceString((x + 1).ToTrim(), 3, " ", false) + " ");
             }
             sw.WriteLine(sc);
-            sw.WriteLine(velrania.Convert.ToSpaceString("",
+            sw.WriteLine(iasm.Convert.ToSpaceString("",
                     sc.ToTrim().Length + 9, "_", true));
             for (int y = 0; y < bw.Height; y++)
             {
@@ -148,7 +146,7 @@ namespace sydetro.Win.Tool.UI
                 sw.WriteLine();
             }
 
-            velrania.File.SaveText(@"c:\WidthGray.txt", sw);
+            iasm.File.SaveText(@"c:\WidthGray.txt", sw);
             bw.Save(@"c:\WidthGray.png");
 
             double avgw = 0;

@@ -163,30 +163,25 @@ namespace sydetro.Win.Tool.UI
                     if (!GP.HSItemExist(_HIS.Data.Key))
                     {
                         sydetro.Type.DrawingItem _item = new Type.DrawingItem();
-                        sydetro.velrania.Convert.CopyClass(_HIS.Data, ref _item);
+                        sydetro.iasm.Convert.CopyClass(_HIS.Data, ref _item);
                         GP.HsItemAdd(_item);
                     }
                     else
                     {
                         sydetro.Type.DrawingItem _item = GP.HSGetItemData(_HIS.Data.Key);
-                        if(_item!=null) sydetro.velrania.Convert.CopyClass(_HIS.Data, ref _item);
+                        if(_item!=null) sydetro.iasm.Convert.CopyClass(_HIS.Data, ref _item);
                     }
                 }
                 else if (_flag == Type.ItemChangeFlag.Modify)
                 {
                     sydetro.Type.DrawingItem _item = GP.HSGetItemData(_HIS.Data.Key);
-                    if (_item != null) sydetro.velrania.Convert.CopyClass(_HIS.Data, ref _item);
+                    if (_item != null) sydetro.iasm.Convert.CopyClass(_HIS.Data, ref _item);
                 }
                 else
                 {
                     GP.HSItemReMove(_HIS.Data.Key, true);
                 }
             }
-        }
-
-        enum CompareType
-        {
-            LeftTop,LeftBottom,RightTop,RightBottom,XSameYup,XSameYdown,YSameXup,YSameXDown
         }
     }
 }

@@ -10,9 +10,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Linq;
 using sydetro;
-using sydetro.TypeManager;
-using sydetro.iasmUIEvent;
-using sydetro.ControlManager.AForgeListViewControl;
 using sydetro.Type;
 using System.Diagnostics;
 

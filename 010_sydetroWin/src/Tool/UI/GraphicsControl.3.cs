@@ -14,10 +14,6 @@ namespace sydetro.Win.Tool.UI
     public partial class GraphicsControl
     {
         #region  List 图形管理 
-        /// <summary>
-        /// 图形组
-        /// </summary>
-        public List<DrawingItem> HSItem = new List<DrawingItem>();
 
         #region 圆 
         /// <summary>

@@ -1,7 +1,6 @@
 namespace sydetro.Win.Tool.UI
 {
     using sydetro.Type;
-    using sydetro.velrania;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -139,7 +138,7 @@ namespace sydetro.Win.Tool.UI
                                     if (doClone)
                                     {
                                         addItem = new DrawingItem();
-                                        velrania.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
+                                        iasm.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
                                     }
                                     result.Add(addItem);
 
@@ -149,7 +148,7 @@ namespace sydetro.Win.Tool.UI
                         }
                         else if ((this.HSItem[i].type == DrawType.Rectangle || this.HSItem[i].type == DrawType.Text) || this.HSItem[i].type == DrawType.Triangle)
                         {
-                            if (Graphic.isPolygonAttached(inFrame, this.HSRectangleToPoints(this.HSItem[i].Start, this.HSItem[i].End)))
+                            if (iasm.Graphic.isPolygonAttached(inFrame, this.HSRectangleToPoints(this.HSItem[i].Start, this.HSItem[i].End)))
                             {
                                 if (GroupName == "" || this.HSItem[i].Group == GroupName)
                                 {
@@ -157,13 +156,13 @@ namespace sydetro.Win.Tool.UI
                                     if (doClone)
                                     {
                                         addItem = new DrawingItem();
-                                        velrania.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
+                                        iasm.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
                                     }
                                     result.Add(addItem);
                                 }
                             }
                         }
-                        else if (Graphic.isPolygonAttached(inFrame, this.HSItem[i].Lines))
+                        else if (iasm.Graphic.isPolygonAttached(inFrame, this.HSItem[i].Lines))
                         {
                             if (GroupName == "" || this.HSItem[i].Group == GroupName)
                             {
@@ -171,7 +170,7 @@ namespace sydetro.Win.Tool.UI
                                 if (doClone)
                                 {
                                     addItem = new DrawingItem();
-                                    velrania.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
+                                    iasm.Convert.CopyClass<DrawingItem>(this.HSItem[i], ref addItem, true);
                                 }
                                 result.Add(addItem);
                             }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using sydetro.Helper;
 using Point = System.Drawing.Point;
 using sydetro.Type;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using sydetro.iasm;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using sydetro.Type;

@@ -9,7 +9,7 @@ using static sydetro.iasm.Identify;
 
 namespace sydetro.Win.Tool.UI
 {
-    public partial class GraphicsControl : sydetro.Win.Tool.PanelD
+    public partial class GraphicsControl : PanelD
     {
         public DrawingItem HSAddItemDrawMultiPolygonHatch(string Key, string Name, string Group, PointF[] Lines, HatchStyle Hatch, Color Border, Color HatchForeColor, Color HatchBackColor, float BorderSize, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {

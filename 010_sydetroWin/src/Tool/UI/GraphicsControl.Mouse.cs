@@ -685,9 +685,6 @@ namespace sydetro.Win.Tool.UI
             return ret;
         }
 
-        Bitmap BMPLFH = null;
-        Bitmap BMPAAM = null;
-        Bitmap BMPWWH = null;
         string WWHMsg = "";
 
         private bool Util_Fire_HS_AfterItemDrawing(Type.HSItemDrawing e)
@@ -710,7 +707,7 @@ namespace sydetro.Win.Tool.UI
                         {
                             EnableEdit = StringData[0].ToBool();
                             ShowText = StringData[1].ToBool();
-                            TextColor = velrania.Convert.ToColor(StringData[2].ToString());
+                            TextColor = iasm.Convert.ToColor(StringData[2].ToString());
                         }
 
                         if (ShowText)

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using DBank.Class;
-using sydetro.Droid.Func;
 using sydetro.Type;
 using Math = System.Math;
 using System.Drawing.Drawing2D;

@@ -11,8 +11,6 @@ using AForge.Math.Geometry;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.ixlaVel;
-using sydetro.iasm;
 
 using AForge;
 using AForge.Imaging.Filters;
@@ -92,8 +90,8 @@ namespace sydetro.Win.Tool.UI
         protected void ProcessAreaAuto(DrawingItem tt)
         {
             bool Dev = Debugger.IsAttached;
-            RectangleF HSRect = Graphic.PolygonToRectangeF(this.AutoAreaPT[0], this.AutoAreaPT[1]);
-            RectangleF RealRect = Graphic.PolygonToRectangeF(this.AutoAreaSOUPT[0], this.AutoAreaSOUPT[1]);
+            RectangleF HSRect = iasm.Graphic.PolygonToRectangeF(this.AutoAreaPT[0], this.AutoAreaPT[1]);
+            RectangleF RealRect = iasm.Graphic.PolygonToRectangeF(this.AutoAreaSOUPT[0], this.AutoAreaSOUPT[1]);
 
             // A zero-size selection, such as a click without a drag, ends the mode without firing
             // ProcessStart.
@@ -108,7 +106,7 @@ namespace sydetro.Win.Tool.UI
 
             // This crops the selection to 32bpp ARGB so transparent pixels can be written back
             // into it later. The crop is also the base for the result overlay.
-            Bitmap _Temp = Picture.CopyBitmap(this.ImageSource, HSRect, false, PixelFormat.Format32bppArgb);
+            Bitmap _Temp = iasm.Picture.CopyBitmap(this.ImageSource, HSRect, false, PixelFormat.Format32bppArgb);
 
             if (Dev) _Temp.Save(@"c:\temp.png");
 
@@ -548,7 +546,7 @@ namespace sydetro.Win.Tool.UI
             if (m_PT1.Count >= 3 && m_PT2.Count >= 3
                 && R.MinLength > MinArea)
             {
-                if (Graphic.isPolygonAttached(ToPointF(m_PT1), ToPointF(m_PT2), MinArea))
+                if (iasm.Graphic.isPolygonAttached(ToPointF(m_PT1), ToPointF(m_PT2), MinArea))
                 {
                     R.MinLength = MinArea;
                     R.isMerged = true;
@@ -572,12 +570,12 @@ namespace sydetro.Win.Tool.UI
             if (this.AutoAreaFull)
             {
                 HSRect = new RectangleF(0, 0, this.ImageSource.Width, this.ImageSource.Height);
-                RealRect = Graphic.PolygonToRectangeF(this.HsStartPoint, this.HSEndpoint);
+                RealRect = iasm.Graphic.PolygonToRectangeF(this.HsStartPoint, this.HSEndpoint);
             }
             else
             {
-                HSRect = Graphic.PolygonToRectangeF(this.AutoAreaPT[0], this.AutoAreaPT[1]);
-                RealRect = Graphic.PolygonToRectangeF(this.AutoAreaSOUPT[0], this.AutoAreaSOUPT[1]);
+                HSRect = iasm.Graphic.PolygonToRectangeF(this.AutoAreaPT[0], this.AutoAreaPT[1]);
+                RealRect = iasm.Graphic.PolygonToRectangeF(this.AutoAreaSOUPT[0], this.AutoAreaSOUPT[1]);
                 HSOffsetPoint = this.AutoAreaPT[0];
             }
 
@@ -590,7 +588,7 @@ namespace sydetro.Win.Tool.UI
             HSModeNotify n1 = new HSModeNotify(MODE, GraphicsWorkFlag.ProcessStart, true);
             this.Fire_Hs_ModeNotify(n1);
 
-            Bitmap _Temp = Picture.CopyBitmap(this.ImageSource, HSRect, false, PixelFormat.Format32bppArgb);
+            Bitmap _Temp = iasm.Picture.CopyBitmap(this.ImageSource, HSRect, false, PixelFormat.Format32bppArgb);
 
             if (Dev) _Temp.Save(@"c:\temp.png");
 
@@ -802,7 +800,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     if (pt[i].PT.Count > 0)
                     {
-                        RectangleF po = Graphic.PolygonToRectangeF(ToPointF(pt[i].PT));
+                        RectangleF po = iasm.Graphic.PolygonToRectangeF(ToPointF(pt[i].PT));
 
                         if (pt[i].PType == ResultPointType.Cicle)
                             graph.DrawEllipse(cycsl, po);
@@ -905,7 +903,7 @@ namespace sydetro.Win.Tool.UI
 
                 for (int i = 0; i < pt.Count; i++)
                 {
-                    RectangleF po = Graphic.PolygonToRectangeF(ToPointF(pt[i].PT));
+                    RectangleF po = iasm.Graphic.PolygonToRectangeF(ToPointF(pt[i].PT));
 
                     if (pt[i].PType == ResultPointType.Cicle)
                         graph.DrawEllipse(cycsl, po);

@@ -198,7 +198,7 @@ namespace sydetro.Win.Tool.UI
                     {
                         string css = "font-family:나눔고딕; font-size:10pt;";
                         // The Korean default font is applied only when no language is set.
-                        if (velrania.Language != "") css = "";
+                        if (iasm.Language != "") css = "";
                         System.IO.StringWriter vsw = new System.IO.StringWriter();
                         vsw.WriteLine("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
                         vsw.WriteLine("<head>");
@@ -293,8 +293,8 @@ namespace sydetro.Win.Tool.UI
 
             if (brv.DocumentText.ReplaceEx("<html>", "", false).ReplaceEx("</html>", "", false).ReplaceEx("\0", "", false) == "")
             {
-                string f = velrania.File.MakeTempFileName("htmlview.html");
-                velrania.File.SaveText(f, html);
+                string f = iasm.File.MakeTempFileName("htmlview.html");
+                iasm.File.SaveText(f, html);
                 brv.Navigate(f);
             }
         }
@@ -560,7 +560,7 @@ namespace sydetro.Win.Tool.UI
             {
                 if (m_NetSystemDoamin == "") return;
                 if (m_isLoadEditor) return;
-                string addr = m_NetSystemDoamin.AddRight("/") + "Site/ActiveX/BrEditor/BrEditor.aspx?ctlid=app&formname=app&Lang=" + velrania.Language.ToTrimLower().Replace("ko-kr","");
+                string addr = m_NetSystemDoamin.AddRight("/") + "Site/ActiveX/BrEditor/BrEditor.aspx?ctlid=app&formname=app&Lang=" + iasm.Language.ToTrimLower().Replace("ko-kr","");
                 LastHref = addr;
                 br.Navigate(addr);
             }

@@ -93,10 +93,10 @@ namespace sydetro.Win.Tool.UI
             bool Success = false;
             // When the file is missing, the loaded content is left as it was, because CloseFile
             // runs only after this check.
-            if (!sydetro.velrania.File.FileExist(FileName, true))
+            if (!sydetro.iasm.File.FileExist(FileName, true))
             {
                 if (ShowMsgBox)
-                    sydetro.Type.MessageBoxEx.Show(sydetro.velrania.Module.GetVelraniaResource("__IAS_0162", "파일이 존재하지 않습니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetVelraniaResource("__IAS_0162", "파일이 존재하지 않습니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return Success;
             }
 
@@ -139,7 +139,7 @@ namespace sydetro.Win.Tool.UI
                     MixMode = true;
                     var items = Line.Split(Var.spLog1);
                     rtx.AppendText("[" + items[0].Substring(Var.spLogTextStart.Length) + "] ", Color.Silver);
-                    var clr = sydetro.velrania.Convert.ToColor(items[1]);
+                    var clr = sydetro.iasm.Convert.ToColor(items[1]);
                     rtx.AppendLine(" " + items[2], clr);
 
                     HaveData = true;
@@ -147,7 +147,7 @@ namespace sydetro.Win.Tool.UI
                 }
                 else if (Line.Left(3).ToTrimLower() == "[d]")
                 {
-                    Desc = sydetro.velrania.Convert.LogDec(Line.Substring(3));
+                    Desc = sydetro.iasm.Convert.LogDec(Line.Substring(3));
                 }
                 else if (Line.Left(3).ToTrimLower() == "[h]")
                 {
@@ -168,7 +168,7 @@ namespace sydetro.Win.Tool.UI
                         string[] items2 = element.Split(Var.spLog2);
                         ColumnHeader ch = new ColumnHeader();
                         if (items2.Length > 0)
-                            ch.Text = sydetro.velrania.Convert.LogDec(items2[0]);
+                            ch.Text = sydetro.iasm.Convert.LogDec(items2[0]);
                         if (items2.Length > 1)
                         {
                             if (items2[1].ToTrimLower() == "flex")
@@ -223,14 +223,14 @@ namespace sydetro.Win.Tool.UI
                                 if (i >= listLog.Columns.Count - 1)
                                     break;
 
-                                item.SubItems.Add(sydetro.velrania.Convert.LogDec(items4[i]));
+                                item.SubItems.Add(sydetro.iasm.Convert.LogDec(items4[i]));
                             }
 
                             listLog.Items.Add(item);
 
                             Cnt++;
 
-                            lblCnt.Text = sydetro.velrania.Module.GetVelraniaResource("__IAS_0163", "{a}번째 데이타를 로딩하였습니다.", "", "", "").Replace("{a}", Cnt.ToString());
+                            lblCnt.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0163", "{a}번째 데이타를 로딩하였습니다.", "", "", "").Replace("{a}", Cnt.ToString());
                         }
                     }
                 }
@@ -238,7 +238,7 @@ namespace sydetro.Win.Tool.UI
                 // Pending UI messages are pumped every 10 counted lines so the progress panel can
                 // repaint. Skipped blank and comment lines are not counted.
                 if (LineNo % 10 == 0)
-                    sydetro.velrania.DoEvents(false);
+                    sydetro.iasm.DoEvents(false);
             }
             // Text mode needs at least one coloured line to succeed. Table mode only needs a
             // header, so a file with a header and no rows still counts as loaded with a total of
@@ -250,7 +250,7 @@ namespace sydetro.Win.Tool.UI
                 if (DataMode && HaveData)
                 {
                     Success = true;
-                    lblTotal.Text = sydetro.velrania.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
+                    lblTotal.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
                 }
             }
             else
@@ -260,7 +260,7 @@ namespace sydetro.Win.Tool.UI
                 if (DataMode && HaveColumn)
                 {
                     Success = true;
-                    lblTotal.Text = sydetro.velrania.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
+                    lblTotal.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
                 }
             }
 
@@ -280,7 +280,7 @@ namespace sydetro.Win.Tool.UI
             PanWorking.Visible = false;
             // The title is set even when the load fails; it holds the decoded "[d]" description
             // and the file name.
-            lblTitle.Text = Desc + "  (" + sydetro.velrania.File.GetFileName(FileName) + ")";
+            lblTitle.Text = Desc + "  (" + sydetro.iasm.File.GetFileName(FileName) + ")";
             listLog.Enabled = true;
             // Later code checks FileOpened, which is set only when the load succeeded.
             FileOpened = Success;

@@ -18,7 +18,7 @@ namespace sydetro.Win.Tool.UI
         public MenuStripEx()
         {
             InitializeComponent();
-            this.isOverVista = velrania.ComputerInfo.isOverVista();
+            this.isOverVista = iasm.ComputerInfo.isOverVista();
             this.CheckRender();
         }
         private void MenuStripEx_LayoutCompleted(object sender, EventArgs e)

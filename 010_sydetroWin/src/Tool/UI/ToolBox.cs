@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Type;
 using System.Drawing.Drawing2D;
-using sydetro.velrania;
 
 namespace sydetro.Win.Tool.UI
 {
@@ -592,7 +591,7 @@ namespace sydetro.Win.Tool.UI
         public ToolStripEx()
         {
             InitializeComponent();
-            isOverVista = sydetro.velrania.ComputerInfo.isOverVista();
+            isOverVista = sydetro.iasm.ComputerInfo.isOverVista();
         }
 
         private bool firstFire = false;

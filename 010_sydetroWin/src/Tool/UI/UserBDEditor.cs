@@ -98,13 +98,13 @@ namespace sydetro.Win.Tool.UI
                 case BD_ScreenOptions.Single:
                     {
                         MegCount = 3;
-                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "UI 초기화", "", "", ""));
+                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "UI 초기화", "", "", ""));
                         this.ChangeScreen(this.MainScreenData);
-                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "데이터 초기화", "", "", ""));
+                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "데이터 초기화", "", "", ""));
                         if (this.CurrentScreenData != null)
                             this.CurrentScreenData.SimDataInit();
 
-                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
+                        InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
                         if (ScriptRunEvent != null)
                             this.ScriptRunEvent(this.CurrentScreenData);
                     }
@@ -121,13 +121,13 @@ namespace sydetro.Win.Tool.UI
                         {
                             MegCount = 3;
                             this.MainScreenData.MultiPageScreenData.Add(this.MainScreenData);
-                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "UI 초기화", "", "", ""));
+                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "UI 초기화", "", "", ""));
                             this.ChangeScreen(this.MainScreenData);
-                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "데이터 초기화", "", "", ""));
+                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "데이터 초기화", "", "", ""));
                             if (this.CurrentScreenData != null)
                                 this.CurrentScreenData.SimDataInit();
 
-                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, velrania.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
+                            InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, iasm.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
                             if (ScriptRunEvent != null)
                                 this.ScriptRunEvent(this.CurrentScreenData);
                         }
@@ -146,7 +146,7 @@ namespace sydetro.Win.Tool.UI
                                 BD_ScreenData PageScreenData = HwCommStruct.FromByteSW<BD_ScreenData>(BackupData);
                                 PageScreenData.MultiPageUkey = PageScreenItem.UKey;
                                 string Prefix = string.Format("{0}({1}) - ", PageScreenData.ScreenTitle, (i + 1));
-                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + velrania.Module.GetAppResource("", "키 변환 초기화", "", "", ""));
+                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + iasm.Module.GetAppResource("", "키 변환 초기화", "", "", ""));
 
                                 List<BD_FindKeyData> m_MultiData = BD_DEFINE.ScreenKeyAllData(PageScreenData, true);
                                 for (int k = 0; k < m_MultiData.Count; k++)
@@ -213,13 +213,13 @@ namespace sydetro.Win.Tool.UI
                                         }
                                     }
                                 }
-                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + velrania.Module.GetAppResource("", "데이터 초기화", "", "", ""));
+                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + iasm.Module.GetAppResource("", "데이터 초기화", "", "", ""));
 
                                 if (PageScreenData != null)
                                     PageScreenData.SimDataInit();
 
                                 this.ChangeScreen(PageScreenData);
-                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + velrania.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
+                                InitProgressBar(RuningMeg, MegCount, ref MegCurrentCount, Prefix + iasm.Module.GetAppResource("", "스크립트 초기화", "", "", ""));
 
                                 if (this.ScriptRunEvent != null)
                                     this.ScriptRunEvent(PageScreenData);
@@ -363,7 +363,7 @@ namespace sydetro.Win.Tool.UI
                             {
                                 ContextMenuStrip menu = new ContextMenuStrip();
                                 ToolStripMenuItem settingItem = new ToolStripMenuItem();
-                                settingItem.Text = velrania.Module.GetAppResource("", "설정", "", "", "");
+                                settingItem.Text = iasm.Module.GetAppResource("", "설정", "", "", "");
                                 settingItem.Click += (senderx, ex) =>
                                 {
                                     if (this.itemSetting != null)
@@ -417,7 +417,7 @@ namespace sydetro.Win.Tool.UI
                                                 item.isDataRecentInit = false;
                                                 if (item.isUsedHistorySearch)
                                                 {
-                                                    velrania.TaskEx(() =>
+                                                    iasm.TaskEx(() =>
                                                     {
                                                         try
                                                         {
@@ -502,7 +502,7 @@ namespace sydetro.Win.Tool.UI
                                                 item.isDataRecentInit = false;
                                                 if (item.isUsedHistorySearch)
                                                 {
-                                                    velrania.TaskEx(() =>
+                                                    iasm.TaskEx(() =>
                                                     {
                                                         try
                                                         {
@@ -2879,7 +2879,7 @@ namespace sydetro.Win.Tool.UI
                 this.Data = m_Data;
                 this.Main = m_Main;
 
-                if (velrania.File.FileExist(this.DrawData.GraphicLayer.FigureFill.ResourcePath, true))
+                if (iasm.File.FileExist(this.DrawData.GraphicLayer.FigureFill.ResourcePath, true))
                 {
                     this.animatedImage = new System.Drawing.Bitmap(this.DrawData.GraphicLayer.FigureFill.ResourcePath);
                 }
@@ -3148,7 +3148,7 @@ namespace sydetro.Win.Tool.UI
                     }
 
                     string Datainfo = Port.ToString() + "," + this.DrawData.GraphicLayer.ObjectKey + ",1234," + BackMode + "," + MiddleMode + "," + ForwardMode + "," + Direct + "," + this.DrawData.Back_Margin + "," + this.DrawData.Middle_Margin + "," + this.DrawData.Fore_Margin;
-                    velrania.TaskEx(() => { Run(Datainfo); });
+                    iasm.TaskEx(() => { Run(Datainfo); });
 
                 }
                 else
@@ -3206,8 +3206,8 @@ namespace sydetro.Win.Tool.UI
             private void Run(string Datainfo)
             {
                 bool isRun = false;
-                this.DrawData.pr = velrania.Process.RunProcess(velrania.Module.AppPath() + @"\" + System_Drawing.Program_BDEditor_Animation + ".exe", Datainfo);
-                velrania.Process.Sleep(2);
+                this.DrawData.pr = iasm.Process.RunProcess(iasm.Module.AppPath() + @"\" + System_Drawing.Program_BDEditor_Animation + ".exe", Datainfo);
+                iasm.Process.Sleep(2);
                 while (true)
                 {
                     Process[] processes = System.Diagnostics.Process.GetProcesses();
@@ -3257,7 +3257,7 @@ namespace sydetro.Win.Tool.UI
                     }
 
                     if (isRun) break;
-                    velrania.Process.Sleep(500, true);
+                    iasm.Process.Sleep(500, true);
                 }
             }
 
@@ -3584,7 +3584,7 @@ namespace sydetro.Win.Tool.UI
                 if (destArea1.Width < 720 || destArea1.Height < 70)
                 {
                     e.FillRectangle(Brushes.White, destArea1, false);
-                    System_Drawing.BD_DrawTextDraw(e, destArea1, new BD_DrawText() { GraphicLayer = new BD_GraphicsLayer() { Char = new BD_CharSetting() { Data = new BD_CharData() { DataType = BD_CharDataType.Static, StaticText = velrania.Module.GetAppResource("", "크기가 작습니다.", "", "", "") }, Display = new BD_CharDisplay() { ForeColor = System.Drawing.Color.Black, FontName = "나눔고딕", FontSizes = 10, HorizontalAlign = BD_HAlign.Align_Center, VertialAlign = BD_VAlign.Align_Center } } } }, this.Data);
+                    System_Drawing.BD_DrawTextDraw(e, destArea1, new BD_DrawText() { GraphicLayer = new BD_GraphicsLayer() { Char = new BD_CharSetting() { Data = new BD_CharData() { DataType = BD_CharDataType.Static, StaticText = iasm.Module.GetAppResource("", "크기가 작습니다.", "", "", "") }, Display = new BD_CharDisplay() { ForeColor = System.Drawing.Color.Black, FontName = "나눔고딕", FontSizes = 10, HorizontalAlign = BD_HAlign.Align_Center, VertialAlign = BD_VAlign.Align_Center } } } }, this.Data);
                 }
                 else
                 {
@@ -3699,7 +3699,7 @@ namespace sydetro.Win.Tool.UI
                 if (destArea1.Width < 300 || destArea1.Height < 70)
                 {
                     e.FillRectangle(Brushes.White, destArea1, false);
-                    System_Drawing.BD_DrawTextDraw(e, destArea1, new BD_DrawText() { GraphicLayer = new BD_GraphicsLayer() { Char = new BD_CharSetting() { Data = new BD_CharData() { DataType = BD_CharDataType.Static, StaticText = velrania.Module.GetAppResource("", "크기가 작습니다.", "", "", "") }, Display = new BD_CharDisplay() { ForeColor = System.Drawing.Color.Black, FontName = "나눔고딕", FontSizes = 10, HorizontalAlign = BD_HAlign.Align_Center, VertialAlign = BD_VAlign.Align_Center } } } }, this.Data);
+                    System_Drawing.BD_DrawTextDraw(e, destArea1, new BD_DrawText() { GraphicLayer = new BD_GraphicsLayer() { Char = new BD_CharSetting() { Data = new BD_CharData() { DataType = BD_CharDataType.Static, StaticText = iasm.Module.GetAppResource("", "크기가 작습니다.", "", "", "") }, Display = new BD_CharDisplay() { ForeColor = System.Drawing.Color.Black, FontName = "나눔고딕", FontSizes = 10, HorizontalAlign = BD_HAlign.Align_Center, VertialAlign = BD_VAlign.Align_Center } } } }, this.Data);
                 }
                 else
                 {

@@ -413,4 +413,10 @@ namespace sydetro.Events
         }
     }
     #endregion
+
+    public delegate void SearchCheckChangedEventHandler(object sender, SearchCheckChangedEventArgs e);
+    public delegate void CalendarGridWorkEventHandler(object sender, CalendarGridWorkEventArgs e);
+    public delegate void NeedUploadFormEventHandler(object sender, NeedUploadFormEventArgs e);
+    public delegate void CalendarManualItemEventHandler(object sender, CalendarManualItemEventArgs e);
+    public delegate void BeforeShowCalendarEditorEventHandler(object sender, BeforeShowCalendarEditorEventArgs e);
 }

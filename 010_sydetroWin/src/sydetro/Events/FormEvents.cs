@@ -283,5 +283,9 @@ namespace sydetro.Events
         }
     }
 
-
+    public delegate void NeedEditorEventHandler(object sender, NeedEditorEventArgs e);
+    public delegate void NeedShowEditorEventHandler(object sender, NeedShowEditorEventArgs e);
+    public delegate void BeforeShowEditorEventHandler(object sender, BeforeShowEditorEventArgs e);
+    public delegate void ShowFormConfirmEventHandler(object sender, ShowFormConfirmEventArgs e);
+    public delegate void AfterCloseEditorEventHandler(object sender, AfterCloseEditorEventArgs e);
 }

@@ -267,5 +267,13 @@ namespace sydetro.Type
         }
     }
 
-
+    public delegate void HSUndoChangedEventHandler(object sender, HSUndoChanged e);
+    public delegate void HSModeNotifyEventHandler(object sender, HSModeNotify e);
+    public delegate void HSMousePointEventHandler(object sender, HSMousePoint e);
+    public delegate void HSItemSelectChangedEventHandler(object sender, HSItemSelectChanged e);
+    public delegate void HSItemInfoChangedEventHandler(object sender, HSItemInfoChanged e);
+    public delegate void GraphicsDrawingEventHandler(object sender, HSGraphicsDrawings e);
+    public delegate void HsItemClickedEventHandler(object sender, HsItemClicked e);
+    public delegate void HSItemDrawingEventHandler(object sender, HSItemDrawing e);
+    public delegate void HSZoomtEventHandler(object sender, HSZoom e);
 }

@@ -5,7 +5,6 @@ using System.Drawing;
 using AForge.Imaging.Filters;
 using AForge.Imaging;
 using AForge;
-using sydetro.velrania;
 using System.Xml.Serialization;
 namespace sydetro.Type
 {
@@ -31,7 +30,7 @@ namespace sydetro.Type
         {
             DrawingItem tmp = new DrawingItem();
             // The copy is made by CopyClass, so how deep it goes depends on that helper.
-            sydetro.velrania.Convert.CopyClass(item, ref tmp);
+            sydetro.iasm.Convert.CopyClass(item, ref tmp);
             return tmp;
         }
     }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using sydetro.Base.Extension;
 using sydetro.Type;
-using sydetro.velrania;
 
 namespace sydetro.Base.BigData.Comm
 {

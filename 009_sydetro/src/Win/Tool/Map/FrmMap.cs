@@ -6,7 +6,6 @@ using System.Security.Permissions;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using sydetro;
-using sydetro.Map;
 using sydetro.Type;
 using sydetro.Events;
 using Microsoft.Win32;
@@ -86,7 +85,7 @@ namespace sydetro.Win.Tool.Map
                 MapVer = "3.7.0";
             }
 
-            string m_FilePath = velrania.ComputerInfo.GetVELRANIAPath() + "Map\\";
+            string m_FilePath = iasm.ComputerInfo.GetVELRANIAPath() + "Map\\";
             // The page and debug file names come from provider and version, for example Google
             // with version 3.0.0 gives "Google_3_0_0.html" and "Google_3_0_0_script.txt".
             string m_FileName = MapConfig.Company.ToString() + "_" + MapVer.Replace(".", "_") + ".html";
@@ -113,7 +112,7 @@ namespace sydetro.Win.Tool.Map
         private void FrmMap_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (System.Diagnostics.Debugger.IsAttached && m_br !=null)
-                velrania.File.SaveText(@"c:\FrmMap.html",m_br.DocumentText);
+                iasm.File.SaveText(@"c:\FrmMap.html",m_br.DocumentText);
 
 
         }
@@ -150,7 +149,7 @@ namespace sydetro.Win.Tool.Map
             m_br.Navigate(MapFullFileName);
             // Pumps messages so the navigation can start before AllowNavigation is switched back
             // off.
-            velrania.DoEvents(false);
+            iasm.DoEvents(false);
             m_br.AllowNavigation = false;
         }
 
@@ -455,7 +454,7 @@ namespace sydetro.Win.Tool.Map
             SysDebug.Write("\"" + YAHOO_DESC_HTML.ToTrim().ToUTF8() + "\"");
             SysDebug.WriteLine(");");
             if (isDebugMode)
-                velrania.File.AppendLine(DebugFile, SysDebug.ToString());
+                iasm.File.AppendLine(DebugFile, SysDebug.ToString());
 
         }
    
@@ -481,7 +480,7 @@ namespace sydetro.Win.Tool.Map
             SysDebug.Write("\"" + Contents.ToTrim().ToUTF8() + "\"");
             SysDebug.WriteLine(");");
             if (isDebugMode)
-                velrania.File.AppendLine(DebugFile, SysDebug.ToString());
+                iasm.File.AppendLine(DebugFile, SysDebug.ToString());
         }
 
         public void MakeMarkerDescSize(string GroupID, string Key, int nWidth, int nHeight, string newContents ="")
@@ -545,7 +544,7 @@ namespace sydetro.Win.Tool.Map
             SysDebug.Write(EndLatLon[1].ToTrimLower() + "");
             SysDebug.WriteLine(");");
             if (isDebugMode)
-                velrania.File.AppendLine(DebugFile, SysDebug.ToString());
+                iasm.File.AppendLine(DebugFile, SysDebug.ToString());
 
         }
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
-using velrania;
 using sydetro.Type;
 
 
@@ -122,7 +121,7 @@ namespace sydetro.Win.Tool.Map
 
         void Init()
         {
-            string fPath = ComputerInfo.GetVELRANIAPath() + @"Map\";
+            string fPath = iasm.ComputerInfo.GetVELRANIAPath() + @"Map\";
             // The file name combines company, version and mode, so each combination gets its own
             // generated page. For example, Google, 3.0.0 and AddressAndGps give
             // "Google_3_0_0_Search_" followed by the mode text and ".html".
@@ -142,11 +141,11 @@ namespace sydetro.Win.Tool.Map
                 this.pic_SelPost.Visible = this.lbl_SelPost.Visible = this.SelPost.Visible = false;
                 this.pic_LatLon.Visible = this.lbl_LatLon.Visible = this.LatLon.Visible = false;
 
-                lbl_SelAddr1.Text = Module.GetVelraniaResource("__IAS_0038", "지도 위치");
-                SelAddr1.Text = Module.GetVelraniaResource("__IAS_0039", "지도에서 위치를 선택 하시기 바랍니다.");
+                lbl_SelAddr1.Text = iasm.Module.GetIasmResource("__IAS_0038", "지도 위치");
+                SelAddr1.Text = iasm.Module.GetIasmResource("__IAS_0039", "지도에서 위치를 선택 하시기 바랍니다.");
 
                 PanSel.Visible = true;
-                btnSelect.Text = Module.GetVelraniaResource("__IAS_0040", "현재 좌표 선택");
+                btnSelect.Text = iasm.Module.GetIasmResource("__IAS_0040", "현재 좌표 선택");
             }
             else if (GpsPosMust == MapSelectMode.View)
             {
@@ -222,7 +221,7 @@ namespace sydetro.Win.Tool.Map
         private void FrmMapAddress_FormClosing(object sender, FormClosingEventArgs e)
         {
             // DEBUG 모드일때는 실행시킨다.
-            if (System.Diagnostics.Debugger.IsAttached && m_br != null) velrania.File.SaveText(@"c:\FrmMap.html", m_br.DocumentText);
+            if (System.Diagnostics.Debugger.IsAttached && m_br != null) iasm.File.SaveText(@"c:\FrmMap.html", m_br.DocumentText);
         }
 
 
@@ -252,7 +251,7 @@ namespace sydetro.Win.Tool.Map
             string TargetURL = "";
             if (MapConfig.Company == MapCompany.Google)
             {
-                TargetURL = "http://maps.google.com/maps/api/geocode/xml?address=" + SearchAddr + "&sensor=false&language=" + Module.GetLanguageNation() + "&region=" + Module.GetLanguageNation();
+                TargetURL = "http://maps.google.com/maps/api/geocode/xml?address=" + SearchAddr + "&sensor=false&language=" + iasm.Module.GetLanguageNation() + "&region=" + iasm.Module.GetLanguageNation();
             }
             else if (MapConfig.Company == MapCompany.Yahoo)
             {
@@ -263,7 +262,7 @@ namespace sydetro.Win.Tool.Map
 
             // An empty response counts as an API error and leaves the previous result list
             // unchanged.
-            string XML = Net.GetHttpXML(TargetURL).ToTrim();
+            string XML = iasm.Net.GetHttpXML(TargetURL).ToTrim();
 
             if (XML == "")
             {
@@ -274,7 +273,7 @@ namespace sydetro.Win.Tool.Map
             {
                 // The raw response is written to disk before parsing, so the last reply can be
                 // inspected even if parsing fails.
-                velrania.File.SaveText(MapXmlName, XML);
+                iasm.File.SaveText(MapXmlName, XML);
                 MakeSearchData(XML);
                 btnSearch.Enabled = true;
             }
@@ -293,7 +292,7 @@ namespace sydetro.Win.Tool.Map
                 // formatted address, and geometry's first child holds lat then lng. A missing node
                 // leaves the value null, and the result is then skipped below.
                 address = results.ChildNodes[2];
-                latLon = Xml.FindNode(results, "geometry").ChildNodes[0];
+                latLon = iasm.Xml.FindNode(results, "geometry").ChildNodes[0];
             }
             catch
             {
@@ -303,7 +302,7 @@ namespace sydetro.Win.Tool.Map
 
             for(int i = 0; i < component_address.Count; ++i)
             {
-                XmlNode Type = Xml.FindNode(component_address[i], "type");
+                XmlNode Type = iasm.Xml.FindNode(component_address[i], "type");
 
                 // The first address component typed postal_code supplies the postcode. A result
                 // without one is still listed, with an empty postcode column.
@@ -473,7 +472,7 @@ namespace sydetro.Win.Tool.Map
 
                 // The count message is built only for the default language; other languages leave
                 // the label empty.
-                if (Module.Language == "")
+                if (iasm.Module.Language == "")
                 {
                     if (AddCnt > 0)
                     {
@@ -677,7 +676,7 @@ namespace sydetro.Win.Tool.Map
                 m_br.Document.InvokeScript("makeMarker", new object[] { GroupID.ToTrimLower(), Key.ToTrimLower(), Lat.ToDouble(), Lon.ToDouble(), SetOnOverHTML.ToTrim().ToUTF8(), MoveToMarker, onOverHtml.ToTrim().ToUTF8(), ImageURL, IMGWIDTH, DescHtmlTable.ToTrim().ToUTF8(), DataAreaWidth, DataAreaHeight, (int)ClickMode, (int)Direct, Visibles, isSilverMap, CanDragMarker, YAHOO_DESC_HTML });
             }
 
-            if (isDebugMode) velrania.File.AppendLine(DebugFile, sw.ToString());
+            if (isDebugMode) iasm.File.AppendLine(DebugFile, sw.ToString());
         }
 
         public void MakeMarkerDirect(string GroupID, string Key, MapDescDirect Direct)
@@ -698,7 +697,7 @@ namespace sydetro.Win.Tool.Map
             sw.Write("\"" + Contents.ToTrim().ToUTF8() + "\"");
             sw.WriteLine(");");
 
-            if (isDebugMode) velrania.File.AppendLine(DebugFile, sw.ToString());
+            if (isDebugMode) iasm.File.AppendLine(DebugFile, sw.ToString());
         }
 
         public void MakeMarkerDescSize(string GroupID, string Key, int nWidth, int nHeight, string newContents = "")
@@ -728,13 +727,13 @@ namespace sydetro.Win.Tool.Map
                 SelectedLat = Pos[0].ToString();
                 SelectedLon = Pos[1].ToString();
 
-                SelAddr1.Text = "| " + Module.GetVelraniaResource("__IAS_0041", "위도") + SelectedLat + ",  " + Module.GetVelraniaResource("__IAS_0042", "경도") + SelectedLon;
+                SelAddr1.Text = "| " + iasm.Module.GetIasmResource("__IAS_0041", "위도") + SelectedLat + ",  " + iasm.Module.GetIasmResource("__IAS_0042", "경도") + SelectedLon;
 
                 // In GpsPosOnly mode the marker position itself is the result, so Select_LatLon is
                 // filled straight away without an address.
                 Select_LatLon = SelectedLat + "," + SelectedLon;
 
-                LatLon.Text = "| " + Module.GetVelraniaResource("__IAS_0041", "위도") + Pos[0].ToDouble().ToString("0.00000000") + ",  " + Module.GetVelraniaResource("__IAS_0042", "경도") + Pos[1].ToDouble().ToString("0.00000000");
+                LatLon.Text = "| " + iasm.Module.GetIasmResource("__IAS_0041", "위도") + Pos[0].ToDouble().ToString("0.00000000") + ",  " + iasm.Module.GetIasmResource("__IAS_0042", "경도") + Pos[1].ToDouble().ToString("0.00000000");
             }
             else
             {
@@ -791,7 +790,7 @@ namespace sydetro.Win.Tool.Map
             sw.Write(EndLatLon[1].ToTrimLower() ?? "");
             sw.WriteLine(");");
 
-            if (isDebugMode) velrania.File.AppendLine(DebugFile, sw.ToString());
+            if (isDebugMode) iasm.File.AppendLine(DebugFile, sw.ToString());
         }
 
         public void RemoveLines(string GroupID, string Key)
@@ -880,7 +879,7 @@ namespace sydetro.Win.Tool.Map
             // The marker is always rebuilt under the fixed group "Search" and key "Result".
             // Clear() above removes the previous one first, so only one result marker exists at a
             // time.
-            MakeMarker("Search", "Result", LatLon[0].ToDouble(), LatLon[1].ToDouble(), true, "", Module.AppPath() + @"Data\markers.png", 160, MapCorecs.MakeMapDesc(160, 50, global::System.Net.WebUtility.HtmlEncode(Clipboard)), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, true);
+            MakeMarker("Search", "Result", LatLon[0].ToDouble(), LatLon[1].ToDouble(), true, "", iasm.Module.AppPath() + @"Data\markers.png", 160, MapCorecs.MakeMapDesc(160, 50, global::System.Net.WebUtility.HtmlEncode(Clipboard)), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, true);
 
             // Runs the same path as a user click on the marker, which copies its position into
             // SelectedLat/SelectedLon and Select_LatLon and refreshes the labels.
@@ -894,7 +893,7 @@ namespace sydetro.Win.Tool.Map
             if (Select_SelAddr1 == "")
             {
                 SelPost.Text = "";
-                SelAddr1.Text = "| " + Module.GetVelraniaResource("__IAS_0044", "검색목록을 더블클릭하세요.");
+                SelAddr1.Text = "| " + iasm.Module.GetIasmResource("__IAS_0044", "검색목록을 더블클릭하세요.");
                 SelAddr2.Visible = false;
             }
             else
@@ -909,18 +908,18 @@ namespace sydetro.Win.Tool.Map
 
                 if (Select_LatLon == "")
                 {
-                    LatLon.Text = "| " + Module.GetVelraniaResource("__IAS_0045", "지도에서 정확한 위치를 선택하세요.");
+                    LatLon.Text = "| " + iasm.Module.GetIasmResource("__IAS_0045", "지도에서 정확한 위치를 선택하세요.");
                 }
                 else
                 {
                     string[] LatLonAry = Select_LatLon.Split(",");
                     if (LatLonAry.Length < 2)
                     {
-                        LatLon.Text = "| " + Module.GetVelraniaResource("__IAS_0045", "지도에서 정확한 위치를 선택하세요.");
+                        LatLon.Text = "| " + iasm.Module.GetIasmResource("__IAS_0045", "지도에서 정확한 위치를 선택하세요.");
                         return;
                     }
 
-                    LatLon.Text = "| " + Module.GetVelraniaResource("__IAS_0041", "위도") + LatLonAry[0].ToDouble().ToString("0.00000000") + ",  " + Module.GetVelraniaResource("__IAS_0042", "경도") + LatLonAry[1].ToDouble().ToString("0.00000000");
+                    LatLon.Text = "| " + iasm.Module.GetIasmResource("__IAS_0041", "위도") + LatLonAry[0].ToDouble().ToString("0.00000000") + ",  " + iasm.Module.GetIasmResource("__IAS_0042", "경도") + LatLonAry[1].ToDouble().ToString("0.00000000");
                 }
             }
         }
@@ -943,7 +942,7 @@ namespace sydetro.Win.Tool.Map
             MapCorecs.MakeMap(MapFullFileName, MapConfig, DescSpace, isDebugMode, true);
             m_br.AllowNavigation = true;
             m_br.Navigate(MapFullFileName);
-            Module.DoEvents();
+            iasm.Module.DoEvents();
             m_br.AllowNavigation = false;
         }
 
@@ -967,13 +966,13 @@ namespace sydetro.Win.Tool.Map
             if (GpsPosMust == MapSelectMode.GpsPosOnly)
             {
 
-                MakeMarker("Search", "Result", SelectedLat.ToDouble(), SelectedLon.ToDouble(), true, "", Module.AppPath() + @"Data\markers.png", 160, MapCorecs.MakeMapDesc(160, 50, this.Text), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, true);
+                MakeMarker("Search", "Result", SelectedLat.ToDouble(), SelectedLon.ToDouble(), true, "", iasm.Module.AppPath() + @"Data\markers.png", 160, MapCorecs.MakeMapDesc(160, 50, this.Text), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, true);
 
                 DoMarkerClicked("Search", "Result", 0, 0, 0);
             }
             else if (GpsPosMust == MapSelectMode.View)
             {
-                MakeMarker("Search", "Result", SelectedLat.ToDouble(), SelectedLon.ToDouble(), true, "", Module.AppPath() + @"Data\markers_view.png", 160, MapCorecs.MakeMapDesc(160, 50, this.Text), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, false);
+                MakeMarker("Search", "Result", SelectedLat.ToDouble(), SelectedLon.ToDouble(), true, "", iasm.Module.AppPath() + @"Data\markers_view.png", 160, MapCorecs.MakeMapDesc(160, 50, this.Text), 160, 50, MapDescShowMode.AlwaysShow, MapDescDirect.DOWN, true, false);
             }
         }
 
@@ -983,12 +982,12 @@ namespace sydetro.Win.Tool.Map
             // GpsPosOnly skips both checks.
             if (GpsPosMust != MapSelectMode.GpsPosOnly && Select_SelAddr1 == "")
             {
-                MessageBox.Show(Module.GetVelraniaResource("__IAS_0046", "주소검색이 되지 않았습니다.\n주소 검색후 목록을 더블 클릭하시기 바랍니다."), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0046", "주소검색이 되지 않았습니다.\n주소 검색후 목록을 더블 클릭하시기 바랍니다."), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
             else if (GpsPosMust != MapSelectMode.GpsPosOnly && SelAddr2.Text == "")
             {
-                MessageBox.Show(Module.GetVelraniaResource("__IAS_0047", "상세 주소를 입력하세요."), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0047", "상세 주소를 입력하세요."), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SelAddr2.Focus();
             }
             else

@@ -28,7 +28,7 @@ namespace sydetro.Win.Tool.Map
             // host calls, so renaming one or reordering its parameters needs the same change on
             // the host and on the other provider's page.
             bool rNeed = false;
-            if (!velrania.File.FileExist(MapFullFileName))
+            if (!iasm.File.FileExist(MapFullFileName))
                 rNeed = true;
 
             rNeed = true;
@@ -993,7 +993,7 @@ namespace sydetro.Win.Tool.Map
                     sw.WriteLine("");
 
                     // The page is saved only here, after it has been fully built in memory.
-                    velrania.File.SaveText(MapFullFileName, sw.ToString());
+                    iasm.File.SaveText(MapFullFileName, sw.ToString());
                 }
                 
                 // YAHOO    
@@ -1725,7 +1725,7 @@ namespace sydetro.Win.Tool.Map
                     sw.WriteLine("</html>");
 
 
-                    velrania.File.SaveText(MapFullFileName, sw.ToString());
+                    iasm.File.SaveText(MapFullFileName, sw.ToString());
                 }
             }
             

@@ -6,9 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using sydetro.Win._Lib;
-using sydetro.Win.WorkFlow.UTIL;
-using sydetro.Type.Utils;
 using System.Collections.Generic;
 using System.Drawing.Text;
 namespace sydetro.Win.Tool.UI

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using sydetro.IO;
-using sydetro.Net.ServiceIns;
 
 namespace sydetro.Win.Tool.UI
 {

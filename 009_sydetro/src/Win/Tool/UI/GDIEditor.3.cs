@@ -297,7 +297,7 @@ namespace sydetro.Win.Tool.UI
             else if (ZoomMode == GDIZoomType.Ratio)
             {
                 //원본 크기에서 설정된 크기에 가장 근접한 비율로 늘인다.
-                VECTOR nssss = velrania.Picture.RatioSizeD(PanMain.ClientRectangle.Width - AreaPadding.Left - AreaPadding.Right,
+                VECTOR nssss = iasm.Picture.RatioSizeD(PanMain.ClientRectangle.Width - AreaPadding.Left - AreaPadding.Right,
                     PanMain.ClientRectangle.Height - AreaPadding.Top - AreaPadding.Bottom, _RealSize.Width, _RealSize.Height, false);
                 System.Windows.Size newSize = new System.Windows.Size() { Width = nssss.Width, Height = nssss.Height };
                 _ZoomX = newSize.Width / _RealSize.Width;
@@ -662,7 +662,7 @@ namespace sydetro.Win.Tool.UI
         #region 함수
         public Bitmap MakeDisableBitmap(Bitmap source, int DisbleAlpha = 150, int DisbleBrightMove = -30)
         {
-            return velrania.Picture.Grayscale(source, DisbleAlpha, DisbleBrightMove);
+            return iasm.Picture.Grayscale(source, DisbleAlpha, DisbleBrightMove);
         }
 
         #endregion
@@ -881,7 +881,7 @@ namespace sydetro.Win.Tool.UI
 
                     // The Graphics and the bitmap are handed to the task, which then owns them;
                     // they are not disposed here.
-                    velrania.TaskEx(() =>
+                    iasm.TaskEx(() =>
                     {
                         
                         UpdateZoomedImage(ggg, pt, bmp);

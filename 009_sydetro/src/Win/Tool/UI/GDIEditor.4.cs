@@ -15,82 +15,7 @@ namespace sydetro.Win.Tool.UI
 {
     public partial class GDIEditor : System.Windows.Forms.UserControl
     {
-        #region Field
-
-        private PanelD PanOutSide; // 최상위 Panel
-
-        public PanelD PanMain; // ZoomSize 만큼 생성되는 이미지 처리를 위한 Panel 
-
-        private System.Windows.Size _RealSize; // 이미지의 Size
-
-        private System.Drawing.Bitmap bmp; //Zoom 보기를 위해 저장해 놓은 변수 ZoomSize가 바뀔 때만 처리 
-
-        private double _ZoomX; // x 배율
-
-        private double _ZoomY; // y 배율
-
-        public System.Drawing.Point LastMousePosition; // 마지막 마우스의 위치
-
-        //Zoomed Image 관련
-        private Panel ppw; // 따로 만들어서 주는 Preview Panel
-        private int _PreviewDrawAlpha; //Preview의 그림자를 Alpha 값
-        private bool _PreviewDrawInside; //미리보기를 그릴때 밝게 할지 
-        private System.Drawing.Color _ZoomedColor; //확대이미지의 기준선 색상
-        private int _Zoomedalpha; // 확대이미지의 기준선의 ALPHA 값
-        private int _ZoomedZoom; // 화면의 축적
-        private int _ZoomedRulCnt; // 확대이미지의 Ruler 길이
-        public bool ZoomedPanelUpdate; // 확대된 Panel 의 이미지를 업데이트 할지 여부
-        public System.Drawing.Font MagniFont; //Magni에 보여지는 Font
-        public System.Drawing.Color MouseCenterColor; // 마우스의 중심의 색상
-
-        public SortedList<string, string> ToolTipData; // path 그릴때 ToolTip으로 표시할 텍스트 List  "0_0","텍스트"
-
-        //Rullar
-        private bool _ShowRuller; //눈금자를 보여줄지
-        private float _RullerSize; // 눈금자의 길이
-        private System.Drawing.Font _Rullerfont; // 눈금자 글자
-        private float _RullerPer; // 눈금자 좌표간의 실제 거리
-        public List<GdiItemData> SelectedItem; // 현재 선택된 Item
-
-        public System.Windows.Point MinPts; // 표현할 범위의 시점
-
-        public bool BlockPaint; // 강제로 그림작업이 진행되지 않게 하기 위함 (초기화 중이거나 작업중에 Block 설정)
-
-        //동기화 관련
-
-        private bool is_PanMain_Painting; // PanMain이 그림작업을 진행중
-        private bool is_CorePaing; // 모든 아이템 그림작업중
-
-        //이벤트 관련
-
-        private bool _isZoomWorking; // 확대된 화상이 현재 처리중
-        private bool PreviewMouseDown; // Preview 에서 마우스를 눌러 이동중
-
-        //화면 갱신 매니져
-        private bool doValidateNow;
-        private int BaseTimerCount;
-        private System.Windows.Forms.Timer TimerValidate;
-        private List<string> VisibleKeys;
-        private System.IO.StringWriter VisibleKeysSTR;
-        private int AnyNewData;
-
-        private System.Windows.Rect AreaZoom_Rect; // 영역 확대 범위
-        public bool AreaZoom_RectOverZoom; // 영역 확대 범위가 화면보다 클 경우  자동을 화면에 맞출지 말지
-        private System.Windows.Rect Meas_Area_CurrentRect; // 면적 측정 영역 정보
-        private System.Windows.Point Meas_Line_CurrentStart; // 거리 측정 시작점
-        private System.Windows.Point Meas_Line_CurrentEnd; // 거리 측정 끝점
-
-        private bool SelectedItemDown; // 선택된 Item을 움직이기 위해 마우스를 누르고 있는 상태
-        public bool SelectedItemMoving; // 선택된 Item을 움직이고 있는 상태
-
-        private bool auto_meas;
-        private bool auto_area;
-
-        #endregion Field
-
         #region 확대 이미지 표시
-
-        public Panel ZoomedPanel { get; set; } //확대된 이미지를 출력할 Panel 
 
         /// <summary>
         /// Takes ownership of both inputs: bmp is disposed right after it is copied and g is
@@ -143,7 +68,7 @@ namespace sydetro.Win.Tool.UI
 
            
 
-            gManaged.DrawString("축척 1 : " + this._ZoomedZoom, this.MagniFont, new System.Drawing.Pen(_ZoomedColor).Brush, new System.Windows.Rect(0, 3, bmpManaged.Width - 3, 30).ToRectangleF(), velrania.AllRightTopFormat);
+            gManaged.DrawString("축척 1 : " + this._ZoomedZoom, this.MagniFont, new System.Drawing.Pen(_ZoomedColor).Brush, new System.Windows.Rect(0, 3, bmpManaged.Width - 3, 30).ToRectangleF(), iasm.AllRightTopFormat);
 
             // The new bitmap is assigned before the old one is disposed, so the panel never holds
             // a disposed background image.
@@ -549,7 +474,7 @@ namespace sydetro.Win.Tool.UI
                     // spacing plus 2 px.
                     if (i % 10 == 0 && stringSize.Height <= PerY + 2)
                         g.DrawString(ExtensionNumber.FormatNumber((int)(i * RullerPer)), _Rullerfont, new System.Drawing.SolidBrush(System.Drawing.Color.Black),
-                            new RectangleF(0, yOff + 2, _RullerSize - 2, PerY), velrania.AllRightTopFormat);
+                            new RectangleF(0, yOff + 2, _RullerSize - 2, PerY), iasm.AllRightTopFormat);
                     yOff += PerY;
                     // Stops once the ticks pass the bottom of the strip. This loop has no other
                     // exit.
@@ -585,7 +510,7 @@ namespace sydetro.Win.Tool.UI
                     g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black, LineWidth), new PointF(xOff, 0), new PointF(xOff, rullerlen));
                     if (i % 10 == 0 && stringSize.Width * i.ToString().Length <= PerY * 10)
                         g.DrawString(ExtensionNumber.FormatNumber((int)(i * RullerPer)), _Rullerfont, new System.Drawing.SolidBrush(System.Drawing.Color.Black),
-                            new RectangleF(xOff + 2, 0, PerX * 9, _RullerSize - 2), velrania.AllLeftBottomFormat);
+                            new RectangleF(xOff + 2, 0, PerX * 9, _RullerSize - 2), iasm.AllLeftBottomFormat);
                     xOff += PerX;
                     // Stops once the ticks pass the right edge of the strip. This loop has no
                     // other exit.

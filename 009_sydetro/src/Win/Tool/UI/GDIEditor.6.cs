@@ -7,13 +7,9 @@ using System.Windows;
 using System.ServiceModel;
 using System.IO;
 using sydetro.Win.Forms;
-using sydetro.Win.Util;
 using sydetro;
 using sydetro.Win;
-using sydetro.Win.Helper.Win;
-using sydetro.Win.Base;
 using System.Drawing.Drawing2D;
-using velrania;
 using Point = System.Windows.Point;
 using Size = System.Windows.Size;
 
@@ -161,7 +157,7 @@ namespace sydetro.Win.Tool.UI
                                     // Outside Stretch mode the dragged box is resized to the
                                     // client area's aspect ratio, so the zoom that follows keeps
                                     // the X and Y scales equal.
-                                    VECTOR newsize = Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
+                                    VECTOR newsize = iasm.Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
                                     Size s = new Size(newsize.Width, newsize.Height);
                                     r = new RectangleF(r.X, r.Y, (float)s.Width, (float)s.Height);
 
@@ -186,7 +182,7 @@ namespace sydetro.Win.Tool.UI
                                 }
                                 else
                                 {
-                                    VECTOR newsize = Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
+                                    VECTOR newsize = iasm.Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
                                     Size s = new Size(newsize.Width, newsize.Height);
                                     r = new RectangleF(r.X, r.Y, (float)s.Width, (float)s.Height);
 
@@ -381,7 +377,7 @@ namespace sydetro.Win.Tool.UI
                         }
                         else
                         {
-                            VECTOR newsize = Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
+                            VECTOR newsize = iasm.Picture.RatioSizeD(r.Width, r.Height, areaclient.Width, areaclient.Height, false); // 화면에 맞추도록
                             Size s = new Size(newsize.Width, newsize.Height);
                             r = new RectangleF(r.X, r.Y, (float)s.Width, (float)s.Height);
 

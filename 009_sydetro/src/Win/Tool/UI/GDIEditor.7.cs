@@ -487,7 +487,7 @@ namespace sydetro.Win.Tool.UI
 
             dlg.FileName = args.FileName;
             
-            dlg.Filter = velrania.Picture.PictureFileFilter(false, 2);
+            dlg.Filter = iasm.Picture.PictureFileFilter(false, 2);
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (dlg.FileName != null && dlg.FileName != "")
@@ -519,7 +519,7 @@ namespace sydetro.Win.Tool.UI
                 // The output size comes from the screen that holds this control. RealSize is
                 // fitted into it with its aspect ratio kept, so the saved image resolution depends
                 // on the monitor.
-                System.Windows.Rect destrt2 = velrania.Picture.RatioSizeD(new Rect(0, 0, screen.Bounds.Width, screen.Bounds.Height), RealSize, false, System.Drawing.ContentAlignment.MiddleCenter);
+                System.Windows.Rect destrt2 = iasm.Picture.RatioSizeD(new Rect(0, 0, screen.Bounds.Width, screen.Bounds.Height), RealSize, false, System.Drawing.ContentAlignment.MiddleCenter);
                 System.Drawing.Rectangle destrt = destrt2.ToRectangle(false);
 
                 System.Windows.Rect aa = this.ZoomedArea;
@@ -545,7 +545,7 @@ namespace sydetro.Win.Tool.UI
 
                 CorePaint(data, g);
 
-                velrania.Picture.SaveImage(fileName, bm);
+                iasm.Picture.SaveImage(fileName, bm);
                 
                 
                 isSaved = true;
@@ -580,7 +580,7 @@ namespace sydetro.Win.Tool.UI
 
             // For printing, the drawing is fitted to PageBounds, which is the whole page. The
             // margin rectangle built above is not used for this.
-            System.Windows.Rect destrt2 = velrania.Picture.RatioSizeD(new Rect(0, 0, e.PageBounds.Width, e.PageBounds.Height), RealSize, false, System.Drawing.ContentAlignment.MiddleCenter);
+            System.Windows.Rect destrt2 = iasm.Picture.RatioSizeD(new Rect(0, 0, e.PageBounds.Width, e.PageBounds.Height), RealSize, false, System.Drawing.ContentAlignment.MiddleCenter);
             System.Drawing.Rectangle destrt = destrt2.ToRectangle(false);
 
             System.Windows.Rect aa = this.ZoomedArea;

@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows;
 using sydetro.Type;
-using sydetro.Win.Tool.Util;
 
 namespace sydetro.Win.Tool.UI
 {

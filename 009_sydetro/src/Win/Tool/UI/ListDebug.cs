@@ -8,7 +8,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using velrania;
 using sydetro;
 using System.Drawing;
 using System.Drawing.Drawing2D;

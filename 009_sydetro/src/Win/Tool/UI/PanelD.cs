@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using sydetro.Type;
-using sydetro.Collection;
 using System.Runtime.Serialization.Formatters.Soap;
-using sydetro.UI;
 using System.Diagnostics;
 
 namespace sydetro.Win.Tool.UI

@@ -533,7 +533,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     // The background is drawn through the hue routine at the current HueData
                     // angle. The foreground is then drawn on top without a hue change.
-                    velrania.Picture.UpdateImageHue(_ImageBack, e.Graphics, (float)HueData, 0f, 0f, true);
+                    iasm.Picture.UpdateImageHue(_ImageBack, e.Graphics, (float)HueData, 0f, 0f, true);
 
                     if (_ImageFore != null)
                     {
@@ -571,7 +571,7 @@ namespace sydetro.Win.Tool.UI
             if (_RightUnderText != "")
             {
                 Rectangle underr = new Rectangle(r.X, r.Y, r.Width - 2, r.Height - 2);
-                e.Graphics.DrawString(_RightUnderText, RightUnderFont, new Pen(RightUnderColor).Brush, underr, velrania.AllRightBottomFormat);
+                e.Graphics.DrawString(_RightUnderText, RightUnderFont, new Pen(RightUnderColor).Brush, underr, iasm.AllRightBottomFormat);
             }
         }
 
@@ -597,7 +597,7 @@ namespace sydetro.Win.Tool.UI
             if (_RightUnderText != "")
             {
                 RectangleF underr = new RectangleF(temp2.X, temp2.Y, temp2.Width - 2, temp2.Height - 2);
-                g.DrawString(_RightUnderText, RightUnderFont, new Pen(myClr).Brush, underr, velrania.AllRightBottomFormat);
+                g.DrawString(_RightUnderText, RightUnderFont, new Pen(myClr).Brush, underr, iasm.AllRightBottomFormat);
             }
             
         }

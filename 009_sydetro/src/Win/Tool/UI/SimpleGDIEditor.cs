@@ -1,4 +1,3 @@
-using velrania;
 
 using sydetro.Type;
 using System;
@@ -61,7 +60,7 @@ namespace sydetro.Win.Tool.UI
             // appid stays empty until the first ParentChanged has run. Before that, nothing is
             // saved.
             if (appid != "")
-                velrania.Forms.AutoSaveFormStatus(appid, this, "");
+                iasm.Forms.AutoSaveFormStatus(appid, this, "");
         }
 
         private void SimpleGDIEditor_ParentChanged(object sender, EventArgs e)
@@ -87,7 +86,7 @@ namespace sydetro.Win.Tool.UI
             // Restoring the saved state may set the zoom combo box. Blocking it stops that value
             // from being applied as a zoom change while the restore runs.
             gdiEditor1.ZoomComboBoxBlocking = true;
-            velrania.Forms.AutoRestoreFormStatus(appid, this, "");
+            iasm.Forms.AutoRestoreFormStatus(appid, this, "");
             gdiEditor1.ZoomComboBoxBlocking = false;
             // Double buffering is set again after the restore, in case the restored state changed
             // these styles.

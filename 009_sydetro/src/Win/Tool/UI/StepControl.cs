@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using sydetro.Type;
-using velrania;
 namespace sydetro.Win.Tool.UI
 {
 	public partial class StepControl : UserControl
@@ -375,7 +374,7 @@ namespace sydetro.Win.Tool.UI
 
 			// The grey copy is made with the GrayAlpha in force at this call; changing GrayAlpha
 			// later does not touch images already added.
-			Bitmap bit = velrania.Picture.Grayscale((Bitmap)StepsImage, GrayAlpha, 0, 0.3f, 0.59f, 0.11f);
+			Bitmap bit = iasm.Picture.Grayscale((Bitmap)StepsImage, GrayAlpha, 0, 0.3f, 0.59f, 0.11f);
 
 			StepImage.Add(bit);
 		}

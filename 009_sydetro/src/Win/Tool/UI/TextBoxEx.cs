@@ -1174,7 +1174,7 @@ namespace sydetro.Win.Tool.UI
             Bitmap source = new Bitmap(img);
             // The grey copy is made once here and swapped in by TextBoxEx_EnabledChanged when the
             // control is disabled.
-            Bitmap gray = velrania.Picture.Grayscale(new Bitmap(img), 50, 0, 0.3f, 0.59f, 0.11f);
+            Bitmap gray = iasm.Picture.Grayscale(new Bitmap(img), 50, 0, 0.3f, 0.59f, 0.11f);
             picture.BackgroundImage = source;
             picture.BackgroundImageLayout = ImageLayout.Zoom;
             picture.Width = btnWidth;
@@ -1790,7 +1790,7 @@ namespace sydetro.Win.Tool.UI
         {
             get
             {
-                return velrania.Convert.ToColor(this.GetText());
+                return iasm.Convert.ToColor(this.GetText());
             }
 
             set
@@ -1807,14 +1807,14 @@ namespace sydetro.Win.Tool.UI
         {
             get
             {
-                return velrania.Convert.ToFont(this.SelectedFont);
+                return iasm.Convert.ToFont(this.SelectedFont);
             }
 
             set
             {
                 if (this.TextInputMode == InputMode.FontSelector)
                 {
-                    this.SetText(velrania.Convert.FromFont(value));
+                    this.SetText(iasm.Convert.FromFont(value));
                 }
             }
         }
@@ -2128,7 +2128,7 @@ namespace sydetro.Win.Tool.UI
             for (int i = 0; i < names.Length; i++)
             {
                 int value = (int)values.GetValue(i);
-                if (skipValue != null && velrania.Identify.isExistInArray(skipValue, value))
+                if (skipValue != null && iasm.Identify.isExistInArray(skipValue, value))
                 {
                     continue;
                 }
@@ -2751,18 +2751,18 @@ namespace sydetro.Win.Tool.UI
             {
                 if (this.DataType == typeof(short) || this.DataType == typeof(ushort))
                 {
-                    this.txt.Text = velrania.Convert.RemoveDot(this.txt.Text);
-                    this.txt.Text = velrania.Convert.FormatNumber((int)ExtensionString.ToShort(this.txt.Text));
+                    this.txt.Text = iasm.Convert.RemoveDot(this.txt.Text);
+                    this.txt.Text = iasm.Convert.FormatNumber((int)ExtensionString.ToShort(this.txt.Text));
                 }
                 else if (this.DataType == typeof(int) || this.DataType == typeof(uint))
                 {
-                    this.txt.Text = velrania.Convert.RemoveDot(this.txt.Text);
-                    this.txt.Text = velrania.Convert.FormatNumber(ExtensionString.ToInteger(this.txt.Text));
+                    this.txt.Text = iasm.Convert.RemoveDot(this.txt.Text);
+                    this.txt.Text = iasm.Convert.FormatNumber(ExtensionString.ToInteger(this.txt.Text));
                 }
                 else if (this.DataType == typeof(long) || this.DataType == typeof(ulong))
                 {
-                    this.txt.Text = velrania.Convert.RemoveDot(this.txt.Text);
-                    this.txt.Text = velrania.Convert.FormatNumber((double)ExtensionString.ToLong(this.txt.Text), 0, false);
+                    this.txt.Text = iasm.Convert.RemoveDot(this.txt.Text);
+                    this.txt.Text = iasm.Convert.FormatNumber((double)ExtensionString.ToLong(this.txt.Text), 0, false);
                 }
                 else if (this.DataType == typeof(float) || this.DataType == typeof(double))
                 {
@@ -2791,7 +2791,7 @@ namespace sydetro.Win.Tool.UI
                     }
                     if (!isExponent)
                     {
-                        this.txt.Text = velrania.Convert.FormatNumber(ExtensionString.ToDouble(this.txt.Text), velrania.Convert.GetDotAfter(this.txt.Text), false);
+                        this.txt.Text = iasm.Convert.FormatNumber(ExtensionString.ToDouble(this.txt.Text), iasm.Convert.GetDotAfter(this.txt.Text), false);
                     }
                     else
                     {
@@ -3787,7 +3787,7 @@ namespace sydetro.Win.Tool.UI
             }
             if (mode == InputMode.NumberInputMode)
             {
-                if (!velrania.Identify.IsNumber(this.txt.Text))
+                if (!iasm.Identify.IsNumber(this.txt.Text))
                 {
                     result.isValid = false;
                     result.ValidErr = "숫자만 입력할수 있습니다.";
@@ -3795,7 +3795,7 @@ namespace sydetro.Win.Tool.UI
             }
             else if (mode == InputMode.NumberMaskMode)
             {
-                if (!velrania.Identify.IsNumber(ExtensionString.RemoveRight(this.txtm.Text.Replace(" ", ""), ".")))
+                if (!iasm.Identify.IsNumber(ExtensionString.RemoveRight(this.txtm.Text.Replace(" ", ""), ".")))
                 {
                     result.isValid = false;
                     result.ValidErr = "숫자만 입력할수 있습니다.";
@@ -4512,7 +4512,7 @@ namespace sydetro.Win.Tool.UI
                             // Short segments are padded with spaces to the mask segment width so
                             // the masked box lines them up. For example, "10" in a 4-wide segment
                             // becomes "10  " or "  10", depending on how ToSpaceString pads.
-                            formatted += velrania.Convert.ToSpaceString(valueParts[i], maskParts[i].Length, " ", true);
+                            formatted += iasm.Convert.ToSpaceString(valueParts[i], maskParts[i].Length, " ", true);
                         }
                         if (i != valueParts.Length - 1)
                         {
@@ -4607,7 +4607,7 @@ namespace sydetro.Win.Tool.UI
                     }
                     else
                     {
-                        formatted += velrania.Convert.ToSpaceString(area, areaMask.Length, " ", true);
+                        formatted += iasm.Convert.ToSpaceString(area, areaMask.Length, " ", true);
                     }
                     formatted += ")";
                     if (exchangeMask.Length == exchange.Length)
@@ -4616,7 +4616,7 @@ namespace sydetro.Win.Tool.UI
                     }
                     else
                     {
-                        formatted += velrania.Convert.ToSpaceString(exchange, exchangeMask.Length, " ", true);
+                        formatted += iasm.Convert.ToSpaceString(exchange, exchangeMask.Length, " ", true);
                     }
                     formatted += "-";
                     formatted += line;
@@ -4653,7 +4653,7 @@ namespace sydetro.Win.Tool.UI
                 this.ChecklblColor();
                 if (Value.IndexOf(",") >= 0)
                 {
-                    this.SelectedColor = velrania.Convert.ToColor(Value).ToArgb();
+                    this.SelectedColor = iasm.Convert.ToColor(Value).ToArgb();
                 }
                 else if (ExtensionString.isNumber(Value))
                 {
@@ -4995,7 +4995,7 @@ namespace sydetro.Win.Tool.UI
                 folderDialog.Description = "Select Folder";
                 if (this.Text != "")
                 {
-                    folderDialog.SelectedPath = velrania.File.GetFilePath(this.Text);
+                    folderDialog.SelectedPath = iasm.File.GetFilePath(this.Text);
                 }
                 if (folderDialog.ShowDialog() != DialogResult.OK)
                 {
@@ -5093,7 +5093,7 @@ namespace sydetro.Win.Tool.UI
                 this.fontDialog1.Font = this.Fonts;
                 if (this.fontDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    string fontText = velrania.Convert.FromFont(this.fontDialog1.Font);
+                    string fontText = iasm.Convert.FromFont(this.fontDialog1.Font);
                     this.SetText(fontText);
                 }
             }
@@ -5319,14 +5319,14 @@ namespace sydetro.Win.Tool.UI
             {
                 e.Graphics.Clear(this.lblReadOnly.BackColor);
                 System.Windows.HorizontalAlignment alignment = ExtensionDrawing.ToHorizontalAlignment(this.lblReadOnly.TextAlign);
-                StringFormat format = velrania.AllLeftFormat;
+                StringFormat format = iasm.AllLeftFormat;
                 if (alignment == System.Windows.HorizontalAlignment.Center)
                 {
-                    format = velrania.AllCenterFormat;
+                    format = iasm.AllCenterFormat;
                 }
                 else if (alignment == System.Windows.HorizontalAlignment.Right)
                 {
-                    format = velrania.AllRightFormat;
+                    format = iasm.AllRightFormat;
                 }
                 e.Graphics.DrawString(this.lblReadOnly.Text, this.lblReadOnly.Font, this.br_print_text.Brush, new RectangleF((float)this.printspace, 0f, (float)(this.lblReadOnly.Width - this.printspace - this.printspaceR), (float)(this.lblReadOnly.Height - 3)), format);
             }
@@ -5355,7 +5355,7 @@ namespace sydetro.Win.Tool.UI
             if (this.PrintLike)
             {
                 e.Graphics.Clear(this.lblReadOnlyUnit.BackColor);
-                StringFormat format = velrania.AllLeftFormat;
+                StringFormat format = iasm.AllLeftFormat;
                 e.Graphics.DrawString(this.lblReadOnlyUnit.Text, this.lblReadOnlyUnit.Font, this.br_print_unit.Brush, new RectangleF((float)this.printspace, 1f, (float)(this.lblReadOnlyUnit.Width - this.printspace - this.printspaceR), (float)(this.lblReadOnlyUnit.Height - 3)), format);
             }
             else
@@ -5462,7 +5462,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     // The flag is cleared through InvokeEx so the UI-thread field is written on
                     // the UI thread.
-                    velrania.TaskEx(new Action(() =>
+                    iasm.TaskEx(new Action(() =>
                     {
                         System.Threading.Thread.Sleep(200);
                         ExtensionControl.InvokeEx(this, new Action(() =>
@@ -5529,14 +5529,14 @@ namespace sydetro.Win.Tool.UI
                 Rectangle headerRect = new Rectangle(r.Left, r.Top, (int)headerWidth, r.Height);
                 ControlPaint.DrawBorder(g, headerRect, lineColor, 0, ButtonBorderStyle.Solid, lineColor, 0, ButtonBorderStyle.Solid, lineColor, 1, ButtonBorderStyle.Solid, lineColor, 0, ButtonBorderStyle.Solid);
                 System.Windows.HorizontalAlignment alignment = ExtensionDrawing.ToHorizontalAlignment(this.Header.TextAlign);
-                StringFormat format = velrania.AllLeftFormat;
+                StringFormat format = iasm.AllLeftFormat;
                 if (alignment == System.Windows.HorizontalAlignment.Center)
                 {
-                    format = velrania.AllCenterFormat;
+                    format = iasm.AllCenterFormat;
                 }
                 else if (alignment == System.Windows.HorizontalAlignment.Right)
                 {
-                    format = velrania.AllRightFormat;
+                    format = iasm.AllRightFormat;
                 }
                 g.DrawString(ExtensionString.ToTrim(this.Header.Text), this.Header.Font, this.br_print_text.Brush, headerRect, format);
                 textRect = new RectangleF((float)(headerRect.Right + this.printspaceR), (float)(r.Top + this.printspace), (float)(r.Right - headerRect.Width - this.printspaceR * 2), (float)(r.Height - this.printspace * 2));
@@ -5545,7 +5545,7 @@ namespace sydetro.Win.Tool.UI
             {
                 textRect = new RectangleF((float)(r.Left + this.printspaceR), (float)(r.Top + this.printspace), (float)(r.Width - this.printspaceR * 2), (float)(r.Height - this.printspace * 2));
             }
-            g.DrawString(this.GetDisplay(false), this.lblReadOnly.Font, this.br_print_text.Brush, textRect, velrania.AllLeftFormat);
+            g.DrawString(this.GetDisplay(false), this.lblReadOnly.Font, this.br_print_text.Brush, textRect, iasm.AllLeftFormat);
         }
 
         /// <summary>
@@ -5658,22 +5658,22 @@ namespace sydetro.Win.Tool.UI
                 case InputMode.AttachFile:
                     if (this.AttachedCount <= 0)
                     {
-                        e.Graphics.DrawString(" 파일을 첨부하세요.", this.Font, this.attBr, this.panback.ClientRectangle, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(" 파일을 첨부하세요.", this.Font, this.attBr, this.panback.ClientRectangle, iasm.AllLeftFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(" 파일이 첨부 되었습니다.", this.Font, this.attBrExist, this.panback.ClientRectangle, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(" 파일이 첨부 되었습니다.", this.Font, this.attBrExist, this.panback.ClientRectangle, iasm.AllLeftFormat);
                     }
                     break;
 
                 case InputMode.AttachSign:
                     if (this.AttachedCount <= 0)
                     {
-                        e.Graphics.DrawString(" 사인을 첨부하세요.", this.Font, this.attBr, this.panback.ClientRectangle, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(" 사인을 첨부하세요.", this.Font, this.attBr, this.panback.ClientRectangle, iasm.AllLeftFormat);
                     }
                     else
                     {
-                        e.Graphics.DrawString(" 사인을 첨부 되었습니다.", this.Font, this.attBrExist, this.panback.ClientRectangle, velrania.AllLeftFormat);
+                        e.Graphics.DrawString(" 사인을 첨부 되었습니다.", this.Font, this.attBrExist, this.panback.ClientRectangle, iasm.AllLeftFormat);
                     }
                     break;
             }
@@ -5722,7 +5722,7 @@ namespace sydetro.Win.Tool.UI
                     return;
                 }
                 char key = e.KeyChar;
-                if (key > ' ' && key != '+' && key != '-' && key != '.' && !velrania.Identify.IsNumber(e.KeyChar))
+                if (key > ' ' && key != '+' && key != '-' && key != '.' && !iasm.Identify.IsNumber(e.KeyChar))
                 {
                     e.Handled = true;
                 }

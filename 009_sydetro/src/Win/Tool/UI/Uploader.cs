@@ -282,7 +282,7 @@ namespace sydetro.Win.Tool.UI
             // Under an elevated process, normal drag and drop from a non-elevated shell is blocked
             // by Windows, so drops are taken through the elevated manager instead and the
             // control's own AllowDrop is turned off.
-            if (velrania.ComputerInfo.IsAdministrator())
+            if (iasm.ComputerInfo.IsAdministrator())
             {
                 this.AllowDrop = false;
                 sydetro.Base.Extension.ElevatedDragDropManager.Instance.EnableDragDrop(this.Handle);
@@ -423,21 +423,21 @@ namespace sydetro.Win.Tool.UI
 
             // The existence check uses the path read before DownloadFile, which for server rows is
             // the cache path set when the row was added.
-            if (LocalFile != "" && velrania.File.FileExist(LocalFile, true))
+            if (LocalFile != "" && iasm.File.FileExist(LocalFile, true))
             {
-                string extension = velrania.File.GetFileExtension(LocalFile, true);
-                bool IsPictureFile = velrania.Picture.isPictureFile(extension);
+                string extension = iasm.File.GetFileExtension(LocalFile, true);
+                bool IsPictureFile = iasm.Picture.isPictureFile(extension);
                 if (IsPictureFile)
                 {
                     sydetro.Events.NeedImageViewerEventArgs ee = new NeedImageViewerEventArgs(LocalFile);
                     OnNeedImageViewer(this, ee);
                     // When no viewer handler marks the request as executed, the picture is opened
                     // with its default program instead.
-                    if (!ee.isExecuted) velrania.Process.RunProcess(LocalFile);
+                    if (!ee.isExecuted) iasm.Process.RunProcess(LocalFile);
                 }
                 else
                 {
-                    velrania.Process.RunProcess(LocalFile);
+                    iasm.Process.RunProcess(LocalFile);
                 }
             }
         }
@@ -452,14 +452,14 @@ namespace sydetro.Win.Tool.UI
                 FileUploadData tt = (FileUploadData)item.Tag;
                 string LocalFile = tt.LocalFile;
 
-                string extension = velrania.File.GetFileExtension(LocalFile, true);
-                bool IsPictureFile = velrania.Picture.isPictureFile(extension);
+                string extension = iasm.File.GetFileExtension(LocalFile, true);
+                bool IsPictureFile = iasm.Picture.isPictureFile(extension);
                 // Only pictures trigger a download on selection, since the preview needs the file;
                 // other types are fetched only on run or download.
                 if (LocalFile != "" & IsPictureFile)
                 {
                     DownloadFile(tt, true);
-                    if (velrania.File.FileExist(LocalFile, true))
+                    if (iasm.File.FileExist(LocalFile, true))
                     {
                         isSelectBlocked = false;
                         sydetro.Events.NeedImageViewerEventArgs ee = new NeedImageViewerEventArgs(LocalFile);
@@ -492,7 +492,7 @@ namespace sydetro.Win.Tool.UI
                 /// 서버 파일
                 string FileNameR = tt.LoadRow["File_NameR"].ToTrim();
                 string FileName = tt.LoadRow["File_Name"].ToTrim();
-                string extension = velrania.File.GetFileExtension(FileName, true);
+                string extension = iasm.File.GetFileExtension(FileName, true);
 
                 // The download address is built as WebDomain + FileLocation + File_Name with every
                 // backslash turned into a slash, so a location stored with backslashes still forms
@@ -504,12 +504,12 @@ namespace sydetro.Win.Tool.UI
                 // backslashes and the part is wrapped in single backslashes. For example, "/a/b"
                 // becomes CachePath + "\a\b\".
                 string tDirectory = CachePath.RemoveRight(@"\") + tt.LoadRow["FileLocation"].ToTrim().Replace(@"/", @"\").AddLeft(@"\").AddRight(@"\");
-                velrania.File.CreateDirectory(tDirectory);
+                iasm.File.CreateDirectory(tDirectory);
 
                 string tLocal = tDirectory + FileName;
                 // A cached copy is reused only when its size equals the recorded FileSize; a size
                 // mismatch triggers a fresh download through the host.
-                if (velrania.File.FileExist(tLocal, true) && velrania.File.GetFileSize(tLocal) == tt.FileSize)
+                if (iasm.File.FileExist(tLocal, true) && iasm.File.GetFileSize(tLocal) == tt.FileSize)
                 {
                     LocalFile = tLocal;
                 }
@@ -522,7 +522,7 @@ namespace sydetro.Win.Tool.UI
 
                     // The panel does not check the host's success flag here; the download counts
                     // only if the file now exists at the cache path.
-                    if (velrania.File.FileExist(tLocal, true))
+                    if (iasm.File.FileExist(tLocal, true))
                     {
                         LocalFile = tLocal;
                         CallDownEvent(tt);
@@ -538,7 +538,7 @@ namespace sydetro.Win.Tool.UI
 
             // For a local file, the result only reports whether the path exists. Note that the
             // LocalFile variable set above is local, so tt.LocalFile is not changed.
-            if (LocalFile != "" && velrania.File.FileExist(LocalFile, true))
+            if (LocalFile != "" && iasm.File.FileExist(LocalFile, true))
             {
                 resultb = true;
             }
@@ -622,18 +622,18 @@ namespace sydetro.Win.Tool.UI
 
         public void AddFile(FileUploadData tt)
         {
-            string extension = velrania.File.GetFileExtension(tt.LocalFile, true);
-            bool IsPictureFile = velrania.Picture.isPictureFile(extension);
+            string extension = iasm.File.GetFileExtension(tt.LocalFile, true);
+            bool IsPictureFile = iasm.Picture.isPictureFile(extension);
             bool tcreated = false;
             // The shell icon lookup needs an existing file, so an empty placeholder is written
             // briefly and deleted again only if this code created it.
-            if (!velrania.File.FileExist(tt.LocalFile, true))
+            if (!iasm.File.FileExist(tt.LocalFile, true))
             {
                 tcreated = true;
-                velrania.File.SaveText(tt.LocalFile, "");
+                iasm.File.SaveText(tt.LocalFile, "");
             }
-            sydetro.Type.FileTypeIcon iiconF = velrania.Picture.GetFileTypeIcon(tt.LocalFile, true);
-            if (tcreated) velrania.File.DeleteFile(tt.LocalFile);
+            sydetro.Type.FileTypeIcon iiconF = iasm.Picture.GetFileTypeIcon(tt.LocalFile, true);
+            if (tcreated) iasm.File.DeleteFile(tt.LocalFile);
             Icon icon = iiconF.ICON;
             tt.szTypeName = iiconF.szTypeName;
 
@@ -658,7 +658,7 @@ namespace sydetro.Win.Tool.UI
             }
             if (ShowFileName)
             {
-                litem.Text = velrania.File.GetFileName(tt.LocalFile);
+                litem.Text = iasm.File.GetFileName(tt.LocalFile);
             }
             // A role title always replaces the file name as the item text.
             if (tt.File_SEQ_Title != "") litem.Text = tt.File_SEQ_Title;
@@ -695,22 +695,22 @@ namespace sydetro.Win.Tool.UI
             string FileName = drow["File_Name"].ToTrim();
             string FileNameR = drow["File_NameR"].ToTrim();
             string tDirectory = CachePath.RemoveRight(@"\") + drow["FileLocation"].ToTrim().Replace(@"/", @"\").AddLeft(@"\").AddRight(@"\");
-            velrania.File.CreateDirectory(tDirectory);
+            iasm.File.CreateDirectory(tDirectory);
             tt.LocalFile = tDirectory + FileName;
             // FileSize comes from the row and is the value the cache size check compares against.
             tt.FileSize = drow["file_Size"].ToLong();
 
-            string extension = velrania.File.GetFileExtension(tt.LocalFile, true);
-            bool IsPictureFile = velrania.Picture.isPictureFile(extension);
+            string extension = iasm.File.GetFileExtension(tt.LocalFile, true);
+            bool IsPictureFile = iasm.Picture.isPictureFile(extension);
             bool tcreated = false;
-            if (!velrania.File.FileExist(tt.LocalFile, true))
+            if (!iasm.File.FileExist(tt.LocalFile, true))
             {
                 tcreated = true;
-                velrania.File.SaveText(tt.LocalFile, "");
+                iasm.File.SaveText(tt.LocalFile, "");
             }
-            sydetro.Type.FileTypeIcon iiconF = velrania.Picture.GetFileTypeIcon(tt.LocalFile, true);
+            sydetro.Type.FileTypeIcon iiconF = iasm.Picture.GetFileTypeIcon(tt.LocalFile, true);
 
-            if (tcreated) velrania.File.DeleteFile(tt.LocalFile);
+            if (tcreated) iasm.File.DeleteFile(tt.LocalFile);
             Icon icon = iiconF.ICON;
             tt.szTypeName = iiconF.szTypeName;
 
@@ -778,7 +778,7 @@ namespace sydetro.Win.Tool.UI
 
         private void ToolAdd_Click(object sender, EventArgs e)
         {
-            openFileDialog1.Title = velrania.Module.GetVelraniaResource("__IAS_0051",
+            openFileDialog1.Title = iasm.Module.GetIasmResource("__IAS_0051",
                                         "첨부할 파일을 선택하시기 바랍니다.", "", "", "");
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "ALL File|*.*";
@@ -798,11 +798,11 @@ namespace sydetro.Win.Tool.UI
             {
                 // The time-stamped name keeps signatures drawn one after another from overwriting
                 // each other's temporary file.
-                string Temp = velrania.File.MakeTempFileName("sign" + DateTime.Now.ToStringFileName() + ".png", false);
+                string Temp = iasm.File.MakeTempFileName("sign" + DateTime.Now.ToStringFileName() + ".png", false);
                 
-                velrania.Picture.SaveImage(Temp, frm.ResultBitmap, 100, "");
+                iasm.Picture.SaveImage(Temp, frm.ResultBitmap, 100, "");
 
-                if (velrania.File.FileExist(Temp, true))
+                if (iasm.File.FileExist(Temp, true))
                 {
                     // Signature의 경우 저장된 파일이 1개
                     AddFileToList(new string[] { Temp }, false);
@@ -843,7 +843,7 @@ namespace sydetro.Win.Tool.UI
             // removed whatever the host answers, because nothing exists on the server yet.
             if (tt.LoadRow != null)
             {
-                if (MessageBox.Show("선택한 서버파일(" + velrania.File.GetFileName(tt.LocalFile) + ")을 정말 삭제 하시겠습니까?", "삭제 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+                if (MessageBox.Show("선택한 서버파일(" + iasm.File.GetFileName(tt.LocalFile) + ")을 정말 삭제 하시겠습니까?", "삭제 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                     == System.Windows.Forms.DialogResult.No) return;
 
                 NeedFileWorkEventArgs ee = new NeedFileWorkEventArgs(this, FileUploadMode.Delete, tt, true,
@@ -909,7 +909,7 @@ namespace sydetro.Win.Tool.UI
             {
                 /// 서버 파일
                 string FileNameR = tt.LoadRow["File_NameR"].ToTrim();
-                string extension = velrania.File.GetFileExtension(FileNameR, true);
+                string extension = iasm.File.GetFileExtension(FileNameR, true);
                 string HTP = tt.LoadRow["FileLocation"].ToTrim() + tt.LoadRow["File_Name"].ToTrim();
                 saveFileDialog1.Title = "파일을 저장할 폴더를 선택하고 이름을 입력하십시요.";
                 saveFileDialog1.Filter = extension + " 파일|*." + extension;
@@ -926,13 +926,13 @@ namespace sydetro.Win.Tool.UI
                     ee.isSucces = false;
                     OnNeedFileWork(this, ee);
 
-                    if (velrania.File.FileExist(saveFileDialog1.FileName, true))
+                    if (iasm.File.FileExist(saveFileDialog1.FileName, true))
                     {
                         CallDownEvent(tt);
                         if (MessageBox.Show("파일을 다운로드 하였습니다. 지금 파일을 실행하시겠습니까?", "파일다운", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                             == System.Windows.Forms.DialogResult.Yes)
                         {
-                            velrania.Process.RunProcess(saveFileDialog1.FileName);
+                            iasm.Process.RunProcess(saveFileDialog1.FileName);
                         }
                     }
                     else
@@ -958,8 +958,8 @@ namespace sydetro.Win.Tool.UI
 
                 sw.WriteLine("ㆍ서버파일 : " + tt.LoadRow["File_Name"]);
 
-                if (velrania.File.GetFileName(tt.LocalFile).ToTrimLower() != tt.LoadRow["File_Name"].ToTrimLower())
-                    sw.WriteLine("ㆍ원본파일 : " + velrania.File.GetFileName(tt.LocalFile));
+                if (iasm.File.GetFileName(tt.LocalFile).ToTrimLower() != tt.LoadRow["File_Name"].ToTrimLower())
+                    sw.WriteLine("ㆍ원본파일 : " + iasm.File.GetFileName(tt.LocalFile));
 
                 sw.WriteLine("ㆍ파일크기 : " + tt.FileSize.FormatByte() + "Bytes");
                 sw.WriteLine("ㆍ파일종류 : " + tt.szTypeName);
@@ -978,7 +978,7 @@ namespace sydetro.Win.Tool.UI
                     sw.WriteLine("*파일 정보 조회");
                 }
 
-                sw.WriteLine("ㆍ파일이름 : " + velrania.File.GetFileName(tt.LocalFile));
+                sw.WriteLine("ㆍ파일이름 : " + iasm.File.GetFileName(tt.LocalFile));
                 sw.WriteLine("ㆍ파일크기 : " + tt.FileSize.FormatByte() + "Bytes");
                 sw.WriteLine("ㆍ파일종류 : " + tt.szTypeName);
             }
@@ -1039,9 +1039,9 @@ namespace sydetro.Win.Tool.UI
             }
             else
             {
-                string sthA = velrania.Module.GetVelraniaResource("__IAS_0052",
+                string sthA = iasm.Module.GetIasmResource("__IAS_0052",
                                     "파일을 첨부하려면 파일을\n이곳에 끌어오시기 바랍니다.", "", "", "");
-                string sthB = velrania.Module.GetVelraniaResource("__IAS_0053",
+                string sthB = iasm.Module.GetIasmResource("__IAS_0053",
                                     "첨부된 파일이 없습니다.", "", "", "");
 
                 // While editing, an empty list shows the drop-hint picture; in View it shows the
@@ -1210,17 +1210,17 @@ namespace sydetro.Win.Tool.UI
             {
                 string localfile = files[i];
 
-                if (velrania.File.FileExist(localfile, true))
+                if (iasm.File.FileExist(localfile, true))
                 {
                     /// 업로드
 
-                    string extension = velrania.File.GetFileExtension(localfile, true);
-                    bool IsPictureFile = velrania.Picture.isPictureFile(extension);
+                    string extension = iasm.File.GetFileExtension(localfile, true);
+                    bool IsPictureFile = iasm.Picture.isPictureFile(extension);
                     FileUploadData tt = new FileUploadData();
                     tt.Mode = Mode;
                     tt.LocalFile = localfile;
-                    tt.FileSize = velrania.File.GetFileSize(tt.LocalFile);
-                    sydetro.Type.FileTypeIcon iiconF = velrania.Picture.GetFileTypeIcon(tt.LocalFile, true);
+                    tt.FileSize = iasm.File.GetFileSize(tt.LocalFile);
+                    sydetro.Type.FileTypeIcon iiconF = iasm.Picture.GetFileTypeIcon(tt.LocalFile, true);
                     Icon icon = iiconF.ICON;
                     tt.szTypeName = iiconF.szTypeName;
 
@@ -1356,11 +1356,11 @@ namespace sydetro.Win.Tool.UI
                     }
                     if (ShowFileName)
                     {
-                        litem.Text = velrania.File.GetFileName(localfile);
+                        litem.Text = iasm.File.GetFileName(localfile);
                     }
                     // The role title is passed through GetFileName here, unlike AddFile, so any
                     // path-like part of the title is dropped.
-                    if (tt.File_SEQ_Title != "") litem.Text = velrania.File.GetFileName(tt.File_SEQ_Title);
+                    if (tt.File_SEQ_Title != "") litem.Text = iasm.File.GetFileName(tt.File_SEQ_Title);
                     litem.Tag = tt;
                     litem.ToolTipText = GetToolTip(tt);
 

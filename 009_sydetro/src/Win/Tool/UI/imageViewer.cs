@@ -429,7 +429,7 @@ namespace sydetro.Win.Tool.UI
             int sleeps = 0;
             while (this.isBusy_LoadImage)
             {
-                velrania.Process.Sleep(300, true);
+                iasm.Process.Sleep(300, true);
                 sleeps++;
 
                 if (sleeps > 10)
@@ -496,7 +496,7 @@ namespace sydetro.Win.Tool.UI
         private void LoadImage_Thread(string imgfileName)
         {
             imgLoadStatus = ImageLoadStatus.ImageLoading;
-            if (!velrania.File.FileExist(imgfileName, true)) return;
+            if (!iasm.File.FileExist(imgfileName, true)) return;
             
             // The same file, compared trimmed and case-insensitively, with an open stream is
             // treated as already loaded. In that case the status stays ImageLoading and the busy
@@ -513,7 +513,7 @@ namespace sydetro.Win.Tool.UI
                     imageControlSource.fileSize = knownFileInfo.Length;
 
                     eventArgs.imageName = imageControlSource.fileName;
-                    eventArgs.imageOnlyName = velrania.File.GetFileName(eventArgs.imageName);
+                    eventArgs.imageOnlyName = iasm.File.GetFileName(eventArgs.imageName);
                     eventArgs.fileSize = imageControlSource.fileSize;
                 }
                 catch
@@ -711,7 +711,7 @@ namespace sydetro.Win.Tool.UI
 
             if (LoadImgThread)
             {
-                velrania.TaskEx(() => LoadImage_Thread(imgfileName));
+                iasm.TaskEx(() => LoadImage_Thread(imgfileName));
             }
             else
             {
@@ -732,7 +732,7 @@ namespace sydetro.Win.Tool.UI
             t.image = imgObject;
             // A bitmap loaded from memory gets a generated temp file name so that name-based
             // comparisons still work. It is loaded as not owned.
-            t.fileName = velrania.File.MakeTempFileName("LoadedImg.png", false);
+            t.fileName = iasm.File.MakeTempFileName("LoadedImg.png", false);
             return LoadImage(t, true);
         }
 
@@ -777,7 +777,7 @@ namespace sydetro.Win.Tool.UI
             //이미지 읽기
             openFileDialog1.Title = "이미지 파일을 선택 하십시요.";
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = velrania.Picture.PictureFileFilter();
+            openFileDialog1.Filter = iasm.Picture.PictureFileFilter();
             openFileDialog1.Multiselect = false;
             openFileDialog1.ShowDialog();
 
@@ -1169,7 +1169,7 @@ namespace sydetro.Win.Tool.UI
 
             try
             {
-                printDocument.DocumentName = velrania.File.GetFileName(ImageFileName);
+                printDocument.DocumentName = iasm.File.GetFileName(ImageFileName);
                 printPreviewDialog.Document = printDocument;
                 printPreviewDialog.ShowDialog();
             }
@@ -1186,7 +1186,7 @@ namespace sydetro.Win.Tool.UI
             printToFit = isSmallToFit;
             try
             {
-                printDocument.DocumentName = velrania.File.GetFileName(ImageFileName);
+                printDocument.DocumentName = iasm.File.GetFileName(ImageFileName);
                 printDialog.Document = printDocument;
                 if (printDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -1259,8 +1259,8 @@ namespace sydetro.Win.Tool.UI
 
             if (validImageSource)
             {
-                string defaultFileName = velrania.File.GetFileName(fileName);
-                string ext = velrania.File.GetFileExtension(fileName).ToUpper();
+                string defaultFileName = iasm.File.GetFileName(fileName);
+                string ext = iasm.File.GetFileExtension(fileName).ToUpper();
 
                 fileSaveFlag = false;
                 saveFileDialog1.Title = "저장될 이미지 이름을 입력하십시요.";
@@ -1276,11 +1276,11 @@ namespace sydetro.Win.Tool.UI
                     {
                         File.Copy(fileName, saveFileDialog1.FileName, true);
                         r = true;
-                        if (showResultMessageBox) MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0033", "파일을 복사하였습니다."));
+                        if (showResultMessageBox) MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0033", "파일을 복사하였습니다."));
                     }
                     catch
                     {
-                        if (showResultMessageBox) MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0034", "파일을 복사하지 못하였습니다. 파일이 사용중일수 있습니다."));
+                        if (showResultMessageBox) MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0034", "파일을 복사하지 못하였습니다. 파일이 사용중일수 있습니다."));
                     }
                 }
             }
@@ -1297,8 +1297,8 @@ namespace sydetro.Win.Tool.UI
                 validImageSource = true;
             }
             string tmpfileName = this.ImageFileName;
-            string defaultFileName = velrania.File.GetFileName(tmpfileName);
-            string ext = velrania.File.GetFileExtension(tmpfileName).ToUpper();
+            string defaultFileName = iasm.File.GetFileName(tmpfileName);
+            string ext = iasm.File.GetFileExtension(tmpfileName).ToUpper();
 
             if (validImageSource)
             {
@@ -1331,7 +1331,7 @@ namespace sydetro.Win.Tool.UI
                     bool flag = false;
                     tmpfileName = saveFileDialog1.FileName;
 
-                    ext = velrania.File.GetFileExtension(saveFileDialog1.FileName).ToLower();
+                    ext = iasm.File.GetFileExtension(saveFileDialog1.FileName).ToLower();
 
                     try
                     {
@@ -1366,11 +1366,11 @@ namespace sydetro.Win.Tool.UI
                     if (flag)
                     {
                         r = true;
-                        if (showResultMessageBox) MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0035", "파일을 저장 하였습니다."));
+                        if (showResultMessageBox) MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0035", "파일을 저장 하였습니다."));
                     }
                     else
                     {
-                        if (showResultMessageBox) MessageBoxEx.Show(velrania.Module.GetVelraniaResource("__IAS_0036", "파일을 저장하지 못하였습니다."));
+                        if (showResultMessageBox) MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0036", "파일을 저장하지 못하였습니다."));
                     }
                 }
             }
@@ -1522,7 +1522,7 @@ namespace sydetro.Win.Tool.UI
                     p.Dispose();
                 }
 
-                if (ExifString != "") g.DrawString(ExifString, this.Font, ExifBrush, this.ClientRectangle, velrania.AllLeftBottomFormat);
+                if (ExifString != "") g.DrawString(ExifString, this.Font, ExifBrush, this.ClientRectangle, iasm.AllLeftBottomFormat);
             }
 
 
@@ -3039,7 +3039,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     if (ExifSkipItem != null)
                     {
-                        if (velrania.Identify.isExistInArray(this.ExifSkipItem, l[i].Name))
+                        if (iasm.Identify.isExistInArray(this.ExifSkipItem, l[i].Name))
                         {
                             continue;
                         }

@@ -2,7 +2,6 @@ using sydetro.Win.Properties;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using sydetro.velrania;
 
 namespace sydetro.DB.Forms
 {
@@ -38,7 +37,7 @@ namespace sydetro.DB.Forms
             this.txtPath.Text = InotPath;
             this.DBName = _DBName;
             if (TitleBg != null) this.PanHeader.BackgroundImage = TitleBg;
-            sydetro.velrania.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
+            sydetro.iasm.Project.NormalizeForm(this.PanHeader, this.picIcon, this.lblTitle, this.lblDesc, null, this.PanBottom, "", "", System.Windows.Forms.HorizontalAlignment.Left, 3, false, true, true);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -54,16 +53,16 @@ namespace sydetro.DB.Forms
             string _dbfilename = this.txtPath.Text.AddRight("\\") + this.DBName;
             // Any one of the data file or either log-file naming is enough to trigger the delete
             // prompt.
-            if (File.FileExist(_dbfilename + ".mdf") || File.FileExist(_dbfilename + ".ldf") || File.FileExist(_dbfilename + "_log.ldf"))
+            if (iasm.File.FileExist(_dbfilename + ".mdf") || iasm.File.FileExist(_dbfilename + ".ldf") || iasm.File.FileExist(_dbfilename + "_log.ldf"))
             {
                 if (MessageBox.Show("파일이 이미 존재합니다. 파일 삭제후 진행하시겠습니까?\n아니오 선택시 진행되지 않습니다.", "파일삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    File.DeleteFile(_dbfilename + ".mdf");
-                    File.DeleteFile(_dbfilename + ".ldf");
-                    File.DeleteFile(_dbfilename + "_log.ldf");
+                    iasm.File.DeleteFile(_dbfilename + ".mdf");
+                    iasm.File.DeleteFile(_dbfilename + ".ldf");
+                    iasm.File.DeleteFile(_dbfilename + "_log.ldf");
                     // Existence is checked again after deleting, so the dialog only reports
                     // success if every file is really gone.
-                    if (File.FileExist(_dbfilename + ".mdf") || File.FileExist(_dbfilename + ".ldf") || File.FileExist(_dbfilename + "_log.ldf"))
+                    if (iasm.File.FileExist(_dbfilename + ".mdf") || iasm.File.FileExist(_dbfilename + ".ldf") || iasm.File.FileExist(_dbfilename + "_log.ldf"))
                     {
                         MessageBox.Show("파일이 삭제 되지 않습니다.", "삭제 실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

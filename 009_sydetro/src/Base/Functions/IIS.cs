@@ -1,0 +1,8 @@
+namespace sydetro.Base.Functions
+{
+    public class IIS : CBase
+    {
+        public IIS() { }
+        public IIS(CRoot pClass) : base(pClass) { }
+    }
+}

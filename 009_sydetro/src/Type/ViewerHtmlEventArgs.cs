@@ -1,0 +1,8 @@
+using System;
+
+namespace sydetro.Type
+{
+    public class ViewerHtmlEventArgs : EventArgs
+    {
+    }
+}

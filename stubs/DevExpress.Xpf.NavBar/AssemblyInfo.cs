@@ -1,0 +1,4 @@
+// Stand-in for DevExpress.Xpf.NavBar.v15.2: maps the XAML namespace the program's views use.
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/navbar", "DevExpress.Xpf.NavBar")]
