@@ -8,6 +8,7 @@ using System.Windows.Markup;
 using System.ComponentModel;
 
 using sydetro.Type;
+using InputMode = sydetro.Type.InputMode;
 
 
 namespace sydetro.Wpf

@@ -1408,7 +1408,7 @@ namespace LibrarySolution
 
                         if (AddressData == null)
                         {
-                            AddressData = new sydetro.Type.AddressData();
+                            AddressData = new AddressData();
                             AddressData.Device = new DeviceAddress();
                             AddressData.AddressType = AddressTargetType.DeviceAddress;
                         }
@@ -1455,7 +1455,7 @@ namespace LibrarySolution
                                 return false;
                             if (AddressData == null)
                             {
-                                AddressData = new sydetro.Type.AddressData();
+                                AddressData = new AddressData();
                                 AddressData.Device = new DeviceAddress();
                                 AddressData.AddressType = AddressTargetType.DeviceAddress;
                             }
@@ -1569,7 +1569,7 @@ namespace LibrarySolution
 
                             if (AddressData == null)
                             {
-                                AddressData = new sydetro.Type.AddressData();
+                                AddressData = new AddressData();
                                 AddressData.Device = new DeviceAddress();
                                 AddressData.AddressType = AddressTargetType.DeviceAddress;
                             }
@@ -1667,7 +1667,7 @@ namespace LibrarySolution
 
                         if (AddressData == null)
                         {
-                            AddressData = new sydetro.Type.AddressData();
+                            AddressData = new AddressData();
                             AddressData.Device = new DeviceAddress();
                             AddressData.AddressType = AddressTargetType.DeviceAddress;
                         }

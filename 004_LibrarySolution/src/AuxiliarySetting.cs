@@ -1,3 +1,4 @@
+using sydetro;
 using sydetro.Type;
 using ProtoBuf;
 using System;
@@ -28,7 +29,7 @@ namespace LibrarySolution
 
         public AuxiliarySetting()
         {
-            StructID = "43159".ToInt32();
+            StructID = "43159".ToUShort();
             ProductID = "SmartDesigner";
             StructVariable = "AuxiliarySetting";
             StructName = "ProjectData - [프로젝트 속성] - [보조설정]";

@@ -97,8 +97,8 @@ namespace LibrarySolution
             else arr.Set(6, false);
             if (ScaleY == -1) arr.Set(7, true);
             else arr.Set(7, false);
-            arr.Reverse();
-            return new byte[] { ImagebyteData[0], ImagebyteData[1], ImagebyteData[2], arr.ToByte() }.ToUInteger();
+            BitOperation.Reverse(arr);
+            return new byte[] { ImagebyteData[0], ImagebyteData[1], ImagebyteData[2], BitOperation.ToByte(arr) }.ToUInteger();
         }
         /// <summary>
         /// Returns false when any of the four low-order flag bits of the last byte is set, meaning

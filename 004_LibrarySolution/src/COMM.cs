@@ -1,3 +1,4 @@
+using sydetro;
 using System;
 using System.IO;
 using Exm = sydetro.ExtensionObject;

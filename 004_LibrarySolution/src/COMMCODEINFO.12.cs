@@ -1313,12 +1313,7 @@ namespace LibrarySolution
             return CodeDesc;
         }
 
-        /// <summary>
-        /// The parameter type is written with its full namespace, while the case labels and the
-        /// dispatcher use the short name AlramSoundType. Both forms must resolve to the same type,
-        /// or the dispatcher's cast would select a different overload.
-        /// </summary>
-        public static string GetCommCodeDesc(sydetro.Base.shape.AlramSoundType code)
+        public static string GetCommCodeDesc(AlramSoundType code)
         {
             string CodeDesc = "";
             // None, Beep and Custom all currently return the empty string.

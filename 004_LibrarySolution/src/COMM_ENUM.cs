@@ -729,6 +729,10 @@ namespace LibrarySolution {
         [ProtoEnum]
         HHMMSS,
     }
+    [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
+    public enum TimeType
+    {
+    }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
     public enum DisplayDateTimeType

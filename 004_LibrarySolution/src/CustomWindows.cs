@@ -160,4 +160,13 @@ namespace LibrarySolution
 
         public int TreeviewWidthSize = 120;
     }
+
+    /// <summary>
+    /// Tag numbers of the WindowButtons row: 0 confirms, 1 cancels.
+    /// </summary>
+    public static class CWButtons
+    {
+        public const int OK = 0;
+        public const int CANCLE = 1;
+    }
 }

@@ -362,6 +362,10 @@ namespace LibrarySolution
         [ProtoEnum]
         END = 28        
     }
+    [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
+    public enum PLCApplyComm
+    {
+    }
 
 
     /// <summary>
@@ -964,7 +968,9 @@ namespace LibrarySolution
         [ProtoEnum]
         AND = 0x00,
         [ProtoEnum]
-        OR = 0x01
+        OR = 0x01,
+        [ProtoEnum]
+        None = 0x02
     }
 
     /// <summary>

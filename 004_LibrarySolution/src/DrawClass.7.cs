@@ -1,5 +1,3 @@
-using DevExpress.Data.Filtering.Exceptions;
-using DevExpress.Xpf.Data;
 using sydetro;
 using static sydetro.iasm;
 using sydetro.Type;

@@ -1,5 +1,3 @@
-using DevExpress.Emf;
-using DevExpress.Pdf.Native;
 using sydetro.Base;
 using sydetro;
 using sydetro.Type;
@@ -18,9 +16,6 @@ using Size = System.Windows.Size;
 using System.IO;
 using Leadtools;
 using DevExpress.Xpf.Grid;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.Xpo;
 
 namespace LibrarySolution
 {

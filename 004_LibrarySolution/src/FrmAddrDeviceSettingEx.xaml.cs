@@ -8,7 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using System.Collections;
-using System.Reflection;
+using static sydetro.iasm;
 using System.Windows.Data;
 using sydetro.Type;
 using LibrarySolution;

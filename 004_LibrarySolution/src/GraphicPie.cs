@@ -121,7 +121,7 @@ namespace LibrarySolution
         [LocalizableAttribute(true)]
         [BrowsableAttribute(true)]
         [ProtoMember(3, IsRequired = true)]
-        public sydetro.UI.NumberTranser Address
+        public NumberTranser Address
         {
             get
             {

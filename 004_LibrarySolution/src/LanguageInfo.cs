@@ -15,14 +15,14 @@ namespace LibrarySolution
 	{
 		public LanguageInfo()
 		{
-			base.StructID = 43103U;
+			base.StructID = 43103;
 			base.ProductID = "SmartDesigner";
 			base.StructVariable = "LanguageInfo";
 			base.StructName = "ProjectData - [언어설정] - 다국어 테이블 등록 정보";
 			base.StructDescription = "[공통설정]- [언어설정] - 다국어 테이블 등록 정보 [언어(국가) + 폰트]";
 			// Bump Version whenever the serialized layout of this record changes, so stored data
 			// can be told apart by layout.
-			base.Version = 2U;
+			base.Version = 2;
 			base.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;

@@ -29,8 +29,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Windows.Interop;
 
-using DevExpress.Internal;
-using DevExpress.Utils;
 namespace LibrarySolution
 {
     public static partial class ObjectInitFunc

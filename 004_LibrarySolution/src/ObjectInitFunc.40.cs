@@ -1,3 +1,4 @@
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
 using System;

@@ -20,10 +20,10 @@ namespace LibrarySolution
             // GraphicLayer must exist before Angle, Background and FigureEffects are touched
             // below. Each of these steps fills in only what is missing, so running this again on a
             // loaded object keeps values that were already set.
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.GraphicLayer == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.GraphicLayer == null) != 0)
                 DrawData.GraphicLayer = new GraphicsLayer();
 
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.GraphicLayer.Angle == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.GraphicLayer.Angle == null) != 0)
                 DrawData.GraphicLayer.Angle = new AngleInfo();
 
             // The background is rebuilt only when it holds no fill. It is replaced by a
@@ -38,7 +38,7 @@ namespace LibrarySolution
             // The whole table block runs only when Table is null, so an existing table keeps every
             // setting, including its column lists. Appending widths and headers to a table that
             // already had them would duplicate columns.
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.Table == null) != 0)
             {
                 DrawData.Table = new LogAlarmTabSetting();
                 // Each Init_*Check call is given the current value, which serves as the fallback
@@ -52,14 +52,14 @@ namespace LibrarySolution
                 // Each detail window position is created only when missing. Its value type and
                 // static value come from the reference entries, with the static value stored as
                 // bytes typed as Tint.
-                if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table.DetailWindowsXPos == null) != 0)
+                if (sydetro.ExtensionBool.ToInteger(DrawData.Table.DetailWindowsXPos == null) != 0)
                 {
                     DrawData.Table.DetailWindowsXPos = new NumberData();
                     DrawData.Table.DetailWindowsXPos.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGALARM_DETAILWINDOWSLOCATION_X_DATAGETDELAY_VALUETYPE, DrawDataRefs, sydetro.ExtensionObject.ToInteger(DrawData.Table.DetailWindowsXPos.ValueType));
                     DrawData.Table.DetailWindowsXPos.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGALARM_DETAILWINDOWSLOCATION_X_DATAGETDELAY_VALUETYPE_STATICVALUE, DrawDataRefs, DrawData.Table.DetailWindowsXPos.StaticValue, ByteDataType.Tint);
                 }
 
-                if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table.DetailWindowsYPos == null) != 0)
+                if (sydetro.ExtensionBool.ToInteger(DrawData.Table.DetailWindowsYPos == null) != 0)
                 {
                     DrawData.Table.DetailWindowsYPos = new NumberData();
                     DrawData.Table.DetailWindowsYPos.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGALARM_DETAILWINDOWSLOCATION_Y_DATAGETDELAY_VALUETYPE, DrawDataRefs, sydetro.ExtensionObject.ToInteger(DrawData.Table.DetailWindowsYPos.ValueType));
@@ -85,17 +85,17 @@ namespace LibrarySolution
                 // Each date and time format object is created only if absent, but the Init call
                 // after it always runs. This is safe only because it sits inside the new-table
                 // branch.
-                if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table.AriseDateTimeDisplay == null) != 0)
+                if (sydetro.ExtensionBool.ToInteger(DrawData.Table.AriseDateTimeDisplay == null) != 0)
                     DrawData.Table.AriseDateTimeDisplay = new DateTimeDisplayInfo();
 
                 PropertySetFunc.Init_DateTimeDisplayInfo(Pdata, DrawData.Table.AriseDateTimeDisplay, DrawDataRefs, ReferenceFileFunc.GRAPHICLOGALARM_ARISEDATETIMEDISPLAY_DATETIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_ARISEDATETIMEDISPLAY_DISPLAYDATETYPE, ReferenceFileFunc.GRAPHICLOGALARM_ARISEDATETIMEDISPLAY_DISPLAYTIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_ARISEDATETIMEDISPLAY_ISDAY, ReferenceFileFunc.GRAPHICLOGALARM_ARISEDATETIMEDISPLAY_ISZEROFILL);
 
-                if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table.RepairDateTimeDisplay == null) != 0)
+                if (sydetro.ExtensionBool.ToInteger(DrawData.Table.RepairDateTimeDisplay == null) != 0)
                     DrawData.Table.RepairDateTimeDisplay = new DateTimeDisplayInfo();
 
                 PropertySetFunc.Init_DateTimeDisplayInfo(Pdata, DrawData.Table.RepairDateTimeDisplay, DrawDataRefs, ReferenceFileFunc.GRAPHICLOGALARM_REPAIRDATETIMEDISPLAY_DATETIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_REPAIRDATETIMEDISPLAY_DISPLAYDATETYPE, ReferenceFileFunc.GRAPHICLOGALARM_REPAIRDATETIMEDISPLAY_DISPLAYTIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_REPAIRDATETIMEDISPLAY_ISDAY, ReferenceFileFunc.GRAPHICLOGALARM_REPAIRDATETIMEDISPLAY_ISZEROFILL);
 
-                if (sydetro.ExtensionObject.BoolToInteger(DrawData.Table.ComfirmDateTimeDisplay == null) != 0)
+                if (sydetro.ExtensionBool.ToInteger(DrawData.Table.ComfirmDateTimeDisplay == null) != 0)
                     DrawData.Table.ComfirmDateTimeDisplay = new DateTimeDisplayInfo();
 
                 PropertySetFunc.Init_DateTimeDisplayInfo(Pdata, DrawData.Table.ComfirmDateTimeDisplay, DrawDataRefs, ReferenceFileFunc.GRAPHICLOGALARM_COMFIRMDATETIMEDISPLAY_DATETIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_COMFIRMDATETIMEDISPLAY_DISPLAYDATETYPE, ReferenceFileFunc.GRAPHICLOGALARM_COMFIRMDATETIMEDISPLAY_DISPLAYTIMETYPE, ReferenceFileFunc.GRAPHICLOGALARM_COMFIRMDATETIMEDISPLAY_ISDAY, ReferenceFileFunc.GRAPHICLOGALARM_COMFIRMDATETIMEDISPLAY_ISZEROFILL);
@@ -127,7 +127,7 @@ namespace LibrarySolution
 
             }
 
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.CharDisplay == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.CharDisplay == null) != 0)
             {
                 // The character display starts from the core font setting for all font kinds. The
                 // log alarm reference values are then applied on top of it, covering vector font,
@@ -138,7 +138,7 @@ namespace LibrarySolution
 
             // Shadow and blink effects are initialized only when FigureEffects is absent, so
             // effects that are already present are left as they are.
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.GraphicLayer.FigureEffects == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.GraphicLayer.FigureEffects == null) != 0)
             {
                 DrawData.GraphicLayer.FigureEffects = new CommonEffect();
                 PropertySetFunc.Init_CommonEffect(Pdata, DrawData.GraphicLayer.FigureEffects, DrawDataRefs, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICLOGALARM_COMMEFFECT_BLINK_SPEED);
@@ -147,7 +147,7 @@ namespace LibrarySolution
             // Access rights, click options, display and control interlocks, and input and output
             // scripts are all written into the one new CommonSetting. They are applied only when
             // Common was null.
-            if (sydetro.ExtensionObject.BoolToInteger(DrawData.Common == null) != 0)
+            if (sydetro.ExtensionBool.ToInteger(DrawData.Common == null) != 0)
             {
                 DrawData.Common = new CommonSetting();
 

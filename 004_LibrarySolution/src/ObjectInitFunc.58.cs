@@ -1,3 +1,4 @@
+using sydetro;
 // ReSharper disable InconsistentNaming
 
 namespace LibrarySolution

@@ -1,7 +1,6 @@
 using sydetro.Type;
 using System;
 using System.Collections.Generic;
-using DevExpress.Xpf.Core.Native;
 
 namespace LibrarySolution
 {

@@ -15,14 +15,14 @@ namespace LibrarySolution
 	{
 		public ProjectDataComm()
 		{
-			base.StructID = 43108U;
+			base.StructID = 43108;
 			base.ProductID = "SmartDesigner";
 			base.StructVariable = "ProjectDataComm";
 			base.StructName = "ProjectData - [공통설정] -[프로젝트 속성]";
 			base.StructDescription = "프로젝트 속성의 공용 정보들 입니다.";
 			// Version tracks the serialized layout of this aggregate. Adding, removing or
 			// retagging a member is a layout change.
-			base.Version = 11U;
+			base.Version = 11;
 			base.UseDBAutomation = HwDBAutomation.None;
 			this.TableName = "";
 			this.UseHistory = false;

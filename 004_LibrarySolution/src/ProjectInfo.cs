@@ -15,14 +15,14 @@ namespace LibrarySolution
 	{
 		public ProjectInfo()
 		{
-			base.StructID = 43109U;
+			base.StructID = 43109;
 			base.ProductID = "SmartDesigner";
 			base.StructVariable = "ProjectInfo";
 			base.StructName = "ProjectData - [프로젝트 속성] - 프로젝트 요약";
 			base.StructDescription = "";
 			// Unlike the other records, this one sets no UseDBAutomation, TableName or UseHistory
 			// here, so those stay at whatever the base class gives them.
-			base.Version = 1U;
+			base.Version = 1;
 
 		}
 

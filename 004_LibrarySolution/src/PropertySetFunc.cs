@@ -1057,7 +1057,7 @@ namespace LibrarySolution
          NameValue CHAR_VETOR_STRIKETHOUGHT, NameValue CHAR_VETOR_UNDERLINE, NameValue CHAR_VETOR_MARGIN,
         NameValue CHAR_BITMAP_FONTNAME, NameValue CHAR_BITMAP_FONTSIZEX, NameValue CHAR_BITMAP_FONTSIZEY, NameValue CHAR_BITMAP_FONTFORECOLOR, NameValue CHAR_BITMAP_FONTBACKCOLOR,
         NameValue CHAR_BITMAP_HORI, NameValue CHAR_BITMAP_VERTI, NameValue CHAR_BITMAP_SAMLLFONTSIZE, NameValue CHAR_BITMAP_LARGEFONTSIZE, NameValue CHAR_BITMAP_MARGIN,
-        NameValue CHAR_BLINK_GROUPBOX, NameValue CHAR_BLINK_USEED, NameValue CHAR_SPEED)
+        NameValue CHAR_BLINK_GROUPBOX = null, NameValue CHAR_BLINK_USEED = null, NameValue CHAR_SPEED = null)
         {
             if (CHAR_FONTTYPE != null)
             {
@@ -1125,7 +1125,7 @@ namespace LibrarySolution
          NameValue CHAR_VETOR_STRIKETHOUGHT, NameValue CHAR_VETOR_UNDERLINE, NameValue CHAR_VETOR_MARGIN,
         NameValue CHAR_BITMAP_FONTNAME, NameValue CHAR_BITMAP_FONTSIZEX, NameValue CHAR_BITMAP_FONTSIZEY, NameValue CHAR_BITMAP_FONTFORECOLOR, NameValue CHAR_BITMAP_FONTBACKCOLOR,
         NameValue CHAR_BITMAP_HORI, NameValue CHAR_BITMAP_VERTI, NameValue CHAR_BITMAP_SAMLLFONTSIZE, NameValue CHAR_BITMAP_LARGEFONTSIZE, NameValue CHAR_BITMAP_MARGIN,
-        NameValue CHAR_BLINK_GROUPBOX, NameValue CHAR_BLINK_USEED, NameValue CHAR_SPEED)
+        NameValue CHAR_BLINK_GROUPBOX = null, NameValue CHAR_BLINK_USEED = null, NameValue CHAR_SPEED = null)
         {
             switch (Pdata.TargetMachine.ReferenceComm.FontKind)
             {

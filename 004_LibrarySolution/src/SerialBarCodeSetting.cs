@@ -1,3 +1,4 @@
+using sydetro;
 using sydetro.Type;
 using ProtoBuf;
 using System;
@@ -33,7 +34,7 @@ namespace LibrarySolution
         /// </summary>
         public SerialBarCodeSetting()
         {
-            StructID = "43149".ToInt32();
+            StructID = "43149".ToUShort();
             ProductID = "SmartDesigner";
             StructVariable = "SerialBarCodeSetting";
             StructName = "ProjectData - [특수기기 설정] - 시리얼 바코드";

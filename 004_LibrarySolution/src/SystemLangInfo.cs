@@ -1,3 +1,4 @@
+using sydetro;
 using sydetro.Type;
 using ProtoBuf;
 using System;
@@ -25,7 +26,7 @@ namespace LibrarySolution
 
         public SystemLangInfo()
         {
-            StructID = "43164".ToInt32();
+            StructID = "43164".ToUShort();
             ProductID = "SmartDesigner";
             StructVariable = "SystemLangInfo";
             StructName = "ProjectData - 프로젝트 속성 - 시스템 언어 설정";

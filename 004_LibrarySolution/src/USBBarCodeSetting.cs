@@ -1,3 +1,4 @@
+using sydetro;
 using sydetro.Type;
 using ProtoBuf;
 using System;
@@ -29,7 +30,7 @@ namespace LibrarySolution
         /// </summary>
         public USBBarCodeSetting()
         {
-            StructID = "43154".ToInt32();
+            StructID = "43154".ToUShort();
             ProductID = "SmartDesigner";
             StructVariable = "USBBarCodeSetting";
             StructName = "ProjectData - [특수기기 설정] - USB바코드";

@@ -1,7 +1,7 @@
 using DevExpress.Mvvm;
 using LibrarySolution;
 using System;
-using sydetro.iasm;
+using sydetro;
 using System.Windows;
 using sydetro.Security;
 

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using System.Windows.Shapes;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;

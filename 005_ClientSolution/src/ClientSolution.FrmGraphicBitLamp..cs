@@ -11,7 +11,6 @@ using DevExpress.Xpf.Grid;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 
 namespace ClientSolution

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows;
 using sydetro;
 using LibrarySolution;
-using sydetro.iasm;
 using sydetro.Type;
 using GraphicDrawingPannelLibrary;
 

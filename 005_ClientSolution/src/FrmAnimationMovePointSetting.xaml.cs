@@ -11,7 +11,6 @@ using System.Windows.Media;
 using sydetro.Type;
 using sydetro;
 using sydetro.Wpf.Tool.Window;
-using sydetro.iasm;
 using sydetro.Wpf.Tool.UI;
 using GarphicDrawingPannesLibrary;
 using GraphicDrawingPannelLibrary;

@@ -9,7 +9,7 @@ using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro.Type;
 using LibrarySolution.Converter;
-using sydetro.velrania;
+using sydetro;
 using sydetro.Wpf.Graph;
 
 namespace ClientSolution

@@ -8,7 +8,6 @@ using System.Windows.Media.Effects;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

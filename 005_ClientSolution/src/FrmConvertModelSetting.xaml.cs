@@ -10,7 +10,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm ;
 using sydetro.Wpf.Tool.UI;
 
 namespace ClientSolution

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Security;
 using sydetro.Type;
 

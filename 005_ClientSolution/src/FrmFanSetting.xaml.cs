@@ -14,7 +14,6 @@ using System.Windows.Threading;
 using IASM;
 using sydetro;
 using sydetro.Inter;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 

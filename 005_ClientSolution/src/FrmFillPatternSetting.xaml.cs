@@ -5,7 +5,6 @@ using System.Windows.Input;
 using sydetro.Type;
 using sydetro;
 using sydetro.Wpf.Tool.Window;
-using sydetro.iasm;
 using sydetro.Wpf.Tool.UI;
 using GarphicDrawingPannesLibrary;
 using GraphicDrawingPannelLibrary;

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

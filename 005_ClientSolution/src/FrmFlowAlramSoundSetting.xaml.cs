@@ -12,7 +12,6 @@ using System.Windows.Media.Animation;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -8,7 +8,7 @@ using LibrarySolution;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Api;
-using sydetro.iasm;
+using sydetro;
 using sydetro.iasm.BasicSet.List;
 using SmartDesignLibarary;
 using sydetro.iasm.Type;

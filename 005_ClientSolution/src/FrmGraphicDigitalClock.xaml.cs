@@ -7,7 +7,6 @@ using System.Windows.Controls.Primitives;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 
 

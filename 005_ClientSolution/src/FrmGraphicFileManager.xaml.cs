@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using System.Windows.Threading;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
 using sydetro.ExtensionObject;
 using sydetro.PublicEnum;
 using sydetro.Windows;

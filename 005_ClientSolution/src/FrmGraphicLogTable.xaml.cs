@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using sydetro.ExtensionObject;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Graph;
 
 #pragma warning disable

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 

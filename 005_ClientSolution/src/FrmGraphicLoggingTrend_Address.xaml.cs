@@ -6,7 +6,6 @@ using DevExpress.Xpf.Editors;
 using LibrarySolution;
 using sydetro.Type;
 using sydetro;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

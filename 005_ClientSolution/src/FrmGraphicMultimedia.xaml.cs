@@ -8,7 +8,6 @@ using sydetro.GraphicBasic;
 
 using LibrarySolution;
 using atDesigner;
-using sydetro.iasm;
 using LibrarySolution;
 using BELVALIA.Data;
 using sydetro.Logic;

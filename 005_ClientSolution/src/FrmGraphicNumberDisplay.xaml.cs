@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.ExtensionString;
 using sydetro.ExtensionObject;

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Broker;
-using sydetro.iasm;
 using sydetro.Security;
 using sydetro.Type;
 using sydetro.Wpf.Graph;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Ribbon;
 using GarphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;

@@ -5,7 +5,6 @@ using DevExpress.Xpf.NavBar;
 using GarphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Core;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Convert;
 using sydetro.Wpf.Graph;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
-using sydetro.iasm;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using sydetro;
-using sydetro.iasm;
 using sydetro.asm;
 using sydetro.Type;
 using sydetro.Wpf;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.velrania;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;

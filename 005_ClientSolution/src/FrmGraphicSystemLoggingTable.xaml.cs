@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using System.Windows.Threading;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Wpf;
 using sydetro.Wpf.Controls;
 using sydetro.Wpf.Draw;

@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using sydetro.Wpf.Graph;
-using sydetro.iasm;
 using sydetro.Type;
 using System.Windows.Media.Effects;
 using System.Windows.Shell;

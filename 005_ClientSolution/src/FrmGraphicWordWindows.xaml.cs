@@ -3,7 +3,7 @@ using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
 using sydetro.Base;
 using sydetro.HWDevice;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using LibrarySolution;
 using System;

@@ -2,7 +2,6 @@ using ClientSolution;
 using DevExpress.Xpf.Grid;
 using sydetro.Base.Type;
 using sydetro.Database;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

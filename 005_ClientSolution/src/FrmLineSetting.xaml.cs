@@ -10,7 +10,7 @@ using sydetro.Wpf.Graph;
 using DevExpress.Xpf;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 
 namespace ClientSolution

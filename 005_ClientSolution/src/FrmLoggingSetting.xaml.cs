@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Windows.Controls;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Windows;
 using sydetro.UserControls;

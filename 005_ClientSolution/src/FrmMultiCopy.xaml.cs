@@ -15,7 +15,6 @@ using sydetro;
 using sydetro.Security.FileClass;
 using sydetro.Type;
 using sydetro.Wpf.MarkupExtensions;
-using sydetro.iasm;
 using sydetro.Wpf;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;

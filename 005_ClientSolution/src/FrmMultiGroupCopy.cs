@@ -1,6 +1,5 @@
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.MarkupExtensions;
 using LibrarySolution;

@@ -36,7 +36,7 @@ namespace ClientSolution
             Datas = m_Datas;
             // Works on a copy of the saved settings, so edits made in the dialog do not touch the
             // configuration unless the box is checked when confirming.
-            CharData = velrania.Convert.CopyHwCommStruct<CharSetting>(main.CONFIG.MultiTextCharData);
+            CharData = iasm.Convert.CopyHwCommStruct<CharSetting>(main.CONFIG.MultiTextCharData);
             this.chkConfig.IsChecked = main.CONFIG.MultiTextConfigSave;
             // A missing saved setting, or one lacking its data or display part, is rebuilt empty
             // so the character control always gets non-null objects.

@@ -13,7 +13,6 @@ using sydetro;
 using System.Windows.Input;
 using sydetro.Type;
 using sydetro.Wpf.Tool.Css.ExtensionMethod;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

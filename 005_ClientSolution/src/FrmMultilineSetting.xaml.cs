@@ -1,6 +1,6 @@
 using DevExpress.Mvvm.Native;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;

@@ -2,7 +2,7 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Editors.Settings.Extension;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;

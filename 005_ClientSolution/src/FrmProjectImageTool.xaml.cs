@@ -14,7 +14,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
-using sydetro.iasm;
+using sydetro;
 
 namespace ClientSolution
 {

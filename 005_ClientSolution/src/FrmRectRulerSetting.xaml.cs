@@ -6,7 +6,6 @@ using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using sydetro.Base;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro;
 using sydetro.Wpf.Graph;
 

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Editors.Internal.UndoRedo;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using LibrarySolution;
 using System.Collections.Generic;

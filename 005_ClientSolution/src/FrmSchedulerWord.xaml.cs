@@ -1,6 +1,6 @@
 using DevExpress.Data.Utils.ServiceIndicator;
 using DevExpress.Xpf.Editors.Internal.UndoRedo;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using LibrarySolution;
 using System;

@@ -7,7 +7,7 @@ namespace ClientSolution
     using System.Windows.Forms;
     using System.Windows.Input;
 
-    using sydetro.iasm;
+    using sydetro;
     using LibrarySolution;
     using sydetro.Type;
 

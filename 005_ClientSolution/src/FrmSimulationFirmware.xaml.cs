@@ -7,7 +7,7 @@ namespace ClientSolution
     using System.Windows.Controls;
     using System.Windows.Documents;
     using System.Windows.Input;
-    using sydetro.iasm;
+    using sydetro;
     using LibrarySolution;
     using System.IO.Ports;
     using sydetro.Type;

@@ -1,7 +1,7 @@
 using sydetro.Data;
 using sydetro.ExtensionObject;
 using sydetro.ExtensionString;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

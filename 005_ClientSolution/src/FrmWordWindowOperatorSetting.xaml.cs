@@ -12,7 +12,6 @@ using sydetro.Type;
 using sydetro.Wpf.Tool;
 using LibrarySolution;
 using sydetro;
-using sydetro.iasm;
 using System.Windows.Forms;
 
 

@@ -30,7 +30,6 @@ using VncSharpWpf.Rfb;
 using MahApps.Metro.Controls;
 using System.Windows.Forms;
 using sydetro;
-using sydetro.iasm;
 using System.Net.Sockets;
 using LibrarySolution.SystemAlarms;
 using LibrarySolution.AtCommunication;

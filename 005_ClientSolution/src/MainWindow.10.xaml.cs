@@ -7,7 +7,6 @@ using System.Windows;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;

@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Ribbon;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using LibrarySolution;
 using System;

@@ -12,7 +12,6 @@ using Microsoft.Win32;
 
 using LibrarySolution;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Ribbon;

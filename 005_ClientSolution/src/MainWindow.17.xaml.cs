@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Base.Socket;
-using sydetro.iasm;
 using sydetro.ixsaFen;
 using sydetro.Type;
 using sydetro.Wpf.Progressbar;

@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using sydetro.iasm;
+using sydetro;
 using VncSharp;
 using sydetro.Type;
 using System.ComponentModel;

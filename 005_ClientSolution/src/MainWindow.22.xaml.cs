@@ -6,7 +6,7 @@ using DevExpress.Xpf.NavBar;
 
 using sydetro.Wpf.Controls;
 using sydetro.Wpf.Extension;
-using sydetro.iasm;
+using sydetro;
 using sydetro.iasm.VncViewer;
 using sydetro.iasm.Communication;
 using sydetro.Type;

@@ -14,7 +14,6 @@ using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Core;
 using sydetro;
 using sydetro.Base;
-using sydetro.iasm;
 using sydetro.Type;
 
 namespace ClientSolution

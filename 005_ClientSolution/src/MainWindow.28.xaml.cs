@@ -48,7 +48,6 @@ using System.Reflection.Emit;
 using ClientSolution.Validation;
 
 
-using sydetro.iasm;
 using ClientSolution.SolutionUserControl;
 using ClientSolution.Process;
 using LibrarySolution.CHCNC.Converter;

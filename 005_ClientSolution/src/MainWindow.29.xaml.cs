@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Ribbon;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Extension;
 using System.Windows.Controls;
 

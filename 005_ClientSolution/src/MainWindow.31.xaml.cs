@@ -2,7 +2,6 @@ using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Base;
-using sydetro.velrania;
 using sydetro.Type;
 using LibrarySolution;
 using SmartDesignerLibrary.Core;
@@ -335,7 +334,7 @@ namespace ClientSolution
                                 for (int j = 0; j < prog.DeviceCommList.Count; j++)
                                 {
                                     DeviceSettingCommInfo Ds = new DeviceSettingCommInfo();
-                                    Ds = sydetro.velrania.Convert.CopyHwCommStruct<DeviceSettingCommInfo>(prog.DeviceCommList[j]);
+                                    Ds = sydetro.iasm.Convert.CopyHwCommStruct<DeviceSettingCommInfo>(prog.DeviceCommList[j]);
                                     CurrentDeviceSET.DeviceCommList.Add(Ds);
                                 }
                             }

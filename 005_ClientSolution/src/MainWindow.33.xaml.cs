@@ -5,7 +5,6 @@ using sydetro;
 using sydetro.Api;
 using sydetro.Base.Extension.Integer;
 using sydetro.Base.Extension.String;
-using sydetro.iasm;
 using sydetro.iasm.MVVM;
 using sydetro.iasm.MVVM.Interface;
 using sydetro.Object;

@@ -44,7 +44,6 @@ using SmartDesignerLibrary;
 using static sydetro.Log.LogManager;
 using DevExpress.Xpf.Ribbon;
 using System.Drawing.Imaging;
-using sydetro.iasm;
 using ClientSolution.MTServer;
 using static ClientSolution.MainWindow;
 using ClientSolution.MultiCore;

@@ -5,7 +5,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Wpf.MarkupExtensions;
 using LibrarySolution;
 

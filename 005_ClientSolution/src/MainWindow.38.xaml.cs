@@ -5,7 +5,6 @@ using sydetro;
 using sydetro.Base;
 using sydetro.Data;
 using sydetro.Global;
-using sydetro.iasm;
 using sydetro.Struct;
 using sydetro.Type;
 using sydetro.Wpf;

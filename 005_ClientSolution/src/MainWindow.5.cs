@@ -22,7 +22,6 @@ using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Docking.Base; //2.0.4.605
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Serial;
 using MahApps.Metro;

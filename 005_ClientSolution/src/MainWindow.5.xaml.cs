@@ -15,7 +15,6 @@ using System.Timers;
 using System.Resources;
 using System.Xml.Serialization;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using SmartDesignerLibrary;
 using System.Xaml;

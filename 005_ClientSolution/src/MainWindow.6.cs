@@ -9,7 +9,6 @@ using DevExpress.Xpf.Docking;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using ClientSolution.Type;

@@ -28,7 +28,6 @@ namespace ClientSolution
     using sydetro.Security;
     using sydetro.Type;
 
-    using sydetro.iasm;
 
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.Docking;

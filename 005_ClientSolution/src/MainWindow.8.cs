@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Const;
 using sydetro.DevsLib;
 using sydetro.Logging;

@@ -24,7 +24,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using sydetro.iasm.Windows;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using static GarphicDrawingPannelLibrary.MainDraw;
 using static sydetro.iasm.Module;

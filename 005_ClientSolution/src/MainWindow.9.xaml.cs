@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Windows.Markup;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;

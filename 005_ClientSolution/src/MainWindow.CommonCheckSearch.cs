@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
-using sydetro.iasm;
 using LibrarySolution;
 using Serilog;
 using System;

@@ -23,7 +23,6 @@ using VncSharpWpf;
 using sydetro;
 using sydetro.Base;
 using sydetro.Base.Security;
-using sydetro.iasm;
 using sydetro.Type;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Editors.Settings;

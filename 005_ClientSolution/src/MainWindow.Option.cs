@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using sydetro.iasm;
+using sydetro;
 using LibrarySolution;
 using System.Windows;
 using GraphicDrawingPannelLibrary;

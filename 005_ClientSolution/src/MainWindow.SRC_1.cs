@@ -9,7 +9,7 @@ using System.ComponentModel;
 using DevExpress.Xpf.Docking;
 using System.Windows.Threading;
 using System.Windows.Input;
-using sydetro.iasm;
+using sydetro;
 using ICSharpCode.AvalonEdit.Folding;
 using DevExpress.Xpf.Grid;
 using ICSharpCode.AvalonEdit;

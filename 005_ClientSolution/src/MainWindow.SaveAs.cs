@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using ClientSolution.AsmLibrary;
 using DevExpress.Xpf.Grid;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Progressbar;
 using LibrarySolution;

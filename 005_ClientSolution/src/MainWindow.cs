@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using System;

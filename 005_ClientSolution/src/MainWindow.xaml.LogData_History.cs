@@ -2,7 +2,7 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Ribbon;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using System;

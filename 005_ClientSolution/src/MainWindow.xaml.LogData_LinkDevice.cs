@@ -2,7 +2,7 @@ using System.Windows;
 using DevExpress.Xpf.Core;
 using LibrarySolution;
 using DevExpress.Xpf.Docking;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Extension;
 
 namespace ClientSolution

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using sydetro.Type;
 using System.Windows.Forms;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Extension;
 
 namespace ClientSolution

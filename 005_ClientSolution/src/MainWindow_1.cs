@@ -8,7 +8,6 @@ using sydetro.Base.CustomDialog;
 using sydetro.Base.Extension;
 using sydetro.Base.Progress;
 using sydetro.CommonControls;
-using sydetro.iasm;
 using sydetro.Paint;
 using sydetro.Security;
 using sydetro.Security.Conn;

@@ -17,7 +17,7 @@ using Xceed.Wpf.Toolkit;
 using GraphicDrawingPannelLibrary;
 
 using System.Text.RegularExpressions;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Extension;
 
 using MahApps.Metro.Controls;

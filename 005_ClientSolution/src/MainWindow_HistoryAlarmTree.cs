@@ -15,7 +15,6 @@ using DevExpress.Xpf.Ribbon;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using System.Windows.Controls.Primitives;

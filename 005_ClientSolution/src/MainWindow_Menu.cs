@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using sydetro.iasm;
 using sydetro;
 using sydetro.Wpf.Extension;
 using System.IO.Ports;

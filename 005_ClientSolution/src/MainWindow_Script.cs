@@ -23,7 +23,6 @@ using sydetro.Function;
 using sydetro;
 using VncSharpWpf;
 using Serilog.Sinks.File;
-using sydetro.iasm;
 using Microsoft.Win32;
 using sydetro.Security;
 using Microsoft.VisualBasic;

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.NavBar;
 using sydetro.Aspect;
 using sydetro.Base;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;

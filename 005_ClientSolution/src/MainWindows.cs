@@ -19,7 +19,6 @@ using LibrarySolution;
 
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using System.ComponentModel;

@@ -9,7 +9,7 @@ using GraphicDrawingPannelLibrary;
 using sydetro.CollectData;
 using sydetro.Cryptography;
 using sydetro.Engines.NCubes3;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using ICSharpCode.AvalonEdit;
 using DevExpress.Xpf.Ribbon;

@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.MarkupExtensions;
 using LibrarySolution;

@@ -7,7 +7,7 @@ namespace ClientSolution
     using System.Windows.Input;
 
     using sydetro.Type;
-    using sydetro.iasm;
+    using sydetro;
 
     using LibrarySolution;
 

@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using System;

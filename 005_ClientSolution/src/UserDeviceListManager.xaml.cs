@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 
 namespace ClientSolution

@@ -582,7 +582,7 @@ namespace ClientSolution
             string sImage = " " + Module.GetAppResource("__SYS_0046", "이미지", "", "", "");
             // With a non-empty language setting the fixed English label is used and the word after
             // each format name is dropped.
-            if (velrania.Language != "")
+            if (iasm.Language != "")
             {
                 sShowAll = "All Images";
                 sImage = "";
@@ -1055,7 +1055,7 @@ namespace ClientSolution
                             // part with "@".
                             BData.ImageHashKey = TwoParent + "@" + ddFileName;
                             BData.ImageFileSize = (UInt64)File.GetFileSize(object_source_path);
-                            var ImgSize = velrania.Picture.GetImageWidth(imageFilepath);
+                            var ImgSize = iasm.Picture.GetImageWidth(imageFilepath);
                             BData.ImageWidth = ImgSize.Width;
                             BData.ImageHeight = ImgSize.Height;
                             // The record is added before the import runs, so it stays in the

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using sydetro.Type;
-using sydetro.iasm;
+using sydetro;
 
 namespace ClientSolution
 {

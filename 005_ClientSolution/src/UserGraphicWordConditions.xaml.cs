@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using System.Windows.Controls.Primitives;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro;
 using sydetro.Wpf.Extension;
 

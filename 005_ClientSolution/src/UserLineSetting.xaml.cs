@@ -19,7 +19,6 @@ using System.Windows.Media.Effects;
 using sydetro.Wpf.Tool.Window;
 using System.Windows.Controls.Primitives;
 using DrawingPen = System.Drawing.Pen;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.iasm;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 using System.Collections.Generic;

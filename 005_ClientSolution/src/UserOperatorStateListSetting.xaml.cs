@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using System.ComponentModel;

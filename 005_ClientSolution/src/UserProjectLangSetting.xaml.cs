@@ -2,7 +2,6 @@ using Data;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System;

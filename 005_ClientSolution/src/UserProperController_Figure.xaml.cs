@@ -29,7 +29,6 @@ using System.Windows.Interop;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Highlighting;
 using System.Drawing.Drawing2D;
-using sydetro.iasm;
 using DevExpress.Xpf.Layout.Native;
 
 using static LibrarySolution.ReferenceFileFunc;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-using sydetro.iasm;
+using sydetro;
 using GraphicDrawingPannelLibrary;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;

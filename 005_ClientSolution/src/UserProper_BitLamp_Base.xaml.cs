@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Wpf.Tool.UI;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using LibrarySolution;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Wpf.Tool.UI;
 using MahApps.Metro.Controls;
 using GraphicDrawingPannelLibrary;

@@ -1,7 +1,6 @@
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Ex;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf;
 using LibrarySolution;

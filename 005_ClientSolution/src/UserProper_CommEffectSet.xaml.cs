@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;

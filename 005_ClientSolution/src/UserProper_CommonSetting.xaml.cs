@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Data;
 using sydetro.Doc;
 using sydetro.Type;

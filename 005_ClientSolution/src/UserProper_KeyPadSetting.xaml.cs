@@ -7,7 +7,6 @@ using System.Windows.Input;
 using sydetro.Iprotocol;
 using sydetro.Type;
 using LibrarySolution;
-using sydetro.iasm;
 using MessageBox = sydetro.Type.MessageBoxEx;
 using sydetro;
 

@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Wpf.Tool.UI;
 using System.CodeDom.Compiler;
 using GraphicDrawingPannelLibrary;

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using LibrarySolution;
 using sydetro.Wpf;
-using sydetro.iasm;
+using sydetro;
 using iasm = sydetro.Wpf.Signal;
 using Microsoft.Win32;
 using System.Xml.Serialization;

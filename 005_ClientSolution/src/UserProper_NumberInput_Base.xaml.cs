@@ -4,7 +4,6 @@ using System.Linq;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using LibrarySolution;
 using System.Windows;
 using System.Windows.Controls;

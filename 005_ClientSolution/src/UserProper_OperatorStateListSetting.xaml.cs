@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using Communication;
 using sydetro.Iprotocol;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using sydetro;

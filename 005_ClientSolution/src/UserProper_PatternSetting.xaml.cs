@@ -6,7 +6,6 @@ using DevExpress.Xpf.Bars;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 
 namespace ClientSolution

@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using sydetro.iasm;
+using sydetro;
 using sydetro.iasm.SystemService;
 using sydetro.WPF.iasmEnv;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
 using sydetro;
-using sydetro.iasm;
 using System.CodeDom.Compiler;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;

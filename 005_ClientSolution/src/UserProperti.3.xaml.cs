@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
-using sydetro.velrania;
+using sydetro;
 using LibrarySolution;
 using SmartDesignerLibrary.velrania.LuaScript;
 using System;
@@ -28,7 +28,7 @@ namespace ClientSolution
         {
             /// 공통
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0604", "공통효과"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0604", "공통효과"));
             // The tab reference found for this object type decides how the group box is placed. It
             // must run before the box is added to MainSp at the end of the method.
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICWORDSWITCH_TAB_COMMOMEFFECT), GroupBoxControl);
@@ -99,7 +99,7 @@ namespace ClientSolution
         {
             /// 기본
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0038", "기본"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본"), null, false);
             // The base panel creates its editor on first expand like the other panels. It attaches
             // no undo handler here and gives PData, DrawPannel, item and DrawData straight to the
             // editor's Load.
@@ -139,7 +139,7 @@ namespace ClientSolution
         {
             /// 표시
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0598", "표시"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0598", "표시"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_DIAPLY), GroupBoxControl);
             // This flag is separate for each call. Fill and line editors are created together on
             // the first expand only.
@@ -219,7 +219,7 @@ namespace ClientSolution
         {
             /// 문자
             /// 그룹 박스
-            PropertiGroupBox CharTab = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0600", "문자"), null, false);
+            PropertiGroupBox CharTab = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0600", "문자"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_CHAR), CharTab);
             // Each call of this method has its own flag. The text editor is built and filled on
             // the first expand only.
@@ -278,7 +278,7 @@ namespace ClientSolution
         {
             /// 보안
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0601", "보안"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0601", "보안"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_SECURITY), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = (isExpander) =>
@@ -339,7 +339,7 @@ namespace ClientSolution
         {
             /// 인터락
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0602", "인터락"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0602", "인터락"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_INTERLOCK), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = (isExpander) =>
@@ -403,7 +403,7 @@ namespace ClientSolution
         {
             /// 옵셋
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0603", "옵셋"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0603", "옵셋"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_OFFSET), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = (isExpander) =>
@@ -456,7 +456,7 @@ namespace ClientSolution
         {
             /// 스크립트
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_SCRIPT), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = (isExpander) =>
@@ -508,7 +508,7 @@ namespace ClientSolution
         {
             /// 공통
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0604", "공통효과"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0604", "공통효과"));
             // This tab uses the screen change switch's common effect reference, not the word
             // switch's.
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSCREENCHANGESW_TAB_COMMOMEFFECT), GroupBoxControl);
@@ -568,7 +568,7 @@ namespace ClientSolution
         {
             /// 기본
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0038", "기본"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본"), null, false);
             // The special object uses its own tab reference for the base panel.
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSPECIAL_TAB_BASE), GroupBoxControl);
             bool isFirstLoad = true;
@@ -605,7 +605,7 @@ namespace ClientSolution
         {
             /// 표시
             /// 그룹 박스
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0598", "표시"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0598", "표시"), null, false);
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSPECIAL_TAB_DIAPLY), GroupBoxControl);
             // Separate flag per call. The fill and line editors are built together on the first
             // expand.

@@ -13,7 +13,7 @@ namespace ClientSolution
         private void GraphicSpecial_Char(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicSpecial DrawData)
         {
             // The title is looked up by resource key, with the Korean text passed alongside it.
-            var CharTab = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0600", "문자", "", "", ""));
+            var CharTab = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0600", "문자", "", "", ""));
             // The reference entry for this tab is looked up in DrawDataRefs by the tab key and
             // applied together with the new group box.
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_TAB_CHAR), CharTab);
@@ -53,13 +53,13 @@ namespace ClientSolution
                             // other field of "before" matches the current DrawData, so one undo
                             // step reverts one character entry and nothing else.
                             var before = new LibrarySolution.GraphicSpecial();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.GraphicLayer.Char[Index] = Before;
                             // The after snapshot is taken separately from "before", so patching
                             // "before" above has no effect on it.
                             var after = new LibrarySolution.GraphicSpecial();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -86,7 +86,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicSpecial_SECURITY(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicSpecial DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_TAB_SECURITY), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -126,11 +126,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonSetting>(Before =>
                         {
                             var before = new LibrarySolution.GraphicSpecial();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.Common = Before;
                             var after = new LibrarySolution.GraphicSpecial();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -147,7 +147,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicSpecial_INTERLOCK(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicSpecial DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_TAB_INTERLOCK), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -187,11 +187,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonSetting>(Before =>
                         {
                             var before = new LibrarySolution.GraphicSpecial();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.Common = Before;
                             var after = new LibrarySolution.GraphicSpecial();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -209,7 +209,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicSpecial_Script(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicSpecial DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_TAB_SCRIPT), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -234,11 +234,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonSetting>(Before =>
                         {
                             var before = new LibrarySolution.GraphicSpecial();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.Common = Before;
                             var after = new LibrarySolution.GraphicSpecial();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -256,7 +256,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicSpecial_COMMOMEFFECT(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicSpecial DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_TAB_COMMOMEFFECT), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -291,11 +291,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonEffect>(Before =>
                         {
                             var before = new LibrarySolution.GraphicSpecial();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.GraphicLayer.FigureEffects = Before;
                             var after = new LibrarySolution.GraphicSpecial();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -314,7 +314,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicMultiSwitch_Base(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicMultiSwitch DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTISWITCH_TAB_BASE), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -349,7 +349,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicMultiSwitch_Display(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicMultiSwitch DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0598", "표시", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0598", "표시", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTISWITCH_TAB_DIAPLY), GroupBoxControl);
             bool isFirstFillDataLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(ex =>
@@ -372,11 +372,11 @@ namespace ClientSolution
                         item3.EventPropertyChanged = new System.Action<LibrarySolution.FillSetting, int>((Before, Index) =>
                         {
                             var before = new LibrarySolution.GraphicMultiSwitch();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.GraphicLayer.Background[Index] = Before;
                             var after = new LibrarySolution.GraphicMultiSwitch();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -385,11 +385,11 @@ namespace ClientSolution
                         item4.EventPropertyChanged = new System.Action<LibrarySolution.LineSetting, int>((Before, Index) =>
                         {
                             var before = new LibrarySolution.GraphicMultiSwitch();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.GraphicLayer.OutLine[Index] = Before;
                             var after = new LibrarySolution.GraphicMultiSwitch();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -410,7 +410,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicMultiSwitch_Char(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicMultiSwitch DrawData)
         {
-            var CharTab = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0600", "문자", "", "", ""));
+            var CharTab = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0600", "문자", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTISWITCH_TAB_CHAR), CharTab);
             bool isFirstCharDataLoad = true;
             CharTab.EventExpander = new System.Action<bool>(ex =>
@@ -429,11 +429,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CharSetting, int>((Before, Index) =>
                         {
                             var before = new LibrarySolution.GraphicMultiSwitch();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.GraphicLayer.Char[Index] = Before;
                             var after = new LibrarySolution.GraphicMultiSwitch();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -454,7 +454,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicMultiSwitch_SECURITY(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicMultiSwitch DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTISWITCH_TAB_SECURITY), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -486,11 +486,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonSetting>(Before =>
                         {
                             var before = new LibrarySolution.GraphicMultiSwitch();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.Common = Before;
                             var after = new LibrarySolution.GraphicMultiSwitch();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });
@@ -507,7 +507,7 @@ namespace ClientSolution
         /// </summary>
         private void GraphicMultiSwitch_INTERLOCK(System.Collections.Generic.SortedList<string, LibrarySolution.ReferenceStruct> DrawDataRefs, LibrarySolution.GraphicMultiSwitch DrawData)
         {
-            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.velrania.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
+            var GroupBoxControl = new LibrarySolution.PropertiGroupBox(ToggleStyle, sydetro.iasm.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
             TabControl(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTISWITCH_TAB_INTERLOCK), GroupBoxControl);
             bool isFirstLoad = true;
             GroupBoxControl.EventExpander = new System.Action<bool>(isExpander =>
@@ -540,11 +540,11 @@ namespace ClientSolution
                         item1.EventPropertyChanged = new System.Action<LibrarySolution.CommonSetting>(Before =>
                         {
                             var before = new LibrarySolution.GraphicMultiSwitch();
-                            before = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            before = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before로 원복 필요
                             before.Common = Before;
                             var after = new LibrarySolution.GraphicMultiSwitch();
-                            after = sydetro.velrania.Convert.CopyHwCommStruct(DrawData);
+                            after = sydetro.iasm.Convert.CopyHwCommStruct(DrawData);
                             // 실행취소, 다시실행 추가
                             UndoListManage(before, after);
                         });

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Forms;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using System;

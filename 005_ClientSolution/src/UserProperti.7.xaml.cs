@@ -22,7 +22,6 @@ namespace ClientSolution
 	using GraphicDrawingPannelLibrary;
 	using sydetro;
 	using sydetro.common;
-	using sydetro.iasm;
 	using Color = System.Windows.Media.Color;
 	using Module = sydetro.iasm.Module;
 	using Point = System.Drawing.Point;

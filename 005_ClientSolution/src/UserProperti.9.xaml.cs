@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using LibrarySolution;
 
 namespace ClientSolution

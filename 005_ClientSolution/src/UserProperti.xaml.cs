@@ -2,7 +2,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using LibrarySolution;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool;
 using System.ComponentModel;

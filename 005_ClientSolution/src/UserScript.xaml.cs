@@ -15,7 +15,6 @@ namespace ClientSolution
     using System.Runtime.CompilerServices;
 
     using sydetro;
-    using sydetro.iasm;
     using sydetro.Wpf.MarkupExtensions;
 
     using Button = System.Windows.Controls.Button;

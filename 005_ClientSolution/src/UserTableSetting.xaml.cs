@@ -9,7 +9,6 @@ using System.Windows.Shapes;
 using LibrarySolution;
 using LibrarySolution.DrawClass;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro;
 
 namespace ClientSolution

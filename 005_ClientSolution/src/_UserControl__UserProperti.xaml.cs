@@ -1,5 +1,5 @@
 using System;
-using sydetro.iasm;
+using sydetro;
 using LibrarySolution;
 
 namespace ClientSolution

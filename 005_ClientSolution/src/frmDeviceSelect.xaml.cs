@@ -26,7 +26,6 @@ using SYDETRO_DEVICE = sydetro.iasm.Device;
 using System.ComponentModel.Design;
 using LibrarySolution.Canvas;
 using System.Data;
-using sydetro.iasm;
 using ICSharpCode.AvalonEdit.Rendering;
 using static LibrarySolution.ConnectedDeviceFunc;
 namespace ClientSolution

@@ -3,7 +3,6 @@ namespace ClientSolution
 {
     using DevExpress.Xpf.Core;
     using sydetro;
-    using sydetro.iasm;
     using sydetro.Type;
     using LibrarySolution;
     using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using sydetro;
 using sydetro.Type;
-using sydetro.iasm;
 using sydetro.Wpf;
 using System;
 using sydetro.Wpf.Graph;

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
 using time = System.Windows.Threading;

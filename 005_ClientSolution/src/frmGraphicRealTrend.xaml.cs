@@ -25,7 +25,6 @@ using LibrarySolution;
 
 using sydetro;
 
-using sydetro.iasm;
 
 using sydetro.Type;
 

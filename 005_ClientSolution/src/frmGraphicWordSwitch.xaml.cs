@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using sydetro.Base;
-using sydetro.iasm;
 using sydetro;
 
 using sydetro.Wpf;

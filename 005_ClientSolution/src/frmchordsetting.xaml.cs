@@ -8,7 +8,6 @@ using LibrarySolution;
 using sydetro.Type;
 using System.Collections;
 using DevExpress.Xpf.Core;
-using sydetro.iasm;
 using sydetro;
 using sydetro.Network;
 using DevExpress.Xpf.Grid;

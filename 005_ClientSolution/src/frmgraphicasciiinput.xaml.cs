@@ -1,6 +1,5 @@
 using GarphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;

@@ -9,7 +9,6 @@ using sydetro.Wpf.Graph;
 using System.Windows.Threading;
 using LibLogicScript;
 using sydetro;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -9,7 +9,7 @@ using MessageBox = System.Windows.MessageBox;
 using System.Collections;
 using LibrarySolution;
 using System.Windows.Media.Effects;
-using sydetro.iasm;
+using sydetro;
 using sydetro.Type;
 using SmartDesigner.GralaphicPrimitive;
 using GraphicDrawingPannelLibrary;

@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Imp.Wpf.Window;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

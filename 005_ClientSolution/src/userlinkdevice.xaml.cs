@@ -14,7 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Action = LibrarySolution.Action;
-using sydetro.iasm;
 
 namespace ClientSolution
 {

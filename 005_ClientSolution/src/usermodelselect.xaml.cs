@@ -1,7 +1,6 @@
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using sydetro.iasm;
 using sydetro.Wpf.Tool;
 using LibrarySolution;
 using LibrarySolution.WpfBinding;

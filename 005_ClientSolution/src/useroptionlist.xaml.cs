@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.velrania;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

@@ -17,7 +17,6 @@ using Microsoft.Win32;
 
 using sydetro;
 
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 

@@ -248,4 +248,19 @@ namespace sydetro.Type
     {
         SC_MAXIMIZE = 0xF030
     }
+
+    /// <summary>
+    /// Win32 FILETIME (WIN32_FIND_DATA 의 시간), DateTime 으로 명시적 변환
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct FILETIME
+    {
+        public uint dwLowDateTime;
+        public uint dwHighDateTime;
+
+        public static explicit operator DateTime(FILETIME ft)
+        {
+            return DateTime.FromFileTime(((long)ft.dwHighDateTime << 32) | ft.dwLowDateTime);
+        }
+    }
 }

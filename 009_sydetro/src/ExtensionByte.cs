@@ -365,7 +365,7 @@ namespace sydetro
             else if (worktype == BitmapBytesType.JpegFile)
             {
                 string tmpFile = iasm.File.MakeTempFileName("ImageToByte" + DateTime.Now.ToStringFileName(true, true) + ".jpg");
-                Picture.SaveImage(tmpFile, bmp, Quality);
+                iasm.Picture.SaveImage(tmpFile, bmp, Quality);
                 bytesource = iasm.File.OpenBinary(tmpFile);
                 iasm.File.DeleteFile(tmpFile);
             }

@@ -63,7 +63,7 @@ namespace sydetro
         {
             // Dots in the key are replaced because resource names here cannot hold them.
             string UnderbarChange = "__dot__";
-            string isLang = Module.GetLanguage();
+            string isLang = iasm.Module.GetLanguage();
             string FormName = "FrmName";
             string dgrName = dgr.Name;
             try
@@ -76,19 +76,19 @@ namespace sydetro
 
             }
             // Columns are renamed only when a language is set and grid resources exist.
-            if (Module.HaveGridResource() && isLang != "")
+            if (iasm.Module.HaveGridResource() && isLang != "")
             {
                 for (int i = 0; i < dgr.Columns.Count; i++)
                 {
                     ColumnHeader ch = dgr.Columns[i];
                     string search1 = FormName + "." + dgrName + ".Columns." + i.ToString();
-                    string search2 = Module.GetGridResource(search1.Replace(".", UnderbarChange));
+                    string search2 = iasm.Module.GetGridResource(search1.Replace(".", UnderbarChange));
                     // A value starting with @ is a reference; its key is looked up once more, not
                     // recursively.
-                    if (search2.Left(1) == "@") search2 = Module.GetGridResource(search2.Substring(1));
+                    if (search2.Left(1) == "@") search2 = iasm.Module.GetGridResource(search2.Substring(1));
                     if (search2 != "" && search2 != ch.Text)
                         ch.Text = search2;
-                    search2 = Module.GetGridResource(search1.Replace(".", UnderbarChange) + "_Width");
+                    search2 = iasm.Module.GetGridResource(search1.Replace(".", UnderbarChange) + "_Width");
                     // An empty resource leaves the width as it is.
                     if (search2 != "" && ch.Width != search2.ToInteger())
                         ch.Width = search2.ToInteger();
@@ -116,7 +116,7 @@ namespace sydetro
                         // lookup above.
                         gridCol.Set(search1 + "_Width", ch.Width.ToString());
                     }
-                    Xml.SaveXML(PathName + SaveFileName, gridCol);
+                    iasm.Xml.SaveXML(PathName + SaveFileName, gridCol);
                 }
             }
         }

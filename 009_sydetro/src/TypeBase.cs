@@ -89,4 +89,86 @@ namespace sydetro.Type
         public Boolean isSuccess = false;
         public DriveInfoData Drive = null;
     }
+
+    /// <summary>
+    /// 파일 연결 정보 (SHGetFileInfo 결과)
+    /// </summary>
+    public class SHFILEDATA
+    {
+        public IntPtr hIcon = IntPtr.Zero;
+        public int iIcon = 0;
+        public uint dwAttributes = 0;
+        public String szDisplayName = "";
+        public String szTypeName = "";
+    }
+
+    public enum IasmAuthType
+    {
+        None = 0,
+        CheckHaveAuth = 1
+    }
+
+    /// <summary>
+    /// 서버에서 받은 인증 정보 (Module.GetAuthFromServer)
+    /// </summary>
+    public class IasmAuthData
+    {
+        public String NodeID = "";
+        public int CC = 0;
+        public IasmAuthType AuthType = IasmAuthType.None;
+        public DateTime AuthTime = DateTime.MinValue;
+
+        public IasmAuthData(String nodeID, int cc, IasmAuthType authType)
+        {
+            NodeID = nodeID;
+            CC = cc;
+            AuthType = authType;
+        }
+
+        public IasmAuthData(String nodeID, int cc, IasmAuthType authType, DateTime authTime) : this(nodeID, cc, authType)
+        {
+            AuthTime = authTime;
+        }
+    }
+
+    /// <summary>
+    /// Control 상태 설정값 (Current: 그대로, Set1: true, Set2: false)
+    /// </summary>
+    public enum Enum_ControlStatusType
+    {
+        Current = 0,
+        Set1 = 1,
+        Set2 = 2
+    }
+
+    public enum Enum_DefaultType
+    {
+        Default = 0,
+        Validation = 1
+    }
+
+    public class SettingDefault
+    {
+        /// <summary>
+        /// 설정 문자열의 각 항목 위치 (이름, 검증, 기본값)
+        /// </summary>
+        public enum Enum_SettingDefault
+        {
+            Name = 0,
+            Validation = 1,
+            Default = 2
+        }
+    }
+
+    /// <summary>
+    /// Win32 (WNet) 오류번호를 메시지로
+    /// </summary>
+    public static class ApiConstants
+    {
+        public static string getErrorForNumber(int errorNumber)
+        {
+            string message = new System.ComponentModel.Win32Exception(errorNumber).Message;
+            return "Error " + errorNumber.ToString() + " : " + message;
+        }
+    }
 }

@@ -45,6 +45,7 @@ namespace DevExpress.Xpf.Core
         public static string ApplicationThemeName { get; set; }
         public static string GetThemeName(DependencyObject d) => (string)d.GetValue(ThemeNameProperty);
         public static void SetThemeName(DependencyObject d, string value) => d.SetValue(ThemeNameProperty, value);
+        public static void SetTheme(DependencyObject d, Theme theme) => SetThemeName(d, theme?.Name);
     }
 
     /// <summary>Shows a wait indicator over its content while IsSplashScreenShown is set.</summary>

@@ -38,8 +38,9 @@ namespace DevExpress.Xpf.Grid
 
     public class CellValueChangedEventArgs : RoutedEventArgs
     {
-        public CellValueChangedEventArgs(GridColumn column, object row, object value) { Column = column; Row = row; Value = value; }
+        public CellValueChangedEventArgs(GridColumn column, object row, object value, object oldValue) { Column = column; Row = row; Value = value; OldValue = oldValue; }
         public GridColumn Column { get; private set; }
+        public object OldValue { get; private set; }
         public object Row { get; private set; }
         public object Value { get; private set; }
     }
@@ -56,6 +57,8 @@ namespace DevExpress.Xpf.Grid
         public double Width { get; set; } = double.NaN;
         public DataTemplate CellTemplate { get; set; }
         public BaseEditSettings EditSettings { get; set; }
+        bool visible = true;
+        public bool Visible { get => visible; set { visible = value; if (Column != null) Column.Visibility = value ? Visibility.Visible : Visibility.Collapsed; } }
         public int VisibleIndex { get => Column?.DisplayIndex ?? visibleIndex; set { visibleIndex = value; if (Column != null) Column.DisplayIndex = value; } }
         int visibleIndex = -1;
         internal DataGridColumn Column;
@@ -103,13 +106,19 @@ namespace DevExpress.Xpf.Grid
             Content = grid;
             View = new TableView();
             Columns.CollectionChanged += (s, e) => BuildColumns();
+            object oldValue = null;
+            grid.BeginningEdit += (s, e) =>
+            {
+                var column = FindColumn(e.Column);
+                oldValue = column == null ? null : e.Row.Item?.GetType().GetProperty(column.FieldName)?.GetValue(e.Row.Item);
+            };
             grid.CellEditEnding += (s, e) =>
             {
                 var column = FindColumn(e.Column);
                 if (column == null || e.EditAction != DataGridEditAction.Commit) return;
                 var row = e.Row.Item;
                 Dispatcher.BeginInvoke(new Action(() =>
-                    View?.RaiseCellValueChanged(new CellValueChangedEventArgs(column, row, row?.GetType().GetProperty(column.FieldName)?.GetValue(row)))));
+                    View?.RaiseCellValueChanged(new CellValueChangedEventArgs(column, row, row?.GetType().GetProperty(column.FieldName)?.GetValue(row), oldValue))));
             };
         }
 
@@ -171,6 +180,7 @@ namespace DevExpress.Xpf.Grid
                 column.Header = c.Header ?? c.FieldName;
                 column.IsReadOnly = c.ReadOnly;
                 if (!double.IsNaN(c.Width)) column.Width = c.Width;
+                column.Visibility = c.Visible ? Visibility.Visible : Visibility.Collapsed;
                 c.Column = column;
                 grid.Columns.Add(column);
             }

@@ -164,7 +164,7 @@ namespace sydetro.Wpf.Functions
             using (FileStream writer = new FileStream($@"{FilePath}", FileMode.Create))
             {
 
-                XamlSerializer.Save(Element, writer);
+                System.Windows.Markup.XamlWriter.Save(Element, writer);
             }
         }
 
@@ -172,7 +172,7 @@ namespace sydetro.Wpf.Functions
         {
             using (FileStream writer = new FileStream($@"{FilePath}", FileMode.Open))
             {
-                return XamlSerializer.Load(writer);
+                return System.Windows.Markup.XamlReader.Load(writer);
             }
         }
 

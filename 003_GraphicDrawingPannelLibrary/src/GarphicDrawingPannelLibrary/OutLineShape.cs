@@ -1,5 +1,5 @@
 using GraphicDrawingPannelLibrary;
-using sydetro.iasm;
+using sydetro;
 using sydetro.ixsaFen;
 using LibrarySolution;
 using System;

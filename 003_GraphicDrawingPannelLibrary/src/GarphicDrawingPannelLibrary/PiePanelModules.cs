@@ -1,4 +1,4 @@
-using sydetro.iasm;
+using sydetro;
 using ixsaFen = sydetro.ixsaFen;
 using sydetro.Type;
 using LibrarySolution;

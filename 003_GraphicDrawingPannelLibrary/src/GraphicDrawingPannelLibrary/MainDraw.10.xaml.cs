@@ -7,7 +7,6 @@ using SmartDesignerLibrary.Common.UserFunc;
 using SmartDesignerLibrary.WFLib;
 using SmartDesignerLibrary.Window;
 using sydetro;
-using sydetro.iasm;
 using sydetro.ixsaFen;
 using sydetro.Wpf;
 using sydetro.Type;

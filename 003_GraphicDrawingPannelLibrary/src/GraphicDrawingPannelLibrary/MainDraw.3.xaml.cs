@@ -1,7 +1,6 @@
 using sydetro;
 using sydetro.Base;
 using sydetro.global;
-using sydetro.iasm;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Extend;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using sydetro;
 using sydetro.Base;
-using sydetro.iasm;
 using LibrarySolution;
 using System;
 using System.Windows;

@@ -34,7 +34,7 @@ namespace sydetro.Events
         public bool isSend;
         public bool isSocket;
         // 생성자 활용
-        public SqlExecutedEventArgs(DataBaseType m_DbType, SqlExecuteType m_ExecuteType, string m_Sql, string m_Result, bool m_isSuccess, string m_ErrorMessage, bool _isSend, bool _isSocket)
+        public SqlExecutedEventArgs(DataBaseType m_DbType, SqlExecuteType m_ExecuteType, string m_Sql, string m_Result, bool m_isSuccess, string m_ErrorMessage, bool _isSend = false, bool _isSocket = false)
         {
             DbType = m_DbType;
             ExecuteType = m_ExecuteType;
@@ -761,6 +761,27 @@ namespace sydetro.Events
         public MarkerDoubleClickEventArgs(string m_MarkerKey)
         {
             MarkerKey = m_MarkerKey;
+        }
+    }
+
+    /// <summary>
+    /// 지도 마커 클릭 이벤트 인자
+    /// </summary>
+    public class MarkerClickedEventArgs : System.EventArgs
+    {
+        public string GroupID;
+        public string Key;
+        public MapMouseClick Button;
+        public int X;
+        public int Y;
+
+        public MarkerClickedEventArgs(string m_GroupID, string m_Key, MapMouseClick m_Button, int m_X, int m_Y)
+        {
+            GroupID = m_GroupID;
+            Key = m_Key;
+            Button = m_Button;
+            X = m_X;
+            Y = m_Y;
         }
     }
 

@@ -281,7 +281,7 @@ namespace sydetro.Type
         /// </summary>
         /// <param name="lDataType">Local 데이터 유형 인듯</param>
         /// <returns></returns>
-        public static PointDataType FromStringDataType(string lDataType)
+        public static PointDataType FromStringDataType(this string lDataType)
         {
             // The untouched input is kept for the message shown when no type matches.
             string refDataType = lDataType;

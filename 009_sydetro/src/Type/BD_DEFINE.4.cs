@@ -9,7 +9,7 @@ namespace sydetro.Type
     /// </summary>
     public static partial class BD_DEFINE
     { 
-        public static List<PointDataClassify> GetAllDataClassify(KeySetting setting)
+        public static List<PointDataClassify> GetAllDataClassify(this KeySetting setting)
         {
             List<PointDataClassify> alist = new List<PointDataClassify>();
             var type = setting.DataType;
@@ -160,7 +160,7 @@ namespace sydetro.Type
         }
 
         // 다양한 자료를 숫자로 인식되게하는 Value
-        public static CheckBDNumberData iNumberData(PointDataType dataType, object value = null)
+        public static CheckBDNumberData iNumberData(this PointDataType dataType, object value = null)
         {
             CheckBDNumberData idata = new CheckBDNumberData();
             switch (dataType)

@@ -25,7 +25,7 @@ namespace sydetro.Type
             string Subfix = "_" + iasm.Convert.MakeSerialNoString(10);
             // This timestamp only goes into the header comments of the script; it does not affect
             // any table or index definition.
-            string dtnow = DateTime.Now.ToStringDBMIL(true, iasm.DataBase.DataBaseType.MsSql);
+            string dtnow = DateTime.Now.ToStringDBMIL(true, DataBaseType.MsSql);
 
 
             rtn.WriteLine("");
@@ -173,7 +173,7 @@ namespace sydetro.Type
             bool isCompress = isSumTable == BD_TableNameType.DA || isSumTable == BD_TableNameType.DA_Compress;
 
             string Subfix = "_" + iasm.Convert.MakeSerialNoString(10);
-            string dtnow = DateTime.Now.ToStringDBMIL(true, iasm.DataBase.DataBaseType.MsSql);
+            string dtnow = DateTime.Now.ToStringDBMIL(true, DataBaseType.MsSql);
 
 
 
@@ -631,7 +631,7 @@ namespace sydetro.Type
             // The control's name is overwritten here, so the key is a timestamp plus a
             // 15-character serial and does not depend on the name; the caller must keep the
             // returned key to unregister later.
-            frmkey = ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, iasm.DataBase.DataBaseType.MsSql) + "_" + iasm.Convert.MakeSerialNoString(15);
+            frmkey = ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.MsSql) + "_" + iasm.Convert.MakeSerialNoString(15);
             AddInvalidateManager(frmkey, frm, fnc);
             return frmkey;
         }

@@ -614,7 +614,7 @@ namespace sydetro.Type
             return sourcetype;
         }
 
-        public static string CSVB(string source)
+        public static string CSVB(this string source)
         {
             // Commas become "." and line breaks become tabs, so the value fits in one CSV cell.
             // "\r\n" is replaced first so CRLF becomes a single tab, not two.

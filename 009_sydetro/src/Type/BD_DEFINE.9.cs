@@ -286,7 +286,7 @@ namespace sydetro.Type
         #endregion
 
         #region "PointDataType"
-        public static string ToText(PointDataType pdt, bool isSimple = true)
+        public static string ToText(this PointDataType pdt, bool isSimple = true)
         {
             string sRes = "";
             // The default text is the enum name with the "d" removed by RemoveLeft. In detailed

@@ -605,7 +605,7 @@ namespace sydetro.Type
                     // The string bytes are decoded by TextEncoding, and every NUL character is
                     // then removed, not only trailing padding. For example, "AB\0C" becomes "ABC".
                     Byte[] context = bb.ReadBytes(contextLen);
-                    string resultLetter = TextEncoding.DeEncodingTextByte(context);
+                    string resultLetter = iasm.Convert.DeEncodingTextByte(TextEncoding, context);
                     resultLetter = resultLetter.ReplaceEx("\0", "");
                     Result.Result = resultLetter;
                     return Result;
@@ -648,7 +648,7 @@ namespace sydetro.Type
                                 return Result;
                         }
                         Byte[] sb = bb.ReadBytes(l);
-                        string ss = TextEncoding.DeEncodingTextByte(sb);
+                        string ss = iasm.Convert.DeEncodingTextByte(TextEncoding, sb);
                         ss = ss.ReplaceEx("\0", "");
                         stringArray[i] = ss;
                     }
@@ -669,7 +669,7 @@ namespace sydetro.Type
                 case HwTransID.STRING_TO_CHAR:
                     IsAsign = true;
                     Result.TransMethod = GetTransData(HwTransID.STRING_TO_CHAR, PropertyData.HwLength);
-                    string resultLetter2 = TextEncoding.DeEncodingTextByte(SourceBytes);
+                    string resultLetter2 = iasm.Convert.DeEncodingTextByte(TextEncoding, SourceBytes);
                     resultLetter2 = resultLetter2.ReplaceEx("\0", "");
                     Result.Result = resultLetter2;
                     return Result;
@@ -1732,7 +1732,7 @@ namespace sydetro.Type
                                 return Result;
                         }
                         Byte[] sb1 = bb.ReadBytes(l1);
-                        string ss1 = TextEncoding.DeEncodingTextByte(sb1);
+                        string ss1 = iasm.Convert.DeEncodingTextByte(TextEncoding, sb1);
                         ss1 = ss1.ReplaceEx("\0", "");
                         values[i].Name = ss1;
                         int l = 0;
@@ -1748,7 +1748,7 @@ namespace sydetro.Type
                                 return Result;
                         }
                         Byte[] sb = bb.ReadBytes(l);
-                        string ss = TextEncoding.DeEncodingTextByte(sb);
+                        string ss = iasm.Convert.DeEncodingTextByte(TextEncoding, sb);
                         ss = ss.ReplaceEx("\0", "");
                         values[i].Value = ss;
                     }
@@ -1801,7 +1801,7 @@ namespace sydetro.Type
                                 return Result;
                         }
                         Byte[] sb1 = bb.ReadBytes(l1);
-                        string ss1 = TextEncoding.DeEncodingTextByte(sb1);
+                        string ss1 = iasm.Convert.DeEncodingTextByte(TextEncoding, sb1);
                         ss1 = ss1.ReplaceEx("\0", "");
                         values4[i].Name = ss1;
                         int l = 0;

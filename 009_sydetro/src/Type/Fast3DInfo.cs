@@ -177,7 +177,7 @@ namespace sydetro.Type
         /// </summary>
         public object GetTag(string Key)
         {
-            if (iasm.ExtensionString.ToTrim(Key) == "") return null;
+            if (ExtensionString.ToTrim(Key) == "") return null;
 
             object Data = null;
 
@@ -199,7 +199,7 @@ namespace sydetro.Type
         }
         public string GetTagString(string Key)
         {
-            if (iasm.ExtensionString.ToTrim(Key) == "") return "";
+            if (ExtensionString.ToTrim(Key) == "") return "";
             object obj = GetTag(Key);
             if (obj == null) return ""; else return obj.ToString(); 
 

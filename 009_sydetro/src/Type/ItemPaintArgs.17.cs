@@ -1034,14 +1034,14 @@ namespace sydetro.Type
                     double Pointer_Thinkess = (dInfoLen / 100d) * Info.NiddleThickness;
                     double Pointer_Length = Info.NiddleLenRate;
 
-                    double OutLineLength = iasm.POINT.Length(cPoint, EndPointTop);
+                    double OutLineLength = MathEx.Point_LengthFromPoint(cPoint, EndPointTop);
                     // The needle length is NiddleLenRate percent of the distance from the centre
                     // to the sweep end. The radius is shortened by the remaining percentage. For
                     // example, 80% on an outline of 100 pulls the radius in by 20.
                     System.Windows.Point ShapePoint = iasm.MathEx.Ellipse_EllipseCircum(cPoint, sRadius - new Vector(OutLineLength * ((100d - Pointer_Length) / 100d), OutLineLength * ((100d - Pointer_Length) / 100d)), Angle_OrgArrow, dStartTmpAngle, 0);
 
 
-                    double InLineLength = iasm.POINT.Length(cPoint, ShapePoint);
+                    double InLineLength = MathEx.Point_LengthFromPoint(cPoint, ShapePoint);
                     // The needle head takes the outer third of the needle length.
                     double HeadShapeBasePoint = (InLineLength / 3);
 

@@ -71,7 +71,7 @@ namespace sydetro.Type
                     t.GraphicLayer.Background.FillColor = "#cccccc".HTMLToColor();
                 }
 
-                iasm.Graph.System_Drawing.BD_DrawTextDraw(this, area, t, new BDEditorData());
+                System_Drawing.BD_DrawTextDraw(this, area, t, new BDEditorData());
             }
 
             return AddPointAndZoomSize(area, gData.Rectangle.X, gData.Rectangle.Y, gData.ZoomX, gData.ZoomY);
@@ -466,7 +466,7 @@ namespace sydetro.Type
                 if (ValueData.yMin.isNaNOrInfinity()) ValueData.yMin = 0;
                 if (ValueData.yMax.isNaNOrInfinity()) ValueData.yMax = 100;
 
-                DrawXRuler(TypeX, LargeX, SmallX,false, true, true, false, (Value) => { return iasm.Graph.System_Drawing.DisplayDateTime(Value, item.DateTimeDisplay); },true);
+                DrawXRuler(TypeX, LargeX, SmallX,false, true, true, false, (Value) => { return System_Drawing.DisplayDateTime(Value, item.DateTimeDisplay); },true);
 
                 ValueData.yMin = bMinValue;
                 ValueData.yMax = bMaxValue;
@@ -652,10 +652,10 @@ namespace sydetro.Type
                     t1.GraphicLayer.Char.Data = new BD_CharData();
                     t1.GraphicLayer.Char.Data.DataType = BD_CharDataType.StaticData;
 
-                    t1.GraphicLayer.Char.Data.StaticText =  iasm.Graph.System_Drawing.DisplayDateTime(CursorPosStart, item.DateTimeDisplay) + " ~ " + iasm.Graph.System_Drawing.DisplayDateTime(CursorPosEnd, item.DateTimeDisplay);
+                    t1.GraphicLayer.Char.Data.StaticText =  System_Drawing.DisplayDateTime(CursorPosStart, item.DateTimeDisplay) + " ~ " + System_Drawing.DisplayDateTime(CursorPosEnd, item.DateTimeDisplay);
                     t1.GraphicLayer.Char.Display = item.CursorChar;
 
-                    iasm.Graph.System_Drawing.BD_DrawTextDraw(this, new Rect(sourceRect.X + GraphMargin.Left, sourceRect.Y, (sourceRect.Width - (GraphMargin.Left + GraphMargin.Right)), GraphMargin.Top), t1, new BDEditorData());
+                    System_Drawing.BD_DrawTextDraw(this, new Rect(sourceRect.X + GraphMargin.Left, sourceRect.Y, (sourceRect.Width - (GraphMargin.Left + GraphMargin.Right)), GraphMargin.Top), t1, new BDEditorData());
                 }
 
             }

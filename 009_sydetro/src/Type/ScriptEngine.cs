@@ -761,7 +761,7 @@ namespace sydetro.Type
 
 
             // Binding a typed delegate once lets each later call run without reflection.
-            r.FunctionScript = (Func<SortedList<string, object>, List<object>>)Delegate.CreateDelegate(typeof(Func<SortedList<string, object>, List<object>>), r.method);
+            r.FunctionScript = (Func<SortedList<string, object>, List<object>>)System.Delegate.CreateDelegate(typeof(Func<SortedList<string, object>, List<object>>), r.method);
             return r;
 
         }

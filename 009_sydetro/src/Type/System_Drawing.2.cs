@@ -935,7 +935,7 @@ namespace sydetro.Type
         /// <summary>
         /// Writes z as 0 so the output round-trips through PointTrans.
         /// </summary>
-        public static HwCommList<double> PointTransDoubles(HwCommList<System.Windows.Point> items)
+        public static HwCommList<double> PointTransDoubles(this HwCommList<System.Windows.Point> items)
         {
             HwCommList<double> r = new HwCommList<double>(null);
             foreach(var item in items)
@@ -991,7 +991,7 @@ namespace sydetro.Type
             return Box;
         }
 
-        public static System.Drawing.RectangleF PointTransRectF(HwCommList<double> items)
+        public static System.Drawing.RectangleF PointTransRectF(this HwCommList<double> items)
         {
             System.Drawing.RectangleF Box = new System.Drawing.RectangleF();
             HwCommList<System.Windows.Point> p = PointTrans(items);

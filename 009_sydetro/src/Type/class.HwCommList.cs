@@ -64,7 +64,7 @@ namespace sydetro.Type
         /// <summary>
         /// The cast gives a list with no parent, so items get no Parent link.
         /// </summary>
-        public static explicit operator HwCommList<T>(T[] items)
+        public static implicit operator HwCommList<T>(T[] items)
         {
             return new HwCommList<T>(null, items);
         }

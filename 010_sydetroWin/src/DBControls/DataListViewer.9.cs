@@ -211,10 +211,10 @@ namespace sydetro.Win.DBControls {
 					LASTCOL.Width = 0;
 					LASTCOL.Visible = false;
 				}
-				DBControl.ResizeLastCol(GridView, arcCOl, false);
+				talroRo.DBControl.ResizeLastCol(GridView, arcCOl, false);
 			} else if (AutoResizeColumn == "") {
 				//고정된게 없다. (마지막컬럼위드폼 사용시)
-				DBControl.ResizeLastCol(GridView, LASTCOL, true);
+				talroRo.DBControl.ResizeLastCol(GridView, LASTCOL, true);
 			}
 		}
 		//밑에 내용

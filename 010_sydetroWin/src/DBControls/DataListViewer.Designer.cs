@@ -70,7 +70,7 @@ namespace sydetro.Win.DBControls
             this.grpTop = new System.Windows.Forms.Panel();
             this.ToolTopRight = new sydetro.Win.Tool.UI.ToolStripEx();
             this.lblPageSize = new System.Windows.Forms.ToolStripLabel();
-            this.cmbPageSize = new sydetro.Win.DBControls.ToolStripComboBoxEx();
+            this.cmbPageSize = new sydetro.ToolStripComboBoxEx();
             this.lblViewDesc = new System.Windows.Forms.ToolStripLabel();
             this.lblPageDesc = new System.Windows.Forms.ToolStripLabel();
             this.lblCurPage = new System.Windows.Forms.ToolStripLabel();
@@ -96,7 +96,7 @@ namespace sydetro.Win.DBControls
             this.lblToolFields = new System.Windows.Forms.ToolStripLabel();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.labelToolFields = new System.Windows.Forms.ToolStripLabel();
-            this.ToolFields = new sydetro.Win.DBControls.ToolStripComboBoxEx();
+            this.ToolFields = new sydetro.ToolStripComboBoxEx();
             this.ToolAlphaLine = new System.Windows.Forms.ToolStripSeparator();
             this.ToolAlphaRight = new sydetro.Win.Tool.UI.ToolStripEx();
             this.btnAlphaApply = new System.Windows.Forms.ToolStripButton();

@@ -50,12 +50,12 @@ namespace sydetro.Win.Forms
         public void RefreshData()
         {
             // Blocks on .Result, so the UI thread waits for the query up to the timeout.
-            dt = Socket.Fill(m_sock_hand, dbType, SQL, false, CommTimeOut).Result;
+            dt = ixlaVel.Socket.Fill(m_sock_hand, dbType, SQL, false, CommTimeOut).Result;
             txtSQL.Text = SQL;
             // dv is kept from the previous load when the second query returns null, so captions
             // still come from the old description table.
             if (SelSQL!="") {
-                DataTable dt44 = Socket.Fill(m_sock_hand, dbType, SelSQL, false, CommTimeOut).Result;
+                DataTable dt44 = ixlaVel.Socket.Fill(m_sock_hand, dbType, SelSQL, false, CommTimeOut).Result;
                 if (dt44 != null)
                     dv = new DataView(dt44);
             }
@@ -131,7 +131,7 @@ namespace sydetro.Win.Forms
                 {
                     try
                     {
-                        nn += Socket.ExecuteNoneQuery(m_sock_hand, dbType, "delete from " + TableName + " where RecordNo=" + dr["RecordNo"].ToInteger().ToString(), CommTimeOut).RowEffected;
+                        nn += ixlaVel.Socket.ExecuteNoneQuery(m_sock_hand, dbType, "delete from " + TableName + " where RecordNo=" + dr["RecordNo"].ToInteger().ToString(), CommTimeOut).RowEffected;
                         AnyChanged = true;
                     }
                     catch {

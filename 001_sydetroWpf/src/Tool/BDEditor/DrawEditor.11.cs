@@ -739,6 +739,36 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
         }
 
+        /// <summary>
+        /// 멀티 페이지 화면이면 화면 트리 아이템 아래에 페이지 목록을 다시 만듭니다.
+        /// </summary>
+        /// <param name="screentree"> 화면 트리 아이템 </param>
+        /// <param name="screen"> 화면 정보 </param>
+        private void MultiPageTreeviewCheck(sydetro.Wpf.Extension.TreeViewWithIcons screentree, sydetro.Type.BD_ScreenData screen)
+        {
+            var olditems = screentree.Items.OfType<sydetro.Wpf.Extension.TreeViewWithIcons>().Where(x => x.GetTagString("type") == "multipageitem").ToList();
+            foreach (var item in olditems) screentree.Items.Remove(item);
+
+            if (screen.Option != sydetro.Type.BD_ScreenOptions.MultiPage || screen.MultiPageInfo == null) return;
+            for (int i = 0; i < screen.MultiPageInfo.Keyinfos.Count; i++)
+            {
+                var page = screen.MultiPageInfo.Keyinfos[i];
+                var pagetree = new sydetro.Wpf.Extension.TreeViewWithIcons()
+                {
+                    HeaderText1 = (i + 1).ToString(),
+                    HeaderText2 = page.Name,
+                    Icon = screen.ScreenType == sydetro.Type.BD_ScreenTypes.WindowScreen ? icon_ScreenWindowSub : icon_ScreenBaseSub,
+                    NodeType = "multipageitem",
+                    TreeDebug = TreeDebug
+                };
+                pagetree.SetTag("type", "multipageitem");
+                pagetree.SetTag("project", screen.TartgetProject);
+                pagetree.SetTag("screen", screen);
+                pagetree.SetTag("page", page);
+                screentree.Items.Add(pagetree);
+            }
+        }
+
         #endregion
     }
 }

@@ -12,6 +12,7 @@ using System.Printing;
 using static sydetro.iasm;
 using System.ComponentModel;
 using MessageBox = System.Windows.MessageBox;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

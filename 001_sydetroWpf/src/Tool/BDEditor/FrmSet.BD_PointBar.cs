@@ -17,6 +17,7 @@ using System.Windows.Controls.Primitives;
 using Xceed.Wpf.Toolkit.Core.Converters;
 using System.Windows.Input.StylusPlugIns;
 using static sydetro.Wpf.Tool.DrawEditorStyle;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

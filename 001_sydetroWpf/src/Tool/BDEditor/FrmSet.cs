@@ -19,6 +19,7 @@ using Xceed.Wpf.Toolkit.PropertyGrid;
 using sydetro.Type;
 using static System.Net.Mime.MediaTypeNames;
 using static sydetro.Wpf.Tool.BDEditor.WindowsTabTreeview;
+using InputMode = sydetro.Type.InputMode;
 namespace sydetro.Wpf.Tool.BDEditor
 {
     public partial class FrmSet : CustomWindows

@@ -16,6 +16,7 @@ using System.Windows.Interop;
 using sydetro.Win;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
+using InputMode = sydetro.Type.InputMode;
 #endregion
 
 namespace sydetro.Wpf.Tool.BDEditor {

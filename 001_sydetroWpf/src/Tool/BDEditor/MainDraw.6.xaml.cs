@@ -74,7 +74,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // The comparison is only true when the Grid width is a number smaller than
                         // the value. A Grid with an unset Width has NaN here, so every comparison
                         // is false and the value passes through.
-                        if( m_grid.Width < GeneralUtilities.ExtensionObject.ToDouble(value))
+                        if( m_grid.Width < ExtensionObject.ToDouble(value))
                         {
                             return m_grid.Width;
                         }
@@ -106,7 +106,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     Grid m_grid = (Grid)parameter;
                     if (m_grid != null)
                     {
-                        if (m_grid.Height < GeneralUtilities.ExtensionObject.ToDouble(value))
+                        if (m_grid.Height < ExtensionObject.ToDouble(value))
                         {
                             return m_grid.Height;
                         }

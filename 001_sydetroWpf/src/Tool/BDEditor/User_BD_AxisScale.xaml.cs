@@ -14,6 +14,7 @@ using sydetro.Wpf;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.BDEditor;
 using sydetro.Wpf.Tool.UI;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

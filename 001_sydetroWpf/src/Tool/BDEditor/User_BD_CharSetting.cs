@@ -8,6 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using static sydetro.iasm;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

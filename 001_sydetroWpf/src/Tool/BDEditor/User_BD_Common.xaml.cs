@@ -11,6 +11,7 @@ using System.Windows.Threading;
 
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -7,6 +7,7 @@ using System.Windows.Media;
 
 using sydetro.Type;
 using sydetro.Win;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -10,6 +10,7 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool.UI;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

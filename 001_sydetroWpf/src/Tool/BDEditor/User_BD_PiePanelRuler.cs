@@ -9,6 +9,7 @@ using System.Windows.Media;
 using sydetro.Type;
 using Microsoft.Win32;
 using static sydetro.iasm;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

@@ -12,6 +12,7 @@ using System.Windows.Media;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using static sydetro.iasm;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {

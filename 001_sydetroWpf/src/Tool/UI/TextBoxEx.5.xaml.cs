@@ -23,6 +23,7 @@ using System.Windows.Documents.DocumentStructures;
 using System.ComponentModel.Design;
 using System.Windows.Media.Effects;
 using sydetro.Win;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.UI
 {

@@ -30,6 +30,7 @@ using System.Windows.Forms;
 using Key = System.Windows.Input.Key;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using TextBox = System.Windows.Controls.TextBox;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.UI
 {

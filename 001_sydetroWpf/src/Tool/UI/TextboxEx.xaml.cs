@@ -12,6 +12,7 @@ using System.Collections;
 using System.Windows.Threading;
 using Microsoft.Win32;
 using System.Windows.Media.Effects;
+using InputMode = sydetro.Type.InputMode;
 namespace sydetro.Wpf.Tool.UI
 {
     /// <summary>

@@ -650,7 +650,7 @@ namespace sydetro.Wpf.Tool.UI
             Content.SnapsToDevicePixels = true;
             // Arrange runs only with a finite size. Arranging with NaN or infinity is not valid in
             // WPF.
-            if (sydetro.Base.Extension.ExtensionObject.isNaNOrInfinity(Area.Width) == false && sydetro.Base.Extension.ExtensionObject.isNaNOrInfinity(Area.Height) == false)
+            if (sydetro.ExtensionObject.isNaNOrInfinity(Area.Width) == false && sydetro.ExtensionObject.isNaNOrInfinity(Area.Height) == false)
                 Content.Arrange(new Rect(0, 0, Area.Width, Area.Height));
             #endregion
             Section MainSection = new Section(new BlockUIContainer(Content));
@@ -671,7 +671,7 @@ namespace sydetro.Wpf.Tool.UI
             Content.Height = Area.Height;
             Content.VerticalAlignment = VerticalAlignment.Top;
             Content.HorizontalAlignment = HorizontalAlignment.Left;
-            Content.Source = sydetro.Base.Extension.ExtensionDrawing.ToBitmapSource(dwVisula);
+            Content.Source = sydetro.ExtensionDrawing.ToBitmapSource(dwVisula);
             Content.Margin = new Thickness(OffsetPos.X, OffsetPos.Y, 0, 0);
             Content.SnapsToDevicePixels = true;
             #endregion
@@ -692,7 +692,7 @@ namespace sydetro.Wpf.Tool.UI
             Content.Height = Area.Height;
             Content.VerticalAlignment = VerticalAlignment.Top;
             Content.HorizontalAlignment = HorizontalAlignment.Left;
-            Content.Source = sydetro.Base.Extension.ExtensionDrawing.ToBitmapSource(dwVisula);
+            Content.Source = sydetro.ExtensionDrawing.ToBitmapSource(dwVisula);
             // Stretch.Fill scales the bitmap to exactly Area, whatever its pixel size.
             Content.Stretch = Stretch.Fill;
             Content.Margin = new Thickness(OffsetPos.X, OffsetPos.Y, 0, 0);
@@ -727,7 +727,7 @@ namespace sydetro.Wpf.Tool.UI
             Content.Source = new DrawingImage(drawingVisula.Drawing);
             Content.Margin = new Thickness(OffsetPos.X, OffsetPos.Y, 0, 0);
             Content.SnapsToDevicePixels = true;
-            if (sydetro.Base.Extension.ExtensionObject.isNaNOrInfinity(Area.Width) == false && sydetro.Base.Extension.ExtensionObject.isNaNOrInfinity(Area.Height) == false)
+            if (sydetro.ExtensionObject.isNaNOrInfinity(Area.Width) == false && sydetro.ExtensionObject.isNaNOrInfinity(Area.Height) == false)
                 Content.Arrange(new Rect(0, 0, Area.Width, Area.Height));
             #endregion
             return new BlockUIContainer(Content);

@@ -8,8 +8,6 @@ using sydetro.Win.Tool.UI;
 
 using sydetro.Type;
 using sydetro.Base;
-using sydetro.Base.DBManager;
-using sydetro.Base.CustomControl;
 
 
 namespace sydetro.Base.BigData

@@ -1,6 +1,5 @@
 using sydetro.Properties;
 using sydetro.Type;
-using sydetro.Win.Tool.Security;
 using sydetro.Win.Tool.UI;
 using System;
 using System.Collections.Generic;

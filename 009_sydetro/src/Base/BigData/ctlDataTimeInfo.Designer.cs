@@ -3,9 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using sydetro.Type;
-using sydetro.Data.DBClient;
 using System.Drawing.Design;
-using sydetro.Common;
 
 namespace sydetro.Base.BigData
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using sydetro.Property.Code;
-using sydetro.Control;
-using sydetro.Logic.Resource;
-using sydetro.Converter;
-using sydetro.Common;
-using sydetro.Data.DBClient;
 using sydetro.Type;
 
 namespace sydetro.Base.BigData

@@ -1,5 +1,3 @@
-using sydetro.KugnusUtill;
-using sydetro.NetSystem;
 using sydetro.Type;
 using sydetro.Win.Tool;
 using sydetro.Win.Tool.UI;

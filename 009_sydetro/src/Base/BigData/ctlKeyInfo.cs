@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using sydetro.Base;
-using sydetro.Win.Control.Common;
 using sydetro.Type;
 
 namespace sydetro.Base.BigData

@@ -9,10 +9,8 @@ using System.Windows.Forms;
 
 using sydetro.Type;
 using sydetro.Win;
-using sydetro.Win.Tool.NetWork;
 
 using sydetro.Win.Tool;
-using sydetro.Win.Tool.Data;
 using sydetro.Win.Tool.UI;
 using System.Linq;
 

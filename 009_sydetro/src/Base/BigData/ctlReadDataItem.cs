@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using sydetro.Base;
-using sydetro.Widget;
 
 namespace sydetro.Base.BigData {
     /// <summary>

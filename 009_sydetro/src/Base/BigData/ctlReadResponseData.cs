@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using sydetro.Type;
-using sydetro.Win.UI;
 
 namespace sydetro.Base.BigData {
     public partial class ctlReadResponseData : UserControl {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections;
-using sydetro.Base.BizCommon;
 using sydetro.Win.Tool.UI;
 using sydetro.Type;
 

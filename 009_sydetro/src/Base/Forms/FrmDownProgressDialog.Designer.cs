@@ -245,9 +245,9 @@ namespace sydetro.Base.Forms {
             if (FinishFlag) return;
             DialogResult ret = DialogResult.Cancel;
             if (isDownloadDlg) {
-                ret = MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0004", "파일 다운로드를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                ret = MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0004", "파일 다운로드를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             } else {
-                ret = MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0005", "압축 해제를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                ret = MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0005", "압축 해제를 중단 하시겠습니까??"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
             if (ret == DialogResult.Yes) {
                 CancelFlag = true;

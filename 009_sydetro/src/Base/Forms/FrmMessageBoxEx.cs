@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using sydetro.Type;
-using sydetro.Desing;
 using UI = sydetro.Win.Tool.UI;
 
 namespace sydetro.Base.Forms

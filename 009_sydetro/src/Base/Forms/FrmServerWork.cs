@@ -134,14 +134,14 @@ namespace sydetro.Base.Forms
                 DateTime dot2 = this.data.EndTime;
                 string ss = this.data.Title;
                 string ss2 = this.data.Desc;
-                this.data = Net.GetServerWorkData(this.data.TargetUrl, 5);
+                this.data = iasm.Net.GetServerWorkData(this.data.TargetUrl, 5);
                 // No data with an empty DevErrorMessage means the work is over. With an error
                 // message the form stays open and keeps the data just returned.
                 if (!this.data.HaveData)
                 {
                     if (this.data.DevErrorMessage == "")
                     {
-                        MessageBoxEx.Show(Module.GetVelraniaResource("__IAS_0002", "서버 작업이 완료 되었습니다. 프로그램을 구동 합니다. 기다려 주셔서 감사합니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, 5000, "", "", "", "", "", "", "");
+                        MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0002", "서버 작업이 완료 되었습니다. 프로그램을 구동 합니다. 기다려 주셔서 감사합니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, 5000, "", "", "", "", "", "", "");
                         base.DialogResult = DialogResult.Abort;
                         base.Close();
                         return;
@@ -150,9 +150,9 @@ namespace sydetro.Base.Forms
                 else {
                     // Any change to the start date, end date, title or description counts as a new
                     // notice and forces the HTML to redraw.
-                    if ((!(Compair.isSameDate(dot1, this.data.StartTime) && Compair.isSameDate(dot2, this.data.EndTime) && (ss == this.data.Title)) || (ss2 != this.data.Desc)))
+                    if ((!(iasm.Compair.isSameDate(dot1, this.data.StartTime) && iasm.Compair.isSameDate(dot2, this.data.EndTime) && (ss == this.data.Title)) || (ss2 != this.data.Desc)))
                     {
-                        MessageBoxEx.Show(Module.GetVelraniaResource("__IAS_0003", "서버에서 작업사항에 대해 신규로 재공지 되었습니다. 내용을 다시 확인하시기 바랍니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, 5000, "", "", "", "", "", "", "");
+                        MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0003", "서버에서 작업사항에 대해 신규로 재공지 되었습니다. 내용을 다시 확인하시기 바랍니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, 5000, "", "", "", "", "", "", "");
                         refreshAll = true;
                     }
 

@@ -25,7 +25,7 @@ namespace sydetro.Base.Functions {
 		{
 			// A missing file is not an error: it stops whatever sound is playing, since PlaySound
 			// with a null name ends the current sound.
-			if (File.Exists(pszSound))
+			if (System.IO.File.Exists(pszSound))
 				API.PlaySound(pszSound, 0, (int)API.PLAY_FLAGS.SND_ASYNC | (int)API.PLAY_FLAGS.SND_NOWAIT | (int)API.PLAY_FLAGS.SND_FILENAME);
 			else
 				API.PlaySound(null, 0, (int)API.PLAY_FLAGS.SND_ASYNC | (int)API.PLAY_FLAGS.SND_NOWAIT | (int)API.PLAY_FLAGS.SND_FILENAME);
@@ -34,7 +34,7 @@ namespace sydetro.Base.Functions {
 
 		public void PlaySound(string pszSound, int Flag)
 		{
-			if (File.Exists(pszSound)) API.PlaySound(pszSound, 0, Flag);
+			if (System.IO.File.Exists(pszSound)) API.PlaySound(pszSound, 0, Flag);
 		}
 
 		public void StopSound()
@@ -82,7 +82,7 @@ namespace sydetro.Base.Functions {
 		{
 			// The file is never overwritten, so once "resource.tmp" exists its content is fixed
 			// until something deletes it.
-			if (!File.Exists(filePath))
+			if (!System.IO.File.Exists(filePath))
 			{
 				var fs = new FileStream(filePath, FileMode.OpenOrCreate);
 				BinaryWriter bw = new BinaryWriter(fs);
@@ -145,7 +145,7 @@ namespace sydetro.Base.Functions {
 				catch (Exception e)
 				{
 					if (Var.DiagnosticsWrite)
-						Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
+						System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
 				}
 			}
 		}
@@ -203,12 +203,12 @@ namespace sydetro.Base.Functions {
 			return API.PostMessage(hwnd, msg, wParam2, lParam2);
 		}
 
-		public bool PostMessage(Process targetProcess, int msg, int wParam, int lParam)
+		public bool PostMessage(System.Diagnostics.Process targetProcess, int msg, int wParam, int lParam)
 		{
 			return API.PostMessage(targetProcess.MainWindowHandle, msg, wParam, lParam);
 		}
 
-		public IntPtr SendMessage(Process targetProcess, int msg, int wParam, int lParam)
+		public IntPtr SendMessage(System.Diagnostics.Process targetProcess, int msg, int wParam, int lParam)
 		{
 			return API.SendMessage(targetProcess.MainWindowHandle, msg, wParam, lParam);
 		}
@@ -259,35 +259,35 @@ namespace sydetro.Base.Functions {
 				switch (mode)
 				{
 					case 1:
-						Process.Start("Shutdown.exe", "-i");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-i");
 						break;
 
 					case 2:
-						Process.Start("Shutdown.exe", "-l");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-l");
 						break;
 
 					case 3:
-						Process.Start("Shutdown.exe", "-s -t " + sec.ToString());
+						System.Diagnostics.Process.Start("Shutdown.exe", "-s -t " + sec.ToString());
 						break;
 
 					case 4:
-						Process.Start("Shutdown.exe", "-r -t " + sec.ToString());
+						System.Diagnostics.Process.Start("Shutdown.exe", "-r -t " + sec.ToString());
 						break;
 
 					case 5:
-						Process.Start("Shutdown.exe", "-a");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-a");
 						break;
 
 					case 6:
-						Process.Start("Shutdown.exe", "-p");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-p");
 						break;
 
 					case 7:
-						Process.Start("Shutdown.exe", "-h");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-h");
 						break;
 
 					case 8:
-						Process.Start("Shutdown.exe", "-e");
+						System.Diagnostics.Process.Start("Shutdown.exe", "-e");
 						break;
 				}
 			}
@@ -318,7 +318,7 @@ namespace sydetro.Base.Functions {
 				inParams["Flags"] = flag;
 				inParams["Reserved"] = 0;
 				outParams = obj.InvokeMethod("Win32Shutdown", inParams, null);
-				Result = Convert.ToInt32(outParams["returnValue"]);
+				Result = System.Convert.ToInt32(outParams["returnValue"]);
 			}
 			if (Result > 0)
 			{
@@ -661,7 +661,7 @@ namespace sydetro.Base.Functions {
 		const uint SC_RESTORE = 0xF120;
 
 		private string OnScreenKeyboadApplication = "osk.exe";
-		private Process osk;
+		private System.Diagnostics.Process osk;
 		public void ShowVirualKeyboard()
 		{
 			HideVirualKeyboard();
@@ -669,7 +669,7 @@ namespace sydetro.Base.Functions {
 			// list is checked.
 			System.Threading.Thread.Sleep(100);
 			string processName = Path.GetFileNameWithoutExtension(OnScreenKeyboadApplication);
-			var ProcessList = from process in Process.GetProcesses()
+			var ProcessList = from process in System.Diagnostics.Process.GetProcesses()
 									where process.ProcessName == processName
 									select process;
 
@@ -719,7 +719,7 @@ namespace sydetro.Base.Functions {
 			}
 			try
 			{
-				osk = new Process();
+				osk = new System.Diagnostics.Process();
 				osk.StartInfo.FileName = OnScreenKeyboadApplication;
 				osk.StartInfo.CreateNoWindow = true;
 				osk.Start();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using sydetro.Base.Config;
 using sydetro.Type;
 using sydetro.Base.Socket;
 

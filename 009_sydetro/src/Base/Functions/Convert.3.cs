@@ -8,7 +8,6 @@ using System.Text;
 using sydetro;
 using sydetro.Type;
 using sydetro.Base;
-using sydetro.Base.Data;
 
 namespace sydetro.Base.Functions
 {

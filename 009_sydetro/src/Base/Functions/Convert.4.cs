@@ -274,7 +274,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception ex2)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + ex2.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + ex2.ToString());
             }
             return result;
         }
@@ -306,7 +306,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception ex2)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + ex2.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + ex2.ToString());
             }
             return result;
         }

@@ -271,28 +271,28 @@ namespace sydetro.Base.Functions
             }
             if (Output.WeekSeq == 1)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0006", "첫째주");
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0006", "첫째주");
                 Output.WeekStart = firstdt;
             }
             else if (Output.WeekSeq == 2)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0007", "둘째주");
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0007", "둘째주");
             }
             else if (Output.WeekSeq == 3)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0008", "셋째주"); ;
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0008", "셋째주"); ;
             }
             else if (Output.WeekSeq == 4)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0009", "넷째주");
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0009", "넷째주");
             }
             else if (Output.WeekSeq == 5)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0010", "다섯째주"); ;
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0010", "다섯째주"); ;
             }
             else if (Output.WeekSeq == 6)
             {
-                Output.WeekSeqName = iasm.Module.GetVelraniaResource("__IAS_0011", "여섯째주"); ;
+                Output.WeekSeqName = iasm.Module.GetIasmResource("__IAS_0011", "여섯째주"); ;
             }
 
             Output.WeekStart = new DateTime(Output.WeekStart.Year, Output.WeekStart.Month, Output.WeekStart.Day);
@@ -332,31 +332,31 @@ namespace sydetro.Base.Functions
             string strRet = "";
             if (flag == DayOfWeek.Sunday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0012", "일요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0012", "일요일");
             }
             else if (flag == DayOfWeek.Monday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0013", "월요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0013", "월요일");
             }
             else if (flag == DayOfWeek.Tuesday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0014", "화요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0014", "화요일");
             }
             else if (flag == DayOfWeek.Wednesday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0015", "수요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0015", "수요일");
             }
             else if (flag == DayOfWeek.Thursday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0016", "목요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0016", "목요일");
             }
             else if (flag == DayOfWeek.Friday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0017", "금요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0017", "금요일");
             }
             else if (flag == DayOfWeek.Saturday)
             {
-                strRet = iasm.Module.GetVelraniaResource("__IAS_0018", "토요일");
+                strRet = iasm.Module.GetIasmResource("__IAS_0018", "토요일");
             }
             if (!full) strRet = strRet.Substring(0, 1);
             return strRet;

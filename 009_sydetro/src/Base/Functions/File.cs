@@ -13,7 +13,7 @@ using System.Drawing;
 
 namespace sydetro.Base.Functions
 {
-    public class File : sydetro.Base.CBase
+    public class File : sydetro.CBase
     {
         System.Collections.ArrayList PathList = null;
         public Extension.StandardCRC64 crc64 = null;
@@ -42,7 +42,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception er)
             {
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
             }
             return temp;
         }
@@ -72,7 +72,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception er)
             {
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
             }
             var ss = "<" + fieldName + ">";
             var se = "</" + fieldName + ">";
@@ -114,7 +114,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception er)
             {
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
             }
             return temp;
         }
@@ -220,7 +220,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception er)
             {
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
                 if (ShowError) MessageBox.Show(er.ToTrim(""), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return temp;
@@ -241,7 +241,7 @@ namespace sydetro.Base.Functions
             }
             catch (Exception er)
             {
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
             }
             return temp;
         }
@@ -3065,7 +3065,7 @@ namespace sydetro.Base.Functions
                 }
                 catch (Exception er)
                 {
-                    if (Type.Var.DiagnosticsWrite) Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                    if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
                     bret = false;
                 }
             }
@@ -3398,7 +3398,7 @@ namespace sydetro.Base.Functions
                 }
                 catch (Exception er)
                 {
-                    if (Type.Var.DiagnosticsWrite) Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                    if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
                     blnResult = false;
                 }
             }
@@ -3505,7 +3505,7 @@ namespace sydetro.Base.Functions
             catch (Exception er)
             {
 
-                if (Type.Var.DiagnosticsWrite) Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
+                if (Type.Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(System.Reflection.MethodInfo.GetCurrentMethod().Name + "\n" + er.ToString());
                 return false;
             }
         }

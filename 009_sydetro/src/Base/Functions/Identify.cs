@@ -253,7 +253,7 @@ namespace sydetro.Base.Functions
             for (int i = 0; i < c.Length; i++)
             {
                 string temp = c.Substring(i, 1);
-                if (!IsNumber(Convert.ToChar(temp)))
+                if (!IsNumber(System.Convert.ToChar(temp)))
                 {
                     bresult = false;
                     break;
@@ -292,7 +292,7 @@ namespace sydetro.Base.Functions
             for (int i = 0; i < c.Length; i++)
             {
                 string temp = c.Substring(i, 1);
-                if (!IsDateTime(Convert.ToChar(temp)))
+                if (!IsDateTime(System.Convert.ToChar(temp)))
                 {
                     bresult = false;
                     break;

@@ -300,7 +300,7 @@ namespace sydetro.Base.Functions
             if (attachment.TransferEncoding == TransferEncoding.QuotedPrintable)
                 cc = iasm.Net.UrlEncode(displayName).Replace("+", " ").Replace("%", "=");
             else
-                cc = Convert.ToBase64String(Encoding.UTF8.GetBytes(displayName));
+                cc = System.Convert.ToBase64String(Encoding.UTF8.GetBytes(displayName));
 
             // chunk with gaps 
             cc = SplitEncodedAttachmentName(encodingtoken, softbreak, maxChunkLength, cc);

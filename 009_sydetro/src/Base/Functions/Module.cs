@@ -11,7 +11,6 @@ using System.Media;
 using System.Deployment.Application;
 using System.Collections.Generic;
 using sydetro.Type;
-using sydetro.Resources;
 using sydetro.Base.Forms;
 
 
@@ -23,7 +22,7 @@ namespace sydetro.Base.Functions
     /// <remarks>
     /// BaseProject\CSharp\Functions\Module.cs
     /// </remarks>
-    public class Module : sydetro.Base.CBase
+    public class Module : sydetro.CBase
     {
 		/// <summary>
 		/// iasm Module 에서 사용되는 파일(버전확인용) : Default:sydetro.dll
@@ -179,7 +178,7 @@ namespace sydetro.Base.Functions
 		public void StartResource()
 		{
 			if(iasmResources == null)
-				iasmResources = new ResourceManager(typeof(IasmResource));
+				iasmResources = new ResourceManager(typeof(sydetro.Base.Resource.VelraniaResource));
 		}
 		/// <summary>
 		/// iasm Resource 에서 자원을 읽어옵니다. 기본 자원역시 null 입니다.
@@ -2294,7 +2293,7 @@ namespace sydetro.Base.Functions
 				info.RedirectStandardOutput = true;
 				info.RedirectStandardError = true;
 
-				var p = new Process();
+				var p = new System.Diagnostics.Process();
 				p.EnableRaisingEvents = false;
 				p.StartInfo = info;
 				p.Start();
@@ -2345,7 +2344,7 @@ namespace sydetro.Base.Functions
 				info.RedirectStandardOutput = true;
 				info.RedirectStandardError = true;
 
-				var p = new Process();
+				var p = new System.Diagnostics.Process();
 				p.EnableRaisingEvents = false;
 				p.StartInfo = info;
 				p.Start();

@@ -92,7 +92,7 @@ namespace sydetro.Base.Functions
         }
 
 
-        public string GetHttpXML(string xmlURL, System.Text.Encoding encoding, 
+        public string GetHttpXML(string xmlURL, System.Text.Encoding encoding = null, 
             string ID = "", string PWD = "", bool UsePassive = true,
             int TimeoutSec = 10, string PostParameters = "",
             bool isPost = false, bool isFormEncoded = false, CookieContainer tCookieContainer = null,

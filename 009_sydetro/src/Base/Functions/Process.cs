@@ -2940,7 +2940,7 @@ namespace sydetro.Base.Functions
 
         public void InstallFramework40Client()
         {
-            RegistryKey netClientNow = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Client\\");
+            RegistryKey netClientNow = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Client\\");
             string sNETClientVersion = "";
             try
             {
@@ -4043,20 +4043,20 @@ namespace sydetro.Base.Functions
                 //로칼 머신 SW
                 try
                 {
-                    RegistryKey lmBase = Registry.LocalMachine.OpenSubKey(cadRoot);
+                    RegistryKey lmBase = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(cadRoot);
                     string[] lmSubKeys1 = lmBase.GetSubKeyNames();
                     lmBase.Close();
                     for (int i = 0; i < lmSubKeys1.Length; i++)
                     {
                         string command = cadRoot + lmSubKeys1[i] + @"\";
-                        RegistryKey lmBase2 = Registry.LocalMachine.OpenSubKey(command);
+                        RegistryKey lmBase2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(command);
                         string[] lmSubKeys2 = lmBase2.GetSubKeyNames();
                         lmBase2.Close();
                         for (int j = 0; j < lmSubKeys2.Length; j++)
                         {
                             string command2 = command + lmSubKeys2[j] + @"\";
                             string foundExeName = "";
-                            RegistryKey lmBase3 = Registry.LocalMachine.OpenSubKey(command2);
+                            RegistryKey lmBase3 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(command2);
                             string regLocation = "";
                             /*검사 1 Location 항목*/
                             try
@@ -4112,20 +4112,20 @@ namespace sydetro.Base.Functions
                 //사용자 settings
                 try
                 {
-                    RegistryKey lmBase = Registry.CurrentUser.OpenSubKey(cadRoot);
+                    RegistryKey lmBase = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(cadRoot);
                     string[] lmSubKeys1 = lmBase.GetSubKeyNames();
                     lmBase.Close();
                     for (int i = 0; i < lmSubKeys1.Length; i++)
                     {
                         string command = cadRoot + lmSubKeys1[i] + @"\";
-                        RegistryKey lmBase2 = Registry.CurrentUser.OpenSubKey(command);
+                        RegistryKey lmBase2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(command);
                         string[] lmSubKeys2 = lmBase2.GetSubKeyNames();
                         lmBase2.Close();
                         for (int j = 0; j < lmSubKeys2.Length; j++)
                         {
                             string command2 = command + lmSubKeys2[j] + @"\";
                             string foundHelpExe = "";
-                            RegistryKey lmBase3 = Registry.CurrentUser.OpenSubKey(command2);
+                            RegistryKey lmBase3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(command2);
                             /*검사 1 NFWFile*/
                             string regNFWFile = "";
                             try
@@ -4148,7 +4148,7 @@ namespace sydetro.Base.Functions
                                 try
                                 {
                                     RegistryKey lmBase4 =
-                                        Registry.LocalMachine.OpenSubKey(command2 + @"Applications\AcMr\");
+                                        Microsoft.Win32.Registry.LocalMachine.OpenSubKey(command2 + @"Applications\AcMr\");
                                     string loadEXe = ExtensionObject.ToTrim(lmBase4.GetValue("LOADER"), "");
                                     lmBase4.Close();
                                     if (loadEXe != "") foundHelpExe = iasm.File.GetFilePath(loadEXe) + exeName;
@@ -4186,7 +4186,7 @@ namespace sydetro.Base.Functions
         public void RegisterCADApp(CadProgramInfo selectedCad, string sAppName, string sAppPath)
         {
             string regPath1 = iasm.File.RemoveLastFilePath(selectedCad.RegAppPath);
-            RegistryKey regAc = Registry.CurrentUser.OpenSubKey(regPath1, true);
+            RegistryKey regAc = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(regPath1, true);
 
             string[] regAppAlready = regAc.GetSubKeyNames();
             bool hasApps = iasm.Identify.isExistInArray(regAppAlready, "Applications");
@@ -4195,7 +4195,7 @@ namespace sydetro.Base.Functions
                 regAc.CreateSubKey("Applications");
             }
             regAc.Close();
-            RegistryKey regAppAc = Registry.CurrentUser.OpenSubKey(selectedCad.RegAppPath, true);
+            RegistryKey regAppAc = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(selectedCad.RegAppPath, true);
             string[] appAppAlready = regAppAc.GetSubKeyNames();
             bool hasSpecificApp = iasm.Identify.isExistInArray(appAppAlready, sAppName);
             if (!hasSpecificApp)
@@ -4220,7 +4220,7 @@ namespace sydetro.Base.Functions
 
 
             //로컬 머신에도 등록한다.
-            RegistryKey regAcI = Registry.LocalMachine.OpenSubKey(regPath1, true);
+            RegistryKey regAcI = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(regPath1, true);
             if (regAcI != null)
             {
                 string[] regAppAlready1 = regAcI.GetSubKeyNames();
@@ -4230,7 +4230,7 @@ namespace sydetro.Base.Functions
                     regAcI.CreateSubKey("Applications");
                 }
                 regAcI.Close();
-                RegistryKey regAppAc1 = Registry.LocalMachine.OpenSubKey(selectedCad.RegAppPath, true);
+                RegistryKey regAppAc1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(selectedCad.RegAppPath, true);
                 string[] appAppAlready1 = regAppAc1.GetSubKeyNames();
                 bool hasSpecificApp1 = iasm.Identify.isExistInArray(appAppAlready1, sAppName);
                 if (!hasSpecificApp1)

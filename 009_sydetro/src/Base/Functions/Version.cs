@@ -99,7 +99,7 @@ namespace sydetro.Base.Functions
                 {
                     // A last part that is not numeric ("1.0.beta") makes the result an empty
                     // string.
-                    Ver = Convert.ToInt32(rVal.Substring(SubIndex));
+                    Ver = System.Convert.ToInt32(rVal.Substring(SubIndex));
                 }
                 catch
                 {

@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using sydetro.Base;
-using sydetro.Base.Config;
-using sydetro.Base.Server;
 using sydetro.Base.Socket;
 using sydetro.Type;
 

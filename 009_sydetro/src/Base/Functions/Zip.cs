@@ -4,9 +4,9 @@ namespace sydetro.Base.Functions
     using sydetro.Base.Extension;
     using sydetro.Base.Forms;
     using sydetro.Type;
-    using ICSharpCode.SharpZipLib.Checksums;
+    using ICSharpCode.SharpZipLib.Checksum;
     using ICSharpCode.SharpZipLib.Zip;
-    using SharpCompress.Archive;
+    using SharpCompress.Archives;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -6,9 +6,7 @@ using BitMiracle.LibTiff.Classic;
 using System.Windows.Forms;
 using sydetro.Base.Extension;
 using System.Net.NetworkInformation;
-using sydetro.Base.ImageFile;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using sydetro.Base.Log;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace sydetro.Base.Socket

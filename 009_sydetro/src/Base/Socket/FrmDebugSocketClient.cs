@@ -644,7 +644,7 @@ namespace sydetro.Base.Socket {
             if((ls.SelectedItems != null) && (ls.SelectedItems.Count == 1)) {
                 ListViewItem tag = ls.SelectedItems[0];
 
-                sydetro.Base.Forms.FrmTextDebug frm = new Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), tag.ToStringDebug(true));
+                sydetro.Win.Forms.FrmTextDebug frm = new Win.Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), tag.ToStringDebug(true));
                 frm.ShowDialog(this);
             }
         }

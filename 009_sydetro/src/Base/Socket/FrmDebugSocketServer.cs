@@ -15,7 +15,6 @@ using System.Net.Sockets;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
 using sydetro.Base.Socket;
-using sydetro.Base.Socket.Server;
 
 using sydetro.Properties;
 
@@ -600,7 +599,7 @@ namespace sydetro.Base.Socket {
             if (info == null) return;
 
             string body = ExtensionObject.ToXMLString(info);
-            Forms.FrmHtmlViewer viewer = new Forms.FrmHtmlViewer("접속자 정보", body);
+            Win.Forms.FrmHtmlViewer viewer = new Win.Forms.FrmHtmlViewer("접속자 정보", body);
 
             viewer.ShowDialog();
         }
@@ -859,7 +858,7 @@ namespace sydetro.Base.Socket {
 
             ListViewItem selectedItem = lv.SelectedItems[0];
 
-            Forms.FrmTextDebug sda = new Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), selectedItem.ToStringDebug(true), null, null);
+            Win.Forms.FrmTextDebug sda = new Win.Forms.FrmTextDebug(iasm.Module.GetAppGlobalResource("", "통신 디버깅"), selectedItem.ToStringDebug(true), null, null);
             sda.ShowDialog(this);
         }
         /// <summary>

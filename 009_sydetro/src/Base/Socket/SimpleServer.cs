@@ -69,7 +69,7 @@ namespace sydetro.Base.Socket
             }
             catch (SocketException e)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n"+e.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n"+e.ToString());
                 // StopServer closes the socket created above and clears Clients, so a failed bind
                 // also drops any clients already connected.
                 StopServer();
@@ -135,11 +135,11 @@ namespace sydetro.Base.Socket
             }
             catch (SocketException e)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
             }
             catch (ObjectDisposedException e)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
                 return;
             }
             if (soc == null)
@@ -244,7 +244,7 @@ namespace sydetro.Base.Socket
             }
             catch (ObjectDisposedException e)
             {
-                if (Var.DiagnosticsWrite) Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
+                if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
             }
         }
         /// <summary>

@@ -807,7 +807,7 @@ namespace sydetro.Win.Forms
 
                 // The caption strip at the top of the tile uses the padding height set at build
                 // time, 30 pixels when ShowControlTop is on.
-                xg.DrawString(xdat.Control.Text, NoDataImgNameFont, xdat.isEnabled ? ImgNameBr : ImgNameBrDisabled, rect, Win.velrania.AllCenterFormat);
+                xg.DrawString(xdat.Control.Text, NoDataImgNameFont, xdat.isEnabled ? ImgNameBr : ImgNameBrDisabled, rect, iasm.AllCenterFormat);
             }
 
             // Disabled tiles get a translucent silver wash over their content.

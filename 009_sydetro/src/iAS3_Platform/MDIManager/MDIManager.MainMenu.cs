@@ -9,7 +9,6 @@ using System.Drawing.Design;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using iAS3_Platform;
-using iAS3_Platform.Framework;
 
 using sydetro.Type;
 

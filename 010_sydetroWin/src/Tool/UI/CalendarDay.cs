@@ -14,7 +14,7 @@ namespace sydetro.Win.Tool.UI
     /// <summary>
     /// CalendarDay에 대한 요약 설명입니다.
     /// </summary>
-    public class CalendarDay : sydetro.Controls.PanelD
+    public class CalendarDay : PanelD
     {
         private Label lblMore;
         private System.Windows.Forms.ToolStripMenuItem tsMenu1;

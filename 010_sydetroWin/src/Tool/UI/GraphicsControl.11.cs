@@ -24,6 +24,7 @@ using SD = System.Drawing;
 using S = System.String;
 using SI = System.Int32;
 using System.Windows.Forms.DataVisualization.Charting;
+using Series = System.Windows.Forms.DataVisualization.Charting.Series;
 using ST = System.Threading;
 
 namespace sydetro.Win.Tool.UI

@@ -443,7 +443,7 @@ namespace sydetro.Win.Tool.UI
         [Localizable(false)]
         [Browsable(true)]
         [Category("IASM")]
-        public PointInit PointMode
+        public imageControl.PointInit PointMode
         {
             set
             {

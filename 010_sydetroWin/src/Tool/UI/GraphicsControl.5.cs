@@ -244,22 +244,22 @@ namespace sydetro.Win.Tool.UI
             System.Drawing.RectangleF DrawRectangle = (System.Drawing.RectangleF)this.ClientRectangle;
             switch (_PointMode)
             {
-                case sydetro.Type.PointInit.TopLeft:
+                case imageControl.PointInit.TopLeft:
                     // percentage is used as a divisor, so a zero component gives an infinite or
                     // NaN coordinate. Right and bottom modes measure from _AllWidth and _AllHeight
                     // back toward the origin.
                     DrawingPoint.X = (DrawRectangle.Left + this._Margin.X + this._AllWidth / percentage.X * Pointer.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingPoint.Y = (DrawRectangle.Top + this._Margin.Y + this._AllHeight / percentage.Y * Pointer.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
-                case sydetro.Type.PointInit.TopRight:
+                case imageControl.PointInit.TopRight:
                     DrawingPoint.X = (this._AllWidth - this._Margin.X - this._AllWidth / percentage.X * Pointer.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingPoint.Y = (DrawRectangle.Top + this._Margin.Y + this._AllHeight / percentage.Y * Pointer.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
-                case sydetro.Type.PointInit.BottomLeft:
+                case imageControl.PointInit.BottomLeft:
                     DrawingPoint.X = (DrawRectangle.Left + this._Margin.X + this._AllWidth / percentage.X * Pointer.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingPoint.Y = (this._AllHeight - this._Margin.Y - this._AllHeight / percentage.Y * Pointer.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
-                case sydetro.Type.PointInit.BottomRight:
+                case imageControl.PointInit.BottomRight:
                     DrawingPoint.X = (this._AllWidth - this._Margin.X - this._AllWidth / percentage.X * Pointer.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingPoint.Y = (this._AllHeight - this._Margin.Y - this._AllHeight / percentage.Y * Pointer.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
@@ -287,21 +287,21 @@ namespace sydetro.Win.Tool.UI
 
             switch (_PointMode)
             {
-                case sydetro.Type.PointInit.TopLeft:
+                case imageControl.PointInit.TopLeft:
                     DrawingRect.X = (DrawRectangle.Left + this._Margin.X + this._AllWidth / percentage.X * Point.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingRect.Y = (DrawRectangle.Top + this._Margin.Y + this._AllHeight / percentage.Y * Point.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
-                case sydetro.Type.PointInit.TopRight:
+                case imageControl.PointInit.TopRight:
                     // For right- and bottom-anchored modes the width or height is subtracted, so
                     // the anchor point is the far edge of the rectangle.
                     DrawingRect.X = (this._AllWidth - this._Margin.X - this._AllWidth / percentage.X * Point.X) * this._Zoom + this.AutoScrollPosition.X - DrawingRect.Width; ;
                     DrawingRect.Y = (DrawRectangle.Top + this._Margin.Y + this._AllHeight / percentage.Y * Point.Y) * this._Zoom + this.AutoScrollPosition.Y;
                     break;
-                case sydetro.Type.PointInit.BottomLeft:
+                case imageControl.PointInit.BottomLeft:
                     DrawingRect.X = (DrawRectangle.Left + this._Margin.X + this._AllWidth / percentage.X * Point.X) * this._Zoom + this.AutoScrollPosition.X;
                     DrawingRect.Y = (this._AllHeight - this._Margin.Y - this._AllHeight / percentage.Y * Point.Y) * this._Zoom + this.AutoScrollPosition.Y - DrawingRect.Height;
                     break;
-                case sydetro.Type.PointInit.BottomRight:
+                case imageControl.PointInit.BottomRight:
                     DrawingRect.X = (this._AllWidth - this._Margin.X - this._AllWidth / percentage.X * Point.X) * this._Zoom + this.AutoScrollPosition.X - DrawingRect.Width;
                     DrawingRect.Y = (this._AllHeight - this._Margin.Y - this._AllHeight / percentage.Y * Point.Y) * this._Zoom + this.AutoScrollPosition.Y - DrawingRect.Height;
                     break;

@@ -23,7 +23,7 @@ namespace sydetro.Win.Tool.UI
         
 
         #region 마우스관련 함수
-        private PointInit init;
+        private imageControl.PointInit init;
         #endregion
 
 
@@ -94,7 +94,7 @@ namespace sydetro.Win.Tool.UI
 
         #endregion
         #region Boolean 관련 변수
-        PointInit _PointMode = PointInit.TopLeft;
+        imageControl.PointInit _PointMode = imageControl.PointInit.TopLeft;
         bool isEditMode = false;
         bool _PitToscreen = false;
         int _AllWidth = 0;

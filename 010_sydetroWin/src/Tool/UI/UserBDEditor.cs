@@ -3803,7 +3803,7 @@ namespace sydetro.Win.Tool.UI
         }
 
 
-        public class User_BDPannel : sydetro.Win.PanelD
+        public class User_BDPannel : PanelD
         {
 
             private UserBDEditor Main;

@@ -99,4 +99,14 @@ namespace sydetro.Type
         public float MinLength;
         public bool isMerged;
     }
+
+    /// <summary>
+    /// Unit text shown before (PreUnit) and after (AfterUnit) the values of a field.
+    /// </summary>
+    public class DataUnit
+    {
+        public string Field = "";
+        public string PreUnit = "";
+        public string AfterUnit = "";
+    }
 }

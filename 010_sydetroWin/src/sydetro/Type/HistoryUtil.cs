@@ -104,4 +104,11 @@ namespace sydetro.Type
 
     }
 
+    /// <summary>
+    /// Context of a navigation of ExtendedWebBrowser.
+    /// </summary>
+    public enum UrlContext
+    {
+        None = 0
+    }
 }

@@ -472,7 +472,7 @@ namespace sydetro.Win.Tool.Map
 
                 // The count message is built only for the default language; other languages leave
                 // the label empty.
-                if (iasm.Module.Language == "")
+                if (iasm.Language == "")
                 {
                     if (AddCnt > 0)
                     {
@@ -942,7 +942,7 @@ namespace sydetro.Win.Tool.Map
             MapCorecs.MakeMap(MapFullFileName, MapConfig, DescSpace, isDebugMode, true);
             m_br.AllowNavigation = true;
             m_br.Navigate(MapFullFileName);
-            iasm.Module.DoEvents();
+            iasm.DoEvents();
             m_br.AllowNavigation = false;
         }
 

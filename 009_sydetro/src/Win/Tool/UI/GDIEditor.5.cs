@@ -645,7 +645,7 @@ namespace sydetro.Win.Tool.UI
                 ClickStartScrollY = -PanMain.AutoScrollPosition.Y;
 
                 //마우스 다운에 관련하여 정리한다
-                bool SelectedWorking = false;
+                bool SelectWorking = false;
 
                 //선택한 항목에 대한 처리를 한다
                 if(SelectUtil == GDIEditorSelect.None)

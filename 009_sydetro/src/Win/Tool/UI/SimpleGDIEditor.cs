@@ -125,7 +125,7 @@ namespace sydetro.Win.Tool.UI
 
         private void btnFullWindows_Click(object sender, EventArgs e)
         {
-            Forms.ShowFullWindow("전체화면", gdiEditor1, FormWindowState.Maximized, true);
+            iasm.Forms.ShowFullWindow("전체화면", gdiEditor1, FormWindowState.Maximized, true);
         }
 
         private void btnZoom11_Click(object sender, EventArgs e)

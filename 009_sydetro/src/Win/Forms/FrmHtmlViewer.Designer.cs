@@ -92,7 +92,7 @@ namespace sydetro.Win.Forms
             // 
             // toolStripButton1
             // 
-            this.toolStripButton1.Image = global::sydetro.Win.Properties.Resources.icon_save;
+            this.toolStripButton1.Image = global::sydetro.Properties.Resources.icon_save;
             resources.ApplyResources(this.toolStripButton1, "toolStripButton1");
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
@@ -117,7 +117,7 @@ namespace sydetro.Win.Forms
             // 
             // toolStripButton3
             // 
-            this.toolStripButton3.Image = global::sydetro.Win.Properties.Resources.icon_screen;
+            this.toolStripButton3.Image = global::sydetro.Properties.Resources.icon_screen;
             resources.ApplyResources(this.toolStripButton3, "toolStripButton3");
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
@@ -130,7 +130,7 @@ namespace sydetro.Win.Forms
             // 
             // toolStripButton2
             // 
-            this.toolStripButton2.Image = global::sydetro.Win.Properties.Resources.icon_print;
+            this.toolStripButton2.Image = global::sydetro.Properties.Resources.icon_print;
             resources.ApplyResources(this.toolStripButton2, "toolStripButton2");
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
@@ -145,7 +145,7 @@ namespace sydetro.Win.Forms
             // 
             resources.ApplyResources(this.toolEdit, "toolEdit");
             this.toolEdit.ForeColor = System.Drawing.Color.SteelBlue;
-            this.toolEdit.Image = global::sydetro.Win.Properties.Resources.icon_export;
+            this.toolEdit.Image = global::sydetro.Properties.Resources.icon_export;
             this.toolEdit.Name = "toolEdit";
             this.toolEdit.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.toolEdit.Click += new System.EventHandler(this.toolEdit_Click);
@@ -154,7 +154,7 @@ namespace sydetro.Win.Forms
             // 
             resources.ApplyResources(this.toolDelete, "toolDelete");
             this.toolDelete.ForeColor = System.Drawing.Color.SteelBlue;
-            this.toolDelete.Image = global::sydetro.Win.Properties.Resources.icon_delete;
+            this.toolDelete.Image = global::sydetro.Properties.Resources.icon_delete;
             this.toolDelete.Name = "toolDelete";
             this.toolDelete.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.toolDelete.Click += new System.EventHandler(this.toolDelete_Click);

@@ -2,7 +2,7 @@ using sydetro;
 using sydetro.Events;
 using sydetro.Type;
 using sydetro.Win;
-using sydetro.Win.Properties;
+using sydetro.Properties;
 using sydetro.Win.Tool.UI;
 using System;
 using System.Collections.Generic;
@@ -99,7 +99,7 @@ namespace sydetro.Win.Forms
 
             minBtn.Font = new System.Drawing.Font("맑은 고딕", 9F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))));
             minBtn.ForeColor = System.Drawing.Color.SteelBlue;
-            minBtn.Image = global::sydetro.Win.Properties.Resources.icon_copy;
+            minBtn.Image = global::sydetro.Properties.Resources.icon_copy;
             minBtn.ImageScaling = ToolStripItemImageScaling.None;
             minBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
             // The key becomes the item name, and Tag keeps the whole ContentsButton so the click

@@ -1,0 +1,6 @@
+namespace sydetro.Base.Socket
+{
+    public partial class SocketServer : CommHandler
+    {
+    }
+}
