@@ -826,12 +826,12 @@ namespace sydetro
                 {
                     // The second argument is the text used when the resource key has no localized
                     // value.
-                    returnVal = iasm.Module.GetVelraniaResource("__IAS_0066", "DB 계정 정보가 일치하지 않습니다.");
+                    returnVal = iasm.Module.GetIasmResource("__IAS_0066", "DB 계정 정보가 일치하지 않습니다.");
                 }
             }
             else if (mes.IndexOf("액세스할") >= 0)
             {
-                returnVal = iasm.Module.GetVelraniaResource("__IAS_0067", "DB접속정보가 일치하지 않거나 DB 서버가 동작중이지 않습니다.");
+                returnVal = iasm.Module.GetIasmResource("__IAS_0067", "DB접속정보가 일치하지 않거나 DB 서버가 동작중이지 않습니다.");
             }
             else
             {

@@ -4,10 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Drawing;
-using Leadtools;
 using System.Windows.Forms;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing;
 
 using ProtoBuf;
 

@@ -11,8 +11,6 @@ using System.Xaml;
 
 using sydetro.Wpf;
 
-using Leadtools;
-using Leadtools.ImageProcessing;
 using System.Runtime.ExceptionServices;
 
 namespace LibrarySolution

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using sydetro;
 using sydetro.Type;
-using Leadtools;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing.Core;
 
 #pragma warning disable SA1201 // Elements should appear in the correct order
 

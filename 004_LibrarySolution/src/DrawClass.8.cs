@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Leadtools;
-using Leadtools.ImageProcessing;
-using Leadtools.Codecs;
 using sydetro;
 using sydetro.Base;
 using System.Windows;

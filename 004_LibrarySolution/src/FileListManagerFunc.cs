@@ -1,9 +1,6 @@
 using sydetro.Base;
 using sydetro;
 using sydetro.Type;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing;
-using Leadtools.Wpf;
 using ProtoBuf;
 using System.Collections.Generic;
 using System.Windows;
@@ -14,7 +11,6 @@ using Point = System.Windows.Point;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using Size = System.Windows.Size;
 using System.IO;
-using Leadtools;
 using DevExpress.Xpf.Grid;
 
 namespace LibrarySolution

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Leadtools;
 namespace LibrarySolution
 {
     public static class FontFunc

@@ -21,7 +21,7 @@ namespace LibrarySolution
 
 		public string SelectedLanguage = "";
 
-		public MapCompany Selected = MapCompany.NONE;
+		public MapCompany Selected = MapCompany.None;
 
 		private bool ForecedExit = false;
 
@@ -81,14 +81,14 @@ namespace LibrarySolution
 
 		private void pic0_Click(object sender, EventArgs e)
 		{
-			Selected = MapCompany.GOOGLE;
+			Selected = MapCompany.Google;
 			// Unlike the other two exits, this one leaves ForecedExit false.
 			Close();
 		}
 
 		private void pic1_Click(object sender, EventArgs e)
 		{
-			Selected = MapCompany.YAHOO;
+			Selected = MapCompany.Yahoo;
 			ForecedExit = true;
 			Close();
 		}
@@ -96,7 +96,7 @@ namespace LibrarySolution
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			// Cancel sets NONE explicitly so the caller can tell it apart from a provider choice.
-			Selected = MapCompany.NONE;
+			Selected = MapCompany.None;
 			ForecedExit = true;
 			Close();
 		}

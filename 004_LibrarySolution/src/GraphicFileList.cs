@@ -3,8 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Controls;
-using Leadtools;
-using Leadtools.Codecs;
 using System.Windows;
 using sydetro;
 using ProtoBuf;

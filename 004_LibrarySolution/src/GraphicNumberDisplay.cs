@@ -7,8 +7,6 @@ using System.Windows.Controls.Primitives;
 
 using sydetro.Type;
 using sydetro.Base;
-using Leadtools;
-using Leadtools.Codecs;
 using ProtoBuf;
 using System.Xml.Serialization;
 

@@ -2,8 +2,6 @@ using sydetro.Type;
 using System;
 using System.ComponentModel;
 using System.Windows.Controls;
-using Leadtools;
-using Leadtools.Codecs;
 using System.Windows;
 using sydetro;
 using ProtoBuf;

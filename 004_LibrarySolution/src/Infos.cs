@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using ProtoBuf;
 using sydetro.Type;
-using Leadtools;
 
 namespace LibrarySolution
 {

@@ -458,7 +458,7 @@ namespace LibrarySolution
 
                     // Converted through a WPF bitmap source so LEADTOOLS can save the result as
                     // PNG, keeping the alpha produced above.
-                    Leadtools.RasterImage bitmapImg = Leadtools.Windows.Media.RasterImageMediaConverter.ConvertTo(Picture.ToBitmapSource(bitmap), RasterImageMediaConverterToFlags.None);
+                    Leadtools.RasterImage bitmapImg = Leadtools.Windows.Media.RasterImageMediaConverter.ConvertTo(ixsaFen.Picture.ToBitmapSource(bitmap), RasterImageMediaConverterToFlags.None);
                     codec.Save(bitmapImg, SavaPath, Leadtools.RasterImageFormat.Png, bitmapImg.BitsPerPixel);
                     if (bitmapImg != null)
                     {

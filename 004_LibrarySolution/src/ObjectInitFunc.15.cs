@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using sydetro;
 using sydetro.Type;
-using Leadtools;
-using Leadtools.Codecs;
 
 namespace LibrarySolution
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows;
 using sydetro;
 using sydetro.Type;
-using Leadtools;
 
 namespace LibrarySolution
 {

@@ -14,11 +14,6 @@ using sydetro.Type;
 
 
 
-using Leadtools.WinForms;
-using Leadtools.WPF;
-using Leadtools;
-using Leadtools.Codecs;
-using Leadtools.Drawing;
 
 using System.Windows.Threading;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
-using Leadtools.ImageProcessing;
 using sydetro;
 using sydetro.Type;
 

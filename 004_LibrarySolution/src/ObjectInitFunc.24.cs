@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using sydetro;
 using sydetro.Type;
-using Leadtools;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing;
 namespace LibrarySolution
 {
     public static partial class ObjectInitFunc

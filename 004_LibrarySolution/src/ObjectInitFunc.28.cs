@@ -1,7 +1,6 @@
 using sydetro;
 using sydetro.Base;
 using sydetro.Type;
-using Leadtools;
 using System;
 using System.Collections.Generic;
 

@@ -2,8 +2,6 @@ using sydetro;
 using static sydetro.iasm;
 using sydetro.Base;
 using sydetro.Type;
-using Leadtools;
-using Leadtools.ImageProcessing.Core;
 using System;
 using System.Collections;
 using System.Collections.Generic;

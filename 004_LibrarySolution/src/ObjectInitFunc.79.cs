@@ -1,6 +1,5 @@
 using sydetro.Base;
 using sydetro.Type;
-using Leadtools.Windows.Media;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Type;
-using Leadtools;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Eventing.Reader;

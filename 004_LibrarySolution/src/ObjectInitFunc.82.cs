@@ -1,5 +1,3 @@
-using Leadtools;
-using Leadtools.Codecs;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using sydetro.Type;
 using sydetro.Security;
 using LibrarySolution;
-using Leadtools;
 
 namespace LibrarySolution
 {

@@ -214,7 +214,7 @@ namespace LibrarySolution
         public static string RootDataSetupZip = "RootDataSetup.Zip";
         public static string ServerPWD = "";
         public static bool ServerDBTypeFix = true;
-        public static DataBaseType ServerFixedDBType = DataBaseType.MSSQL;
+        public static DataBaseType ServerFixedDBType = DataBaseType.MsSql;
         public static SqlExpressType MSSQLisExpress = SqlExpressType.Express;
         public static string startScreenProjectIMG = "ic_project.png";
         public static string startScreenWebIMG = "ic_web.png";

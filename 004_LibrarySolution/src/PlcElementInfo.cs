@@ -1,10 +1,7 @@
 using System;
 using sydetro.Type;
 using System.ComponentModel;
-using Leadtools;
 using System.Windows.Forms;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing;
 using System.Runtime.InteropServices;
 
 using ProtoBuf;

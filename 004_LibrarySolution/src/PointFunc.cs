@@ -1,5 +1,4 @@
 using sydetro.Type;
-using Leadtools;
 using System;
 using System.Collections.Generic;
 using System.Windows;

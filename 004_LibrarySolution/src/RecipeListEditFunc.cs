@@ -1,9 +1,6 @@
 using sydetro;
 using sydetro.Base;
 using sydetro.Type;
-using Leadtools.Codecs;
-using Leadtools.ImageProcessing;
-using Leadtools.Wpf;
 using ProtoBuf;
 using System;
 using System.Linq;
@@ -14,7 +11,6 @@ using Control = System.Windows.Controls.Control;
 using Point = System.Windows.Point;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using Size = System.Windows.Size;
-using Leadtools;
 using DevExpress.Xpf.Grid;
 
 namespace LibrarySolution

@@ -1,7 +1,5 @@
 using sydetro;
 using sydetro.Type;
-using Leadtools;
-using Leadtools.Windows.Media;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using sydetro;
 using System.Windows;
 using System.Windows.Controls;
-using Leadtools.Codecs;
 
 
 namespace LibrarySolution

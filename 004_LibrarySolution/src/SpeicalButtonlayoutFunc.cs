@@ -3,8 +3,6 @@ using sydetro;
 using System.Windows;
 using System.Windows.Controls;
 
-using Leadtools.Codecs;
-using Leadtools;
 
 namespace LibrarySolution
 {

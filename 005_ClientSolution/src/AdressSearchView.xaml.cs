@@ -19,6 +19,7 @@ using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using System.Collections.ObjectModel;
 using DevExpress.Xpf.Docking;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

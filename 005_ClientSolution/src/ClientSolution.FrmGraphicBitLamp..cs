@@ -12,6 +12,7 @@ using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -25,6 +25,7 @@ using GraphicDrawingPannelLibrary.Enum;
 using ClientSolution.DataInfo;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls.Primitives;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -11,6 +11,7 @@ using sydetro.Type;
 using LibrarySolution.Converter;
 using sydetro;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

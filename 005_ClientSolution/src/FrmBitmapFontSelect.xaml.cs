@@ -8,6 +8,7 @@ using System.Windows.Media.Effects;
 
 using sydetro;
 using sydetro.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

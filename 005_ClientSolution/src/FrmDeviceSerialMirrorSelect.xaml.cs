@@ -5,6 +5,7 @@ using System.Windows.Input;
 using sydetro;
 using sydetro.Security;
 using sydetro.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

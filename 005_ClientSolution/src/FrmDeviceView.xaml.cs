@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Windows.Media.Animation;
 using static LibrarySolution.AddressFunc;
 using System.Linq;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -923,7 +923,7 @@ namespace ClientSolution
         /// <param name="e"></param>
         private void OnReceivePacket(object sender, OnReceivePacketEventArgs e)
         {
-            if (e.isSuccess == PacketReceiveFlag.SUCCESS)
+            if (e.isSuccess == PacketReceiveFlag.Success)
             {
                 if (e.Packet.Code == 2) // file request
                 {

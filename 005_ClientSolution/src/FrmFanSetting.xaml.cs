@@ -16,6 +16,7 @@ using sydetro;
 using sydetro.Inter;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

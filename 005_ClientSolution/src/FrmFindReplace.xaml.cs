@@ -14,6 +14,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using static LibrarySolution.AddressFunc;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

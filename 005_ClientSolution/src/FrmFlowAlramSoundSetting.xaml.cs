@@ -12,6 +12,7 @@ using System.Windows.Media.Animation;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

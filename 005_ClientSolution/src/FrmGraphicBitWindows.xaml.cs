@@ -12,6 +12,7 @@ using sydetro;
 using sydetro.iasm.BasicSet.List;
 using SmartDesignLibarary;
 using sydetro.iasm.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

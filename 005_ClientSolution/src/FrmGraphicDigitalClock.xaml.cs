@@ -8,6 +8,7 @@ using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
+using static sydetro.iasm;
 
 
 namespace ClientSolution

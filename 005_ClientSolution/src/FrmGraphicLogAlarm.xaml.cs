@@ -8,6 +8,7 @@ using sydetro;
 using sydetro.Graph;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

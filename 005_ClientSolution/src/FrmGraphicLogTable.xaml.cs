@@ -7,6 +7,7 @@ using sydetro.ExtensionObject;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 #pragma warning disable
 

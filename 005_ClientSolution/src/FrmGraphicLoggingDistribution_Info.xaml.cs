@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using static sydetro.iasm.Module;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

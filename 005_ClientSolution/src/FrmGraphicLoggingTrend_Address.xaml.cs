@@ -6,6 +6,7 @@ using DevExpress.Xpf.Editors;
 using LibrarySolution;
 using sydetro.Type;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -29,6 +29,7 @@ using sydetro.Wpf.params_Setting.Script;
 using LibrarySolution;
 using LibrarySolution.Font;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 
 namespace ClientSolution

@@ -9,6 +9,7 @@ using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
 using SmartDesignerLibrary.constant;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -8,6 +8,7 @@ using sydetro;
 using sydetro.Type;
 using LibrarySolution;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -7,6 +7,7 @@ using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

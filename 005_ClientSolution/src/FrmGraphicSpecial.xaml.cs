@@ -18,6 +18,7 @@ using System.IO.Ports;
 using atDesigner.RS232SystemSetup;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -7,6 +7,7 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -18,6 +18,7 @@ using LibrarySolution;
 using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Editors.Settings.Extension;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -16,6 +16,7 @@ using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using static LibrarySolution.ReferenceFileFunc;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

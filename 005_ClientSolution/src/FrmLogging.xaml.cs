@@ -12,6 +12,7 @@ using sydetro.Windows;
 using sydetro.UserControls;
 
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -18,6 +18,7 @@ using sydetro.Wpf.MarkupExtensions;
 using sydetro.Wpf;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -13,6 +13,7 @@ using sydetro;
 using System.Windows.Input;
 using sydetro.Type;
 using sydetro.Wpf.Tool.Css.ExtensionMethod;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -10,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
 using static sydetro.Wpf.Graph.ImageCanvas;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -30,6 +30,7 @@ using LibrarySolution.InitialDeviceMem;
 using sydetro.PgPlc;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Bars;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Shapes;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

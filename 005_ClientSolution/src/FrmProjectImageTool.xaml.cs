@@ -18,6 +18,7 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -8,6 +8,7 @@ using sydetro.Base;
 using sydetro.Type;
 using sydetro;
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

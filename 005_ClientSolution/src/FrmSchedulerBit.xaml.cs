@@ -5,6 +5,7 @@ using LibrarySolution;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

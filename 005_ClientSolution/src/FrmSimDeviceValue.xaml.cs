@@ -10,6 +10,7 @@ namespace ClientSolution
     using sydetro;
     using LibrarySolution;
     using sydetro.Type;
+using static sydetro.iasm;
 
     /// <summary>
     /// FrmSimDeviceValue.xaml에 대한 상호 작용 논리 (User Device 보정값 부분)

@@ -11,6 +11,7 @@ namespace ClientSolution
     using LibrarySolution;
     using System.IO.Ports;
     using sydetro.Type;
+using static sydetro.iasm;
 
     public partial class FrmSimulationFirmware
     {

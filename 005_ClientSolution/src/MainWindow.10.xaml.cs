@@ -10,6 +10,7 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

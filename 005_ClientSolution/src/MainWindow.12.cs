@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using static LibrarySolution.OperFunc;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

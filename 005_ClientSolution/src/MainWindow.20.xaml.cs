@@ -49,6 +49,7 @@ using DevExpress.Xpf.Core.ServerMode;
 using System.Windows.Media.Media3D;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

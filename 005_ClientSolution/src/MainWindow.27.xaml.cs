@@ -15,6 +15,7 @@ using DevExpress.Xpf.Core;
 using sydetro;
 using sydetro.Base;
 using sydetro.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -2,6 +2,7 @@ using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Wpf.Extension;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

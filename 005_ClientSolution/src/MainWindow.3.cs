@@ -15,6 +15,7 @@ using DevExpress.Xpf.Core.ConditionalFormatting;
 using System.Xml.Serialization;
 using sydetro.Network;
 using Microsoft.Win32;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

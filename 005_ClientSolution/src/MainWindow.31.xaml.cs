@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -7,6 +7,7 @@ using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Wpf.MarkupExtensions;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -39,6 +39,7 @@ using static LibrarySolution.GraphicGroup;
 using static LibrarySolution.CommStructPLCFileInfo;
 using static LibrarySolution.ObjectFunc;
 using WPFVNC.vnc;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

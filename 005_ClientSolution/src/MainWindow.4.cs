@@ -6,6 +6,7 @@ using System.Windows;
 using sydetro;
 using ClientSolution;
 using System.Windows.Markup;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -12,6 +12,7 @@ using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using ClientSolution.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

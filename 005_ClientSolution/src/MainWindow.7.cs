@@ -38,6 +38,7 @@ namespace ClientSolution
 
     using Csv;
     using System.IO;
+using static sydetro.iasm;
 
 
     public partial class MainWindow : DXRibbonWindow, INotifyPropertyChanged

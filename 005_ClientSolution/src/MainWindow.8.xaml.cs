@@ -28,6 +28,7 @@ using sydetro;
 using sydetro.Type;
 using static GarphicDrawingPannelLibrary.MainDraw;
 using static sydetro.iasm.Module;
+using static sydetro.iasm;
 using Convert = sydetro.iasm.Convert;
 
 namespace ClientSolution

@@ -34,6 +34,7 @@ using DevExpress.Xpf.Editors;
 using sydetro.Wpf.Function;
 using LibrarySolution.Converter;
 using static LibrarySolution.ProjectLog;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

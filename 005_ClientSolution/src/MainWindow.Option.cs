@@ -12,6 +12,7 @@ using sydetro.ixsaFen;
 using System.Drawing;
 using System.Runtime.Remoting.Contexts;
 using static LibrarySolution.ObjectFunc;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {
@@ -261,7 +262,7 @@ namespace ClientSolution
             try
             {
                 sydetro.iasm.File.SaveBinary(filepath + @"\" + @"Object." + LibrarySolution.PROJECTDEFINE.ObjectLibraryExt, HwCommStruct.ToByteSW(LibraryFile));
-                sydetro.ixsaFen.Picture.ToImageSave(ObjectLibraryPreviewImageSave(LastDrawPanel, LibraryFile), filepath + "thumb.png", ImageSaveType.Png);
+                sydetro.ixsaFen.Picture.ToImageSave(ObjectLibraryPreviewImageSave(LastDrawPanel, LibraryFile), filepath + "thumb.png", ImageSaveType.PNG);
                 LibrarySolution.LibraryFunc.LibraryManangeCreate(path, ObjectKey, objectname);
             }
             catch (Exception err)

@@ -19,6 +19,8 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using LibData;
 using DevExpress.Xpf.WindowsUI;
+using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

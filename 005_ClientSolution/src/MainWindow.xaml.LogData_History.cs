@@ -8,6 +8,7 @@ using LibrarySolution;
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -4,6 +4,7 @@ using LibrarySolution;
 using DevExpress.Xpf.Docking;
 using sydetro;
 using sydetro.Wpf.Extension;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

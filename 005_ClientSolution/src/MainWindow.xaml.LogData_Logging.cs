@@ -8,6 +8,7 @@ using sydetro.Type;
 using System.Windows.Forms;
 using sydetro;
 using sydetro.Wpf.Extension;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -39,6 +39,7 @@ using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -9,6 +9,7 @@ using sydetro.Type;
 using static sydetro.iasm.Module;
 using static LibrarySolution.UtilityFunc;
 using LibrarySolution;
+using static sydetro.iasm;
 namespace ClientSolution
 { 
     /// <summary>

@@ -10,6 +10,7 @@ namespace ClientSolution
     using sydetro;
 
     using LibrarySolution;
+using static sydetro.iasm;
 
     public partial class UserAddress : UserControl
     {

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using static sydetro.iasm;
 using Convert = sydetro.iasm.Convert;
 
 

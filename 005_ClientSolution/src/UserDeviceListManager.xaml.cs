@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Media;
 using sydetro;
 using sydetro.Type;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using sydetro.Type;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

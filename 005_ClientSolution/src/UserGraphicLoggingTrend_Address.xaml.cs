@@ -24,6 +24,7 @@ using MessageBoxEx = sydetro.Type.MessageBoxEx;
 using CommunicationCore;
 using CommunicationServer.Base;
 using System.Windows.Threading;
+using static sydetro.iasm;
 using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace ClientSolution

@@ -12,6 +12,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Media;
 using System.Runtime.InteropServices;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

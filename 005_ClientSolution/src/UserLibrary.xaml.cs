@@ -9,6 +9,7 @@ using System.Linq;
 using sydetro.Type;
 using sydetro;
 using sydetro.Wpf.Extension;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -155,7 +155,7 @@ namespace ClientSolution
             lbNumber.Content = sydetro.iasm.Module.GetAppResource("__SYS_0019", "값");
             //////////////////////////////////////////////////
             TextBoxEx txtexLogIndex = new TextBoxEx();
-            txtexLogIndex.TextInputMode = InputMode.DEC | InputMode.ENG;
+            txtexLogIndex.TextInputMode = InputMode.DEC | InputMode.Eng;
             TextboxExCommonSetting(ref txtexLogIndex);
             
             if (LoggingValue != null)
@@ -189,7 +189,7 @@ namespace ClientSolution
                 ReferenceFileFunc.LayoutControl(txtexLogIndex, dd);
             //////////////////////////////////////////////////
             TextBoxEx txtexDecimalPointNumber = new TextBoxEx();
-            txtexDecimalPointNumber.TextInputMode = InputMode.DEC | InputMode.ENG;
+            txtexDecimalPointNumber.TextInputMode = InputMode.DEC | InputMode.Eng;
             TextboxExCommonSetting(ref txtexDecimalPointNumber);
             //////////////////////////////////////////////////
 
@@ -287,7 +287,7 @@ namespace ClientSolution
 
             //////////////////////////////////////////////////
             TextBoxEx txtexIntegerNumber = new TextBoxEx();
-            txtexIntegerNumber.TextInputMode = InputMode.DEC | InputMode.ENG;
+            txtexIntegerNumber.TextInputMode = InputMode.DEC | InputMode.Eng;
             TextboxExCommonSetting(ref txtexIntegerNumber);
 
             txtexIntegerNumber.NumberArea = new double[] { 0, 64 }; ;

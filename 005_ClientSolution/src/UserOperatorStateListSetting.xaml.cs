@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Windows.Controls.Primitives;
 
 using LibrarySolution.RIBBONBAR.InputControl;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

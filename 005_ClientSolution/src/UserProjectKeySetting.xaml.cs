@@ -12,6 +12,7 @@ using sydetro.Type;
 using EMSWorks;
 using SmartMicom;
 using LibrarySolution.Operator;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

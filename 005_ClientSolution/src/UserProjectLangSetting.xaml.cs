@@ -16,6 +16,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using LibrarySolution;
 using static LibrarySolution.LanguageFunc;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -11,6 +11,7 @@ using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using MahApps.Metro.Controls;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 using DrawData = GraphicDrawingPannelLibrary.ShapeEx;
 using Convert = sydetro.iasm.Convert;
 using InputMode = sydetro.Type.InputMode;

@@ -14,6 +14,7 @@ using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.Container;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

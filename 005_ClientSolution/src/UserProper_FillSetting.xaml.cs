@@ -188,7 +188,7 @@ namespace ClientSolution
                         // opened, so closing the picker records a single undo step for the whole
                         // session.
                         System.Drawing.Color BeforeColor = FILLData.SolidColor;
-                        if (this.txtexSolidColor.TextInputMode == InputMode.COLOR)
+                        if (this.txtexSolidColor.TextInputMode == InputMode.Color)
                         {
                             this.txtexSolidColor.Control_ColorPicker.EventOpen = (ex) =>
                             {
@@ -606,7 +606,7 @@ namespace ClientSolution
 
                         this.txtexFrame.SETColorSelectedMode(PData);
                         System.Drawing.Color BeforeBaseShapeFrameColor = FILLData.BaseShapeFrameColor;
-                        if (this.txtexFrame.TextInputMode == InputMode.COLOR)
+                        if (this.txtexFrame.TextInputMode == InputMode.Color)
                         {
                             this.txtexFrame.Control_ColorPicker.EventOpen = (ex) =>
                             {
@@ -651,7 +651,7 @@ namespace ClientSolution
 
                         this.txtexFlate.SETColorSelectedMode(PData);
                         System.Drawing.Color BeforBaseShapeFlateColor = FILLData.BaseShapeFlateColor;
-                        if (this.txtexFlate.TextInputMode == InputMode.COLOR)
+                        if (this.txtexFlate.TextInputMode == InputMode.Color)
                         {
                             this.txtexFlate.Control_ColorPicker.EventOpen = (ex) =>
                             {

@@ -9,6 +9,7 @@ using sydetro.Type;
 using LibrarySolution;
 using MessageBox = sydetro.Type.MessageBoxEx;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -10,6 +10,7 @@ using System.Windows.Controls;
 using SmartDesignerLibrary;
 using System.Xml.Serialization;
 using LibrarySolution.UserControls;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

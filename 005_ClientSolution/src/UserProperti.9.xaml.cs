@@ -5,6 +5,7 @@ using System.Windows;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -11,6 +11,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Shapes;
 using System.Windows.Threading;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -10,6 +10,7 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool;
 using System.ComponentModel;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

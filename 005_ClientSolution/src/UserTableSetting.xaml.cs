@@ -10,6 +10,7 @@ using LibrarySolution;
 using LibrarySolution.DrawClass;
 using sydetro.Type;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

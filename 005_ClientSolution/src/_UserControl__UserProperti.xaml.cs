@@ -1,6 +1,7 @@
 using System;
 using sydetro;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -10,6 +10,7 @@ using System.Runtime;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -8,6 +8,7 @@ using System;
 using sydetro.Wpf.Graph;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

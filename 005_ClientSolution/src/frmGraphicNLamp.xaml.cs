@@ -9,6 +9,7 @@ using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;
+using static sydetro.iasm;
 using time = System.Windows.Threading;
 namespace ClientSolution
 {

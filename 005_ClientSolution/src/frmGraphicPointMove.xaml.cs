@@ -8,6 +8,7 @@ using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -29,6 +29,7 @@ using sydetro;
 using sydetro.Type;
 
 using sydetro.Wpf.Graph;
+using static sydetro.iasm;
 
 
 

@@ -12,6 +12,7 @@ namespace ClientSolution
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
+using static sydetro.iasm;
     
     
     /// <summary>

@@ -22,6 +22,7 @@ using sydetro.Type;
 
 using sydetro.Wpf.Graph;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -12,6 +12,7 @@ using sydetro;
 using sydetro.Network;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -828,7 +828,7 @@ namespace ClientSolution
 
         private void OnReceivePacket(object sender, OnReceivePacketEventArgs e)
         {
-            if( e.isSuccess == PacketReceiveFlag.SUCCESS )
+            if( e.isSuccess == PacketReceiveFlag.Success )
             {
                 // Code 0x02 is a resend request and code 0x0 is an ack. Acks only move forward, so
                 // an old, late ack can't pull the window back, but a resend request can.

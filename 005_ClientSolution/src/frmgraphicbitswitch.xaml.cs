@@ -10,6 +10,7 @@ using sydetro.iasm.Common;
 using sydetro.Type;
 using GraphicDrawingPannelLibrary;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

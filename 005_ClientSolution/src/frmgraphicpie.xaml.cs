@@ -9,6 +9,7 @@ using sydetro.Wpf.Graph;
 using System.Windows.Threading;
 using LibLogicScript;
 using sydetro;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

@@ -14,6 +14,7 @@ using sydetro.Type;
 using SmartDesigner.GralaphicPrimitive;
 using GraphicDrawingPannelLibrary;
 using GraphicDrawingPannelLibrary.UserControls;
+using static sydetro.iasm;
 
 
 namespace ClientSolution

@@ -13,6 +13,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using static sydetro.iasm;
 using Action = LibrarySolution.Action;
 
 namespace ClientSolution

@@ -17,6 +17,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Media.Converters;
 using static LibrarySolution.ConnectedDeviceFunc;
 using static LibrarySolution.ReferenceFileFunc;
+using static sydetro.iasm;
 using Color = System.Windows.Media.Color;
 
 namespace ClientSolution

@@ -23,6 +23,7 @@ using sydetro.Wpf.Tool.UI;
 using MahApps.Metro.Controls;
 using ClientSolution.IniFile;
 using LibrarySolution;
+using static sydetro.iasm;
 
 namespace ClientSolution
 {

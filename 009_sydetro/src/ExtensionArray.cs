@@ -16,6 +16,17 @@ namespace sydetro
     public static class ExtensionArray
     {
         /// <summary>
+        /// 배열에 값이 있는지 확인 (iasm.Identify.isExistInArray)
+        /// </summary>
+        public static bool isExistInArray(this string[] source, string targetData)
+        {
+            return iasm.Identify.isExistInArray(source, targetData);
+        }
+        public static bool isExistInArray(this System.Type[] source, System.Type targetData)
+        {
+            return iasm.Identify.isExistInArray(source, targetData);
+        }
+        /// <summary>
         /// 디버깅을 위해 배열정보를 \t,\r\n 로 분석하여 구분자를 넣어 스트링으로 표시합니다. 
         /// </summary>
         /// <param name="source"></param>

@@ -670,7 +670,7 @@ namespace sydetro
         /// <summary>
         /// 지정된 이벤트 핸들러를 EventKeyField를 이용해 핸들러목록 가장 앞쪽에 추가합니다. 다른 핸들러보다 가장먼저 실행될 것 입니다.
         /// </summary>
-        public static void AddEventHandlerAtFirst(this System.Windows.Window thisObject, string eventKeyFieldName, Delegate eventHandler)
+        public static void AddEventHandlerAtFirst(this System.Windows.Window thisObject, string eventKeyFieldName, System.Delegate eventHandler)
         {
             // Windows Forms keys for Form events are static fields named in upper case with an
             // EVENT_ prefix, for example "Closing" becomes EVENT_CLOSING.
@@ -680,7 +680,7 @@ namespace sydetro
             AddEventHandlerAtFirst_Base(thisObject, "Form", "EVENT_" + ss, eventHandler);
         }
 
-        public static void AddEventHandlerAtFirst(this FrameworkElement thisObject, string eventKeyFieldName, Delegate eventHandler)
+        public static void AddEventHandlerAtFirst(this FrameworkElement thisObject, string eventKeyFieldName, System.Delegate eventHandler)
         {
             // Control's static keys follow the Event + PascalCase pattern, for example "Click"
             // becomes EventClick. The case of the argument must match exactly.
@@ -688,13 +688,13 @@ namespace sydetro
         }
         #endregion/////////////////WPF///////////////////
 
-        public static void AddEventHandlerAtFirst(this Form thisObject, string eventKeyFieldName, Delegate eventHandler)
+        public static void AddEventHandlerAtFirst(this Form thisObject, string eventKeyFieldName, System.Delegate eventHandler)
         {
             string ss = eventKeyFieldName.ToUpper();
             AddEventHandlerAtFirst_Base(thisObject, "Form", "EVENT_" + ss, eventHandler);
         }
 
-        public static void AddEventHandlerAtFirst(this Control thisObject, string eventKeyFieldName, Delegate eventHandler)
+        public static void AddEventHandlerAtFirst(this Control thisObject, string eventKeyFieldName, System.Delegate eventHandler)
         {
             AddEventHandlerAtFirst_Base(thisObject, "Control", "Event" + eventKeyFieldName/*이벤트필드*/, eventHandler);
         }
@@ -703,7 +703,7 @@ namespace sydetro
         /// Moves the handler to the head of the list by detaching the whole existing multicast
         /// delegate, adding the new handler, and then re-adding the old chain after it.
         /// </summary>
-        private static void AddEventHandlerAtFirst_Base(this object thisObject, string baseTypeName, string eventPureFieldName, Delegate eventHandler)
+        private static void AddEventHandlerAtFirst_Base(this object thisObject, string baseTypeName, string eventPureFieldName, System.Delegate eventHandler)
         {
             System.Type type = thisObject.GetType();
             // Events is a protected property, so its getter is fetched by reflection. The result

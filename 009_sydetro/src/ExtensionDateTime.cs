@@ -43,9 +43,14 @@ namespace sydetro
             return source.ToString(format, CultureInfo.InvariantCulture);
         }
 
-        public static string ToStringFull(this DateTime source)
+        /// <summary>
+        /// 전체 날짜시간 문자열 (yyyy-MM-dd HH:mm:ss[.fff], 구분자 없이는 yyyyMMdd HHmmss[fff])
+        /// </summary>
+        public static string ToStringFull(this DateTime source, bool useMilliSecond = true, bool useSeparator = true)
         {
-            return source.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            string format = useSeparator ? "yyyy-MM-dd HH:mm:ss" : "yyyyMMdd HHmmss";
+            if (useMilliSecond) format += useSeparator ? ".fff" : "fff";
+            return source.ToString(format, CultureInfo.InvariantCulture);
         }
 
         public static string ToStringYMD(this DateTime source)

@@ -30,6 +30,53 @@ namespace sydetro
             return new PointF((float)source.X, (float)source.Y);
         }
 
+        /// <summary>
+        /// 배율(zoomX, zoomY)을 곱한 WPF 좌표
+        /// </summary>
+        public static System.Windows.Point ToPointF(this PointF source, double zoomX, double zoomY)
+        {
+            return new System.Windows.Point(source.X * zoomX, source.Y * zoomY);
+        }
+
+        /// <summary>
+        /// "X, Y" 문자열
+        /// </summary>
+        public static string ToPointString(this PointF source, string AddDot = ", ", string FormatStr = "0.00")
+        {
+            return source.X.ToString(FormatStr) + AddDot + source.Y.ToString(FormatStr);
+        }
+
+        public static string ToPointString(this Point source, string AddDot = ", ")
+        {
+            return source.X + AddDot + source.Y;
+        }
+
+        /// <summary>
+        /// 수직/수평 보정점 (iasm.MathEx.LineFunc_VerHoriPoint)
+        /// </summary>
+        public static System.Windows.Point LineFunc_VerHoriPoint(this System.Windows.Point source, System.Windows.Point MousePoint)
+        {
+            return iasm.MathEx.LineFunc_VerHoriPoint(source, MousePoint);
+        }
+
+        public static PointF LineFunc_VerHoriPoint(this PointF source, PointF MousePoint)
+        {
+            return iasm.MathEx.LineFunc_VerHoriPoint(source, MousePoint);
+        }
+
+        /// <summary>
+        /// 점들을 모두 담는 영역 (iasm.MathEx.Point_RectPointofRange)
+        /// </summary>
+        public static System.Windows.Rect Point_RectPointofRange(this System.Collections.Generic.IEnumerable<System.Windows.Point> values)
+        {
+            return iasm.MathEx.Point_RectPointofRange(values.ToArray());
+        }
+
+        public static System.Windows.Rect Point_RectPointofRange(this PointF[] values)
+        {
+            return iasm.MathEx.Point_RectPointofRange(values);
+        }
+
         public static PointF[] ToPointsF(this Point[] source)
         {
             return source.Select(p => p.ToPointF()).ToArray();
@@ -57,9 +104,18 @@ namespace sydetro
             return new Rectangle((int)source.X, (int)source.Y, (int)source.Width, (int)source.Height);
         }
 
-        public static Rectangle ToRectangle(this System.Windows.Rect source)
+        /// <summary>
+        /// isRound 이면 반올림, 아니면 소수점 버림
+        /// </summary>
+        public static Rectangle ToRectangle(this System.Windows.Rect source, bool isRound = false)
         {
+            if (isRound) return new Rectangle((int)Math.Round(source.X), (int)Math.Round(source.Y), (int)Math.Round(source.Width), (int)Math.Round(source.Height));
             return new Rectangle((int)source.X, (int)source.Y, (int)source.Width, (int)source.Height);
+        }
+
+        public static Rectangle ToRectangle(this Rectangle source)
+        {
+            return new Rectangle(source.X, source.Y, source.Width, source.Height);
         }
 
         public static System.Windows.Rect ToRect(this RectangleF source)
@@ -90,6 +146,104 @@ namespace sydetro
         public static System.Windows.Point ToLeftDownPoint(this System.Windows.Rect source)
         {
             return new System.Windows.Point(source.Left, source.Bottom);
+        }
+
+        public static System.Windows.Point ToRightDownPoint(this System.Windows.Rect source)
+        {
+            return new System.Windows.Point(source.Right, source.Bottom);
+        }
+
+        public static Point ToRightDownPoint(this Rectangle source)
+        {
+            return new Point(source.Right, source.Bottom);
+        }
+
+        public static PointF ToRightDownPoint(this RectangleF source)
+        {
+            return new PointF(source.Right, source.Bottom);
+        }
+
+        public static PointF ToRightTopPoint(this RectangleF source)
+        {
+            return new PointF(source.Right, source.Top);
+        }
+
+        public static PointF ToLeftTopPoint(this RectangleF source)
+        {
+            return new PointF(source.Left, source.Top);
+        }
+
+        /// <summary>
+        /// 영역의 중심점 (iasm.MathEx.Point_CenterPoint)
+        /// </summary>
+        public static System.Windows.Point CenterPoint(this System.Windows.Rect source)
+        {
+            return iasm.MathEx.Point_CenterPoint(source);
+        }
+
+        /// <summary>
+        /// 정사각형 영역으로 (iasm.MathEx.Rect_SquareTrans)
+        /// </summary>
+        public static System.Windows.Rect Rect_SquareTrans(this System.Windows.Rect source, bool isSmall = true)
+        {
+            return iasm.MathEx.Rect_SquareTrans(source, isSmall);
+        }
+
+        public static RectangleF Rect_SquareTrans(this RectangleF source, bool isSmall = true)
+        {
+            return iasm.MathEx.Rect_SquareTrans(source, isSmall);
+        }
+
+        /// <summary>
+        /// 가로로 2등분 (가운데 space 만큼 띄움)
+        /// </summary>
+        public static System.Windows.Rect[] Split_2(this System.Windows.Rect source, double space)
+        {
+            return source.Split_2_Percent(50, space);
+        }
+
+        /// <summary>
+        /// 가로로 2분할: 왼쪽이 leftPercent(%) 만큼, 나머지가 오른쪽 (가운데 space 만큼 띄움)
+        /// </summary>
+        public static System.Windows.Rect[] Split_2_Percent(this System.Windows.Rect source, double leftPercent, double space = 0)
+        {
+            double w = Math.Max(source.Width - space, 0);
+            double w1 = w * leftPercent / 100;
+            return new System.Windows.Rect[]
+            {
+                new System.Windows.Rect(source.X, source.Y, w1, source.Height),
+                new System.Windows.Rect(source.X + w1 + space, source.Y, w - w1, source.Height)
+            };
+        }
+
+        /// <summary>
+        /// 가로로 3분할: 첫째 onePercent(%), 둘째 twoPercent(%), 나머지가 셋째 (사이마다 space 만큼 띄움)
+        /// </summary>
+        public static System.Windows.Rect[] Split_3_Percent(this System.Windows.Rect source, double onePercent, double twoPercent, double space = 0)
+        {
+            double w = Math.Max(source.Width - space * 2, 0);
+            double w1 = w * onePercent / 100;
+            double w2 = w * twoPercent / 100;
+            return new System.Windows.Rect[]
+            {
+                new System.Windows.Rect(source.X, source.Y, w1, source.Height),
+                new System.Windows.Rect(source.X + w1 + space, source.Y, w2, source.Height),
+                new System.Windows.Rect(source.X + w1 + w2 + space * 2, source.Y, Math.Max(w - w1 - w2, 0), source.Height)
+            };
+        }
+
+        /// <summary>
+        /// Col x Row 칸으로 나눈 영역 (왼쪽 위부터 행 순서, 칸 사이 space 만큼 띄움)
+        /// </summary>
+        public static System.Windows.Rect[] Split_ColxRow(System.Windows.Rect source, int Col, int Row, double space = 0)
+        {
+            double w = Math.Max((source.Width - space * (Col - 1)) / Col, 0);
+            double h = Math.Max((source.Height - space * (Row - 1)) / Row, 0);
+            System.Windows.Rect[] result = new System.Windows.Rect[Col * Row];
+            for (int r = 0; r < Row; r++)
+                for (int c = 0; c < Col; c++)
+                    result[r * Col + c] = new System.Windows.Rect(source.X + (w + space) * c, source.Y + (h + space) * r, w, h);
+            return result;
         }
 
         /// <summary>
@@ -176,6 +330,183 @@ namespace sydetro
         {
             SolidBrush solid = source as SolidBrush;
             return solid != null ? solid.Color.ToSolidColorBrush() : System.Windows.Media.Brushes.Transparent;
+        }
+        #endregion
+            #region 이동 / 크기
+        public static Point AddPoint(this Point source, int x, int y)
+        {
+            return new Point(source.X + x, source.Y + y);
+        }
+
+        public static PointF AddPoint(this PointF source, float x, float y)
+        {
+            return new PointF(source.X + x, source.Y + y);
+        }
+
+        public static System.Windows.Point AddPoint(this System.Windows.Point source, double x, double y)
+        {
+            return new System.Windows.Point(source.X + x, source.Y + y);
+        }
+
+        /// <summary>
+        /// 영역을 x, y 만큼 옮김
+        /// </summary>
+        public static System.Windows.Rect AddPoint(this System.Windows.Rect source, double x, double y)
+        {
+            return new System.Windows.Rect(source.X + x, source.Y + y, source.Width, source.Height);
+        }
+
+        /// <summary>
+        /// 점을 offset 만큼 옮김
+        /// </summary>
+        public static System.Windows.Point AddPoint(this System.Windows.Point source, System.Windows.Point offset)
+        {
+            return new System.Windows.Point(source.X + offset.X, source.Y + offset.Y);
+        }
+
+        public static System.Windows.Rect AddWidth(this System.Windows.Rect source, double width)
+        {
+            return new System.Windows.Rect(source.X, source.Y, System.Math.Max(source.Width + width, 0), source.Height);
+        }
+
+        public static RectangleF AddWidth(this RectangleF source, float width)
+        {
+            return new RectangleF(source.X, source.Y, source.Width + width, source.Height);
+        }
+
+        public static System.Windows.Rect AddHeight(this System.Windows.Rect source, double height)
+        {
+            return new System.Windows.Rect(source.X, source.Y, source.Width, System.Math.Max(source.Height + height, 0));
+        }
+
+        public static RectangleF AddHeight(this RectangleF source, float height)
+        {
+            return new RectangleF(source.X, source.Y, source.Width, source.Height + height);
+        }
+
+        /// <summary>
+        /// Padding 을 뺀 안쪽 영역
+        /// </summary>
+        public static Rectangle ApplyPadding(this Rectangle source, System.Windows.Forms.Padding padding)
+        {
+            return new Rectangle(source.X + padding.Left, source.Y + padding.Top, source.Width - padding.Horizontal, source.Height - padding.Vertical);
+        }
+
+        /// <summary>
+        /// 이미지 전체 영역 (0, 0, Width, Height)
+        /// </summary>
+        public static Rectangle Bound(this Image source)
+        {
+            return new Rectangle(0, 0, source.Width, source.Height);
+        }
+
+        public static Size ToSize(this Size source)
+        {
+            return new Size(source.Width, source.Height);
+        }
+
+        public static System.Windows.Size ToSize(this SizeF source, bool isWPF)
+        {
+            return new System.Windows.Size(source.Width, source.Height);
+        }
+
+        public static SizeF ToSizeF(this System.Windows.Size source)
+        {
+            return new SizeF((float)source.Width, (float)source.Height);
+        }
+        #endregion
+
+        #region 그리기
+        /// <summary>
+        /// 중심점 기준 타원 그리기
+        /// </summary>
+        public static void DrawEllipseCenter(this Graphics g, Pen pen, PointF center, float width, float height)
+        {
+            g.DrawEllipse(pen, center.X - width / 2, center.Y - height / 2, width, height);
+        }
+
+        public static void DrawEllipseCenter(this Graphics g, Pen pen, float centerX, float centerY, float width, float height)
+        {
+            g.DrawEllipse(pen, centerX - width / 2, centerY - height / 2, width, height);
+        }
+
+        /// <summary>
+        /// 중심점 기준 타원 채우기
+        /// </summary>
+        public static void FillEllipseCenter(this Graphics g, Brush brush, PointF center, float width, float height)
+        {
+            g.FillEllipse(brush, center.X - width / 2, center.Y - height / 2, width, height);
+        }
+        #endregion
+
+        #region Pen / Image
+        /// <summary>
+        /// GDI Pen 을 WPF Pen 으로 (색, 두께, 대시)
+        /// </summary>
+        public static System.Windows.Media.Pen ToMediaPen(this Pen source)
+        {
+            System.Windows.Media.Pen pen = new System.Windows.Media.Pen(source.Color.ToSolidColorBrush(), source.Width);
+            switch (source.DashStyle)
+            {
+                case System.Drawing.Drawing2D.DashStyle.Dash: pen.DashStyle = System.Windows.Media.DashStyles.Dash; break;
+                case System.Drawing.Drawing2D.DashStyle.Dot: pen.DashStyle = System.Windows.Media.DashStyles.Dot; break;
+                case System.Drawing.Drawing2D.DashStyle.DashDot: pen.DashStyle = System.Windows.Media.DashStyles.DashDot; break;
+                case System.Drawing.Drawing2D.DashStyle.DashDotDot: pen.DashStyle = System.Windows.Media.DashStyles.DashDotDot; break;
+            }
+            return pen;
+        }
+
+        /// <summary>
+        /// WPF Pen 을 GDI Pen 으로 (단색 브러시의 색, 두께)
+        /// </summary>
+        public static Pen ToGDIPen(this System.Windows.Media.Pen source)
+        {
+            System.Windows.Media.SolidColorBrush brush = source.Brush as System.Windows.Media.SolidColorBrush;
+            Color color = brush != null ? Color.FromArgb(brush.Color.A, brush.Color.R, brush.Color.G, brush.Color.B) : Color.Black;
+            return new Pen(color, (float)source.Thickness);
+        }
+
+        /// <summary>
+        /// GDI 이미지를 WPF BitmapSource 로 (PNG 로 옮김)
+        /// </summary>
+        public static System.Windows.Media.Imaging.BitmapSource ToBitmapSource(this Image source)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                source.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                ms.Position = 0;
+                System.Windows.Media.Imaging.BitmapImage bi = new System.Windows.Media.Imaging.BitmapImage();
+                bi.BeginInit();
+                bi.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+                bi.StreamSource = ms;
+                bi.EndInit();
+                bi.Freeze();
+                return bi;
+            }
+        }
+
+        /// <summary>
+        /// iasm.Picture.ResizeBitmap
+        /// </summary>
+        public static Bitmap ResizeBitmap(this Bitmap b, int nWidth, int nHeight, int LeftSpace = 0, int TopSpace = 0, bool SameOtherSpaceSize = true, bool useSetG = false, bool fastBitmap = false)
+        {
+            return iasm.Picture.ResizeBitmap(b, nWidth, nHeight, LeftSpace, TopSpace, SameOtherSpaceSize, useSetG, fastBitmap);
+        }
+
+        /// <summary>
+        /// iasm.Picture.ToImageColorInfo
+        /// </summary>
+        public static sydetro.Type.ImageColorInfo ToImageColorInfo(this Bitmap image1, System.Drawing.Imaging.PixelFormat bformat = System.Drawing.Imaging.PixelFormat.Format24bppRgb, bool includeColorRGB = false)
+        {
+            return iasm.Picture.ToImageColorInfo(image1, bformat, includeColorRGB);
+        }
+
+        /// <summary>
+        /// "R,G,B" 문자열
+        /// </summary>
+        public static string ToStringRGB(this Color source)
+        {
+            return source.R + "," + source.G + "," + source.B;
         }
         #endregion
     }

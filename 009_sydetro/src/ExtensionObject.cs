@@ -229,10 +229,10 @@ namespace sydetro
             T data = ProtoBuf.Serializer.Deserialize<T>(ms);
             return data;
         }
-        public static T CloneUseProtobuf<T>(this object target)
+        public static T CloneUseProtobuf<T>(this T target)
         {
             //using do not use binary formatter but proto buffer.
-            byte[] bytes = target.ToProtobufBytes<object>();
+            byte[] bytes = target.ToProtobufBytes<T>();
             System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes);
             // The clone is read as T, so T must match the contract of the serialized object.
             T cloned = ProtoBuf.Serializer.Deserialize<T>(stream);

@@ -553,6 +553,14 @@ namespace sydetro {
         }
 
         /// <summary>
+        ///   문자열이 목록의 값 중 하나와 같은지 식별
+        /// </summary>
+        public static bool isEquals(this string SourceText, params string[] CompTexts) {
+            // 목록의 어느 하나와 같은지 (iasm.Identify.isExistInArray: Trim, 대소문자 무시)
+            return iasm.Identify.isExistInArray(CompTexts, SourceText);
+        }
+
+        /// <summary>
         ///   두 문자열이 Trim 후 대소문자 구분 없이 같은지 식별
         /// </summary>
         public static bool isMatch(this string SourceText, string CompText) {

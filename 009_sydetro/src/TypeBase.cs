@@ -29,7 +29,22 @@ namespace sydetro.Type
     {
         MessageBox,
         ThrowError,
-        Ignore
+        Ignore,
+        IgnoreCancel,
+        IgnoreException,
+        Log,
+        Logging,
+        Message,
+        MessageNotDisplay,
+        NoCheck,
+        NoneHandle,
+        Normal,
+        OnlyComplete,
+        ReDo,
+        ShowMessage,
+        ThrowFirstException,
+        AllThrown,
+        Instance
     }
 
     /// <summary>

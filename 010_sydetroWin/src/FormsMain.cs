@@ -753,7 +753,7 @@ namespace sydetro.Win
 		/// 실제  보이는 넓이가 결정이 안된 상태에서는 강제 리사이즈 한다.
 		/// </summary>
 		/// <param name="FlexHeader"></param>
-		public void FlexColumnWidth(ColumnHeader FlexHeader, int DefWidth, bool ShowCol = true)
+		public void FlexColumnWidth(ColumnHeader FlexHeader, int DefWidth = 0, bool ShowCol = true)
 		{
 			FlexHeaderWidth(FlexHeader, DefWidth, ShowCol);
 		}

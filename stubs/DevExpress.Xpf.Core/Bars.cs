@@ -73,8 +73,11 @@ namespace DevExpress.Xpf.Bars
     /// <summary>An item that holds an editor value (a combo box or track bar in the bar).</summary>
     public class BarEditItem : BarItem
     {
-        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(BarEditItem));
+        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(BarEditItem),
+            new PropertyMetadata(null, (d, e) => ((BarEditItem)d).EditValueChanged?.Invoke(d, new RoutedEventArgs())));
         public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
+        /// <summary>Raised when EditValue changes.</summary>
+        public event RoutedEventHandler EditValueChanged;
         public DevExpress.Xpf.Editors.Settings.BaseEditSettings EditSettings { get; set; }
     }
 

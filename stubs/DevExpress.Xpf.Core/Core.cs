@@ -10,6 +10,10 @@ namespace DevExpress.Xpf.Core
     /// <summary>A window; DevExpress' skinned window stands on WPF's own.</summary>
     public class DXWindow : Window
     {
+        /// <summary>Whether the title bar shows the title text; a WPF window always does.</summary>
+        public bool ShowTitle { get; set; } = true;
+        /// <summary>Whether the title bar shows the icon; a WPF window always does.</summary>
+        public bool ShowIcon { get; set; } = true;
     }
 
     /// <summary>A registered theme name.</summary>

@@ -112,6 +112,7 @@ namespace DevExpress.Xpf.NavBar
 
         public ObservableCollection<NavBarItem> Items { get; } = new ObservableCollection<NavBarItem>();
         public new object Header { get => header.Content; set => header.Content = value; }
+        public new bool IsVisible { get => Visibility == Visibility.Visible; set => Visibility = value ? Visibility.Visible : Visibility.Collapsed; }
 
         /// <summary>Index of the checked item; -1 for none.</summary>
         public int SelectedItemIndex

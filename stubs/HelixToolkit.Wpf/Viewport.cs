@@ -1,5 +1,5 @@
 // Stand-in for HelixToolkit.Wpf HelixViewport3D and AnaglyphEffect: a WPF Viewport3D with a
-// camera, a head light, zoom/look-at and export; the anaglyph effect keeps its method only.
+// camera, a head light, zoom/look-at and export; the anaglyph effect keeps its method and offset only.
 using System;
 using System.IO;
 using System.Linq;
@@ -18,6 +18,7 @@ namespace HelixToolkit.Wpf
     public class AnaglyphEffect : ShaderEffect
     {
         public AnaglyphMethod Method { get; set; }
+        public double Offset { get; set; }
     }
 
     [ContentProperty("Children")]

@@ -1,6 +1,7 @@
 // Stand-in for Xceed.Wpf.Toolkit (DateTimePicker, TimePicker, MaskedTextBox, DoubleUpDown,
-// CheckComboBox, CollectionControlDialog): text boxes that parse and format their value,
-// a mask on .NET's MaskedTextProvider, a combo box of check boxes, and a DataGrid list editor.
+// CheckComboBox, CollectionControlDialog, PrimitiveTypeCollectionControl; Primitives.InputBase,
+// UpDownBase): text boxes that parse and format their value, a mask on .NET's MaskedTextProvider,
+// a combo box of check boxes, a DataGrid list editor and a one-value-per-line list editor.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,40 +19,7 @@ namespace Xceed.Wpf.Toolkit
     public enum DateTimeFormat { FullDateTime, LongTime, ShortTime, Custom }
     public enum MaskFormat { ExcludePromptAndLiterals, IncludeLiterals, IncludePrompt, IncludePromptAndLiterals }
 
-    /// <summary>A text box holding a typed value: the text is the formatted value; typed text is parsed on Enter or leaving.</summary>
-    public abstract class ValueTextBox<T> : TextBox
-    {
-        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(T), typeof(ValueTextBox<T>),
-            new FrameworkPropertyMetadata(default(T), FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((ValueTextBox<T>)d).OnValueChanged(e.OldValue, e.NewValue)));
-
-        public T Value { get => (T)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
-        public string FormatString { get; set; }
-        public bool ShowButtonSpinner { get; set; } = true;
-        public event RoutedPropertyChangedEventHandler<object> ValueChanged;
-
-        protected ValueTextBox()
-        {
-            LostFocus += (s, e) => Commit();
-            KeyDown += (s, e) => { if (e.Key == Key.Enter) Commit(); };
-        }
-
-        void OnValueChanged(object oldValue, object newValue)
-        {
-            Text = FormatValue((T)newValue);
-            ValueChanged?.Invoke(this, new RoutedPropertyChangedEventArgs<object>(oldValue, newValue));
-        }
-
-        void Commit()
-        {
-            if (ParseText(Text, out T v)) { if (!Equals(v, Value)) Value = v; }
-            else Text = FormatValue(Value);
-        }
-
-        protected abstract string FormatValue(T value);
-        protected abstract bool ParseText(string text, out T value);
-    }
-
-    public class DateTimePicker : ValueTextBox<DateTime?>
+    public class DateTimePicker : UpDownBase<DateTime?>
     {
         public DateTimeFormat Format { get; set; } = DateTimeFormat.FullDateTime;
         public DateTimeFormat TimeFormat { get; set; } = DateTimeFormat.ShortTime;
@@ -86,7 +54,7 @@ namespace Xceed.Wpf.Toolkit
         public TimeSpan TimeInterval { get; set; } = TimeSpan.FromHours(1);
     }
 
-    public class DoubleUpDown : ValueTextBox<double?>
+    public class DoubleUpDown : UpDownBase<double?>
     {
         public double? Minimum { get; set; } = double.MinValue;
         public double? Maximum { get; set; } = double.MaxValue;
@@ -255,10 +223,65 @@ namespace Xceed.Wpf.Toolkit
             return base.ShowDialog();
         }
     }
+
+    /// <summary>Edits a list of primitive values as text, one value a line.</summary>
+    public class PrimitiveTypeCollectionControl : ContentControl
+    {
+        public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(PrimitiveTypeCollectionControl),
+            new FrameworkPropertyMetadata("", FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((PrimitiveTypeCollectionControl)d).OnTextChanged((string)e.OldValue, (string)e.NewValue)));
+
+        public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
+
+        public PrimitiveTypeCollectionControl()
+        {
+            var box = new TextBox { AcceptsReturn = true, VerticalScrollBarVisibility = ScrollBarVisibility.Auto };
+            box.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding("Text") { Source = this, Mode = System.Windows.Data.BindingMode.TwoWay, UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            Content = box;
+        }
+
+        protected virtual void OnTextChanged(string oldValue, string newValue) { }
+    }
 }
 
 namespace Xceed.Wpf.Toolkit.Primitives
 {
+    /// <summary>The base of the toolkit's input controls: a text box.</summary>
+    public abstract class InputBase : TextBox { }
+
+    /// <summary>A text box holding a typed value: the text is the formatted value; typed text is parsed on Enter or leaving.</summary>
+    public abstract class UpDownBase<T> : InputBase
+    {
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(T), typeof(UpDownBase<T>),
+            new FrameworkPropertyMetadata(default(T), FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((UpDownBase<T>)d).OnValueChanged(e.OldValue, e.NewValue)));
+
+        public T Value { get => (T)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
+        public string FormatString { get; set; }
+        public bool ShowButtonSpinner { get; set; } = true;
+        public event RoutedPropertyChangedEventHandler<object> ValueChanged;
+
+        protected UpDownBase()
+        {
+            LostFocus += (s, e) => Commit();
+            KeyDown += (s, e) => { if (e.Key == Key.Enter) Commit(); };
+        }
+
+        void OnValueChanged(object oldValue, object newValue)
+        {
+            Text = FormatValue((T)newValue);
+            ValueChanged?.Invoke(this, new RoutedPropertyChangedEventArgs<object>(oldValue, newValue));
+        }
+
+        void Commit()
+        {
+            if (ParseText(Text, out T v)) { if (!Equals(v, Value)) Value = v; }
+            else Text = FormatValue(Value);
+        }
+
+        protected abstract string FormatValue(T value);
+        protected abstract bool ParseText(string text, out T value);
+    }
+
+
     public class ItemSelectionChangedEventArgs : RoutedEventArgs
     {
         public ItemSelectionChangedEventArgs(object item, bool isSelected) { Item = item; IsSelected = isSelected; }

@@ -12,7 +12,7 @@ namespace sydetro.Wpf.Converters
         /// Looks up the trimmed string in iasm.RESOURCES. Null, non-string or unknown keys give
         /// "".
         /// </summary>
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             string retStr = "";
 
@@ -43,7 +43,7 @@ namespace sydetro.Wpf.Converters
         /// <summary>
         /// One-way only; a TwoWay binding throws here.
         /// </summary>
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             throw new NotSupportedException();
         }

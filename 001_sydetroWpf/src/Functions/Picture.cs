@@ -215,14 +215,12 @@ namespace sydetro.Wpf.Functions
         /// </summary>
         public HColors GetPixel(ImageSource source, int x, int y)
         {
-            HColors result = new HColors();
             BitmapSource bitmap = source as BitmapSource;
-            if (bitmap == null) return result;
+            if (bitmap == null) return new HColors(new Color());
             FormatConvertedBitmap bgra = new FormatConvertedBitmap(bitmap, PixelFormats.Bgra32, null, 0);
             byte[] pixel = new byte[4];
             bgra.CopyPixels(new Int32Rect(x, y, 1, 1), pixel, 4, 0);
-            result.HColor = Color.FromArgb(pixel[3], pixel[2], pixel[1], pixel[0]);
-            return result;
+            return new HColors(pixel[3], pixel[2], pixel[1], pixel[0]);
         }
 
         /// <summary>

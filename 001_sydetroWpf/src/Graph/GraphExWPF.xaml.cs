@@ -713,11 +713,11 @@ namespace sydetro.Wpf.Graph
                 // The format comes from the extension in the chosen name, checked in this order.
                 // The filter offers no .gif, but a typed .gif name still saves as GIF. A name
                 // matching none of them writes nothing, yet the completion message still shows.
-                if (SaveDialoG.FileName.FindEx(".png")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.png);
-                else if (SaveDialoG.FileName.FindEx(".jpg")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.jpg);
-                else if (SaveDialoG.FileName.FindEx(".bmp")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.bmp);
-                else if (SaveDialoG.FileName.FindEx(".gif")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.gif);
-                else if (SaveDialoG.FileName.FindEx(".tiff")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.tiff);
+                if (SaveDialoG.FileName.FindEx(".png")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.PNG);
+                else if (SaveDialoG.FileName.FindEx(".jpg")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.JPG);
+                else if (SaveDialoG.FileName.FindEx(".bmp")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.BMP);
+                else if (SaveDialoG.FileName.FindEx(".gif")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.GIF);
+                else if (SaveDialoG.FileName.FindEx(".tiff")) ixsaFen.Picture.ToImageSave(GridMain, SaveDialoG.FileName, sydetro.Type.ImageSaveType.TIFF);
                 System.Windows.MessageBox.Show("Save complete!!", "information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
         }

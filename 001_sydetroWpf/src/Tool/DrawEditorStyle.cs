@@ -85,7 +85,7 @@ namespace sydetro.Wpf.Tool {
                     txtex.Control_TextBox.BorderBrush = txtex.HeaderBorderBrush;
                 }
             }
-            else if (txtex.TextInputMode == InputMode.Double )
+            else if (txtex.TextInputMode == InputMode.DOUBLE )
             {
 				txtex.ControllPadding = new Thickness(3.0);
 				if (txtex.Control_NumberUpDown != null)
@@ -135,6 +135,14 @@ namespace sydetro.Wpf.Tool {
             if (ExtensionObject.isNaNOrInfinity(txtex.Height)) txtex.Height = 30;
         }
         
+
+		/// <summary>
+		/// Group header with a 1-pixel divider and the usual 5-pixel bottom margin.
+		/// </summary>
+		public static Grid GroupCreate(string Title, double TitleFontSize, Brush TitleColor, Brush OutlIneColor)
+		{
+			return GroupCreate(Title, TitleFontSize, TitleColor, OutlIneColor, 1, new Thickness(0, 0, 0, 5));
+		}
 
 		/// <summary>
 		/// Builds a two-row group header: a bold title in row 0 and a filled rectangle in row 1 as

@@ -65,7 +65,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 // When Error is false, Fill has left Result as a filled table, never null, so Rows
                 // can be read here without a null check.
@@ -236,7 +236,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -383,7 +383,7 @@ namespace sydetro.DB
                     int kk = 0;
                     // Result is null after an exception, so the reported row count is then 0.
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DbType, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
 
                 }
                 return fr;

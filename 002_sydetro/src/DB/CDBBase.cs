@@ -486,7 +486,7 @@ namespace sydetro.DB
                         // On failure Result was set to an empty string above. On success it holds
                         // whatever ExecuteScalar returned, which is null when the query yields no
                         // rows.
-                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
 
                         return result;
                     }

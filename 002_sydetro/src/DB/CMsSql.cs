@@ -504,7 +504,7 @@ namespace sydetro.DB
             }
             else
             {
-                string dbbackupfile = dRes.Drive.Name + dbName + ".bak";
+                string dbbackupfile = dRes.Drive.Letter + @":\" + dbName + ".bak";
                 sw.WriteLine("use " + dbName);
                 sw.WriteLine("EXECUTE master.dbo.xp_delete_file 0,N'" + dbbackupfile + "'");
                 sw.WriteLine("backup log " + dbName + " TO DISK='" + dbbackupfile + "'");

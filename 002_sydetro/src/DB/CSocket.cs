@@ -416,7 +416,7 @@ namespace sydetro.DB
         #endregion
 
         #region "Fill 명령어"
-        public FillResult Fill(CommHandler m_sock_hand, DataBaseType dbType, string Sql, Boolean FillSchema, int timeOut, Control dispCtrl)
+        public FillResult Fill(CommHandler m_sock_hand, DataBaseType dbType, string Sql, Boolean FillSchema, int timeOut, Control dispCtrl = null)
         {
             FillResult datatype = new FillResult();
             datatype.Sql = Sql;

@@ -655,13 +655,13 @@ namespace sydetro.DB
       if (trimLower.IndexOf("pk_") >= 0 && trimLower.IndexOf("위반") >= 0 && trimLower.IndexOf("중복") >= 0)
       {
         str = "데이타가 중복되어 추가 또는 수정 할 수 없습니다. \r\n(Primary Key-DB 개념적키가 위반되었습니다.)";
-        str = iasm.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Primary Key)";
+        str = iasm.Module.GetIasmResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Primary Key)";
         erType = SQLExceptionType.PK_DUP;
       }
       else if (trimLower.IndexOf("ix_") >= 0 && trimLower.IndexOf("중복") >= 0)
       {
         str = "Unique Key(물리적키,Index)가 위반되었습니다.";
-        str = iasm.Module.GetVelraniaResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Unique Key)";
+        str = iasm.Module.GetIasmResource("__IAS_0056", "자료가 중복되어 추가/수정 할 수 없습니다.") + "(Unique Key)";
         erType = SQLExceptionType.IX_DUP;
       }
       return str;

@@ -1,6 +1,4 @@
-using sydetro.ixsaFen;
 
-using sydetro.ixsaFen.Xaml;
 
 using GraphicDrawingPannelLibrary;
 

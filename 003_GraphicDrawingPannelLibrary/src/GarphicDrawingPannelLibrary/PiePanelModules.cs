@@ -1,4 +1,6 @@
 using sydetro;
+using static sydetro.iasm;
+using Convert = System.Convert;
 using ixsaFen = sydetro.ixsaFen;
 using sydetro.Type;
 using LibrarySolution;

@@ -2758,7 +2758,7 @@ namespace GarphicDrawingPannelLibrary
                 bool isSuccess = false;
                 if (e.Key == Key.Right)     //방향키 오른쪽
                 {
-                    var rightpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Right);
+                    var rightpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.RIGHT);
                     if (!isSuccess)
                     {
                         e.Handled = true;
@@ -2781,7 +2781,7 @@ namespace GarphicDrawingPannelLibrary
                 }
                 else if (e.Key == Key.Left)
                 {
-                    var leftpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Left);
+                    var leftpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.LEFT);
                     if (!isSuccess)
                     {
                         e.Handled = true;
@@ -2803,7 +2803,7 @@ namespace GarphicDrawingPannelLibrary
                 }
                 else if (e.Key == Key.Up)
                 {
-                    var uppointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Top);
+                    var uppointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.TOP);
                     if (!isSuccess)
                     {
                         e.Handled = true;
@@ -2823,7 +2823,7 @@ namespace GarphicDrawingPannelLibrary
                 }
                 else if (e.Key == Key.Down)
                 {
-                    var downpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Bottom);
+                    var downpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.BOTTOM);
                     if (!isSuccess)
                     {
                         e.Handled = true;

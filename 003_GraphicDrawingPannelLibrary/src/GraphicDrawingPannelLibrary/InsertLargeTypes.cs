@@ -9,6 +9,17 @@ namespace GraphicDrawingPannelLibrary
     {
         None,
         Shape,
-        Object
+        Object,
+        Arithmetic,
+        Basecis,
+        CoreShape,
+        Device,
+        One,
+        Parts,
+        Point,
+        Repeat,
+        SPECIAL,
+        SmartKey,
+        Standard,
     }
 }

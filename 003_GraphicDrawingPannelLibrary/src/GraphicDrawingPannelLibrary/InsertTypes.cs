@@ -15,6 +15,13 @@ namespace GraphicDrawingPannelLibrary
         Chord,
         Fan,
         RoundRect,
-        AnimationMove
+        AnimationMove,
+        Curve,
+        CurveClose,
+        Default,
+        DrawImage,
+        Drawing,
+        Fixed,
+        SIDE,
     }
 }

@@ -1,13 +1,5 @@
 using LibrarySolution;
-using LibrarySolution.Base;
-using LibrarySolution.Dialog;
-using LibrarySolution.DrawObject;
-using SmartDesignerLibrary;
-using SmartDesignerLibrary.Common.UserFunc;
-using SmartDesignerLibrary.WFLib;
-using SmartDesignerLibrary.Window;
 using sydetro;
-using sydetro.ixsaFen;
 using sydetro.Wpf;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
@@ -27,21 +19,13 @@ using Path = System.Windows.Shapes.Path;
 using WPF_Canvas = System.Windows.Controls.Canvas;
 using Color = System.Windows.Media.Color;
 using DataTable = System.Data.DataTable;
-using sydetro.Wpf.Grid;
-using sydetro.Wpf.ToolBar;
 using System.Windows.Documents;
-using SmartDesignerLibrary.WF;
 using iasm = sydetro.iasm;
-using SmartDesignerLibrary.WF.Project;
-using sydetro.Wpf.Controls;
-using sydetro.Wpf.ListDataControl;
-using sydetro.Wpf.TabContorl;
 using System.Windows.Controls.Primitives;
 using System.Xml.Linq;
 using System.IO;
 using System.Windows.Media.Media3D;
 using System.Data;
-using sydetro.Communication;
 
 namespace GraphicDrawingPannelLibrary
 {

@@ -1,9 +1,8 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Type;
 using LibrarySolution;
-using LibrarySolution.PointFunc;
-using SmartDesignerSolution;
-using Team01.icsSmartsSingleton;
+using static LibrarySolution.PointFunc;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -73,7 +72,7 @@ namespace GraphicDrawingPannelLibrary
                 // Only the top-left of the bounding box is used. For example, points (10,20) and
                 // (30,5) give TopLeft (10,5), and the shape's size is left as it is.
                 Rect rect = MathEx.Point_RectPointofRange(points);
-                item.TransMove(rect.TopLeft);
+                item.TransMove(rect.TopLeft, default(Rect), PointCalcultypes.RawPoint);
             }
 
             this.ShapeAnimationChange(Sitems);

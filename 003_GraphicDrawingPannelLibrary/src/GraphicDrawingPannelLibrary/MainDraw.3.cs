@@ -26,7 +26,11 @@ namespace GraphicDrawingPannelLibrary
             Panning,
 
             //부분 줌 모드입니다.
-            MousePartZoom
+            MousePartZoom,
+            Moving,
+            Wait,
+            ResizeObject,
+            AlginObject,
         }
         public class DragPreviewAdorner : Adorner
         {

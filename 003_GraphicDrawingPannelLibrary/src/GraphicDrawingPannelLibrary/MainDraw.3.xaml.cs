@@ -1,14 +1,10 @@
 using sydetro;
+using static sydetro.iasm;
 using sydetro.Base;
-using sydetro.global;
 using sydetro.Type;
 using sydetro.Wpf;
-using sydetro.Wpf.Extend;
 using GarphicDrawingPannelLibrary;
 using LibrarySolution;
-using LibrarySolution.Global;
-using LibrarySolution.Item;
-using LibrarySolution_Base.Forms;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -399,7 +395,7 @@ namespace GraphicDrawingPannelLibrary
                                         Point center = MathEx.Point_CenterPoint(item.ShapeExRenderSize);
                                         // The angle is measured from the rect's centre, starting
                                         // at the right and running clockwise.
-                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.ClockWise);
+                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.Clockwise);
 
                                         // NaN is passed for the angle that is not being dragged.
                                         // The start handle goes first argument, the end handle
@@ -421,7 +417,7 @@ namespace GraphicDrawingPannelLibrary
                                         ShapeEx item = SelectedObjectaLayerResizeAdorner.items[0];
                                         Point po = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
                                         Point center = MathEx.Point_CenterPoint(item.ShapeExRenderSize);
-                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.ClockWise);
+                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.Clockwise);
 
                                         if (item.EventArcAnglChange != null)
                                             item.EventArcAnglChange(Double.NaN, grade);

@@ -1,16 +1,8 @@
 using GarphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Drawing;
 using sydetro.Wpf;
-using sydetro.Wpf.Control;
-using sydetro.Wpf.Graphic;
-using sydetro.Wpf.Graphic.Geometry;
-using sydetro.Wpf.Graphic.LINECap;
 using sydetro.Wpf.Graph;
-using sydetro.Wpfgraphic;
-using sydetroControlLibrary;
 using LibrarySolution;
-using LibrarySolution.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,7 +15,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
-using WinFormTextLibrary;
 
 namespace GraphicDrawingPannelLibrary
 {

@@ -1,11 +1,9 @@
 using sydetro;
-using sydetro.Func;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
-using LibrarySolution.PointFunc;
-using SmartDesignerLibrary;
+using static LibrarySolution.PointFunc;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -376,21 +376,6 @@ namespace GraphicDrawingPannelLibrary
         }
 
         /// <summary>
-        /// An edge coordinate paired with the shape that owns it, so a docking hit can still reach
-        /// the shape to draw the guide line.
-        /// </summary>
-        public struct DockingValueInfo
-        {
-            public double Value { get; set; }
-            public ShapeEx Item { get; set; }
-
-            public DockingValueInfo(double Value, ShapeEx Item)
-            {
-                this.Value = Value;
-                this.Item = Item;
-            }
-        }
-        /// <summary>
         /// Ascending order by edge value. List.Sort is unstable, so equal edges may come out in any
         /// order.
         /// </summary>
@@ -778,7 +763,7 @@ namespace GraphicDrawingPannelLibrary
         /// An empty list is treated as deselect-all. Otherwise the caller's list becomes
         /// SelectedItem itself, not a copy, so later changes to either list affect the other.
         /// </summary>
-        public void SelectedItemFunc(List<ShapeEx> items, bool isSelect, bool isRanegView = true)
+        public void SelectedItemFunc(List<ShapeEx> items, bool isSelect = true, bool isRanegView = true)
         {
             if (items.Count == 0)
             {
@@ -1000,7 +985,7 @@ namespace GraphicDrawingPannelLibrary
                             if (isSelectedObejct)
                             {
                                 bool IsExistBack = false;
-                                foreach (var i in curitem.GroupParent.Children)
+                                foreach (ShapeEx i in curitem.GroupParent.Children)
                                 {
                                     if (i.DrawLargeType == InsertLargeTypes.Object)
                                     {
@@ -1013,7 +998,7 @@ namespace GraphicDrawingPannelLibrary
                             if (isSelectedShape)
                             {
                                 bool IsExistBack = false;
-                                foreach (var i in curitem.GroupParent.Children)
+                                foreach (ShapeEx i in curitem.GroupParent.Children)
                                 {
                                     if (i.DrawLargeType == InsertLargeTypes.Shape)
                                     {
@@ -1050,7 +1035,7 @@ namespace GraphicDrawingPannelLibrary
                         if (isSelectedObejct)
                         {
                             bool IsExistBack = false;
-                            foreach (var i in curitem.Children)
+                            foreach (ShapeEx i in curitem.Children)
                             {
                                 if (i.DrawLargeType == InsertLargeTypes.Object)
                                 {
@@ -1063,7 +1048,7 @@ namespace GraphicDrawingPannelLibrary
                         if (isSelectedShape)
                         {
                             bool IsExistBack = false;
-                            foreach (var i in curitem.Children)
+                            foreach (ShapeEx i in curitem.Children)
                             {
                                 if (i.DrawLargeType == InsertLargeTypes.Shape)
                                 {

@@ -6,11 +6,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using static LibrarySolution.PointFunc;
 using sydetro;
-using Multithread;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
 using System.Windows.Ink;
-using LibraryPaint;
 
 namespace GraphicDrawingPannelLibrary
 {
@@ -55,7 +53,7 @@ namespace GraphicDrawingPannelLibrary
         /// <param name="pt"></param>
         /// <param name="Type"></param>
         /// <returns></returns>
-        public Point MoveShapeCore(UIElement item, Point pt, Rect TotalSize, PointCalcultypes Type, ref bool isSuccess, SizeChangeTypes SizeDirect = SizeChangeTypes.Right)
+        public Point MoveShapeCore(UIElement item, Point pt, Rect TotalSize, PointCalcultypes Type, ref bool isSuccess, SizeChangeTypes SizeDirect = SizeChangeTypes.RIGHT)
         {
             // Works out a target point from the calculation mode. isSuccess is set to false only
             // when the snap calculation fails, and then the point returned is (0, 0).

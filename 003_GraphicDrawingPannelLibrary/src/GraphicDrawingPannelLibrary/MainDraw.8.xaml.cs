@@ -2,7 +2,6 @@ namespace GraphicDrawingPannelLibrary
 {
     using GarphicDrawingPannelLibrary;
     using sydetro.Wpf.Graph;
-    using sydetro.Wpf.MessageBoxEx;
     using sydetro.Wpf.Tool.UI;
     using LibrarySolution;
     using System;

@@ -13,11 +13,9 @@ using sydetro.Wpf.Graph;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
-using SmartDesignerLibrary.Drawing;
 
 namespace GraphicDrawingPannelLibrary
 {
-    using Argument;
     using sydetro.Type;
     using Type = System.Type;
     /// <summary>

@@ -11,15 +11,12 @@ using System.Windows.Shapes;
 using System.Windows.Documents.Serialization;
 using System.Windows.Media.TextFormatting;
 using sydetro;
-using sydetro.Wpf.MenuProcess;
 
 using System.Windows.Input;
 
 using LibrarySolution;
 using sydetro.Type;
 using System.Reflection;
-using GarphicDrawingPannelLibrary.Controls;
-using SmartDesignerLibrary;
 
 namespace GraphicDrawingPannelLibrary
 {

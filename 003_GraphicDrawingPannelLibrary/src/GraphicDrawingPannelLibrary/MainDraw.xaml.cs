@@ -1,15 +1,11 @@
 using GarphicDrawingPannelLibrary;
-using GraphicDrawingPannelLibrary.Control;
-using GraphicDrawingPannelLibrary.Controls;
 using sydetro;
 using sydetro.Wpf;
 using sydetro.Wpf.Extension;
 using sydetro.Wpf.MarkupExtensions;
 using sydetro.Wpf.Tool;
-using sydetro.Wpf.Winform;
 using LibrarySolution;
 using Microsoft.Win32;
-using SmartDesignerLibrary;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -160,18 +156,6 @@ namespace GraphicDrawingPannelLibrary
         public bool ResizeAdornerChange = false;
         public bool isSelectedObejct = true;
         public bool isSelectedShape = true;
-        /// <summary>
-        /// Current drag interaction. Only one mode is active at a time, and it returns to Normal
-        /// when no drag is in progress.
-        /// </summary>
-        private enum MouseDragModes
-        {
-            Normal,
-            Moving,
-            Wait,
-            ResizeObject,
-            AlginObject,
-        };
         private MouseDragModes _MouseDragMode = MouseDragModes.Normal;
         #endregion
         #region 기능 변수

@@ -9,6 +9,7 @@ namespace GraphicDrawingPannelLibrary
         None,
         Plus,
         Minus,
-        Snap
+        Snap,
+        MouseMove,
     }
 }

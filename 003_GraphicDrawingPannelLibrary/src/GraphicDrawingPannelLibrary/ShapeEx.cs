@@ -381,7 +381,7 @@ namespace GraphicDrawingPannelLibrary
 
             // A part-library fill replaces the normal fill object with a drawing built from the
             // stored part shapes. It is looked up through project tags keyed by the image key.
-            if (Back.FillMode == FillMode.PartLibrary)
+            if (Back.FillMode == FillMode.PartsLibrary)
             {
                 FillObject = null;
                 // Pattern library 의 파일명에 대한 KEY값 꺼내오기
@@ -442,7 +442,7 @@ namespace GraphicDrawingPannelLibrary
 
             DrawingGroup DG = null;
 
-            if (Back.FillMode == FillMode.PartLibrary)
+            if (Back.FillMode == FillMode.PartsLibrary)
             {
                 FillObject = null;
                 // Pattern library 의 파일명에 대한 KEY값 꺼내오기
@@ -2406,28 +2406,28 @@ namespace GraphicDrawingPannelLibrary
             // Example: width 100 with pt 30 on Left gives 70; pt 120 is ignored.
             switch (Types)
             {
-                case LibrarySolution.PointFunc.SizeChangeTypes.Left:
+                case LibrarySolution.PointFunc.SizeChangeTypes.LEFT:
                     {
                         double Data = TotalSize.Width - pt;
                         if (Data > 0)
                             this.Width = TotalSize.Width - pt;
                     }
                     break;
-                case LibrarySolution.PointFunc.SizeChangeTypes.Top:
+                case LibrarySolution.PointFunc.SizeChangeTypes.TOP:
                     {
                         double Data = TotalSize.Height - pt;
                         if (Data > 0)
                             this.Height = TotalSize.Height - pt;
                     }
                     break;
-                case LibrarySolution.PointFunc.SizeChangeTypes.Bottom:
+                case LibrarySolution.PointFunc.SizeChangeTypes.BOTTOM:
                     {
                         double Data = TotalSize.Bottom + pt;
                         if (Data <= Frmmain.ScreenSize.Height)
                             this.Height = TotalSize.Height + pt;
                     }
                     break;
-                case LibrarySolution.PointFunc.SizeChangeTypes.Right:
+                case LibrarySolution.PointFunc.SizeChangeTypes.RIGHT:
                     {
                         double Data = TotalSize.Right + pt;
                         if (Data <= Frmmain.ScreenSize.Width)
@@ -2441,7 +2441,7 @@ namespace GraphicDrawingPannelLibrary
 
             // Keeps the aspect by adding the same pt to both width and height. Both limits must
             // pass or nothing changes. Example: 100x50 with pt 10 on Right gives 110x60.
-            if (Types == LibrarySolution.PointFunc.SizeChangeTypes.Right || Types == LibrarySolution.PointFunc.SizeChangeTypes.Bottom)
+            if (Types == LibrarySolution.PointFunc.SizeChangeTypes.RIGHT || Types == LibrarySolution.PointFunc.SizeChangeTypes.BOTTOM)
             {
                 double DataWidth = TotalSize.Right + pt;
                 double DataHeight = TotalSize.Bottom + pt;

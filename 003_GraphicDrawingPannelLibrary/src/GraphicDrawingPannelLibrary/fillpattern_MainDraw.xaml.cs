@@ -14,7 +14,7 @@ using sydetro;
 using LibrarySolution;
 using Microsoft.Win32;
 using PrintDialog = System.Windows.Controls.PrintDialog;
-using Module = sydetro.iasm.Module;
+using static sydetro.iasm;
 
 using System.Security;
 

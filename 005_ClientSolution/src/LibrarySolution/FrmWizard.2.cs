@@ -187,7 +187,7 @@ namespace LibrarySolution
             {
                 // The App ID is required only for the Yahoo map; trimming means an entry of only
                 // spaces counts as missing.
-                if (DefMapConf.Company == MapCompany.YAHOO)
+                if (DefMapConf.Company == MapCompany.Yahoo)
                 {
                     if (AppID.Text.ToTrim() == "")
                     {

@@ -346,6 +346,27 @@ namespace sydetro.Properties {
             }
         }
         
+        public static System.Drawing.Bitmap btn_title {
+            get {
+                object obj = ResourceManager.GetObject("btn_title", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap btn_close {
+            get {
+                object obj = ResourceManager.GetObject("btn_close", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap btn_attach {
+            get {
+                object obj = ResourceManager.GetObject("btn_attach", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         public static System.Drawing.Bitmap icon_print {
             get {
                 object obj = ResourceManager.GetObject("icon_print", resourceCulture);

@@ -66,7 +66,7 @@ namespace sydetro.Type
             // After the first call, later calls with different text do not change the description
             // item shown on the button.
             if (descItem != null) return;
-            descItem = Convert.AddButtonTopDesc(AddedButton, DescText, Line2, imgIcon, MaxMenuWidth);
+            descItem = iasm.Convert.AddButtonTopDesc(AddedButton, DescText, Line2, imgIcon, MaxMenuWidth);
         }
         /// <summary>
         /// Holds the item made by the first AddButtonTopDesc call, and marks that it has already

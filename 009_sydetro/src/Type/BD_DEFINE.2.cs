@@ -1009,7 +1009,7 @@ namespace sydetro.Type
             int mLimit = 0;
 
             // Any value that is not numeric is rated 0, which means Normal.
-            if (!Identify.IsNumber(data)) return mLimit;
+            if (!iasm.Identify.IsNumber(data)) return mLimit;
 
             double mdata = data.ToDouble();
 

@@ -1086,7 +1086,7 @@ namespace sydetro.Type
                 bool draw = true;
                 if (draw)
                 {
-                    ScriptResult calc = ScriptEngine.MathCalculator(false, sl, CData.ScriptInfo, iasmdll, CheckData.DrawData
+                    ScriptResult calc = ScriptEngine.MathCalculator(false, sl, CData.ScriptInfo, iasmdll, new object[] { CheckData.DrawData }
                         , ScriptDataType, DataFunctions, UpdateScriptData);
                     if (calc.isSuccess)
                     {

@@ -423,7 +423,7 @@ namespace sydetro.Type
                 }
                 sw.Write(sc.ToString().RemoveRight("|") + s);
                 sw.Write(setting.DataType.ToString() + s);
-                sw.Write(ExtensionObject.ToBool(setting.isVirtual).ToYesNoString("1") + s);
+                sw.Write(ExtensionObject.ToBool(setting.isVirtual).ToYesNoString("1", "0") + s);
                 // Table names are derived from the current time on every call, so the same setting
                 // may export different names at different moments, and each of the six calls reads
                 // the clock separately.
@@ -642,7 +642,7 @@ namespace sydetro.Type
                     if (uValue == null) uValue = "";
                     string k15 = uValue.ToString(); 
                    
-                    bb.Add(k15, check:true);
+                    bb.Add(k15, addintLength: true);
                     
                     break;
                 case PointDataType.d61850_Unicode255:
@@ -652,7 +652,7 @@ namespace sydetro.Type
                     byte[] k15b = System.Text.Encoding.Default.GetBytes(k15a);
                     byte[] k15c = System.Text.Encoding.Convert(System.Text.Encoding.UTF8, System.Text.Encoding.Unicode, k15b);
                     string k15d = System.Text.Encoding.Unicode.GetString(k15c);
-                    bb.Add(k15d,check:true);
+                    bb.Add(k15d,addintLength: true);
                     break;
                 case PointDataType.d61850_Quality:
                     bb.Add(new byte[] { 0x01, 0x02 });
@@ -869,7 +869,7 @@ namespace sydetro.Type
                     }
                     bb.Add(kc1.Length);
                     // Strings are added with check enabled, the same as the single-string case.
-                    bb.Add(kc1, check: true);
+                    bb.Add(kc1, addintLength: true);
                     break;
                 // The header is the column count, taken from the first row (0 when there are no
                 // rows), followed by the row count. The rows carry no length of their own, so
@@ -986,7 +986,7 @@ namespace sydetro.Type
                     for (int i = 0; i < kc19.Count; i++)
                     {
                         string[] kc21 = kc19[i];
-                        bb.Add(kc21,check:false);
+                        bb.Add(kc21,addintLength: false);
                     }
                     break;
                 // The raw bytes are written with an int length prefix; a null value throws on the

@@ -16,7 +16,15 @@ namespace sydetro.Type
         InEdit,
         Preview,
         DragPreview,
-        SettingPreview
+        SettingPreview,
+        BDDesignSettinMode,
+        Design,
+        Edit,
+        PRV_THUMBNAIL,
+        PlanView,
+        Thumbnail,
+        Thumbnailview,
+        View
     }
 
     public enum AngleStart
@@ -24,25 +32,58 @@ namespace sydetro.Type
         Left,
         Top,
         Right,
-        Bottom
+        Bottom,
+        AbsoluteAngle,
+        Clockwise_Up,
+        E,
+        Horizon_Engineering,
+        In_bottom,
+        In_leftMiddle,
+        In_rightMiddle,
+        In_top,
+        Inverse,
+        N,
+        S,
+        South,
+        Start90,
+        T00,
+        T180,
+        T90,
+        ThreeOClock_0,
+        W,
+        Zero,
+        inRight
     }
 
     public enum AngleCourse
     {
         Clockwise,
-        CounterClockwise
+        CounterClockwise,
+        Clock,
+        Clockwise_1,
+        Left,
+        Right
     }
 
     public enum BD_AxisScaleTypes
     {
         Auto,
-        Manual
+        Manual,
+        Automatic,
+        Fix,
+        Set,
+        User,
+        사용자정의,
+        시스템설정
     }
 
     public enum BD_CursorMoveTypes
     {
         Auto,
-        Manual
+        Manual,
+        CursorEnable_Move,
+        CursorEnable_NOMove,
+        Draw
     }
 
     public enum BDDEF
@@ -55,26 +96,41 @@ namespace sydetro.Type
     public enum BD_DataGetInfo_SearchType
     {
         Object,
-        PointorRange
+        PointorRange,
+        None,
+        SubItem
     }
 
     public enum BD_DataGetInfoTypes
     {
         OneNumberData,
         OneNumberArrayData,
-        MultiNumberData
+        MultiNumberData,
+        AllItem,
+        Scale,
+        Warning
     }
 
     public enum BD_CharDataType
     {
         StaticData,
-        ResourseID
+        ResourseID,
+        MultiLanguage,
+        Static,
+        Type,
+        User,
+        VectorFont
     }
 
     public enum BD_Chart3DTypes
     {
         Cascade,
-        Waterfall
+        Waterfall,
+        Sphere,
+        Tetris,
+        Time,
+        Torus,
+        Water
     }
 
     public enum BD_COMMDATATYPE
@@ -103,7 +159,12 @@ namespace sydetro.Type
     public enum BD_BarDirect
     {
         Hori,
-        Verti
+        Verti,
+        BOTTOM,
+        Horizontal,
+        Right,
+        Up,
+        Vertical
     }
 
     public enum BD_BarVerti
@@ -127,13 +188,19 @@ namespace sydetro.Type
     public enum BD_AniRotateDiect
     {
         Clockwise,
-        CountClockwise
+        CountClockwise,
+        Left,
+        Right
     }
 
     public enum BD_ChartsDataTypes
     {
         Direct,
-        FFT
+        FFT,
+        FFTValue,
+        PointData,
+        Spectrum,
+        XY
     }
 
     public enum BDSearchTypes
@@ -143,7 +210,10 @@ namespace sydetro.Type
         History,
         QuerryData,
         NewestData,
-        CollectionTime
+        CollectionTime,
+        None,
+        TimeStampPoint,
+        TimeStampRange
     }
 
     public enum BDDBFieldType

@@ -33,13 +33,17 @@ namespace sydetro.Type
         Left = 1,
         Right = 2,
         Top = 3,
-        Bottom = 4
+        Bottom = 4,
+        HeightShrink = 5,
+        WidthShrink = 6
     }
 
     public enum SplitterRBAddDirection
     {
         LeftTop = 1,
-        RightBottom = 2
+        RightBottom = 2,
+        Default = 3,
+        ShrinkSplitter = 4
     }
 
     public enum TabAnimationType
@@ -47,7 +51,9 @@ namespace sydetro.Type
         None = 0,
         Scale = 1,
         Angle = 2,
-        MouseOver = 3
+        MouseOver = 3,
+        ScaleClick = 4,
+        ScaleMouseOver = 5
     }
 
     public enum TabClickPos
@@ -55,7 +61,10 @@ namespace sydetro.Type
         Left = 0,
         Center = 1,
         Right = 2,
-        None = 3
+        None = 3,
+        Null = 4,
+        Remove = 5,
+        X = 6
     }
 
     public enum TabMode
@@ -77,7 +86,9 @@ namespace sydetro.Type
     {
         None = 0,
         Single = 1,
-        Inset = 2
+        Inset = 2,
+        List = 3,
+        Table = 4
     }
 
     /// <summary>
@@ -88,7 +99,9 @@ namespace sydetro.Type
     {
         Center = 0,
         Left = 1,
-        Right = 2
+        Right = 2,
+        LeftOrTop = 3,
+        RightOrBottom = 4
     }
 
     public enum TextDirection : short
@@ -134,7 +147,11 @@ namespace sydetro.Type
         Always = 14,
         Second = 15,
         Second10 = 16,
-        Second30 = 17
+        Second30 = 17,
+        Date = 18,
+        Quarter = 19,
+        Time = 20,
+        YearMonth = 21
     }
 
     public enum TimerMode
@@ -182,7 +199,9 @@ namespace sydetro.Type
     public enum ValueDataTypes
     {
         Point_Data = 0,
-        Point_Time = 1
+        Point_Time = 1,
+        X_axisData = 2,
+        X_axisDateTime = 3
     }
 
     public enum ValueFieldType

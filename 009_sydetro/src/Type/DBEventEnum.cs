@@ -57,6 +57,8 @@ namespace sydetro.Type
         /// that number.
         /// </summary>
         [ProtoBuf.ProtoEnum]
-        NumberKeyValue = 14
+        NumberKeyValue = 14,
+        None = 15,
+        ValueChange = 16
     }
 }

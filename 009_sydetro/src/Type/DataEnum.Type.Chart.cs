@@ -7,6 +7,7 @@ namespace sydetro.Type
         Sampleing = 0,
         Index = 1,
         Time = 2,
+        Sample = 3
     }
 
     /// <summary>
@@ -37,6 +38,8 @@ namespace sydetro.Type
     {
         Number = 0,
         DateTime = 1,
+        Date = 2,
+        Value = 3
     }
 
     [Serializable]
@@ -65,6 +68,7 @@ namespace sydetro.Type
     {
         TOP1_GroupSQL = 0,
         TOP1_UnionSQL = 1,
+        TopByDate = 2
     }
 
     public enum YSumCommand

@@ -38,5 +38,8 @@ namespace sydetro.Type
         PWD = 4,
         SetupManager = 5,
         Location = 6,
+        DBLogin = 7,
+        MapSetup = 8,
+        SvrPWD = 9
     }
 }

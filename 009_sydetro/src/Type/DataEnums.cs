@@ -25,7 +25,8 @@ namespace sydetro.Type {
     }
     public enum DataFieldSourceType {
         Normal = 0,
-        SubDataManage = 1
+        SubDataManage = 1,
+        Virtual = 2
     }
     /// <summary>
     /// Serializable, so a stored value is read back by its number. Renumbering a member changes how
@@ -49,10 +50,48 @@ namespace sydetro.Type {
         List_OneDataMode = 14,
         List_NewColDataMode = 15,
         List_NewRowMode = 16,
+        CALENDARLIST = 17,
+        Calendar = 18,
+        CalendarMonthMode = 19,
+        CalendarRangeMode = 20,
+        CalendarUpDown = 21,
+        DLV_CALENDAR = 22,
+        DLV_CAL_ITEM = 23,
+        DLV_LIST_NEW_CPlus = 24,
+        DLV_LIST_NEW_CPlus_JUSO_ADDR = 25,
+        DLV_LIST_NEW_MERGE = 26,
+        DLV_LIST_NEW_NORMAL = 27,
+        DLV_LIST_NEW_RIGHT_CPLUS = 28,
+        DLV_LIST_NEW_RIGHT_MERGE = 29,
+        DLV_LIST_NEW_RIGHT_NORMAL = 30,
+        DLV_LIST_NORMAL = 31,
+        DataListColumn = 32,
+        List = 33,
+        List2 = 34,
+        List3 = 35,
+        List_multiline = 36,
+        List_newline = 37,
+        OnlyView = 38,
+        User2 = 39,
+        User3 = 40,
+        User4 = 41,
+        User5 = 42,
+        User6 = 43,
+        User7 = 44,
+        User8 = 45,
+        WBS = 46,
+        calander = 47,
+        calander_cd = 48,
+        calander_grp = 49,
+        calander_multiline = 50
     }
     public enum DataListViewerPrintMode {
         ScreenPrint = 1,
         DataGridViewPrint = 2,
+        GRIDVIEW = 3,
+        IMAGEFILE = 4,
+        None = 5,
+        Only_Page = 6
     }
 
     [Serializable]
@@ -60,6 +99,9 @@ namespace sydetro.Type {
         Board = 1,
         Calendar = 2,
         DataManage = 3,
+        DVS_BASIC = 4,
+        DVS_CAL = 5,
+        DVS_DBLIST = 6
     }
 
     /// <summary>
@@ -75,10 +117,21 @@ namespace sydetro.Type {
         분기별 = 5,
         반기별 = 6,
         년별 = 7,
+        CellBase = 8,
+        Day = 9,
+        GlobalSingle = 10,
+        HalfYear = 11,
+        Month = 12,
+        NONE = 13,
+        Quarter = 14,
+        Week = 15,
+        WithData = 16,
+        Year = 17
     }
     public enum DataManage_SetMode {
         세트불가 = 0,
         세트가능 = 1,
+        MergeAvailable = 2
     }
     public enum DataPMode_ELCMS {
         전체 = 0,
@@ -106,7 +159,9 @@ namespace sydetro.Type {
         [ProtoBuf.ProtoEnum]
         OnePointData = 0,
         [ProtoBuf.ProtoEnum]
-        GroupData = 1
+        GroupData = 1,
+        DataByte = 2,
+        DataOne = 3
     }
     /// <summary>
     /// SQLSingleSearch is 6 while the members around it are numbered 1 to 4. The numbers, not the
@@ -131,5 +186,20 @@ namespace sydetro.Type {
         Case2 = 2,
         Password = 3,
         StringListTransferDB = 4,
+        CheckList = 5,
+        CodeTransfer = 6,
+        ComboBox = 7,
+        DATA_TRANS_CASE2 = 8,
+        DATA_TRANS_LSTRING = 9,
+        DATA_TRANS_NEWTABLE = 10,
+        DATA_TRANS_PASSWORD = 11,
+        DataTable = 12,
+        Enum = 13,
+        EnumTransfer = 14,
+        NullReplace = 15,
+        StringArray = 16,
+        StringList = 17,
+        StringListTable = 18,
+        VaildTransfer = 19
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace sydetro.Type
 {
@@ -7,6 +8,10 @@ namespace sydetro.Type
     /// </summary>
     public class OrderData
     {
+        public string Field = "";
+        public string DisplayName = "";
+        public OrderDirection Direction = OrderDirection.Asc;
+        public bool ApplyInit = false;
     }
 
     /// <summary>
@@ -14,6 +19,9 @@ namespace sydetro.Type
     /// </summary>
     public class SearchData
     {
+        public string Field = "";
+        public string DisplayName = "";
+        public bool Checked = false;
     }
 
     /// <summary>
@@ -21,5 +29,25 @@ namespace sydetro.Type
     /// </summary>
     public class FilterData
     {
+        public string Field = "";
+        public string DisplayName = "";
+        public int CmbWidth = 0;
+        public bool isFromDB = false;
+        public List<NameValue> Datas = new List<NameValue>();
+        public string FilteredValue = "";
+        public FilterTypeName FilterType;
+        public InputMode DateMode;
+        public bool isLike = false;
+        public string LikeLeft = "";
+        public string LikeRight = "";
+        public bool isDynamic = false;
+        public string DynamicSQL = "";
+        public string DynamicDisplayField = "";
+        public string DynamicValueField = "";
+        /// <summary>
+        /// Not saved with the setting (XmlSerializer).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public System.Drawing.Image FilterImage = null;
     }
 }

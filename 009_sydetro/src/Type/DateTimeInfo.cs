@@ -8,6 +8,10 @@ namespace sydetro.Type {
         DisplayDate = 2,
         DisplayYearMonth = 3,
         DisplayMonthDay = 4,
+        DateDate = 5,
+        MonthDay = 6,
+        YMD = 7,
+        YearMonth = 8
     }
     /// <summary>
     /// The numbers do not follow the declaration order. OneHourSelect is 8 and MultiHourSelect is
@@ -32,6 +36,28 @@ namespace sydetro.Type {
         LastDataCount = 98,
         AllPeriod = 99,
         NonePeriod = 100,
+        All = 101,
+        DateRange = 102,
+        DateToDate = 103,
+        FromRange = 104,
+        LastNData = 105,
+        MultiDay = 106,
+        MultiHour = 107,
+        MultiMonth = 108,
+        MultiYear = 109,
+        OnYear = 110,
+        OneDay = 111,
+        OneHour = 112,
+        OneMonth = 113,
+        OneWeek = 114,
+        PrevDay = 115,
+        PrevHour = 116,
+        PrevMonth = 117,
+        PrevYear = 118,
+        Range = 119,
+        TimeAgo_85 = 120,
+        TimeAgo_95 = 121,
+        TodayRange = 122
     }
     /// <summary>
     /// Result only holds a parsed date when isValid is true. A default instance has isValid false

@@ -17,6 +17,8 @@ namespace sydetro.Type {
         AreaItem = 1,
         GridItem = 2,
         AfterFullArea = 3,
+        Control = 4,
+        Paint = 5
     }
     public enum DrawingObjectMode {
         BD_Data = 0,
@@ -59,6 +61,15 @@ namespace sydetro.Type {
 
     public enum EllipseDirection {
         Counterclockwise = 0,
-        Clockwise = 1
+        Clockwise = 1,
+        Big = 2,
+        CCW = 3,
+        CW = 4,
+        Clock = 5,
+        CounterClock = 6,
+        In = 7,
+        Out = 8,
+        Up = 9,
+        시계방향 = 10
     }
 }

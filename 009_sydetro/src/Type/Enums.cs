@@ -23,7 +23,14 @@ namespace sydetro.Type
         Pc = 2,
 
         [ProtoEnum]
-        RealTimeMax = 3
+        RealTimeMax = 3,
+        CreateTime = 4,
+        Cursor = 5,
+        DateTime = 6,
+        PLC쓰기 = 7,
+        PLC읽기 = 8,
+        ScreenKey = 9,
+        현재시간 = 10
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -35,7 +42,8 @@ namespace sydetro.Type
         Date = 2,
 
         [ProtoEnum]
-        Time = 3
+        Time = 3,
+        TIM = 4
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -80,6 +88,8 @@ namespace sydetro.Type
         Unknown = 0,
         ClientPGM = 1,
         STClient = 2,
+        BIGDATA = 3,
+        Server = 4
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -105,7 +115,10 @@ namespace sydetro.Type
         Bartlett = 6,
 
         [ProtoEnum]
-        Blackman = 7
+        Blackman = 7,
+        Hann = 8,
+        Rectangle = 9,
+        Triangle = 10
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -116,7 +129,9 @@ namespace sydetro.Type
         HZ = 1,
 
         [ProtoEnum]
-        Degree = 2
+        Degree = 2,
+        Freq = 3,
+        RPM = 4
     }
     /// <summary>
     /// The gaps between 0, 20 and 30 leave room for new modes. Stored or compared values must use
@@ -151,7 +166,16 @@ namespace sydetro.Type
         Pattern,
 
         [ProtoEnum]
-        Image
+        Image,
+        Color,
+        FixedGradationFill,
+        Gradient,
+        LocalFile,
+        NodeBackgroundImage,
+        Solid,
+        SolidFill,
+        图像,
+        无
     }
     /// <summary>
     /// Members count from 0 in written order, so Key is 0 and is also the default value.
@@ -160,7 +184,9 @@ namespace sydetro.Type
     {
         Key,
         Script, // 스크립트로만 찾는다는것, 다른 키찾기는 추가 되어도 계속 지원된다 
-        Rule    // 룰 식으로 찾는다는것, 다른 키찾기는 추가 되어도 계속 지원된다 
+        Rule, // 룰 식으로 찾는다는것, 다른 키찾기는 추가 되어도 계속 지원된다 
+        None,
+        Warning
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -185,7 +211,8 @@ namespace sydetro.Type
         Center = 2,
 
         [ProtoEnum]
-        Right = 3
+        Right = 3,
+        Align_Center = 4
     }
     public enum BD_HEADERTYPE
     {
@@ -382,7 +409,14 @@ namespace sydetro.Type
     {
         None ,
         Shape ,
-        Object 
+        Object,
+        Component,
+        DynamicInsert,
+        Graphics,
+        Group,
+        Mold,
+        Target_Default,
+        file
 
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -393,7 +427,9 @@ namespace sydetro.Type
         Recent = 1,
 
         [ProtoEnum]
-        History = 2
+        History = 2,
+        HistoryType = 3,
+        RealTimeType = 4
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -403,7 +439,16 @@ namespace sydetro.Type
         One = 1,
 
         [ProtoEnum]
-        Group = 2
+        Group = 2,
+        DB = 3,
+        FreeInput = 4,
+        InputBit = 5,
+        Key = 6,
+        RealType = 7,
+        SUBGROUP = 8,
+        SubKey = 9,
+        Word = 10,
+        target = 11
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -431,7 +476,8 @@ namespace sydetro.Type
         LongPD = 7,
 
         [ProtoEnum]
-        LongPDD = 8
+        LongPDD = 8,
+        Dash = 9
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -459,7 +505,8 @@ namespace sydetro.Type
         Arrow5 = 7,
 
         [ProtoEnum]
-        Arrow6 = 8
+        Arrow6 = 8,
+        TriangleArrows = 9
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -469,7 +516,11 @@ namespace sydetro.Type
         Normal = 1,
 
         [ProtoEnum]
-        Exponential = 2
+        Exponential = 2,
+        Exp = 3,
+        ExpType = 4,
+        NUMERIC = 5,
+        ZeroComaEnd = 6
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]
@@ -507,7 +558,15 @@ namespace sydetro.Type
         ManagerPGM,
 
         [ProtoEnum]
-        Editor
+        Editor,
+        Develop,
+        LineServer,
+        Postmang,
+        Prepack,
+        Publich,
+        Regular,
+        Remote,
+        WatchPgm
 
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -525,7 +584,11 @@ namespace sydetro.Type
         Quarter = 3,
 
         [ProtoEnum]
-        QuarterThree = 4
+        QuarterThree = 4,
+        Circle = 5,
+        Donut = 6,
+        Rect = 7,
+        Square = 8
 
         
 
@@ -556,7 +619,21 @@ namespace sydetro.Type
         Bottom = 7,
 
         [ProtoEnum]
-        BottomLeft = 8
+        BottomLeft = 8,
+        Circle_11 = 9,
+        Circle_2 = 10,
+        Circle_8 = 11,
+        Circle_9 = 12,
+        Rect_10 = 13,
+        Rect_11 = 14,
+        Rect_12 = 15,
+        Rect_2 = 16,
+        Rect_4 = 17,
+        Rect_6 = 18,
+        Rect_8 = 19,
+        Rect_9 = 20,
+        Square_8 = 21,
+        Square_9 = 22
 
     }
 
@@ -580,7 +657,8 @@ namespace sydetro.Type
         Month = 5,
 
         [ProtoEnum]
-        Year = 6
+        Year = 6,
+        Point = 7
     }
 
 
@@ -615,7 +693,10 @@ namespace sydetro.Type
         Auto = 1,
 
         [ProtoEnum]
-        Custom = 2
+        Custom = 2,
+        Default = 3,
+        FirstValue = 4,
+        Manual = 5
     }
 
     /// <summary>
@@ -637,7 +718,11 @@ namespace sydetro.Type
         None = 1,
 
         [ProtoEnum]
-        MultiPage = 2
+        MultiPage = 2,
+        Non = 3,
+        Single = 4,
+        TopMenu = 5,
+        Used = 6
     }
     /// <summary>
     /// Unknown is 0, so a screen whose type was never set reads as Unknown rather than as one of
@@ -655,7 +740,14 @@ namespace sydetro.Type
         BaseScreen = 1,
 
         [ProtoEnum]
-        WindowScreen = 2
+        WindowScreen = 2,
+        BASE = 3,
+        Drawing = 4,
+        None = 5,
+        Screen = 6,
+        SelectCategory = 7,
+        Windows = 8,
+        normalWindow = 9
     }
 
     /// <summary>
@@ -679,7 +771,16 @@ namespace sydetro.Type
         Lua,
 
         [ProtoEnum]
-        Calculator
+        Calculator,
+        Bool,
+        Double,
+        FormulasAll,
+        JScript,
+        MathCalculator_CSharpNet,
+        MathCalculator_Csharp_NLua,
+        MathCalculator_Javascript,
+        Null,
+        String
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -703,13 +804,24 @@ namespace sydetro.Type
         ScreenMove = 2,
 
         [ProtoEnum]
-        ImageSlider = 3
+        ImageSlider = 3,
+        C_Wizard = 4,
+        CurrentScreencontrol = 5,
+        I_Key = 6,
+        ImageSliderKeycontrol = 7,
+        ImageSliderSwitch = 8,
+        MultiPageSwitch = 9,
+        ScreenMoveKeycontrol = 10
     }
 
     public enum BD_SyncChangedItem
     {
         Changed_DBSaveSetting = 1,
         Changed_SendDataSetting = 2,
+        ALL = 3,
+        Add = 4,
+        SendSetting = 5,
+        Setting = 6
     }
     /// <summary>
     /// EventLog is 0 and each later member is one higher. New log types go at the end.
@@ -735,7 +847,9 @@ namespace sydetro.Type
     public enum BD_SystemWindow { 
         
         SelectKeyWin = 0,
-        ListViewer = 1
+        ListViewer = 1,
+        FRMBDKEYSELECT = 2,
+        KeySelect = 3
 
     }
     
@@ -767,7 +881,10 @@ namespace sydetro.Type
         History = 0,
         DA_Compress = 11,
         Recent_Compress = 12,
-        History_Compress = 10
+        History_Compress = 10,
+        MAP = 13,
+        SUMMARY = 14,
+        WORKINGMAP = 15
 
 
 
@@ -784,7 +901,9 @@ namespace sydetro.Type
         Middle = 2,
 
         [ProtoEnum]
-        Bottom = 3
+        Bottom = 3,
+        Align_Center = 4,
+        Center = 5
     }
 
 
@@ -795,7 +914,14 @@ namespace sydetro.Type
         SyncData = 1,
 
         [ProtoEnum]
-        ASyncData = 2
+        ASyncData = 2,
+        Async = 3,
+        FloatData = 4,
+        Freq = 5,
+        Linear = 6,
+        Ln = 7,
+        Time = 8,
+        X = 9
 
     }
 
@@ -835,6 +961,7 @@ namespace sydetro.Type
         ApplicationTitle = 7,
         StatusBarProgress = 8,
         StatusBarProgressMax = 9,
+        Unknow = 10
 
     }
     /// <summary>
@@ -941,24 +1068,25 @@ namespace sydetro.Type
    
     public enum Calculator_trigModes
     {
-        STANDARD, HYPERBOLIC, ARC
+        Standard, HYPERBOLIC, ARC, ArcFunctions, HypFunctions
 
     }
     public enum Calculator_units
     {
-        RADIANS, DEGREES, GRADIANS
+        RADIANS, DEGREES, GRADIANS, Degree, Grad, Radian
 
     }
 
-    public enum CalendarGridDataMode { OneDay = 1, OneMonthManual =2, OneMonthAuto =3 };
-    public enum CalendarItemMoreMode {Normal = 1, UpdateDate = 2};
+    public enum CalendarGridDataMode { OneDay = 1, OneMonthManual =2, OneMonthAuto =3, DB = 4, DayRecordMode = 5, MonthMode = 6 };
+    public enum CalendarItemMoreMode {Normal = 1, UpdateDate = 2, DataChange = 3, Edit = 4, EditOnly = 5 };
     public enum CalendarShowMode { BoardListMode = 1, CalGridViewMode =2};
-    public enum CameraZoomTypes {Top,Center}
+    public enum CameraZoomTypes {Top,Center, FixMinSizeZoom, Width, WidthHeight }
     public enum ChangedCheckLevel
     {
         OnlyChanged = 0,
         AllChangedAndHistory = 1,
-        NoCheck =2
+        NoCheck =2,
+        None = 3
     }
     public enum ChartConfigGRAPH
     {
@@ -971,7 +1099,9 @@ namespace sydetro.Type
     {
         SocketServer =0 ,
         DataBaseDirect = 1,
-        SocketLinkProgram = 2
+        SocketLinkProgram = 2,
+        DBSource = 3,
+        MemoryTable = 4
     }
 
     public enum ChartTypeEnum
@@ -980,7 +1110,11 @@ namespace sydetro.Type
         XTimeLineChart = 1 ,
       
         XFieldMergeChart = 5 ,
-        XFieldTopChart = 6
+        XFieldTopChart = 6,
+        Area = 7,
+        CarlendarHeatmap = 8,
+        Column = 9,
+        HeatMap = 10
     }
 
     /// <summary>
@@ -1001,7 +1135,9 @@ namespace sydetro.Type
     public enum ClickType 
     {
         Click = 1,
-        DoubleClick = 2
+        DoubleClick = 2,
+        DblClick = 3,
+        SingleClick = 4
     }
 
     public enum ClientConnectMode
@@ -1010,7 +1146,17 @@ namespace sydetro.Type
         NormalConnect =1,
         MainAfterConnect = 2,
         MultiConnect = 3,
-        ManualConnect = 4
+        ManualConnect = 4,
+        Auto = 5,
+        ClientOnly = 6,
+        DEFAULT = 7,
+        LocalClient = 8,
+        LocalServer = 9,
+        Manual = 10,
+        Multi = 11,
+        MultiClient = 12,
+        Single = 13,
+        User = 14
     }
     public enum ClientUserStatus
     {
@@ -1050,20 +1196,31 @@ namespace sydetro.Type
         TcpIP = 1,
         Usb = 2,
         UsbHid = 3,
-        UDP =4
+        UDP =4,
+        Ethernet = 5,
+        SERIALCOMM = 6,
+        TCPCOMM = 7,
+        UDPCOMM = 8,
+        USBCOMM = 9
     }
 
     public enum CommWorkMode
     {
         FullMode = 0,
         SW_to_HW = 1,
-        HW_to_SW = 2
+        HW_to_SW = 2,
+        Desinger = 3,
+        EditorSet = 4,
+        SW = 5,
+        Send = 6,
+        Single = 7,
+        ToFile = 8
     }
 
     [Serializable]
     public enum CommanderType
     {
-        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6
+        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6, IUD = 7, None = 8
 
     }
 
@@ -1118,6 +1275,10 @@ namespace sydetro.Type
         DataSelectVertiY=1,
         MouseXY = 2,
         DataXY=3,
+        Hori = 4,
+        Verti = 5,
+        XYArea = 6,
+        XYCross = 7
         
     }
     
@@ -1163,10 +1324,10 @@ namespace sydetro.Type
         public int tCnt;
 
     }
-    public enum DBAlphaMode { NoUse = 0, EnglishOnly = 1, KoreanOnly =2, HangulAndEnglish =3 }
+    public enum DBAlphaMode { NoUse = 0, EnglishOnly = 1, KoreanOnly =2, HangulAndEnglish =3, Alphabet = 4, AlphabetKor = 5, Ini_Alphabet_Kor = 6, None = 7 }
 
 
-    public enum DBDataChanged { AddNew = 1 , Edit = 2, Delete = 3, Copy = 4};
+    public enum DBDataChanged { AddNew = 1 , Edit = 2, Delete = 3, Copy = 4, Add = 5, Modify = 6 };
 
     public enum DBWriteInit
     {
@@ -1180,9 +1341,25 @@ namespace sydetro.Type
         Edit =2 , 
         View =3,
         Delete=4 , 
-        Copy =5
+        Copy =5,
+        Add = 6,
+        EditBulk = 7,
+        Insert = 8,
+        MODIFY = 9,
+        NEW = 10,
+        PosInsert = 11,
+        RECOPY = 12,
+        Read = 13,
+        ReadOnly = 14,
+        SELECT = 15,
+        Update = 16,
+        ViewOnly = 17,
+        md_DELETE = 18,
+        md_EDIT = 19,
+        md_NEW = 20,
+        md_VIEW = 21
     }
-    public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21}
+    public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21, Db_usaMSSQL = 22, MariaMySql = 23, SQLLite3 = 24, TimeTen = 25, Undefined = 26, ePostgreSql = 27 }
 
     /// <summary>
     /// NoCompress is 0, so data with no setting is treated as uncompressed.

@@ -13,6 +13,24 @@ namespace sydetro.Type {
         fromDataTableFilter = 3,
         OneDateTimeFilter = 10,
         PerDateTimeFilter = 20,
-        ManualSql = 30
+        ManualSql = 30,
+        Column = 31,
+        Date = 32,
+        DateArea = 33,
+        DateTime1 = 34,
+        DateTime2 = 35,
+        Dynamic = 36,
+        FilterName_Distinct = 37,
+        FilterName_Dynamic = 38,
+        FilterName_ManualSQL = 39,
+        FilterName_Normal = 40,
+        FilterName_OneDateTime = 41,
+        FilterName_PeriodDateTime = 42,
+        FilterName_Table = 43,
+        General = 44,
+        Manual = 45,
+        Period = 46,
+        SQLCMD = 47,
+        TextBox = 48
     }
 }

@@ -3,7 +3,8 @@ using System;
 namespace sydetro.Type {
     public enum EraseShapeType {
         Circle = 0,
-        Rect = 1
+        Rect = 1,
+        Ellipse = 2
     }
     /// <summary>
     /// Side1 to Side4 are 0 to 3, and the axis-specific sides follow from 4. None is 8, the last
@@ -22,6 +23,9 @@ namespace sydetro.Type {
     }
     public enum FrmShowDialogFlag {
         NoDialog = 0,
-        Show = 1
+        Show = 1,
+        DialogOffMessage_MDI = 2,
+        dialogCompulsionDownload = 3,
+        showDialog = 4
     }
 }

@@ -72,8 +72,8 @@ namespace sydetro.Type
             Form.FormClosing += Form_FormClosing;
             Form.Shown += Form_Shown;
             //설정된 Load이벤트가 undefined 일수도 있으므로 맨앞에 산입하도록 합니다
-            Form.AddEventHandlerAtFirst("Load", new System.EventHandler(Form_Load_Started));
-            Form.AddEventHandlerAtFirst("Shown", new System.EventHandler(Form_Shown_Started));
+            this.Form.AddEventHandlerAtFirst("Load", new System.EventHandler(Form_Load_Started));
+            this.Form.AddEventHandlerAtFirst("Shown", new System.EventHandler(Form_Shown_Started));
         }
         /// <summary>
         /// A WPF window raises only AfterLoad and AfterClosing; the Shown flags and the Before

@@ -161,14 +161,14 @@ namespace sydetro.Type
             this.targetType = m_targetType;
             // The window is captured during construction, before the control hash is built, so the
             // image shows the form as it is at this moment.
-            this.FormImage = Picture.CaptureWindow(frm);
+            this.FormImage = iasm.Picture.CaptureWindow(frm);
             // UseJPEG is read only when FormImageSerialized is read, so setting it after the
             // capture still takes effect.
             this.UseJPEG = m_useJPEG;
             int CountChange = 0 ;
             HashSkip = m_HashSkip;
 
-            Forms.MakeControlHash(this.HashData, frm,frm, true, ref CountChange, targetType, HashSkip);
+            iasm.Forms.MakeControlHash(this.HashData, frm,frm, true, ref CountChange, targetType, HashSkip);
         }
         public void RefreshHash()
         {
@@ -178,7 +178,7 @@ namespace sydetro.Type
             this.HashData = new ControlHashEx();
             // The same type filter and skip function given to the constructor are reused. A
             // FormInfoData made with the empty constructor has a null TargetForm here.
-            Forms.MakeControlHash(this.HashData, TargetForm, TargetForm, true, ref CountChange, targetType, HashSkip);
+            iasm.Forms.MakeControlHash(this.HashData, TargetForm, TargetForm, true, ref CountChange, targetType, HashSkip);
         }
     }
 }

@@ -16,7 +16,11 @@ namespace sydetro.Type {
         /// <summary>
         /// SubQueryColumn is 10, so 7 to 9 are unassigned.
         /// </summary>
-        SubQueryColumn = 10
+        SubQueryColumn = 10,
+        Auto = 11,
+        MoreOrder = 12,
+        NoOrder = 13,
+        SubQuery = 14
     }
 
     /// <summary>
@@ -48,6 +52,16 @@ namespace sydetro.Type {
     public enum FullTextMode {
         None = 0,
         Contains = 1,
-        FreeText = 2
+        FreeText = 2,
+        And = 3,
+        ContainedInclude = 4,
+        Default = 5,
+        Disable = 6,
+        Equal = 7,
+        FULLTEXT = 8,
+        FullTextOnly = 9,
+        Like = 10,
+        Normal = 11,
+        ORACLE_CONTAINS = 12
     }
 }

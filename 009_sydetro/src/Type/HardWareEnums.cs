@@ -13,7 +13,9 @@ namespace sydetro.Type {
         HwReadOnly = 1,
         SwReadWrite = 2,
         SwReadOnly = 3,
-        SwManageOnly = 4
+        SwManageOnly = 4,
+        Never = 5,
+        ReadOnly = 6
     }
 
     /// <summary>
@@ -26,7 +28,13 @@ namespace sydetro.Type {
         LoadComm = 2,
         SaveComm = 3,
         ReceiveComm = 4,
-        Schduler = 5
+        Schduler = 5,
+        C1 = 6,
+        DivideMulti = 7,
+        SW_COMMAND_ACKNAK = 8,
+        SendOnly = 9,
+        SingleResponse = 10,
+        StepResponse = 11
     }
     /// <summary>
     /// None is 0, so automation is off by default.
@@ -36,7 +44,9 @@ namespace sydetro.Type {
         None = 0,
         SingleDB = 1,
         KeyPropertyDB = 2,
-        OnlyHistory = 3
+        OnlyHistory = 3,
+        UseKeyField = 4,
+        UseOccurTable = 5
     }
 
     /// <summary>
@@ -62,6 +72,8 @@ namespace sydetro.Type {
     {
         FullStep = 1,
         SimpleStep = 2,
+        ReceiveFirst = 3,
+        ReceiveFirst_SendFail = 4
     }
 
     /// <summary>
@@ -71,6 +83,7 @@ namespace sydetro.Type {
     {
         SWHWSaveRestore = 0,
         SWHWCommOnly = 1,
+        General = 2
     }
 
 }

@@ -5,7 +5,8 @@ namespace sydetro.Type {
     public enum FontWeightType {
         Bold = 0,
         Regular = 1,
-        Thin = 2
+        Thin = 2,
+        Normal = 3
     }
     
     /// <summary>
@@ -14,11 +15,17 @@ namespace sydetro.Type {
     public enum HtmlDebuConfirmMode {
         None = 1,
         YesNo = 2,
+        Confirm = 3,
+        OK = 4,
+        View = 5
     }
 
     public enum HtmlEditMode {
         InputMode = 1,
-        ViewMode = 2
+        ViewMode = 2,
+        Edit = 3,
+        ViewerOnly = 4,
+        WysiwygEditing = 5
     }
 
     /// <summary>
@@ -28,7 +35,10 @@ namespace sydetro.Type {
     {
         AppWebHtmlEditor = 1,
         OfflineHtmlEditor = 2,
-        EditBox = 3
+        EditBox = 3,
+        BrEditor = 4,
+        Fredck = 5,
+        PlainTextBox = 6
     }
 
 

@@ -1009,7 +1009,7 @@ namespace sydetro.Type
             this.m_sock.ReceiveBufferSize = SOCKETDEFINE.FileMaxBuffer;
             this.m_sock.SendBufferSize = SOCKETDEFINE.FileMaxBuffer;
             this.m_sock.NoDelay = true;
-            FireSocketConnecting(iasm.Module.GetVelraniaResource("__IAS_0019", "{a}에 접속중입니다.").Replace("{a}", Address) + "..");
+            FireSocketConnecting(iasm.Module.GetIasmResource("__IAS_0019", "{a}에 접속중입니다.").Replace("{a}", Address) + "..");
 
             AsyncCallback callback = new AsyncCallback(SocketConnectResult);
             try
@@ -1053,7 +1053,7 @@ namespace sydetro.Type
 
             }
 
-            FireSocketConnecting(iasm.Module.GetVelraniaResource("__IAS_0031","접속 여부를 확인하고 있습니다."));
+            FireSocketConnecting(iasm.Module.GetIasmResource("__IAS_0031","접속 여부를 확인하고 있습니다."));
             // The socket's Connected state decides success, not whether EndConnect threw. rs
             // carries the exception text, if any, into the error event.
             if (!sock.Connected)

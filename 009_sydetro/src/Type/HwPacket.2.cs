@@ -771,7 +771,7 @@ namespace sydetro.Type
                 byte cmd = 0;
                 Read(source, ref cmd, ref index, ref CRC);
                 try {
-                    res.Code = (Int32)cmd;
+                    res.Code = cmd;
                 }
                 catch {
                     res.ErrorType = pErrorType.UnKwownCode;
@@ -831,7 +831,7 @@ namespace sydetro.Type
                 UInt16 cmd = 0;
                 Read(source, ref cmd, ref index);
                 try {
-                    res.Code = (Int32)cmd;
+                    res.Code = cmd;
                 }
                 catch {
                     res.ErrorType = pErrorType.UnKwownCode;
@@ -911,7 +911,7 @@ namespace sydetro.Type
                 UInt16 cmd = 0;
                 Read(source, ref cmd, ref index);
                 try {
-                    res.Code = (Int32)cmd;
+                    res.Code = cmd;
                 }
                 catch {
                     res.ErrorType = pErrorType.UnKwownCode;
@@ -982,7 +982,7 @@ namespace sydetro.Type
                 UInt16 cmd = 0;
                 Read(source, ref cmd, ref index);
                 try {
-                    res.Code = (Int32)cmd;
+                    res.Code = cmd;
                 }
                 catch {
                     res.ErrorType = pErrorType.UnKwownCode;

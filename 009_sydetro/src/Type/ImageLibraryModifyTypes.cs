@@ -9,6 +9,11 @@ namespace sydetro.Type
         DirectoryDelete = 1,
         DirectoryAdd = 2,
         FileAdd = 3,
-        Check = 4
+        Check = 4,
+        Copy = 5,
+        FileRemove = 6,
+        FolderAdd = 7,
+        FolderDelete = 8,
+        Reload = 9
     }
 }

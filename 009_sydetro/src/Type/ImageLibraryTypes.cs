@@ -7,6 +7,8 @@ namespace sydetro.Type
     {
         Base = 0,
         Custom = 1,
-        Image = 2
+        Image = 2,
+        BaseImage = 3,
+        CustomImage = 4
     }
 }

@@ -7,6 +7,7 @@ namespace sydetro.Type
     {
         UnloadImage = 0,
         ImageLoading = 1,
-        ImageLoadComplete = 2
+        ImageLoadComplete = 2,
+        None = 3
     }
 }

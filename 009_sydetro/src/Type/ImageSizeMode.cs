@@ -6,6 +6,7 @@ namespace sydetro.Type
     public enum ImageSizeMode
     {
         FitToScreen = 0,
-        RealSize = 1
+        RealSize = 1,
+        Normal = 2
     }
 }

@@ -10,6 +10,7 @@ namespace sydetro.Type
     {
         INPUT_MOUSE = 0,
         INPUT_KEYBOARD = 1,
-        INPUT_HARDWARE = 2
+        INPUT_HARDWARE = 2,
+        Keyboard = 3
     }
 }

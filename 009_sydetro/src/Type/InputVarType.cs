@@ -7,6 +7,8 @@ namespace sydetro.Type
     {
         NormalData = 0,
         EnumData = 1,
-        ClassData = 2
+        ClassData = 2,
+        IntagerX = 3,
+        Structure = 4
     }
 }

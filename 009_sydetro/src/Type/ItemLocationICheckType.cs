@@ -8,6 +8,7 @@ namespace sydetro.Type
         Rectangle = 0,
         Points = 1,
         Polygon = 2,
-        Circle = 3
+        Circle = 3,
+        Line = 4
     }
 }

@@ -447,7 +447,7 @@ namespace sydetro.Type
                             _Core[2] = _rot.Transform(_Core[2].ToWPFPoint()).ToPointF();
                             // Filled arrows pull the line back to the middle of the base between
                             // the two wing points.
-                            _ret = iasm.MathEx.Point_InternalDivision(_Core[0].ToWPFPoint(), _Core[2].ToWPFPoint()).ToPointF();
+                            _ret = iasm.MathEx.Point_InternalDivision(_Core[0].ToWPFPoint(), _Core[2].ToWPFPoint(), 1, 1).ToPointF();
                             break;
                         case BD_PointStyleFlag.SharpArrow:
                             // Sharp arrows use a deeper notch at size/2 behind the tip.
@@ -465,7 +465,7 @@ namespace sydetro.Type
         /// <summary>
         /// GDI+ 좌표 계산
         /// </summary>
-        public PointF[] PointCalcul(PointF Pt, System.Windows.Rect Area, BD_PointStyleFlag PointStyle, double PointSize, double Angle,bool isNoZoom=false)
+        public PointF[] PointCalcul(PointF Pt, System.Windows.Rect Area, BD_PointStyleFlag PointStyle, double PointSize, double Angle = 0,bool isNoZoom=false)
         {           
             PointF[] _ret = null;
             try
@@ -565,7 +565,7 @@ namespace sydetro.Type
         /// Core로 부터 WPF의 GeometryGroup 으로 그리기
         /// </summary>
         /// <returns></returns>
-        public GeometryGroup DrawShapePointerCore(PointF[] pts,BD_PointSetting PointInfo,double PointSize,bool isNoZoom)
+        public GeometryGroup DrawShapePointerCore(PointF[] pts,BD_PointSetting PointInfo,double PointSize,bool isNoZoom = false)
         {
             GeometryGroup _gp = new GeometryGroup();
             try

@@ -8,6 +8,8 @@ namespace sydetro.Type
         deault = 0,
         AntiAlising = 1,
         Bresenham = 2,
-        DDA = 3
+        DDA = 3,
+        Aa = 4,
+        Normal = 5
     }
 }

@@ -7,6 +7,9 @@ namespace sydetro.Type
     {
         None = 0,
         InitLocation = 1,
-        CopyCamera = 2
+        CopyCamera = 2,
+        LoadCameraOption = 3,
+        NotReloadCamera = 4,
+        ReloadCamera = 5
     }
 }

@@ -6,6 +6,10 @@ namespace sydetro.Type
     public enum LogSmallRulerTypes
     {
         Ruler = 0,
-        Line = 1
+        Line = 1,
+        Full = 2,
+        Half = 3,
+        Length = 4,
+        Per100 = 5
     }
 }

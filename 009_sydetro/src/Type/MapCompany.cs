@@ -7,6 +7,9 @@ namespace sydetro.Type
     {
         None = 0,
         Google = 1,
-        Yahoo = 2
+        Yahoo = 2,
+        Kakao = 3,
+        Naver = 4,
+        UnDefined = 5
     }
 }

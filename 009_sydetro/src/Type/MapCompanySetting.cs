@@ -9,6 +9,11 @@ namespace sydetro.Type
         Yahoo = 1,
         NoUse = 97,
         UserSelect = 98,
-        SerialSelect = 99
+        SerialSelect = 99,
+        MapCompany = 100,
+        MapCompanyAuto = 101,
+        MapCompanyHYUNDAI = 102,
+        MapCompanyNone = 103,
+        MapCompanyUser = 104
     }
 }

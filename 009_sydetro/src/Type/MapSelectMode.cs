@@ -12,6 +12,9 @@ namespace sydetro.Type
         AddressOnly = 1,
         GpsPosOnly = 2,
         AddressAndGps = 3,
-        View = 4
+        View = 4,
+        Addess = 5,
+        GPSOnly = 6,
+        GPSView = 7
     }
 }

@@ -7,6 +7,7 @@ namespace sydetro.Type
         /// </summary>
         Click = 0,
         Check = 1,
-        ValueChange = 2
+        ValueChange = 2,
+        SelectionChanged = 3
     }
 }

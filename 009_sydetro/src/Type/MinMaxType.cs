@@ -20,6 +20,14 @@ namespace sydetro.Type
         [ProtoEnum()]
         OnlyMin = 2,
         [ProtoEnum()]
-        OnlyMax = 3
+        OnlyMax = 3,
+        MaxOnly = 4,
+        MinMax = 5,
+        MinMax사용 = 6,
+        MinOnly = 7,
+        NotUse = 8,
+        로우 = 9,
+        미사용 = 10,
+        하이 = 11
     }
 }

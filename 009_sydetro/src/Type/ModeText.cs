@@ -8,6 +8,7 @@ namespace sydetro.Type
         AddMode = 0,
         ModfyMode = 1,
         ViewMode = 2,
-        PrintMode = 3
+        PrintMode = 3,
+        Setting = 4
     }
 }

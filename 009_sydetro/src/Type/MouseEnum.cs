@@ -49,6 +49,7 @@ namespace sydetro.Type {
         Stretch = 2,
         Ratio = 3,
         WidthMatch = 4,
-        HeightMatch = 5
+        HeightMatch = 5,
+        Full = 6
     }
 }

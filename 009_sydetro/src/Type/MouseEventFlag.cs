@@ -12,6 +12,7 @@ namespace sydetro.Type
         MouseClick = 4,
         MouseNormal = 5,
         MouseLeave = 6,
-        MouseEnter = 7
+        MouseEnter = 7,
+        None = 8
     }
 }

@@ -8,6 +8,8 @@ namespace sydetro.Type
         None = 0,
         Blocking = 1,
         DefaultWin = 2,
-        OSDefaultBrowser = 3
+        OSDefaultBrowser = 3,
+        Inner = 4,
+        RaiseEvent = 5
     }
 }

@@ -6,6 +6,7 @@ namespace sydetro.Type
         /// AutoCreateInstance (0) is the default handling for null.
         /// </summary>
         AutoCreateInstance = 0,
-        MakeLengthZero = 1
+        MakeLengthZero = 1,
+        UseNullValue = 2
     }
 }

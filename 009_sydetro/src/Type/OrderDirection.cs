@@ -5,7 +5,7 @@ namespace sydetro.Type
         /// <summary>
         /// Starts at 1, so a default 0 matches neither order.
         /// </summary>
-        ASC = 1,
-        DESC = 2
+        Asc = 1,
+        Desc = 2
     }
 }

@@ -7,6 +7,9 @@ namespace sydetro.Type
         /// </summary>
         PwdConfirm = 1,
         PwdNew = 2,
-        PwdModify = 3
+        PwdModify = 3,
+        Login = 4,
+        PWDChange = 5,
+        PWDChange3 = 6
     }
 }

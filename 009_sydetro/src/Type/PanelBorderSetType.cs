@@ -14,6 +14,11 @@ namespace sydetro.Type
         Lookup = 3,
         LookDown = 4,
         Lookup_Dark = 5,
-        LookDown_Dark = 6
+        LookDown_Dark = 6,
+        ALL = 7,
+        Default = 8,
+        Dot = 9,
+        Et_Unknown = 10,
+        Manual = 11
     }
 }

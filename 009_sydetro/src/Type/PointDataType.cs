@@ -147,6 +147,18 @@ namespace sydetro.Type
         [ProtoEnum()]
         dSchema = 9300,
         [ProtoEnum()]
-        dBytes = 10020
+        dBytes = 10020,
+        Array = 10021,
+        Bool = 10022,
+        Byte = 10023,
+        DateTime = 10024,
+        Double = 10025,
+        Float = 10026,
+        Int = 10027,
+        Long = 10028,
+        NullData = 10029,
+        Number = 10030,
+        Short = 10031,
+        Unknown = 10032
     }
 }

@@ -11,6 +11,12 @@ namespace sydetro.Type
         /// </summary>
         RealSize = 0,
         FullScreenSize = 1,
-        FitScreenSize = 2
+        FitScreenSize = 2,
+        AutoFit = 3,
+        Center = 4,
+        Default = 5,
+        Expand = 6,
+        PrintPreViewer = 7,
+        Zoom = 8
     }
 }

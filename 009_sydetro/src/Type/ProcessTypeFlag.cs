@@ -7,6 +7,18 @@ namespace sydetro.Type
     {
         StartFunction = 1,
         InProcess = 2,
-        EndFunction = 3
+        EndFunction = 3,
+        Called = 4,
+        Complete = 5,
+        End = 6,
+        Info = 7,
+        Init = 8,
+        InitEnd = 9,
+        InitOk = 10,
+        InitStart = 11,
+        Process = 12,
+        RESIZCONT = 13,
+        RESIZEEND = 14,
+        Start = 15
     }
 }

@@ -6,9 +6,17 @@ namespace sydetro.Type
         /// ExecuteNoneQuery (0) is the default execution type.
         /// </summary>
         ExecuteNoneQuery = 0,
-        ExecuteSclar = 1,
+        ExecuteScalar = 1,
         Fill = 2,
         FillRow = 3,
-        NewCommander = 4
+        NewCommander = 4,
+        Conn = 5,
+        EDITOR = 6,
+        FillDataRow = 7,
+        FillDataSet = 8,
+        FillDr = 9,
+        FillDt = 10,
+        SELECT = 11,
+        UPDATE = 12
     }
 }

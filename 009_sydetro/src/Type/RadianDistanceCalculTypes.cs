@@ -6,6 +6,8 @@ namespace sydetro.Type
         /// Plus (0) is the default sign.
         /// </summary>
         Plus = 0,
-        Minus = 1
+        Minus = 1,
+        Default = 2,
+        Opposite = 3
     }
 }

@@ -9,6 +9,10 @@ namespace sydetro.Type
         BottomRight = 1,
         BottomLeft = 2,
         TopRight = 3,
-        TopLeft = 4
+        TopLeft = 4,
+        LeftBottom = 5,
+        LeftTop = 6,
+        RightBottom = 7,
+        RightTop = 8
     }
 }

@@ -6,6 +6,7 @@ namespace sydetro.Type
         /// WinForm (0) is the default for a fresh value.
         /// </summary>
         WinForm = 0,
-        WpfForm = 1
+        WpfForm = 1,
+        Normal = 2
     }
 }

@@ -8,6 +8,9 @@ namespace sydetro.Type
         Success = 0,
         Error_HaveLineNo = 1,
         Error_NotLineNo = 2,
-        Error_FullError = 3
+        Error_FullError = 3,
+        HaveCore = 4,
+        HaveLine = 5,
+        HaveSimple = 6
     }
 }

@@ -86,6 +86,8 @@ namespace sydetro.Type
     public enum UploadFileUse
     {
         TableAttach = 0,
-        HtmlComponent = 1
+        HtmlComponent = 1,
+        DataViewerView = 2,
+        None = 3
     }
 }

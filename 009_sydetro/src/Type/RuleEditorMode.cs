@@ -6,6 +6,7 @@ namespace sydetro.Type
         /// Viewer (0) is the default mode.
         /// </summary>
         Viewer = 0,
-        Editor = 1
+        Editor = 1,
+        Simulator = 2
     }
 }

@@ -6,6 +6,9 @@ namespace sydetro.Type
         /// Add (0) is the default type.
         /// </summary>
         Add = 0,
-        Modify = 1
+        Modify = 1,
+        Insert = 2,
+        RuleEngine = 3,
+        Set = 4
     }
 }

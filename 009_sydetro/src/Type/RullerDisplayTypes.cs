@@ -7,6 +7,18 @@ namespace sydetro.Type
         /// </summary>
         Number = 0,
         DateTime = 1,
-        Text = 2
+        Text = 2,
+        DATE = 3,
+        DateTimeMode = 4,
+        Double = 5,
+        DoubleMode = 6,
+        FundamentalFrequencyMode = 7,
+        NONE = 8,
+        Other = 9,
+        STRING = 10,
+        Texts = 11,
+        Times = 12,
+        Value = 13,
+        Values = 14
     }
 }

@@ -12,6 +12,8 @@ namespace sydetro.Type
         UnKnown = 1,
         PK_DUP = 2,
         IX_DUP = 3,
-        ALREADY_EXIST = 4
+        ALREADY_EXIST = 4,
+        General01 = 5,
+        General02 = 6
     }
 }

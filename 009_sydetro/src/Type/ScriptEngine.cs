@@ -291,12 +291,12 @@ namespace sydetro.Type
                 else
                 {
                     //return 문이아니더라도 \r\n 으로 끝났을 경우 마지막 row의 값을 리턴할 수 있도록 한다.
-                    if (ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).indexOfEx("\n") >= 0)
+                    if (ScriptText.ReplaceEx("\r\n", "\n").indexOfEx("\n") >= 0)
                     {
                         // Without a return, a multi-line script yields the value of its last
                         // non-empty line. A trailing newline is trimmed first so that last line is
                         // not blank. Example: "a = 1\na + 2\n" gives 3.
-                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).RemoveRight("\n").Split("\n");
+                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n").RemoveRight("\n").Split("\n");
                         for (int srows_i = 0; srows_i < srows.Length; srows_i++)
                         {
                             if (srows_i == srows.Length - 1)
@@ -444,9 +444,9 @@ namespace sydetro.Type
                 else
                 {
                     //return 문이아니더라도 \r\n 으로 끝났을 경우 마지막 row의 값을 리턴할 수 있도록 한다.
-                    if (ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).indexOfEx("\n") >= 0)
+                    if (ScriptText.ReplaceEx("\r\n", "\n").indexOfEx("\n") >= 0)
                     {
-                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).RemoveRight("\n").Split("\n");
+                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n").RemoveRight("\n").Split("\n");
                         for (int srows_i = 0; srows_i < srows.Length; srows_i++)
                         {
                             if (srows_i == srows.Length - 1)
@@ -512,7 +512,7 @@ namespace sydetro.Type
                     // message and is kept.
                     if (ed_pos >= 0 && ed_pos <= 6) error_str = error_str.Substring(ed_pos + 1).RemoveLeft(" ");
 
-                    string linenumber = server_error.Substring("\"]:", ":", ignorecase: false);
+                    string linenumber = server_error.Substring("\"]:", ":");
                     int errline = linenumber.ToInteger();
                     // Subtracting topline removes the generated local declarations. With two
                     // variables, error line 5 is reported as line 3.
@@ -537,7 +537,7 @@ namespace sydetro.Type
             SortedList<string, ScriptBDVarData> outs = new SortedList<string, ScriptBDVarData>();
             if (ScriptText.indexOfEx("[") >= 0)
             {
-                string[] sarr = ScriptText.SubstringList("[", "]", ignorecase: false, isincludematch: true);
+                string[] sarr = ScriptText.SubstringList("[", "]", false, true);
                 for (int i = 0; i < sarr.Length; i++)
                 {
                     // Surrounding single or double quotes are stripped from the key, so ['a'] and
@@ -637,9 +637,9 @@ namespace sydetro.Type
                 else
                 {
                     //return 문이아니더라도 \r\n 으로 끝났을 경우 마지막 row의 값을 리턴할 수 있도록 한다.
-                    if (ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).indexOfEx("\n") >= 0)
+                    if (ScriptText.ReplaceEx("\r\n", "\n").indexOfEx("\n") >= 0)
                     {
-                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n", ignorecase: false).RemoveRight("\n").Split("\n");
+                        string[] srows = ScriptText.ReplaceEx("\r\n", "\n").RemoveRight("\n").Split("\n");
                         for (int srows_i = 0; srows_i < srows.Length; srows_i++)
                         {
                             if (srows_i == srows.Length - 1)
@@ -1026,7 +1026,7 @@ namespace sydetro.Type
                     // AnyOf takes Value as one candidate per line, with CRLF or LF and the
                     // trailing newline dropped, and looks for the trimmed lower-cased input in
                     // that list.
-                    string[] row = item.Value.ReplaceEx("\r\n", "\n", ignorecase: false).RemoveRight("\n").Split("\n");
+                    string[] row = item.Value.ReplaceEx("\r\n", "\n").RemoveRight("\n").Split("\n");
 
                     r = iasm.Identify.isExistInArray(row, v.ToTrimLower());
                     if (item.Operator == CalculateOperation.NotAnyOf) r = !r;
@@ -1290,7 +1290,7 @@ namespace sydetro.Type
         private static ExpressionEx Calculexpr = null;
 
         public static SortedList<string, ExpressionEx> ALLCalculatorFunction = new SortedList<string, ExpressionEx>();
-        public static Calculator_Result RunCalcul(bool isCompile, string text, ScriptLanguage lang, string ScriptText, string ScriptUniqueKey = "", object[] LinkInfo = null)
+        public static Calculator_Result RunCalcul(bool isCompile, string text, ScriptLanguage lang, string ScriptText, string ScriptUniqueKey = "", params object[] LinkInfo)
         {
             Calculator_Result result = new Calculator_Result();
 

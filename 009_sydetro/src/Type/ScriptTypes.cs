@@ -16,7 +16,10 @@ namespace sydetro.Type
         [ProtoEnum]
         Javascript = 1,
         [ProtoEnum]
-        Lua = 2
+        Lua = 2,
+        MathCalculator_CSharpNet = 3,
+        MathCalculator_Csharp_NLua = 4,
+        MathCalculator_Javascript = 5
     }
 
     /// <summary>

@@ -5,7 +5,9 @@ namespace sydetro.Type
     public enum SearchBdDataTypes
     {
         PointData = 0,
-        RangeData = 1
+        RangeData = 1,
+        CursorPosition = 2,
+        CursorValue = 3
     }
 
     public enum SearchEngine
@@ -31,6 +33,7 @@ namespace sydetro.Type
     {
         Parent = 0,
         Folder = 1,
-        File = 2
+        File = 2,
+        ParentFolder = 3
     }
 }

@@ -25,7 +25,10 @@ namespace sydetro.Type
         NotUse = 0,
         OnlyMapConfig = 1,
         AddressMustInput = 2,
-        AddressUserInput = 3
+        AddressUserInput = 3,
+        LocalUse = 4,
+        None = 5,
+        ServerUse = 6
     }
 
     public enum ServerMenuTop
@@ -46,7 +49,8 @@ namespace sydetro.Type
     {
         None = 0,
         FixCreate = 1,
-        UserInput = 2
+        UserInput = 2,
+        Use = 3
     }
 
     public enum SqlExecuteType
@@ -57,7 +61,8 @@ namespace sydetro.Type
         FillRow = 3,
         FillPaging = 4,
         SqlCommander = 5,
-        ExecuteReader = 6
+        ExecuteReader = 6,
+        EXECUT = 7
     }
 
     /// <summary>
@@ -67,7 +72,15 @@ namespace sydetro.Type
     {
         NoneExpress = 1,
         ExpressOnly = 2,
-        SelectExpress = 3
+        SelectExpress = 3,
+        Express = 4,
+        ExpressLocal = 5,
+        LocalExpress = 6,
+        Server = 7,
+        User = 8,
+        미사용 = 9,
+        사용 = 10,
+        선택사용 = 11
     }
 
     /// <summary>
@@ -77,13 +90,17 @@ namespace sydetro.Type
     {
         Real = 1,
         Recent = 2,
-        History = 0
+        History = 0,
+        RealTimeCheck = 3,
+        RealTimeNoneCheckSave = 4,
+        RealTimeSave = 5
     }
 
     public enum UseSignMode
     {
         NoSign = 0,
         SelectSign = 1,
-        OnlySign = 2
+        OnlySign = 2,
+        NotUse = 3
     }
 }

@@ -19,12 +19,15 @@ namespace sydetro.Type
     public enum SimpleChartCursorCalCulTypes
     {
         Index = 0,
-        Value = 1
+        Value = 1,
+        Precision = 2,
+        Synchro = 3
     }
 
     public enum SimpleChartDrawingTypes
     {
         GDI = 0,
-        WPF = 1
+        WPF = 1,
+        WindowForm = 2
     }
 }

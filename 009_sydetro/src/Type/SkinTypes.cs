@@ -7,7 +7,9 @@ namespace sydetro.Type
     public enum SkinBarDirection
     {
         Horizontal = 1,
-        Vertical = 2
+        Vertical = 2,
+        LeftAndRight = 3,
+        UpperAndLower = 4
     }
 
     public enum SkinBoxArea
@@ -33,7 +35,9 @@ namespace sydetro.Type
         ButtonTopMin = 4,
         ButtonTopMax = 5,
         ButtonTopClose = 6,
-        ButtonTopSystem = 7
+        ButtonTopSystem = 7,
+        Close = 8,
+        Maximize = 9
     }
 
     /// <summary>
@@ -52,7 +56,8 @@ namespace sydetro.Type
     {
         Normal = 0,
         ReSizeBar = 1,
-        MoveBar = 2
+        MoveBar = 2,
+        None = 3
     }
 
     public struct SkinInfo
@@ -138,7 +143,7 @@ namespace sydetro.Type
 
     public enum SkinTabDirection
     {
-        Horizontal = 1,
+        horizental = 1,
         Vertical = 2
     }
 

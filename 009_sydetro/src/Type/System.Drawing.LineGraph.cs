@@ -140,7 +140,7 @@ namespace sydetro.Type
                 System_Drawing.TransGraphXYRulerGDI(item.Axis.YLargeRuler),
                 System_Drawing.TransGraphXYRulerGDI(item.Axis.YSmallRuler),
                 System_Drawing.TransFillBrush(paint, bdrawarea_1, item.GraphicLayer.FigureFill, item.GraphicLayer.Angle),
-                new GraphPenStyle(true, item.GraphicLayer.OutLine.LineColor, item.GraphicLayer.OutLine.LineThickness, (System.Drawing.Drawing2D.DashStyle)item.GraphicLayer.OutLine.LineDashStyle),
+                new GraphPenStyle(true, item.GraphicLayer.OutLine.LineColor, item.GraphicLayer.OutLine.LineThickness, item.GraphicLayer.OutLine.LineDashStyle),
                 item.Value, item.DataLineStyles, null, null);
 
             if (paint.DrawType == BDEditorDrawTypes.GDI)

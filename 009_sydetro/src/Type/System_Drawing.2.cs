@@ -683,7 +683,7 @@ namespace sydetro.Type
                     break;
             }
 
-            r.RulerText.Format = NumberFormat(Value.NumberFormat);
+            r.RulerText.Format = NumberFormat(Value.NumberFormat, null);
             r.RulerText.TextOffset = (float)Value.RulerOffset;
 
             r.isRullerSnapGrid = Value.isRulerSnapGrid;

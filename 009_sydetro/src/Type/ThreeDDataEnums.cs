@@ -8,22 +8,32 @@ namespace sydetro.Type {
         X = 0,
         Y = 1,
         Z = 2,
-        A = 3
+        A = 3,
+        None = 4
     }
 
     public enum Graph3DCameraMoveTypes {
-        ZOOM = 0
+        ZOOM = 0, Move = 1
     }
 
     public enum Graph3DCameraRotateTypes {
         Pitch = 0,
         Yaw = 1,
         Roll = 2,
+        Phi = 3,
+        Psi = 4,
+        Theta = 5,
+        X = 6,
+        Z = 7
     }
 
     public enum Graph3DClockWise {
         CW = 0,
-        CCW = 1
+        CCW = 1,
+        AntiClock = 2,
+        Clock = 3,
+        CloseWise = 4,
+        Reverse = 5
     }
 
     /// <summary>
@@ -35,12 +45,39 @@ namespace sydetro.Type {
         MTP = 2,
         MTZ = 3,
         MTM = 4,
-        InvalidRange = 5
+        InvalidRange = 5,
+        AllLargeNumber = 6,
+        AllNegative = 7,
+        Large = 8,
+        MinErr = 9,
+        MinToZero = 10,
+        MinusPlusBoth = 11,
+        Mix = 12,
+        Mixed = 13,
+        NegativLarge = 14,
+        NegativSmall = 15,
+        Negative = 16,
+        NegativeMixed = 17,
+        NegativeOnly = 18,
+        NegativeZero = 19,
+        None = 20,
+        Original = 21,
+        Positive = 22,
+        PositiveAndNegative = 23,
+        PositiveOnly = 24,
+        Small = 25,
+        Unknown = 26,
+        ZeroAndNegative = 27,
+        ZeroAndPositive = 28,
+        ZeroToMax = 29
     }
     public enum Graph3DPlaneDirect {
         X = 0,
         Y = 1,
-        Z = 2
+        Z = 2,
+        XtY = 3,
+        YtZ = 4,
+        ZtX = 5
     }
     /// <summary>
     /// None is 0, so a default direction means no ruler.
@@ -49,7 +86,10 @@ namespace sydetro.Type {
         None = 0,
         PLUS = 1,
         CENTER = 2,
-        MINUS = 3
+        MINUS = 3,
+        Both = 4,
+        Left = 5,
+        Right = 6
     }
     public enum Graph3DRullerTypes {
         XtY = 0,
@@ -57,7 +97,13 @@ namespace sydetro.Type {
         YtZ = 2,
         YtX = 3,
         ZtX = 4,
-        ZtY = 5
+        ZtY = 5,
+        X1 = 6,
+        X2 = 7,
+        Y1 = 8,
+        Y2 = 9,
+        Z1 = 10,
+        Z2 = 11
     }
     /// <summary>
     /// Each plane appears twice with its axes in swapped order. For example YZPlane (0) and ZYPlane
@@ -69,7 +115,13 @@ namespace sydetro.Type {
         ZXPlane = 2,//Z과 X를 가지는 면
         XZPlane = 3,//X과 Z를 가지는 면
         XYPlane = 4,//X과 Y를 가지는 면
-        YXPlane = 5//Y과 X를 가지는 면
+        YXPlane = 5, //Y과 X를 가지는 면
+        X = 6,
+        Xr = 7,
+        Y = 8,
+        Yr = 9,
+        Z = 10,
+        Zr = 11
     }
 
     /// <summary>

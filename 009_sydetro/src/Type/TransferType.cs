@@ -27,5 +27,14 @@ namespace sydetro.Type
         FTP = 30,
         [ProtoEnum]
         FileSave = 35,
+        BigDataSend = 36,
+        DataTransfer = 37,
+        LinkProgram = 38,
+        PoolingServerSend = 39,
+        ProductSend = 40,
+        SEND = 41,
+        STClient = 42,
+        STLocalSR = 43,
+        XMLFolderUp = 44
     }   
 }

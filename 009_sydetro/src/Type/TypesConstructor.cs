@@ -74,7 +74,7 @@ namespace sydetro.Type
             get
             {
                 // Returns the colour in the string form that the setter below reads back.
-                return Color.ToColor();
+                return iasm.Convert.ToColor(ToColor());
             }
             set
             {

@@ -37,7 +37,8 @@ namespace sydetro.Type {
         Load = 3,
         DownloadNeed = 6,
         Downloaded = 4,
-        FileAdded = 5
+        FileAdded = 5,
+        Download = 7
     }
 
     /// <summary>

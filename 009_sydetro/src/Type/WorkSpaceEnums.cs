@@ -7,13 +7,29 @@ namespace sydetro.Type {
     public enum GraphRullerXAlignments {
         Center = 0,
         Top = 1,
-        Bottom = 2
+        Bottom = 2,
+        Custom = 3,
+        Down = 4,
+        In = 5,
+        Middle = 6,
+        Out = 7,
+        Up = 8,
+        Upper = 9,
+        in_out = 10
     }
 
     public enum GraphRullerYAlignments {
         Center = 0,
         Right = 1,
-        Left = 2
+        Left = 2,
+        Custom = 3,
+        First = 4,
+        Last = 5,
+        Middle = 6,
+        cross = 7,
+        in_out = 8,
+        inside = 9,
+        outside = 10
     }
 
     /// <summary>
@@ -43,11 +59,30 @@ namespace sydetro.Type {
         TopRight = 1,
         BottomLeft = 2,
         BottomRight = 3,
+        E = 4,
+        Left = 5,
+        Lower = 6,
+        Right = 7,
+        RightMinus1 = 8,
+        SE = 9,
+        SW = 10,
+        Upper = 11,
+        W = 12
     }
 
     public enum GraphEllipseAlignments {
         Center = 0,
         In = 1,
-        Out = 2
+        Out = 2,
+        Align = 3,
+        Both = 4,
+        Inner = 5,
+        Inside = 6,
+        Middle = 7,
+        OffScreen = 8,
+        Outside = 9,
+        in_radial = 10,
+        out_radial = 11,
+        out_radialIn = 12
     }
 }

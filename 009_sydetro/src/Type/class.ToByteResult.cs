@@ -37,7 +37,7 @@ namespace sydetro.Type
         public InputMode TextInputMode;
         public string DefaultValue = "";
         public bool CanInputUnit = false;
-        public HwTypeTransCode(HwTransID m_TransCode, System.Type m_SoftwareType, string m_HwType, int m_HwLength, string m_Code, string m_Description, string m_Example, string m_AutoValidation, InputMode m_TextInputMode, string m_DefaultValue, bool m_CanInputUnit, bool m_isArray)
+        public HwTypeTransCode(HwTransID m_TransCode, System.Type m_SoftwareType, string m_HwType, int m_HwLength, string m_Code, string m_Description, string m_Example, string m_AutoValidation, InputMode m_TextInputMode, string m_DefaultValue, bool m_CanInputUnit = false, bool m_isArray = false)
         {
             TransCode = m_TransCode;
             SoftwareType = m_SoftwareType;

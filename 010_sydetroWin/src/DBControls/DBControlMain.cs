@@ -204,7 +204,7 @@ namespace sydetro.Win.DBControls
             bool isFormValidating = true;
             bool IsAnyError = false;
 
-            strMsgInputValue = iasm.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.");
+            strMsgInputValue = iasm.Module.GetIasmResource("__IAS_0068", "값을 입력해 주시기 바랍니다.");
 
             string objName;
 
@@ -444,7 +444,7 @@ namespace sydetro.Win.DBControls
                         if (td.TextInputMode == InputMode.TEXTHTML ||
                             td.TextInputMode == InputMode.TEXTHTMLFILE ||
                             td.TextInputMode == InputMode.DATETIMETEXT ||
-                            td.TextInputMode == InputMode.DATETIME ||
+                            td.TextInputMode == InputMode.DateTime ||
                             td.TextInputMode == InputMode.DATEMONTH ||
                             td.TextInputMode == InputMode.DATETIMERESERVATION ||
                             td.TextInputMode == InputMode.KEYWORD_SEARCH_CONST)
@@ -669,7 +669,7 @@ namespace sydetro.Win.DBControls
                             // columns get a text form whose shape depends on the picker format.
                             if (colInfo.DataType == typeof(DateTime))
                             {
-                                sDate = td.Value.ToStringDB(dType);
+                                sDate = td.Value.ToStringDB(false, dType);
                             }
                             else
                             {
@@ -1057,7 +1057,7 @@ namespace sydetro.Win.DBControls
                         string sDate = "";
                         if (colInfo.DataType == typeof(DateTime))
                         {
-                            sDate = DateTime.Now.ToStringDB(dType);
+                            sDate = DateTime.Now.ToStringDB(false, dType);
                         }
                         else
                         {
@@ -1081,7 +1081,7 @@ namespace sydetro.Win.DBControls
                         string sDate = "";
                         if (colInfo.DataType == typeof(DateTime))
                         {
-                            sDate = DateTime.Now.ToStringDB(dType);
+                            sDate = DateTime.Now.ToStringDB(false, dType);
                         }
                         else
                         {
@@ -1346,9 +1346,9 @@ namespace sydetro.Win.DBControls
                         ctl.Mode = DBWriteMode.MODIFY;
                         ctl.LoadData(0, "");
                     }
-                    else if (Mode == DBWriteMode.VIEW)
+                    else if (Mode == DBWriteMode.View)
                     {
-                        ctl.Mode = DBWriteMode.VIEW;
+                        ctl.Mode = DBWriteMode.View;
                         ctl.LoadData(0, "");
                     }
                 }
@@ -1558,7 +1558,7 @@ namespace sydetro.Win.DBControls
                     if (ctlTitle != null && ctlTitle.GetType() == typeof(LabelEx))
                     {
                         titleVirtualEx = (LabelEx)ctlTitle;
-                        if (Mode == DBWriteMode.VIEW)
+                        if (Mode == DBWriteMode.View)
                         {
                             if (titleVirtualEx.Mode != _ItemTitleViewMode) titleVirtualEx.Mode = _ItemTitleViewMode;
                         }
@@ -1815,7 +1815,7 @@ namespace sydetro.Win.DBControls
                             if (validatehand != null) td.Validating += new CancelEventHandler(validatehand);
                         }
 
-                        if (Mode == DBWriteMode.VIEW)
+                        if (Mode == DBWriteMode.View)
                         {
                             td.ReadOnly = ReadOnlyMode.ReadOnly;
                         }
@@ -1958,7 +1958,7 @@ namespace sydetro.Win.DBControls
                     else if (xt == typeof(HtmlComponent))
                     {
                         HtmlComponent td = (HtmlComponent)ctl;
-                        if (Mode == DBWriteMode.VIEW)
+                        if (Mode == DBWriteMode.View)
                         {
                             td.InputMode = HtmlEditMode.ViewerOnly;
                         }
@@ -2601,7 +2601,7 @@ namespace sydetro.Win.DBControls
                     #endregion
 
                     // 읽기 전용이면 Label 컨트롤로 변경
-                    if (Mode == DBWriteMode.VIEW)
+                    if (Mode == DBWriteMode.View)
                     {
                         if (isLabelContent)
                         {
@@ -2692,12 +2692,12 @@ namespace sydetro.Win.DBControls
                                                 // the view shows every row.
                                                 dv.RowFilter = rFilter.ToString().RemoveRight(" or ");
                                                 dv.Sort = Tran.DataTB.Columns[0].Caption;
-                                                StringWriter rData = new StringWriter();
+                                                StringWriter rNames = new StringWriter();
                                                 for (int i3 = 0; i3 < dv.Count; i3++)
                                                 {
-                                                    rData.Write(dv[i3][1].ToString() + ",");
+                                                    rNames.Write(dv[i3][1].ToString() + ",");
                                                 }
-                                                DisplayValue = rData.ToString().RemoveRight(",");
+                                                DisplayValue = rNames.ToString().RemoveRight(",");
                                             }
                                             else
                                             {
@@ -2931,7 +2931,7 @@ namespace sydetro.Win.DBControls
                     btnOpen = returnValue.AllControls.GetControl("desc" + field);
                     if (btnOpen == null) btnOpen = returnValue.AllControls.GetControl("_desc" + field);
                     btnEditor = returnValue.AllControls.GetControl("btnE" + field);
-                    if (Mode == DBWriteMode.VIEW)
+                    if (Mode == DBWriteMode.View)
                     {
                         if (btnEditor != null) btnEditor.Visible = false;
                         if (btnOpen != null) btnOpen.Visible = false;
@@ -3142,7 +3142,7 @@ namespace sydetro.Win.DBControls
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
 
-            if (rData.Mode == DBWriteMode.VIEW) return;
+            if (rData.Mode == DBWriteMode.View) return;
             cur.BackColor = Var.EnterColor;
         }
 
@@ -3158,7 +3158,7 @@ namespace sydetro.Win.DBControls
 
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
-            if (rData.Mode == DBWriteMode.VIEW) return;
+            if (rData.Mode == DBWriteMode.View) return;
 
             // The colour is looked up under the lowercased name, while BackClrs was filled with
             // the names as written. Matching depends on how that collection compares keys.
@@ -3184,7 +3184,7 @@ namespace sydetro.Win.DBControls
 
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
-            if (rData.Mode == DBWriteMode.VIEW) return;
+            if (rData.Mode == DBWriteMode.View) return;
 
             string curTitle = "";
             try
@@ -3259,7 +3259,7 @@ namespace sydetro.Win.DBControls
             if (cData.isNumbericField)
             {
                 if (rData.TextLenLabel.Visible == false) rData.TextLenLabel.Visible = true;
-                rData.TextLenLabel.Text = fieldDName + iasm.Module.GetVelraniaResource("__IAS_0069", "숫자입력");
+                rData.TextLenLabel.Text = fieldDName + iasm.Module.GetIasmResource("__IAS_0069", "숫자입력");
             }
             else
             {
@@ -3282,7 +3282,7 @@ namespace sydetro.Win.DBControls
                 if (maxLen > 1000000)
                 {
                     if (rData.TextLenLabel.Visible == false) rData.TextLenLabel.Visible = true;
-                    rData.TextLenLabel.Text = fieldDName + iasm.Module.GetVelraniaResource("__IAS_0070", "긴텍스트입력");
+                    rData.TextLenLabel.Text = fieldDName + iasm.Module.GetIasmResource("__IAS_0070", "긴텍스트입력");
                 }
                 else if (maxLen > 0)
                 {
@@ -3538,11 +3538,11 @@ namespace sydetro.Win.DBControls
                             string Msg = "";
                             if (curMode == DBWriteMode.NEW || curMode == DBWriteMode.RECOPY)
                             {
-                                Msg = iasm.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
+                                Msg = iasm.Module.GetIasmResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
                             }
                             else if (curMode == DBWriteMode.MODIFY)
                             {
-                                Msg = iasm.Module.GetVelraniaResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
+                                Msg = iasm.Module.GetIasmResource("__IAS_0071", "변경 내용을 저장하지 않고 종료 하시겠습니까?");
                             }
 
                             if (MessageBox.Show(Msg, "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes) LostDataCheck = true;

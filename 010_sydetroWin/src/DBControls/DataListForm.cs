@@ -64,35 +64,35 @@ namespace sydetro.Win.DBControls
             talroRo.Forms.SetButtonIcon(btnDelete, icondelete, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
             talroRo.Forms.SetButtonIcon(btnPrint, iconprint, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
             talroRo.Forms.SetButtonIcon(btnClose, iconclose, ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight);
-            strMsgTable = iasm.Module.GetVelraniaResource("__IAS_0072", "테이블", "", "", "");
-            strMsgDBType = iasm.Module.GetVelraniaResource("__IAS_0073", "DB 종류", "", "", "");
-            strMsgControl = iasm.Module.GetVelraniaResource("__IAS_0074", "DB 컨트롤", "", "", "");
-            strMsgWorkMode = iasm.Module.GetVelraniaResource("__IAS_0075", "DB 작업 모드", "", "", "");
-            strMsgInputDataList = iasm.Module.GetVelraniaResource("__IAS_0076", "[입력데이타목록]", "", "", "");
-            strMsgSQLStatement = iasm.Module.GetVelraniaResource("__IAS_0077", "[실행SQL문]", "", "", "");
-            strMsgAddnewData = iasm.Module.GetVelraniaResource("__IAS_0078", "데이타를 새로 추가 하였습니다.", "", "", "");
-            strMsgModiedData = iasm.Module.GetVelraniaResource("__IAS_0079", "데이타를 수정 하였습니다.", "", "", "");
-            strMsgEndAdd = iasm.Module.GetVelraniaResource("__IAS_0080", "추가완료", "", "", "");
-            strMsgEndModify = iasm.Module.GetVelraniaResource("__IAS_0081", "수정완료", "", "", "");
-            strMsgOpenErr = iasm.Module.GetVelraniaResource("__IAS_0082", "오류가 발생하였습니다.", "", "", "");
-            strMsgError = iasm.Module.GetVelraniaResource("__IAS_0083", "오류", "", "", "");
-            strMsgNodata = iasm.Module.GetVelraniaResource("__IAS_0084", "영향을 받은 데이타가 없습니다.", "", "", "");
-            strMsgFailAddModify = iasm.Module.GetVelraniaResource("__IAS_0085", "수정 또는 추가에 실패하였습니다.", "", "", "");
-            strMsgCanotAddData = iasm.Module.GetVelraniaResource("__IAS_0086", "데이타를 추가할수 없습니다", "", "", "");
-            strMsgReInput = iasm.Module.GetVelraniaResource("__IAS_0087", "오류내용을 확인하신후 다시 입력하시기 바랍니다.", "", "", "");
-            strMsgCanotModifyData = iasm.Module.GetVelraniaResource("__IAS_0088", "데이타를 수정할수 없습니다", "", "", "");
-            strMsgData = iasm.Module.GetVelraniaResource("__IAS_0089", "데이터", "", "", "");
-            strMsgAdd = iasm.Module.GetVelraniaResource("__IAS_0090", "추가", "", "", "");
-            strMsgAddByReInput = iasm.Module.GetVelraniaResource("__IAS_0091", "새 자료를 입력하여 추가합니다.", "", "", "");
-            strMsgAddNewInData = iasm.Module.GetVelraniaResource("__IAS_0092", "데이타에 새로운 자료를 추가합니다.", "", "", "");
-            strMsgModify = iasm.Module.GetVelraniaResource("__IAS_0093", "수정", "", "", "");
-            strMsgModifySrc = iasm.Module.GetVelraniaResource("__IAS_0094", "자료를 편집하여 수정합니다.", "", "", "");
-            strMsgModifyData = iasm.Module.GetVelraniaResource("__IAS_0095", "데이타를 수정합니다.", "", "", "");
-            strMsgSearch = iasm.Module.GetVelraniaResource("__IAS_0096", "조회", "", "", "");
-            strMsgSearchData = iasm.Module.GetVelraniaResource("__IAS_0097", "데이타를 조회 합니다.", "", "", "");
-            strMsgSearchComment = iasm.Module.GetVelraniaResource("__IAS_0098", "데이타의 내용을 조회합니다.", "", "", "");
-            strMsgNoData = iasm.Module.GetVelraniaResource("__IAS_0099", "데이타가 존재하지 않습니다.", "", "", "");
-            strMsgInputValue = iasm.Module.GetVelraniaResource("__IAS_0068", "값을 입력해 주시기 바랍니다.", "", "", "");
+            strMsgTable = iasm.Module.GetIasmResource("__IAS_0072", "테이블", "", "", "");
+            strMsgDBType = iasm.Module.GetIasmResource("__IAS_0073", "DB 종류", "", "", "");
+            strMsgControl = iasm.Module.GetIasmResource("__IAS_0074", "DB 컨트롤", "", "", "");
+            strMsgWorkMode = iasm.Module.GetIasmResource("__IAS_0075", "DB 작업 모드", "", "", "");
+            strMsgInputDataList = iasm.Module.GetIasmResource("__IAS_0076", "[입력데이타목록]", "", "", "");
+            strMsgSQLStatement = iasm.Module.GetIasmResource("__IAS_0077", "[실행SQL문]", "", "", "");
+            strMsgAddnewData = iasm.Module.GetIasmResource("__IAS_0078", "데이타를 새로 추가 하였습니다.", "", "", "");
+            strMsgModiedData = iasm.Module.GetIasmResource("__IAS_0079", "데이타를 수정 하였습니다.", "", "", "");
+            strMsgEndAdd = iasm.Module.GetIasmResource("__IAS_0080", "추가완료", "", "", "");
+            strMsgEndModify = iasm.Module.GetIasmResource("__IAS_0081", "수정완료", "", "", "");
+            strMsgOpenErr = iasm.Module.GetIasmResource("__IAS_0082", "오류가 발생하였습니다.", "", "", "");
+            strMsgError = iasm.Module.GetIasmResource("__IAS_0083", "오류", "", "", "");
+            strMsgNodata = iasm.Module.GetIasmResource("__IAS_0084", "영향을 받은 데이타가 없습니다.", "", "", "");
+            strMsgFailAddModify = iasm.Module.GetIasmResource("__IAS_0085", "수정 또는 추가에 실패하였습니다.", "", "", "");
+            strMsgCanotAddData = iasm.Module.GetIasmResource("__IAS_0086", "데이타를 추가할수 없습니다", "", "", "");
+            strMsgReInput = iasm.Module.GetIasmResource("__IAS_0087", "오류내용을 확인하신후 다시 입력하시기 바랍니다.", "", "", "");
+            strMsgCanotModifyData = iasm.Module.GetIasmResource("__IAS_0088", "데이타를 수정할수 없습니다", "", "", "");
+            strMsgData = iasm.Module.GetIasmResource("__IAS_0089", "데이터", "", "", "");
+            strMsgAdd = iasm.Module.GetIasmResource("__IAS_0090", "추가", "", "", "");
+            strMsgAddByReInput = iasm.Module.GetIasmResource("__IAS_0091", "새 자료를 입력하여 추가합니다.", "", "", "");
+            strMsgAddNewInData = iasm.Module.GetIasmResource("__IAS_0092", "데이타에 새로운 자료를 추가합니다.", "", "", "");
+            strMsgModify = iasm.Module.GetIasmResource("__IAS_0093", "수정", "", "", "");
+            strMsgModifySrc = iasm.Module.GetIasmResource("__IAS_0094", "자료를 편집하여 수정합니다.", "", "", "");
+            strMsgModifyData = iasm.Module.GetIasmResource("__IAS_0095", "데이타를 수정합니다.", "", "", "");
+            strMsgSearch = iasm.Module.GetIasmResource("__IAS_0096", "조회", "", "", "");
+            strMsgSearchData = iasm.Module.GetIasmResource("__IAS_0097", "데이타를 조회 합니다.", "", "", "");
+            strMsgSearchComment = iasm.Module.GetIasmResource("__IAS_0098", "데이타의 내용을 조회합니다.", "", "", "");
+            strMsgNoData = iasm.Module.GetIasmResource("__IAS_0099", "데이타가 존재하지 않습니다.", "", "", "");
+            strMsgInputValue = iasm.Module.GetIasmResource("__IAS_0068", "값을 입력해 주시기 바랍니다.", "", "", "");
 
             // The resource strings are refreshed before LoadData, which uses them in titles and
             // descriptions.
@@ -1403,7 +1403,7 @@ namespace sydetro.Win.DBControls
         {
             if (ListViewer != null) { if (!ListViewer.CanEdit) return; }
 
-            Mode = DBWriteMode.Modify;
+            Mode = DBWriteMode.MODIFY;
             LoadData();
         }
 
@@ -1415,7 +1415,7 @@ namespace sydetro.Win.DBControls
         public void btnSave_Click(object sender, EventArgs e)
         {
             if (
-                Mode != DBWriteMode.Modify &
+                Mode != DBWriteMode.MODIFY &
                 Mode != DBWriteMode.AddNew &
                 Mode != DBWriteMode.Copy) return;
 
@@ -1492,7 +1492,7 @@ namespace sydetro.Win.DBControls
 
                 bool _DEBUG = false;
                 DataRow _pSelRow = null;
-                if (Mode == DBWriteMode.Modify) _pSelRow = this.LoadedRow;
+                if (Mode == DBWriteMode.MODIFY) _pSelRow = this.LoadedRow;
                 // SiteKey is added only when set, and it overrides any SiteKey the editor
                 // supplied.
                 if (SiteKey != "") InputDataColection.Set("SiteKey", SiteKey);
@@ -1553,7 +1553,7 @@ namespace sydetro.Win.DBControls
                 //-- End 자동 입력
 
                 //-- Where Section
-                if (Mode == DBWriteMode.Modify)
+                if (Mode == DBWriteMode.MODIFY)
                 {   
                     //-- 수정시
                     cmd.Where = "RecordNo = " + RecordNo.ToString();
@@ -1655,7 +1655,7 @@ namespace sydetro.Win.DBControls
                         {
                             ul.TargetRecordNo = res.IDENTITY;
                         }
-                        else if (Mode == DBWriteMode.Modify)
+                        else if (Mode == DBWriteMode.MODIFY)
                         {
                             ul.TargetRecordNo = this.RecordNo;
                         }
@@ -1702,7 +1702,7 @@ namespace sydetro.Win.DBControls
                         MessageBox.Show(TableDisplayName + " " + strMsgAddnewData,
                             strMsgEndAdd, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    else if (Mode == DBWriteMode.Modify)
+                    else if (Mode == DBWriteMode.MODIFY)
                     {
                         //-- Edited Message 표시 여부인지
                         bool isShowSaveMessage = true;
@@ -1753,7 +1753,7 @@ namespace sydetro.Win.DBControls
                         }
                         else
                         {
-                            ChangeMode(DBWriteMode.Modify, RecordNo, false);
+                            ChangeMode(DBWriteMode.MODIFY, RecordNo, false);
                         }
 
                         return;
@@ -1862,7 +1862,7 @@ namespace sydetro.Win.DBControls
                     {
 
                     }
-                    else if (Mode == DBWriteMode.Modify)
+                    else if (Mode == DBWriteMode.MODIFY)
                     {
 
                     }
@@ -1961,7 +1961,7 @@ namespace sydetro.Win.DBControls
             string sql = "";
             this.Text = TableDisplayName + " " + strMsgData;
             AutoLoadData tagDataLoad = null;
-            if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy || Mode == DBWriteMode.Modify || Mode == DBWriteMode.View)
+            if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy || Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.View)
             {
                 //--추가하기.
                 if (Mode == DBWriteMode.AddNew)
@@ -1992,7 +1992,7 @@ namespace sydetro.Win.DBControls
                  ListViewer.DSubLinkField != "") || ListViewer.isDataManageMode)
                  && ListViewer.nvDSubCodeData.Count > 0)
                 {
-                    if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Modify || Mode == DBWriteMode.View)
+                    if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.View)
                     {
                         isDataManaged = true;
                         ListViewer.nvEditData = new NameValueCollection();
@@ -2449,7 +2449,7 @@ namespace sydetro.Win.DBControls
                     this.btnSave.Visible = !this.isPrintMode;
                     this.btnSave.Enabled = true;
                 }
-                else if (Mode == DBWriteMode.Modify)
+                else if (Mode == DBWriteMode.MODIFY)
                 {
                     this.Text = this.Text + strMsgModify;
                     lblModeTitle.Text = strMsgModifySrc;
@@ -2647,7 +2647,7 @@ namespace sydetro.Win.DBControls
                 // standalone form closes.
                 if (!((Mode != DBWriteMode.AddNew || LoadedTable != null) &&
                   (Mode != DBWriteMode.Copy || LoadedTable != null) &&
-                  ((Mode != DBWriteMode.Modify && Mode != DBWriteMode.View) || LoadedRow != null)) || Editor == null)
+                  ((Mode != DBWriteMode.MODIFY && Mode != DBWriteMode.View) || LoadedRow != null)) || Editor == null)
                 {
                     DBCompleteArg compArg = new DBCompleteArg();
                     compArg.Mode = Mode;
@@ -2722,12 +2722,12 @@ namespace sydetro.Win.DBControls
             } //-- end if 데이터 추가, 수정, 조회 모드
 
             //-- 포커스 옮기기
-            if (Mode == DBWriteMode.Modify || Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy)
+            if (Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy)
             {
                 // Same-page modify mode does not move the focus, which leaves it where it was in
                 // the surrounding viewer.
                 if (ListViewer != null && 
-                    ListViewer.PanWrite != null && Mode == DBWriteMode.Modify)
+                    ListViewer.PanWrite != null && Mode == DBWriteMode.MODIFY)
                 {
                 }
                 else

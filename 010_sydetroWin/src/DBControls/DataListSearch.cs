@@ -95,16 +95,16 @@ namespace sydetro.Win.DBControls
         {
             // Texts are reloaded from resources on Load into static fields, so every instance
             // shares the last loaded values.
-            strMsgDBError = iasm.Module.GetVelraniaResource("__IAS_0100", "DB 오류", "", "", "");
-            strMsgCanotGetData = iasm.Module.GetVelraniaResource("__IAS_0101", "데이타를 획득하지 못하였습니다.", "", "", "");
-            strMsgNoDataSearchWord = iasm.Module.GetVelraniaResource("__IAS_0102", "검색어 해당하는 데이타가 없습니다.", "", "", "");
-            strMsgSearchWord = iasm.Module.GetVelraniaResource("__IAS_0103", "검색어", "", "", "");
-            strMsgSearchDataCount = iasm.Module.GetVelraniaResource("__IAS_0104", "검색된 data 개수", "", "", "");
-            strMsgInputSearchWord = iasm.Module.GetVelraniaResource("__IAS_0105", "검색어를 입력하시기 바랍니다.", "", "", "");
-            strMsgSearchCount = iasm.Module.GetVelraniaResource("__IAS_0106", "Data 조회 개수", "", "", "");
-            strMsgDisplayCount = iasm.Module.GetVelraniaResource("__IAS_0107", "페이지당표시", "", "", "");
-            strMsgCount = iasm.Module.GetVelraniaResource("__IAS_0108", "개", "", "", "");
-            strMsgAlign = iasm.Module.GetVelraniaResource("__IAS_0109", "정렬", "", "", "");
+            strMsgDBError = iasm.Module.GetIasmResource("__IAS_0100", "DB 오류", "", "", "");
+            strMsgCanotGetData = iasm.Module.GetIasmResource("__IAS_0101", "데이타를 획득하지 못하였습니다.", "", "", "");
+            strMsgNoDataSearchWord = iasm.Module.GetIasmResource("__IAS_0102", "검색어 해당하는 데이타가 없습니다.", "", "", "");
+            strMsgSearchWord = iasm.Module.GetIasmResource("__IAS_0103", "검색어", "", "", "");
+            strMsgSearchDataCount = iasm.Module.GetIasmResource("__IAS_0104", "검색된 data 개수", "", "", "");
+            strMsgInputSearchWord = iasm.Module.GetIasmResource("__IAS_0105", "검색어를 입력하시기 바랍니다.", "", "", "");
+            strMsgSearchCount = iasm.Module.GetIasmResource("__IAS_0106", "Data 조회 개수", "", "", "");
+            strMsgDisplayCount = iasm.Module.GetIasmResource("__IAS_0107", "페이지당표시", "", "", "");
+            strMsgCount = iasm.Module.GetIasmResource("__IAS_0108", "개", "", "", "");
+            strMsgAlign = iasm.Module.GetIasmResource("__IAS_0109", "정렬", "", "", "");
         }
         public static string strMsgDBError = "DB 오류";
         public static string strMsgCanotGetData = "데이타를 획득하지 못하였습니다.";

@@ -435,7 +435,7 @@ namespace sydetro.Win.DBControls
 
 
 
-        public sydetro.Type.FillResult Fill(string Sql, bool FillSchema, bool ShowError = false)
+        public sydetro.Type.FillResult Fill(string Sql, bool FillSchema = true, bool ShowError = false)
         {
             sydetro.Type.FillResult result = new sydetro.Type.FillResult();
 

@@ -56,7 +56,7 @@ namespace sydetro.Win.DBControls
                     {
                         //첫 번째만 DESC으로 시작, 이후 2번째부터는 ASC로 시작
                         if (cmdOrderField.ToTrimLower() != fdtemp.MoreData.ToTrimLower())
-                            cmdOrderDirection = OrderDirection.asc;
+                            cmdOrderDirection = OrderDirection.Asc;
 
                         // The field is set to the column's own name for now, so the same-field
                         // check below matches and flips the direction. The MoreData field replaces
@@ -75,13 +75,13 @@ namespace sydetro.Win.DBControls
             {
                 // The grid shows a "row" column while the query sorts by recordno, so a click on
                 // "row" counts as a click on the current field.
-                if (cmdOrderDirection == OrderDirection.desc)
-                    cmdOrderDirection = OrderDirection.asc;
+                if (cmdOrderDirection == OrderDirection.Desc)
+                    cmdOrderDirection = OrderDirection.Asc;
                 else
-                    cmdOrderDirection = OrderDirection.desc;
+                    cmdOrderDirection = OrderDirection.Desc;
             }
             else
-                cmdOrderDirection = OrderDirection.desc;
+                cmdOrderDirection = OrderDirection.Desc;
 
             if (!foundMoreOrder)
                 cmdOrderField = fd.Field;
@@ -628,6 +628,21 @@ namespace sydetro.Win.DBControls
         private void PanWrite_Resize(object sender, EventArgs e)
         {
             PanWriteResizeCheck(true);
+        }
+
+        /// <summary>
+        /// Fits the write form to the write panel. With EditorWidthLong (SetWritePage) and a panel
+        /// narrower than the editor, the form keeps the editor's width; otherwise it follows the panel.
+        /// </summary>
+        /// <param name="fromResize">true from the panel's Resize handler, which is then attached</param>
+        private void PanWriteResizeCheck(bool fromResize)
+        {
+            if (fromResize) PanWriteResizeEvent = true;
+            if (PanWrite == null || PanWriteForm == null) return;
+
+            PanWriteForm.EditorWidthLong = EditorWidthLong;
+            PanWriteForm.PreventResize = EditorWidthLong && PanWriteEditor != null && PanWrite.ClientSize.Width < PanWriteEditor.Width;
+            PanWriteForm.DoResize();
         }
 
         /// <summary>

@@ -48,9 +48,9 @@ namespace sydetro.Win.DBControls
             // Index 0 is the localized "default" entry, then 100 to 1000 in steps of 100, then a
             // localized "max" entry, for 12 items in all. Code that maps the selected index to a
             // page size depends on this exact order.
-            cmbPageSize.ComboBoxControl.Items.Add(iasm.Module.GetVelraniaResource("__IAS_0110", "기본"));
+            cmbPageSize.ComboBoxControl.Items.Add(iasm.Module.GetIasmResource("__IAS_0110", "기본"));
             for (int i = 100; i <= 1000; i += 100) cmbPageSize.ComboBoxControl.Items.Add(i.ToString());
-            cmbPageSize.ComboBoxControl.Items.Add(iasm.Module.GetVelraniaResource("__IAS_0111", "최대"));
+            cmbPageSize.ComboBoxControl.Items.Add(iasm.Module.GetIasmResource("__IAS_0111", "최대"));
             // The default entry is selected before the handler below is attached, so this initial
             // selection raises no page-size change.
             cmbPageSize.ComboBoxControl.SelectedIndex = 0;
@@ -246,7 +246,7 @@ namespace sydetro.Win.DBControls
         public bool isInitalized = false;
         public bool isLoadComplete = false;
         public DataListViewerMode _ViewerMode = DataListViewerMode.List;
-        public DataBaseType m_DBType = DataBaseType.MSSQL;
+        public DataBaseType m_DBType = DataBaseType.MsSql;
         /// <summary>
         /// Default application id, used until the host assigns one.
         /// </summary>
@@ -374,42 +374,42 @@ namespace sydetro.Win.DBControls
             // The message strings are loaded here rather than in the constructor, so lookups by
             // resource key happen once the control is actually loaded. The Korean text is the
             // fallback when a key is missing.
-            strMsgRegister = iasm.Module.GetVelraniaResource("__IAS_0112", "등록");
-            strMsgSearch1 = iasm.Module.GetVelraniaResource("__IAS_0113", "검색");
-            strMsgCancel = iasm.Module.GetVelraniaResource("__IAS_0114", "취소");
-            strMsgFilter = iasm.Module.GetVelraniaResource("__IAS_0115", "필터");
-            strMsgNoSelect = iasm.Module.GetVelraniaResource("__IAS_0116", "선택안함");
-            strMsgSearchingData = iasm.Module.GetVelraniaResource("__IAS_0117", "데이터를 조회중입니다.");
-            strMsgType = iasm.Module.GetVelraniaResource("__IAS_0118", "형식");
-            strMsgInputImageName = iasm.Module.GetVelraniaResource("__IAS_0119",
+            strMsgRegister = iasm.Module.GetIasmResource("__IAS_0112", "등록");
+            strMsgSearch1 = iasm.Module.GetIasmResource("__IAS_0113", "검색");
+            strMsgCancel = iasm.Module.GetIasmResource("__IAS_0114", "취소");
+            strMsgFilter = iasm.Module.GetIasmResource("__IAS_0115", "필터");
+            strMsgNoSelect = iasm.Module.GetIasmResource("__IAS_0116", "선택안함");
+            strMsgSearchingData = iasm.Module.GetIasmResource("__IAS_0117", "데이터를 조회중입니다.");
+            strMsgType = iasm.Module.GetIasmResource("__IAS_0118", "형식");
+            strMsgInputImageName = iasm.Module.GetIasmResource("__IAS_0119",
                 "를 저장될 이미지 형식을 선택하시고, 이미지 이름을 입력하십시요.");
-            strMsgSavedImage = iasm.Module.GetVelraniaResource("__IAS_0120", "이미지 파일을 저장 하였습니다.");
-            strMsgSaveFile = iasm.Module.GetVelraniaResource("__IAS_0121", "파일저장");
-            strMsgCanotSaveImage = iasm.Module.GetVelraniaResource("__IAS_0122", "이미지 파일을 저장하지 못하였습니다.");
-            strMsgErrSaveFile = iasm.Module.GetVelraniaResource("__IAS_0123", "파일저장 실패");
-            strMsgCanotGetPrintImg = iasm.Module.GetVelraniaResource("__IAS_0124", "인쇄할 이미지를 획득하지 못하였습니다.");
-            strMsgCanotSaveData = iasm.Module.GetVelraniaResource("__IAS_0125", "데이타가 없어 저장할수 없습니다.");
-            strMsgNoData = iasm.Module.GetVelraniaResource("__IAS_0126", "데이타없음");
-            strMsgInputCSVName = iasm.Module.GetVelraniaResource("__IAS_0127",
+            strMsgSavedImage = iasm.Module.GetIasmResource("__IAS_0120", "이미지 파일을 저장 하였습니다.");
+            strMsgSaveFile = iasm.Module.GetIasmResource("__IAS_0121", "파일저장");
+            strMsgCanotSaveImage = iasm.Module.GetIasmResource("__IAS_0122", "이미지 파일을 저장하지 못하였습니다.");
+            strMsgErrSaveFile = iasm.Module.GetIasmResource("__IAS_0123", "파일저장 실패");
+            strMsgCanotGetPrintImg = iasm.Module.GetIasmResource("__IAS_0124", "인쇄할 이미지를 획득하지 못하였습니다.");
+            strMsgCanotSaveData = iasm.Module.GetIasmResource("__IAS_0125", "데이타가 없어 저장할수 없습니다.");
+            strMsgNoData = iasm.Module.GetIasmResource("__IAS_0126", "데이타없음");
+            strMsgInputCSVName = iasm.Module.GetIasmResource("__IAS_0127",
                 "데이타를 저장할 엑셀(CSV) 이름을 입력하십시요.");
-            strMsgSaveFile1 = iasm.Module.GetVelraniaResource("__IAS_0035", "파일을 저장 하였습니다.");
-            strMsgCanotSaveFile = iasm.Module.GetVelraniaResource("__IAS_0036", "파일을 저장하지 못하였습니다.");
-            strMsgQSSelectedData = iasm.Module.GetVelraniaResource("__IAS_0128",
+            strMsgSaveFile1 = iasm.Module.GetIasmResource("__IAS_0035", "파일을 저장 하였습니다.");
+            strMsgCanotSaveFile = iasm.Module.GetIasmResource("__IAS_0036", "파일을 저장하지 못하였습니다.");
+            strMsgQSSelectedData = iasm.Module.GetIasmResource("__IAS_0128",
                 "정말 선택하신 자료를 삭제 하시겠습니까?");
-            strMsgConfirmDelete = iasm.Module.GetVelraniaResource("__IAS_0129", "삭제확인");
-            strMsgFailedDelete = iasm.Module.GetVelraniaResource("__IAS_0130", "삭제에 실패 하였습니다.");
-            strMsgFailed = iasm.Module.GetVelraniaResource("__IAS_0131", "실패");
-            strMsgDeletedData = iasm.Module.GetVelraniaResource("__IAS_0132", "자료를 삭제 하였습니다.");
-            strMsgDelete = iasm.Module.GetVelraniaResource("__IAS_0133", "삭제");
-            strMsgCanotGetData = iasm.Module.GetVelraniaResource("__IAS_0101", "데이타를 획득하지 못하였습니다.");
-            strMsgDBError = iasm.Module.GetVelraniaResource("__IAS_0100", "DB 오류");
-            strMsgNoDataSearchWord = iasm.Module.GetVelraniaResource("__IAS_0102", "검색어 해당하는 데이타가 없습니다.");
-            strMsgSearchWord = iasm.Module.GetVelraniaResource("__IAS_0103", "검색어");
-            strMsgSearchDataCount = iasm.Module.GetVelraniaResource("__IAS_0104", "검색된 data 개수");
-            strMsgDisplayCount = iasm.Module.GetVelraniaResource("__IAS_0107", "페이지당표시");
-            strMsgCount = iasm.Module.GetVelraniaResource("__IAS_0108", "개");
-            strMsgAlign = iasm.Module.GetVelraniaResource("__IAS_0109", "정렬");
-            strMsgData = iasm.Module.GetVelraniaResource("__IAS_0089", "데이터");
+            strMsgConfirmDelete = iasm.Module.GetIasmResource("__IAS_0129", "삭제확인");
+            strMsgFailedDelete = iasm.Module.GetIasmResource("__IAS_0130", "삭제에 실패 하였습니다.");
+            strMsgFailed = iasm.Module.GetIasmResource("__IAS_0131", "실패");
+            strMsgDeletedData = iasm.Module.GetIasmResource("__IAS_0132", "자료를 삭제 하였습니다.");
+            strMsgDelete = iasm.Module.GetIasmResource("__IAS_0133", "삭제");
+            strMsgCanotGetData = iasm.Module.GetIasmResource("__IAS_0101", "데이타를 획득하지 못하였습니다.");
+            strMsgDBError = iasm.Module.GetIasmResource("__IAS_0100", "DB 오류");
+            strMsgNoDataSearchWord = iasm.Module.GetIasmResource("__IAS_0102", "검색어 해당하는 데이타가 없습니다.");
+            strMsgSearchWord = iasm.Module.GetIasmResource("__IAS_0103", "검색어");
+            strMsgSearchDataCount = iasm.Module.GetIasmResource("__IAS_0104", "검색된 data 개수");
+            strMsgDisplayCount = iasm.Module.GetIasmResource("__IAS_0107", "페이지당표시");
+            strMsgCount = iasm.Module.GetIasmResource("__IAS_0108", "개");
+            strMsgAlign = iasm.Module.GetIasmResource("__IAS_0109", "정렬");
+            strMsgData = iasm.Module.GetIasmResource("__IAS_0089", "데이터");
             ((Control)btnUpload).Visible = false;
             // Fixed height for the top bar. It must be set before the resize call below, which
             // lays out the rest of the control around it.

@@ -179,11 +179,11 @@ namespace sydetro.Win.DBControls
                 }
                 if (UseAlpha == DBAlphaMode.Alphabet)
                 {
-                    lblToolFields.Text = iasm.Module.GetVelraniaResource("__IAS_0134", "알파벳별");
+                    lblToolFields.Text = iasm.Module.GetIasmResource("__IAS_0134", "알파벳별");
                 }
                 else
                 {
-                    lblToolFields.Text = iasm.Module.GetVelraniaResource("__IAS_0135", "초성검색");
+                    lblToolFields.Text = iasm.Module.GetIasmResource("__IAS_0135", "초성검색");
                 }
 
                 ToolFields.ComboBoxControl.Items.Clear();

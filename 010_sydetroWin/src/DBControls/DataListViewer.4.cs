@@ -36,7 +36,7 @@ namespace sydetro.Win.DBControls
                                 DataColumn MatchedColumn = GetSchemaField(this.Searchs[j].Field);
                                 if (MatchedColumn != null)
                                 {
-                                    if (Base.isNumbericField(MatchedColumn.DataType) == false)
+                                    if (ixlaVel.Base.isNumbericField(MatchedColumn.DataType) == false)
                                     {
                                         allNumeric = false;
                                     }
@@ -217,7 +217,7 @@ namespace sydetro.Win.DBControls
                 {
                     if (AnyWhere) sb.Write(" and ");
 
-                    sb.WriteLine(Base.MakeDateAreaSql(this.CalDateField, this.CalDateEndField, this.Cal.CalendarStart, this.Cal.CalendarEnd));
+                    sb.WriteLine(ixlaVel.Base.MakeDateAreaSql(this.CalDateField, this.CalDateEndField, this.Cal.CalendarStart, this.Cal.CalendarEnd));
 
                     AnyWhere = true;
                 }
@@ -234,7 +234,7 @@ namespace sydetro.Win.DBControls
                     }
                     else
                     {
-                        sb.WriteLine(Base.MakeDateAreaSql(this.CalDateField, this.CalDateEndField, this.Cal.Month, this.Cal.Month.AddMonths(1)));
+                        sb.WriteLine(ixlaVel.Base.MakeDateAreaSql(this.CalDateField, this.CalDateEndField, this.Cal.Month, this.Cal.Month.AddMonths(1)));
                     }
                     AnyWhere = true;
                 }

@@ -496,8 +496,8 @@ namespace sydetro.Win.DBControls
 					DataManageSettinged = true;
 					//정렬필드
 					Orders.Clear();
-					AddOrder("Code", "코드", OrderDirection.ASC);
-					AddOrder("DataSet", "등록순번", OrderDirection.ASC);
+					AddOrder("Code", "코드", OrderDirection.Asc);
+					AddOrder("DataSet", "등록순번", OrderDirection.Asc);
 					//컬럼설정
 					GridView.Columns.Clear();
 					GridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -926,13 +926,13 @@ namespace sydetro.Win.DBControls
 							// are added afterwards from the collected list in reverse.
 							while (dmstatus.maxDate.Subtract(dt).TotalSeconds > 0)
 							{
-								if (dmconfig.DateOrder == OrderDirection.ASC)
+								if (dmconfig.DateOrder == OrderDirection.Asc)
 									MakeDateHeader(dt, dmstatus.dtBoard, dmstatus.nvMonth.Count == 1);
 								qwe.Add(dt);
 								colsCnt++;
 								dt = dt.AddDays(1);
 							}
-							if (dmconfig.DateOrder == OrderDirection.DESC)
+							if (dmconfig.DateOrder == OrderDirection.Desc)
 							{
 								for (int i = qwe.Count - 1; i >= 0; i--)
 								{
@@ -1131,7 +1131,7 @@ namespace sydetro.Win.DBControls
 							int t1i = iget[0].ToInteger();
 							DataFieldInfo sub_finfo = DataManageCodeGroup[t1i].FieldsInfo[iget[1].ToInteger()];
 							//날짜형식 입력방식일때 시:분 형식으로 표시
-							if (sub_finfo.DataTextInputMode == InputMode.DATETIME || sub_finfo.DataTextInputMode == InputMode.DATEDIARY || sub_finfo.DataTextInputMode == InputMode.DATE)
+							if (sub_finfo.DataTextInputMode == InputMode.DateTime || sub_finfo.DataTextInputMode == InputMode.DATEDIARY || sub_finfo.DataTextInputMode == InputMode.DATE)
 							{
 								// Date-type inputs show only their time as HH:mm, e.g. a value at
 								// 14:05 shows "14:05".
@@ -1442,7 +1442,7 @@ namespace sydetro.Win.DBControls
 					if (isDataManageModeList)
 					{
 
-						if (dmconfig.DateOrder == OrderDirection.ASC)
+						if (dmconfig.DateOrder == OrderDirection.Asc)
 						{
 							dvData.Sort = dmstatus.dvDataInfo.Sort = "regdate, dataseq";
 						}

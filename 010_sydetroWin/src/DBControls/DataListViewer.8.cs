@@ -367,11 +367,11 @@ namespace sydetro.Win.DBControls
             }
             else if (e.Mode == DBWriteMode.md_EDIT)
             {
-                DoEdit((DataRow)e.item.Data, (DataGridViewRow)null, e.ControlData, false);
+                DoEdit((DataRow)e.item.Data, (DataGridViewRow)null, e.ControlData, false, false);
             }
             else if (e.Mode == DBWriteMode.md_VIEW)
             {
-                DoView((DataRow)e.item.Data, null, e.ControlData, false);
+                DoView((DataRow)e.item.Data, null, e.ControlData, false, false);
             }
             else if (e.Mode == DBWriteMode.md_DELETE)
             {

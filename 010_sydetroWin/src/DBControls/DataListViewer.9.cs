@@ -73,7 +73,7 @@ namespace sydetro.Win.DBControls {
 					// Paging needs a loaded table; without one, the Ctrl+arrow keys are ignored.
 					if (dvData == null || dvData.Table == null) return;
 					if (e.KeyCode == Keys.Left) {
-						if (ViewerMode == DataListViewerMode.LIST) {	//리스트페이징
+						if (ViewerMode == DataListViewerMode.List) {	//리스트페이징
 							// Pages start at 1, so from page 1 Ctrl+Left stays put. In list mode
 							// the month range is passed through unchanged.
 							if (CurPage - 1 > 0) GetPagingData(CurPage - 1, CurMonth, CurMonth_End);	//첫페이지는 이동없음.
@@ -87,7 +87,7 @@ namespace sydetro.Win.DBControls {
 							GetPagingData(CurPage, dtm, dtm.AddMonths(1).AddDays(-1));
 						}
 					} else if (e.KeyCode == Keys.Right) {
-						if (ViewerMode == DataListViewerMode.LIST) {	//리스트페이징
+						if (ViewerMode == DataListViewerMode.List) {	//리스트페이징
 							// Upper bound is retFillPaging.PagingEnd, so Ctrl+Right on the last
 							// page does nothing.
 							if (CurPage + 1 <= retFillPaging.PagingEnd) GetPagingData(CurPage + 1, CurMonth, CurMonth_End); //마지막페이지는 이동없음.
@@ -230,7 +230,7 @@ namespace sydetro.Win.DBControls {
 			int RightWidth = 0;
 
 			//달력형태에 경우 리스트/달력 버튼의 크기를 위해서..
-			if (ViewerMode == DataListViewerMode.CALENDAR || ViewerMode == DataListViewerMode.CALENDARLIST) {
+			if (ViewerMode == DataListViewerMode.Calendar || ViewerMode == DataListViewerMode.CALENDARLIST) {
 				// The list/calendar toggle buttons are shown only in calendar modes, so their
 				// width and margins are reserved only then.
 				RightWidth += tbt_cal.Width + tbt_cal.Margin.Left + tbt_cal.Margin.Right

@@ -945,7 +945,7 @@ namespace sydetro.Win.DBControls
         /// <param name="Field"></param>
         /// <param name="isPreUnit"></param>
         /// <returns></returns>
-        public string GetDataUnit(string Field, bool isPreUnit)
+        public string GetDataUnit(string Field, bool isPreUnit = true)
         {
             string ReturnValue = "";
 

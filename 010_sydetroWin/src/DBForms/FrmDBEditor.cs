@@ -223,9 +223,9 @@ namespace sydetro.Win.DBForms
                     }
                     else if (mode == DBWriteMode.Read)
                     {
-                        if (o.ReadOnly != ReadOnlyMode.Readonly)
+                        if (o.ReadOnly != ReadOnlyMode.ReadOnly)
                         {
-                            o.ReadOnly = ReadOnlyMode.Readonly;
+                            o.ReadOnly = ReadOnlyMode.ReadOnly;
                             o.RefreshAll();
                         }
                     }

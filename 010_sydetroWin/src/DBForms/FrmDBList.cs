@@ -163,7 +163,7 @@ namespace sydetro.Win.DBForms
 
         CommHandler sock_hand = null;
         public string DataBaseName = "";
-        public DataBaseType DBType = DataBaseType.NONE;
+        public DataBaseType DBType = DataBaseType.None;
         public int SQLTimeOut = 30;
         public bool ShowDBError = true;
         public string TableName;
@@ -433,9 +433,9 @@ namespace sydetro.Win.DBForms
 
             // The selected row must have a RecordNo column; unlike in DeleteDataArgs, a failure to
             // read it is not caught here.
-            FrmDBEditor editor = new FrmDBEditor(this, DBWriteMode.Modify, ExtensionObject.ToInteger(LoadedRow["RecordNo"]));
+            FrmDBEditor editor = new FrmDBEditor(this, DBWriteMode.MODIFY, ExtensionObject.ToInteger(LoadedRow["RecordNo"]));
 
-            BeforeEditorArgs arg = new BeforeEditorArgs(editor, DBWriteMode.Modify);
+            BeforeEditorArgs arg = new BeforeEditorArgs(editor, DBWriteMode.MODIFY);
             OnBeforeEditor(arg);
             if (!arg.ProcessNext) return;
 

@@ -171,7 +171,7 @@ namespace ExImageProcessing
             this.lblFont.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.lblFont.TextBoxLeftAdj = 0;
             this.lblFont.TextBoxTopAdj = 0;
-            this.lblFont.TextInputMode = sydetro.Type.InputMode.ALL;
+            this.lblFont.TextInputMode = sydetro.Type.InputMode.All;
             this.lblFont.TextMargin = 5;
             this.lblFont.UseCalendar = true;
             // 

@@ -101,7 +101,7 @@ namespace sydetro.Win.Forms
             textBoxEx1.HeaderText = "";
             textBoxEx1.Unit = "";
             textBoxEx1.ReadOnly = ReadOnlyMode.False;
-            textBoxEx1.TextInputMode = InputMode.String;
+            textBoxEx1.TextInputMode = InputMode.STRING;
             textBoxEx1.RefreshAll();
             // Text is cleared after RefreshAll, so it is reset under the plain string mode just
             // configured.
@@ -292,7 +292,7 @@ namespace sydetro.Win.Forms
             this.textBoxEx1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.textBoxEx1.TextBoxLeftAdj = 0;
             this.textBoxEx1.TextBoxTopAdj = 0;
-            this.textBoxEx1.TextInputMode = sydetro.Type.InputMode.String;
+            this.textBoxEx1.TextInputMode = sydetro.Type.InputMode.STRING;
             this.textBoxEx1.TextMargin = 5;
             this.textBoxEx1.Unit = "";
             this.textBoxEx1.UseCalendar = true;

@@ -409,7 +409,7 @@ namespace sydetro.Win.Forms
 				// can't cancel refuses to close.
 				if (CanCancel)
 				{
-					if (MessageBoxEx.Show(iasm.Module.GetVelraniaResource("__IAS_0155", "작업을 중단 하시겠습니까??","","","")  , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+					if (MessageBoxEx.Show(iasm.Module.GetIasmResource("__IAS_0155", "작업을 중단 하시겠습니까??","","","")  , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 					{
 						CancelFlag = true;
 					}

@@ -195,11 +195,11 @@ namespace sydetro.Win.Forms
                 li.SubItems.Add(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
                 li.SubItems.Add(e.DbType.ToString());
                 // These labels also go into the log file, so renaming them changes logged text.
-                if (e.ExecuteType == SqlExecuteType.ExecuteScalar)
+                if (e.ExecuteType == SqlExecuteType.ExecuteSclar)
                 {
                     li.SubItems.Add("Sclar");
                 }
-                else if (e.ExecuteType == SqlExecuteType.ExecuteNonQuery)
+                else if (e.ExecuteType == SqlExecuteType.ExecuteNoneQuery)
                 {
                     li.SubItems.Add("NoneQuery");
                 }
@@ -210,7 +210,7 @@ namespace sydetro.Win.Forms
                 li.SubItems.Add(e.Sql);
                 // Result arrives as text. Only an exact "0" counts as nothing affected or no data.
                 // Any other value, including empty, takes the other branch.
-                if (e.ExecuteType == SqlExecuteType.ExecuteNonQuery)
+                if (e.ExecuteType == SqlExecuteType.ExecuteNoneQuery)
                 {
                     if (e.Result == "0")
                     {

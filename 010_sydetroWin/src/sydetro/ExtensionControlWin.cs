@@ -35,6 +35,22 @@ namespace sydetro
             return talroRo.Forms.GetTagStringData(source, Key, DefValue);
         }
 
+        /// <summary>
+        /// Form을 Control 안에 넣어 보여준다 (talroRo.Forms.AddForm)
+        /// </summary>
+        public static void AddForm(this Control source, Form TargetForm, DockStyle dock)
+        {
+            talroRo.Forms.AddForm(source, TargetForm, dock);
+        }
+
+        /// <summary>
+        /// 이름으로 하위 Control을 찾는다 (talroRo.Forms.FindControl)
+        /// </summary>
+        public static Control FindControl(this Control source, string controlID, bool searchAllDept = false)
+        {
+            return talroRo.Forms.FindControl(source, controlID, searchAllDept);
+        }
+
 
     }
 }

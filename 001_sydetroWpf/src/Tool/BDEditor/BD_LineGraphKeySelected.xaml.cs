@@ -86,7 +86,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // the same value back into DrawData.
             UsedLine.Text = DrawData.UsedLine.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
             LineColor.EventTextChanged = (e) =>
             {
               DrawData.LineColor = e.Text.ToStringARGBToColor();
@@ -98,7 +98,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineWidth.EventTextChanged = (e) => { DrawData.LineWidth = e.Text.ToDouble(); };
             LineWidth.Text = DrawData.LineWidth.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.LIST, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.List, DrawEditorStyle.Style_SettingTextboxWidth);
             LineDash.IsComboxCustomMode = true;
             LineDash.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;
 
@@ -166,7 +166,7 @@ namespace sydetro.Wpf.Tool.BDEditor
               else ixsaFen.Visual.OpacityDisable(new UIElement[] { PointSize, PointColor });
             };
             PointUsed.Text = DrawData.Point.Used.ToString();
-            DrawEditorStyle.TextBoxExStyle(PointColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.COLOR, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(PointColor, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_COLOR, "색상", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
             PointColor.EventTextChanged = (e) =>
             {
               DrawData.Point.PointColor = e.Text.ToStringARGBToColor();

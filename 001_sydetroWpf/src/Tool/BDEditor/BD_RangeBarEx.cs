@@ -53,7 +53,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // The flag is raised only around the calculate and draw calls so the preview uses
             // sample values, then dropped so later real-data passes are unaffected.
             DrawData.isSampleData = true;
-            System_Drawing.BD_RangeBarCalCul(null, DrawData);
+            System_Drawing.BD_RangeBarCalCul(null, DrawData, new BDEditorData() { Project = Frmmain.GetTag("project") as BD_Project });
             System_Drawing.BD_RangeBarDraw(
             new ItemPaintArgs(new GraphicData(Frmmain.ScreenSize, Frmmain.GetDrawPannel)
             , gr

@@ -4,7 +4,6 @@ using System.Windows.Media;
 
 
 using sydetro.Type;
-using WpfColorFontDialog;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Xceed.Wpf.Toolkit;

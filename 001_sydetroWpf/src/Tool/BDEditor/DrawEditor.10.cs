@@ -20,9 +20,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Xps;
 
 
 using static sydetro.Type.BD_DEFINE;
@@ -598,11 +595,11 @@ namespace sydetro.Wpf.Tool.BDEditor
         }
         #endregion
         #region 프로젝트 저장
-        public bool SaveProject(BD_Project project, bool ShowMessage, bool Checkvalidate)
+        public bool SaveProject(BD_Project project, bool ShowMessage, bool Checkvalidate = false)
         {
             return SaveProjectProcess(project, ShowMessage, false, Checkvalidate, ProjectSaveType.Normal);
         }
-        public bool SaveAsProject(BD_Project project, bool ShowMessage, bool Checkvalidate, bool isSaveAs = true)
+        public bool SaveAsProject(BD_Project project, bool ShowMessage, bool Checkvalidate = false, bool isSaveAs = true)
         {
             return SaveProjectProcess(project, ShowMessage, isSaveAs, Checkvalidate, ProjectSaveType.Normal);
         }

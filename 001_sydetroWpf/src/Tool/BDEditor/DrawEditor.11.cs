@@ -1,5 +1,3 @@
-using DD.CloudControlLibrary;
-using DD.CloudControlLibrary.WPF;
 using System.Windows.Forms;
 using System;
 using System.Collections.Generic;
@@ -422,7 +420,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // Screen numbers are realigned only for screens new to the project. Screens already
             // loaded keep their numbers.
             if (AddScreedToProject)
-                AlignScreenNo(project, screen, screentype);
+                AlignScreenNo(project, screen, screentype, true);
             result = AddScreenTree(project, screen, screentype, AddScreedToProject, MaxScreenCheck, OpenWindows);
             return result;
         }

@@ -282,7 +282,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
                 });
 
 
@@ -357,7 +357,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
                 });
 
                 value.KeyInfo = new BD_Keyinfo();
@@ -1115,8 +1115,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay = new BD_DateTimeDisplayInfo();
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.YYYY_MM_DD;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.YYYYMMDD;
 
 
                 // For the trend graph, Yaxis is a whole BD_AxisInfo whose X rulers stand on the
@@ -2007,7 +2007,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
                 });
 
                 value.KeyInfo = new BD_Keyinfo();
@@ -2066,7 +2066,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
                 });
 
                 value.Keyinfo = new BD_Keyinfo();
@@ -2407,8 +2407,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
                 value.DateTimeDisplay.isDay = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MM_DD_YYYY;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MMDDYYYY;
 
                 value.Xaxis = new BD_AxisInfo();
                 // XScale is set to null on purpose, so this time axis has no X scale object. Code
@@ -2637,8 +2637,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
                 value.DateTimeDisplay.isDay = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MM_DD_YYYY;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MMDDYYYY;
 
                 value.Xaxis = new BD_AxisInfo();
                 value.Xaxis.XScale = null;

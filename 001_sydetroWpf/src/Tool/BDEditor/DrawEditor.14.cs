@@ -55,7 +55,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         if (x.isGroup)
                             Object = LastDrawPanel.FindGroup(x.Key);
                         else
-                            Object = LastDrawPanel.FindItem(GetObjectKey(x.items[0]));
+                            Object = LastDrawPanel.FindItem(GetObjectKey(x.items[0] as EditorCommStruct));
 
                         if (Object == null)
                         {
@@ -146,7 +146,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         if (x.isGroup)
                             Object = LastDrawPanel.FindGroup(x.Key);
                         else
-                            Object = LastDrawPanel.FindItem(GetObjectKey(x.items[0]));
+                            Object = LastDrawPanel.FindItem(GetObjectKey(x.items[0] as EditorCommStruct));
 
                         // Unlike the add path, missing items are skipped silently here.
                         if (Object == null)
@@ -362,16 +362,16 @@ namespace sydetro.Wpf.Tool.BDEditor
             // The SnapPosType option maps as follows: 0 is Bottom, 1 is None, and any other value
             // is Top.
             if (Option.SnapPosType == 0)
-                LastDrawPanel.SnapPosType = MainDraw.SnapPosTypes.Bottom;
+                LastDrawPanel.SnapPosType = SnapPosTypes.Bottom;
             else if (Option.SnapPosType == 1)
-                LastDrawPanel.SnapPosType = MainDraw.SnapPosTypes.None;
+                LastDrawPanel.SnapPosType = SnapPosTypes.None;
             else
-                LastDrawPanel.SnapPosType = MainDraw.SnapPosTypes.Top;
+                LastDrawPanel.SnapPosType = SnapPosTypes.Top;
 
             LastDrawPanel.SnapLineColor = Option.GridLineColor;
             LastDrawPanel.SnapSizeHeight = Option.SnapSizeHeight;
             LastDrawPanel.SnapSizeWidth = Option.SnapSizeWidth;
-            LastDrawPanel.SnapDrawingType = MainDraw.SnapDrawingTypes.Dot;
+            LastDrawPanel.SnapDrawingType = SnapDrawingTypes.Dot;
             LastDrawPanel.SanpCustomDrawingEvent = (gr, RenderSize) =>
             {
                 DrawingGroup? drawingGroup = new DrawingGroup();

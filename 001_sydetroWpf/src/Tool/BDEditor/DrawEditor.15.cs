@@ -615,7 +615,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 		public delegate void MenuClickCheckEventArgsHandler(object sender, MenuClickCheckEventArgs e);
 		#endregion
 
-		public enum BDStyles { Base }
+		public enum BDStyles { Base, Office2019Black, Office2019Colorful, Office2019White }
 
 
 		public class BDEditorTreeview : System.Windows.Controls.UserControl

@@ -359,7 +359,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 			else
 			{
                 iasm.File.CreateDirectory(this.StyleLocation);
-				byte[] B = iasm.ExtensionObject.ToProtobufBytes<BD_Project>(this.StyleData);
+				byte[] B = ExtensionObject.ToProtobufBytes<BD_Project>(this.StyleData);
 				bool R = iasm.File.SaveBinary(this.StyleLocationFile, B);
 			}
 
@@ -370,7 +370,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 		/// </summary>
 		public void SaveStyleOption()
 		{
-			byte[] B = iasm.ExtensionObject.ToProtobufBytes<BD_Project>(this.StyleData);
+			byte[] B = ExtensionObject.ToProtobufBytes<BD_Project>(this.StyleData);
 			bool R = iasm.File.SaveBinary(this.StyleLocationFile, B);
 		}
         private void AutoSaveTimer_Tick( object sender , EventArgs e)

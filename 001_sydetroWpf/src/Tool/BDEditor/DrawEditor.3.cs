@@ -7,8 +7,6 @@ using System.Windows.Controls.Ribbon;
 using Microsoft.Win32;
 using System.Windows.Controls;
 using sydetro.Type;
-using Xceed.Wpf.Toolkit.PropertyGrid;
-using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using sydetro.Wpf.Extension;
 using sydetro.Win.Tool;
 using System.Xml.Serialization;

@@ -15,7 +15,6 @@ using System.Windows.Media.Effects;
 using sydetro.Wpf.Extension;
 using sydetro.Type;
 using System.Windows.Xps.Packaging;
-using PdfSharp.Xps;
 using System.Windows.Threading;
 using System.Windows.Input;
 

@@ -1,7 +1,6 @@
 using HelixToolkit.Wpf;
 using sydetro.Wpf.Extension;
 using System.Windows.Controls.Ribbon;
-using PdfSharp.Xps;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -505,7 +504,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             // AppPath is concatenated with no separator, so its result has to end with a backslash
             // for the path to be correct.
-            string rtv = Module.AppPath()+ @"Images\Treeviewicons\" + Key + ".ico";
+            string rtv = iasm.Module.AppPath()+ @"Images\Treeviewicons\" + Key + ".ico";
             if (iasm.File.FileExist(rtv,true) == false)
                 rtv = "";
             return rtv;
@@ -513,7 +512,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
         public string IconExternalTreeLocation(string Key)
         {
-            string rtv = Module.AppPath() + @"Images\TreeviewExternalicons\" + Key + ".ico";
+            string rtv = iasm.Module.AppPath() + @"Images\TreeviewExternalicons\" + Key + ".ico";
             if (iasm.File.FileExist(rtv,true) == false)
                 rtv = "";
             return rtv;

@@ -1,5 +1,4 @@
 using sydetro.Type;
-using PdfSharp.Pdf.Annotations;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

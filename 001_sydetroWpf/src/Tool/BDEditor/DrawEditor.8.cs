@@ -14,10 +14,7 @@ using System.Windows.Media.Effects;
 using System.Linq.Expressions;
 using ProtoBuf;
 using System.Drawing;
-using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using Xceed.Wpf.Toolkit.PropertyGrid;
 using Microsoft.Win32;
-using System.Linq.Dynamic;
 using System.Windows.Documents.Serialization;
 using static sydetro.Wpf.Tool.BDEditor.DrawEditor;
 

@@ -48,7 +48,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         TextBoxEx txtexcolor = new TextBoxEx();
         TextBoxEx txtexthickness = new TextBoxEx();
         TextBoxEx txtexdashkinds = new TextBoxEx();
-        public User_BD_LineSetting(FrmSet m_FrmMain, DrawEditor m_drawEditor, BD_LineSetting m_DrawData, string Title, bool IsUseLineShow)
+        public User_BD_LineSetting(FrmSet m_FrmMain, DrawEditor m_drawEditor, BD_LineSetting m_DrawData, string Title, bool IsUseLineShow = true)
         {
             InitializeComponent();
 
@@ -205,7 +205,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // not just the text box. If no Grid parent is found, the field stays visible.
             if (!IsUseLineShow)
             {
-                Grid parent = txtexLineUse.FindParent<Grid>();
+                Grid parent = ixsaFen.Visual.FindParent<Grid>(txtexLineUse);
                 if (parent != null)
                     parent.Visibility = System.Windows.Visibility.Collapsed;
             }

@@ -169,7 +169,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             // For drawn shapes the style lives in this graphics layer. If the item has none,
             // nothing is stored and any earlier copy stays in place.
-            BD_GraphicsLayer graphic_temp = shape.ObjectData.Target_GetGraphicsLayerItem();
+            BD_GraphicsLayer graphic_temp = sydetro.Type.BD_DEFINE.Target_GetGraphicsLayerItem(shape.ObjectData);
 
             if (graphic_temp == null)
                 return;
@@ -244,7 +244,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // it in type-specific properties of the object data, handled in the else branch.
             if (temp_shape.DrawLargeType == BD_InsertLargeTypes.Target_Default)
             {
-                BD_GraphicsLayer graphic_temp = temp_shape.ObjectData.Target_GetGraphicsLayerItem();
+                BD_GraphicsLayer graphic_temp = sydetro.Type.BD_DEFINE.Target_GetGraphicsLayerItem(temp_shape.ObjectData);
                 if (graphic_temp == null)
                     return result;
 

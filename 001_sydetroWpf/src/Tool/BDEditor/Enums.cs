@@ -46,7 +46,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// Fan ends at 9, so Custom's fixed 10 follows directly; inserting a shape before Fan would
         /// collide with it.
         /// </summary>
-        Custom = 10
+        Custom = 10,
+        Freeline     //Freeline
     }
 
 

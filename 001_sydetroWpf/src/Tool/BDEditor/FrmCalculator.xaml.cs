@@ -58,9 +58,9 @@ namespace sydetro.Wpf.Tool.BDEditor
             this.WindowStyle = WindowStyle.SingleBorderWindow;
             this.ResizeMode = ResizeMode.NoResize;
 
-            btnokay.Text = iasm.Module.GetAppResource(strKr: "확인");
-            btncancel.Text = iasm.Module.GetAppResource(strKr: "취소");
-            this.Title = iasm.Module.GetAppResource(strKr: "수식 계산기");
+            btnokay.Text = iasm.Module.GetAppResource("", "확인");
+            btncancel.Text = iasm.Module.GetAppResource("", "취소");
+            this.Title = iasm.Module.GetAppResource("", "수식 계산기");
         }
 
         public void LoadData(BD_ScriptCommon m_Data, EditorCommStruct m_DrawData)
@@ -253,7 +253,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else
             {
-                this.lblResult.Content = iasm.Module.GetAppResource(strKr: "결과값") + " : " + result.Result.ToString();
+                this.lblResult.Content = iasm.Module.GetAppResource("", "결과값") + " : " + result.Result.ToString();
             }
         }
 

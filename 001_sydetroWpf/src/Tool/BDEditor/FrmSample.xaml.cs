@@ -21,8 +21,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             this.WindowStyle = WindowStyle.SingleBorderWindow;
             this.ResizeMode = ResizeMode.NoResize;
 
-            btnokay.Text = iasm.Module.GetAppResource(strKr: "확인");
-            btncancel.Text = iasm.Module.GetAppResource(strKr: "취소");
+            btnokay.Text = iasm.Module.GetAppResource("", "확인");
+            btncancel.Text = iasm.Module.GetAppResource("", "취소");
 
         }
         public void LoadData(FrmSet m_FrmMain, DrawEditor m_drawEditor, BD_Project m_Pdata)

@@ -29,7 +29,7 @@ using System.Drawing.Drawing2D;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
-    public partial class FrmSet : iasm.Wpf.CustomWindows
+    public partial class FrmSet : CustomWindows
     {
         void BD_PolarGraph_Load()
         {

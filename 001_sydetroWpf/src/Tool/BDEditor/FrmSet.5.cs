@@ -555,9 +555,9 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         #region Data
 
-                        User_BD_Data user_BD_Data = new User_BD_Data(this, drawEditor, drawEditor.LastProjectData);
+                        User_KeySelected user_BD_Data = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData);
                         user_BD_Data.Margin = new Thickness(0, 0, 0, 5);
-                        user_BD_Data.LoadData(DrawData.DataInfo);
+                        user_BD_Data.LoadData(DrawData.KeyInfo, new List<PointDataClassify>() { PointDataClassify.DSU_OBJ_BD_TEXT_TRANSFORM });
                         panel.Children.Add(user_BD_Data);
 
                         #endregion
@@ -614,7 +614,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         var stPanel = new StackPanel();
                         UserControlSET(stPanel);
                         stPanel.Orientation = Orientation.Vertical;
-                        var Info = new User_BD_NumberDisplayFormat();
+                        var Info = new User_BD_NumberFormat();
                         Info.LoadData(DrawData.Format);
                         Info.EventPropertyChanged = (Item) =>
                         {

@@ -9,12 +9,10 @@ using System.Windows.Controls.Ribbon;
 using System.Windows.Controls.Ribbon.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using Xceed.Wpf.Toolkit.PropertyGrid;
 
 using sydetro.Wpf.Tool.UI;
 using sydetro.Wpf.Graph;
 using System.Windows.Controls.Primitives;
-using Xceed.Wpf.Toolkit.Core.Converters;
 using System.Windows.Input.StylusPlugIns;
 using static sydetro.Wpf.Tool.DrawEditorStyle;
 using InputMode = sydetro.Type.InputMode;

@@ -48,7 +48,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "데이터 종류"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_KeyDataTypes));
-                        DrawEditorStyle.TextBoxExStyle(edit_KeyDataTypes, iasm.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_KeyDataTypes, iasm.Module.GetAppResource("", "종류"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The combo items come from the common-code list for BD_KeyDataTypes, so
                         // each item's value must be that enum's integer.
                         edit_KeyDataTypes.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_KeyDataTypes));
@@ -75,7 +75,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_BackColor));
-                        DrawEditorStyle.TextBoxExStyle(edit_BackColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_BackColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         edit_BackColor.EventTextChanged = new Action<UI.TextBoxEx>((UI.TextBoxEx e) =>
                         {
                             // The colour field holds an ARGB string. It is turned into a colour,
@@ -289,7 +289,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "서식"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         // Colour and thickness share one group row, in the order given here.
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_CursorColor, edit_CursorWidth));
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._Color, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorColor, iasm.Module.GetAppResource("", "색상"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.Color, DrawEditorStyle.Style_SettingTextboxWidth);
                         edit_CursorColor.EventTextChanged = new Action<UI.TextBoxEx>((UI.TextBoxEx e) =>
                         {
                             DrawData.CursorColor = e.Text.ToStringARGBToColor();
@@ -311,7 +311,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         ControlParent.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
                         // Move type and step share one group row, with the move type first.
                         ControlParent.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin, new Thickness(5, 0, 0, 0), edit_CursorMoveUnit, edit_CursorUnit));
-                        DrawEditorStyle.TextBoxExStyle(edit_CursorMoveUnit, iasm.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode._ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.TextBoxExStyle(edit_CursorMoveUnit, iasm.Module.GetAppResource("", "단위"), DrawEditorStyle.Style_SettingTextboxHeadWidth, Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
                         // The combo items come from the common-code list for BD_PointMoveTypes.
                         // The stored text is the enum's integer.
                         edit_CursorMoveUnit.ListData = Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_PointMoveTypes));

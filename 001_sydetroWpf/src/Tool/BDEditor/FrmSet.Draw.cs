@@ -269,7 +269,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // Key selection is limited to points classified as drive outputs.
                             frmtitem.LoadData(DrawData.Key, new List<PointDataClassify> { PointDataClassify.SW_구동기출력 });
                             contents.Children.Add(frmtitem);
-                            contents.Children.Add(DrawEditorStyle.GroupCreate("기타"._Tran(), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
+                            contents.Children.Add(DrawEditorStyle.GroupCreate("기타".Translate(), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new System.Windows.Thickness(0, 0, 0, 5)));
 
                             var cb = new Tool.UI.TextBoxEx();
                             contents.Children.Add(DrawEditorStyle.GroupitemCreate(true, true, DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, DrawEditorStyle.Style_SettingTextboxLeftMargin,
@@ -332,7 +332,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             IMGPreview.Refresh();
                         };
                         contents.Children.Add(frmline);
-                        (new System.Windows.UIElement[] { frmline.txtexImageLayout }).OpacityDisable();
+                        ixsaFen.Visual.OpacityDisable(frmline.txtexImageLayout);
 
                         {
                             //여백 설정
@@ -392,7 +392,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             IMGPreview.Refresh();
                         };
                         contents.Children.Add(frmline);
-                        (new System.Windows.UIElement[] { frmline.txtexImageLayout }).OpacityDisable();
+                        ixsaFen.Visual.OpacityDisable(frmline.txtexImageLayout);
 
                         {
                             //여백 설정
@@ -447,7 +447,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             IMGPreview.Refresh();
                         };
                         contents.Children.Add(frmline);
-                        (new System.Windows.UIElement[] { frmline.txtexImageLayout }).OpacityDisable();
+                        ixsaFen.Visual.OpacityDisable(frmline.txtexImageLayout);
 
                         {
                             //여백 설정

@@ -1,5 +1,4 @@
 using HelixToolkit.Wpf;
-using PdfSharp;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +14,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Media3D;
 using System.Windows.Threading;
-using Xceed.Wpf.Toolkit.PropertyGrid;
 using sydetro.Type;
 using static System.Net.Mime.MediaTypeNames;
 using static sydetro.Wpf.Tool.BDEditor.WindowsTabTreeview;
@@ -259,12 +257,12 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// The tree key also names the icon here; the other overload takes a separate image name so
         /// several tabs can share one icon.
         /// </summary>
-        private TabTreeItem CreateTabTreeItem(string Key, string Text, bool isDefault)
+        private TabTreeItem CreateTabTreeItem(string Key, string Text, bool isDefault = true)
         {
             var item = new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(Key), UriKind.RelativeOrAbsolute)), isDefault);
             return item;
         }
-        private TabTreeItem CreateTabTreeItem(string Key, string ImageName, string Text, bool isDefault)
+        private TabTreeItem CreateTabTreeItem(string Key, string ImageName, string Text, bool isDefault = true)
         {
             var item = new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(ImageName), UriKind.RelativeOrAbsolute)), isDefault);
             return item;

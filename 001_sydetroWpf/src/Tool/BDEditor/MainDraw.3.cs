@@ -91,7 +91,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
                 case PointCalcultypes.Snap:
                     // 스마트 가이드 사용시 지표를 통한 좌표 계산
                     bool isBooSuccess = false;
-                    Point calculPt = SnapCalculCore(ScreenSize, new System.Windows.Size(SnapSizeWidth, SnapSizeHeight), pt, SizeDirect, TotalSize, out isBooSuccess);
+                    Point calculPt = SnapCalculCore(ScreenSize, new System.Windows.Size(SnapSizeWidth, SnapSizeHeight), pt, SizeDirect, TotalSize, ref isBooSuccess);
                     // If snapping fails, the method returns (0,0) with isSuccess false, so callers
                     // must check isSuccess before using the point.
                     if (isBooSuccess)   pos = calculPt;
@@ -132,7 +132,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
             // Without screen data nothing is painted. Only the TopMenu option draws anything here.
             if (ScData == null) return;
 
-            ItemPaintArgs GC = new ItemPaintArgs(new GraphicData(BackPannel.RenderSize, BackPannel, 1, 1), e.gr, BDEditorViewTypes.EDIT);
+            ItemPaintArgs GC = new ItemPaintArgs(new GraphicData(BackPannel.RenderSize, BackPannel, 1, 1), e.gr, BDEditorViewTypes.Edit, null);
             switch (ScData.Option) {
                 case BD_ScreenOptions.TopMenu:
                     System_Drawing.DrawTopMenuDrawing(GC, ScData, new Rect(0, 0, BackPannel.ActualWidth, BackPannel.ActualHeight));

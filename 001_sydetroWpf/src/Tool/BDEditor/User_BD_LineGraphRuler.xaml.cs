@@ -71,7 +71,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
         /// always built. Every edit writes straight into Scale, LargeRuler or SmallRuler, then
         /// raises EventPropertyChanged.
         /// </summary>
-        public void LoadData(BD_AxisScale Scale, BD_GraphXYRulerGDI LargeRuler, BD_GraphXYRulerGDI SmallRuler,bool isX) {
+        public void LoadData(BD_AxisScale Scale, BD_GraphXYRulerGDI LargeRuler, BD_GraphXYRulerGDI SmallRuler,bool isX = true) {
             if (Scale != null) {
                 //눈금
                 sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource("","스케일"), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));

@@ -155,11 +155,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             #region 시스템 설정 사용
 
             DrawEditorStyle.TextBoxExStyle(
-                m_ControlStyle: UsedSystemUnit,
-                m_Head_Title: iasm.Module.GetAppResource("", "시스템 설정 사용", "", "", ""),
-                m_HeadWidth: 120,
-                m_InputMode: InputMode.BOOLCOMBOBOX,
-                m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
+                UsedSystemUnit,
+                iasm.Module.GetAppResource("", "시스템 설정 사용", "", "", ""),
+                120,
+                InputMode.BOOLCOMBOBOX,
+                DrawEditorStyle.Style_SettingTextboxWidth);
             // Choosing the system unit disables the unit name box, since the name then comes from
             // elsewhere; the box is re-enabled as soon as the option is turned off.
             UsedSystemUnit.EventTextChanged = (e) =>
@@ -179,11 +179,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             #region 표시 여부
 
             DrawEditorStyle.TextBoxExStyle(
-                m_ControlStyle: ShowUnit,
-                m_Head_Title: iasm.Module.GetAppResource("", "표시 여부", "", "", ""),
-                m_HeadWidth: 120,
-                m_InputMode: InputMode.BOOLCOMBOBOX,
-                m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
+                ShowUnit,
+                iasm.Module.GetAppResource("", "표시 여부", "", "", ""),
+                120,
+                InputMode.BOOLCOMBOBOX,
+                DrawEditorStyle.Style_SettingTextboxWidth);
             ShowUnit.EventTextChanged = (e) =>
             {
                 DrawData.ShowUnit = e.Text.ToBool();
@@ -196,11 +196,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             #region 단위명
             
             DrawEditorStyle.TextBoxExStyle(
-                m_ControlStyle: DisplayUnit,
-                m_Head_Title: iasm.Module.GetAppResource("", "단위명", "", "", ""),
-                m_HeadWidth: 120,
-                m_InputMode: InputMode.STRING,
-                m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
+                DisplayUnit,
+                iasm.Module.GetAppResource("", "단위명", "", "", ""),
+                120,
+                InputMode.STRING,
+                DrawEditorStyle.Style_SettingTextboxWidth);
             DisplayUnit.EventTextChanged = (e) =>
             {
                 DrawData.DisplayUnit = e.Text;
@@ -214,11 +214,11 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             #region 단위 간격
             DrawEditorStyle.TextBoxExStyle(
-                m_ControlStyle: UnitMargin,
-                m_Head_Title: iasm.Module.GetAppResource("", "간격", "", "", ""),
-                m_HeadWidth: 120,
-                m_InputMode: InputMode.INTEGER,
-                m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
+                UnitMargin,
+                iasm.Module.GetAppResource("", "간격", "", "", ""),
+                120,
+                InputMode.Integer,
+                DrawEditorStyle.Style_SettingTextboxWidth);
             // The spacing input is limited to 0 through 100 before its handler and initial value
             // are set.
             UnitMargin.NumberArea = new double[] { 0, 100 };

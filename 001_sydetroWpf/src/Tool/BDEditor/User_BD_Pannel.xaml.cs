@@ -91,11 +91,11 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             #region 항목 명칭
             DrawEditorStyle.TextBoxExStyle(
-                m_ControlStyle: GroupTitle,
-                m_Head_Title: iasm.Module.GetAppResource("", "명칭", "", "", ""),
-                m_HeadWidth: DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                m_InputMode: sydetro.Type.InputMode.STRING,
-                m_BodyWidth: DrawEditorStyle.Style_SettingTextboxWidth);
+                GroupTitle,
+                iasm.Module.GetAppResource("", "명칭", "", "", ""),
+                DrawEditorStyle.Style_SettingTextboxHeadWidth,
+                sydetro.Type.InputMode.STRING,
+                DrawEditorStyle.Style_SettingTextboxWidth);
             GroupTitle.ControllTextAlignment = System.Windows.TextAlignment.Left;
   
             #endregion
@@ -387,11 +387,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 // This writes a line width of 1 into the panel's own DrawData layer, not the
                 // group, and it persists after the tooltip closes.
-                DrawData.DrawLayer.FigureLine = 1;
+                DrawData.GraphicLayer.FigureLine.LineThickness = 1;
                 ItemPaintArgs pArg = new ItemPaintArgs(
                                     new GraphicData(drawEditor.LastDrawPanel.ScreenSize,
                                     drawEditor.LastDrawPanel.GetDrawPannel, 1, 1),
-                                    drawingContext, BDEditorViewTypes.Thumbnailview);
+                                    drawingContext, BDEditorViewTypes.Thumbnailview, null);
                 // The drawing is inset by half the shadow size on each side, e.g. 5 pixels gives a
                 // 95 by 95 area starting at 2.5, 2.5.
                 Rect ScaleRect = new Rect(shadowpixel / 2, shadowpixel / 2, thumbnailWidth - shadowpixel, thumbnailHeight - shadowpixel);

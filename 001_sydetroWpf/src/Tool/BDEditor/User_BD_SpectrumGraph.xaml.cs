@@ -118,7 +118,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
             DrawEditorStyle.TextBoxExStyle(DataTypes, Module.GetAppResource("", "필터", ""),
-                         DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
+                         DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
             DataTypes.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_WaveFFTDataType));
             // The combo box carries each enum's integer value as its text, so the value is cast
             // back to the enum and the dimming is recomputed whenever the type changes.
@@ -139,7 +139,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             
             DrawEditorStyle.TextBoxExStyle(FFTWindowType, Module.GetAppResource("", "변환 종류"), 
-                DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
             FFTWindowType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTWindowType));
             FFTWindowType.EventTextChanged = (e) => { DrawData.FFTWindowType = (BD_FFTWindowType)e.Text.ToInteger(); };
             FFTWindowType.Text = ((int)DrawData.FFTWindowType).ToString();
@@ -192,14 +192,14 @@ namespace sydetro.Wpf.Tool.BDEditor
             MaxFreq.Text =  DrawData.MaxFreq.ToString();
 
             DrawEditorStyle.TextBoxExStyle(FFType, Module.GetAppResource("", "표시"),
-                        DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
             FFType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTXType));
             FFType.EventTextChanged = (e) => { DrawData.FFType = (BD_FFTXType)e.Text.ToInteger(); };
             // FFType is the display axis type, stored as the integer value of BD_FFTXType.
             FFType.Text =  ((int)DrawData.FFType).ToString();
 
 
-            DrawEditorStyle.TextBoxExStyle(isBoiler, Module.GetAppResource("", "보일러 사용"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.BOOL, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(isBoiler, Module.GetAppResource("", "보일러 사용"), DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.Bool, DrawEditorStyle.Style_SettingTextboxWidth);
             // Boiler mode changes which fields apply under the Async type, so the dimming is
             // recomputed here as well as when the type changes.
             isBoiler.EventTextChanged = (e) => { DrawData.isBoiler = e.Text.ToBool(); DataTypesChange(); ; };

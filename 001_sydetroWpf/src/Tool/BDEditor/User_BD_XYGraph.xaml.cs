@@ -40,7 +40,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         public void LoadData(BD_XYGraph DrawData)
         {
-            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource(iasm.Module.Language, "서식", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
+            sp.Children.Add(DrawEditorStyle.GroupCreate(iasm.Module.GetAppResource(iasm.Language, "서식", "", "", ""), DrawEditorStyle.Style_SettingTitleSize, DrawEditorStyle.Style_SettingTitleColor.ToSolidColorBrush(), DrawEditorStyle.Style_SettingTitleOutLineColor.ToSolidColorBrush(), 1, new Thickness(0, 0, 0, 5)));
 
 
             sp.Children.Add(DrawEditorStyle.GroupitemCreate(true,
@@ -60,7 +60,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                         new FrameworkElement[] { LineDash }));
 
             DrawEditorStyle.TextBoxExStyle(LineColor,
-                                           iasm.Module.GetAppResource(iasm.Module.Language, "색상", "", "", ""),
+                                           iasm.Module.GetAppResource(iasm.Language, "색상", "", "", ""),
                                            DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.컬러Only,
                                            DrawEditorStyle.Style_SettingTextboxWidth);
 
@@ -75,7 +75,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineColor.Text = DrawData.LineColor.ToSystemColorTransMediaColor();
 
             DrawEditorStyle.TextBoxExStyle(LineWidth,
-                                    iasm.Module.GetAppResource(iasm.Module.Language, "두께", "", "", ""),
+                                    iasm.Module.GetAppResource(iasm.Language, "두께", "", "", ""),
                                     DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.실수Only,
                                     DrawEditorStyle.Style_SettingTextboxWidth);
 
@@ -91,7 +91,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineWidth.Text = DrawData.LineWidth.ToString();
 
             DrawEditorStyle.TextBoxExStyle(LineDash,
-                                    iasm.Module.GetAppResource(iasm.Module.Language, "대시", "", "", ""),
+                                    iasm.Module.GetAppResource(iasm.Language, "대시", "", "", ""),
                                     DrawEditorStyle.Style_SettingTextboxHeadWidth,
                                     InputMode.콤보박스만,
                                     DrawEditorStyle.Style_SettingTextboxWidth);

@@ -13,6 +13,18 @@ namespace sydetro.Wpf.Tool.BDEditor
     public partial class FrmMultiPageKey
     {
         /// <summary>
+        /// Resource field name and the {a}/{b}/{c} substitutions this window passes to
+        /// GetAppResource. An empty field name makes GetAppResource return the given default text.
+        /// </summary>
+        private static class AppResource
+        {
+            public const string AppName = "";
+            public const string App1 = "";
+            public const string App2 = "";
+            public const string App3 = "";
+        }
+
+        /// <summary>
         /// Row model for the grid. Tag holds the screen's BD_FindKeyData and DataTag holds the
         /// matching BD_MultiPageKeyinfo, so edits made through a row change Info.Keys directly.
         /// </summary>
@@ -199,7 +211,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                            DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                           InputMode.TEXT,
+                                           InputMode.Text,
                                            DrawEditorStyle.Style_SettingTextboxWidth);
 
             // Writes straight into Info.Name on every keystroke, so the rename takes effect
@@ -222,7 +234,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                           DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                          InputMode.TEXT,
+                                          InputMode.Text,
                                           DrawEditorStyle.Style_SettingTextboxWidth);
 
             TargetKeyName.EventTextChanged = (e) =>
@@ -239,7 +251,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                            DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                           InputMode.TEXT,
+                                           InputMode.Text,
                                            DrawEditorStyle.Style_SettingTextboxWidth);
 
             MappingKeyName.EventTextChanged = (e) =>
@@ -398,7 +410,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // Works on a clone so the replace does not change the original key. The type
                     // is forced to KEY so the setting lookup goes by key name alone.
                     BD_Keyinfo ReplaceKey = TargetKey.CloneUseProtobuf<BD_Keyinfo>();
-                    ReplaceKey.KeyType = BD_KeyTypes.KEY;
+                    ReplaceKey.KeyType = BD_KeyTypes.Key;
                     ReplaceKey.Key = TargetKey.Key.ReplaceEx(ChaneName, ReplaceName);
 
                     var finddata = BD_DEFINE.GetKeySetting(ReplaceKey);
@@ -414,7 +426,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // is still refreshed and counted even though nothing changed.
                     switch (MultiPage.MappingKey.KeyType)
                     {
-                        case sydetro.Type.BD_KeyTypes.KEY:
+                        case sydetro.Type.BD_KeyTypes.Key:
                             MultiPage.MappingKey.Key = finddata.UKey;
                             MultiPage.MappingKey.Version = finddata.Version;
                             break;
@@ -518,7 +530,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         MultiPage.MappingKey.GroupSubName = Findsite.ColumnName;
 
                         if (MultiPage.MappingKey.GroupSubName.IsNullOrEmpty())
-                            MultiPage.MappingKey.KeyType = BD_KeyTypes.KEY;
+                            MultiPage.MappingKey.KeyType = BD_KeyTypes.Key;
                         else
                             MultiPage.MappingKey.KeyType = BD_KeyTypes.SUBGROUP;
 
@@ -794,7 +806,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                     MultiPage.MappingKey.Key = "";
                     MultiPage.MappingKey.GroupSubName = "";
-                    MultiPage.MappingKey.KeyType = BD_KeyTypes.KEY;
+                    MultiPage.MappingKey.KeyType = BD_KeyTypes.Key;
                     MultiPage.MappingKey.Version = 0;
 
                     RefreshDatagridViewInfo(info);

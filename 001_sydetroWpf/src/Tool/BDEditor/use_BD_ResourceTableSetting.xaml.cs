@@ -203,6 +203,28 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             return ret;
         }
+        /// <summary>
+        /// Double-clicking a row changes that entry's language through the same dialog as add.
+        /// </summary>
+        private void dglangtableselect_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            Datainfo p = dglangtableselect.SelectedItem as Datainfo;
+            if (p == null) return;
+
+            FrmLanguageSetting g = new FrmLanguageSetting();
+            g.Owner = OwnerParent;
+            g.Load(Data.VectorFontTableLangInfos, p.Tag);
+            if (g.ShowDialog() == true)
+            {
+                p.Tag.Lang = g.GetDatainfo.LanguageName;
+                p.Tag.LangCode = System_Drawing.FindLanguageInfomation(g.GetDatainfo.LanguageName).LanguageCode;
+                RefreshDatainfo(p, p.Tag);
+
+                isForceDefaultRefresh = true;
+                DefaultLanguage.ListData = LangDisplayListNameValue();
+                DefaultLanguage.Text = Data.DefaultLanguageIndex.ToString();
+            }
+        }
         private void btndelete_Click(object sender, RoutedEventArgs e)
         {
             if (dglangtableselect.SelectedItem != null)

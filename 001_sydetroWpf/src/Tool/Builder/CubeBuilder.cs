@@ -152,7 +152,7 @@ namespace sydetro.Wpf.Tool.Builder
                 // A line list: each consecutive pair of points is one edge. The twelve pairs are
                 // the 4 front edges, the 4 back edges and the 4 joining edges. An odd count would
                 // misjoin every later edge.
-                ScreenSpaceLines3D lines = new ScreenSpaceLines3D();
+                HelixToolkit.Wpf.LinesVisual3D lines = new HelixToolkit.Wpf.LinesVisual3D();
                 lines.Thickness = 1;
                 lines.Color = Bordercolor;
                 lines.Points.Add(Points_1);
@@ -377,7 +377,7 @@ namespace sydetro.Wpf.Tool.Builder
             {
                 // Line list of twelve edges in pairs: the p0-p3 ring, the p4-p7 ring, and the four
                 // joining edges.
-                ScreenSpaceLines3D lines = new ScreenSpaceLines3D();
+                HelixToolkit.Wpf.LinesVisual3D lines = new HelixToolkit.Wpf.LinesVisual3D();
                 lines.Thickness = 1;
                 lines.Color = Bordercolor;
 

@@ -612,13 +612,13 @@ namespace sydetro.Wpf.Tool.UI
         public class RangeText : IValueConverter
         {
             //bind ui to view
-            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            public object Convert(object value, System.Type targetType, object parameter, CultureInfo culture)
             {
                 return ExtensionObject.ToInteger(value);
             }
 
             //bind view to ui
-            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+            public object ConvertBack(object value, System.Type targetType, object parameter, CultureInfo culture)
             {
                 string str = value.ToString();
                 if (ExtensionString.isNumber(str))

@@ -25,6 +25,20 @@ namespace sydetro.Wpf.Tool.UI
 
 
     /// <summary>
+    /// 입체(Anaglyph) 표시 방식 (Viewer3D.AnaglyphRun)
+    /// </summary>
+    public enum AnaglyphList
+    {
+        None,
+        All,
+        LeftAndRight,
+        RedAndCyan,
+        TrueColorAnaglyph,
+        AmberAndBlue,
+        OnlyLeft
+    }
+
+    /// <summary>
     /// 풍선팝업 아이콘 Activation Mode
     /// </summary>
     public enum PopupActivationMode

@@ -1,3 +1,4 @@
+using System;
 using sydetro.Win;
 using System.Windows;
 using System.Windows.Controls;

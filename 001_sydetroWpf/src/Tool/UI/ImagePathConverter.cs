@@ -12,7 +12,7 @@ namespace sydetro.Wpf.Tool.UI
         /// Passes the path through unchanged when the file exists. A null value or missing file
         /// yields UnsetValue, so the binding falls back rather than trying to load a bad path.
         /// </summary>
-        public object Convert(object Value, Type type, object parameter, System.Globalization.CultureInfo culture)
+        public object Convert(object Value, System.Type type, object parameter, System.Globalization.CultureInfo culture)
         {
             if (Value == null)
             {
@@ -33,7 +33,7 @@ namespace sydetro.Wpf.Tool.UI
         /// <summary>
         /// One-way only.
         /// </summary>
-        public object ConvertBack(object o, Type type, object parameter,
+        public object ConvertBack(object o, System.Type type, object parameter,
                                   System.Globalization.CultureInfo culture)
         {
             throw new System.NotSupportedException();

@@ -24,7 +24,7 @@ namespace sydetro.Wpf.Tool.UI
             }
         }
 
-        internal static void AddHandler(DependencyObject element, RoutedEvent routedEvent, Delegate handler)
+        internal static void AddHandler(DependencyObject element, RoutedEvent routedEvent, System.Delegate handler)
         {
             UIElement uiElement = element as UIElement;
             if (uiElement != null)
@@ -42,7 +42,7 @@ namespace sydetro.Wpf.Tool.UI
             }
         }
 
-        internal static void RemoveHandler(DependencyObject element, RoutedEvent routedEvent, Delegate handler)
+        internal static void RemoveHandler(DependencyObject element, RoutedEvent routedEvent, System.Delegate handler)
         {
             UIElement uiElement = element as UIElement;
             if (uiElement != null)

@@ -977,7 +977,7 @@ namespace sydetro.Wpf.Tool.UI
         }
 
         /// <summary>
-        /// Only the None, ScaleClick and Anlge types build triggers here; any other type adds none.
+        /// Only the None, ScaleClick and Angle types build triggers here; any other type adds none.
         /// </summary>
         private void AnimationCreate()
         {
@@ -985,7 +985,7 @@ namespace sydetro.Wpf.Tool.UI
             {
                 case TabAnimationType.None: { } break;
                 case TabAnimationType.ScaleClick: { ScaleAni(); } break;
-                case TabAnimationType.Anlge: { AnlgeAni(); } break;
+                case TabAnimationType.Angle: { AnlgeAni(); } break;
             }
         }
 

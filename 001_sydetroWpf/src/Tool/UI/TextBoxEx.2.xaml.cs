@@ -72,9 +72,9 @@ public partial class TextBoxEx
         Brush reSetFillBack = null;
         switch (PrintType)
         {
-            case DrawingTextData.DataWrite:
-            case DrawingTextData.ModifyData:
-            case DrawingTextData.SampleData:
+            case DrawingTextData.isTotalView:
+            case DrawingTextData.isReadOnly:
+            case DrawingTextData.isPrint:
                 reSetFillBack = ReadOnlyBackground;
                 break;
             case DrawingTextData.None:

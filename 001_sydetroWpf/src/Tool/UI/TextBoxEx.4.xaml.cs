@@ -245,7 +245,7 @@ namespace sydetro.Wpf.Tool.UI
                     result.ValidErr = "%는 100 이상을 입력할수 없습니다.";
                 }
             }
-            else if (TextInputMode == sydetro.Type.InputMode.Date_Time)
+            else if (TextInputMode == sydetro.Type.InputMode.DateTime)
             {
                 string ttime = this.Text;
                 // The Korean year, month, day, hour, minute and second suffixes are rewritten into
@@ -359,7 +359,7 @@ namespace sydetro.Wpf.Tool.UI
             else if (TextInputMode == sydetro.Type.InputMode.Font_Selecter)
             {
             }
-            else if (TextInputMode == sydetro.Type.InputMode.Numer_Updown)
+            else if (TextInputMode == sydetro.Type.InputMode.NumberUpDown)
             {
                 if (iasm.Identify.IsNumber(this.Control_NumberUpDown.Value.ToDouble()) == false)
                 {

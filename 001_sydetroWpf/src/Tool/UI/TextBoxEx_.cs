@@ -73,7 +73,7 @@ namespace sydetro.Wpf.Tool.UI
 
                     }
                     break;
-                case InputMode.Password:
+                case InputMode.PASSWORD:
 
                     if (Control_TextBox == null) return;
                     switch (Type)
@@ -1263,7 +1263,7 @@ namespace sydetro.Wpf.Tool.UI
                             break;
                     }
                     break;
-                case InputMode.FONT_SELECT:
+                case InputMode.FontSelect:
                     if (Control_FontSelect == null) return;
                     switch (Type)
                     {

@@ -1555,9 +1555,9 @@ namespace sydetro.Wpf.Tool.UI
 
             return Line;
         }
-        public ScreenSpaceLines3D DrawLines(bool addDirect, string Key, string Group, Point3DCollection pt, System.Windows.Media.Color Color, double Thickness)
+        public LinesVisual3D DrawLines(bool addDirect, string Key, string Group, Point3DCollection pt, System.Windows.Media.Color Color, double Thickness)
         {
-            ScreenSpaceLines3D Lines = new ScreenSpaceLines3D();
+            LinesVisual3D Lines = new LinesVisual3D();
             Lines.Color = Color;
             Lines.Points = pt;
             Lines.Thickness = Thickness;

@@ -974,6 +974,17 @@ namespace sydetro.Wpf.Tool.UI
             }
         }
 
+        /// <summary>
+        /// Writes on the writer's own thread; progress and completion come back through
+        /// AsyncSavingProgress and AsyncSaveCompleted.
+        /// </summary>
+        private void SaveSingleFlowContentDocumentAsync(XpsDocumentWriter xpsdw, DocumentPaginator docPaginator)
+        {
+            _xpsdwActive = xpsdw;
+            xpsdw.WritingProgressChanged += AsyncSavingProgress;
+            xpsdw.WritingCompleted += AsyncSaveCompleted;
+            xpsdw.WriteAsync(docPaginator);
+        }
         private void SaveSingleFlowContentDocument(XpsDocumentWriter xpsdw, DocumentPaginator docPaginator)
         {            
             xpsdw.Write(docPaginator);

@@ -750,7 +750,7 @@ namespace sydetro.Base.BigData
                         }
                         iasm.TaskEx(() =>
                         {
-                            SOCKETDEFINE.ApplyReceiveSyncData(received.SyncDataMode, false, keycount, bb, prog);
+                            SOCKETDEFINE.ApplyReceiveSyncData(received.SyncDataMode, false, keycount, bb, prog, false, true, 0);
                         });
                     }
                 }

@@ -16,7 +16,7 @@ namespace sydetro.Base.BigData
         /// Reads the control's "data" property as HwCommStruct. When it is missing or of another
         /// type, the control is left unchanged. isinit also fills fields from the data.
         /// </summary>
-        public static void ChangeMode(Control ctl, ModeText mode, bool isinit = false)
+        public static void ChangeMode(this Control ctl, ModeText mode, bool isinit = false)
         {
             HwCommStruct info = ExtensionObject.GetPropertyValue(ctl, "data") as HwCommStruct;
             if (info == null) return;
@@ -249,20 +249,20 @@ namespace sydetro.Base.BigData
         }
         #endregion
 
-        static public void UILoadComplete(Control ctl)
+        static public void UILoadComplete(this Control ctl)
         {
         }
-        static public void DataLoadComplete(Control ctl)
+        static public void DataLoadComplete(this Control ctl)
         {
         }
-        static public void SaveDataComplete(Control ctl, SortedList<string, ChangedValue> Changed, bool ApplyData)
+        static public void SaveDataComplete(this Control ctl, SortedList<string, ChangedValue> Changed, bool ApplyData)
         { }
 
         /// <summary>
         /// Hosts Target in a new modal dialog with a bottom bar linked to both the target and the
         /// form. Target is re-parented into the dialog.
         /// </summary>
-        static public System.Windows.Forms.DialogResult ShowBDSettingWin(Control Target)
+        static public System.Windows.Forms.DialogResult ShowBDSettingWin(this Control Target)
         {
             System.Windows.Forms.Form dlg = new System.Windows.Forms.Form();
             dlg.StartPosition = FormStartPosition.CenterScreen;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using sydetro.Type;
 using sydetro.Win.Tool.UI;
 
-using ExtUtilForm.ExtFunction;
 
 namespace sydetro.Base.BigData
 {

@@ -49,12 +49,12 @@ namespace sydetro.Base.BigData
 
         private void ctlHistoryDataSetting_Load(object sender, EventArgs e)
         {
-            sydetro.Base.BDCtlControl.UILoadComplete(this);   
+            BDCtlControl.UILoadComplete(this);   
         }
 
         public void ChangeMode(ModeText mode)
         {
-            sydetro.Base.BDCtlControl.ChangeMode(this, mode, false);
+            BDCtlControl.ChangeMode(this, mode, false);
         }
 
         public void ReLoadData()
@@ -347,7 +347,7 @@ namespace sydetro.Base.BigData
 
             // Changed is cleared on every call, so the returned list holds only this call's
             // differences.
-            sydetro.Base.BDCtlControl.SaveDataComplete(this, Changed, ApplyData);
+            BDCtlControl.SaveDataComplete(this, Changed, ApplyData);
 
             return Changed;
         }

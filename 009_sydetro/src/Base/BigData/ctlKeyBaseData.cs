@@ -96,7 +96,7 @@ namespace sydetro.Base.BigData
             Changed.Clear();
 
             string UKeySplit = "||";
-            var tmpUKeyStrSplit = sydetro.KugnusUtill.ExtensionString.Split(UKey.Text, UKeySplit);
+            var tmpUKeyStrSplit = sydetro.ExtensionString.Split(UKey.Text, UKeySplit);
             var tmpUKeyNewStr = new sydetro.Type.HwCommList<string>();
             for (int i = 0; i < tmpUKeyStrSplit.Length; i++)
 			{

@@ -169,7 +169,7 @@ namespace sydetro.Base.Functions {
 			result = ExtensionString.Substring(iHtmlCode, "\"this.style.backgroundColor='#fff'\">", "</span>", false);
 			if ((result != "") & useTransConfirmWin)
 			{
-				Forms.FrmTransConfirm frmTransConfirm = new Forms.FrmTransConfirm(sourceText, result);
+				sydetro.Base.Forms.FrmTransConfirm frmTransConfirm = new sydetro.Base.Forms.FrmTransConfirm(sourceText, result);
 				// If the dialog is cancelled, the untranslated source text is returned instead of
 				// the fetched translation.
 				if (frmTransConfirm.ShowDialog() == DialogResult.OK)
@@ -673,7 +673,7 @@ namespace sydetro.Base.Functions {
 									where process.ProcessName == processName
 									select process;
 
-			Process GetProcess = ProcessList.FirstOrDefault();
+			System.Diagnostics.Process GetProcess = ProcessList.FirstOrDefault();
 
 			if (GetProcess == null)
 			{

@@ -54,28 +54,28 @@ namespace sydetro.Base.Functions
             switch (No)
             {
                 case 1:
-                    rtn = Convert.ToByte(rtn | 128);
+                    rtn = System.Convert.ToByte(rtn | 128);
                     break;
                 case 2:
-                    rtn = Convert.ToByte(rtn | 64);
+                    rtn = System.Convert.ToByte(rtn | 64);
                     break;
                 case 3:
-                    rtn = Convert.ToByte(rtn | 32);
+                    rtn = System.Convert.ToByte(rtn | 32);
                     break;
                 case 4:
-                    rtn = Convert.ToByte(rtn | 16);
+                    rtn = System.Convert.ToByte(rtn | 16);
                     break;
                 case 5:
-                    rtn = Convert.ToByte(rtn | 8);
+                    rtn = System.Convert.ToByte(rtn | 8);
                     break;
                 case 6:
-                    rtn = Convert.ToByte(rtn | 4);
+                    rtn = System.Convert.ToByte(rtn | 4);
                     break;
                 case 7:
-                    rtn = Convert.ToByte(rtn | 2);
+                    rtn = System.Convert.ToByte(rtn | 2);
                     break;
                 case 8:
-                    rtn = Convert.ToByte(rtn | 1);
+                    rtn = System.Convert.ToByte(rtn | 1);
                     break;
             }
             return rtn;
@@ -126,7 +126,7 @@ namespace sydetro.Base.Functions
                 case 7:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 128);
+                        rtn = System.Convert.ToByte(rtn | 128);
                     }
                     else
                     {
@@ -137,7 +137,7 @@ namespace sydetro.Base.Functions
                 case 6:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 64);
+                        rtn = System.Convert.ToByte(rtn | 64);
                     }
                     else
                     {
@@ -148,7 +148,7 @@ namespace sydetro.Base.Functions
                 case 5:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 32);
+                        rtn = System.Convert.ToByte(rtn | 32);
                     }
                     else
                     {
@@ -159,7 +159,7 @@ namespace sydetro.Base.Functions
                 case 4:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 16);
+                        rtn = System.Convert.ToByte(rtn | 16);
                     }
                     else
                     {
@@ -170,7 +170,7 @@ namespace sydetro.Base.Functions
                 case 3:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 8);
+                        rtn = System.Convert.ToByte(rtn | 8);
                     }
                     else
                     {
@@ -181,7 +181,7 @@ namespace sydetro.Base.Functions
                 case 2:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 4);
+                        rtn = System.Convert.ToByte(rtn | 4);
                     }
                     else
                     {
@@ -192,7 +192,7 @@ namespace sydetro.Base.Functions
                 case 1:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 2);
+                        rtn = System.Convert.ToByte(rtn | 2);
                     }
                     else
                     {
@@ -203,7 +203,7 @@ namespace sydetro.Base.Functions
                 case 0:
                     if (BitOn)
                     {
-                        rtn = Convert.ToByte(rtn | 1);
+                        rtn = System.Convert.ToByte(rtn | 1);
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace sydetro.Base.Functions
                             row = row + "0";
                     }
                 }
-                bytes[order] = Convert.ToByte(row, 2); // binary data
+                bytes[order] = System.Convert.ToByte(row, 2); // binary data
 
                 order = order + 1; // for index
             }

@@ -15,7 +15,7 @@ namespace sydetro.Base.Functions
         #region " 생성자 "
         public Chart() { }
 
-        public Chart(Root.CRoot pClass)
+        public Chart(CRoot pClass)
             : base(pClass)
         {
         }

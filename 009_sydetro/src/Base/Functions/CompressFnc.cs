@@ -7,7 +7,7 @@ namespace sydetro.Base.Functions
     {
         public CompressFnc() { }
 
-        public CompressFnc(Root.CRoot pClass)
+        public CompressFnc(CRoot pClass)
             : base(pClass)
         {
         }

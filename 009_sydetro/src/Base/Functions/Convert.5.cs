@@ -11,10 +11,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 
 using sydetro.Base.Extension;
-using st = sydetro.Base.Encrypt;
 using System.Drawing;
-using ComBase.Controls;
-using ControlEx;
 using System.Data;
 using sydetro.Type;
 using System.Runtime.InteropServices.ComTypes;
@@ -28,7 +25,7 @@ namespace sydetro.Base.Functions
         /// </summary>
         public DateTime ToDateTime(object inputArg)
         {
-            DateTime result = iasm.Convert.FromTimeStamp();
+            DateTime result = iasm.Convert.FromTimeStamp(0);
             if (inputArg == null) return result;
 
             System.Type type = inputArg.GetType();

@@ -629,7 +629,7 @@ namespace sydetro.Base.Functions
                         else 
                         {
                             var vv = (byte[])dr[j];
-                            value = vv.ToHexDisplay(null,null,null,null,true).Replace(" ","");
+                            value = vv.ToHexDisplay(null,null,null,true).Replace(" ","");
                         }
                     }else
                             value = "'" + dr[j].ToTrim().Replace("'", "''") + "'";

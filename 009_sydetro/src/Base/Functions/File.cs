@@ -1479,7 +1479,7 @@ namespace sydetro.Base.Functions
         {
             string[] arr = System.IO.Directory.GetFiles(path, searchPattern, searchOption);
 
-            var comparer = new sydetro.Type.NaturalComparer(isDesc: true);
+            var comparer = new sydetro.Type.NaturalComparer(descending: true);
             Array.Sort(arr, comparer);
 
             return arr;
@@ -1536,7 +1536,7 @@ namespace sydetro.Base.Functions
             }
             else if (order == Type.APiFileOrder.NaturalDesc)
             {
-                var comparer = new sydetro.Type.NaturalComparer(isDesc: true);
+                var comparer = new sydetro.Type.NaturalComparer(descending: true);
                 arr = ret.Values.OrderBy(x => x.File, comparer).ToArray();
             }
             return arr;
@@ -2056,7 +2056,7 @@ namespace sydetro.Base.Functions
         public string[] GetDirectoryByNaturalComparerDesc(string path, string searchPattern = "*.*", SearchOption searchOption = SearchOption.TopDirectoryOnly)
         {
             string[] arr = System.IO.Directory.GetDirectories(path.AddRight("\\"), searchPattern, searchOption);
-            var comparer = new sydetro.Type.NaturalComparerDir(isDesc: true);
+            var comparer = new sydetro.Type.NaturalComparerDir(descending: true);
             Array.Sort(arr, comparer);
             return arr;
         }
@@ -2165,7 +2165,7 @@ namespace sydetro.Base.Functions
             }
             else if (order == Type.APiFileOrder.NaturalDesc)
             {
-                var comparer = new sydetro.Type.NaturalComparerDir(isDesc: true);
+                var comparer = new sydetro.Type.NaturalComparerDir(descending: true);
                 arr = ret.Values.OrderBy(x => x.FilePath, comparer).ToArray();
             }
             return arr;

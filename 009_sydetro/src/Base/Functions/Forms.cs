@@ -7,7 +7,7 @@ namespace sydetro.Base.Functions
   using System.Windows.Forms;
   using sydetro.Type;
   using sydetro.Win.Forms;
-  using EV = sydetro.Type.ExtensionObject;
+  using EV = sydetro.ExtensionObject;
 
   public class Forms : CBase
   {
@@ -344,7 +344,7 @@ namespace sydetro.Base.Functions
               {
                 // Saved in the ToStringDB text form; restore relies on ToDateTime reading that
                 // same form, and a failure leaves the picker unchanged.
-                Registry.SetValue(AppID, frmName + "_" + DT.Name, DT.Value.ToStringDB());
+                iasm.Registry.SetValue(AppID, frmName + "_" + DT.Name, DT.Value.ToStringDB());
               }
               else if (WorkType == 1)
               {

@@ -238,7 +238,7 @@ namespace sydetro.Base.Functions {
                     {
                         if (skipInsideDelete && EndSkipTagName != "")
                         {
-                            int posEnd = iasm.ExtensionString.indexOfEx(m_Tag, EndSkipTagName, i);
+                            int posEnd = ExtensionString.indexOfEx(m_Tag, EndSkipTagName, i);
                             if (posEnd >= 0)
                             {
                                 i = posEnd + EndSkipTagName.Length;

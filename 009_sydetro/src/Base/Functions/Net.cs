@@ -20,7 +20,7 @@ namespace sydetro.Base.Functions
         {
         }
 
-        public Net(sydetro.Core.CRoot pClass)
+        public Net(sydetro.CRoot pClass)
             : base(pClass)
         {
         }

@@ -1638,13 +1638,13 @@ namespace sydetro.Base.Functions
         /// </summary>
         /// <param name="Application"></param>
         /// <param name="Args"></param>
-        public void RunIasmApplication(IasmApplication Application, NameValueCollection Args = null)
+        public void RunVelraniaApplication(VelraniaApplication Application, NameValueCollection Args = null)
         {
-            if (Application == IasmApplication.ProgramRestarter)
+            if (Application == VelraniaApplication.ProgramRestarter)
             {
                 MessageBox.Show("ProgramRestart 함수를 사용하시기 바랍니다.", "미지원", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (Application == IasmApplication.NetSystemInstall &&
+            else if (Application == VelraniaApplication.NetSystemInstall &&
                      (Args == null || Args.Count <= 0))
             {
                 MessageBox.Show("NetSystemInstall은 Argument가 필요합니다. Argument를 사용하여 실행하시기 바랍니다.", "미지원",
@@ -2222,7 +2222,7 @@ namespace sydetro.Base.Functions
                 downFiles[0].LocalFileName = LocalPath.AddRight(@"\") + installFilW;
                 downFiles[0].WebAddress = webPath + installFilW;
                 downFiles[0].NeedDownload = true;
-                HttpFunctionResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
+                HttpFtpResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
 
                 if (iasm.File.FileExist(downFiles[0].LocalFileName, true))
                 {
@@ -2238,7 +2238,7 @@ namespace sydetro.Base.Functions
                 downFiles[0].LocalFileName = LocalPath.AddRight(@"\") + installFilW;
                 downFiles[0].WebAddress = webPath + installFilW;
                 downFiles[0].NeedDownload = true;
-                HttpFunctionResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
+                HttpFtpResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
                 if (iasm.File.FileExist(downFiles[0].LocalFileName, true))
                 {
                     if (runMsg != "")
@@ -2256,7 +2256,7 @@ namespace sydetro.Base.Functions
                 okFiles[0].LocalFileName = LocalPath.AddRight(@"\") + installFilW;
                 okFiles[0].WebAddress = webPath + installFilW;
                 okFiles[0].NeedDownload = true;
-                HttpFunctionResult dResult = iasm.Net.GetHttpFiles(okFiles, showDialog, true);
+                HttpFtpResult dResult = iasm.Net.GetHttpFiles(okFiles, showDialog, true);
                 if (iasm.File.FileExist(okFiles[0].LocalFileName, true))
                 {
                     string unzipPath = iasm.File.GetFileOnlyName(okFiles[0].LocalFileName);
@@ -2298,7 +2298,7 @@ namespace sydetro.Base.Functions
                     downFiles[0].LocalFileName = LocalPath.AddRight(@"\") + installFilW;
                     downFiles[0].WebAddress = webPath + installFilW;
                     downFiles[0].NeedDownload = true;
-                    HttpFunctionResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
+                    HttpFtpResult dResult = iasm.Net.GetHttpFiles(downFiles, showDialog, true);
 
 
 

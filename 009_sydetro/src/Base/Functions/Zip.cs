@@ -48,7 +48,7 @@ namespace sydetro.Base.Functions
             Crc32 crc = new Crc32();
             ZipOutputStream zipStream = new ZipOutputStream(System.IO.File.Create(zipFileName));
             zipStream.SetLevel(zipLevel);
-            FrmZipProgressDialog progressDialog = null;
+            FrmDownProgressDialog progressDialog = null;
             int CntFile = 0;
             for (int i = 0; i < targetFolder.Length; i++)
             {
@@ -56,7 +56,7 @@ namespace sydetro.Base.Functions
             }
             if (ShowProgressBar)
             {
-                progressDialog = new FrmZipProgressDialog();
+                progressDialog = new FrmDownProgressDialog(false);
                 progressDialog.Init(CntFile);
                 progressDialog.Show();
             }
@@ -73,7 +73,7 @@ namespace sydetro.Base.Functions
             }
             if (progressDialog != null)
             {
-                progressDialog.Finish();
+                progressDialog.FinishFlag = true;
                 progressDialog.Close();
             }
             string strMsg = "Create Zip File Error";
@@ -335,7 +335,7 @@ namespace sydetro.Base.Functions
             zipStream.Write(myBytes, 0, myBytes.Length);
         }
 
-        private void _Loop_AddZipFile(string targetFolder, string pFolder, Crc32 crc, ZipOutputStream zipStream, bool includeSubFolder, bool pathRelRoot, bool chkCntMode, ref int CntFile, FrmZipProgressDialog frm, delegate_Progress DoProgress = null, string ProgressKey = "", int MaxProgress = 0, object MoreData = null)
+        private void _Loop_AddZipFile(string targetFolder, string pFolder, Crc32 crc, ZipOutputStream zipStream, bool includeSubFolder, bool pathRelRoot, bool chkCntMode, ref int CntFile, FrmDownProgressDialog frm, delegate_Progress DoProgress = null, string ProgressKey = "", int MaxProgress = 0, object MoreData = null)
         {
             string[] files = Directory.GetFiles(targetFolder);
             if (chkCntMode)

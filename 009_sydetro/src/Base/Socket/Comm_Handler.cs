@@ -67,6 +67,8 @@ namespace sydetro.Base.Socket
 
         public bool isDirectReconnect = false;
 
+        public SocketDebugConfig DebugConfig = new SocketDebugConfig();
+
         /// <summary>
         /// Auth starts as AUTH_NONE_FAIL with an empty message, so a client that never
         /// authenticated reads as failed, not as null.
@@ -78,6 +80,14 @@ namespace sydetro.Base.Socket
         }
     }
 
+
+    /// <summary>
+    /// 디버그 창(FrmDebugSocketClient)의 표시 설정
+    /// </summary>
+    public class SocketDebugConfig
+    {
+        public bool DebugFileRequestProcess = true;
+    }
 
     /// <summary>
     /// SendSuccess and Success are separate flags; Success starts false whatever SendSuccess holds.

@@ -208,6 +208,33 @@ namespace sydetro.Base.Socket
         public ClientSocketInfo Client = null;
 
         public ProgressCalculator Progresser = null;
+
+        #region 파일 목록 표시용 (FrmDebugSocketClient): info, Status, isSend 를 다른 이름으로 읽는다
+        public string FileKey => info.FileNo + "_" + info.FileRndNo;
+        public FileOrderEvent ItemOrder
+        {
+            get
+            {
+                switch (Status)
+                {
+                    case FileStatusCode.FileStart: return FileOrderEvent.REQUESTED;
+                    case FileStatusCode.FileProgress: return FileOrderEvent.PROGRESS_CACHE;
+                    case FileStatusCode.FileEnd: return FileOrderEvent.COMPLETE_PROCESS;
+                    default: return FileOrderEvent.ERROR_PROCESS;
+                }
+            }
+        }
+        public FileRequestEvent Event => isSend ? FileRequestEvent.REQUEST : FileRequestEvent.ACCEPT;
+        public double CompletePorcess => Progress;
+        public TimeSpan LocalMillisecond => DateTime.Now.Subtract(info.TransStartTime);
+        public TimeSpan TotalMillisecond => DateTime.Now.Subtract(info.StartTime);
+        public TimeSpan RemainMillisecond => Progress > 0 ? TimeSpan.FromMilliseconds(LocalMillisecond.TotalMilliseconds * (100 - Progress) / Progress) : TimeSpan.Zero;
+        public long FileSize => info.FileSize;
+        public long LocalTransferSize => info.TransferSize;
+        public long RemoteTransferSize => info.TransferSize;
+        public long PortProcess => info.TransferSize;
+        public FileDataInfo FileInfo => new FileDataInfo() { FileName = info.FileName, SaveFileName = info.RemoteFile, FileSize = info.FileSize, CreateTime = info.CreateTime, ModifyTime = info.ModifyTime };
+        #endregion
         public OnFileProgressEventArgs()
         {
         }

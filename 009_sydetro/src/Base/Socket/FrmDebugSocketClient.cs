@@ -718,7 +718,7 @@ namespace sydetro.Base.Socket {
                                 // 2000. TotalSeconds is a double, so zero elapsed time yields
                                 // Infinity (or NaN for 0/0) instead of throwing.
                                 double bps = e.PortProcess / e.LocalMillisecond.TotalSeconds;
-                                newItem.SubItems.Add(bps.ToStringBytes());
+                                newItem.SubItems.Add(bps.FormatByte());
 
                                 newItem.SubItems.Add("요청");
                             } else if(e.Event == FileRequestEvent.ACCEPT) {
@@ -738,7 +738,7 @@ namespace sydetro.Base.Socket {
                                 newItem.SubItems.Add(e.LocalTransferSize.ToString());
 
                                 double bps = e.PortProcess / e.LocalMillisecond.TotalSeconds;
-                                newItem.SubItems.Add(bps.ToStringBytes());
+                                newItem.SubItems.Add(bps.FormatByte());
 
                                 newItem.SubItems.Add("요청");
                             }
@@ -828,7 +828,7 @@ namespace sydetro.Base.Socket {
                             newItem.SubItems[18].Text = e.RemoteTransferSize.ToString();
 
                             double bps = e.PortProcess / e.LocalMillisecond.TotalSeconds;
-                            newItem.SubItems[20].Text = bps.ToStringBytes();
+                            newItem.SubItems[20].Text = bps.FormatByte();
                         } else if(e.ItemOrder == FileOrderEvent.CANCEL) {
                             newItem.SubItems[13].Text = e.CompletePorcess.ToString("N0");
                             if(e.TotalMillisecond.TotalMilliseconds >= 5 * 1000) {

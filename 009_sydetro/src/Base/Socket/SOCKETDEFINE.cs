@@ -1108,7 +1108,7 @@ namespace sydetro.Base.Socket
                         BD_DEFINE.DebugMessage(bdcomm.Info.ACKMODE.ToString() + "응답 ");
                         var ack = new ByteControl(_BigEndian,true);
                         ack.Add((byte)Result.isSuccess.ToInteger());
-                        ack.Add(Result.Message,true);
+                        ack.Add(Result.Message, null, true);
                         hand.Send((ushort)BCode.RETURN_CODE, ack.ResultBytes, packet.TypeData, packet.OperationNo);                    
                     }
                     else if(bdcomm.Info.ACKMODE == BD_ACKMODE.KeyAck)
@@ -1119,19 +1119,19 @@ namespace sydetro.Base.Socket
                         {
                             ack.Add(keySet.Length);
                             for(int i=0;i<keySet.Length;i++)
-                                ack.Add(keySet[i],true);
+                                ack.Add(keySet[i], null, true);
                         }
                         else
                         {
                             if(isSinglePort)
                             {
                                 ack.Add((byte)0);
-                                ack.Add(hcode,true);
+                                ack.Add(hcode, null, true);
                             }
                             else
                             {
                                 ack.Add((byte)1);
-                                ack.Add(bdcomm.Info.innerKey,true);
+                                ack.Add(bdcomm.Info.innerKey, null, true);
                             }
                         }
                         hand.Send((ushort)BCode.RETURN_CODE_KEY, ack.ResultBytes, packet.TypeData, packet.OperationNo);                    

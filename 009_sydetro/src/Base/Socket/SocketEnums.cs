@@ -59,7 +59,11 @@ namespace sydetro.Base.Socket
         FileStart,
         FileProgress,
         FileEnd,
-        FileError
+        FileError,
+        Error,
+        LoadConfig,
+        Success,
+        Trans
     }
 
     public enum FileSendDirection
@@ -111,7 +115,9 @@ namespace sydetro.Base.Socket
         FROM_ERROR_DISCONNECTED,
         KEEP_ALIVE_DISCONNECTED,
         PROGRAM_SILENCE_DISCONNECTED,
-        SERVER_PUSH_DISCONNECT
+        SERVER_PUSH_DISCONNECT,
+        NotUseProgram,
+        RemoteMessage
     }
 
     public enum ConnectErrorCode
@@ -132,6 +138,10 @@ namespace sydetro.Base.Socket
     {
         AUTH_NONE_FAIL,
         AUTH_SUCCESS
+    }
+
+    public enum FileSocketReturn
+    {
     }
 
     public enum NeedProgramExitCode

@@ -14,6 +14,7 @@ namespace sydetro.Base.Socket
         ModbusSerial = 3,
         LengthData = 4,
         STXLengthCodeDataCrc16ETX = 5,
-        LongSTXCodeLengthDataCrc16ETX = 6
+        LongSTXCodeLengthDataCrc16ETX = 6,
+        UseBDProtobuf = 7
     }
 }

@@ -275,7 +275,7 @@ namespace sydetro.Win.Forms
             {
                 // The text comes from the resource key, with the Korean string as fallback. Only
                 // Yes deletes and closes the viewer.
-                string msg = iasm.Module.GetVelraniaResource("__IAS_0128", "정말 선택하신 자료를 삭제 하시겠습니까?");
+                string msg = iasm.Module.GetIasmResource("__IAS_0128", "정말 선택하신 자료를 삭제 하시겠습니까?");
                 if (MessageBox.Show(msg, "QUESTiON", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     this.Hide();

@@ -675,7 +675,7 @@ namespace sydetro.Win.Forms
             this.uploader1.FileUse = UploadFileUse.None;
             resources.ApplyResources(this.uploader1, "uploader1");
             this.uploader1.Gubun = "";
-            this.uploader1.Mode = DBWriteMode.New;
+            this.uploader1.Mode = DBWriteMode.NEW;
             this.uploader1.ModeNo = "";
             this.uploader1.Name = "uploader1";
             this.uploader1.SiteKey = "";

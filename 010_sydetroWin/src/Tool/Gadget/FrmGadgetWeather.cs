@@ -118,7 +118,7 @@ namespace sydetro.Win.Tool.Gadget
                 // closes.
                 this.Left = -100000;
                 this.Top = -100000;
-                MessageBox.Show(iasm.Module.GetVelraniaResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(iasm.Module.GetIasmResource("__IAS_0156", "IE 7.0 이상 버전이 PC에 설치되어 있어야 하며, 온라인 환경이여야 합니다.", "", "", ""), "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
                 return;
             }    

@@ -619,7 +619,7 @@ namespace sydetro.Win.Tool.Graph
             DateTime CurrentTime = DateTime.Now;
             switch (DataValue.RullerDisplayType)
             {
-                case sydetro.Type.RullerDisplayTypes.None:
+                case sydetro.Type.RullerDisplayTypes.NONE:
                     break;
                 case sydetro.Type.RullerDisplayTypes.DateTime:
                     // Ticks per step between the first and last date, so N ticks split the range
@@ -660,7 +660,7 @@ namespace sydetro.Win.Tool.Graph
                         string viewText = "";
                         switch (DataValue.RullerDisplayType)
                         {
-                            case sydetro.Type.RullerDisplayTypes.None:
+                            case sydetro.Type.RullerDisplayTypes.NONE:
                                 // Value i is the minimum plus i equal steps, so the first label
                                 // shows MINVALUE and the last MAXVALUE.
                                 viewText = (DataValue.MINVALUE + (((DataValue.MAXVALUE - DataValue.MINVALUE) / (Rulerinfo.EllipseRulerCounter - 1)) * i)).ToString(DataValue.ValueFormat) + DataValue.Unit;

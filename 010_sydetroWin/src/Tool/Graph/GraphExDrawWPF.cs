@@ -2630,7 +2630,7 @@ namespace sydetro.Win.Tool.Graph
                             if (Rulerinfo.StartAngle == AngleStart.T00) TextInfo.Angle = Ellipse_Angle;
                             if (Rulerinfo.StartAngle == AngleStart.T90) TextInfo.Angle = Ellipse_Angle + 90;
                             if (Rulerinfo.StartAngle == AngleStart.T180) TextInfo.Angle = Ellipse_Angle + 180;
-                            if (Rulerinfo.StartAngle == AngleStart.BOTTOM) TextInfo.Angle = Ellipse_Angle + 270;
+                            if (Rulerinfo.StartAngle == AngleStart.Bottom) TextInfo.Angle = Ellipse_Angle + 270;
 
 
                             DrawStringRuler(gr, Finalstr, TextInfo, Gp);
@@ -2935,7 +2935,7 @@ namespace sydetro.Win.Tool.Graph
                 if (Rulerinfo.StartAngle == AngleStart.T00) Info.Angle = Ellipse_Angle;
                 if (Rulerinfo.StartAngle == AngleStart.T90) Info.Angle = Ellipse_Angle + 90;
                 if (Rulerinfo.StartAngle == AngleStart.T180) Info.Angle = Ellipse_Angle + 180;
-                if (Rulerinfo.StartAngle == AngleStart.BOTTOM) Info.Angle = Ellipse_Angle + 270;
+                if (Rulerinfo.StartAngle == AngleStart.Bottom) Info.Angle = Ellipse_Angle + 270;
 
                 ExtensionDrawingContext.DrawText(gr, Datas[i], MarginPoint, Info);
             }
@@ -3233,7 +3233,7 @@ namespace sydetro.Win.Tool.Graph
                             if (Rulerinfo.StartAngle == AngleStart.T00) TextInfo.Angle = Ellipse_Angle;
                             if (Rulerinfo.StartAngle == AngleStart.T90) TextInfo.Angle = Ellipse_Angle + 90;
                             if (Rulerinfo.StartAngle == AngleStart.T180) TextInfo.Angle = Ellipse_Angle + 180;
-                            if (Rulerinfo.StartAngle == AngleStart.BOTTOM) TextInfo.Angle = Ellipse_Angle + 270;
+                            if (Rulerinfo.StartAngle == AngleStart.Bottom) TextInfo.Angle = Ellipse_Angle + 270;
 
 
                             DrawStringRuler(gr, Finalstr, TextInfo, Gp);
@@ -3533,7 +3533,7 @@ namespace sydetro.Win.Tool.Graph
                 if (Rulerinfo.StartAngle == AngleStart.T00) Info.Angle = Ellipse_Angle;
                 if (Rulerinfo.StartAngle == AngleStart.T90) Info.Angle = Ellipse_Angle + 90;
                 if (Rulerinfo.StartAngle == AngleStart.T180) Info.Angle = Ellipse_Angle + 180;
-                if (Rulerinfo.StartAngle == AngleStart.BOTTOM) Info.Angle = Ellipse_Angle + 270;
+                if (Rulerinfo.StartAngle == AngleStart.Bottom) Info.Angle = Ellipse_Angle + 270;
 
                 ExtensionDrawingContext.DrawText(gr, Datas[i], MarginPoint, Info);
             }
@@ -3612,10 +3612,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.CW:
-                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, AngleAdj, Length, AngleStart.Bottom, AngleOffSet);
                     break;
                 case EllipseDirection.CCW:
-                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(GraphCenter, 180 - AngleAdj, Length, AngleStart.Bottom, AngleOffSet);
                     break;
             }
             return Pt;
@@ -3629,10 +3629,10 @@ namespace sydetro.Win.Tool.Graph
             switch (Direct)
             {
                 case EllipseDirection.CW:
-                    Pt = iasm.MathEx.Point_NextPoint(Start, AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(Start, AngleAdj, Length, AngleStart.Bottom, AngleOffSet);
                     break;
                 case EllipseDirection.CCW:
-                    Pt = iasm.MathEx.Point_NextPoint(Start, 180 - AngleAdj, Length, AngleStart.BOTTOM, AngleOffSet);
+                    Pt = iasm.MathEx.Point_NextPoint(Start, 180 - AngleAdj, Length, AngleStart.Bottom, AngleOffSet);
                     break;
             }
             return Pt;

@@ -522,7 +522,7 @@ namespace sydetro.Win.Tool.Skin {
                     Desc = xmlBack.desc;
                     HeightPoint = xmlBack.height;
                     // Assigned to the field so this one does not go through the Work setter.
-                    work = xmlBack.specialWork;
+                    work = (SkinImageWork)xmlBack.specialWork;
                     preventPaint = false;
                 }
             }

@@ -340,7 +340,7 @@ namespace sydetro.Win.Tool.Skin
 					this.LargeBackGroundHeight = aa.backgroundLargeHeight;
 					this.IsForeImage = aa.isForeImage;
 					// Assigns the field, not the Work setter, so no extra load runs here.
-					this.work  = aa.specialWork;
+					this.work  = (sydetro.Type.SkinImageWork)aa.specialWork;
 					preventPaint = false;
 				}
 			}

@@ -411,7 +411,7 @@ namespace sydetro.Win.Tool.Skin
 					this.LargeBackGroundWidth = aa.backgroundLargeWidth;
 					this.LargeBackGroundHeight = aa.backgroundLargeHeight;
 					this.IsForeImage = aa.isForeImage;
-					this.work  = aa.specialWork;
+					this.work  = (sydetro.Type.SkinImageWork)aa.specialWork;
 					// Cleared in case the file was read while a load was running; the preview step
 					// below sets it again.
 					preventPaint = false;

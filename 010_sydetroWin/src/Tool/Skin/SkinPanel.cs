@@ -303,7 +303,7 @@ namespace sydetro.Win.Tool.Skin
 					this.LargeBackGroundHeight = aa.backgroundLargeHeight;
 					// Assigns the field directly; the .ski IsForeImage value does not apply to a
 					// panel.
-					this.work  = aa.specialWork;
+					this.work  = (sydetro.Type.SkinImageWork)aa.specialWork;
 					preventPaint = false;
 
 

@@ -491,7 +491,7 @@ namespace sydetro.Win.Tool.Skin
 
                         this.Desc = sc.desc;
 
-                        this.Work = sc.specialWork;
+                        this.Work = (SkinButtonWork)sc.specialWork;
 
                         preventPaint = false;
                     }

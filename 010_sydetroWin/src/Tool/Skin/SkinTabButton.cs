@@ -32,7 +32,7 @@ namespace sydetro.Win.Tool.Skin
 		private System.Windows.Forms.Panel SkinDescPanel = null;
 		private bool c_preview = false;
 		private bool c_runMode = false;
-		private SkinImageWork work = SkinImageWork.none;
+		private SkinImageWork work = SkinImageWork.None;
 		private SkinTabDirection direction;
 		private int space = 0;
 		private string imageName = "";
@@ -255,7 +255,7 @@ namespace sydetro.Win.Tool.Skin
 				}
 				catch
 				{
-					work = SkinImageWork.none;	
+					work = SkinImageWork.None;	
 				}
 				return work; 
 			}
@@ -643,7 +643,7 @@ namespace sydetro.Win.Tool.Skin
 						this.WidthPoint=sii.width;
 						this.Desc=sii.desc;
 						this.HeightPoint=sii.height;
-						this.work=sii.specialWork;
+						this.work=(SkinImageWork)sii.specialWork;
 						preventPaint=false;
 					}
 				}

@@ -264,7 +264,7 @@ namespace sydetro.Win.Tool.UI
         /// <summary>
         /// Raised only when a handler is attached; otherwise nothing happens.
         /// </summary>
-        public void OnCalendarItemWork(DateTime SelDate, Control ctl, DBWriteMode _Mode, CalendarItem _item, CalendarItemMoreMode _CmdMode = CalendarItemMoreMode.Nomal)
+        public void OnCalendarItemWork(DateTime SelDate, Control ctl, DBWriteMode _Mode, CalendarItem _item, CalendarItemMoreMode _CmdMode = CalendarItemMoreMode.Normal)
         {
             if (CalendarItemWork != null)
             {

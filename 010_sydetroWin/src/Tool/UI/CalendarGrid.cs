@@ -2187,7 +2187,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     if (etType >= 0)
                     {
-                        OnCalendarGridWork(new CalendarGridWorkEventArgs(fName, sydetro.Type.DBWriteMode.DELETE, data, day));
+                        OnCalendarGridWork(new CalendarGridWorkEventArgs(fName, sydetro.Type.DBWriteMode.Delete, data, day));
                     }
                     else
                     {
@@ -2197,7 +2197,7 @@ namespace sydetro.Win.Tool.UI
                             if (day.Items.Count > 0)
                             {
 
-                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.DELETE, data, day));
+                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.Delete, data, day));
                             }
                         }
                     }
@@ -2267,7 +2267,7 @@ namespace sydetro.Win.Tool.UI
                             if (day.Items.Count > 0)
                             {
 
-                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.VIEW, data, day));
+                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.View, data, day));
                             }
 
                         }

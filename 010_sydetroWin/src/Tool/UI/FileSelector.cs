@@ -127,7 +127,7 @@ namespace sydetro.Win.Tool.UI
                         MakeFolder(txt);
                     }
                 }
-                else if (item.SubItems[1].Text == iasm.Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "Folder" || item.SubItems[1].Text == "")
+                else if (item.SubItems[1].Text == iasm.Module.GetIasmResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "Folder" || item.SubItems[1].Text == "")
                 {
                     // lblTitle always holds the current folder ending in a backslash, and column 2
                     // holds only the entry name, so joining them gives the full path.
@@ -164,7 +164,7 @@ namespace sydetro.Win.Tool.UI
             item.BackColor = Color.White;
             item.Font = fnt;
             item.SubItems.Add("..");
-            item.SubItems.Add(iasm.Module.GetVelraniaResource("__IAS_0158", "상위폴더로"));
+            item.SubItems.Add(iasm.Module.GetIasmResource("__IAS_0158", "상위폴더로"));
             listFile.Items.Add(item);
 
             // Folders are added before files so the parent entry and subfolders always sit at the
@@ -199,7 +199,7 @@ namespace sydetro.Win.Tool.UI
                 item.BackColor = Color.Ivory;
 
                 item.Font = fnt_file;
-                item.SubItems.Add(iasm.Module.GetVelraniaResource("__IAS_0159", "파일"));
+                item.SubItems.Add(iasm.Module.GetIasmResource("__IAS_0159", "파일"));
                 item.SubItems.Add(FileName);
                 listFile.Items.Add(item);
             }
@@ -239,7 +239,7 @@ namespace sydetro.Win.Tool.UI
                         this.OnSelectedItemChange(SelectorFileType.ParentFolder, txt);
                     }
                 }
-                else if (item.SubItems[1].Text == iasm.Module.GetVelraniaResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "")
+                else if (item.SubItems[1].Text == iasm.Module.GetIasmResource("__IAS_0157", "폴더") || item.SubItems[1].Text == "D" || item.SubItems[1].Text == "")
                 {
                     string txt = lblTitle.Text.AddRight("\\") + item.SubItems[2].Text;
                     if (isDoubleClick)

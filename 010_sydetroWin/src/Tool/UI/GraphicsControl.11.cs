@@ -93,7 +93,7 @@ namespace sydetro.Win.Tool.UI
                                               new PointF(
                                             (float)(LastPointData.CurrentPoint.X + ChipWRadius),
                                             (float)(LastPointData.CurrentPoint.Y + ChipHRadius)),
-                                            Color.Transparent, Color.White, 1, 255, true, false, false, true);
+                                            Color.Transparent, Color.White, 1, 255, true, false, false, true, null, null);
 
             // The refresh shows the sample area before the slow per-pixel work starts.
             this.Refresh();
@@ -319,11 +319,11 @@ namespace sydetro.Win.Tool.UI
 
             DrawingItem div = HSAddItemDrawLine(nameA, "두께기울기", "WidthChecker",
                     new PointF[] { Point_A_Org, Point_B_Org }, 1.0f,
-                    Color.Red, 255, true, false, false, false);
+                    Color.Red, 255, true, false, false, false, null, null);
 
             DrawingItem de = HSAddItemDrawLine(nameB, "", "WidthChecker",
                     new PointF[] { PointSamll_A_Org, PointSamll_B_Org }, 1.0f,
-                    Color.Yellow, 255, true, false, false, false);
+                    Color.Yellow, 255, true, false, false, false, null, null);
 
             this.Refresh();
 

@@ -148,7 +148,7 @@ namespace sydetro.Win.Tool.UI
                         }
                         else if ((this.HSItem[i].type == DrawType.Rectangle || this.HSItem[i].type == DrawType.Text) || this.HSItem[i].type == DrawType.Triangle)
                         {
-                            if (iasm.Graphic.isPolygonAttached(inFrame, this.HSRectangleToPoints(this.HSItem[i].Start, this.HSItem[i].End)))
+                            if (iasm.Graphic.isPolygonAttached(inFrame, this.HSRectangleToPoints(this.HSItem[i].Start, this.HSItem[i].End), 0))
                             {
                                 if (GroupName == "" || this.HSItem[i].Group == GroupName)
                                 {
@@ -162,7 +162,7 @@ namespace sydetro.Win.Tool.UI
                                 }
                             }
                         }
-                        else if (iasm.Graphic.isPolygonAttached(inFrame, this.HSItem[i].Lines))
+                        else if (iasm.Graphic.isPolygonAttached(inFrame, this.HSItem[i].Lines, 0))
                         {
                             if (GroupName == "" || this.HSItem[i].Group == GroupName)
                             {

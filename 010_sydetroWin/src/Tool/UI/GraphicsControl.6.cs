@@ -2,7 +2,6 @@ using System;
 using AForge;
 using AForge.Imaging;
 using AForge.Imaging.Filters;
-using AForge.Imaging.ColorReduction;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Drawing.Imaging;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static sydetro.iasm.Identify;
 
 namespace sydetro.Win.Tool.UI
 {
@@ -742,7 +741,7 @@ namespace sydetro.Win.Tool.UI
             int cntchg = 1;
             for (int i = 0; i < HSItem.Count; i++)
             {
-                if (isExistInArray(Key, HSItem[i].Key))
+                if (iasm.Identify.isExistInArray(Key, HSItem[i].Key))
                 {
                     // The total is the number of keys requested. Keys that are absent or listed
                     // twice make it differ from the number of events raised.

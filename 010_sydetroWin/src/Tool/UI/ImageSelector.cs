@@ -178,7 +178,7 @@ namespace sydetro.Win.Tool.UI
                     this.openFileDialog1.FileName = "";
                 }
 
-                openFileDialog1.Title = sydetro.iasm.Module.GetVelraniaResource("__IAS_0165", "이미지 파일을 선택 하십시요.", "", "", "");
+                openFileDialog1.Title = sydetro.iasm.Module.GetIasmResource("__IAS_0165", "이미지 파일을 선택 하십시요.", "", "", "");
                 // This gives "All Images (*.gif,*.jpg,*.png,*.bmp)|*.gif;*.jpg;*.png;*.bmp". The
                 // patterns after the bar must be separated by semicolons.
                 openFileDialog1.Filter = "All Images (" + aFileTypes +")|" + aFileTypes.Replace(",",";"); 

@@ -96,7 +96,7 @@ namespace sydetro.Win.Tool.UI
             if (!sydetro.iasm.File.FileExist(FileName, true))
             {
                 if (ShowMsgBox)
-                    sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetVelraniaResource("__IAS_0162", "파일이 존재하지 않습니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetIasmResource("__IAS_0162", "파일이 존재하지 않습니다.", "", "", ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return Success;
             }
 
@@ -230,7 +230,7 @@ namespace sydetro.Win.Tool.UI
 
                             Cnt++;
 
-                            lblCnt.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0163", "{a}번째 데이타를 로딩하였습니다.", "", "", "").Replace("{a}", Cnt.ToString());
+                            lblCnt.Text = sydetro.iasm.Module.GetIasmResource("__IAS_0163", "{a}번째 데이타를 로딩하였습니다.", "", "", "").Replace("{a}", Cnt.ToString());
                         }
                     }
                 }
@@ -250,7 +250,7 @@ namespace sydetro.Win.Tool.UI
                 if (DataMode && HaveData)
                 {
                     Success = true;
-                    lblTotal.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
+                    lblTotal.Text = sydetro.iasm.Module.GetIasmResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
                 }
             }
             else
@@ -260,7 +260,7 @@ namespace sydetro.Win.Tool.UI
                 if (DataMode && HaveColumn)
                 {
                     Success = true;
-                    lblTotal.Text = sydetro.iasm.Module.GetVelraniaResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
+                    lblTotal.Text = sydetro.iasm.Module.GetIasmResource("__IAS_0164", "전체:{a}개", "", "", "").Replace("{a}", Cnt.ToString());
                 }
             }
 

@@ -2558,7 +2558,7 @@ namespace sydetro.Win.Tool.UI
             // the Korean strings.
             ToolStripMenuItem mi22 = new ToolStripMenuItem();
 
-            mi22.Text = sydetro.iasm.Module.GetVelraniaResource("", "화면 확대", "", "", "");
+            mi22.Text = sydetro.iasm.Module.GetIasmResource("", "화면 확대", "", "", "");
             mi22.Click += (sender, e) =>
                 {
                     graphEx1.ZoomIn();
@@ -2566,7 +2566,7 @@ namespace sydetro.Win.Tool.UI
             ContextMenu1.Items.Add(mi22);
 
             ToolStripMenuItem mi21 = new ToolStripMenuItem();
-            mi21.Text = sydetro.iasm.Module.GetVelraniaResource("", "화면 축소", "", "", "");
+            mi21.Text = sydetro.iasm.Module.GetIasmResource("", "화면 축소", "", "", "");
             mi21.Click += (sender, e) =>
                 {
                     graphEx1.ZoomOut();
@@ -2574,7 +2574,7 @@ namespace sydetro.Win.Tool.UI
             ContextMenu1.Items.Add(mi21);
 
             ToolStripMenuItem mi23 = new ToolStripMenuItem();
-            mi23.Text = sydetro.iasm.Module.GetVelraniaResource("", "화면 맞춤", "", "", "");
+            mi23.Text = sydetro.iasm.Module.GetIasmResource("", "화면 맞춤", "", "", "");
             mi23.Click += (sender, e) =>
                 {
                     graphEx1.ZoomPit(true);
@@ -2583,16 +2583,16 @@ namespace sydetro.Win.Tool.UI
             ContextMenu1.Items.Add("-");
 
             ToolStripMenuItem mi28 = new ToolStripMenuItem();
-            mi28.Text = sydetro.iasm.Module.GetVelraniaResource("", "화면 클립보드 복사", "", "", "");
+            mi28.Text = sydetro.iasm.Module.GetIasmResource("", "화면 클립보드 복사", "", "", "");
             mi28.Click += (sender, e) =>
                 {
                     graphEx1.CopyClipBoard();
-                    MessageBoxEx.Show(sydetro.iasm.Module.GetVelraniaResource("", "클립보드에 캡처 되었습니다.", "", "", ""), WPF.MessageBoxButton.OK, WPF.MessageBoxImage.Asterisk);
+                    MessageBoxEx.Show(sydetro.iasm.Module.GetIasmResource("", "클립보드에 캡처 되었습니다.", "", "", ""), WPF.MessageBoxButton.OK, WPF.MessageBoxImage.Asterisk);
                 };
             ContextMenu1.Items.Add(mi28);
 
             ToolStripMenuItem mi29 = new ToolStripMenuItem();
-            mi29.Text = sydetro.iasm.Module.GetVelraniaResource("", "화면 이미지 저장", "", "", "");
+            mi29.Text = sydetro.iasm.Module.GetIasmResource("", "화면 이미지 저장", "", "", "");
             mi29.Click += (sender, e) =>
                 {
                     graphEx1.SaveImage();
@@ -2604,7 +2604,7 @@ namespace sydetro.Win.Tool.UI
 
 
         ToolStripMenuItem mi24 = new ToolStripMenuItem();
-        mi24.Text = sydetro.iasm.Module.GetVelraniaResource("", "인쇄 설정", "", "", "");
+        mi24.Text = sydetro.iasm.Module.GetIasmResource("", "인쇄 설정", "", "", "");
         mi24.Click += (sender, e) =>
         {
                     graphEx1.PrintPageSetup();
@@ -2612,7 +2612,7 @@ namespace sydetro.Win.Tool.UI
         ContextMenu1.Items.Add(mi24);
 
         ToolStripMenuItem mi26 = new ToolStripMenuItem();
-        mi26.Text = sydetro.iasm.Module.GetVelraniaResource("", "인쇄 미리보기", "", "", "");
+        mi26.Text = sydetro.iasm.Module.GetIasmResource("", "인쇄 미리보기", "", "", "");
         mi26.Click += (sender, e) =>
         {
                     // Print preview draws through graphExForceDrawing with the printer graphics
@@ -2627,7 +2627,7 @@ namespace sydetro.Win.Tool.UI
         ContextMenu1.Items.Add(mi26);
 
         ToolStripMenuItem mi27 = new ToolStripMenuItem();
-        mi27.Text = sydetro.iasm.Module.GetVelraniaResource("", "인쇄", "", "", "");
+        mi27.Text = sydetro.iasm.Module.GetIasmResource("", "인쇄", "", "", "");
         mi27.Click += (sender, e) =>
         {
             graphEx1.Print();
@@ -2636,7 +2636,7 @@ namespace sydetro.Win.Tool.UI
         ContextMenu1.Items.Add("-");
         
         ToolStripMenuItem mi25 = new ToolStripMenuItem();
-        mi25.Text = sydetro.iasm.Module.GetVelraniaResource("", "설정", "", "", "");
+        mi25.Text = sydetro.iasm.Module.GetIasmResource("", "설정", "", "", "");
         mi25.Click += (sender, e) =>
         {
             #region 설정용 Window
@@ -2766,7 +2766,7 @@ namespace sydetro.Win.Tool.UI
             frm.ShowIcon = false;
             frm.ShowInTaskbar = false;
             frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.Text = sydetro.iasm.Module.GetVelraniaResource("", "설정", "", "", "");
+            frm.Text = sydetro.iasm.Module.GetIasmResource("", "설정", "", "", "");
 
             int MidHeight = 5;
             int MidWidth = 5;
@@ -2777,7 +2777,7 @@ namespace sydetro.Win.Tool.UI
             switch (Setting.XAxisType)
             {
                 case XYType.Value:
-                    TextBoxExStyle(X_Min, sydetro.iasm.Module.GetVelraniaResource("", "최소값", "", "", ""), 50);
+                    TextBoxExStyle(X_Min, sydetro.iasm.Module.GetIasmResource("", "최소값", "", "", ""), 50);
                     X_Min.TextInputMode = InputMode.numericRealWithMinus;
                     X_Min.NumberArea = new double[] {double.MinValue, double.MaxValue};
                     X_Min.TextChange += (senderx, ex) =>
@@ -2793,7 +2793,7 @@ namespace sydetro.Win.Tool.UI
                     // computed range.
                     if (_Setting.Scale.XdtMin == DateTime.MaxValue)
                         _Setting.Scale.XdtMin = P1dtXMin;
-                    TextBoxExStyle(X_Min, sydetro.iasm.Module.GetVelraniaResource("", "최소값", "", "", ""), 50);
+                    TextBoxExStyle(X_Min, sydetro.iasm.Module.GetIasmResource("", "최소값", "", "", ""), 50);
                     X_Min.TextInputMode = InputMode.DatetimeString;
                     X_Min.NumberArea = new double[] {double.MinValue, double.MaxValue};
                     X_Min.TextChange += (senderx, ex) =>
@@ -2812,7 +2812,7 @@ namespace sydetro.Win.Tool.UI
             switch (Setting.XAxisType)
             {
                 case XYType.Value:
-                    TextBoxExStyle(X_Max, sydetro.iasm.Module.GetVelraniaResource("", "최대값", "", "", ""), 50);
+                    TextBoxExStyle(X_Max, sydetro.iasm.Module.GetIasmResource("", "최대값", "", "", ""), 50);
                     X_Max.TextInputMode = InputMode.numericRealWithMinus;
                     X_Max.NumberArea = new double[] {double.MinValue, double.MaxValue};
                     X_Max.TextChange += (senderx, ex) =>
@@ -2828,7 +2828,7 @@ namespace sydetro.Win.Tool.UI
                     // range.
                     if (_Setting.Scale.XdtMax == DateTime.MinValue)
                         _Setting.Scale.XdtMax = P1dtXMax;
-                    TextBoxExStyle(X_Max, sydetro.iasm.Module.GetVelraniaResource("", "최대값", "", "", ""), 50);
+                    TextBoxExStyle(X_Max, sydetro.iasm.Module.GetIasmResource("", "최대값", "", "", ""), 50);
                     X_Max.TextInputMode = InputMode.DatetimeString;
                     X_Max.NumberArea = new double[] {double.MinValue, double.MaxValue};
                     X_Max.TextChange += (senderx, ex) =>
@@ -2845,7 +2845,7 @@ namespace sydetro.Win.Tool.UI
             #region XScale
             TextBoxEx XScaleCb = new TextBoxEx();
 
-            TextBoxExStyle(XScaleCb, sydetro.iasm.Module.GetVelraniaResource("", "X축 스케일", "", "", ""), 100);
+            TextBoxExStyle(XScaleCb, sydetro.iasm.Module.GetIasmResource("", "X축 스케일", "", "", ""), 100);
 
             XScaleCb.TextInputMode = InputMode.List;
             // The list is filled from the enum values. The chosen text is parsed back as the
@@ -2904,7 +2904,7 @@ namespace sydetro.Win.Tool.UI
             switch (Setting.YAxisType)
             {
                 case XYType.Value:
-                    TextBoxExStyle(Y_Min, sydetro.iasm.Module.GetVelraniaResource("", "최소값", "", "", ""), 50);
+                    TextBoxExStyle(Y_Min, sydetro.iasm.Module.GetIasmResource("", "최소값", "", "", ""), 50);
                     Y_Min.TextInputMode = InputMode.numericRealWithMinus;
                     Y_Min.NumberArea = new double[] { double.MinValue, double.MaxValue };
                     Y_Min.TextChange += (senderx, ex) =>
@@ -2918,7 +2918,7 @@ namespace sydetro.Win.Tool.UI
                 case XYType.Date:
                     if (_Setting.Scale.YdtMin == DateTime.MaxValue)
                         _Setting.Scale.YdtMin = P1dtYMin;
-                    TextBoxExStyle(Y_Min, sydetro.iasm.Module.GetVelraniaResource("", "최소값", "", "", ""), 50);
+                    TextBoxExStyle(Y_Min, sydetro.iasm.Module.GetIasmResource("", "최소값", "", "", ""), 50);
                     Y_Min.TextInputMode = InputMode.DatetimeString;
                     Y_Min.NumberArea = new double[] { double.MinValue, double.MaxValue };
                     Y_Min.TextChange += (senderx, ex) =>
@@ -2937,7 +2937,7 @@ namespace sydetro.Win.Tool.UI
             switch (Setting.YAxisType)
             {
                 case XYType.Value:
-                    TextBoxExStyle(Y_Max, sydetro.iasm.Module.GetVelraniaResource("", "최대값", "", "", ""), 50);
+                    TextBoxExStyle(Y_Max, sydetro.iasm.Module.GetIasmResource("", "최대값", "", "", ""), 50);
                     Y_Max.TextInputMode = InputMode.numericRealWithMinus;
                     Y_Max.NumberArea = new double[] { double.MinValue, double.MaxValue };
                     Y_Max.TextChange += (senderx, ex) =>
@@ -2953,7 +2953,7 @@ namespace sydetro.Win.Tool.UI
                     // MinValue.
                     if (_Setting.Scale.YdtMax == DateTime.MaxValue)
                         _Setting.Scale.YdtMax = P1dtYMax;
-                    TextBoxExStyle(Y_Max, sydetro.iasm.Module.GetVelraniaResource("", "최대값", "", "", ""), 50);
+                    TextBoxExStyle(Y_Max, sydetro.iasm.Module.GetIasmResource("", "최대값", "", "", ""), 50);
                     Y_Max.TextInputMode = InputMode.DatetimeString;
                     Y_Max.NumberArea = new double[] { double.MinValue, double.MaxValue };
                     Y_Max.TextChange += (senderx, ex) =>
@@ -2970,7 +2970,7 @@ namespace sydetro.Win.Tool.UI
             #region YScale
             TextBoxEx YScaleCb = new TextBoxEx();
 
-            TextBoxExStyle(YScaleCb, sydetro.iasm.Module.GetVelraniaResource("", "Y축 스케일", "", "", ""), 100);
+            TextBoxExStyle(YScaleCb, sydetro.iasm.Module.GetIasmResource("", "Y축 스케일", "", "", ""), 100);
 
             YScaleCb.TextInputMode = InputMode.List;
             YScaleCb.ListData = SimpleChartScaleMode.Automatic.ToListNameValue();
@@ -3030,7 +3030,7 @@ namespace sydetro.Win.Tool.UI
             Button CloseBtn = new Button();
 
             CloseBtn.Font = new System.Drawing.Font("나눔고딕", 8.25F);
-            CloseBtn.Text = sydetro.iasm.Module.GetVelraniaResource("", "닫기", "", "", "");
+            CloseBtn.Text = sydetro.iasm.Module.GetIasmResource("", "닫기", "", "", "");
             CloseBtn.Click += (sender, e) =>
             {
                 frm.Close();

@@ -109,7 +109,7 @@ namespace sydetro.Win.Tool.UI
                             this.ScriptRunEvent(this.CurrentScreenData);
                     }
                     break;
-                case BD_ScreenOptions.MuliPage:
+                case BD_ScreenOptions.MultiPage:
                     {
                         if (this.MainScreenData.MultiPageScreenData == null)
                             this.MainScreenData.MultiPageScreenData = new List<BD_ScreenData>();
@@ -203,7 +203,7 @@ namespace sydetro.Win.Tool.UI
                                                     {
                                                         for (int l = 0; l < keyitem.TotalRules.Count; l++)
                                                         {
-                                                            BD_WarningRuleInfo Wairs = keyitem.TotalRules[l];
+                                                            RuleEngineItem Wairs = keyitem.TotalRules[l];
                                                             Wairs.ItemKey = KeyItem.MappingKey.Key;
                                                         }
                                                     }
@@ -241,7 +241,7 @@ namespace sydetro.Win.Tool.UI
             {
                 case BD_ScreenOptions.Single://상단 메뉴바
                     break;
-                case BD_ScreenOptions.MuliPage://상단 메뉴바
+                case BD_ScreenOptions.MultiPage://상단 메뉴바
                     {
                         bool isFirstScreenSelect = false;
                         for (int i = 0; i < this.CurrentScreenData.AllObjects.Count; i++)
@@ -301,7 +301,7 @@ namespace sydetro.Win.Tool.UI
             {
                 case BD_ScreenOptions.Single:
                     break;
-                case BD_ScreenOptions.MuliPage:
+                case BD_ScreenOptions.MultiPage:
                     System_Drawing.DrawTopMenuDrawing(e, this.CurrentScreenData, new Rect(0, 0, CurrentScreenData.ScreenWidth, CurrentScreenData.ScreenHeight));
                     break;
             }
@@ -1302,29 +1302,29 @@ namespace sydetro.Win.Tool.UI
                                          FFT _FFT = new FFT();
                                          double[] data = new double[0];
 
-                                         FFTWindowType m_Size = FFTWindowType._Hanning;
+                                         FFTWindowType m_Size = FFTWindowType.Hanning;
                                              switch(item.FFTWindowType)
                                              {
                                                  case BD_FFTWindowType.Hann:
-                                                     m_Size = FFTWindowType._Hanning;
+                                                     m_Size = FFTWindowType.Hanning;
                                                      break;
                                                  case BD_FFTWindowType.Hamming:
-                                                     m_Size = FFTWindowType._Hamming;
+                                                     m_Size = FFTWindowType.Hamming;
                                                      break;
                                                  case BD_FFTWindowType.Rectangle:
-                                                     m_Size = FFTWindowType._Rectangular;
+                                                     m_Size = FFTWindowType.Rectangular;
                                                      break;
                                                  case BD_FFTWindowType.FlatTop:
-                                                     m_Size = FFTWindowType._FlatTop;
+                                                     m_Size = FFTWindowType.FlatTop;
                                                      break;
                                                  case BD_FFTWindowType.Triangle:
-                                                     m_Size = FFTWindowType._Triangular;
+                                                     m_Size = FFTWindowType.Triangular;
                                                      break;
                                                  case BD_FFTWindowType.Bartlett:
-                                                     m_Size = FFTWindowType._Bartlett;
+                                                     m_Size = FFTWindowType.Bartlett;
                                                      break;
                                                  case BD_FFTWindowType.Blackman:
-                                                     m_Size = FFTWindowType._Blackman;
+                                                     m_Size = FFTWindowType.Blackman;
                                                      break;
                                              }
 
@@ -1334,10 +1334,10 @@ namespace sydetro.Win.Tool.UI
                                             switch (item.DataTypes)
                                             {
                                                 case BD_WaveFFTDataType.Time:
-                                                    _FFT.ANAL(itemArrData.dDoubleArray, ref data, m_Size, true);
+                                                    _FFT.ANAL(itemArrData.dDoubleArray, out data, m_Size, true);
                                                     break;
                                                 case BD_WaveFFTDataType.Freq:
-                                                    _FFT.ANAL(itemArrData.dDoubleArray, ref data, m_Size, false);
+                                                    _FFT.ANAL(itemArrData.dDoubleArray, out data, m_Size, false);
                                                     break;
                                             }
                                         }
@@ -1346,10 +1346,10 @@ namespace sydetro.Win.Tool.UI
                                             switch (item.DataTypes)
                                             {
                                                 case BD_WaveFFTDataType.Time:
-                                                    _FFT.ANAL(itemArrData.dFloatArray, ref data, m_Size, true);
+                                                    _FFT.ANAL(itemArrData.dFloatArray, out data, m_Size, true);
                                                     break;
                                                 case BD_WaveFFTDataType.Freq:
-                                                    _FFT.ANAL(itemArrData.dFloatArray, ref data, m_Size, false);
+                                                    _FFT.ANAL(itemArrData.dFloatArray, out data, m_Size, false);
                                                     break;
                                             }
                                         }
@@ -1362,38 +1362,38 @@ namespace sydetro.Win.Tool.UI
                                         Windowing win = null;
                                         switch (m_Size)
                                         {
-                                            case FFTWindowType._Hanning:
+                                            case FFTWindowType.Hanning:
                                                 if (!CFFT.Hanning.ContainsKey(data.Length))
                                                     CFFT.Hanning.Add(data.Length, new Hanning(data.Length));
                                                 win = CFFT.Hanning[data.Length];
 
                                                 break;
-                                            case FFTWindowType._Hamming:
+                                            case FFTWindowType.Hamming:
                                                 if (!CFFT.Hamming.ContainsKey(data.Length))
                                                     CFFT.Hamming.Add(data.Length, new Hamming(data.Length));
                                                 win = CFFT.Hamming[data.Length];
                                                 break;
-                                            case FFTWindowType._Rectangular:
+                                            case FFTWindowType.Rectangular:
                                                 if (!CFFT.Rectangular.ContainsKey(data.Length))
                                                     CFFT.Rectangular.Add(data.Length, new Rectangular(data.Length));
                                                 win = CFFT.Rectangular[data.Length];
                                                 break;
-                                            case FFTWindowType._FlatTop:
+                                            case FFTWindowType.FlatTop:
                                                 if (!CFFT.FlatTop.ContainsKey(data.Length))
                                                     CFFT.FlatTop.Add(data.Length, new FlatTop(data.Length));
                                                 win = CFFT.FlatTop[data.Length];
                                                 break;
-                                            case FFTWindowType._Triangular:
+                                            case FFTWindowType.Triangular:
                                                 if (!CFFT.Triangular.ContainsKey(data.Length))
                                                     CFFT.Triangular.Add(data.Length, new Triangular(data.Length));
                                                 win = CFFT.Triangular[data.Length];
                                                 break;
-                                            case FFTWindowType._Bartlett:
+                                            case FFTWindowType.Bartlett:
                                                 if (!CFFT.Bartlett.ContainsKey(data.Length))
                                                     CFFT.Bartlett.Add(data.Length, new Bartlett(data.Length));
                                                 win = CFFT.Bartlett[data.Length];
                                                 break;
-                                            case FFTWindowType._Blackman:
+                                            case FFTWindowType.Blackman:
                                                 if (!CFFT.Blackman.ContainsKey(data.Length))
                                                     CFFT.Blackman.Add(data.Length, new Blackman(data.Length));
                                                 win = CFFT.Blackman[data.Length];
@@ -2670,30 +2670,30 @@ namespace sydetro.Win.Tool.UI
             double[] data = new double[0];
             BDrArrayData itemArrData = BD_DEFINE.IAllArrayData(BData.Value);
             FFT _FFT = new FFT();
-            FFTWindowType m_Size = FFTWindowType._Hanning;
+            FFTWindowType m_Size = FFTWindowType.Hanning;
 
             switch (item.FFTWindowType)
             {
                 case BD_FFTWindowType.Hann:
-                    m_Size = FFTWindowType._Hanning;
+                    m_Size = FFTWindowType.Hanning;
                     break;
                 case BD_FFTWindowType.Hamming:
-                    m_Size = FFTWindowType._Hamming;
+                    m_Size = FFTWindowType.Hamming;
                     break;
                 case BD_FFTWindowType.Rectangle:
-                    m_Size = FFTWindowType._Rectangular;
+                    m_Size = FFTWindowType.Rectangular;
                     break;
                 case BD_FFTWindowType.FlatTop:
-                    m_Size = FFTWindowType._FlatTop;
+                    m_Size = FFTWindowType.FlatTop;
                     break;
                 case BD_FFTWindowType.Triangle:
-                    m_Size = FFTWindowType._Triangular;
+                    m_Size = FFTWindowType.Triangular;
                     break;
                 case BD_FFTWindowType.Bartlett:
-                    m_Size = FFTWindowType._Bartlett;
+                    m_Size = FFTWindowType.Bartlett;
                     break;
                 case BD_FFTWindowType.Blackman:
-                    m_Size = FFTWindowType._Blackman;
+                    m_Size = FFTWindowType.Blackman;
                     break;
             }
 
@@ -2702,10 +2702,10 @@ namespace sydetro.Win.Tool.UI
                 switch (item.DataTypes)
                 {
                     case BD_WaveFFTDataType.Time:
-                        _FFT.ANAL(itemArrData.dDoubleArray, ref data, m_Size, true);
+                        _FFT.ANAL(itemArrData.dDoubleArray, out data, m_Size, true);
                         break;
                     case BD_WaveFFTDataType.Freq:
-                        _FFT.ANAL(itemArrData.dDoubleArray, ref data, m_Size, false);
+                        _FFT.ANAL(itemArrData.dDoubleArray, out data, m_Size, false);
                         break;
                 }
             }
@@ -2714,10 +2714,10 @@ namespace sydetro.Win.Tool.UI
                 switch (item.DataTypes)
                 {
                     case BD_WaveFFTDataType.Time:
-                        _FFT.ANAL(itemArrData.dFloatArray, ref data, m_Size, true);
+                        _FFT.ANAL(itemArrData.dFloatArray, out data, m_Size, true);
                         break;
                     case BD_WaveFFTDataType.Freq:
-                        _FFT.ANAL(itemArrData.dFloatArray, ref data, m_Size, false);
+                        _FFT.ANAL(itemArrData.dFloatArray, out data, m_Size, false);
                         break;
                 }
             }
@@ -3467,7 +3467,7 @@ namespace sydetro.Win.Tool.UI
                                         ImageSliderKeyChange(Main.CurrentScreenData, this.DrawData);
                                     }
                                     break;
-                                case BD_ScreenOptions.MuliPage:
+                                case BD_ScreenOptions.MultiPage:
                                     for (int i = 0; i < Main.MainScreenData.MultiPageScreenData.Count; i++)
                                     {
 

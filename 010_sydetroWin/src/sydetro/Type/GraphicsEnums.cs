@@ -1,6 +1,14 @@
 namespace sydetro.Type
 {
     /// <summary>
+    /// Direction of a GraphicsControl zoom step (HSZoom event).
+    /// </summary>
+    public enum ZoomState
+    {
+        Zoom_IN, Zoom_Out
+    }
+
+    /// <summary>
     /// Shape of a DrawingItem.
     /// </summary>
     public enum DrawType

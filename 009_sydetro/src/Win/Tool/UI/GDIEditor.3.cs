@@ -720,7 +720,7 @@ namespace sydetro.Win.Tool.UI
                         {
                             ip2.DrawLine(pe, p, p2);
                             NormalLine(ip2, p, p2, pe, true);
-                            NormalLine(ip2, p, p2, pe);
+                            NormalLine(ip2, p, p2, pe, false);
                             // Places the label one text height above the start point, or just
                             // below it when the line goes upward on screen. The conversion turns
                             // pixel spacing into source units so the gap stays constant at any

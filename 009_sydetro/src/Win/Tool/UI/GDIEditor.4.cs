@@ -651,7 +651,7 @@ namespace sydetro.Win.Tool.UI
                         GdiItemData oldItem = new GdiItemData();
                         item.CopyTo(oldItem);
                         item.SourceRect = item.SourceRect.AddPoint(moveValue.X, moveValue.Y);
-                        OnItemInfoChanged(new ItemInfoChangedArgs(this, true, oldItem, item, MinPts));
+                        OnItemInfoChanged(new ItemInfoChangedArgs(this, true, oldItem, item, MinPts, false));
                     }
 
                     PanMain.Refresh();

@@ -1,0 +1,10 @@
+namespace sydetro.Type
+{
+    /// <summary>
+    /// One table entry of a DATABackup.
+    /// </summary>
+    [System.Serializable]
+    public struct BACKUPTable
+    {
+    }
+}
