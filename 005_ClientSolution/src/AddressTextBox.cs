@@ -6,8 +6,6 @@ using System.Windows.Input;
 using System.Windows;
 using LibrarySolution;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Constant;
-using sydetro.Wpf.Module;
 
 namespace ClientSolution
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
-using ClientSolution.Common;
 using sydetro;
 using sydetro.Base.Socket;
 using sydetro.Type;

@@ -17,7 +17,6 @@ using LibrarySolution;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using sydetro.Base;
-using SmartDesignerLibrary;
 
 namespace ClientSolution
 {

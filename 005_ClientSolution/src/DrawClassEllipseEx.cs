@@ -7,7 +7,7 @@ using System.Timers;
 using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using sydetro;
-using sydetro.ixsaFen;
+using static sydetro.ixsaFen;
 
 namespace ClientSolution
 {

@@ -1,6 +1,6 @@
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.ixsaFen;
+using static sydetro.ixsaFen;
 
 using LibrarySolution;
 

@@ -17,7 +17,6 @@ using System.Windows.Threading;
 using static System.FormattableString;
 using static ClientSolution.MainWindow;
 using Type = sydetro.Type;
-using MathEx = sydetro.iasm.MathEx;
 
 namespace ClientSolution
 {
@@ -377,7 +376,7 @@ namespace ClientSolution
                 if (DrawData.GraphicLayer.PointShape[0].PointStyle == PointStyleFlag.ERD || DrawData.GraphicLayer.PointShape[0].PointStyle == PointStyleFlag.InerZone || DrawData.GraphicLayer.PointShape[0].PointStyle == PointStyleFlag.OuterZone)
                 {
                     p.StartLineCap = PenLineCap.Triangle;
-                    DrawLine.StartPoint = DrawClass.GetTrianglePoint(DrawData.GraphicLayer.PointShape[0].PointStyle, StartPoint, RealSize, MathEx.Point_GradeAngle(EndPoint, StartPoint, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock));
+                    DrawLine.StartPoint = DrawClass.GetTrianglePoint(DrawData.GraphicLayer.PointShape[0].PointStyle, StartPoint, RealSize, iasm.MathEx.Point_GradeAngle(EndPoint, StartPoint, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock));
                 }
 
                 // Same as for the start, using the angle from the start point toward the end
@@ -385,7 +384,7 @@ namespace ClientSolution
                 if (DrawData.GraphicLayer.PointShape[1].PointStyle == PointStyleFlag.ERD || DrawData.GraphicLayer.PointShape[1].PointStyle == PointStyleFlag.InerZone || DrawData.GraphicLayer.PointShape[1].PointStyle == PointStyleFlag.OuterZone)
                 {
                     p.EndLineCap = PenLineCap.Triangle;
-                    DrawLine.EndPoint = DrawClass.GetTrianglePoint(DrawData.GraphicLayer.PointShape[1].PointStyle, EndPoint, RealSize, MathEx.Point_GradeAngle(StartPoint, EndPoint, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock));
+                    DrawLine.EndPoint = DrawClass.GetTrianglePoint(DrawData.GraphicLayer.PointShape[1].PointStyle, EndPoint, RealSize, iasm.MathEx.Point_GradeAngle(StartPoint, EndPoint, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock));
                 }
                 // The pen is frozen only after the caps are set, because a frozen Freezable can no
                 // longer be changed.
@@ -436,8 +435,8 @@ namespace ClientSolution
             else Point = End;
 
             double Angle = 0;
-            if (isStartDraw) Angle = MathEx.Point_GradeAngle(End, Start, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock);
-            else Angle = MathEx.Point_GradeAngle(Start, End, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock);
+            if (isStartDraw) Angle = iasm.MathEx.Point_GradeAngle(End, Start, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock);
+            else Angle = iasm.MathEx.Point_GradeAngle(Start, End, Type.AngleStart.AbsoluteAngle, Type.AngleCourse.Clock);
 
             GeometryGroup DrawPoint = new GeometryGroup();
             if (isStartDraw)
@@ -621,12 +620,12 @@ namespace ClientSolution
             double devider = 0;
             double PtHight = 0;
 
-            double tempRadian = MathEx.TriFunc_PointToRadian(startPT.X, startPT.Y, endPT.X, endPT.Y);
-            double tempAngle = MathEx.TriFunc_RadianToAngle(tempRadian);
+            double tempRadian = iasm.MathEx.TriFunc_PointToRadian(startPT.X, startPT.Y, endPT.X, endPT.Y);
+            double tempAngle = iasm.MathEx.TriFunc_RadianToAngle(tempRadian);
             // Adding 90 degrees gives the normal direction. Default and Opposite step to either
             // side of the line.
-            double Sin = MathEx.TriFunc_AngleToSin(tempAngle + 90);
-            double Cos = MathEx.TriFunc_AngleToCos(tempAngle + 90);
+            double Sin = iasm.MathEx.TriFunc_AngleToSin(tempAngle + 90);
+            double Cos = iasm.MathEx.TriFunc_AngleToCos(tempAngle + 90);
 
             double[] PtSorts = new double[3];
             // Mixture splits the width into fifths. For example, width 10 gives PtHight 2, devider
@@ -672,15 +671,15 @@ namespace ClientSolution
                         InnerPos2 = OuterPos2 - TempNum;
                     }
 
-                    rets[0] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, OuterPos, Type.RadianDistanceCalculTypes.Default);
-                    rets[1] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, InnerPos, Type.RadianDistanceCalculTypes.Default);
-                    rets[2] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, InnerPos, Type.RadianDistanceCalculTypes.Default);
-                    rets[3] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, OuterPos, Type.RadianDistanceCalculTypes.Default);
+                    rets[0] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, OuterPos, Type.RadianDistanceCalculTypes.Default);
+                    rets[1] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, InnerPos, Type.RadianDistanceCalculTypes.Default);
+                    rets[2] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, InnerPos, Type.RadianDistanceCalculTypes.Default);
+                    rets[3] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, OuterPos, Type.RadianDistanceCalculTypes.Default);
 
-                    rets[4] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, OuterPos2, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[5] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, InnerPos2, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[6] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, InnerPos2, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[7] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, OuterPos2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[4] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, OuterPos2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[5] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, InnerPos2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[6] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, InnerPos2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[7] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, OuterPos2, Type.RadianDistanceCalculTypes.Opposite);
                     break;
                 case LineStyleMode.OuterFrame:
                     double bwidth = 0;
@@ -708,15 +707,15 @@ namespace ClientSolution
                     }
 
                     //안칠해진 부분
-                    rets[0] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
-                    rets[1] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Default);
-                    rets[2] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Default);
-                    rets[3] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[0] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[1] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[2] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[3] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
 
-                    rets[4] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IE_Height2, Type.RadianDistanceCalculTypes.Default);
-                    rets[5] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IE_Height, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[6] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IE_Height, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[7] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IE_Height2, Type.RadianDistanceCalculTypes.Default);
+                    rets[4] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IE_Height2, Type.RadianDistanceCalculTypes.Default);
+                    rets[5] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IE_Height, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[6] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IE_Height, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[7] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IE_Height2, Type.RadianDistanceCalculTypes.Default);
                     break;
                 case LineStyleMode.InnerFrame:
                     double IO_Height = 0;
@@ -740,15 +739,15 @@ namespace ClientSolution
                         IO_Height2 = -(IO_Height - TempNum * 2);
                     }
                     //지그재그 투명값 시작점 계산
-                    rets[0] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
-                    rets[1] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[2] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[3] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[0] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[1] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[2] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, bwidth, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[3] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, ewidth, Type.RadianDistanceCalculTypes.Default);
 
-                    rets[4] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IO_Height2, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[5] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IO_Height, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[6] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IO_Height, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[7] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IO_Height2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[4] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IO_Height2, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[5] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, IO_Height, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[6] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IO_Height, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[7] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, IO_Height2, Type.RadianDistanceCalculTypes.Opposite);
                     break;
                 case LineStyleMode.Mixture:
                     //Solid
@@ -799,21 +798,21 @@ namespace ClientSolution
                         }
                     }
 
-                    rets[0] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Default);
-                    rets[1] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Default);
-                    rets[2] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Default);
-                    rets[3] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Default);
+                    rets[0] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Default);
+                    rets[1] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Default);
+                    rets[2] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Default);
+                    rets[3] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Default);
 
-                    rets[4] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, SolidBWidth, Type.RadianDistanceCalculTypes.Default);
-                    rets[5] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, SolidEWidth, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[6] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, SolidEWidth, Type.RadianDistanceCalculTypes.Opposite);
-                    rets[7] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, SolidBWidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[4] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, SolidBWidth, Type.RadianDistanceCalculTypes.Default);
+                    rets[5] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, SolidEWidth, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[6] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, SolidEWidth, Type.RadianDistanceCalculTypes.Opposite);
+                    rets[7] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, SolidBWidth, Type.RadianDistanceCalculTypes.Default);
 
                     //그룹부분
-                    rets[8] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Opposite);
-                    rets[9] = MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Opposite);
-                    rets[10] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Opposite);
-                    rets[11] = MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Opposite);
+                    rets[8] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Opposite);
+                    rets[9] = iasm.MathEx.Point_RadianDistancePoint(startPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Opposite);
+                    rets[10] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[2], Type.RadianDistanceCalculTypes.Opposite);
+                    rets[11] = iasm.MathEx.Point_RadianDistancePoint(endPT, Sin, Cos, PtSorts[1], Type.RadianDistanceCalculTypes.Opposite);
 
                     break;
             }

@@ -187,14 +187,14 @@ namespace ClientSolution
                             if (PointsInfo[0].PointStyle == PointStyleFlag.Arrow || PointsInfo[0].PointStyle == PointStyleFlag.ArrowSolid || PointsInfo[0].PointStyle == PointStyleFlag.Arc)
                             {
                                 P1.StartLineCap = PenLineCap.Triangle;
-                                ps[0] = PointsInfo[0].PointStyle.GetTrianglePoint(ps[0], RealPointSize, MathEx.Point_GradeAngle(ps[1], ps[0], AngleStart.Top, AngleCourse.Clockwise));
+                                ps[0] = PointsInfo[0].PointStyle.GetTrianglePoint(ps[0], RealPointSize, iasm.MathEx.Point_GradeAngle(ps[1], ps[0], AngleStart.Top, AngleCourse.Clockwise));
                             }
                             // The same applies at the far end. The direction comes from the last
                             // segment, from the next-to-last point to the last one.
                             if (PointsInfo[1].PointStyle == PointStyleFlag.Arrow || PointsInfo[1].PointStyle == PointStyleFlag.ArrowSolid || PointsInfo[1].PointStyle == PointStyleFlag.Arc)
                             {
                                 P1.EndLineCap = PenLineCap.Triangle;
-                                ps[ps.Count - 1] = PointsInfo[1].PointStyle.GetTrianglePoint(ps[ps.Count - 1], RealPointSize, MathEx.Point_GradeAngle(ps[ps.Count - 2], ps[ps.Count - 1], AngleStart.Top, AngleCourse.Clockwise));
+                                ps[ps.Count - 1] = PointsInfo[1].PointStyle.GetTrianglePoint(ps[ps.Count - 1], RealPointSize, iasm.MathEx.Point_GradeAngle(ps[ps.Count - 2], ps[ps.Count - 1], AngleStart.Top, AngleCourse.Clockwise));
                             }
 
                             // A frozen pen is read-only and can be shared by the render thread
@@ -348,12 +348,12 @@ namespace ClientSolution
                         if (PointsInfo[0].PointStyle == PointStyleFlag.Arrow || PointsInfo[0].PointStyle == PointStyleFlag.ArrowSolid || PointsInfo[0].PointStyle == PointStyleFlag.Arc)
                         {
                             P1.StartLineCap = PenLineCap.Triangle;
-                            ps[0] = PointsInfo[0].PointStyle.GetTrianglePoint(ps[0], RealPointSize, MathEx.Point_GradeAngle(ps[1], ps[0], AngleStart.Top, AngleCourse.Clockwise));
+                            ps[0] = PointsInfo[0].PointStyle.GetTrianglePoint(ps[0], RealPointSize, iasm.MathEx.Point_GradeAngle(ps[1], ps[0], AngleStart.Top, AngleCourse.Clockwise));
                         }
                         if (PointsInfo[1].PointStyle == PointStyleFlag.Arrow || PointsInfo[1].PointStyle == PointStyleFlag.ArrowSolid || PointsInfo[1].PointStyle == PointStyleFlag.Arc)
                         {
                             P1.EndLineCap = PenLineCap.Triangle;
-                            ps[ps.Count - 1] = PointsInfo[1].PointStyle.GetTrianglePoint(ps[ps.Count - 1], RealPointSize, MathEx.Point_GradeAngle(ps[ps.Count - 2], ps[ps.Count - 1], AngleStart.Top, AngleCourse.Clockwise));
+                            ps[ps.Count - 1] = PointsInfo[1].PointStyle.GetTrianglePoint(ps[ps.Count - 1], RealPointSize, iasm.MathEx.Point_GradeAngle(ps[ps.Count - 2], ps[ps.Count - 1], AngleStart.Top, AngleCourse.Clockwise));
                         }
 
                         if (P1.CanFreeze)
@@ -421,9 +421,9 @@ namespace ClientSolution
             // The angle is measured from the neighbouring point toward the end point, so the
             // marker points outward along the line.
             if (isStartDraw)
-                p1angle = MathEx.Point_GradeAngle(End, Start, AngleStart.Top, AngleCourse.Clockwise);
+                p1angle = iasm.MathEx.Point_GradeAngle(End, Start, AngleStart.Top, AngleCourse.Clockwise);
             else
-                p1angle = MathEx.Point_GradeAngle(Start, End, AngleStart.Top, AngleCourse.Clockwise);
+                p1angle = iasm.MathEx.Point_GradeAngle(Start, End, AngleStart.Top, AngleCourse.Clockwise);
 
             GeometryGroup gg = new System.Windows.Media.GeometryGroup();
             if (isStartDraw)

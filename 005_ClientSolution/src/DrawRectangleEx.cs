@@ -7,7 +7,6 @@ using System.Windows.Media.Media3D;
 using static LibrarySolution.DrawClass;
 using static LibrarySolution.ProjectDataFuncEx;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using static Xceed.Wpf.Toolkit.Calculator;
 
 namespace ClientSolution
 {

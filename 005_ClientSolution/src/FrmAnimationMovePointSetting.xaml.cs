@@ -10,19 +10,12 @@ using System.Windows.Media;
 
 using sydetro.Type;
 using sydetro;
-using sydetro.Wpf.Tool.Window;
 using sydetro.Wpf.Tool.UI;
-using GarphicDrawingPannesLibrary;
 using GraphicDrawingPannelLibrary;
-using NavigationFlow;
 using LibrarySolution;
 using System.Linq.Expressions;
 
 using System.Security.Cryptography;
-using GraphicDrawingPannelLibrary.Common;
-using ClientSolution.Communication;
-using GraphicDrawingPannelLibrary.Enum;
-using ClientSolution.DataInfo;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls.Primitives;
 using static sydetro.iasm;

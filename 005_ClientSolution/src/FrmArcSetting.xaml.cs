@@ -8,7 +8,6 @@ using System.Windows.Shapes;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro.Type;
-using LibrarySolution.Converter;
 using sydetro;
 using sydetro.Wpf.Graph;
 using static sydetro.iasm;

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Ribbon;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.CompileTool;
 using sydetro.Security;
 using sydetro.Type;
 using sydetro.Wpf.Graph;

@@ -1,6 +1,7 @@
-using DevExpress.Mvvm.DataAnnotations;
 using sydetro;
 using static sydetro.iasm;
+using Convert = System.Convert;
+using Debug = System.Diagnostics.Debug;
 using sydetro.Type;
 using sydetro.Win.Forms;
 using sydetro.Wpf.Progressbar;
@@ -22,7 +23,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using static sydetro.Type.COMMDEFINE;
-using static sydetro.ExceptRun.ExceptRun;
 using System.Windows.Threading;
 using static System.Environment;
 

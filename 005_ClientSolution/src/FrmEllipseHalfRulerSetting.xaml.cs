@@ -7,14 +7,11 @@ namespace ClientSolution {
     using System.Windows.Controls;
     using System.Windows.Documents;
     using System.Windows.Shapes;
-    using sydetro.Wpf.Localization;
     using System.Collections;
     using Microsoft.Win32;
     using sydetro;
-    using LibrarySolution.Library;
     using System.Windows.Controls.Primitives;
     using System.Windows.Threading;
-    using LibrarySolution.etcSetting;
  using sydetro.Wpf.Graph;
 
     public partial class FrmEllipseHalfRulerSetting : LibrarySolution.CustomWindows {

@@ -4,15 +4,9 @@ using System.Windows.Input;
 
 using sydetro.Type;
 using sydetro;
-using sydetro.Wpf.Tool.Window;
 using sydetro.Wpf.Tool.UI;
-using GarphicDrawingPannesLibrary;
 using GraphicDrawingPannelLibrary;
-using NavigationFlow;
 using LibrarySolution;
-using GraphicDrawingPannelLibrary.Common;
-using sydetro.Wpf.Tool.Command;
-using ClientSolution.BehaviorPack;
 
 
 namespace ClientSolution

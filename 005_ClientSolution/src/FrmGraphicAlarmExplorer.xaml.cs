@@ -1,5 +1,6 @@
 using DevExpress.Xpf.Docking;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;

@@ -7,11 +7,7 @@ using LibrarySolution;
 
 using sydetro.Type;
 using sydetro.Wpf;
-using sydetro.Api;
 using sydetro;
-using sydetro.iasm.BasicSet.List;
-using SmartDesignLibarary;
-using sydetro.iasm.Type;
 using static sydetro.iasm;
 
 namespace ClientSolution

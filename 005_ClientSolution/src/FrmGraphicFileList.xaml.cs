@@ -7,8 +7,8 @@ using System.Windows.Controls;
 using LibrarySolution;
 using sydetro;
 using sydetro.Wpf.Graph;
-using sydetro.Wpf.Draw;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 
 namespace ClientSolution
 {

@@ -6,9 +6,6 @@ using System.Windows.Documents;
 using System.Windows.Threading;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
-using sydetro.ExtensionObject;
-using sydetro.PublicEnum;
-using sydetro.Windows;
 using sydetro.Wpf.Graph;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -45,11 +42,11 @@ namespace ClientSolution
         {
             InitializeComponent();
 
-            TabTreeItems.DefaultName = Module.GetAppResource("__SYS_0038");
-            TabTreeItems.Expandername = Module.GetAppResource("__SYS_0614");
+            TabTreeItems.DefaultName = iasm.Module.GetAppResource("__SYS_0038");
+            TabTreeItems.Expandername = iasm.Module.GetAppResource("__SYS_0614");
 
             TreeviewWidthSize = 140;
-            FormInit(Module.GetAppResource("__SYS_1232"), new Size(820, 740), main);
+            FormInit(iasm.Module.GetAppResource("__SYS_1232"), new Size(820, 740), main);
         }
 
         public void DrawLoad(MainDraw m_DrawPannel, GraphicFileManagerEx m_DrawData = null, SortedList<string, ReferenceStruct> m_DrawDataRefs = null)
@@ -87,19 +84,19 @@ namespace ClientSolution
         {
             #region "Tree 설정"
             List<TabTreeItem> Source = new List<TabTreeItem>();
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_BASE, Module.GetAppResource("__SYS_0038"), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_DISPLAY, Module.GetAppResource("__SYS_0598"), "SET_TAB_DISP.png", true, "SET_TAB_DISP_2.png"));
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_CHAR, Module.GetAppResource("__SYS_0600"), "SET_TAB_CHAR.png", true, "SET_TAB_CHAR_2.png"));
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SECURITY, Module.GetAppResource("__SYS_0601"), "SET_TAB_SECURITY.png", false, "SET_TAB_SECURITY_2.png"));
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_INTERLOCK, Module.GetAppResource("__SYS_0602"), "SET_TAB_INTERLOCK.png", false, "SET_TAB_INTERLOCK_2.png"));
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SCRIPT, Module.GetAppResource("__SYS_0183"), "SET_TAB_SCRIPT.png", false, "SET_TAB_SCRIPT_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_BASE, iasm.Module.GetAppResource("__SYS_0038"), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_DISPLAY, iasm.Module.GetAppResource("__SYS_0598"), "SET_TAB_DISP.png", true, "SET_TAB_DISP_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_CHAR, iasm.Module.GetAppResource("__SYS_0600"), "SET_TAB_CHAR.png", true, "SET_TAB_CHAR_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SECURITY, iasm.Module.GetAppResource("__SYS_0601"), "SET_TAB_SECURITY.png", false, "SET_TAB_SECURITY_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_INTERLOCK, iasm.Module.GetAppResource("__SYS_0602"), "SET_TAB_INTERLOCK.png", false, "SET_TAB_INTERLOCK_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SCRIPT, iasm.Module.GetAppResource("__SYS_0183"), "SET_TAB_SCRIPT.png", false, "SET_TAB_SCRIPT_2.png"));
 
             // The switch-layout tab is only listed when CheckRefrence returns false. The OK
             // handler therefore applies a layout only if this tab was both present and opened.
             if (ProjectDataFuncEx.CheckRefrence(Pdata) == false)                
-                Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SWLAYOUT, Module.GetAppResource("__SYS_1063"), "SET_TAB_SWLAYOUT.png", false, "SET_TAB_SWLAYOUT_2.png"));
+                Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SWLAYOUT, iasm.Module.GetAppResource("__SYS_1063"), "SET_TAB_SWLAYOUT.png", false, "SET_TAB_SWLAYOUT_2.png"));
 
-            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_COMMOMEFFECT, Module.GetAppResource("__SYS_0604"), "SET_TAB_COMMOM.png", false, "SET_TAB_COMMOM_2.png"));
+            Source.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_COMMOMEFFECT, iasm.Module.GetAppResource("__SYS_0604"), "SET_TAB_COMMOM.png", false, "SET_TAB_COMMOM_2.png"));
 
             // Each panel is built the first time its tab is selected. The Child == null checks
             // keep it for later visits, so edits survive switching tabs and are read from the same
@@ -450,9 +447,9 @@ namespace ClientSolution
 
             #region Button
             List<NameValue> buttonItems = new List<NameValue>();
-            buttonItems.Add(new NameValue(Module.GetAppResource("__SYS_0097"), 0));
-            buttonItems.Add(new NameValue(Module.GetAppResource("__SYS_0098"), 1));
-            buttonItems.Add(new NameValue(Module.GetAppResource("__SYS_0389"), 2));
+            buttonItems.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0097"), 0));
+            buttonItems.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0098"), 1));
+            buttonItems.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0389"), 2));
 
             Buttons.Load(buttonItems);
             Buttons.ButtonClickEvent = (btnindex) =>
@@ -467,7 +464,7 @@ namespace ClientSolution
                         {
                             if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Window) == false)
                             {
-                                MessageBoxEx.Show(Module.GetAppResource("__SYS_1904"), MessageBoxButton.OK, MessageBoxImage.Warning, MsgBoxEx.PUB_MSG_WARRING_CONFIRM);
+                                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1904"), MessageBoxButton.OK, MessageBoxImage.Warning, MsgBoxEx.PUB_MSG_WARRING_CONFIRM);
                                 TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);
                                 return;
                             }

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Graph;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using static sydetro.iasm;

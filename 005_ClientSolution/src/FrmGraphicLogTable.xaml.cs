@@ -3,11 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using sydetro.ExtensionObject;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Wpf.Graph;
 using static sydetro.iasm;
+using sydetro.Type;
 
 #pragma warning disable
 

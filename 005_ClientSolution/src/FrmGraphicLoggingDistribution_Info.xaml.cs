@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using static sydetro.iasm.Module;
 using static sydetro.iasm;
 
 namespace ClientSolution
@@ -230,26 +229,26 @@ namespace ClientSolution
         /// <summary>
         /// 메시지 정보 1
         /// </summary>
-        private string Meg1 = GetAppResource("__SYS_1698", "디바이스 크기가 변경 되었습니다.");
+        private string Meg1 = Module.GetAppResource("__SYS_1698", "디바이스 크기가 변경 되었습니다.");
 
         /// <summary>
         /// 메시지 정보 2
         /// </summary>
-        private string Meg2 = GetAppResource("__SYS_1719", "디바이스 형태가 변경 되었습니다.");
+        private string Meg2 = Module.GetAppResource("__SYS_1719", "디바이스 형태가 변경 되었습니다.");
 
         /// <summary>
         /// 메시지 정보 3
         /// </summary>
-        private string Meg3 = GetAppResource("__SYS_1720", "데이터를 변경 하시겠습니까?");
+        private string Meg3 = Module.GetAppResource("__SYS_1720", "데이터를 변경 하시겠습니까?");
         /// <summary>
         /// 텍스트 로깅
         /// </summary>
-        private string Text_Logging = GetAppResource("__SYS_0376", "로깅");
+        private string Text_Logging = Module.GetAppResource("__SYS_0376", "로깅");
 
         /// <summary>
         /// 텍스트 번
         /// </summary>
-        private string Text_Number = GetAppResource("__SYS_0552", "번");
+        private string Text_Number = Module.GetAppResource("__SYS_0552", "번");
 
         public FrmGraphicLoggingDistribution_Info()
         {
@@ -539,7 +538,7 @@ namespace ClientSolution
                     double WarningUpValue = DisplayFunc.BytesToStringNumberData(Data.WarningUP).ToDouble();
                     if (WarningDownValue >= WarningUpValue)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1948", "상한값은 하한값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1948", "상한값은 하한값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         // Tab 2 holds the warning settings and tab 3 holds the axis settings.
                         tabmain.SelectedIndex = 2;
                         return;
@@ -549,13 +548,13 @@ namespace ClientSolution
                 {
                     if (txtexWarningDown.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1953", "하한값 디바이스를 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1953", "하한값 디바이스를 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 2;
                         return;
                     }
                     if (txtexWarningUp.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1954", "상한값 디바이스를 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1954", "상한값 디바이스를 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 2;
                         return;
                     }
@@ -571,7 +570,7 @@ namespace ClientSolution
                     double Ymax = DisplayFunc.BytesToStringNumberData(Data.YMax).ToDouble();
                     if (Ymin >= Ymax)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1955", "Y축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1955", "Y축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
@@ -580,13 +579,13 @@ namespace ClientSolution
                 {
                     if (txtexYMin.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1956", "Y축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1956", "Y축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
                     if (txtexYMax.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1957", "Y축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1957", "Y축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
@@ -600,7 +599,7 @@ namespace ClientSolution
                     double Xmax = DisplayFunc.BytesToStringNumberData(Data.XMax).ToDouble();
                     if (Xmin >= Xmax)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1950", "X축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1950", "X축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
@@ -609,13 +608,13 @@ namespace ClientSolution
                 {
                     if (txtexXMin.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1951", "X축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1951", "X축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
                     if (txtexXMax.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1952", "X축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1952", "X축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
@@ -626,7 +625,7 @@ namespace ClientSolution
                     double Ymax = DisplayFunc.BytesToStringNumberData(Data.YMax).ToDouble();
                     if (Ymin >= Ymax)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1955", "Y축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1955", "Y축 최대값은 최소값 보다 커야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
@@ -635,13 +634,13 @@ namespace ClientSolution
                 {
                     if (txtexYMin.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1956", "Y축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1956", "Y축 최소값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }
                     if (txtexYMax.txtvalueaddress.GetDeviceName.IsNullOrEmpty() == true)
                     {
-                        MessageBoxEx.Show(GetAppResource("__SYS_1957", "Y축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1957", "Y축 최대값을 입력하세요."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         tabmain.SelectedIndex = 3;
                         return;
                     }

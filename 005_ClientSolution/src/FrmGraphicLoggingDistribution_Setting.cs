@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors.Internal;
 using sydetro;
 using sydetro.Wpf.Graph;
 using sydetro.Type;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using sydetro.Type;
 using LibrarySolution;
 using sydetro;
-using sydetro.Wpf.Helpers;
 using sydetro.Wpf.Graph;
 using DevExpress.Xpf.Core;
 

@@ -4,13 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using sydetro.GraphicBasic;
 
 using LibrarySolution;
-using atDesigner;
 using LibrarySolution;
-using BELVALIA.Data;
-using sydetro.Logic;
 using sydetro;
 using System.Windows.Media.Animation;
 
@@ -18,10 +14,7 @@ using GraphicDrawingPannelLibrary;
 using System.Xml.Linq;
 using sydetro.Type;
 using System.Windows.Controls.Primitives;
-using sydetro.controls;
 using System.Collections;
-using ServerSolution.Security.Logic;
-using DBLibrarySolution;
 using System.Reflection;
 using System.Windows.Markup;
 
@@ -43,10 +36,10 @@ namespace ClientSolution
         public FrmGraphicMultimedia()
         {
             InitializeComponent();
-            TabTreeItems.DefaultName = Module.GetAppResource("__SYS_0038", "기본", "", "", ""); // "기본";
-            TabTreeItems.Expandername = Module.GetAppResource("__SYS_0614", "확장", "", "", ""); // "확장";
+            TabTreeItems.DefaultName = iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""); // "기본";
+            TabTreeItems.Expandername = iasm.Module.GetAppResource("__SYS_0614", "확장", "", "", ""); // "확장";
             TreeviewWidthSize = 140;
-            this.FormInit(Module.GetAppResource("__SYS_0089", "멀티미디어", "", "", ""), new Size(820, 740), (DevExpress.Xpf.Core.DXWindow)this.main);
+            this.FormInit(iasm.Module.GetAppResource("__SYS_0089", "멀티미디어", "", "", ""), new Size(820, 740), (DevExpress.Xpf.Core.DXWindow)this.main);
         }
 
         public void DrawLoad(MainDraw m_DrawPannel, GraphicMultimediaEx m_DrawData = null,  SortedList<string, ReferenceStruct> m_DrawDataRefs = null)
@@ -80,12 +73,12 @@ namespace ClientSolution
         {
             #region 객체 공통 코드 셋팅
             List<TabTreeItem> tablist = new List<TabTreeItem>();
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_BASE, Module.GetAppResource("__SYS_0038", "기본", "", "", ""), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_CHAR, Module.GetAppResource("__SYS_0600", "문자", "", "", ""), "SET_TAB_CHAR.png", true, "SET_TAB_CHAR_2.png"));
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SECURITY, Module.GetAppResource("__SYS_0601", "보안", "", "", ""), "SET_TAB_SECURITY.png", false, "SET_TAB_SECURITY_2.png"));
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_INTERLOCK, Module.GetAppResource("__SYS_0602", "인터락", "", "", ""), "SET_TAB_INTERLOCK.png", false, "SET_TAB_INTERLOCK_2.png"));
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SCRIPT, Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""), "SET_TAB_SCRIPT.png", false, "SET_TAB_SCRIPT_2.png"));
-            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SWLAYOUT, Module.GetAppResource("__SYS_1063", "특수 스위치", "", "", ""), "SET_TAB_SWLAYOUT.png", false, "SET_TAB_SWLAYOUT_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_BASE, iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_CHAR, iasm.Module.GetAppResource("__SYS_0600", "문자", "", "", ""), "SET_TAB_CHAR.png", true, "SET_TAB_CHAR_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SECURITY, iasm.Module.GetAppResource("__SYS_0601", "보안", "", "", ""), "SET_TAB_SECURITY.png", false, "SET_TAB_SECURITY_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_INTERLOCK, iasm.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""), "SET_TAB_INTERLOCK.png", false, "SET_TAB_INTERLOCK_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SCRIPT, iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""), "SET_TAB_SCRIPT.png", false, "SET_TAB_SCRIPT_2.png"));
+            tablist.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SWLAYOUT, iasm.Module.GetAppResource("__SYS_1063", "특수 스위치", "", "", ""), "SET_TAB_SWLAYOUT.png", false, "SET_TAB_SWLAYOUT_2.png"));
 
             TabTreeItems.TabItemSelectEvent = new Action<int>(
                 delegate(int pos)
@@ -255,9 +248,9 @@ namespace ClientSolution
             }
             #region 하단 버튼 수행
             List<NameValue> buttonNames = new List<NameValue>();
-            buttonNames.Add(new NameValue(Module.GetAppResource("__SYS_0097", "확인", "", "", ""), 0)); // "확인"
-            buttonNames.Add(new NameValue(Module.GetAppResource("__SYS_0098", "취소", "", "", ""), 1)); // "취소"
-            buttonNames.Add(new NameValue(Module.GetAppResource("__SYS_0389", "도움말", "", "", ""), 2)); // "도움말"
+            buttonNames.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0097", "확인", "", "", ""), 0)); // "확인"
+            buttonNames.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0098", "취소", "", "", ""), 1)); // "취소"
+            buttonNames.Add(new NameValue(iasm.Module.GetAppResource("__SYS_0389", "도움말", "", "", ""), 2)); // "도움말"
             Buttons.Load(buttonNames);
 
             Buttons.ButtonClickEvent = new Action<int>(
@@ -277,7 +270,7 @@ namespace ClientSolution
                                  // match an existing window screen in the project.
                                  if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Window))
                                  {
-                                     MessageBoxEx.Show(Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand); // "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다."
+                                     MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand); // "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다."
                                      TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);
                                      return;
                                  }

@@ -8,26 +8,19 @@ using System.Windows.Media;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.ExtensionString;
-using sydetro.ExtensionObject;
 
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Layout;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Editors.Filtering;
-using DevExpress.Xpf.CodeView;
 using System.Windows.Markup;
 
 using GraphicDrawingPannelLibrary;
-using sydetro.Wpf.params_Setting.Script;
 
 using LibrarySolution;
-using LibrarySolution.Font;
 using sydetro.Wpf.Graph;
 using static sydetro.iasm;
 

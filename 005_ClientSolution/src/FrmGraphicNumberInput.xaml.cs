@@ -2,7 +2,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Broker;
 using sydetro.Security;
 using sydetro.Type;
 using sydetro.Wpf.Graph;

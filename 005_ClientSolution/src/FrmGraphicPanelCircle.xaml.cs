@@ -4,11 +4,11 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Ribbon;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
-using SmartDesignerLibrary.constant;
 using static sydetro.iasm;
 
 namespace ClientSolution

@@ -1,17 +1,12 @@
 using static ClientSolution.RefControlSetting;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.VisualElements;
 using DevExpress.Xpf.NavBar;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Core;
 using sydetro.Type;
-using sydetro.Wpf.Convert;
 using sydetro.Wpf.Graph;
-using sydetro.Wpf.Macnine;
 using LibrarySolution;
-using LibrarySolution.Communication;
-using SmartDesignerLibrary;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,9 +1,6 @@
 using sydetro;
-using sydetro.Language.XML;
 using sydetro.Type;
-using sydetro.Wpf.Common;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.Tool.XML;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -87,7 +87,7 @@ namespace ClientSolution
             };
 
             Buttons.Load(buttonList);
-            Buttons.ButtonClickEvent = bth;
+            Buttons.ButtonClickEvent = WindowButton_Click;
 
             //미리보기 설정
             DrawDataExPreview = new GraphicSpecialEx();

@@ -4,18 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using sydetro;
-using sydetro.asm;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
-using LibrarySolution.asm;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Effects;
 using System.Collections;
 
 using System.IO.Ports;
-using atDesigner.RS232SystemSetup;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 using static sydetro.iasm;

@@ -5,18 +5,9 @@ using System.Windows.Controls;
 
 using sydetro;
 using sydetro.Wpf;
-using sydetro.Wpf.Controls;
-using sydetro.Wpf.Draw;
 using sydetro.Wpf.Graph;
 using sydetro.Type;
-using sydetro.Type.Commands;
-using sydetro.Type.Declare;
-using sydetro.Type.Functions;
-using sydetro.Type.Interface;
-using sydetro.Type.Structures;
 using LibrarySolution;
-using DevExpress.Xpf.Editors.Helpers;
-using DevExpress.Xpf.Editors.Settings.Extension;
 using GraphicDrawingPannelLibrary;
 using static sydetro.iasm;
 

@@ -2,7 +2,6 @@ using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
 using sydetro.Base;
-using sydetro.HWDevice;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;

@@ -1,7 +1,5 @@
 using ClientSolution;
 using DevExpress.Xpf.Grid;
-using sydetro.Base.Type;
-using sydetro.Database;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
@@ -14,7 +12,6 @@ using System.Collections.Generic;
 using System.Windows.Ink;
 using System.IO;
 using sydetro;
-using DevExpress.Mvvm.POCO;
 using sydetro.Wpf;
 using System.Windows.Media.Imaging;
 using System.Security.Policy;

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.Windows;
-using sydetro.UserControls;
 
 using LibrarySolution;
 using static sydetro.iasm;

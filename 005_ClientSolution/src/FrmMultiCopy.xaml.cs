@@ -12,7 +12,6 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using DevExpress.Xpf.Core;
 using sydetro;
-using sydetro.Security.FileClass;
 using sydetro.Type;
 using sydetro.Wpf.MarkupExtensions;
 using sydetro.Wpf;

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using sydetro;
 using System.Windows.Input;
 using sydetro.Type;
-using sydetro.Wpf.Tool.Css.ExtensionMethod;
 using static sydetro.iasm;
 
 namespace ClientSolution

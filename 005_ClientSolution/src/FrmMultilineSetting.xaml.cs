@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;

@@ -15,18 +15,9 @@ using sydetro;
 using System.Windows.Forms;
 
 
-using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.Printing;
-using DevExpress.Utils;
-using System.Windows.Controls.DataVisualization.Charting;
-using sydetro.Emf.ImageDesigner;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 
-using sydetro.Emf.GarphicDrawingPannel;
-using LibrarySolution.InitialDeviceMem;
-using sydetro.PgPlc;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Bars;
 

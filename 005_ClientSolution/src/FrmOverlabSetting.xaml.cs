@@ -8,22 +8,13 @@ using sydetro;
 using sydetro.Type;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Editing;
-using ICSharpCode.AvalonEdit.Folding;
 using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using LibrarySolution;
-using LibrarySolution.ObjectData;
-using LocalizationSolution;
-using LuaInterfaceModule;
-using ICSharpCode.AvalonEdit.Search;
 using MahApps.Metro.Controls;
-using sydetro.Wpf.Base;
 using sydetro.Wpf.Tool.UI;
-using LibrarySolution.LuaModule;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using MahApps.Metro.Controls.Dialogs;
-using Serilog;
 
 namespace ClientSolution
 {

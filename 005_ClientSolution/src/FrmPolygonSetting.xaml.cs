@@ -1,5 +1,3 @@
-using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Editors.Settings.Extension;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
 using sydetro;

@@ -9,9 +9,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using sydetro;
-using sydetro.LIB;
-using sydetro.API.Services;
-using sydetro.API.MDBService;
 using System.Data;
 using sydetro.Type;
 using System.ComponentModel;
@@ -19,13 +16,10 @@ using DevExpress.Xpf.Core;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
 using System.Text.RegularExpressions;
-using sydetro.API.Security;
 using System.Drawing;
 using DevExpress.Xpf.Editors;
 using System.Security.Cryptography;
 using LibrarySolution;
-using TaskDialog = sydetro.TaskDialog;
-using ClientSolution.Generic.UserControls;
 
 namespace ClientSolution
 {

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.LayoutControl;
-using DevExpress.Xpf.Navigation;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Wpf.Extension;

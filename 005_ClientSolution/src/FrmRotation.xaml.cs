@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using Serilog.Core;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using static sydetro.iasm;
+using Convert = System.Convert;
 
 
 namespace ClientSolution

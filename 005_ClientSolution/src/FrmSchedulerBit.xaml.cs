@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Editors.Internal.UndoRedo;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;

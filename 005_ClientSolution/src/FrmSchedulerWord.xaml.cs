@@ -1,5 +1,3 @@
-using DevExpress.Data.Utils.ServiceIndicator;
-using DevExpress.Xpf.Editors.Internal.UndoRedo;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;

@@ -3,7 +3,6 @@ using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;
-using sydetro.Wpf.Base;
 using sydetro.Wpf.Tool.UI;
 using System.Windows;
 

@@ -7,14 +7,11 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.ComponentModel;
 
-using sydetro.Editor.Canvas;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.Script;
 
 using MahApps.Metro.Controls;
-using sydetro.Base.PropertyGrid;
 using LibrarySolution;
 using sydetro.Wpf.Tool.UI;
 

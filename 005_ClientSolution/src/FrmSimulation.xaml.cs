@@ -19,6 +19,7 @@ using Microsoft.Win32;
 using sydetro;
 using sydetro.Type;
 using System.Reflection;
+using ProjectData = LibrarySolution.ProjectData;
 
 namespace ClientSolution
 {

@@ -1,4 +1,3 @@
-using ClientSolution.UserControls;
 using DevExpress.Xpf.Docking;
 using GraphicDrawingPannelLibrary;
 using sydetro.Type;

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 using sydetro;
-using sydetro.Base.Controls.CustomDataGrid;
 using sydetro.Type;
 using LibrarySolution;
 using System;

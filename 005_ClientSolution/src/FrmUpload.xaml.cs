@@ -1,11 +1,7 @@
-using sydetro.Data;
-using sydetro.ExtensionObject;
-using sydetro.ExtensionString;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
-using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Linq;

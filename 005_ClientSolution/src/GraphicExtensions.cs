@@ -1,4 +1,5 @@
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
 using LibrarySolution;
 using System;
@@ -7,7 +8,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ClientSolution.calculate;
 
 namespace ClientSolution
 {

@@ -6,10 +6,7 @@ namespace ClientSolution
     using GraphicDrawingPannelLibrary;
 
     using sydetro;
-    using sydetro.Controls;
     using LibrarySolution;
-    using LibrarySolution.MessageManager;
-    using LibrarySolution.UserConfig;
     using MahApps.Metro.Controls;
     using SharpLua;
     using System;

@@ -3,7 +3,6 @@ namespace ClientSolution
 	using sydetro;
 	using GraphicDrawingPannelLibrary;
 	using LibrarySolution;
-	using SmartDesignerLibrary;
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;

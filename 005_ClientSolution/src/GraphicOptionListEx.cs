@@ -6,7 +6,6 @@ namespace ClientSolution
     using DevExpress.Xpf.Docking;
 
     using sydetro;
-    using sydetro.Controls;
     using LibrarySolution;
 
     using MahApps.Metro.Controls;

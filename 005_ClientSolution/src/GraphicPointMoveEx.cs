@@ -1,6 +1,4 @@
 using GraphicDrawingPannelLibrary;
-using sydetro.Constant;
-using sydetro.Wpf.Module;
 using LibrarySolution;
 using System;
 using System.Linq;

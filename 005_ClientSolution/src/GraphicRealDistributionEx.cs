@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using System.Windows.Media;
 using System.Windows;

@@ -3,7 +3,6 @@ namespace ClientSolution
 	using GraphicDrawingPannelLibrary;
 	using sydetro;
 	using LibrarySolution;
-	using SmartDesignerLibrary;
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;

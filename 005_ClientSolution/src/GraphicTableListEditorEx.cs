@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 
 namespace ClientSolution

@@ -7,11 +7,10 @@ using System.Windows.Media;
 using System.Windows;
 using DevExpress.Xpf.Core;
 
-using ClientSolution.SimulationMode;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using sydetro;
-using sydetro.Wpf.Base;
 using sydetro.Wpf;
 
 #endregion

@@ -1,4 +1,3 @@
-using GraphicEditor;
 
 using LibrarySolution;
 

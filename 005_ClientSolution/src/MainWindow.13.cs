@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using System.Reflection;
+using static sydetro.iasm;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Animation;
 using Microsoft.Win32;

@@ -4,14 +4,9 @@ using System;
 using System.Windows;
 using Serilog;
 using System.Windows.Controls.Primitives;
-using sydetro.iasmDrawing;
-using ClientSolution.Common;
 using LibrarySolution;
-using SmartDesignerLibrary.Control;
 using System.Linq;
 using System.Windows.Controls;
-using DrawingPannelLibrary.Lib;
-using DrawingPannelLibrary.Model;
 using sydetro;
 using DevExpress.Xpf.Grid;
 using Microsoft.Win32;
@@ -23,11 +18,6 @@ using System.Net.Mail;
 using System.Net.Mime;
 using System.Net;
 using System.Net.Sockets;
-using SharpLua.Parser;
-using static atDesigner.User_Code.AvalonEdit.Controller.EditorController;
-using atDesigner.User_Code.AvalonEdit.Controller;
-using static atDesigner.User_Code.AvalonEdit.Controller.ClosableTabItem;
-using MahApps.Metro.Controls.Dialogs;
 using System.Runtime.InteropServices.WindowsRuntime;
 
 namespace ClientSolution

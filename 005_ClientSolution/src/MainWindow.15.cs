@@ -2,8 +2,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Error;
-using sydetro.Remote;
 using LibrarySolution;
 using System.Windows;
 using static System.Net.Mime.MediaTypeNames;

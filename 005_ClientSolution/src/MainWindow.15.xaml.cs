@@ -10,24 +10,16 @@ using System.Windows.Shapes;
 
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.NavBar;
 
-using com.google.zxing.codabar;
 using ICSharpCode.AvalonEdit.Document;
 using Microsoft.Win32;
 using System.Collections.Concurrent;
 using System.Windows.Threading;
-using CCL.Basic;
-using ConstData;
-using OPCLibrary;
 using DevExpress.Xpf.Ribbon;
 using System.ComponentModel;
 using System.Windows.Markup;
 using LibrarySolution;
-using SchedulerPanel = ClientSolution.SchedulerPanel;
-using DNC_Net;
-using ClientSolution.MultimediaForm;
 using Serilog;
 
 

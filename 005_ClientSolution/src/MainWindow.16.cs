@@ -1,11 +1,9 @@
 using DevExpress.Xpf.Ribbon;
 using ICSharpCode.AvalonEdit.Highlighting;
-using sydetro.Security.Permission;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using Microsoft.VisualBasic;
 using Microsoft.Win32;
-using MsgZone.Common;
 using Serilog;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -16,7 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using DevExpress.Mvvm.Native;
 
 
 namespace ClientSolution

@@ -12,31 +12,20 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using DevExpress;
-using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Editors.Settings.Extension;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Ribbon;
 using Microsoft.Win32;
-using HelperAsmcs = sydetro.HelperAsmcs;
-using File = sydetro.iasm.File;
-using Directory = sydetro.iasm.Directory;
 using sydetro;
 using sydetro.Base;
 using sydetro.Type;
 using System.Windows.Media.Media3D;
 using System.Windows.Documents;
-using WindowsGraphics;
-using DevExpress.Xpf.Grid.LookUp;
-using DevExpress.Xpf.LayoutControl;
-using DevExpress.Xpf.Utils;
-using UI2NPlot;
-using sydetro.Function;
 using System.Windows.Markup;
 
 namespace ClientSolution
@@ -176,13 +165,13 @@ namespace ClientSolution
                 string[] BitmapFiles = System.IO.Directory.GetFiles(FilePath, "*.mot");
                 foreach (string Item in BitmapFiles)
                 {
-                    string keyName = ExtensionString.ToTrimLower(File.GetFileName(Item));
+                    string keyName = ExtensionString.ToTrimLower(iasm.File.GetFileName(Item));
                     // SelectFontList holds the names of the source files, uppercased, taken from
                     // GetFileName(CopyPath). A destination saved under a different FontFileName
                     // than the source file name would not match here and would be deleted.
                     if (!SelectFontList.Exists(data => ExtensionString.ToTrimLower(data) == keyName))
                     {
-                        File.DeleteFile(Item);
+                        iasm.File.DeleteFile(Item);
                     }
                 }
             }

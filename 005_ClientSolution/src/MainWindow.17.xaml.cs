@@ -1,6 +1,6 @@
+using Serilog;
 using sydetro;
 using sydetro.Base.Socket;
-using sydetro.ixsaFen;
 using sydetro.Type;
 using sydetro.Wpf.Progressbar;
 using sydetro.Wpf.Tool.UI;
@@ -20,8 +20,6 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using VncSharpWpf;
-using Message = sydetro.Type.Message;
 
 namespace ClientSolution
 {
@@ -429,7 +427,7 @@ namespace ClientSolution
           hei = forImg.PixelHeight;
         }
 
-        Point formBorder = Forms.GetFormBorder(this);
+        Point formBorder = iasm.Forms.GetFormBorder(this);
         MainPicture.Width = wid;
         MainPicture.Height = hei;
 
@@ -482,9 +480,9 @@ namespace ClientSolution
         {
           this.Title += AddMoreTitle;
         }
-        if (ComputerInfo.isWin8())
+        if (iasm.ComputerInfo.isWin8())
         {
-          if (ComputerInfo.IsAdministrator())
+          if (iasm.ComputerInfo.IsAdministrator())
           {
             this.Title += " [Adminsitrator Process]";
           }
@@ -580,37 +578,37 @@ namespace ClientSolution
 
     public void SetRegisty(string Field, string Value)
     {
-      Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
+      iasm.Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
     }
 
     public void SetRegisty(string Field, int Value)
     {
-      Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
+      iasm.Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
     }
 
     public void SetRegisty(string Field, bool Value)
     {
-      Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
+      iasm.Registry.SetValue(PROJECTDEFINE.AppIDS, Field, Value);
     }
 
     public string GetRegisty(string Field, string DefValue)
     {
-      return Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue);
+      return iasm.Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue);
     }
 
     public bool GetRegisty(string Field, bool DefValue)
     {
-      return sydetro.ExtensionString.ToBool(Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue.ToString()));
+      return sydetro.ExtensionString.ToBool(iasm.Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue.ToString()));
     }
 
     public int GetRegisty(string Field, int DefValue)
     {
-      return sydetro.ExtensionString.ToInteger(Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue.ToString()));
+      return sydetro.ExtensionString.ToInteger(iasm.Registry.GetValue(PROJECTDEFINE.AppIDS, Field, DefValue.ToString()));
     }
 
     public void ClearRegisty(string Field)
     {
-      Registry.ClearValue(PROJECTDEFINE.AppIDS, Field);
+      iasm.Registry.ClearValue(PROJECTDEFINE.AppIDS, Field);
     }
 
 

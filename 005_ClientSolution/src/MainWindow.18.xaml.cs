@@ -18,7 +18,6 @@ using static LibrarySolution.PROJECTDEFINE;
 using Encoding=System.Text.Encoding;
 using MessageBox=System.Windows.MessageBox;
 using Panel=System.Windows.Controls.Panel;
-using File=sydetro.iasm.File;
 
 namespace ClientSolution
 {
@@ -70,10 +69,10 @@ namespace ClientSolution
             {
                 try
                 {
-                    string Extension = File.GetFileExtension(Path, true).ToTrimLower();
+                    string Extension = iasm.File.GetFileExtension(Path, true).ToTrimLower();
                     if (Extension == "ref".ToTrimLower())
                     {
-                        byte[] bRefFile = File.OpenBinary(Path, false);
+                        byte[] bRefFile = iasm.File.OpenBinary(Path, false);
                         ModelSetting Model = new ModelSetting();
                         bool bResult = false;
                         // Proto projects decode the file with FromByteSW, and any exception counts
@@ -128,7 +127,7 @@ namespace ClientSolution
             string[] refs = Directory.GetFiles(AppDeviceDataRoot);
             foreach (string Path in refs)
             {
-                byte[] bRefFile = File.OpenBinary(Path, false);
+                byte[] bRefFile = iasm.File.OpenBinary(Path, false);
                 DeviceSetting Model = new DeviceSetting();
                 bool bResult = false;
 
@@ -288,7 +287,7 @@ namespace ClientSolution
             // XAML stays in place.
             string layoutPath = sydetro.iasm.Module.AppPath() + "applayout.xml";
 
-            if (File.FileExist(layoutPath, true))
+            if (iasm.File.FileExist(layoutPath, true))
             {
                 DockMain.RestoreLayoutFromXml(layoutPath);
             }
@@ -337,14 +336,14 @@ namespace ClientSolution
         {
             string layoutPath = CONFIG.PATH.AppDataOffLinePath + "defaultlayout.xml";
 
-            if (File.FileExist(layoutPath, true))
+            if (iasm.File.FileExist(layoutPath, true))
             {
                 try
                 {
                     // The default layout is copied over the saved layout. SkipSaveLayout stops the
                     // closing window from writing the current layout back over the copied file
                     // before the restart.
-                    File.CopyFile(layoutPath, CONFIG.PATH.AppDataPath + "applayout.xml", true);
+                    iasm.File.CopyFile(layoutPath, CONFIG.PATH.AppDataPath + "applayout.xml", true);
                     if (MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0792", "레이아웃이 기본값으로 초기화 되었습니다. 적용을 위해 재시작하시겠습니까?"),
                                    MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
@@ -516,11 +515,11 @@ namespace ClientSolution
 
                                     string Data = sb.ToString();
                                     string path1 = AppSimulationPath + "run.bat";
-                                    File.DeleteFile(path1);
+                                    iasm.File.DeleteFile(path1);
                                     // The old batch file is deleted first, and the new one is
                                     // written as ASCII so the command interpreter reads it
                                     // unchanged.
-                                    File.SaveText(path1, Data, Encoding.ASCII);
+                                    iasm.File.SaveText(path1, Data, Encoding.ASCII);
 
                                     ProcessStartInfo ExecProcess = new ProcessStartInfo();
                                     // The file name is relative, so it only resolves because the
@@ -543,8 +542,8 @@ namespace ClientSolution
                             string path = AppSimulationPath + AppSimulationFilesPath;
                             // The simulation output folder is deleted and recreated so files from
                             // a previous run cannot be mixed into the new one.
-                            File.DeleteDirectory(path, true);
-                            File.CreateDirectory(path);
+                            iasm.File.DeleteDirectory(path, true);
+                            iasm.File.CreateDirectory(path);
                             // If the save fails, the handler above never receives a true result,
                             // so no emulator is launched.
                             if (!SaveProjectProcess(StartProjectData, true, false, true, MainWindow.ProjectSaveType.Simulation, false)) return;

@@ -9,12 +9,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using sydetro;
-using VncSharp;
 using sydetro.Type;
 using System.ComponentModel;
-using sydetro.Base.UI;
-using IoStudio;
-using MahApps.Metro.Controls.Dialogs;
 using System.Windows.Shell;
 using System.Windows.Media.Animation;
 using sydetro.Base;
@@ -23,9 +19,7 @@ using System.Windows.Interop;
 using DevExpress.Xpf.Docking;
 using System.Diagnostics;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Printing;
 using LibrarySolution;
-using File = sydetro.iasm.File;
 
 namespace ClientSolution
 {
@@ -589,9 +583,9 @@ namespace ClientSolution
 
             // The temporary folder has to end with a separator, because pureFolder is built by
             // plain string concatenation.
-            string tempFolder = File.CreateTempDirectory($"Firmware_{ModelID.ToString()}");
+            string tempFolder = iasm.File.CreateTempDirectory($"Firmware_{ModelID.ToString()}");
             string pureFolder = tempFolder + @"Firmware\";
-            File.CreateDirectory(pureFolder);
+            iasm.File.CreateDirectory(pureFolder);
 
             ToByteResultALL packet = firmwareHeader.ToBytes(CommWorkMode.Send);
 
@@ -604,16 +598,16 @@ namespace ClientSolution
 
             string headerfile = pureFolder + "Firmware.inf";
 
-            File.SaveBinary(headerfile, packet.Result);
+            iasm.File.SaveBinary(headerfile, packet.Result);
 
             string FirmwareOrigin = pureFolder + "Firmware.bin";
 
-            File.CopyFile(firmwarePureFile, FirmwareOrigin, true);
+            iasm.File.CopyFile(firmwarePureFile, FirmwareOrigin, true);
 
             // The output sits next to the input, with the same name and a .GPH extension. With
             // isOverWrite false an existing file is not overwritten, and the compression call then
             // reports failure.
-            string CompFilePath = File.GetFilePath(firmwarePureFile) + File.GetFileOnlyName(firmwarePureFile) + ".GPH";
+            string CompFilePath = iasm.File.GetFilePath(firmwarePureFile) + iasm.File.GetFileOnlyName(firmwarePureFile) + ".GPH";
 
             bool iscomp = sydetro.iasm.Zip.CompressGZipFile(tempFolder, CompFilePath, isOverWrite: false, GZipSplitHeader: PROJECTDEFINE.FirmwareCompressHeader);
 
@@ -627,7 +621,7 @@ namespace ClientSolution
                 if (ShowMessage) MessageBoxEx.Show("작업에 실패하였습니다.", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
-            File.DeleteDirectory(tempFolder, false);
+            iasm.File.DeleteDirectory(tempFolder, false);
             return result;
         }
 
@@ -643,7 +637,7 @@ namespace ClientSolution
             {
                 // Only the first 512 bytes are read and parsed as the header; the rest of the file
                 // is not unpacked here.
-                result.HeaderBytes = File.OpenBinary(firmwarecompFile, 512);
+                result.HeaderBytes = iasm.File.OpenBinary(firmwarecompFile, 512);
 
                 result.HeaderTrans = FirmwareFileInfo(result.HeaderBytes);
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
@@ -13,19 +12,12 @@ using System.Windows.Media.TextFormatting;
 using System.Windows.Shapes;
 using System.Windows.Threading;
 using Xceed.Wpf.Toolkit;
-using Xceed.Wpf.Toolkit.PropertyGrid;
-using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 using LibrarySolution;
 
-using static LibrarySolution.LibraryDefine;
-using static LibrarySolution.OwnerMachineFunc;
-using static LibrarySolution.Language;
-using static sydetro.iasm.Module;
 using System.Windows.Markup;
 using System.Windows.Automation;
 using GraphicDrawingPannelLibrary;
-using LibrarySolution.FrameWork;
 using Microsoft.Win32;
 using DevExpress.Xpf.Docking;
 using System.Windows.Automation.Peers;
@@ -33,19 +25,12 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using System.Collections.Concurrent;
-using static LibrarySolution.AddressGlobalLibrary;
-using static LibrarySolution.ConvertString;
 using DevExpress.Xpf.Bars;
 using Path = System.IO.Path;
-using static LibrarySolution.ProjectDataFunc;
 using static LibrarySolution.ProjectDataFuncEx;
 using System.Diagnostics.Eventing.Reader;
 using System.Diagnostics.SymbolStore;
-using static DevExpress.Data.NotLoadedObject;
-using SharpLua.Ast;
-using static sydetro.talroRo32.Class.TouchInput;
 using System.Windows.Annotations;
-using DevExpress.Xpf.Core.ServerMode;
 using System.Windows.Media.Media3D;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
@@ -378,7 +363,7 @@ namespace ClientSolution
             // changes.
             if (isMeg)
             {
-                if (MessageBoxEx.Show(GetAppResource("__SYS_0827", "정말 화면을 삭제 하시겠습니까?"),
+                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0827", "정말 화면을 삭제 하시겠습니까?"),
                                       MessageBoxButton.YesNo, MessageBoxImage.Question)
                      != System.Windows.Forms.DialogResult.Yes)
                 {

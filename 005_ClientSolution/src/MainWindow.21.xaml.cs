@@ -10,7 +10,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.NavBar;
-using DevExpress.Xpf.NavBar.UI;
 using System.Reflection;
 
 using GraphicDrawingPannelLibrary;
@@ -26,23 +25,15 @@ using sydetro.Wpf.Extension;
 
 using System.Threading;
 using LibrarySolution;
-using SmartDesignerLibrary;
-using DevExpress.Data.ExpressionEditor;
 using DevExpress.Xpf.Core;
-using DevExpress.Internal.WinApi;
 using System.Windows.Interop;
-using EcDPsPrn;
 using sydetro.Security;
-using LibrarySolution.Setting;
-using LibrarySolution.ExternalData;
-using LibrarySolution.BaseMainFunc;
 using DevExpress.Xpf.Grid;
 using System.Windows.Threading;
 using System.Data;
 using System.Runtime.CompilerServices;
 using LibrarySolution;
 using BaseDrawData = LibrarySolution.GraphicsLayer;   //SmartDesignerLibrary.BaseDrawData, class로 구성
-using ClientSolution.AssistanceUC;
 using Microsoft.VisualBasic.FileIO;
 
 

@@ -1,14 +1,10 @@
-using atDesigner;
 using GraphicDrawingPannelLibrary;
 
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.NavBar;
 
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Extension;
 using sydetro;
-using sydetro.iasm.VncViewer;
-using sydetro.iasm.Communication;
 using sydetro.Type;
 using sydetro.Security;
 
@@ -20,24 +16,19 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using System.Windows.Threading;
-using ClientSolution.Class;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Security.AccessControl;
 using DevExpress.Xpf.Ribbon;
-using ICSharpCode.AvalonEdit.Rendering;
 using System.Windows.Controls.Primitives;
 using Microsoft.VisualBasic;
 using System.Runtime;
 using System.Security.Policy;
 using MahApps.Metro.Controls;
-using INIFileParser.Model;
 using sydetro.Base;
 using System.Data.SqlTypes;
-using sydetro.iasm.Type;
 using System.Drawing.Printing;
 using System.Dynamic;
-using atDesigner.Theme;
 using System.Net.Sockets;
 
 namespace ClientSolution

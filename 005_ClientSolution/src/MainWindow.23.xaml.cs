@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using DevExpress.Xpf.Ribbon;
 using LibrarySolution;
-using Module = sydetro.iasm.Module;
+using sydetro;
 
 namespace ClientSolution
 {
@@ -31,7 +31,7 @@ namespace ClientSolution
                 if (CheckTarget.MoveAni == null)
                 {
                     HasError = true;
-                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1037", "이동 애니메이션"), Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
+                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1037", "이동 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
                     AddItem.SetTag("Type", Type);
                     AddItem.SetTag("obejctdata", CheckItem);
                     AddItem.SetTag("screen", CheckData);
@@ -51,7 +51,7 @@ namespace ClientSolution
                             if (UseAddress == true)
                             {
                                 HasError = true;
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1039", "이동 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1039", "이동 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -67,7 +67,7 @@ namespace ClientSolution
                                     if (UseAddress == true)
                                     {
                                         HasError = true;
-                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1040", "이동 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
+                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1040", "이동 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
                                         AddItem.SetTag("Type", Type);
                                         AddItem.SetTag("obejctdata", CheckItem);
                                         AddItem.SetTag("screen", CheckData);
@@ -86,7 +86,7 @@ namespace ClientSolution
                     if (CheckTarget.MoveAni.PointsInfo.Count == 0)
                     {
                         HasError = true;
-                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", Module.GetAppResource("__SYS_1041", "위치정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
+                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1041", "위치정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
                         AddItem.SetTag("Type", Type);
                         AddItem.SetTag("obejctdata", CheckItem);
                         AddItem.SetTag("screen", CheckData);
@@ -102,7 +102,7 @@ namespace ClientSolution
                 if (CheckTarget.RotateAni == null)
                 {
                     HasError = true;
-                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1042", "회전 애니메이션"), Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
+                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1042", "회전 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
                     AddItem.SetTag("Type", Type);
                     AddItem.SetTag("obejctdata", CheckItem);
                     AddItem.SetTag("screen", CheckData);
@@ -120,7 +120,7 @@ namespace ClientSolution
                             if (UseAddress == true)
                             {
                                 HasError = true;
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1043", "회전 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1043", "회전 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -136,7 +136,7 @@ namespace ClientSolution
                                     if (UseAddress == true)
                                     {
                                         HasError = true;
-                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1044", "회전 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
+                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1044", "회전 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
                                         AddItem.SetTag("Type", Type);
                                         AddItem.SetTag("obejctdata", CheckItem);
                                         AddItem.SetTag("screen", CheckData);
@@ -154,7 +154,7 @@ namespace ClientSolution
                     if (CheckTarget.RotateAni.RotateValues.Count == 0)
                     {
                         HasError = true;
-                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", Module.GetAppResource("__SYS_1045", "회전정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
+                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1045", "회전정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
                         AddItem.SetTag("Type", Type);
                         AddItem.SetTag("obejctdata", CheckItem);
                         AddItem.SetTag("screen", CheckData);
@@ -192,7 +192,7 @@ namespace ClientSolution
                         case FillMode.IMAGE_FUNCTION:
                             if (Check.ResourceKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1046", "채우기"), Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -207,7 +207,7 @@ namespace ClientSolution
                         case FillMode.PART_LIBRARY:
                             if (Check.PartLibraryKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1046", "채우기"), Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -234,7 +234,7 @@ namespace ClientSolution
                         case FillMode.IMAGE_FUNCTION:
                             if (Check.ResourceKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1048", "배경"), Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -246,7 +246,7 @@ namespace ClientSolution
                         case FillMode.PART_LIBRARY:
                             if (Check.PartLibraryKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_1048", "배경"), Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -285,7 +285,7 @@ namespace ClientSolution
                         {
                             // This entry carries no objectkey tag, unlike the entries in the
                             // animation and fill checks.
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0377", "태그"), Module.GetAppResource("__SYS_1049", "태그가 존재하지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0377", "태그"), iasm.Module.GetAppResource("__SYS_1049", "태그가 존재하지 않습니다."), null), "Validate", CheckData);
 
                             AddItem.SetTag("Type", Type);
                             AddItem.SetTag("obejctdata", CheckItem);
@@ -295,7 +295,7 @@ namespace ClientSolution
                         }
                         else
                         {
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, TabStr, Module.GetAppResource("__SYS_0001", "주소값이 올바르지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, TabStr, iasm.Module.GetAppResource("__SYS_0001", "주소값이 올바르지 않습니다."), null), "Validate", CheckData);
 
 
                             AddItem.SetTag("Type", Type);
@@ -430,7 +430,7 @@ namespace ClientSolution
                                         var ret = LanguageFunc.ExistVectorResourceData(project, Check.Data.Vector.VectorTableKey, Check.Data.Vector.VetorTableIndexKey);
                                         if (ret == false)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0600", "문자"), Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -454,7 +454,7 @@ namespace ClientSolution
                                         var ret = LanguageFunc.ExistBitmapResourceData(project, Check.Data.Bitmap.BitmapTableKey, Check.Data.Bitmap.BitmapTableIndexKey);
                                         if(ret == false)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0600", "문자"), Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -468,7 +468,7 @@ namespace ClientSolution
                                         bool ret2 = LanguageFunc.ExistBitmapFont(project, Check);
                                         if (!ret2)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0107", "비트맵 폰트"), Module.GetAppResource("__SYS_1054", "비트맵 폰트 속성에 폰트가 존재하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0107", "비트맵 폰트"), iasm.Module.GetAppResource("__SYS_1054", "비트맵 폰트 속성에 폰트가 존재하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -507,7 +507,7 @@ namespace ClientSolution
                         // false even when the window is missing.
                         if(value != null)
                         {
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0601", "보안"), Module.GetAppResource("__SYS_1055", "권한없음시 윈도우화면이 존재 하지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0601", "보안"), iasm.Module.GetAppResource("__SYS_1055", "권한없음시 윈도우화면이 존재 하지 않습니다."), null), "Validate", CheckData);
                             AddItem.SetTag("Type", Type);
                             AddItem.SetTag("obejctdata", value);
                             AddItem.SetTag("screen", CheckData);
@@ -553,7 +553,7 @@ namespace ClientSolution
 
                             if (!exist)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0183", "스크립트"), Module.GetAppResource("__SYS_1056", "입력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1056", "입력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -586,7 +586,7 @@ namespace ClientSolution
 
                             if (!exist)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, Module.GetAppResource("__SYS_0183", "스크립트"), Module.GetAppResource("__SYS_1057", "출력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1057", "출력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);

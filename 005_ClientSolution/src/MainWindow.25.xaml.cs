@@ -17,7 +17,6 @@ namespace ClientSolution
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Markup;
-    using Module = sydetro.iasm.Module;
 
     public partial class MainWindow : DXRibbonWindow, INotifyPropertyChanged, IComponentConnector, IStyleConnector
     {
@@ -48,9 +47,9 @@ namespace ClientSolution
                 {
                     e.ValidateError = true;
                     StringBuilder message = new StringBuilder();
-                    message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                    message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                     message.Append(" : ");
-                    message.Append(Module.GetAppResource("__SYS_0623", "알람 저장 디바이스", "", "", ""));
+                    message.Append(iasm.Module.GetAppResource("__SYS_0623", "알람 저장 디바이스", "", "", ""));
                     message.Append(" - ");
                     message.Append(strerrormsg);
                     ErrorItem error = AddError(ErrorType.Error, "", "", message.ToString(), "Validate");
@@ -75,15 +74,15 @@ namespace ClientSolution
                     {
                         e.ValidateError = true;
                         StringBuilder message = new StringBuilder();
-                        message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                        message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                         message.Append(" ");
                         // Items are shown 1-based to the user, so index 0 appears as "1" followed
                         // by the localized counter suffix. The error key on the next AddError
                         // stays 0-based, which is i.ToString().
-                        message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                        message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                         message.Append(" ");
                         message.Append(" : ");
-                        message.Append(Module.GetAppResource("__SYS_0201", "디바이스", "", "", ""));
+                        message.Append(iasm.Module.GetAppResource("__SYS_0201", "디바이스", "", "", ""));
                         message.Append(" - ");
                         message.Append(strerrormsg);
                         ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
@@ -109,14 +108,14 @@ namespace ClientSolution
                             {
                                 e.ValidateError = true;
                                 StringBuilder message = new StringBuilder();
-                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                 message.Append(" ");
-                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                 message.Append(" ");
                                 message.Append(" : ");
-                                message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                 message.Append(" - ");
-                                message.Append(Module.GetAppResource("__SYS_1010", "조건이 입력되지 않았습니다.", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1010", "조건이 입력되지 않았습니다.", "", "", ""));
                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                 error.SetTag("Type", type);
                                 error.SetTag("project", project);
@@ -128,14 +127,14 @@ namespace ClientSolution
                             {
                                 e.ValidateError = true;
                                 StringBuilder message = new StringBuilder();
-                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                 message.Append(" ");
-                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                 message.Append(" ");
                                 message.Append(" : ");
-                                message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                 message.Append(" - ");
-                                message.Append(Module.GetAppResource("__SYS_1010", "조건이 입력되지 않았습니다.", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1010", "조건이 입력되지 않았습니다.", "", "", ""));
                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                 error.SetTag("Type", type);
                                 error.SetTag("project", project);
@@ -163,14 +162,14 @@ namespace ClientSolution
                                         {
                                             e.ValidateError = true;
                                             StringBuilder message = new StringBuilder();
-                                            message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                             message.Append(" ");
-                                            message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                            message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                             message.Append(" ");
                                             message.Append(" : ");
-                                            message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                             message.Append(" - ");
-                                            message.Append(Module.GetAppResource("__SYS_0009", "연산자 조건식에서 기준 디바이스는 한개만 설정할 수 있습니다.", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0009", "연산자 조건식에서 기준 디바이스는 한개만 설정할 수 있습니다.", "", "", ""));
                                             ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                             error.SetTag("Type", type);
                                             error.SetTag("project", project);
@@ -185,14 +184,14 @@ namespace ClientSolution
                                         {
                                             e.ValidateError = true;
                                             StringBuilder message = new StringBuilder();
-                                            message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                             message.Append(" ");
-                                            message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                            message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                             message.Append(" ");
                                             message.Append(" : ");
-                                            message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                             message.Append(" - ");
-                                            message.Append(Module.GetAppResource("__SYS_0010", "연산자에서 최소 한개 또는 그 이상의 디바이스 값이 필요합니다.", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0010", "연산자에서 최소 한개 또는 그 이상의 디바이스 값이 필요합니다.", "", "", ""));
                                             ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                             error.SetTag("Type", type);
                                             error.SetTag("project", project);
@@ -225,14 +224,14 @@ namespace ClientSolution
                                         {
                                             e.ValidateError = true;
                                             StringBuilder message = new StringBuilder();
-                                            message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                             message.Append(" ");
-                                            message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                            message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                             message.Append(" ");
                                             message.Append(" : ");
-                                            message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                             message.Append(" - ");
-                                            message.Append(Module.GetAppResource("__SYS_0009", "연산자 조건식에서 기준 디바이스는 한개만 설정할 수 있습니다.", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0009", "연산자 조건식에서 기준 디바이스는 한개만 설정할 수 있습니다.", "", "", ""));
                                             ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                             error.SetTag("Type", type);
                                             error.SetTag("project", project);
@@ -244,14 +243,14 @@ namespace ClientSolution
                                         {
                                             e.ValidateError = true;
                                             StringBuilder message = new StringBuilder();
-                                            message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                             message.Append(" ");
-                                            message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                            message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                             message.Append(" ");
                                             message.Append(" : ");
-                                            message.Append(Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_1009", "알람조건", "", "", ""));
                                             message.Append(" - ");
-                                            message.Append(Module.GetAppResource("__SYS_0010", "연산자에서 최소 한개 또는 그 이상의 디바이스 값이 필요합니다.", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0010", "연산자에서 최소 한개 또는 그 이상의 디바이스 값이 필요합니다.", "", "", ""));
                                             ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                             error.SetTag("Type", type);
                                             error.SetTag("project", project);
@@ -274,12 +273,12 @@ namespace ClientSolution
                                         {
                                             e.ValidateError = true;
                                             StringBuilder message = new StringBuilder();
-                                            message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                             message.Append(" ");
-                                            message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                            message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                             message.Append(" ");
                                             message.Append(" : ");
-                                            message.Append(Module.GetAppResource("__SYS_1011", "알람조건 - 피연산자B", "", "", ""));
+                                            message.Append(iasm.Module.GetAppResource("__SYS_1011", "알람조건 - 피연산자B", "", "", ""));
                                             message.Append(" - ");
                                             message.Append(strerrormsg);
                                             ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
@@ -304,12 +303,12 @@ namespace ClientSolution
                                             {
                                                 e.ValidateError = true;
                                                 StringBuilder message = new StringBuilder();
-                                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                                 message.Append(" ");
-                                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                                 message.Append(" ");
                                                 message.Append(" : ");
-                                                message.Append(Module.GetAppResource("__SYS_1012", "알람조건 - 피연산자A", "", "", ""));
+                                                message.Append(iasm.Module.GetAppResource("__SYS_1012", "알람조건 - 피연산자A", "", "", ""));
                                                 message.Append(" - ");
                                                 message.Append(strerrormsg);
                                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
@@ -329,12 +328,12 @@ namespace ClientSolution
                                             {
                                                 e.ValidateError = true;
                                                 StringBuilder message = new StringBuilder();
-                                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                                 message.Append(" ");
-                                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                                 message.Append(" ");
                                                 message.Append(" : ");
-                                                message.Append(Module.GetAppResource("__SYS_1013", "알람조건 - 피연산자C", "", "", ""));
+                                                message.Append(iasm.Module.GetAppResource("__SYS_1013", "알람조건 - 피연산자C", "", "", ""));
                                                 message.Append(" - ");
                                                 message.Append(strerrormsg);
                                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
@@ -359,14 +358,14 @@ namespace ClientSolution
                             {
                                 e.ValidateError = true;
                                 StringBuilder message = new StringBuilder();
-                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                 message.Append(" ");
-                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                 message.Append(" ");
                                 message.Append(" : ");
-                                message.Append(Module.GetAppResource("__SYS_0502", "다국어 테이블", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0502", "다국어 테이블", "", "", ""));
                                 message.Append(" - ");
-                                message.Append(Module.GetAppResource("__SYS_1014", "다국어 정보가 존재하지 않습니다.", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1014", "다국어 정보가 존재하지 않습니다.", "", "", ""));
                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                 error.SetTag("Type", type);
                                 error.SetTag("project", project);
@@ -380,14 +379,14 @@ namespace ClientSolution
                             {
                                 e.ValidateError = true;
                                 StringBuilder message = new StringBuilder();
-                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                 message.Append(" ");
-                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                 message.Append(" ");
                                 message.Append(" : ");
-                                message.Append(Module.GetAppResource("__SYS_1015", "비트맵 다국어 테이블", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1015", "비트맵 다국어 테이블", "", "", ""));
                                 message.Append(" - ");
-                                message.Append(Module.GetAppResource("__SYS_1016", "비트맵 폰트 다국어 정보가 존재하지 않습니다.", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_1016", "비트맵 폰트 다국어 정보가 존재하지 않습니다.", "", "", ""));
                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                 error.SetTag("Type", type);
                                 error.SetTag("project", project);
@@ -419,14 +418,14 @@ namespace ClientSolution
                                     {
                                         e.ValidateError = true;
                                         StringBuilder message = new StringBuilder();
-                                        message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                         message.Append(" ");
-                                        message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                        message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                         message.Append(" ");
                                         message.Append(" : ");
-                                        message.Append(Module.GetAppResource("__SYS_1017", "소리설정 - 직접입력", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_1017", "소리설정 - 직접입력", "", "", ""));
                                         message.Append(" - ");
-                                        message.Append(Module.GetAppResource("__SYS_1018", "소리파일이 존재 하지 않습니다.", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_1018", "소리파일이 존재 하지 않습니다.", "", "", ""));
                                         ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                         error.SetTag("Type", type);
                                         error.SetTag("project", project);
@@ -437,14 +436,14 @@ namespace ClientSolution
                                     {
                                         e.ValidateError = true;
                                         StringBuilder message = new StringBuilder();
-                                        message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                         message.Append(" ");
-                                        message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                        message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                         message.Append(" ");
                                         message.Append(" : ");
-                                        message.Append(Module.GetAppResource("__SYS_1017", "소리설정 - 직접입력", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_1017", "소리설정 - 직접입력", "", "", ""));
                                         message.Append(" - ");
-                                        message.Append(Module.GetAppResource("__SYS_1018", "소리파일이 존재 하지 않습니다.", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_1018", "소리파일이 존재 하지 않습니다.", "", "", ""));
                                         ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
                                         error.SetTag("Type", type);
                                         error.SetTag("project", project);
@@ -462,12 +461,12 @@ namespace ClientSolution
                                     {
                                         e.ValidateError = true;
                                         StringBuilder message = new StringBuilder();
-                                        message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                         message.Append(" ");
-                                        message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                        message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                         message.Append(" ");
                                         message.Append(" : ");
-                                        message.Append(Module.GetAppResource("__SYS_0625", "소리설정 - 간접입력 디바이스", "", "", ""));
+                                        message.Append(iasm.Module.GetAppResource("__SYS_0625", "소리설정 - 간접입력 디바이스", "", "", ""));
                                         message.Append(" - ");
                                         message.Append(strerrormsg);
                                         ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");
@@ -487,12 +486,12 @@ namespace ClientSolution
                             {
                                 e.ValidateError = true;
                                 StringBuilder message = new StringBuilder();
-                                message.Append(Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0622", "흐름 알람", "", "", ""));
                                 message.Append(" ");
-                                message.Append((i + 1).ToString() + Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                                message.Append((i + 1).ToString() + iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                                 message.Append(" ");
                                 message.Append(" : ");
-                                message.Append(Module.GetAppResource("__SYS_0624", "소리설정 - 소리 출력 정지 디바이스", "", "", ""));
+                                message.Append(iasm.Module.GetAppResource("__SYS_0624", "소리설정 - 소리 출력 정지 디바이스", "", "", ""));
                                 message.Append(" - ");
                                 message.Append(strerrormsg);
                                 ErrorItem error = AddError(ErrorType.Error, i.ToString(), "", message.ToString(), "Validate");

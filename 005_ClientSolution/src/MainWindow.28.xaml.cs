@@ -20,40 +20,24 @@ using GarphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
-using sydetro.Wpf.Enum;
 
 
 using LibrarySolution;
-using LibrarySolution.Custom;
-using GraphicDrawingPannelLibrary.CustomUserControl;
-using sydetro.Wpf.Interface;
-using static LibrarySolution.BaseGraphicsObject;
 using System.Windows.Shapes;
-using GraphicDrawingPannelLibrary.EventUserControl;
 using System.Xml.Serialization;
-using LibrarySolution.XMLControl;
 using System.Security.Cryptography;
-using ClientSolution.CustomOption;
-using ClientSolution.CustomUserControl;
 using System.Windows.Controls.Primitives;
 using System.Runtime.Remoting.Contexts;
 using System.Xml.Schema;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Core;
-using LibrarySolution.CHCNC.Command;
 using System.Windows.Media.Media3D;
 using System.CodeDom.Compiler;
 using System.Runtime.Remoting.Messaging;
 using System.Reflection.Emit;
-using ClientSolution.Validation;
 
 
-using ClientSolution.SolutionUserControl;
-using ClientSolution.Process;
-using LibrarySolution.CHCNC.Converter;
 using Csv;
-using ClientSolution.DesignPanel;
-using ClientSolution.DataPanel;
 using System.Windows.Data;
 using System.Windows.Markup;
 
@@ -65,29 +49,20 @@ using System.Drawing.Imaging;
 using Color = System.Windows.Media.Color;
 using Bitmap = System.Drawing.Bitmap;
 
-using GarphicDrawingPannelLibrary.GraphicsObject;
 
-using LibrarySolution.CHCNC.Tag;
 using System.Runtime.Remoting.Lifetime;
 
-using GraphicDrawingPannelLibrary.Common;
-using ClientSolution.CustomUserControl.ProjectItemBase;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.NavBar;
 using Size = System.Windows.Size;
 using Point = System.Windows.Point;
 
-using AnchorStyles = GraphicDrawingPannelLibrary.AnchorStyles;
-using ShapeRange = GraphicDrawingPannelLibrary.ShapeRange;
-using Shape = GraphicDrawingPannelLibrary.Shape;
-using TextTrigger = GarphicDrawingPannelLibrary.TextTrigger;
 using Matrix = System.Windows.Media.Matrix;
 using System.Windows.Media.Effects;
 using Microsoft.CSharp.RuntimeBinder;
 using binding = System.Windows.Data.Binding;
 using sydetro.Wpf.Extension;
 using Xceed.Wpf.Toolkit;
-using ClientSolution.Report.D2.ReportList;
 using TextBox = System.Windows.Controls.TextBox;
 using Binding = System.Windows.Data.Binding;
 using System.CodeDom;
@@ -97,7 +72,7 @@ using Window = System.Windows.Window;
 
 
 using DataGridColumn = System.Windows.Controls.DataGridColumn;
-using ClientSolution.ScriptEditter.ScriptView;
+using GraphicDrawingPannelLibrary;
 
 
 namespace ClientSolution

@@ -9,11 +9,8 @@ using DevExpress.Xpf.Docking;
 using System.ComponentModel;
 using LibrarySolution;
 using sydetro;
-using sydetro.PaintingDevice;
 using sydetro.Base;
-using DevExpress.Xpf.Core.ConditionalFormatting;
 using System.Xml.Serialization;
-using sydetro.Network;
 using Microsoft.Win32;
 using static sydetro.iasm;
 

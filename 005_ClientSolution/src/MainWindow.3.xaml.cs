@@ -8,10 +8,7 @@ namespace ClientSolution {
     using System.Windows.Controls;
     using System.Windows.Input;
     using Xceed.Wpf.Toolkit;
-    using Xceed.Wpf.Toolkit.PropertyGrid;
-    using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
     using DevExpress.Xpf.Core;
-    using DevExpress.Xpf.Core.Serialization;
     using DevExpress.Xpf.Ribbon;
     using DevExpress.Xpf.Bars;
     using Csv;

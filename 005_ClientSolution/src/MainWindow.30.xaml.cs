@@ -7,7 +7,6 @@ using GarphicDrawingPannelLibrary;
 
 using sydetro;
 using sydetro.Type;
-using sydetro.Wpf.Base;
 using sydetro.Wpf.Extension;
 
 using LibrarySolution;

@@ -4,7 +4,6 @@ using sydetro;
 using sydetro.Base;
 using sydetro.Type;
 using LibrarySolution;
-using SmartDesignerLibrary.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,15 +13,12 @@ using DevExpress.Xpf.Bars;
 using System.Windows.Media.Animation;
 
 using LibrarySolution;
-using SmartDesignerLibrary;
 
 using GarphicDrawingPannelLibrary;
-using GarphicDrawingPannelLibrary.DsObject;
 
 using sydetro;
 using sydetro.Type;
 using System.IO;
-using Xceed.Wpf.Toolkit.PropertyGrid;
 using System.Windows.Controls.Primitives;
 using System.Reflection;
 using System.IO.Compression;

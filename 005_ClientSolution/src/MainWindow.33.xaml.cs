@@ -1,31 +1,16 @@
-using atDesigner.sydetro.Type;
-using atDesigner.sydetro.Wpf.Extension;
 using DevExpress.Xpf.Ribbon;
 using sydetro;
-using sydetro.Api;
-using sydetro.Base.Extension.Integer;
-using sydetro.Base.Extension.String;
-using sydetro.iasm.MVVM;
-using sydetro.iasm.MVVM.Interface;
-using sydetro.Object;
 using sydetro.Type;
-using sydetro.Type.Interface.iasmDevice;
 using sydetro.Wpf;
-using sydetro.Wpf.Design;
-using sydetro.Wpf.Interface;
-using sydetro.Wpf.Window;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using System.Reflection;
+using static sydetro.iasm;
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
-using GarphicDrawingPannel.Shape;
-using atDesigner.SourceSolution.Object.Shape.common;
-using INIFileParser;
 using DevExpress.Mvvm;
 
 namespace ClientSolution
@@ -35,6 +20,17 @@ namespace ClientSolution
     /// </summary>
     public partial class MainWindow : DXRibbonWindow, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Shows the errors of one byte conversion of the self-test, one line per error.
+        /// </summary>
+        private void ErrorMegShow(IEnumerable<ByteConvertResult> ErrorData)
+        {
+            System.Text.StringBuilder meg = new System.Text.StringBuilder();
+            foreach (ByteConvertResult item in ErrorData)
+                meg.AppendLine(item.ErrorCode.ToString() + " : " + item.ErrorMessage);
+            MessageBoxEx.Show(meg.ToString());
+        }
+
         /// <summary>
         /// Development self-test. For every listed type, each instance found in the project is
         /// written to bytes and parsed back. Only the success flags and thrown exceptions are

@@ -2,11 +2,8 @@ namespace ClientSolution
 {
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.Docking;
-    using DevExpress.Xpf.Layout.Core;
     using DevExpress.Xpf.Ribbon;
     using GraphicDrawingPannelLibrary;
-    using sydetro.Wpf.Converter;
-    using sydetro.Wpf.DataGrid;
     using sydetro.Wpf.Extension;
     using ICSharpCode.AvalonEdit;
     using LibrarySolution;

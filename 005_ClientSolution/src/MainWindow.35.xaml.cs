@@ -9,44 +9,29 @@ using System.Windows.Threading;
 using System.IO;
 using System.IO.Ports;
 using System.Drawing;
-using FirmwareUp;
 
 
-using sydetro.WpfLibrary;
 using System.Runtime.CompilerServices;
-using HwControlSettings;
 using System.Windows.Media.Effects;
 using System.ComponentModel.DataAnnotations;
 
-using DrawingObjectRenewerLibrary;
-using PalletSizeIF;
 using sydetro;
-using ControlDisplay = sydetro.WpfLibrary.ControlDisplay;
 using static sydetro.ExtensionNumber;
 using static sydetro.ExtensionColor;
 using static sydetro.ExtensionColor.ColorConv;
-using static sydetro.ExtensionGeometry;
-using static sydetro.ExtensionWindows;
 using static sydetro.ExtensionString;
 using static sydetro.ExtensionObject;
 using static sydetro.ExtensionControl;
-using static sydetro.ExtensionRenew;
 using static sydetro.iasm;
-using static LibrarySolution.TassenReelFunctionDataRenewer;
 using System.Windows.Markup;
 using sydetro.Type;
 using Message = System.Windows.Forms.Message;
 using LibrarySolution;
-using static sydetro.INIFile;
 
 using MessageBox = System.Windows.MessageBox;
-using SmartDesignerLibrary;
-using static sydetro.Log.LogManager;
 using DevExpress.Xpf.Ribbon;
 using System.Drawing.Imaging;
-using ClientSolution.MTServer;
 using static ClientSolution.MainWindow;
-using ClientSolution.MultiCore;
 
 
 namespace ClientSolution
@@ -514,13 +499,13 @@ namespace ClientSolution
                                                     // This break ends the direct/static case, so a
                                                     // mapped file that is missing leaves VectorFontKey
                                                     // unchanged.
-                                                    if (File.FileExist(ExisFontFilePath, true) == false) break;
+                                                    if (iasm.File.FileExist(ExisFontFilePath, true) == false) break;
 
                                                     // File names are kept in upper case, so the list
                                                     // lookups below work for names differing only in
                                                     // case. The key lookup further down also compares in
                                                     // lower case.
-                                                    Vfont.FontFileName = File.GetFileName(ExisFontFilePath).ToUpper();
+                                                    Vfont.FontFileName = iasm.File.GetFileName(ExisFontFilePath).ToUpper();
 
                                                     var FindFontInfo = DataTextFilterinfos.Find(Check => Check.FontName == Vfont.FontFileName);
 
@@ -547,7 +532,7 @@ namespace ClientSolution
                                                             // file left in FilePath from an earlier run keeps
                                                             // its content even if a different font now takes
                                                             // that number.
-                                                            if (File.FileExist(FinalFontPath, true) == false) FontFileCopy(ExisFontFilePath, FinalFontPath, true);
+                                                            if (iasm.File.FileExist(FinalFontPath, true) == false) FontFileCopy(ExisFontFilePath, FinalFontPath, true);
 
                                                             // The filter info is keyed by the upper-cased file
                                                             // name. A name already present keeps its first

@@ -1,11 +1,9 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.VSToolWindowIntegration;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
 using LibrarySolution;
-using SmartDesignerLibrary;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Ribbon;
 using System.Windows.Input;
+using GraphicDrawingPannelLibrary;
 
 namespace ClientSolution
 {

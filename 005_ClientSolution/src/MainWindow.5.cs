@@ -15,7 +15,6 @@ using System.Windows.Markup;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Grid; //2.0.3.515
 using System.Windows.Documents; //2.0.3.600
-using DevExpress.Mvvm.UI; //2.0.4.380
 using DevExpress.Xpf.NavBar; //2.0.4.420
 using System.Windows.Controls.Primitives; //2.0.4.440
 using DevExpress.Xpf.Docking;
@@ -23,23 +22,15 @@ using DevExpress.Xpf.Docking.Base; //2.0.4.605
 
 using sydetro;
 using sydetro.Type;
-using sydetro.Serial;
 using MahApps.Metro;
 using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
-using IAPF_SDK;
 using GraphicDrawingPannelLibrary;
-using LibraryComboBox;
 using LibrarySolution;
-using LibraryControls;
 using ICSharpCode.AvalonEdit.CodeCompletion;
 using ICSharpCode.AvalonEdit;
 using sydetro.Security;
 using System.Reflection;
 using System.IO;
-using INIFileParser;
-using File = sydetro.iasm.File;
-using Version = sydetro.iasm.Version;
 using Point = System.Windows.Point;
 
 namespace ClientSolution
@@ -244,13 +235,13 @@ namespace ClientSolution
                     // The file name comes from the integer image key through ToHexFileName with
                     // the ".PTS" extension, inside the project's parts folder.
                     string SaveFileName = SavePath.Path_Parts + Bdata.ImageKey.ToInteger().ToHexFileName(".PTS");
-                    if (File.FileExist(SaveFileName, true))
+                    if (iasm.File.FileExist(SaveFileName, true))
                     {
                         try
                         {
                             // Part files that are missing or unreadable are skipped without a
                             // message, and that key gets no tags.
-                            ObjectLibrary BufferShapes = sydetro.Type.HwCommStruct.FromByteSW<ObjectLibrary>(File.OpenBinary(SaveFileName, false));
+                            ObjectLibrary BufferShapes = sydetro.Type.HwCommStruct.FromByteSW<ObjectLibrary>(iasm.File.OpenBinary(SaveFileName, false));
 
                             List<ShapeEx> LoadItem = new List<ShapeEx>();
                             foreach (GraphicsCommStruct Citem in BufferShapes.Infos)
@@ -313,19 +304,19 @@ namespace ClientSolution
 
             //버전 비교를 통해 파일을 새롭게 복사한다.
             bool isAppCopy = false;
-            if (File.FileExist(CheckPath + PROJECTDEFINE.LibraryTempVersionName, true))
+            if (iasm.File.FileExist(CheckPath + PROJECTDEFINE.LibraryTempVersionName, true))
             {
                 // AppPath already ends in a separator, so this path carries a doubled backslash.
                 // The archive path further down does not.
-                string StandardVer = File.OpenText(AppPath + "\\" + CheckFolderName + "\\" + PROJECTDEFINE.LibraryTempVersionName);
-                string FolderVer = File.OpenText(CheckPath + PROJECTDEFINE.LibraryTempVersionName);
+                string StandardVer = iasm.File.OpenText(AppPath + "\\" + CheckFolderName + "\\" + PROJECTDEFINE.LibraryTempVersionName);
+                string FolderVer = iasm.File.OpenText(CheckPath + PROJECTDEFINE.LibraryTempVersionName);
 
                 // The bundled archive is copied only when the bundled version is newer than the
                 // one stored in the user folder. The new version is written first, so an unzip
                 // failure after this point is not retried.
-                if (Version.CheckNewVersion(FolderVer, StandardVer))
+                if (iasm.Version.CheckNewVersion(FolderVer, StandardVer))
                 {
-                    File.SaveText(CheckPath + PROJECTDEFINE.LibraryTempVersionName, StandardVer);
+                    iasm.File.SaveText(CheckPath + PROJECTDEFINE.LibraryTempVersionName, StandardVer);
                     isAppCopy = true;
                 }
             }
@@ -336,8 +327,8 @@ namespace ClientSolution
                 isAppCopy = true;
 
                 //버전을 제대로 저장해 준다.
-                string StandardVer = File.OpenText(AppPath + "\\" + CheckFolderName + "\\" + PROJECTDEFINE.LibraryTempVersionName);
-                File.SaveText(CheckPath + PROJECTDEFINE.LibraryTempVersionName, StandardVer);
+                string StandardVer = iasm.File.OpenText(AppPath + "\\" + CheckFolderName + "\\" + PROJECTDEFINE.LibraryTempVersionName);
+                iasm.File.SaveText(CheckPath + PROJECTDEFINE.LibraryTempVersionName, StandardVer);
             }
 
 
@@ -388,7 +379,7 @@ namespace ClientSolution
                     string ChangePath = CheckPath + PROJECTDEFINE.LibraryTempFileName;
                     ObjectLibraryTreeview LoadResult = null;
 
-                    byte[] RealBuf = File.OpenBinary(ChangePath, false);
+                    byte[] RealBuf = iasm.File.OpenBinary(ChangePath, false);
 
                     try
                     {
@@ -402,10 +393,10 @@ namespace ClientSolution
                         //새롭게 덮어 쓸 수 있도록 최초에 라이브러리 정보를 미리 불러와서 처리한다 //2.0.4.320
                         LoadResult = new ObjectLibraryTreeview();
                         LoadResult.FromBytes(CommWorkMode.SW, RealBuf);
-                        File.SaveBinary(ChangePath, sydetro.Type.HwCommStruct.ToByteSW(LoadResult));
+                        iasm.File.SaveBinary(ChangePath, sydetro.Type.HwCommStruct.ToByteSW(LoadResult));
                         try
                         {
-                            LoadResult = sydetro.Type.HwCommStruct.FromByteSW<ObjectLibraryTreeview>(File.OpenBinary(ChangePath, false));
+                            LoadResult = sydetro.Type.HwCommStruct.FromByteSW<ObjectLibraryTreeview>(iasm.File.OpenBinary(ChangePath, false));
                         }
                         catch { }
                     }
@@ -423,7 +414,7 @@ namespace ClientSolution
 
                     // The unpacked layout file is removed once its contents have been merged into
                     // the saved library list.
-                    File.DeleteFile(ChangePath);
+                    iasm.File.DeleteFile(ChangePath);
                 }
             }
 
@@ -436,7 +427,7 @@ namespace ClientSolution
         private void DeleteLibDatas(string Path,ObjTreeviewitem Checkitem)
         {
             string FilePath = Path + Checkitem.Key;
-            File.DeleteDirectory(FilePath, false);
+            iasm.File.DeleteDirectory(FilePath, false);
 
             //자식항목이 있다면 들어간다
             if (Checkitem.Children.Count != 0)

@@ -11,7 +11,6 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
-using ClientSolution.Type;
 using static sydetro.iasm;
 
 namespace ClientSolution

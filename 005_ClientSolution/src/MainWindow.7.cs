@@ -20,11 +20,8 @@ namespace ClientSolution
 
     using sydetro;
     using sydetro.Base;
-    using sydetro.Menu;
     using sydetro.Wpf;
     using sydetro.Wpf.Extension;
-    using sydetro.Wpf.Control;
-    using sydetro.Wpf.Window;
     using sydetro.Security;
     using sydetro.Type;
 

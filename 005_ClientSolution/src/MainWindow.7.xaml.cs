@@ -6,10 +6,7 @@ using DevExpress.Xpf.Ribbon;
 using GarphicDrawingPannelLibrary;
 using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.Highlighting.Xshd;
-using sydetro.Edit;
 using sydetro.Type;
-using sydetro.Type.Common;
-using sydetro.Utils;
 using System.Windows;
 using LibrarySolution;
 using System;
@@ -18,10 +15,8 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Threading;
-using WpfAppCommon.Model;
-using static sydetro.PermissionTool.PermissionTool;
-using static sydetro.USE_RPM.USE_RPMInfo;
 using System.Windows.Media.Animation;
+using GraphicDrawingPannelLibrary;
 
 namespace ClientSolution
 {

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Ribbon;
 using LibrarySolution;
-using SmartDesignerLibrary;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -11,24 +10,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using sydetro;
-using sydetro.Const;
-using sydetro.DevsLib;
-using sydetro.Logging;
 using sydetro.Security;
 using sydetro.Type;
-using sydetro.Wpf.Bases;
-using sydetro.Wpf.Buttons;
 using sydetro.Wpf.Extension;
-using sydetro.Wpf.Helper;
-using sydetro.Wpf.IO;
-using sydetro.Wpf.Menus;
-using sydetro.Wpf.Progress;
-using sydetro.Wpf.Properties;
-using sydetro.Wpf.Query;
-using sydetro.Wpf.Screen;
-using sydetro.Wpf.Text;
-using sydetro.Define;
-using sydetro.Device;
 
 namespace ClientSolution
 {

@@ -1,20 +1,11 @@
-using CommonConduitLibrary;
-using CommonProjectLibrary;
-using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Layout.Core;
 using DevExpress.Xpf.Ribbon;
 using GarphicDrawingPannelLibrary;
 using LibrarySolution;
-using LibrarySolution.UserControls;
-using ManuaComponentLibrary;
 using Microsoft.Win32;
-using OnMessageBarSimple;
 using Serilog;
 using SharpLua;
-using SmartDesignerLibrary;
-using SmartDesignerLibrary.UserControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,13 +14,11 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using sydetro.iasm.Windows;
 using sydetro;
 using sydetro.Type;
-using static GarphicDrawingPannelLibrary.MainDraw;
-using static sydetro.iasm.Module;
+using static GraphicDrawingPannelLibrary.MainDraw;
 using static sydetro.iasm;
-using Convert = sydetro.iasm.Convert;
+using GraphicDrawingPannelLibrary;
 
 namespace ClientSolution
 {
@@ -63,7 +52,7 @@ namespace ClientSolution
                 if (LyNewData == null) return;
 
                 //새로운 그래픽 레이어를 생성하고 복사후 할당.
-                CopyShape = Convert.CopyHwCommStruct<GraphicsLayer>(LyNewData);
+                CopyShape = iasm.Convert.CopyHwCommStruct<GraphicsLayer>(LyNewData);
 
                 //변수 할당.
                 ShapeCopyClass Cs = new ShapeCopyClass();
@@ -92,7 +81,7 @@ namespace ClientSolution
 
                     // A copy is kept so that later edits to the source ruler do not change the
                     // stored settings.
-                    RsSetting = Convert.CopyHwCommStruct<RulerSetting>(RsData);
+                    RsSetting = iasm.Convert.CopyHwCommStruct<RulerSetting>(RsData);
 
                     Cs.CopyData_ShapeRuller = RsSetting;
                 }
@@ -115,7 +104,7 @@ namespace ClientSolution
             }
 
             // Shown on both paths, but not after the early returns above.
-            MessageBoxEx.Show(GetAppResource("__SYS_0769", "모양이 복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBoxEx.Show(Module.GetAppResource("__SYS_0769", "모양이 복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
         /// <summary>
@@ -174,7 +163,7 @@ namespace ClientSolution
             // Each paste gets a fresh copy, so repeated pastes do not share lists with the stored
             // look or with each other.
             GraphicsLayer NewData = new GraphicsLayer();
-            NewData = Convert.CopyHwCommStruct<GraphicsLayer>(PasteData.CopyData_Shape);
+            NewData = iasm.Convert.CopyHwCommStruct<GraphicsLayer>(PasteData.CopyData_Shape);
 
             //크기 변화 할당.
             if (PasteData.ObjectType == ObjectList.DrawLine && Item.GetType() == typeof(DrawLineEx))
@@ -237,7 +226,7 @@ namespace ClientSolution
         void ShapeCopyCoreShapeRuller(RulerSetting RealData, ShapeCopyClass PasteData, ShapeEx Item)
         {
             RulerSetting NewData = new RulerSetting();
-            NewData = Convert.CopyHwCommStruct<RulerSetting>(PasteData.CopyData_ShapeRuller);
+            NewData = iasm.Convert.CopyHwCommStruct<RulerSetting>(PasteData.CopyData_ShapeRuller);
 
             // This is the kind of the object being pasted onto, not the kind that was copied.
             ObjectList OjType = ObjectFunc.GetObjectObjectList(Item.ObjectData);
@@ -346,350 +335,350 @@ namespace ClientSolution
             {
                 case ObjectList.DrawLine: //Line
                     DrawLine FiLine = new DrawLine();
-                    FiLine = Convert.CopyHwCommStruct<DrawLine>((DrawLine)Item.ObjectData);
+                    FiLine = iasm.Convert.CopyHwCommStruct<DrawLine>((DrawLine)Item.ObjectData);
                     DrawPanel.SetTag(KeyName, FiLine);
                     break;
                 case ObjectList.DrawRectangle: //Square
                     DrawRectangle FiSquare = new DrawRectangle();
-                    FiSquare = Convert.CopyHwCommStruct<DrawRectangle>((DrawRectangle)Item.ObjectData);
+                    FiSquare = iasm.Convert.CopyHwCommStruct<DrawRectangle>((DrawRectangle)Item.ObjectData);
                     DrawPanel.SetTag(KeyName, FiSquare);
                     break;
                 case ObjectList.DrawRoundRectangle: //RoundSquare
                     DrawRoundRectangle FiRoundSquare = new DrawRoundRectangle();
-                    FiRoundSquare = Convert.CopyHwCommStruct<DrawRoundRectangle>((DrawRoundRectangle)Item.ObjectData);
+                    FiRoundSquare = iasm.Convert.CopyHwCommStruct<DrawRoundRectangle>((DrawRoundRectangle)Item.ObjectData);
                     DrawPanel.SetTag(KeyName, FiRoundSquare);
                     break;
                 case ObjectList.DrawCircle: //Oval
                     DrawCircle FiCircle = new DrawCircle();
-                    FiCircle = Convert.CopyHwCommStruct<DrawCircle>((DrawCircle)Item.ObjectData);
+                    FiCircle = iasm.Convert.CopyHwCommStruct<DrawCircle>((DrawCircle)Item.ObjectData);
                     DrawPanel.SetTag(KeyName, FiCircle);
                     break;
                 case ObjectList.DrawPicture: //Image
                     DrawImage FiImage = new DrawImage();
 
-                    FiImage = Convert.CopyHwCommStruct<DrawImage>((DrawImage)Item.ObjectData);
+                    FiImage = iasm.Convert.CopyHwCommStruct<DrawImage>((DrawImage)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiImage);
                     break;
                 case ObjectList.DrawText: //Text
                     DrawText FiText = new DrawText();
 
-                    FiText = Convert.CopyHwCommStruct<DrawText>((DrawText)Item.ObjectData);
+                    FiText = iasm.Convert.CopyHwCommStruct<DrawText>((DrawText)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiText);
                     break;
                 case ObjectList.DrawPolygon: //Polygon
                     DrawPolygon FiPolygon = new DrawPolygon();
 
-                    FiPolygon = Convert.CopyHwCommStruct<DrawPolygon>((DrawPolygon)Item.ObjectData);
+                    FiPolygon = iasm.Convert.CopyHwCommStruct<DrawPolygon>((DrawPolygon)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiPolygon);
                     break;
                 case ObjectList.DrawMultiLine: //MultiLine
                     DrawMultiLine FiMultiLine = new DrawMultiLine();
 
-                    FiMultiLine = Convert.CopyHwCommStruct<DrawMultiLine>((DrawMultiLine)Item.ObjectData);
+                    FiMultiLine = iasm.Convert.CopyHwCommStruct<DrawMultiLine>((DrawMultiLine)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiMultiLine);
                     break;
                 case ObjectList.DrawArc: //Arc
                     DrawArc FiArc = new DrawArc();
 
-                    FiArc = Convert.CopyHwCommStruct<DrawArc>((DrawArc)Item.ObjectData);
+                    FiArc = iasm.Convert.CopyHwCommStruct<DrawArc>((DrawArc)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiArc);
                     break;
                 case ObjectList.DrawChord: //Chord
                     DrawChord FiChord = new DrawChord();
 
-                    FiChord = Convert.CopyHwCommStruct<DrawChord>((DrawChord)Item.ObjectData);
+                    FiChord = iasm.Convert.CopyHwCommStruct<DrawChord>((DrawChord)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiChord);
                     break;
                 case ObjectList.DrawFan: //Fan
                     DrawFan FiFan = new DrawFan();
 
-                    FiFan = Convert.CopyHwCommStruct<DrawFan>((DrawFan)Item.ObjectData);
+                    FiFan = iasm.Convert.CopyHwCommStruct<DrawFan>((DrawFan)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiFan);
                     break;
                 case ObjectList.RulerSquare: //Ruler Square
                     DrawRectRuler FiRectRu = new DrawRectRuler();
 
-                    FiRectRu = Convert.CopyHwCommStruct<DrawRectRuler>((DrawRectRuler)Item.ObjectData);
+                    FiRectRu = iasm.Convert.CopyHwCommStruct<DrawRectRuler>((DrawRectRuler)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiRectRu);
                     break;
                 case ObjectList.RulerEllipse: //Ruler Ellipse
                     DrawEllipseRuler FiOvalRu = new DrawEllipseRuler();
 
-                    FiOvalRu = Convert.CopyHwCommStruct<DrawEllipseRuler>((DrawEllipseRuler)Item.ObjectData);
+                    FiOvalRu = iasm.Convert.CopyHwCommStruct<DrawEllipseRuler>((DrawEllipseRuler)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiOvalRu);
                     break;
                 case ObjectList.RulerArcHalf: //Ruler Half Ellipse
                     DrawEllipseHalfRuler FiEHRParm = new DrawEllipseHalfRuler();
 
-                    FiEHRParm = Convert.CopyHwCommStruct<DrawEllipseHalfRuler>((DrawEllipseHalfRuler)Item.ObjectData);
+                    FiEHRParm = iasm.Convert.CopyHwCommStruct<DrawEllipseHalfRuler>((DrawEllipseHalfRuler)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiEHRParm);
                     break;
                 case ObjectList.GraphicBitLamp: //BitLamp
                     GraphicBitLamp FiGrBlp = new GraphicBitLamp();
 
-                    FiGrBlp = Convert.CopyHwCommStruct<GraphicBitLamp>((GraphicBitLamp)Item.ObjectData);
+                    FiGrBlp = iasm.Convert.CopyHwCommStruct<GraphicBitLamp>((GraphicBitLamp)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiGrBlp);
                     break;
                 case ObjectList.GraphicNLamp: //NLamp
                     GraphicNLamp FiNLp = new GraphicNLamp();
 
-                    FiNLp = Convert.CopyHwCommStruct<GraphicNLamp>((GraphicNLamp)Item.ObjectData);
+                    FiNLp = iasm.Convert.CopyHwCommStruct<GraphicNLamp>((GraphicNLamp)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiNLp);
                     break;
                 case ObjectList.GraphicWordLamp: //WordLamp
                     GraphicWordLamp FiWrLp = new GraphicWordLamp();
 
-                    FiWrLp = Convert.CopyHwCommStruct<GraphicWordLamp>((GraphicWordLamp)Item.ObjectData);
+                    FiWrLp = iasm.Convert.CopyHwCommStruct<GraphicWordLamp>((GraphicWordLamp)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiWrLp);
                     break;
                 case ObjectList.GraphicBitSwitch: //BitSw
                     GraphicBitSwitch FiBtSw = new GraphicBitSwitch();
 
-                    FiBtSw = Convert.CopyHwCommStruct<GraphicBitSwitch>((GraphicBitSwitch)Item.ObjectData);
+                    FiBtSw = iasm.Convert.CopyHwCommStruct<GraphicBitSwitch>((GraphicBitSwitch)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiBtSw);
                     break;
                 case ObjectList.GraphicWordSwitch: //WordSw
                     GraphicWordSwitch FiWdSw = new GraphicWordSwitch();
 
-                    FiWdSw = Convert.CopyHwCommStruct<GraphicWordSwitch>((GraphicWordSwitch)Item.ObjectData);
+                    FiWdSw = iasm.Convert.CopyHwCommStruct<GraphicWordSwitch>((GraphicWordSwitch)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiWdSw);
                     break;
                 case ObjectList.GraphicScreenChangeSw: //NextPrevChange
                     GraphicScreenChangeSw FiNpChSw = new GraphicScreenChangeSw();
 
-                    FiNpChSw = Convert.CopyHwCommStruct<GraphicScreenChangeSw>((GraphicScreenChangeSw)Item.ObjectData);
+                    FiNpChSw = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>((GraphicScreenChangeSw)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiNpChSw);
                     break;
                 case ObjectList.GraphicSpecial: //Sw Special
                     GraphicSpecial FiSpSw = new GraphicSpecial();
 
-                    FiSpSw = Convert.CopyHwCommStruct<GraphicSpecial>((GraphicSpecial)Item.ObjectData);
+                    FiSpSw = iasm.Convert.CopyHwCommStruct<GraphicSpecial>((GraphicSpecial)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiSpSw);
                     break;
                 case ObjectList.GraphicMultiSwitch: //Sw Multi
                     GraphicMultiSwitch FiMltSw = new GraphicMultiSwitch();
 
-                    FiMltSw = Convert.CopyHwCommStruct<GraphicMultiSwitch>((GraphicMultiSwitch)Item.ObjectData);
+                    FiMltSw = iasm.Convert.CopyHwCommStruct<GraphicMultiSwitch>((GraphicMultiSwitch)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiMltSw);
                     break;
                 case ObjectList.GraphicNumberInput: //Number Input
                     GraphicNumberInput FiNmInput = new GraphicNumberInput();
 
-                    FiNmInput = Convert.CopyHwCommStruct<GraphicNumberInput>((GraphicNumberInput)Item.ObjectData);
+                    FiNmInput = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>((GraphicNumberInput)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiNmInput);
                     break;
                 case ObjectList.GraphicNumberDisplay: //Number display
                     GraphicNumberDisplay FiNmDisplay = new GraphicNumberDisplay();
 
-                    FiNmDisplay = Convert.CopyHwCommStruct<GraphicNumberDisplay>((GraphicNumberDisplay)Item.ObjectData);
+                    FiNmDisplay = iasm.Convert.CopyHwCommStruct<GraphicNumberDisplay>((GraphicNumberDisplay)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiNmDisplay);
                     break;
                 case ObjectList.GraphicASCIIInput: //ASCII Input
                     GraphicASCIIInput FiAsInput = new GraphicASCIIInput();
 
-                    FiAsInput = Convert.CopyHwCommStruct<GraphicASCIIInput>((GraphicASCIIInput)Item.ObjectData);
+                    FiAsInput = iasm.Convert.CopyHwCommStruct<GraphicASCIIInput>((GraphicASCIIInput)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiAsInput);
                     break;
                 case ObjectList.GraphicASCIIDisplay: //ASCII Display
                     GraphicASCIIDisplay FiAsDisplay = new GraphicASCIIDisplay();
 
-                    FiAsDisplay = Convert.CopyHwCommStruct<GraphicASCIIDisplay>((GraphicASCIIDisplay)Item.ObjectData);
+                    FiAsDisplay = iasm.Convert.CopyHwCommStruct<GraphicASCIIDisplay>((GraphicASCIIDisplay)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiAsDisplay);
                     break;
                 case ObjectList.GraphicAlarmExplorer: //Alaarm Display
                     GraphicAlarmExplorer FiAlemDpy = new GraphicAlarmExplorer();
 
-                    FiAlemDpy = Convert.CopyHwCommStruct<GraphicAlarmExplorer>((GraphicAlarmExplorer)Item.ObjectData);
+                    FiAlemDpy = iasm.Convert.CopyHwCommStruct<GraphicAlarmExplorer>((GraphicAlarmExplorer)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiAlemDpy);
                     break;
                 case ObjectList.GraphicLogAlarm: //Alaarm logging
                     GraphicLogAlarm FiAlemLog = new GraphicLogAlarm();
 
-                    FiAlemLog = Convert.CopyHwCommStruct<GraphicLogAlarm>((GraphicLogAlarm)Item.ObjectData);
+                    FiAlemLog = iasm.Convert.CopyHwCommStruct<GraphicLogAlarm>((GraphicLogAlarm)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiAlemLog);
                     break;
                 case ObjectList.GraphicRecipeListEdit: //Recipe List Editor
                     GraphicRecipeListEdit FiRpEdt = new GraphicRecipeListEdit();
 
-                    FiRpEdt = Convert.CopyHwCommStruct<GraphicRecipeListEdit>((GraphicRecipeListEdit)Item.ObjectData);
+                    FiRpEdt = iasm.Convert.CopyHwCommStruct<GraphicRecipeListEdit>((GraphicRecipeListEdit)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiRpEdt);
                     break;
                 case ObjectList.GraphicBitWindows: //Win BitSetting
                     GraphicBitWindows FiBtWin = new GraphicBitWindows();
 
-                    FiBtWin = Convert.CopyHwCommStruct<GraphicBitWindows>((GraphicBitWindows)Item.ObjectData);
+                    FiBtWin = iasm.Convert.CopyHwCommStruct<GraphicBitWindows>((GraphicBitWindows)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiBtWin);
                     break;
                 case ObjectList.GraphicWordWindows: //Win WordSetting
                     GraphicWordWindows FiWdWin = new GraphicWordWindows();
 
-                    FiWdWin = Convert.CopyHwCommStruct<GraphicWordWindows>((GraphicWordWindows)Item.ObjectData);
+                    FiWdWin = iasm.Convert.CopyHwCommStruct<GraphicWordWindows>((GraphicWordWindows)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiWdWin);
                     break;
                 case ObjectList.GraphicBitMeg: //Bit Messge
                     GraphicBitMeg FiBtMeg = new GraphicBitMeg();
 
-                    FiBtMeg = Convert.CopyHwCommStruct<GraphicBitMeg>((GraphicBitMeg)Item.ObjectData);
+                    FiBtMeg = iasm.Convert.CopyHwCommStruct<GraphicBitMeg>((GraphicBitMeg)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiBtMeg);
                     break;
                 case ObjectList.GraphicWordMeg: //Word Messge
                     GraphicWordMeg FiWdMeg = new GraphicWordMeg();
 
-                    FiWdMeg = Convert.CopyHwCommStruct<GraphicWordMeg>((GraphicWordMeg)Item.ObjectData);
+                    FiWdMeg = iasm.Convert.CopyHwCommStruct<GraphicWordMeg>((GraphicWordMeg)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiWdMeg);
                     break;
                 case ObjectList.GraphicPanelRect: //Panel Rect Moving
                     GraphicPanelRect FiPlRt = new GraphicPanelRect();
 
-                    FiPlRt = Convert.CopyHwCommStruct<GraphicPanelRect>((GraphicPanelRect)Item.ObjectData);
+                    FiPlRt = iasm.Convert.CopyHwCommStruct<GraphicPanelRect>((GraphicPanelRect)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiPlRt);
                     break;
                 case ObjectList.GraphicPie: //Panel Pie
                     GraphicPie FiPie = new GraphicPie();
 
-                    FiPie = Convert.CopyHwCommStruct<GraphicPie>((GraphicPie)Item.ObjectData);
+                    FiPie = iasm.Convert.CopyHwCommStruct<GraphicPie>((GraphicPie)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiPie);
                     break;
                 case ObjectList.GraphicStatisticsGraph: //Bar graph
                     GraphicStatisticsGraph FiStGp = new GraphicStatisticsGraph();
 
-                    FiStGp = Convert.CopyHwCommStruct<GraphicStatisticsGraph>((GraphicStatisticsGraph)Item.ObjectData);
+                    FiStGp = iasm.Convert.CopyHwCommStruct<GraphicStatisticsGraph>((GraphicStatisticsGraph)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiStGp);
                     break;
                 case ObjectList.GraphicRealTrend: //Real Tred
                     GraphicRealTrend FiReTrd = new GraphicRealTrend();
 
-                    FiReTrd = Convert.CopyHwCommStruct<GraphicRealTrend>((GraphicRealTrend)Item.ObjectData);
+                    FiReTrd = iasm.Convert.CopyHwCommStruct<GraphicRealTrend>((GraphicRealTrend)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiReTrd);
                     break;
                 case ObjectList.GraphicLoggingTrend: // Logging Trend
                     GraphicLoggingTrend FiLogTrd = new GraphicLoggingTrend();
 
-                    FiLogTrd = Convert.CopyHwCommStruct<GraphicLoggingTrend>((GraphicLoggingTrend)Item.ObjectData);
+                    FiLogTrd = iasm.Convert.CopyHwCommStruct<GraphicLoggingTrend>((GraphicLoggingTrend)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiLogTrd);
                     break;
                 case ObjectList.GraphicRealDistribution: // Real Distribution
                     GraphicRealDistribution FiRlDist = new GraphicRealDistribution();
 
-                    FiRlDist = Convert.CopyHwCommStruct<GraphicRealDistribution>((GraphicRealDistribution)Item.ObjectData);
+                    FiRlDist = iasm.Convert.CopyHwCommStruct<GraphicRealDistribution>((GraphicRealDistribution)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiRlDist);
                     break;
                 case ObjectList.GraphicPanelCircle: // Circle Graph
                     GraphicPanelCircle FiCgph = new GraphicPanelCircle();
 
-                    FiCgph = Convert.CopyHwCommStruct<GraphicPanelCircle>((GraphicPanelCircle)Item.ObjectData);
+                    FiCgph = iasm.Convert.CopyHwCommStruct<GraphicPanelCircle>((GraphicPanelCircle)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiCgph);
                     break;
                 case ObjectList.GraphicLoggingDistribution: // Logging Distribution
                     GraphicLoggingDistribution FiLgDist = new GraphicLoggingDistribution();
 
-                    FiLgDist = Convert.CopyHwCommStruct<GraphicLoggingDistribution>((GraphicLoggingDistribution)Item.ObjectData);
+                    FiLgDist = iasm.Convert.CopyHwCommStruct<GraphicLoggingDistribution>((GraphicLoggingDistribution)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiLgDist);
                     break;
                 case ObjectList.GraphicDigitalClock: // Digital Clock
                     GraphicDigitalClock FiDgtClk = new GraphicDigitalClock();
 
-                    FiDgtClk = Convert.CopyHwCommStruct<GraphicDigitalClock>((GraphicDigitalClock)Item.ObjectData);
+                    FiDgtClk = iasm.Convert.CopyHwCommStruct<GraphicDigitalClock>((GraphicDigitalClock)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiDgtClk);
                     break;
                 case ObjectList.GraphicTableList: //Table List
                     GraphicTableList FiTblLst = new GraphicTableList();
 
-                    FiTblLst = Convert.CopyHwCommStruct<GraphicTableList>((GraphicTableList)Item.ObjectData);
+                    FiTblLst = iasm.Convert.CopyHwCommStruct<GraphicTableList>((GraphicTableList)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiTblLst);
                     break;
                 case ObjectList.GraphicTableListEditor: //Table List Editor
                     GraphicTableListEditor FiTblLstEd = new GraphicTableListEditor();
 
-                    FiTblLstEd = Convert.CopyHwCommStruct<GraphicTableListEditor>((GraphicTableListEditor)Item.ObjectData);
+                    FiTblLstEd = iasm.Convert.CopyHwCommStruct<GraphicTableListEditor>((GraphicTableListEditor)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiTblLstEd);
                     break;
                 case ObjectList.GraphicFileManager: // File Manager
                     GraphicFileManager FiFileMg = new GraphicFileManager();
 
-                    FiFileMg = Convert.CopyHwCommStruct<GraphicFileManager>((GraphicFileManager)Item.ObjectData);
+                    FiFileMg = iasm.Convert.CopyHwCommStruct<GraphicFileManager>((GraphicFileManager)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiFileMg);
                     break;
                 case ObjectList.GraphicFileList: // File List
                     GraphicFileList FiFileLt = new GraphicFileList();
 
-                    FiFileLt = Convert.CopyHwCommStruct<GraphicFileList>((GraphicFileList)Item.ObjectData);
+                    FiFileLt = iasm.Convert.CopyHwCommStruct<GraphicFileList>((GraphicFileList)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiFileLt);
                     break;
                 case ObjectList.GraphicOptionList: // Option List
                     GraphicOptionList FiOptLt = new GraphicOptionList();
 
-                    FiOptLt = Convert.CopyHwCommStruct<GraphicOptionList>((GraphicOptionList)Item.ObjectData);
+                    FiOptLt = iasm.Convert.CopyHwCommStruct<GraphicOptionList>((GraphicOptionList)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiOptLt);
                     break;
                 case ObjectList.GraphicMultimedia: // Video
                     GraphicMultimedia FiVdLt = new GraphicMultimedia();
 
-                    FiVdLt = Convert.CopyHwCommStruct<GraphicMultimedia>((GraphicMultimedia)Item.ObjectData);
+                    FiVdLt = iasm.Convert.CopyHwCommStruct<GraphicMultimedia>((GraphicMultimedia)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiVdLt);
                     break;
                 case ObjectList.GraphicLogTable: // Log Table
                     GraphicLogTable FiLgLt = new GraphicLogTable();
 
-                    FiLgLt = Convert.CopyHwCommStruct<GraphicLogTable>((GraphicLogTable)Item.ObjectData);
+                    FiLgLt = iasm.Convert.CopyHwCommStruct<GraphicLogTable>((GraphicLogTable)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiLgLt);
                     break;
                 case ObjectList.GraphicSystemLoggingTable:
                     GraphicSystemLoggingTable FiSysLgLt = new GraphicSystemLoggingTable();
 
-                    FiSysLgLt = Convert.CopyHwCommStruct<GraphicSystemLoggingTable>((GraphicSystemLoggingTable)Item.ObjectData);
+                    FiSysLgLt = iasm.Convert.CopyHwCommStruct<GraphicSystemLoggingTable>((GraphicSystemLoggingTable)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiSysLgLt);
                     break;
                 case ObjectList.GraphicPointMove:
                     GraphicPointMove FiPnMv = new GraphicPointMove();
 
-                    FiPnMv = Convert.CopyHwCommStruct<GraphicPointMove>((GraphicPointMove)Item.ObjectData);
+                    FiPnMv = iasm.Convert.CopyHwCommStruct<GraphicPointMove>((GraphicPointMove)Item.ObjectData);
 
                     DrawPanel.SetTag(KeyName, FiPnMv);
                     break;

@@ -1,15 +1,12 @@
 using DevExpress.Xpf.Ribbon;
-using DrawPanelWPF;
 using sydetro;
 using sydetro.Base.Extension;
 using sydetro.Base.Socket;
 using sydetro.Type;
 using sydetro.Win.Extension;
-using sydetro.Wpf.Base;
 using sydetro.Wpf.Extension;
 using sydetro.Wpf.MarkupExtensions;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.View;
 using LibrarySolution;
 using Microsoft.Win32;
 using System;
@@ -24,7 +21,6 @@ using System.Windows.Forms;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using Button = sydetro.Wpf.Tool.UI.Button;
 using ContextMenu = System.Windows.Controls.ContextMenu;
 using Control = System.Windows.Controls.Control;
 using Image = System.Windows.Controls.Image;
@@ -395,7 +391,6 @@ namespace ClientSolution
         /// </summary>
         private readonly String CopyDataName = "MiledorCopyData";
         private readonly String CopyScreenDataName = "MiledorCopyScreenData";
-        private String CopyShapeKeyName = "Shape_Copy";
         /// <summary>
         /// Localized text lookup, with the Korean string as the fallback when the key is missing.
         /// </summary>
@@ -501,7 +496,6 @@ namespace ClientSolution
         #endregion 다양한 데이터 관리
 
         #region 폰트 데이터 관리
-        public Dictionary<String, String> FontMap = null;
         #endregion 폰트 데이터 관리
 
         #region 컬럼 세팅

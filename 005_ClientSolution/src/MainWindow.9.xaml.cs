@@ -7,12 +7,9 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
-using LibrarySolution.Interface;
-using LibrarySolution.Struct;
 
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpf.Ribbon;
 
 using DevExpress.Xpf.Grid;
@@ -21,19 +18,11 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
 using Serilog;
-using IasCommon;
-using IasAxlib;
-using IasiMon;
 using Microsoft.VisualBasic.Logging;
-using sydetro.Wpf.Resource;
 using System.Collections.Concurrent;
 using System.Linq.Expressions;
-using ActUtlTypeLib;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Editors;
-using sydetro.Wpf.Function;
-using LibrarySolution.Converter;
-using static LibrarySolution.ProjectLog;
 using static sydetro.iasm;
 
 namespace ClientSolution

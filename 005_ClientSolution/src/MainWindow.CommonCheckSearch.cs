@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Input;
-using WpfHelper;
-using WpfHelper.Contorl;
 
 namespace ClientSolution
 {

@@ -4,21 +4,13 @@ using System.Drawing;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using WPFAssistanceLibrary;
 using sydetro;
-using LuaLibrarySolution;
-using DataFunction_Lua;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.CodeCompletion;
-using ICSharpCode.AvalonEdit.Folding;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using System.Windows.Input;
-using ClientSolution.UserControlItems;
 using static ClientSolution.MainWindow;
-using ClientSolution.UserControlItems.FunctionUserControls;
-using File = sydetro.iasm.File;
-using Picture = sydetro.iasm.Picture;
 
 namespace ClientSolution
 {
@@ -82,7 +74,7 @@ namespace ClientSolution
                     NewImgeData.ImageKey = ProjectDataFuncEx.AlignIMGNo(Pdata);
                     NewImgeData.ImageType = Minfo.FileInfo.ImageType;
                     NewImgeData.ImageSaveType = Minfo.Colorinfo.ImageType;
-                    string ExFile = File.GetFileExtension(OldImagePath, true);
+                    string ExFile = iasm.File.GetFileExtension(OldImagePath, true);
                     // The file name is the new key as a hex name plus the source file's extension.
                     // This keeps it distinct from other numbered images in the project folder.
                     NewImgeData.ImageFileName = NewImgeData.ImageKey.ToInteger().ToHexFileName("." + ExFile);
@@ -134,7 +126,7 @@ namespace ClientSolution
                         {
                             // The copy overwrites any file with the same name, so the new number
                             // must be reserved before this call.
-                            File.CopyFile(OldImagePath, PPData.Path_Image + NewImgeData.ImageFileName, true);
+                            iasm.File.CopyFile(OldImagePath, PPData.Path_Image + NewImgeData.ImageFileName, true);
                             FillMode CheckImageType = NewImgeData.ImageType;
                             {
                                 if (OldImageKey != NewImgeData.ImageKey)
@@ -171,9 +163,9 @@ namespace ClientSolution
                         // describe the converted file. The duplicate check below must compare the
                         // converted output, not the source.
                         NewImgeData.ImageSaveType = Pdata.CommonSetting.AssistanceSetting.ImageColor;
-                        NewImgeData.ImageInfo = File.GetFileHash(TempNormalPath);
-                        NewImgeData.ImageFileSize = (ulong)File.GetFileSize(TempNormalPath);
-                        var CheckSize = Picture.GetImageWidth(TempNormalPath);
+                        NewImgeData.ImageInfo = iasm.File.GetFileHash(TempNormalPath);
+                        NewImgeData.ImageFileSize = (ulong)iasm.File.GetFileSize(TempNormalPath);
+                        var CheckSize = iasm.Picture.GetImageWidth(TempNormalPath);
                         NewImgeData.ImageWidth = CheckSize.Width;
                         NewImgeData.ImageHeight = CheckSize.Height;
 
@@ -187,7 +179,7 @@ namespace ClientSolution
                         {
                             // The converted copy duplicates an existing image, so it is deleted to
                             // avoid an orphan file in the project folder.
-                            File.DeleteFile(TempNormalPath);
+                            iasm.File.DeleteFile(TempNormalPath);
                             // The existing entry's type is used, since references now point to
                             // that entry.
                             FillMode CheckImageType = ExitImgData.ImageType;
@@ -246,7 +238,7 @@ namespace ClientSolution
                     NewImgeData.ImageKey = ProjectDataFuncEx.AlignIMGNo(Pdata);
                     NewImgeData.ImageType = Minfo.FileInfo.ImageType;
                     NewImgeData.ImageSaveType = Minfo.Colorinfo.ImageType;
-                    string ExFile = File.GetFileExtension(OldImagePath, true);
+                    string ExFile = iasm.File.GetFileExtension(OldImagePath, true);
                     NewImgeData.ImageFileName = NewImgeData.ImageKey.ToInteger().ToHexFileName("." + ExFile);
                     NewImgeData.RealImageFileName = Minfo.FileInfo.RealImageFileName;
                     NewImgeData.ImageInfo = NewImgeData.BeforeImageInfo = Minfo.FileInfo.ImageInfo;
@@ -256,7 +248,7 @@ namespace ClientSolution
 
                     string TempCopyPath = PPData.Path_Image + NewImgeData.ImageFileName;
                     // The copy overwrites, so a file already at the generated name is replaced.
-                    File.CopyFile(OldImagePath, TempCopyPath, true);
+                    iasm.File.CopyFile(OldImagePath, TempCopyPath, true);
                     FillMode CheckImageType = NewImgeData.ImageType;
                     {
                         if (OldImageKey != NewImgeData.ImageKey)

@@ -8,7 +8,6 @@ using System.Windows;
 using GraphicDrawingPannelLibrary;
 using sydetro.Type;
 using System.IO;
-using sydetro.ixsaFen;
 using System.Drawing;
 using System.Runtime.Remoting.Contexts;
 using static LibrarySolution.ObjectFunc;
@@ -18,11 +17,6 @@ namespace ClientSolution
 {
     public partial class MainWindow
     {
-        private readonly string CopyDataName = "NewitemCopySource";
-
-		
-        public MainDraw LastDrawPanel { get; set; } = null;
-
         #region 외부에서 사용하는 함수들
         public void WindowsLibSave(string SaveFolderPath, string ScreenSaveTitle,LibrarySolution.ProjectData project,LibrarySolution.ScreenData ScData, bool ShowMessage)
         {

@@ -10,27 +10,19 @@ using DevExpress.Xpf.Docking;
 using System.Windows.Threading;
 using System.Windows.Input;
 using sydetro;
-using ICSharpCode.AvalonEdit.Folding;
 using DevExpress.Xpf.Grid;
 using ICSharpCode.AvalonEdit;
-using VncSharpWpf;
 using Cursors = System.Windows.Input.Cursors;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.Xpf.NavBar;
-using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Ribbon;
-using sydetro.Device;
 using sydetro.Type;
 using LibrarySolution;
-using static GraphicDrawingPannelLibrary.Shape_Class_ProProperty;
 using GraphicDrawingPannelLibrary;
-using sydetro.Device.Cnc;
 using System.Windows.Media.Effects;
-using SmartDesignerLibrary;
 using sydetro.Base;
 using DevExpress.Xpf.Editors;
-using DevExpress.Data;
 
 namespace ClientSolution
 {
@@ -38,16 +30,6 @@ namespace ClientSolution
     {
         #region Graphic Function
         #region Undo List Backup/Redo
-        /// <summary>
-        /// PasteShape reads the undo before/after tags from this panel, so it has to point at the
-        /// panel whose tags hold the snapshots for the current paste.
-        /// </summary>
-        public MainDraw LastDrawPanel { get; set; }
-        /// <summary>
-        /// This is the key used to find the copied styling in the project's tags. PasteShape reads
-        /// it, so it must be set to the key the copy was stored under before a paste.
-        /// </summary>
-        private string CopyShapeKeyName = "";      // Shape Copy의 Key Name
         /// <summary>
         /// Applies the copied styling to Item and records one undo step. The return value is true
         /// only when a branch actually copied properties. When nothing is stored under the key,

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media;
 using System.Windows.Threading;
-using ClientSolution.AsmLibrary;
 using DevExpress.Xpf.Grid;
 using sydetro;
 using sydetro.Type;

@@ -13,10 +13,8 @@ using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using sydetro.Wpf;
 using sydetro;
-using DevExpress.Xpf.Layout.Core;
 using DevExpress.Xpf.Grid;
 using Microsoft.VisualBasic;
-using sydetro.Help;
 
 namespace ClientSolution
 {

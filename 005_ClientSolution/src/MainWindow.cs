@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using static sydetro.iasm;
 using System.Security.Cryptography;
 using System.Security.Policy;
 using System.Text;

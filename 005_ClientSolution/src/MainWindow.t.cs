@@ -17,8 +17,6 @@ using DevExpress.Xpf.Ribbon;
 using System.Windows.Markup;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
-using LibData;
-using DevExpress.Xpf.WindowsUI;
 using sydetro;
 using static sydetro.iasm;
 
@@ -26,6 +24,10 @@ namespace ClientSolution
 {
     public partial class MainWindow
     {
+        /// <summary>
+        /// PasteShape reads the undo before/after tags from this panel, so it has to point at the
+        /// panel whose tags hold the snapshots for the current paste.
+        /// </summary>
         public GraphicDrawingPannelLibrary.MainDraw LastDrawPanel
         {
             get { return _LastDrawPanel; }
@@ -487,7 +489,7 @@ namespace ClientSolution
                             // also skipped.
                             foreach (string filepath in CONFIG.AbnormalProjectList)
                             {
-                                if (File.Exists(filepath))
+                                if (System.IO.File.Exists(filepath))
                                 {
                                     projdata = OpenProject(filepath);
 

@@ -23,46 +23,28 @@ using sydetro.Base;
 using sydetro.Wpf.Extension;
 using sydetro.Wpf.Progressbar;
 using sydetro.Wpf;
-using sydetro.Symbol;
-using Module = sydetro.iasm.Module;
-using sydetro.Base.iasmTabPage;
-using sydetro.Type.Apply;
 using sydetro.Type;
 using sydetro.Security;
-using sydetro.Base.Plc;
-using sydetro.File;
 using Point = System.Windows.Point;
 using ColorDialog_ = System.Windows.Forms.ColorDialog;
 using ListView = System.Windows.Controls.ListView;
 using ListViewItem = System.Windows.Controls.ListViewItem;
 using UserControl = System.Windows.Controls.UserControl;
 using LibrarySolution;
-using VncSharpWpf;
-using VncSharpWpf.RemoteDesktop;
 using Serilog;
 using Serilog.Core;
 
 using DevExpress;
 using DevExpress.Xpf;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Navigation;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.NavBar;
-using DevExpress.Xpf.Mvvm;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.UI.Interactivity;
 
-using DevExpress.Data;
-using DevExpress.Xpf.Grid.Printing;
-using DevExpress.Xpf.Printing;
 using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
-using sydetro.Security.Lib;
-using DevExpress.Xpf.Spreadsheet;
-using DevExpress.Xpf.PdfViewer;
 
 namespace ClientSolution
 {
@@ -115,7 +97,7 @@ namespace ClientSolution
             Screen.Load(project);
 
             DocumentPanel Newdoc = new DocumentPanel();
-            Newdoc.Caption = "[" + project.CommonSetting.Information.ProjectName + "] " + Module.GetAppResource("__SYS_0378", "시스템 로깅");
+            Newdoc.Caption = "[" + project.CommonSetting.Information.ProjectName + "] " + iasm.Module.GetAppResource("__SYS_0378", "시스템 로깅");
             Newdoc.Content = Screen;
             DevExpress.Xpf.Core.ThemeManager.SetThemeName(Newdoc, "LightGray");
             (MainArea as DevExpress.Xpf.Docking.LayoutGroup).Items.Add(Newdoc);
@@ -246,7 +228,7 @@ namespace ClientSolution
             else if (sydetro.iasm.File.FileExist(path1)) { fname = path1; }
 
             if (fname == "") { 
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0556", "도움말 파일 존재 하지 않습니다."));
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0556", "도움말 파일 존재 하지 않습니다."));
                 return;
             }
 
@@ -297,7 +279,7 @@ namespace ClientSolution
             }
             if (Counter <= project.AllResource.BitmapFontTables.Count)
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0558", "더 이상 추가 할 수 없습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0558", "더 이상 추가 할 수 없습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                 ret = true;
             }
 
@@ -409,7 +391,7 @@ namespace ClientSolution
                         if (e.Key == Key.Delete)
                         {
 
-                            if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                            if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 RemoveBitmapTableTree(LastProjectData, ValueItem);
                                 e.Handled = true;
@@ -628,7 +610,7 @@ namespace ClientSolution
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (BitmapTableExportCore(dlg.FileName, project, Table))
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_0560", "내보내기가 완료 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0560", "내보내기가 완료 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
         }
         public void BitmapTableMultiExport(ProjectData project)
@@ -637,7 +619,7 @@ namespace ClientSolution
             // languages the dialog still opens and writes nothing.
             if (project.CommonSetting.ResoruceSetting.BitmapFontTableLangs.Count == 0)
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0561", "비트맵 폰트 테이블이 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0561", "비트맵 폰트 테이블이 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
 

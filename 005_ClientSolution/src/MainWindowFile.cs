@@ -8,9 +8,7 @@ using System.Threading;
 using System.Collections;
 using System.Windows.Forms;
 
-using SmartDesigner.Common.GlobalVariable;
 using LibrarySolution;
-using sydetro.Type.Chemical;
 
 namespace ClientSolution
 {

@@ -23,7 +23,6 @@ using sydetro.Wpf.Extension;
 using MahApps.Metro.Controls;
 
 using DevExpress.Xpf.Ribbon;
-using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.NavBar;
@@ -32,7 +31,6 @@ using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.CodeCompletion;
 using System.Xml.Schema;
-using ClientSolution.CommonDeviceFicture;
 
 
 namespace ClientSolution

@@ -8,14 +8,12 @@ using LibrarySolution;
 using sydetro.Type;
 using sydetro.Wpf;
 using sydetro.Base;
-using HMIBaseData;
 using System.Runtime.Serialization.Formatters.Binary;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Docking;
 using System.Xml.Serialization;
 
 using DevExpress.Mvvm;
-using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using System.Security.Cryptography;
 using System.IO.Compression;
@@ -23,7 +21,6 @@ using System.Windows.Interop;
 using System.Media;
 using System.Windows.Threading;
 using System.Net.Sockets;
-using DeviceSetting;
 
 using System.Windows.Markup;
 

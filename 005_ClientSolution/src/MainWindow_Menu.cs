@@ -5,19 +5,13 @@ using sydetro.Wpf.Extension;
 using System.IO.Ports;
 using DevExpress.Mvvm;
 using System.Windows;
-using DevExpress.Xpf.Utils;
 using DevExpress.Xpf.Grid;
-using sydetro.Con;
-using sydetro.Sec;
 using Csv;
-using sydetro.Wpf.GridControlHelpers;
-using SmartDesignerClientSolution.ConfigurationData;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Controls;
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Docking;
 using System.Windows.Threading;
-using ICSharpCode.AvalonEdit.Folding;
 using ICSharpCode.AvalonEdit;
 using sydetro.Wpf.MarkupExtensions;
 using sydetro.Wpf;
@@ -26,18 +20,11 @@ using DevExpress.Xpf.Bars;
 using System.Diagnostics.Eventing.Reader;
 using DevExpress.Xpf.Ribbon;
 using sydetro.Type;
-using SmartDesignerClientSolution.Global;
 using GraphicDrawingPannelLibrary;
-using ClientSolution.GraphicDrawingPannel;
 using System.Net.Sockets;
 using GarphicDrawingPannelLibrary;
 using System.Windows.Forms;
-using SmartDesignerLibrary.Struct;
 using System.ComponentModel;
-using MahApps.Metro.Controls.Dialogs;
-using SmartDesignerLibrary;
-using ClientSolution.CustomControls;
-using ClientSolution.GraphicDrawingPannel.DrawingObject;
 
 namespace ClientSolution
 {
@@ -48,7 +35,7 @@ namespace ClientSolution
         /// it. Only a newly created item gets a name and hint and is registered with
         /// MainBarManager, so the same item is never added twice.
         /// </summary>
-        public sydetro.Type.MENUDATA MakeMenu(string[] DeptData, string m_MenuID, string m_ImageID, bool m_SkipAuth, string m_MenuName, string m_MenuDesc, string m_DBTableName = "", string m_DBViewName = "", System.Object m_MenuItem = null, BarButtonItem item = null)
+        public sydetro.Type.MENUDATA MakeMenu(string[] DeptData, string m_MenuID, string m_ImageID, bool m_SkipAuth, string m_MenuName, string m_MenuDesc = "", string m_DBTableName = "", string m_DBViewName = "", System.Object m_MenuItem = null, BarButtonItem item = null)
         {
             string CheckAuth = sydetro.iasm.Convert.EncodeTextArray(DeptData);
 

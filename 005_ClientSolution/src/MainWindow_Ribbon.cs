@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 
 using iasm = sydetro.iasm;
-using iaex = sydetro.ExceptionAdd;
 
 using DevExpress.Xpf.Ribbon;
 using Ribbon = DevExpress.Xpf.Ribbon;
@@ -17,20 +16,13 @@ using sydetro.Wpf;
 using sydetro.Wpf.Extension;
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
-using DevExpress.Mvvm.UI;
-using DevExpress.Xpf.Docking.Customization;
 using DevExpress.Xpf.Editors.Settings;
 using sydetro.Security;
 using DevExpress.Xpf.Docking.Base;
 using DevExpress.Xpf.Editors;
-using GraphicDrawingPannelLibrary.MemMng;
-using DevExpress.Xpf.Editors.Internal;
 using System.Windows.Threading;
 using sydetro.Type;
-using ScriptLibrary.Editor;
 using System.Windows.Forms;
-using ScriptLibrary.Editor.Library.LoggingDocument;
-using static ClientSolution.SelectImagePopup;
 
 namespace ClientSolution
 {

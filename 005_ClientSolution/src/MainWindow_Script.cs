@@ -1,9 +1,7 @@
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Navigation;
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Ribbon;
-using DevExpress.Xpf.Ribbon.Customization;
 using GarphicDrawingPannelLibrary;
 using ICSharpCode.AvalonEdit;
 using LibrarySolution;
@@ -19,13 +17,12 @@ using System.Windows.Threading;
 using Xceed.Wpf.Toolkit;
 using sydetro.Base;
 using sydetro.Type;
-using sydetro.Function;
 using sydetro;
-using VncSharpWpf;
 using Serilog.Sinks.File;
 using Microsoft.Win32;
 using sydetro.Security;
 using Microsoft.VisualBasic;
+using GraphicDrawingPannelLibrary;
 
 namespace ClientSolution
 {

@@ -10,9 +10,6 @@ using System.Windows.Input;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Bars.Native;
-using DevExpress.Xpf.Core.Commands;
-using DevExpress.Xpf.Docking.Commands;
 using DevExpress.Xpf.Ribbon;
 
 using LibrarySolution;
@@ -25,18 +22,12 @@ using System.ComponentModel;
 using System.Reflection;
 using System.IO.Pipes;
 using System.Windows.Forms;
-using ClientSolution.AttachmentView;
-using SmartDesignerLibrary;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Highlighting;
-using ICSharpCode.AvalonEdit.Folding;
-using File = sydetro.iasm.File;
-using Process = sydetro.iasm.Process;
-using Module = sydetro.iasm.Module;
 
 
 namespace ClientSolution
@@ -80,20 +71,20 @@ namespace ClientSolution
             {
                 // The manual is looked for only when CheckProgramRun on the offline app-data path
                 // returns true. Either way this branch refreshes the menus and returns.
-                if (Process.CheckProgramRun(CONFIG.PATH.AppDataOffLinePath))
+                if (iasm.Process.CheckProgramRun(CONFIG.PATH.AppDataOffLinePath))
                 {
                     string DocPath = ExtensionString.ReplaceEx(ExtensionString.RemoveLeft(Name, "Manual_"), "_dot_", ".", false);
                     // DownloadSystemFile returns a local path. When no file exists there, a
                     // message is shown only for the demo build and otherwise nothing happens.
                     string valueStr = PROJECTDEFINE.DownloadSystemFile(DocPath, PROJECTDEFINE.useMultiLang, PROJECTDEFINE.MachineKey, false, true);
-                    if (File.FileExist(valueStr, true))
+                    if (iasm.File.FileExist(valueStr, true))
                     {
-                        Process.RunDocument(valueStr, true);
+                        iasm.Process.RunDocument(valueStr, true);
                     }
                     else
                     {
                         if (PROJECTDEFINE.isClientDemoVersion)
-                            MessageBoxEx.Show(Module.GetAppResource("__SYS_1105", "데모버전이며, 메뉴얼 파일이 아직 존재하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                            MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1105", "데모버전이며, 메뉴얼 파일이 아직 존재하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     }
                 }
                 MenuCanExec();
@@ -119,7 +110,7 @@ namespace ClientSolution
                 SetMenuEnable(RB15_7, false, MenuEnableExtension);
                 if (NewData != null)
                 {
-                    OutputMessage(Module.GetAppResource("__SYS_1106", "새프로젝트"), NewData.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1106", "새프로젝트"), NewData.CommonSetting.Information.ProjectName);
                     ScreenDirectChange(NewData);
                 }
             }
@@ -127,13 +118,13 @@ namespace ClientSolution
             {
                 ProjectData value = NewOpenProject();
                 if (value != null)
-                    OutputMessage(Module.GetAppResource("__SYS_0226", "열기"), value.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_0226", "열기"), value.CommonSetting.Information.ProjectName);
             }
             else if (Name == RB1_3)
             {
                 // StartProjectData is dereferenced to build the prompt before the null check on
                 // the next line, so a null start project fails here.
-                if (MessageBoxEx.Show(StartProjectData.CommonSetting.Information.ProjectName + " " + Module.GetAppResource("__SYS_1107", "활성화 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(StartProjectData.CommonSetting.Information.ProjectName + " " + iasm.Module.GetAppResource("__SYS_1107", "활성화 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // The search results are cleared even when StartProjectData is null, as long
                     // as the user answered Yes.
@@ -148,7 +139,7 @@ namespace ClientSolution
                 // skipped. One summary message follows, and none is shown when no project is open.
                 if (ALLPROJECT.Count > 0)
                 {
-                    OutputMessage(Module.GetAppResource("__SYS_1108", "전체 프로젝트가 저장"), "");
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1108", "전체 프로젝트가 저장"), "");
                     for (int i = 0; i < ALLPROJECT.Count; i++)
                     {
                         ProjectData data = (ProjectData)ALLPROJECT[i];
@@ -156,7 +147,7 @@ namespace ClientSolution
                         SaveProject(data, false, false);
                     }
 
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1109", "전체 프로젝트가 저장 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1109", "전체 프로젝트가 저장 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (Name == RB1_5)
@@ -188,7 +179,7 @@ namespace ClientSolution
                     // Note that the state check runs on StartProjectData, not on the newly added
                     // project.
                     CheckDataState(StartProjectData, LibrarySolution.ObjectList.PROJECT);
-                    OutputMessage(Module.GetAppResource("__SYS_1110", "신규 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1110", "신규 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
                 }
             }
             else if (Name == RB1_7)
@@ -200,7 +191,7 @@ namespace ClientSolution
                     // check runs on it.
                     SetStartProject(value, false);
                     CheckDataState(StartProjectData, LibrarySolution.ObjectList.PROJECT);
-                    OutputMessage(Module.GetAppResource("__SYS_1111", "기존 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1111", "기존 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
                 }
             }
             else if (Name == RB1_8)
@@ -210,14 +201,14 @@ namespace ClientSolution
                 {
                     SetStartProject(value, false);
                     CheckDataState(StartProjectData, LibrarySolution.ObjectList.PROJECT);
-                    OutputMessage(Module.GetAppResource("__SYS_1112", "본체에서 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1112", "본체에서 프로젝트 추가"), value.CommonSetting.Information.ProjectName);
                 }
             }
             else if (Name == RB1_9)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_1113", "전체 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1113", "전체 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    OutputMessage(Module.GetAppResource("__SYS_1114", "전체 프로젝트가 닫기"), "");
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1114", "전체 프로젝트가 닫기"), "");
                     CloseAllProject();
                     main.ClearSearchResult(1);
                     main.ClearSearchResult(2);
@@ -282,7 +273,7 @@ namespace ClientSolution
             {
                 if (LastProjectData != null)
                 {
-                    OutputMessage(Module.GetAppResource("__SYS_1115", "본체로 바로 다운로드"), LastProjectData.CommonSetting.Information.ProjectName);
+                    OutputMessage(iasm.Module.GetAppResource("__SYS_1115", "본체로 바로 다운로드"), LastProjectData.CommonSetting.Information.ProjectName);
                     ProjectDownload(LastProjectData);
                 }
             }
@@ -304,7 +295,7 @@ namespace ClientSolution
                         // PrintProject takes no argument. Both variants run the same export and
                         // differ only in which project name is logged.
                         PrintProject();
-                        OutputMessage(Module.GetAppResource("__SYS_1116", "프로젝트 내보내기"), StartProjectData.CommonSetting.Information.ProjectName);
+                        OutputMessage(iasm.Module.GetAppResource("__SYS_1116", "프로젝트 내보내기"), StartProjectData.CommonSetting.Information.ProjectName);
                     }
                 }
                 else
@@ -312,7 +303,7 @@ namespace ClientSolution
                     if (LastProjectData != null)
                     {
                         PrintProject();
-                        OutputMessage(Module.GetAppResource("__SYS_1116", "프로젝트 내보내기"), LastProjectData.CommonSetting.Information.ProjectName);
+                        OutputMessage(iasm.Module.GetAppResource("__SYS_1116", "프로젝트 내보내기"), LastProjectData.CommonSetting.Information.ProjectName);
                     }
                 }
 
@@ -337,7 +328,7 @@ namespace ClientSolution
                 {
                     if (StartProjectData != null)
                     {
-                        if (MessageBoxEx.Show(Module.GetAppResource("__SYS_3023", "프로젝트를 닫으시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == System.Windows.Forms.DialogResult.Yes)
+                        if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3023", "프로젝트를 닫으시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                             CloseProject(StartProjectData, false, false);
                     }
                 }
@@ -345,7 +336,7 @@ namespace ClientSolution
                 {
                     if (LastProjectData != null)
                     {
-                        if (MessageBoxEx.Show(Module.GetAppResource("__SYS_3023", "프로젝트를 닫으시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == System.Windows.Forms.DialogResult.Yes)
+                        if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3023", "프로젝트를 닫으시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                             CloseProject(LastProjectData, false, false);
                     }
                 }
@@ -416,7 +407,7 @@ namespace ClientSolution
                 CopyScreen(LastProjectData, LastScreenData);
                 // The confirmation is shown whatever CopyScreen did, including when nothing was
                 // selected.
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0819", "화면이 복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0819", "화면이 복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Information);
             }
             else if (Name == RB4_11)
             {
@@ -1083,7 +1074,7 @@ namespace ClientSolution
             }
             else if (Name == RB39_9)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0779", "정말 스크립트를 삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0779", "정말 스크립트를 삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     RemoveScript(LastProjectData, LastScriptData);
                 }
@@ -1276,7 +1267,7 @@ namespace ClientSolution
             {
                 // The confirmation comes before the null checks, so the user is asked even when
                 // nothing is selected.
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_1117", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1117", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
                 {
                     if (LastProjectData != null && LastBitmapTableData != null)
                     {
@@ -1309,9 +1300,9 @@ namespace ClientSolution
                     try
                     {
                         // Only one emulator may run. The check is by process name.
-                        if (Process.ExistProcess("emulator.exe"))
+                        if (iasm.Process.ExistProcess("emulator.exe"))
                         {
-                            MessageBoxEx.Show(Module.GetAppResource("__SYS_1118", "시물레이션 진행중 입니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                            MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1118", "시물레이션 진행중 입니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                             return;
                         }
                         // The model ID as four uppercase hex digits, for example 0x12 gives
@@ -1335,11 +1326,11 @@ namespace ClientSolution
 
                                 string saveText = sb.ToString();
                                 string saveFile = PROJECTDEFINE.AppSimulationPath + "run.bat";
-                                File.DeleteFile(saveFile);
+                                iasm.File.DeleteFile(saveFile);
                                 // The script is rewritten on every run in the simulation folder as
                                 // ASCII. It is started hidden with that folder as the working
                                 // directory, so relative names in it resolve there.
-                                File.SaveText(saveFile, saveText, Encoding.ASCII);
+                                iasm.File.SaveText(saveFile, saveText, Encoding.ASCII);
 
                                 System.Diagnostics.ProcessStartInfo proc = new System.Diagnostics.ProcessStartInfo();
                                 proc.FileName = "run.bat";
@@ -1360,8 +1351,8 @@ namespace ClientSolution
 
                         // Simulation output is rebuilt from scratch. The save below fills the
                         // emptied folder, and its completion fires the callback above.
-                        File.DeleteDirectory(ssimulationPath, true);
-                        File.CreateDirectory(ssimulationPath);
+                        iasm.File.DeleteDirectory(ssimulationPath, true);
+                        iasm.File.CreateDirectory(ssimulationPath);
                         if (!SaveProjectProcess(StartProjectData, true, false, true, ProjectSaveType.Simulation, false)) return;
                     }
                     catch (Exception ex)
@@ -1391,7 +1382,7 @@ namespace ClientSolution
                     // The image tool is opened only when the project has at least one bitmap.
                     if (StartProjectData.AllBitmap.Count == 0)
                     {
-                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1119", "이미지 파일 정보가 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1119", "이미지 파일 정보가 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                         return;
                     }
 
@@ -1404,7 +1395,7 @@ namespace ClientSolution
             {
                 if (ALLPROJECT.Count == 0)
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1120", "프로젝트가 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1120", "프로젝트가 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
                 // Any existing device view is closed, so only one is open.
@@ -1428,7 +1419,7 @@ namespace ClientSolution
                         this.Cursor = System.Windows.Input.Cursors.Arrow;
                         // The success message appears only when validation passed. The failure
                         // path shows nothing here.
-                        if (isResult) MessageBoxEx.Show(Module.GetAppResource("__SYS_3024", "유효성 검사 성공"));
+                        if (isResult) MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3024", "유효성 검사 성공"));
                     });
                     /// 유효성 검사 완료
                 });
@@ -1562,7 +1553,7 @@ namespace ClientSolution
                 // any null check, and only the start project is closed even when more are open.
                 if (main.ALLPROJECT.Count > 0)
                 {
-                    if (MessageBoxEx.Show(Module.GetAppResource("__SYS_3072", "업로드를 진행하기 위해서는 화면의 프로젝트를 종료해야합니다.") + "\n" + StartProjectData.CommonSetting.Information.ProjectName + " " + Module.GetAppResource("__SYS_1107", "활성화 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3072", "업로드를 진행하기 위해서는 화면의 프로젝트를 종료해야합니다.") + "\n" + StartProjectData.CommonSetting.Information.ProjectName + " " + iasm.Module.GetAppResource("__SYS_1107", "활성화 프로젝트를 닫겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         if (StartProjectData != null) CloseProject(StartProjectData, false, false);
                         main.ClearSearchResult(1);
@@ -1703,7 +1694,7 @@ namespace ClientSolution
             }
             else if (Name == RB32_8)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
                 {
                     if (LastProjectData != null && LastResouceTableData != null) RemoveResouceTableTree(LastProjectData, LastResouceTableData);
                 }
@@ -1711,7 +1702,7 @@ namespace ClientSolution
 
             else if (Name == RB32_9)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_1117", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1117", "잘라내기 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Information) == System.Windows.Forms.DialogResult.Yes)
                 {
                     if (LastProjectData != null && LastResouceTableData != null)
                     {
@@ -1789,7 +1780,7 @@ namespace ClientSolution
             {
                 if (LastProjectData != null && LastHistoryAlarmGroupData != null)
                 {
-                    if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         RemoveHistoryAlarmGroupTree(LastProjectData, LastHistoryAlarmGroupData);
                     }
@@ -1839,7 +1830,7 @@ namespace ClientSolution
             {
                 if (LastProjectData != null && LastHistoryAlarmListData != null)
                 {
-                    if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         RemoveHistoryAlarmListTree(LastProjectData, LastHistoryAlarmListData);
                     }
@@ -1891,9 +1882,9 @@ namespace ClientSolution
                 // The About window is topmost except on developer machines.
                 temp.Topmost = !PROJECTDEFINE.isFenbemexDeveloper;
                 string temp8 = "";
-                temp8 = Module.AppPath() + @"Data\" + File.AddFileName(PROJECTDEFINE.SplashIMG, "_fore");
+                temp8 = iasm.Module.AppPath() + @"Data\" + iasm.File.AddFileName(PROJECTDEFINE.SplashIMG, "_fore");
                 System.Windows.Media.Imaging.BitmapImage forePicture = null;
-                if (File.FileExist(temp8, true)) forePicture = new System.Windows.Media.Imaging.BitmapImage(new Uri(temp8));
+                if (iasm.File.FileExist(temp8, true)) forePicture = new System.Windows.Media.Imaging.BitmapImage(new Uri(temp8));
 
 
                 // forePicture stays null when the "_fore" image file is missing, and the size
@@ -1922,16 +1913,16 @@ namespace ClientSolution
             else if (Name == RBHelp_RBHelpHelps_HelpShow)
             {
                 string Doc = LoadHelp("Main");
-                Process.RunFile(Doc);
+                iasm.Process.RunFile(Doc);
             }
             else if (Name == RBHelp_RBHelpHelps_UpdateCheck)
             {
                 // A true result means an update was taken, so the program stops its timer and
                 // closes. A restart is flagged only when the update is not local.
-                if (Module.UpdateClickOnce(true, false, true, PROJECTDEFINE.CompanyID + PROJECTDEFINE.ProgramID + PROJECTDEFINE.SolutionClientAppID, this, null, false))
+                if (iasm.Module.UpdateClickOnce(true, false, true, PROJECTDEFINE.CompanyID + PROJECTDEFINE.ProgramID + PROJECTDEFINE.SolutionClientAppID, this, null, false))
                 {
                     BaseTimer.Stop();
-                    if (!Module.ClickOnceByLocal) PROJECTDEFINE.NeedRestart = true;
+                    if (!iasm.Module.ClickOnceByLocal) PROJECTDEFINE.NeedRestart = true;
                     CloseProgram();
                     return;
                 }
@@ -2013,7 +2004,7 @@ namespace ClientSolution
             }
             else if (Name == "PLCitemDelete")
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0771", "정말 삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0771", "정말 삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     RemovePLC(LastProjectData, LastPLCData);
                 }

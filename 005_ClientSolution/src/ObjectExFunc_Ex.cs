@@ -4,6 +4,7 @@ namespace ClientSolution {
     using System.Windows.Controls;
     using System.Windows.Media;
     using GarphicDrawingPannelLibrary;
+    using GraphicDrawingPannelLibrary;
     using LibrarySolution;
 
     /// <summary>

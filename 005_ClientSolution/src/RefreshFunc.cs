@@ -7,8 +7,6 @@ using System.Windows.Media.Effects;
 using LibrarySolution;
 using LibrarySolution.Resources;
 using DevExpress.Xpf.Docking;
-using sydetro.Engines.NCubes3;
-using GraphicDrawingPannelLibrary.DrawingItem;
 using sydetro.Type;
 using System.Windows.Controls;
 using System;

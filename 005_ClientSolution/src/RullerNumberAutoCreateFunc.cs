@@ -1,4 +1,5 @@
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;

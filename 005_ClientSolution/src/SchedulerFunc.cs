@@ -6,8 +6,6 @@ using System.Text;
 using sydetro;
 using sydetro.Type;
  
-using static sydetro.iasm.Module;
-using static LibrarySolution.UtilityFunc;
 using LibrarySolution;
 using static sydetro.iasm;
 namespace ClientSolution
@@ -23,14 +21,14 @@ namespace ClientSolution
         /// These unit labels are resolved once, when the class is first used. A resource change
         /// after that point is not picked up until the process restarts.
         /// </summary>
-        public static string Text_Year = GetAppResource("__SYS_0543", "년");
-        public static string Text_Month = GetAppResource("__SYS_0544", "월");
-        public static string Text_Day = GetAppResource("__SYS_0545", "일");
-        public static string Text_Hour = GetAppResource("__SYS_0546", "시");
-        public static string Text_Min = GetAppResource("__SYS_0547", "분");
-        public static string Text_Sec = GetAppResource("__SYS_0548", "초");
-        public static string Text_CycleDevice = GetAppResource("__SYS_0200", "주기(디바이스)");
-        public static string Text_Device = GetAppResource("__SYS_0201", "디바이스");
+        public static string Text_Year = Module.GetAppResource("__SYS_0543", "년");
+        public static string Text_Month = Module.GetAppResource("__SYS_0544", "월");
+        public static string Text_Day = Module.GetAppResource("__SYS_0545", "일");
+        public static string Text_Hour = Module.GetAppResource("__SYS_0546", "시");
+        public static string Text_Min = Module.GetAppResource("__SYS_0547", "분");
+        public static string Text_Sec = Module.GetAppResource("__SYS_0548", "초");
+        public static string Text_CycleDevice = Module.GetAppResource("__SYS_0200", "주기(디바이스)");
+        public static string Text_Device = Module.GetAppResource("__SYS_0201", "디바이스");
 
         /// <summary>
         /// The code lists are loaded once in the static initializer. The lookups below match an
@@ -62,7 +60,7 @@ namespace ClientSolution
                 case LoggingConditionType.Timer:
                     // The trailing space keeps the label apart from the time type name. If no code
                     // matches, the label ends with two spaces before the values.
-                    string timerDisplay = GetAppResource("__SYS_0199", "주기(시간)") + " ";
+                    string timerDisplay = Module.GetAppResource("__SYS_0199", "주기(시간)") + " ";
 
                     foreach (NameValue code in LoggingTimeTypes)
                     {
@@ -188,26 +186,26 @@ namespace ClientSolution
                     // For example, Copy from a fixed value gives address label, address, "-",
                     // write label, "-", fixed value label, space, value.
                     StringBuilder wordstring = new StringBuilder();
-                    wordstring.Append(GetAppResource("__SYS_0037", "주소"));
+                    wordstring.Append(Module.GetAppResource("__SYS_0037", "주소"));
                     // No separator is added between the address label and the address itself.
                     wordstring.Append(AddressFunc.GetAddressDisplay(PData, item.WordAddress.NumberAddress.Address, true, ""));
                     wordstring.Append("-");
                     switch (item.WordAddress.FuntionType)
                     {
                         case WordFunctionType.Copy:
-                            wordstring.Append(GetAppResource("__SYS_0549", "값쓰기"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0549", "값쓰기"));
                             wordstring.Append("-");
                             // For a ValueType that matches neither case, the text ends with the
                             // trailing "-" and no operand.
                             switch (item.WordAddress.NumberValue.ValueType)
                             {
                                 case NumberValueType.Address:
-                                    wordstring.Append(GetAppResource("__SYS_0201", "디바이스"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0201", "디바이스"));
                                     wordstring.Append(" ");
                                     wordstring.Append(AddressFunc.GetAddressDisplay(PData, item.WordAddress.NumberValue.ValueAddress, true, ""));
                                     break;
                                 case NumberValueType.Custor:
-                                    wordstring.Append(GetAppResource("__SYS_0299", "고정값"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0299", "고정값"));
                                     wordstring.Append(" ");
                                     // The fixed value is formatted from the NumberValue, so the
                                     // text follows how that value is stored and may differ from
@@ -217,49 +215,49 @@ namespace ClientSolution
                             }
                             break;
                         case WordFunctionType.Add:
-                            wordstring.Append(GetAppResource("__SYS_0550", "값더하기"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0550", "값더하기"));
                             wordstring.Append("-");
                             switch (item.WordAddress.NumberValue.ValueType)
                             {
                                 case NumberValueType.Address:
-                                    wordstring.Append(GetAppResource("__SYS_0201", "디바이스"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0201", "디바이스"));
                                     wordstring.Append(" ");
                                     wordstring.Append(AddressFunc.GetAddressDisplay(PData, item.WordAddress.NumberValue.ValueAddress, true, ""));
                                     break;
                                 case NumberValueType.Custor:
-                                    wordstring.Append(GetAppResource("__SYS_0299", "고정값"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0299", "고정값"));
                                     wordstring.Append(" ");
                                     wordstring.Append(DisplayFunc.BytesToStringNumberData(item.WordAddress.NumberValue));
                                     break;
                             }
                             break;
                         case WordFunctionType.Sub:
-                            wordstring.Append(GetAppResource("__SYS_0551", "값빼기"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0551", "값빼기"));
                             wordstring.Append("-");
 
                             switch (item.WordAddress.NumberValue.ValueType)
                             {
                                 case NumberValueType.Address:
-                                    wordstring.Append(GetAppResource("__SYS_0201", "디바이스"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0201", "디바이스"));
                                     wordstring.Append(" ");
                                     wordstring.Append(AddressFunc.GetAddressDisplay(PData, item.WordAddress.NumberValue.ValueAddress, true, ""));
                                     break;
                                 case NumberValueType.Custor:
-                                    wordstring.Append(GetAppResource("__SYS_0299", "고정값"));
+                                    wordstring.Append(Module.GetAppResource("__SYS_0299", "고정값"));
                                     wordstring.Append(" ");
                                     wordstring.Append(DisplayFunc.BytesToStringNumberData(item.WordAddress.NumberValue));
                                     break;
                             }
                             break;
                         case WordFunctionType.Script:
-                            wordstring.Append(GetAppResource("__SYS_0183", "스크립트"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0183", "스크립트"));
                             wordstring.Append("-");
                             // The script is shown by its number followed by a counter suffix. No
                             // script name is looked up.
-                            wordstring.Append(item.WordAddress.ScriptID.ToString() + GetAppResource("__SYS_0552", "번"));
+                            wordstring.Append(item.WordAddress.ScriptID.ToString() + Module.GetAppResource("__SYS_0552", "번"));
                             break;
                         case WordFunctionType.DigitAdd:
-                            wordstring.Append(GetAppResource("__SYS_0553", "특정자리수증가"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0553", "특정자리수증가"));
                             wordstring.Append("-");
                             // For an SPType that matches no case, nothing is added here, so the
                             // text gets two "-" in a row before the length.
@@ -274,10 +272,10 @@ namespace ClientSolution
                             }
                             wordstring.Append("-");
                             // SPLength is printed as its raw number after the length label.
-                            wordstring.Append(GetAppResource("__SYS_0554", "길이") + " : " + item.WordAddress.SPLength.ToString());
+                            wordstring.Append(Module.GetAppResource("__SYS_0554", "길이") + " : " + item.WordAddress.SPLength.ToString());
                             break;
                         case WordFunctionType.DigitSub:
-                            wordstring.Append(GetAppResource("__SYS_0555", "특정자리수감소"));
+                            wordstring.Append(Module.GetAppResource("__SYS_0555", "특정자리수감소"));
                             wordstring.Append("-");
                             switch (item.WordAddress.SPType)
                             {
@@ -289,7 +287,7 @@ namespace ClientSolution
                                     break;
                             }
                             wordstring.Append("-");
-                            wordstring.Append(GetAppResource("__SYS_0554", "길이") + " : " + item.WordAddress.SPLength.ToString());
+                            wordstring.Append(Module.GetAppResource("__SYS_0554", "길이") + " : " + item.WordAddress.SPLength.ToString());
                             break;
                     }
                     display = wordstring.ToString();
@@ -297,7 +295,7 @@ namespace ClientSolution
                 case SchedulerRunType.Script:
                     // This uses ScriptKey, while the word Script function above uses
                     // WordAddress.ScriptID. The two are separate fields.
-                    display = item.ScriptKey.ToString() + GetAppResource("__SYS_0552", "번");
+                    display = item.ScriptKey.ToString() + Module.GetAppResource("__SYS_0552", "번");
                     break;
             }
             return display;

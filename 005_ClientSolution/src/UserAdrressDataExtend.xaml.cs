@@ -1,11 +1,5 @@
 using DevExpress.Xpf.Grid;
 using sydetro;
-using sydetro.ControlLib.Util;
-using sydetro.iasm.UI;
-using sydetro.Payload;
-using sydetro.Sock;
-using sydetro.Wpf.Module;
-using sydetro.Wpf.System.FileFunction;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 #region Using Directives

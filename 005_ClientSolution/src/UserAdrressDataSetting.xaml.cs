@@ -16,7 +16,6 @@ using LibrarySolution;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using System.Collections.Concurrent;
-using sydetro.Ethernet;
 
 #region Windows
 using System.Windows.Controls.Primitives;

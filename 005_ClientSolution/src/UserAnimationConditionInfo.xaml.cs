@@ -4,7 +4,6 @@ using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 using sydetro;
 using sydetro.Type;
-using sydetro.Wpf.Util;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using static sydetro.iasm;
-using Convert = sydetro.iasm.Convert;
 
 
 namespace ClientSolution
@@ -120,7 +119,7 @@ namespace ClientSolution
 		{
 			// The base address is copied rather than shared, so later edits to one address never
 			// change the other.
-			Data.LampCondition.BitAddress = Convert.CopyHwCommStruct<AddressData>(Data.Address);
+			Data.LampCondition.BitAddress = iasm.Convert.CopyHwCommStruct<AddressData>(Data.Address);
 			BooConditionRefresh();
 		}
 
@@ -154,7 +153,7 @@ namespace ClientSolution
 			// Copy in the other direction: the lamp condition's address becomes the base address,
 			// and the base control is reloaded to show it.
 			txtexlampcondition.EventAddressCopy = (LibrarySolution.AddressData addr) => {
-				Data.Address = Convert.CopyHwCommStruct<LibrarySolution.AddressData>(addr);
+				Data.Address = iasm.Convert.CopyHwCommStruct<LibrarySolution.AddressData>(addr);
 				txtexaddress.Load(Pdata, Data.Address, Type, false);
 			};
 		}

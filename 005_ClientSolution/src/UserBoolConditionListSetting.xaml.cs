@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using LibrarySolution;
-using WinInterface;
-using cynoRel;
 using sydetro;
 using sydetro.Type;
 

@@ -13,6 +13,7 @@ using sydetro.Wpf.Tool.UI;
 using System.Windows.Controls.Primitives;
 using System.Windows.Forms;
 using System.Reflection;
+using InputMode = sydetro.Type.InputMode;
 namespace ClientSolution
 {
     public partial class UserCharDisplaySetting : System.Windows.Controls.UserControl

@@ -9,6 +9,7 @@ using sydetro.Wpf.Tool;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using sydetro;
+using InputMode = sydetro.Type.InputMode;
 
 namespace ClientSolution
 {

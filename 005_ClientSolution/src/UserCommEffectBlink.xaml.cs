@@ -7,7 +7,6 @@ using sydetro.Type;
 
 using System.Windows;
 using System.Windows.Controls;
-using sydetro.Wpf.Util;
 
 namespace ClientSolution
 {

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
-using sydetro.ixsaFen;
+using static sydetro.ixsaFen;
 using LibrarySolution;
 
 namespace ClientSolution

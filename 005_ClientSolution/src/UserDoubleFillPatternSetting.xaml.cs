@@ -15,10 +15,7 @@ using LibrarySolution;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool.UI;
-using File = sydetro.velrania.File;
-using Module = sydetro.velrania.Module;
-using Convert = sydetro.velrania.Convert;
-using Picture = sydetro.ixsaFen.Picture;
+using static sydetro.ixsaFen;
 namespace ClientSolution
 {
     /// <summary>
@@ -319,7 +316,7 @@ namespace ClientSolution
                                 RefreshImageInfo(FillMode.Image, BData);
 
                                 //if true이면 원본 가져오기 버튼을 소프트웨어에서 강제로 활성화 시킨다
-                                if (File.FileExist(BData.RealImageFileName))btnTransparent.IsEnabled = true;
+                                if (iasm.File.FileExist(BData.RealImageFileName))btnTransparent.IsEnabled = true;
                                 else btnTransparent.IsEnabled = false;
                             }
                             else
@@ -364,7 +361,7 @@ namespace ClientSolution
                                 string FileName = SelectProjectPathData.Path_Image + BData.ImageFileName;
                                 // The tag, which the paint handler reads as the file path, is only
                                 // set when the file exists; otherwise the previous tag stays.
-                                if (File.FileExist(FileName))
+                                if (iasm.File.FileExist(FileName))
                                 {
                                     VectorIMG.Tag = FileName;
                                     VectorIMG.Refresh();
@@ -578,8 +575,8 @@ namespace ClientSolution
             sPicMask += ",*.BMP";
             sPicMask += ",*.PNG";
 
-            string sShowAll = Module.GetAppResource("__SYS_0584", "지원되는 모든 형식", "", "", "");
-            string sImage = " " + Module.GetAppResource("__SYS_0046", "이미지", "", "", "");
+            string sShowAll = iasm.Module.GetAppResource("__SYS_0584", "지원되는 모든 형식", "", "", "");
+            string sImage = " " + iasm.Module.GetAppResource("__SYS_0046", "이미지", "", "", "");
             // With a non-empty language setting the fixed English label is used and the word after
             // each format name is dropped.
             if (iasm.Language != "")
@@ -654,7 +651,7 @@ namespace ClientSolution
 
 
                 //if true이면 원본 가져오기 버튼을 소프트웨어에서 강제로 활성화 시킨다
-                if (File.FileExist(data.RealImageFileName)) btnTransparent.IsEnabled = true;
+                if (iasm.File.FileExist(data.RealImageFileName)) btnTransparent.IsEnabled = true;
                 else btnTransparent.IsEnabled = false;
             }
 
@@ -675,7 +672,7 @@ namespace ClientSolution
             {
                 // The file hash is compared with the stored info, and a new record is created only
                 // when the picked result differs from the current picture.
-                if (OldFillData.ImageInfo != File.GetFileHash(dlg.TempFile))
+                if (OldFillData.ImageInfo != iasm.File.GetFileHash(dlg.TempFile))
                 {
                     // The new record keeps the old record's source file name, so the
                     // original-picture option stays linked to it.
@@ -683,7 +680,7 @@ namespace ClientSolution
                     PData.AllBitmap.Add(nData);
                     FILLData.ResourceKey = nData.ImageKey;
                     string FileName = SelectProjectPathData.Path_Image + nData.ImageFileName;
-                    File.CopyFile(dlg.TempFile, FileName, true);
+                    iasm.File.CopyFile(dlg.TempFile, FileName, true);
                     this.RefreshImagePreview(IMG, FileName);
                     RefreshImageInfo(FillMode.Image, nData);
                     FireEventPropertyChanged(FILLData, Index);
@@ -694,7 +691,7 @@ namespace ClientSolution
                 FILLData.ImageTransColor = dlg.CurColor;
             }
             // The temporary file is deleted whether the dialog was accepted or cancelled.
-            File.DeleteFile(dlg.TempFile);
+            iasm.File.DeleteFile(dlg.TempFile);
         }
         /// <summary>
         /// 프로젝트의 이미지 파일을 선택적으로 선택한다
@@ -707,14 +704,14 @@ namespace ClientSolution
             {
                 if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Image))
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1746", "이미지 파일이 존재 하지 않습니다."),
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1746", "이미지 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_1746", "이미지 파일이 존재 하지 않습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1746", "이미지 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
@@ -856,7 +853,7 @@ namespace ClientSolution
                 // ImageFileName.
                 string FileName = SelectProjectPathData.Path_Image + data.ImageFileName.ToUpper();
 
-                if (FileExit == false) File.CopyFile(openFileDialog.FileName, FileName, true);
+                if (FileExit == false) iasm.File.CopyFile(openFileDialog.FileName, FileName, true);
 
                 VectorIMG.Tag = FileName;
                 VectorIMG.Refresh();
@@ -873,14 +870,14 @@ namespace ClientSolution
             {
                 if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Vector))
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1747", "벡터 파일이 존재 하지 않습니다."),
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1747", "벡터 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_1747", "벡터 파일이 존재 하지 않습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1747", "벡터 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
@@ -929,7 +926,7 @@ namespace ClientSolution
                 // GIF files are copied as they are, without conversion, so their frames are kept.
                 string FileName = SelectProjectPathData.Path_Image + data.ImageFileName.ToUpper();
 
-                if (FileExit == false) File.CopyFile(openFileDialog.FileName, FileName, true);
+                if (FileExit == false) iasm.File.CopyFile(openFileDialog.FileName, FileName, true);
                 this.RefreshImagePreview(GIFIMG, FileName);
                 RefreshImageInfo(FillMode.AnimationGIF, data);
                 FireEventPropertyChanged(FILLData, Index);
@@ -944,14 +941,14 @@ namespace ClientSolution
             {
                 if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.AnimationGIF))
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
@@ -981,7 +978,7 @@ namespace ClientSolution
                 string FileName = SelectProjectPathData.Path_Image + data.ImageFileName;
                 // The editor works on the project file in place and the preview is refreshed only
                 // when the dialog is accepted.
-                if (File.FileExist(FileName))
+                if (iasm.File.FileExist(FileName))
                 {
                     FrmGIFAnimationTool dlg = new FrmGIFAnimationTool();
                     dlg.Owner = Window.GetWindow(this);
@@ -995,13 +992,13 @@ namespace ClientSolution
                 }
                 else
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0585", "GIF 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0586", "GIF 이미지 파일이 선택 되지 않았습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0586", "GIF 이미지 파일이 선택 되지 않았습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
@@ -1021,7 +1018,7 @@ namespace ClientSolution
                 // screen cannot take it.
                 if (!main.ObjectLibraryAddCheck(main.LastDrawPanel.SelectProjectData, main.LastDrawPanel.Screen, info, ref FileNames))
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_0587", "지원하지 않는 도형이 포함 되어 있습니다.") + " " + FileNames,
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0587", "지원하지 않는 도형이 포함 되어 있습니다.") + " " + FileNames,
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
                 else
@@ -1039,7 +1036,7 @@ namespace ClientSolution
                     {
                         //파츠추가
                         string object_source_path = FilePath + "Object." + PROJECTDEFINE.ObjectLibraryExt;
-                        if (File.FileExist(object_source_path))
+                        if (iasm.File.FileExist(object_source_path))
                         {
                             string imageFilepath = FilePath + "thumb.png";
                             // The new part number becomes both the record key and the fill's part
@@ -1048,13 +1045,13 @@ namespace ClientSolution
                             BData.ImageType = FillMode.Parts;
                             BData.ImageFileName = ExtensionNumber.ToHexFileName(BData.ImageKey.ToInteger(), ".PTS").ToUpper();
                             BData.ImageInfo = info.ObjectKey;
-                            string ddFileName = File.GetFileLastPath(FilePath);
-                            string OneParent = File.GetFilePathOneParent(FilePath);
-                            string TwoParent = File.GetFileLastPath(OneParent);
+                            string ddFileName = iasm.File.GetFileLastPath(FilePath);
+                            string OneParent = iasm.File.GetFilePathOneParent(FilePath);
+                            string TwoParent = iasm.File.GetFileLastPath(OneParent);
                             // The hash key joins the grandparent folder name and the last path
                             // part with "@".
                             BData.ImageHashKey = TwoParent + "@" + ddFileName;
-                            BData.ImageFileSize = (UInt64)File.GetFileSize(object_source_path);
+                            BData.ImageFileSize = (UInt64)iasm.File.GetFileSize(object_source_path);
                             var ImgSize = iasm.Picture.GetImageWidth(imageFilepath);
                             BData.ImageWidth = ImgSize.Width;
                             BData.ImageHeight = ImgSize.Height;
@@ -1063,7 +1060,7 @@ namespace ClientSolution
                             PData.AllBitmap.Add(BData);
                             try
                             {
-                                ObjectLibrary openParts = HwCommStruct.FromByteSW<ObjectLibrary>(File.OpenBinary(object_source_path));
+                                ObjectLibrary openParts = HwCommStruct.FromByteSW<ObjectLibrary>(iasm.File.OpenBinary(object_source_path));
                                 // The shapes are converted for this project before their pictures
                                 // are taken in and the part file is saved.
                                 for (int i = 0; i < openParts.Infos.Count; i++) ObjectFunc.TransObjectConvert(PData, openParts.Infos[i]);
@@ -1072,7 +1069,7 @@ namespace ClientSolution
                                 AddPath = SelectProjectPathData.Path_Parts + BData.ImageFileName;
                                 try
                                 {
-                                    File.SaveBinary(AddPath, HwCommStruct.ToByteSW<ObjectLibrary>(openParts));
+                                    iasm.File.SaveBinary(AddPath, HwCommStruct.ToByteSW<ObjectLibrary>(openParts));
 
                                     List<GraphicDrawingPannelLibrary.ShapeEx> tItems = new List<GraphicDrawingPannelLibrary.ShapeEx>();
 
@@ -1088,7 +1085,7 @@ namespace ClientSolution
                                     PData.SetTag("PARTHEIGHT" + BData.ImageKey.ToString(), openParts.Height);
                                     // The thumbnail is copied into the parts temp folder, which is
                                     // where the preview is loaded from.
-                                    File.CopyFile(imageFilepath, SelectProjectPathData.Path_PartsTemp + BData.ImageFileName, true);
+                                    iasm.File.CopyFile(imageFilepath, SelectProjectPathData.Path_PartsTemp + BData.ImageFileName, true);
                                 }
                                 catch (Exception fms)
                                 {
@@ -1102,7 +1099,7 @@ namespace ClientSolution
                         }
                         else
                         {
-                            MessageBoxEx.Show(Module.GetAppResource("__SYS_0588", "파츠 라이브러리 파일이 존재하지 않습니다."),
+                            MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0588", "파츠 라이브러리 파일이 존재하지 않습니다."),
                                 MessageBoxButton.OK, MessageBoxImage.Hand);
                             return;
                         }
@@ -1125,14 +1122,14 @@ namespace ClientSolution
             {
                 if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Parts))
                 {
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1748", "파츠 라이브러리가 존재 하지 않습니다."),
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1748", "파츠 라이브러리가 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_1748", "파츠 라이브러리가 존재 하지 않습니다."),
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1748", "파츠 라이브러리가 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
@@ -1480,9 +1477,9 @@ namespace ClientSolution
         {
             // These size and file-size strings are built but not shown; the only effect is
             // enabling the transparency button for Image mode.
-            string sWidth = Module.GetAppResource("__SYS_0589", "이미지 가로 크기") + " : " + bm.ImageWidth;
-            string sHeight = Module.GetAppResource("__SYS_0590", "이미지 세로 크기") + " : " + bm.ImageHeight;
-            string sFileSize = Module.GetAppResource("__SYS_0591", "이미지 파일 크기") + " : " + Convert.FormatByte(bm.ImageFileSize);
+            string sWidth = iasm.Module.GetAppResource("__SYS_0589", "이미지 가로 크기") + " : " + bm.ImageWidth;
+            string sHeight = iasm.Module.GetAppResource("__SYS_0590", "이미지 세로 크기") + " : " + bm.ImageHeight;
+            string sFileSize = iasm.Module.GetAppResource("__SYS_0591", "이미지 파일 크기") + " : " + iasm.Convert.FormatByte(bm.ImageFileSize);
 
 
             switch (mode)

@@ -2,9 +2,6 @@ using DevExpress.Mvvm;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using LibrarySolution;
-using LibrarySolution.IASMData;
-using LibrarySolution.IASMMath;
-using LibrarySolution.IASMMath.Compiler;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -19,17 +16,11 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Xml.Linq;
-using LibrarySolution.IASMMacro;
-using LibrarySolution.IASMLoader;
 using sydetro;
 using sydetro.Type;
 
-using sydetro.Wpf.UI.MvvmHelper;
 using System.IO.Ports;
-using DevExpress.Xpf.LayoutControl;
 using System.Data.OleDb;
-using LibrarySolution.IASMConnect.IASMSystem;
-using LibrarySolution.ATDESIGNER;
 using sydetro.Wpf.Tool.UI;
 
 namespace ClientSolution

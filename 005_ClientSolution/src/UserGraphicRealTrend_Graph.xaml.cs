@@ -1,6 +1,5 @@
 using sydetro;
 using sydetro.Wpf;
-using sydetro.Wpf.Controls.ModalWindow;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 using System;

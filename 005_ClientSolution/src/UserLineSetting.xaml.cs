@@ -7,16 +7,12 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.ComponentModel;
-using gClass;
-using dClass;
 using LibrarySolution;
 using sydetro;
-using sydetro.Comm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System.Drawing.Drawing2D;
 using System.Windows.Media.Effects;
-using sydetro.Wpf.Tool.Window;
 using System.Windows.Controls.Primitives;
 using DrawingPen = System.Drawing.Pen;
 

@@ -8,15 +8,12 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Controls;
-using sydetro.Wpf.BHARD;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Type;
 using LibrarySolution;
 
 using System.Windows.Threading;
-using sydetro.Etc;
-using sydetro.GraphicsDrawing;
 
 namespace ClientSolution
 {

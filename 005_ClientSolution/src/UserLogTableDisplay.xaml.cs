@@ -9,9 +9,9 @@ using System.Windows.Input;
 
 using LibrarySolution;
 using sydetro;
-using sydetro.Iasm;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
+using InputMode = sydetro.Type.InputMode;
 
 
 

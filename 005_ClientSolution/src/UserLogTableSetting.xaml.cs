@@ -2,8 +2,6 @@ using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.UI;
-using sydetro.Wpf.UI.Designer;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Module = sydetro.iasm.Module;
 
 namespace ClientSolution
 {
@@ -33,9 +30,9 @@ namespace ClientSolution
         {
             if (EventPropertyChanged != null) EventPropertyChanged(DrawData);
         }
-        private string HeaderTitle = Module.GetAppResource("__SYS_0837", "머리글");
-        private string Text_Logging = Module.GetAppResource("__SYS_0376", "로깅");
-        private string Text_Number = Module.GetAppResource("__SYS_0552", "번");
+        private string HeaderTitle = iasm.Module.GetAppResource("__SYS_0837", "머리글");
+        private string Text_Logging = iasm.Module.GetAppResource("__SYS_0376", "로깅");
+        private string Text_Number = iasm.Module.GetAppResource("__SYS_0552", "번");
         /// <summary>
         /// These are the default allowed ranges as {min, max}. The SET_ methods can replace them
         /// with ranges from the reference file.
@@ -163,7 +160,7 @@ namespace ClientSolution
                             // columns are numbered from 1. For example, i = 2 gives the default
                             // suffix 1 and i = 4 gives 3.
                             int num = i - 1;
-                            var txt = Module.GetAppResource("__SYS_0019", "값") + num;
+                            var txt = iasm.Module.GetAppResource("__SYS_0019", "값") + num;
                             DrawData.TableSetting.ColumnHeaderText.Add(
                                   new TableHeaderSetting
                                   {
@@ -314,9 +311,9 @@ namespace ClientSolution
                     if (DrawData.TableSetting.HeaderType == TableHeaderTitleTypes.Resource) itemtype = Headeritem.itemtypes.Resource;
                     else itemtype = Headeritem.itemtypes.Text;
                     string label = "";
-                    if (i == 0) label = Module.GetAppResource("__SYS_0017", "번호");
-                    else if (i == 1) label = Module.GetAppResource("__SYS_0018", "날짜");
-                    else label = Module.GetAppResource("__SYS_0019", "값");
+                    if (i == 0) label = iasm.Module.GetAppResource("__SYS_0017", "번호");
+                    else if (i == 1) label = iasm.Module.GetAppResource("__SYS_0018", "날짜");
+                    else label = iasm.Module.GetAppResource("__SYS_0019", "값");
                     Headeritem hi = new Headeritem(label, saveinfo, Pdata, usenext, itemtype);
 
                     // Any edit rebuilds ColumnHeaderText from all header rows in display order.

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using sydetro;
-using sydetro.DataModels;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using System.Collections.Generic;

@@ -17,9 +17,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Concurrent;
 
 
-using sydetro.Ethernet;
 using sydetro.Type;
-using sydetro.Wpf.Tool.XPFMessageBox;
 
 #region Windows
 using System.Windows.Controls.Primitives;

@@ -18,8 +18,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Concurrent;
 
 using sydetro;
-using sydetro.Ethernet;
-using sydetro.Wpf.Tool.XPFMessageBox;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 

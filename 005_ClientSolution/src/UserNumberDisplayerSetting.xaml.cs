@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using sydetro;
 using sydetro.Wpf.Tool;
 using LibrarySolution;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DevExpress.Mvvm.Native;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Tool;

@@ -9,8 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using sydetro;
-using Module = sydetro.iasm.Module;
-using Convert = sydetro.iasm.Convert;
 using MessageBoxEx = sydetro.Type.MessageBoxEx;
 
 namespace ClientSolution
@@ -94,19 +92,19 @@ namespace ClientSolution
             DataGridCell.Setters.Add(new Setter(Control.BorderThicknessProperty, new Thickness(0)));
 
             DataGridTemplateColumn dc1 = new DataGridTemplateColumn();
-            dc1.HeaderTemplate = CreateHeader(Module.GetAppResource("__SYS_0574", "순서"));
+            dc1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("__SYS_0574", "순서"));
             dc1.CellTemplate = CreateDefault("Number");
             dc1.Width = new DataGridLength(50, DataGridLengthUnitType.Pixel);
             dc1.CellStyle = DataGridCell;
 
             DataGridTemplateColumn dcConditionText = new DataGridTemplateColumn();
-            dcConditionText.HeaderTemplate = CreateHeader(Module.GetAppResource("__SYS_0843", "조건 목록"));
+            dcConditionText.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("__SYS_0843", "조건 목록"));
             dcConditionText.CellTemplate = CreateDefault("ConditionText");
             dcConditionText.Width = new DataGridLength(1, DataGridLengthUnitType.Star);
             dcConditionText.CellStyle = DataGridCell;
 
             DataGridTemplateColumn dc2 = new DataGridTemplateColumn();
-            dc2.HeaderTemplate = CreateHeader(Module.GetAppResource("__SYS_0844", "설정")); ;
+            dc2.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("__SYS_0844", "설정")); ;
             DataTemplate d2Template = new DataTemplate();
             FrameworkElementFactory d2temp = new FrameworkElementFactory(typeof(Button));
             d2temp.SetValue(ContentControl.ContentProperty, "+");
@@ -275,7 +273,7 @@ namespace ClientSolution
                 // AddItem, so edits in the dialog do not change AddItem.Address itself.
                 temp.AddressInfo = new AddressExtend();
                 temp.AddressInfo.Address = new AddressData();
-                temp.AddressInfo.Address = Convert.CopyHwCommStruct<AddressData>(AddItem.Address);
+                temp.AddressInfo.Address = iasm.Convert.CopyHwCommStruct<AddressData>(AddItem.Address);
                 temp.AddressInfo.NumberDataType = AddItem.NumberDataType;
                 temp.AddressInfo.DeviceCount = AddItem.DeviceCount;
             }
@@ -311,7 +309,7 @@ namespace ClientSolution
         {
             if (txtexConditionList.SelectedItem != null)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     MultiDeviceinfo Info = txtexConditionList.SelectedItem as MultiDeviceinfo;
                     CoreDelete(Info);
@@ -328,7 +326,7 @@ namespace ClientSolution
             {
                 if (txtexConditionList.SelectedItem != null)
                 {
-                    if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         MultiDeviceinfo Info = txtexConditionList.SelectedItem as MultiDeviceinfo;
                         CoreDelete(Info);

@@ -11,7 +11,6 @@ using LibrarySolution;
 using System.ComponentModel;
 using System.Windows.Controls.Primitives;
 
-using LibrarySolution.RIBBONBAR.InputControl;
 using static sydetro.iasm;
 
 namespace ClientSolution

@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Image = System.Windows.Controls.Image;
-using gClass;
 using LibrarySolution;
 using System.Drawing.Imaging;
 using sydetro.Wpf.Tool.UI;

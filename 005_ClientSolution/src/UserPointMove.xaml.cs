@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Xceed.Wpf.Toolkit;
-using static SmartDesignerLibrary.DataTableFunc;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using MainWindow = ClientSolution.MainWindow;
 

@@ -4,9 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using sydetro;
 using sydetro.Type;
-using sydetro.Data.XamlMapping;
 using LibrarySolution;
-using static LibrarySolution.USEFUNCTION;
 using MessageBox = sydetro.Type.MessageBoxEx;
 
 namespace ClientSolution

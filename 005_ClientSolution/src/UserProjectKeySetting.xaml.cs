@@ -9,9 +9,6 @@ using LibrarySolution;
 using PROJECTDEFINE = LibrarySolution.PROJECTDEFINE;
 using sydetro;
 using sydetro.Type;
-using EMSWorks;
-using SmartMicom;
-using LibrarySolution.Operator;
 using static sydetro.iasm;
 
 namespace ClientSolution

@@ -1,4 +1,3 @@
-using Data;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using sydetro;

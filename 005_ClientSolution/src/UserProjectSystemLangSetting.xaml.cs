@@ -11,7 +11,6 @@ using System.Windows.Media;
 using sydetro;
 using DataGrid = System.Windows.Controls.DataGrid;
 using sydetro.Type;
-using sydetro.Wpf.Module;
 using MessageBox = sydetro.Type.MessageBoxEx;
 
 namespace ClientSolution

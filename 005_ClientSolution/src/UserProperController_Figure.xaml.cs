@@ -17,24 +17,16 @@ using System.Reflection;
 using System.Windows.Ink;
 using DevExpress.Xpf.Grid;
 using System.Collections;
-using SmartDesignerLibrary;
-using sydetro.iasm.outil;
 using Microsoft.Win32;
-using WindowsApplicationDebugDraw.Fas;
-using MaterialDesignThemes.Wpf;
 using System.Windows.Shell;
-using sydetro.iasm.uctrl;
-using DevExpress.Xpf.Grid.FlatView;
 using System.Windows.Interop;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Highlighting;
 using System.Drawing.Drawing2D;
-using DevExpress.Xpf.Layout.Native;
 
 using static LibrarySolution.ReferenceFileFunc;
 using static ClientSolution.RefControlSetting;
 using DevExpress.Xpf.Docking;
-using System.Windows.Input.Manipulations;
 
 namespace ClientSolution
 {

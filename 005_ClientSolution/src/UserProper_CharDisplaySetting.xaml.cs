@@ -13,7 +13,6 @@ using MahApps.Metro.Controls;
 using GraphicDrawingPannelLibrary;
 using static sydetro.iasm;
 using DrawData = GraphicDrawingPannelLibrary.ShapeEx;
-using Convert = sydetro.iasm.Convert;
 using InputMode = sydetro.Type.InputMode;
 
 namespace ClientSolution
@@ -177,7 +176,7 @@ namespace ClientSolution
                             if (this.IsVisible)
                             {
                                 info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                             }
                             RefreshVector();
                             if (info_before != null)
@@ -192,7 +191,7 @@ namespace ClientSolution
                             if (this.IsVisible)
                             {
                                 info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                             }
                             RefreshBitmap();
                             if (info_before != null)
@@ -244,7 +243,7 @@ namespace ClientSolution
                     // the panel passed as Before, so listeners receive the true previous state.
                     if (!this.IsLoaded) return;
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info_before.Blink = Before;
                     FireEventPropertyChanged(info_before);
                 };
@@ -452,7 +451,7 @@ namespace ClientSolution
                         if (change != info_Data.StaticText)
                         {
                             CharData data_before = new CharData();
-                            data_before = Convert.CopyHwCommStruct<CharData>(Data);
+                            data_before = iasm.Convert.CopyHwCommStruct<CharData>(Data);
                             info_Data.StaticText = change;
                             FireEventPropertyCharDataChanged(data_before);
                         }
@@ -484,7 +483,7 @@ namespace ClientSolution
                     // The snapshot is taken after the dialog closes but before the keys are
                     // written, so it holds the old selection.
                     CharData data_before = new CharData();
-                    data_before = Convert.CopyHwCommStruct<CharData>(Data);
+                    data_before = iasm.Convert.CopyHwCommStruct<CharData>(Data);
                     Data.Vector.VetorTableIndexKey = currentWindow.CurrentRowIndex;
                     Data.Vector.VectorTableKey = currentWindow.CurrentKey;
 
@@ -530,7 +529,7 @@ namespace ClientSolution
                     if (curIndex != 0)
                     {
                         CharDisplay info_before = new CharDisplay();
-                        info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                        info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                         info.IMEIndex = curIndex;
                         FireEventPropertyChanged(info_before);
                     }
@@ -567,7 +566,7 @@ namespace ClientSolution
                     if (change != info.FontName)
                     {
                         CharDisplay info_before = new CharDisplay();
-                        info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                        info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                         info.FontName = change;
                         FireEventPropertyChanged(info_before);
                     }
@@ -627,7 +626,7 @@ namespace ClientSolution
                 if (change != info.FontSizes)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.FontSizes = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -691,7 +690,7 @@ namespace ClientSolution
                 if (change != info.FontHStretch)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.FontHStretch = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -732,7 +731,7 @@ namespace ClientSolution
                     // text handler. The snapshot is therefore patched with the colour saved at
                     // open.
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info_before.VectorFont.ForeColor = BeforeForeColor;
                     FireEventPropertyChanged(info_before);
                 };
@@ -746,7 +745,7 @@ namespace ClientSolution
                 Vector_ForeColor.Control_ColorPicker.EventClose = (ex) =>
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info_before.VectorFont.ForeColor = BeforeForeColor;
                     FireEventPropertyChanged(info_before);
                 };
@@ -777,7 +776,7 @@ namespace ClientSolution
                 Vector_BackColor.Control_ColorPicker.EventClose = (ex) =>
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info_before.VectorFont.BackColor = BeforeBackColor;
                     FireEventPropertyChanged(info_before);
                 };
@@ -791,7 +790,7 @@ namespace ClientSolution
                 Vector_BackColor.Control_ColorPicker.EventClose = (ex) =>
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info_before.VectorFont.BackColor = BeforeBackColor;
                     FireEventPropertyChanged(info_before);
                 };
@@ -817,7 +816,7 @@ namespace ClientSolution
                 if (change != info.VertialAlign)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.VertialAlign = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -835,7 +834,7 @@ namespace ClientSolution
                 if (change != info.HorizontalAlign)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.HorizontalAlign = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -851,7 +850,7 @@ namespace ClientSolution
                 if (change != info.FontBold)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.FontBold = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -867,7 +866,7 @@ namespace ClientSolution
                 if (change != info.FontItalic)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.FontItalic = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -883,7 +882,7 @@ namespace ClientSolution
                 if (change != info.StrikeThought)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.StrikeThought = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -899,7 +898,7 @@ namespace ClientSolution
                 if (change != info.UnderLine)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.UnderLine = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -928,7 +927,7 @@ namespace ClientSolution
                 if (change != info.Margin[1])
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.Margin[1] = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -945,7 +944,7 @@ namespace ClientSolution
                 if (change != info.Margin[3])
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.Margin[3] = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -962,7 +961,7 @@ namespace ClientSolution
                 if (info.Margin[2] != change)
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.Margin[2] = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -979,7 +978,7 @@ namespace ClientSolution
                 if (change != info.Margin[0])
                 {
                     CharDisplay info_before = new CharDisplay();
-                    info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                    info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                     info.Margin[0] = change;
                     FireEventPropertyChanged(info_before);
                 }
@@ -1148,7 +1147,7 @@ namespace ClientSolution
                         if (change != info_Data.StaticText)
                         {
                             CharData data_before = new CharData();
-                            data_before = Convert.CopyHwCommStruct<CharData>(Data);
+                            data_before = iasm.Convert.CopyHwCommStruct<CharData>(Data);
                             info_Data.StaticText = change;
                             FireEventPropertyCharDataChanged(data_before);
                         }
@@ -1179,7 +1178,7 @@ namespace ClientSolution
                     CharData data_before = new CharData();
                     // The snapshot precedes the key writes, so it holds the previous table
                     // selection.
-                    data_before = Convert.CopyHwCommStruct<CharData>(Data);
+                    data_before = iasm.Convert.CopyHwCommStruct<CharData>(Data);
                     Data.Bitmap.BitmapTableKey = currentWindow.CurrentKey;
                     Data.Bitmap.BitmapTableIndexKey = currentWindow.CurrentRowIndex;
 
@@ -1235,7 +1234,7 @@ namespace ClientSolution
                             if (change != info.FontName)
                             {
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.FontName = change;
                                 info.FontLang = LInfo.Lang;
                                 // For LangCode 12, the IME is turned off on the static text box.
@@ -1406,7 +1405,7 @@ namespace ClientSolution
                                 if (!this.IsLoaded) return;
                                 
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.SizeX = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -1440,7 +1439,7 @@ namespace ClientSolution
                                 if (!this.IsLoaded) return;
                                 
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.SizeY = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -1475,7 +1474,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 // Fixed-dot and high-quality exclude each other. Turning fixed-dot
                                 // on picks the fixed file name and locks both size boxes.
                                 info.UseFixDotFont = change;
@@ -1513,7 +1512,7 @@ namespace ClientSolution
                                 if (!this.IsLoaded) return;
                                 
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 // Turning high-quality on takes its file name from
                                 // HighQualityFontCheck and locks fixed-dot and the sizes.
                                 info.HighQualityFont = change;
@@ -1605,7 +1604,7 @@ namespace ClientSolution
                                         if (change != info.FontName)
                                         {
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.FontName = change;
                                             info.FontLang = LInfo.Lang;
                                             if (LInfo.LangCode == 12)
@@ -1766,7 +1765,7 @@ namespace ClientSolution
                                             if (!this.IsLoaded) return;
                                             
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.SizeX = change;
                                             FireEventPropertyChanged(info_before);
                                         }
@@ -1799,7 +1798,7 @@ namespace ClientSolution
                                             if (!this.IsLoaded) return;
                                             
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.SizeY = change;
                                             FireEventPropertyChanged(info_before);
                                         }
@@ -1835,7 +1834,7 @@ namespace ClientSolution
                                         {
                                             if (!this.IsLoaded) return;
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.UseFixDotFont = change;
 
                                             if (info.UseFixDotFont)
@@ -1872,7 +1871,7 @@ namespace ClientSolution
                                             if (!this.IsLoaded) return;
                                             
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.HighQualityFont = change;
                                             if (info.HighQualityFont)
                                             {
@@ -1956,7 +1955,7 @@ namespace ClientSolution
                                             if (!this.IsLoaded) return;
                                           
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.SizeX = change;
                                             FireEventPropertyChanged(info_before);
                                         }
@@ -1971,7 +1970,7 @@ namespace ClientSolution
                                             if (!this.IsLoaded) return;
                                             
                                             CharDisplay info_before = new CharDisplay();
-                                            info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                            info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                             info.SizeY = change;
                                             FireEventPropertyChanged(info_before);
                                         }
@@ -1996,7 +1995,7 @@ namespace ClientSolution
                             Bitmap_ForeColor.Control_ColorPicker.EventClose = (ex) =>
                             {
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 // The new colour is already in info through the text handler. The
                                 // snapshot is patched so the report shows the colour from before
                                 // the picker opened.
@@ -2013,7 +2012,7 @@ namespace ClientSolution
                             Bitmap_ForeColor.Control_ColorPicker.EventClose = (ex) =>
                             {
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info_before.BitmapFont.ForeColor = BeforeForeColor;
                                 FireEventPropertyChanged(info_before);
                             };
@@ -2041,7 +2040,7 @@ namespace ClientSolution
                             Bitmap_BackColor.Control_ColorPicker.EventClose = (ex) =>
                             {
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info_before.BitmapFont.BackColor = BeforeBackColor;
                                 FireEventPropertyChanged(info_before);
                             };
@@ -2055,7 +2054,7 @@ namespace ClientSolution
                             Bitmap_BackColor.Control_ColorPicker.EventClose = (ex) =>
                             {
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info_before.BitmapFont.BackColor = BeforeBackColor;
                                 FireEventPropertyChanged(info_before);
                             };
@@ -2079,7 +2078,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.VerticalAlign = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -2095,7 +2094,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.HorisontalAlign = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -2121,7 +2120,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.Margin[1] = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -2138,7 +2137,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.Margin[3] = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -2155,7 +2154,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.Margin[2] = change;
                                 FireEventPropertyChanged(info_before);
                             }
@@ -2172,7 +2171,7 @@ namespace ClientSolution
                             {
                                 if (!this.IsLoaded) return;
                                 CharDisplay info_before = new CharDisplay();
-                                info_before = Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
+                                info_before = iasm.Convert.CopyHwCommStruct<CharDisplay>(DataDisplay);
                                 info.Margin[0] = change;
                                 FireEventPropertyChanged(info_before);
                             }

@@ -1,6 +1,5 @@
 using GraphicDrawingPannelLibrary;
 using sydetro;
-using sydetro.Ex;
 using sydetro.Type;
 using sydetro.Wpf;
 using LibrarySolution;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using DevExpress.Xpf.Grid.LookUp;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
@@ -13,6 +12,7 @@ using sydetro.Wpf.Graph;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 using Microsoft.Win32;
+using InputMode = sydetro.Type.InputMode;
 
 namespace ClientSolution
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using sydetro.Iprotocol;
 using sydetro.Type;
 using LibrarySolution;
 using MessageBox = sydetro.Type.MessageBoxEx;

@@ -19,6 +19,7 @@ using sydetro.Wpf;
 using sydetro.Wpf.Tool.UI;
 
 using LibrarySolution;
+using InputMode = sydetro.Type.InputMode;
 
 namespace ClientSolution
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using LibrarySolution;
 using sydetro.Wpf;
 using sydetro;
-using iasm = sydetro.Wpf.Signal;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using DevExpress.Xpf.Editors;

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Communication;
-using sydetro.Iprotocol;
 using sydetro.Type;
 using LibrarySolution;
 using sydetro;

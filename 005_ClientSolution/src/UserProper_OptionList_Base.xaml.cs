@@ -2,17 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro;
-using sydetro.iasm.SystemService;
-using sydetro.WPF.iasmEnv;
 using System.ComponentModel;
 using LibrarySolution;
-using Library.Geometries;
 using GraphicDrawingPannelLibrary;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
-using Convert = sydetro.iasm.Convert;
-using iasm.Base;
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Tool.UI;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
@@ -62,10 +56,10 @@ namespace ClientSolution
                     GraphicOptionList Before = new GraphicOptionList();
                     // Before is taken ahead of the assignment and After behind it, so the pair
                     // spans exactly this edit.
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.ObjectName = ex.Text;
                     GraphicOptionList After = new GraphicOptionList();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };
@@ -78,10 +72,10 @@ namespace ClientSolution
                 {
                     if (!this.IsLoaded) return;
                     GraphicOptionList Before = new GraphicOptionList();
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.Description = ex.Text;
                     GraphicOptionList After = new GraphicOptionList();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };

@@ -2,17 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro;
-using sydetro.iasm.SystemService;
-using sydetro.WPF.iasmEnv;
 using System.ComponentModel;
 using LibrarySolution;
-using Library.Geometries;
 using GraphicDrawingPannelLibrary;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
-using Convert = sydetro.iasm.Convert;
-using iasm.Base;
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Tool.UI;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
@@ -61,10 +55,10 @@ namespace ClientSolution
                     GraphicPanelCircle Before = new GraphicPanelCircle();
                     // The Before snapshot must come before the name is set, and After after it,
                     // for undo to restore the prior name.
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.ObjectName = ex.Text;
                     GraphicPanelCircle After = new GraphicPanelCircle();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };
@@ -77,10 +71,10 @@ namespace ClientSolution
                 {
                     if (!this.IsLoaded) return;
                     GraphicPanelCircle Before = new GraphicPanelCircle();
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.Description = ex.Text;
                     GraphicPanelCircle After = new GraphicPanelCircle();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };

@@ -2,17 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro;
-using sydetro.iasm.SystemService;
-using sydetro.WPF.iasmEnv;
 using System.ComponentModel;
 using LibrarySolution;
-using Library.Geometries;
 using GraphicDrawingPannelLibrary;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
-using Convert = sydetro.iasm.Convert;
-using iasm.Base;
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Tool.UI;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
@@ -61,10 +55,10 @@ namespace ClientSolution
                     GraphicPanelRect Before = new GraphicPanelRect();
                     // Order matters: the snapshot before the assignment and the one after it
                     // bracket the edit that undo reverses.
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.ObjectName = ex.Text;
                     GraphicPanelRect After = new GraphicPanelRect();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };
@@ -77,10 +71,10 @@ namespace ClientSolution
                 {
                     if (!this.IsLoaded) return;
                     GraphicPanelRect Before = new GraphicPanelRect();
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.Description = ex.Text;
                     GraphicPanelRect After = new GraphicPanelRect();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };

@@ -2,17 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro;
-using sydetro.iasm.SystemService;
-using sydetro.WPF.iasmEnv;
 using System.ComponentModel;
 using LibrarySolution;
-using Library.Geometries;
 using GraphicDrawingPannelLibrary;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
-using Convert = sydetro.iasm.Convert;
-using iasm.Base;
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Tool.UI;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
@@ -60,10 +54,10 @@ namespace ClientSolution
                     GraphicPie Before = new GraphicPie();
                     // Before must be taken prior to the assignment and After following it, so undo
                     // returns the previous name.
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.ObjectName = ex.Text;
                     GraphicPie After = new GraphicPie();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };
@@ -76,10 +70,10 @@ namespace ClientSolution
                 {
                     if (!this.IsLoaded) return;
                     GraphicPie Before = new GraphicPie();
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.Description = ex.Text;
                     GraphicPie After = new GraphicPie();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };

@@ -2,17 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro;
-using sydetro.iasm.SystemService;
-using sydetro.WPF.iasmEnv;
 using System.ComponentModel;
 using LibrarySolution;
-using Library.Geometries;
 using GraphicDrawingPannelLibrary;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
-using Convert = sydetro.iasm.Convert;
-using iasm.Base;
-using sydetro.Wpf.Controls;
 using sydetro.Wpf.Tool.UI;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
@@ -60,10 +54,10 @@ namespace ClientSolution
                    GraphicRealTrend Before = new GraphicRealTrend();
                     // Before is captured before the assignment and After after it, so the undo
                     // pair covers just this edit.
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.ObjectName = ex.Text;
                     GraphicRealTrend After = new GraphicRealTrend();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };
@@ -76,10 +70,10 @@ namespace ClientSolution
                 {
                     if (!this.IsLoaded) return;
                     GraphicRealTrend Before = new GraphicRealTrend();
-                    Before = Convert.CopyHwCommStruct(Data);
+                    Before = iasm.Convert.CopyHwCommStruct(Data);
                     Data.GraphicLayer.Description = ex.Text;
                     GraphicRealTrend After = new GraphicRealTrend();
-                    After = Convert.CopyHwCommStruct(Data);
+                    After = iasm.Convert.CopyHwCommStruct(Data);
                     UndoListManage(Before, After);
                 };
             };

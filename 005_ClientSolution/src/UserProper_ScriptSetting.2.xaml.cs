@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Highlighting;
 using DevExpress.Xpf.NavBar;
-using DevExpress.Mvvm.Native;
 using System.Windows.Threading;
 
 namespace ClientSolution

@@ -3,7 +3,6 @@ using LibrarySolution;
 using MahApps.Metro.Controls;
 using System;
 using System.Collections.Generic;
-using LibrarySolution.PropertyForms;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;

@@ -18,9 +18,6 @@ using Path = System.Windows.Shapes.Path;
 using System.Windows.Media.Effects;
 using Polygon = System.Windows.Shapes.Polygon;
 
-using RibbonButton = DevExpress.Xpf.Ribbon.RibbonButton;
-using Module = sydetro.iasm.Module;
-using Convert = sydetro.iasm.Convert;
 
 namespace ClientSolution
 {
@@ -29,7 +26,7 @@ namespace ClientSolution
 
         void GraphicNumberInput_INTERLOCK(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberInput DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0602", "인터락"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0602", "인터락"));
             // TabControl receives the reference entry for this tab along with the group box,
             // before the expand handler is attached.
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_INTERLOCK), GroupBoxControl);
@@ -75,7 +72,7 @@ namespace ClientSolution
                             // the value the control reports as its prior state, so the undo entry
                             // differs from After only in the part this panel edits. The copy keeps
                             // the recorded states from sharing the live object.
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             Before_Draw_Data.Common = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
@@ -83,7 +80,7 @@ namespace ClientSolution
                             // edit already applied; the control must have written the change into
                             // DrawData.Common before raising EventPropertyChanged, or Before and
                             // After would record the same state.
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             // UndoListManage receives the whole object on both sides rather than
                             // just Common, so one undo step restores every property of the number
@@ -107,7 +104,7 @@ namespace ClientSolution
 
         void GraphicNumberInput_OFFSET(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberInput DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0603", "옵셋"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0603", "옵셋"));
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_OFFSET), GroupBoxControl);
 
             bool isFirstLoad = true;
@@ -131,11 +128,11 @@ namespace ClientSolution
                         ucControl.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicNumberInput Before_Draw_Data = new GraphicNumberInput();
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             Before_Draw_Data.Common = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             UndoListManage(Before_Draw_Data, After_Draw_Data);
                         };
@@ -150,7 +147,7 @@ namespace ClientSolution
 
         void GraphicNumberInput_Script(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberInput DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트"));
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_SCRIPT), GroupBoxControl);
 
             bool isFirstLoad = true;
@@ -170,11 +167,11 @@ namespace ClientSolution
                         ucControl.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicNumberInput Before_Draw_Data = new GraphicNumberInput();
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             Before_Draw_Data.Common = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             UndoListManage(Before_Draw_Data, After_Draw_Data);
                         };
@@ -194,7 +191,7 @@ namespace ClientSolution
             // relies on that list being non-empty and matching the list handed to Load.
             if (DrawData.StateConditions.Count == 0) return;
 
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0605", "조건별표시"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0605", "조건별표시"));
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_CONDITIONDISPLAY), GroupBoxControl);
 
             bool isFirstLoad = true;
@@ -216,14 +213,14 @@ namespace ClientSolution
                         ucControl.EventPropertyChanged = (GraphicNumberDisplayConditions Before, int Index) =>
                         {
                             GraphicNumberInput Before_Draw_Data = new GraphicNumberInput();
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             // Only the one condition at Index is replaced with its prior value;
                             // the other conditions in Before keep their current state, so undoing
                             // this step reverts just that single condition.
                             Before_Draw_Data.StateConditions[Index] = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             UndoListManage(Before_Draw_Data, After_Draw_Data);
                         };
@@ -238,7 +235,7 @@ namespace ClientSolution
 
         void GraphicNumberInput_KEYPAD(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberInput DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0606", "키윈도우"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0606", "키윈도우"));
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_KEYPAD), GroupBoxControl);
 
             bool isFirstLoad = true;
@@ -261,13 +258,13 @@ namespace ClientSolution
                         ucControl.EventPropertyChanged = (KeypadSetting Before) =>
                         {
                             GraphicNumberInput Before_Draw_Data = new GraphicNumberInput();
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             // The keypad panel records its prior state through Keypad, not Common,
                             // so its undo step restores only the key window settings.
                             Before_Draw_Data.Keypad = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             UndoListManage(Before_Draw_Data, After_Draw_Data);
                         };
@@ -282,7 +279,7 @@ namespace ClientSolution
 
         void GraphicNumberInput_COMMOMEFFECT(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberInput DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0604", "공통효과"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0604", "공통효과"));
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_TAB_COMMOMEFFECT), GroupBoxControl);
 
             bool isFirstLoad = true;
@@ -304,7 +301,7 @@ namespace ClientSolution
                         ucControl.EventPropertyChanged = (CommonEffect Before) =>
                         {
                             GraphicNumberInput Before_Draw_Data = new GraphicNumberInput();
-                            Before_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            Before_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
                             // Only the effects held under GraphicLayer are swapped, so the copy
                             // made by CopyHwCommStruct has to reach into GraphicLayer; if it
                             // copied only the top level, this assignment would also change the
@@ -312,7 +309,7 @@ namespace ClientSolution
                             Before_Draw_Data.GraphicLayer.FigureEffects = Before;
 
                             GraphicNumberInput After_Draw_Data = new GraphicNumberInput();
-                            After_Draw_Data = Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
+                            After_Draw_Data = iasm.Convert.CopyHwCommStruct<GraphicNumberInput>(DrawData);
 
                             UndoListManage(Before_Draw_Data, After_Draw_Data);
                         };
@@ -327,7 +324,7 @@ namespace ClientSolution
 
         void GraphicNumberDisplay_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicNumberDisplay DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본"));
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERDISPLAY_TAB_BASE), GroupBoxControl);
 

@@ -2,13 +2,11 @@ using DevExpress.Xpf.Core;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using LibrarySolution;
-using SmartDesignerLibrary.velrania.LuaScript;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Convert = sydetro.velrania.Convert;
 
 namespace ClientSolution
 {
@@ -65,14 +63,14 @@ namespace ClientSolution
                             // block is then put back to the Before value the editor passes in.
                             // This gives the state to restore on undo without touching the rest of
                             // the switch.
-                            Back = Convert.CopyHwCommStruct<GraphicWordSwitch>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicWordSwitch>(DrawData);
                             Back.GraphicLayer.FigureEffects = Before;
 
                             GraphicWordSwitch Forword = new GraphicWordSwitch();
                             // Forword is taken from the same DrawData after the edit, so it holds
                             // the new effect settings. Undo then moves between the pair Back and
                             // Forword.
-                            Forword = Convert.CopyHwCommStruct<GraphicWordSwitch>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicWordSwitch>(DrawData);
                             // One undo entry is recorded for every change event the effect editor
                             // raises.
                             UndoListManage(Back, Forword);
@@ -171,13 +169,13 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (FillSetting Before, int Index) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Index is the position of the changed entry in Background. Only that
                             // entry goes back to Before, and the other fill entries keep their
                             // current values.
                             Back.GraphicLayer.Background[Index] = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Fill and line edits each push their own undo entry, so undoing a
                             // line change does not undo a fill change.
                             UndoListManage(Back, Forword);
@@ -186,13 +184,13 @@ namespace ClientSolution
                         UserPropertLine.EventPropertyChanged = (LineSetting Before, int Index) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Index here points into OutLine, not Background. Each handler must
                             // write to its own list, or undo would restore the wrong part.
                             Back.GraphicLayer.OutLine[Index] = Before;
 
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -244,12 +242,12 @@ namespace ClientSolution
                         UserProperCharSetting.EventPropertyChanged = (CharSetting Before, int Index) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Index is the position in GraphicLayer.Char. Only that text entry
                             // goes back to Before for the undo state.
                             Back.GraphicLayer.Char[Index] = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -312,13 +310,13 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Security edits replace the entire Common block with Before.
                             // Interlock, offset and script panels share this block, so one undo
                             // step here brings back every Common value as it was before this edit.
                             Back.Common = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -375,12 +373,12 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Interlock edits also restore the whole Common block, the same rule
                             // as the security panel.
                             Back.Common = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -427,12 +425,12 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Offset undo restores the whole Common block like the other Common
                             // panels.
                             Back.Common = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -483,11 +481,11 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (CommonSetting Before) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Script edits restore the whole Common block on undo.
                             Back.Common = Before;
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -535,13 +533,13 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (CommonEffect Before) =>
                         {
                             GraphicScreenChangeSw Back = new GraphicScreenChangeSw();
-                            Back = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             // Only FigureEffects is put back to Before. Shape, text and Common
                             // stay as they are now.
                             Back.GraphicLayer.FigureEffects = Before;
 
                             GraphicScreenChangeSw Forword = new GraphicScreenChangeSw();
-                            Forword = Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicScreenChangeSw>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
@@ -635,25 +633,25 @@ namespace ClientSolution
                         UserProper.EventPropertyChanged = (FillSetting Before, int Index) =>
                         {
                             GraphicSpecial Back = new GraphicSpecial();
-                            Back = Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
                             // Index is the position in Background. Only that fill entry goes back
                             // to Before.
                             Back.GraphicLayer.Background[Index] = Before;
                             GraphicSpecial Forword = new GraphicSpecial();
-                            Forword = Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
                             UndoListManage(Back, Forword);
                         };
 
                         UserPropertLine.EventPropertyChanged = (LineSetting Before, int Index) =>
                         {
                             GraphicSpecial Back = new GraphicSpecial();
-                            Back = Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
+                            Back = iasm.Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
                             // Index is the position in OutLine. Only that line entry goes back to
                             // Before.
                             Back.GraphicLayer.OutLine[Index] = Before;
 
                             GraphicSpecial Forword = new GraphicSpecial();
-                            Forword = Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
+                            Forword = iasm.Convert.CopyHwCommStruct<GraphicSpecial>(DrawData);
                             // Each line edit pushes its own undo entry, apart from fill edits.
                             UndoListManage(Back, Forword);
                         };

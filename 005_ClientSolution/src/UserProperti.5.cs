@@ -1,4 +1,3 @@
-using ClientSolution.MachineProperties;
 using sydetro;
 using LibrarySolution;
 using System;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using static ClientSolution.MachineProperties.SubUserProperties;
 
 namespace ClientSolution
 {

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Ribbon;
 using sydetro;
-using sydetro.Forms;
 using sydetro.Type;
 using LibrarySolution;
 using System;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using static sydetro.iasm;
-using Convert = sydetro.iasm.Convert;
 
 namespace ClientSolution
 {
@@ -108,14 +106,14 @@ namespace ClientSolution
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
                             // CopyHwCommStruct is called twice, once per snapshot, so changing the
                             // before copy cannot alter the after copy.
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             // The handler runs after DrawData already holds the edit, so only the
                             // edited slot is put back to Before to rebuild the state before the
                             // edit.
                             storebefore.GraphicLayer.Background[Index] = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             // The before snapshot differs from the after snapshot only at
                             // Background[Index], so an undo restores just that fill entry.
                             UndoListManage(storebefore, storeafter);
@@ -124,13 +122,13 @@ namespace ClientSolution
                         LinePropertiControl.EventPropertyChanged = (Before, Index) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             // Index addresses OutLine here, not Background, so the frame and fill
                             // handlers must each restore their own array.
                             storebefore.GraphicLayer.OutLine[Index] = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
                         // Cleared only after every control is built and its handler attached, so
@@ -200,13 +198,13 @@ namespace ClientSolution
                         CharsettingControl.EventPropertyChanged = (Before, Index) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             // Same pattern as the fill handler: DrawData already holds the new
                             // text settings, so only Char[Index] is set back to Before.
                             storebefore.GraphicLayer.Char[Index] = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
                         isFirstCharDataLoad = false;
@@ -264,13 +262,13 @@ namespace ClientSolution
                         CommonSettingControl.EventPropertyChanged = (Before) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             // Before replaces the whole Common block, not one indexed entry, so
                             // the undo step holds every common setting as it was before the edit.
                             storebefore.Common = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
 
@@ -318,11 +316,11 @@ namespace ClientSolution
                         CommonSettingControl.EventPropertyChanged = (Before) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             storebefore.Common = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
 
@@ -361,11 +359,11 @@ namespace ClientSolution
                         CommonSettingControl.EventPropertyChanged = (Before) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             storebefore.Common = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
 
@@ -414,11 +412,11 @@ namespace ClientSolution
                         ScriptettingControl.EventPropertyChanged = (Before) =>
                         {
                             GraphicNumberDisplay storebefore = new GraphicNumberDisplay();
-                            storebefore = Convert.CopyHwCommStruct(DrawData);
+                            storebefore = iasm.Convert.CopyHwCommStruct(DrawData);
                             storebefore.Common = Before;
 
                             GraphicNumberDisplay storeafter = new GraphicNumberDisplay();
-                            storeafter = Convert.CopyHwCommStruct(DrawData);
+                            storeafter = iasm.Convert.CopyHwCommStruct(DrawData);
                             UndoListManage(storebefore, storeafter);
                         };
 

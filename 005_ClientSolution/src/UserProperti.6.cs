@@ -7,9 +7,7 @@ using System.Windows;
 using System.Windows.Automation.Text;
 using System.Windows.Controls;
 
-using SmartDesignerLibrary;
 using System.Xml.Serialization;
-using LibrarySolution.UserControls;
 using static sydetro.iasm;
 
 namespace ClientSolution

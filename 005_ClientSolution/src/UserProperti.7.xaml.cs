@@ -11,7 +11,6 @@ namespace ClientSolution
 	using System.Windows.Controls;
 	using System.Windows.Documents;
 	using System.Windows.Markup;
-	using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 	using LibrarySolution;
 	using System.Resources;
 	using System.Runtime.Remoting.Messaging;
@@ -21,9 +20,7 @@ namespace ClientSolution
 	using System.Windows.Media.Effects;
 	using GraphicDrawingPannelLibrary;
 	using sydetro;
-	using sydetro.common;
 	using Color = System.Windows.Media.Color;
-	using Module = sydetro.iasm.Module;
 	using Point = System.Drawing.Point;
 	using Size = System.Drawing.Size;
 	using Application = System.Windows.Forms.Application;
@@ -39,7 +36,7 @@ namespace ClientSolution
 
 		private void GraphicPanelRect_Script(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelRect DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
 			// The reference info for this script tab is applied to the group box before the box is
 			// expanded or added to the panel.
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELRECT_TAB_SCRIPT), GroupBoxControl);
@@ -105,7 +102,7 @@ namespace ClientSolution
 
 		private void GraphicPanelRect_COMMOMEFFECT(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelRect DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELRECT_TAB_COMMOMEFFECT), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -153,7 +150,7 @@ namespace ClientSolution
 
 		private void GraphicPie_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl1 = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
+			PropertiGroupBox GroupBoxControl1 = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_BASE), GroupBoxControl1);
  
 			bool isFirstLoad = true;
@@ -175,7 +172,7 @@ namespace ClientSolution
 
 		private void GraphicPie_SECURITY(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_SECURITY), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -231,7 +228,7 @@ namespace ClientSolution
 
 		private void GraphicPie_INTERLOCK(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_INTERLOCK), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -276,7 +273,7 @@ namespace ClientSolution
 
 		private void GraphicPie_OFFSET(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0603", "옵셋", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0603", "옵셋", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_OFFSET), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -318,7 +315,7 @@ namespace ClientSolution
 
 		private void GraphicPie_Script(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_SCRIPT), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -366,7 +363,7 @@ namespace ClientSolution
 
 		private void GraphicPie_COMMOMEFFECT(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPie DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0604", "공통효과", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPIE_TAB_COMMOMEFFECT), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -409,7 +406,7 @@ namespace ClientSolution
 
 		private void GraphicPanelCircle_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelCircle DrawData)
 		{
-			PropertiGroupBox GroupBoxControl1 = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
+			PropertiGroupBox GroupBoxControl1 = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELCIRCLE_TAB_BASE), GroupBoxControl1);
 
 			bool isFirstLoad = true;
@@ -430,7 +427,7 @@ namespace ClientSolution
 
 		private void GraphicPanelCircle_SECURITY(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelCircle DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0601", "보안", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELCIRCLE_TAB_SECURITY), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -479,7 +476,7 @@ namespace ClientSolution
 
 		private void GraphicPanelCircle_INTERLOCK(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelCircle DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0602", "인터락", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELCIRCLE_TAB_INTERLOCK), GroupBoxControl);
 
 			bool isFirstLoad = true;
@@ -521,7 +518,7 @@ namespace ClientSolution
 
 		private void GraphicPanelCircle_OFFSET(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicPanelCircle DrawData)
 		{
-			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0603", "옵셋", "", "", ""));
+			PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0603", "옵셋", "", "", ""));
 			TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICPANELCIRCLE_TAB_OFFSET), GroupBoxControl);
 
 			bool isFirstLoad = true;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using LibrarySolution;
 using sydetro;
-using Convert = sydetro.iasm.Convert;
-using Module = sydetro.iasm.Module;
 
 namespace ClientSolution
 {
@@ -17,7 +15,7 @@ namespace ClientSolution
         {
             // The group box is created empty. Its editor is built the first time the box is
             // expanded, so a property panel that is never opened costs nothing beyond this header.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
 
             // This applies the reference-file entry for the alarm-log script tab to the group box.
             // It happens before the expand handler exists, so it acts on the empty box.
@@ -63,14 +61,14 @@ namespace ClientSolution
                             // The "before" state is a copy of the current object with only Common
                             // swapped back to the old value. This works only because DrawData
                             // already holds the new value when the event fires.
-                            DTBeforeData = (GraphicLogAlarm)Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
+                            DTBeforeData = (GraphicLogAlarm)iasm.Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
                             DTBeforeData.Common = Before;
 
                             GraphicLogAlarm DTAfterData = new GraphicLogAlarm();
                             // The "after" state is a copy of DrawData as it now stands. The
                             // before/after pair needs these to be snapshots that are independent
                             // of DrawData, which later edits keep changing.
-                            DTAfterData = (GraphicLogAlarm)Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
+                            DTAfterData = (GraphicLogAlarm)iasm.Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -89,7 +87,7 @@ namespace ClientSolution
         private void GraphicsLogAlarm_COMMOMEFFECT(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicLogAlarm DrawData)
         {
             // Unlike the other groups, this one is built with only the style and the title.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0604", "공통효과"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0604", "공통효과"));
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICLOGALARM_TAB_COMMOMEFFECT), GroupBoxControl);
 
@@ -117,13 +115,13 @@ namespace ClientSolution
                         CommEffSet.EventPropertyChanged = new System.Action<CommonEffect>(delegate (CommonEffect Before)
                         {
                             GraphicLogAlarm DTBeforeData = new GraphicLogAlarm();
-                            DTBeforeData = (GraphicLogAlarm)Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
+                            DTBeforeData = (GraphicLogAlarm)iasm.Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
                             // Only FigureEffects is restored in the "before" copy. Every other
                             // member comes from DrawData's current state.
                             DTBeforeData.GraphicLayer.FigureEffects = Before;
 
                             GraphicLogAlarm DTAfterData = new GraphicLogAlarm();
-                            DTAfterData = (GraphicLogAlarm)Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
+                            DTAfterData = (GraphicLogAlarm)iasm.Convert.CopyHwCommStruct<GraphicLogAlarm>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -141,7 +139,7 @@ namespace ClientSolution
         ///</summary>
         private void GraphicMultimedia_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicMultimedia DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICMULTIMEDIA_TAB_BASE), GroupBoxControl);
 
@@ -169,7 +167,7 @@ namespace ClientSolution
 
         private void GraphicMultimedia_SECURITY(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicMultimedia DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0601", "보안"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0601", "보안"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICMULTIMEDIA_TAB_SECURITY), GroupBoxControl);
 
@@ -214,13 +212,13 @@ namespace ClientSolution
                         Security.EventPropertyChanged = new Action<CommonSetting>(delegate (CommonSetting Before)
                         {
                             GraphicMultimedia DTBeforeData = new GraphicMultimedia();
-                            DTBeforeData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTBeforeData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
                             // As in the other groups, only Common is rolled back in the "before"
                             // copy.
                             DTBeforeData.Common = Before;
 
                             GraphicMultimedia DTAfterData = new GraphicMultimedia();
-                            DTAfterData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTAfterData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -235,7 +233,7 @@ namespace ClientSolution
 
         private void GraphicMultimedia_INTERLOCK(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicMultimedia DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0602", "인터락"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0602", "인터락"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICMULTIMEDIA_TAB_INTERLOCK), GroupBoxControl);
 
@@ -273,11 +271,11 @@ namespace ClientSolution
                             // The "before" copy is the current object with Common replaced by the
                             // editor's pre-change value.
                             GraphicMultimedia DTBeforeData = new GraphicMultimedia();
-                            DTBeforeData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTBeforeData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
                             DTBeforeData.Common = Before;
 
                             GraphicMultimedia DTAfterData = new GraphicMultimedia();
-                            DTAfterData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTAfterData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -294,7 +292,7 @@ namespace ClientSolution
         {
             // The multimedia script group repeats the alarm-log script group and uses the
             // multimedia reference keys.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICMULTIMEDIA_TAB_SCRIPT), GroupBoxControl);
 
@@ -324,11 +322,11 @@ namespace ClientSolution
                         DTB_ScriptSetting.EventPropertyChanged = new Action<CommonSetting>(delegate (CommonSetting Before)
                         {
                             GraphicMultimedia DTBeforeData = new GraphicMultimedia();
-                            DTBeforeData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTBeforeData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
                             DTBeforeData.Common = Before;
 
                             GraphicMultimedia DTAfterData = new GraphicMultimedia();
-                            DTAfterData = (GraphicMultimedia)Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
+                            DTAfterData = (GraphicMultimedia)iasm.Convert.CopyHwCommStruct<GraphicMultimedia>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -347,7 +345,7 @@ namespace ClientSolution
         private void GraphicTableList_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicTableList DrawData)
         {
             // This group is built lazily on the first expand, like the other groups in this panel.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELIST_TAB_BASE), GroupBoxControl);
 
@@ -374,7 +372,7 @@ namespace ClientSolution
         }
         private void GraphicTableList_SECURITY(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicTableList DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0601", "보안"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0601", "보안"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELIST_TAB_SECURITY), GroupBoxControl);
 
@@ -417,13 +415,13 @@ namespace ClientSolution
                         Security.EventPropertyChanged = new Action<CommonSetting>(delegate (CommonSetting Before)
                         {
                             GraphicTableList DTBeforeData = new GraphicTableList();
-                            DTBeforeData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTBeforeData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
                             // Only Common is rolled back in the "before" copy. The "after" copy is
                             // the current object.
                             DTBeforeData.Common = Before;
 
                             GraphicTableList DTAfterData = new GraphicTableList();
-                            DTAfterData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTAfterData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -438,7 +436,7 @@ namespace ClientSolution
 
         private void GraphicTableList_INTERLOCK(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicTableList DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0602", "인터락"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0602", "인터락"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELIST_TAB_INTERLOCK), GroupBoxControl);
 
@@ -470,12 +468,12 @@ namespace ClientSolution
                         InterLock.EventPropertyChanged = new Action<CommonSetting>(delegate (CommonSetting Before)
                         {
                             GraphicTableList DTBeforeData = new GraphicTableList();
-                            DTBeforeData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTBeforeData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
                             // The "before" copy takes Common from the editor's pre-change value.
                             DTBeforeData.Common = Before;
 
                             GraphicTableList DTAfterData = new GraphicTableList();
-                            DTAfterData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTAfterData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -490,7 +488,7 @@ namespace ClientSolution
 
         private void GraphicTableList_Script(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicTableList DrawData)
         {
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELIST_TAB_SCRIPT), GroupBoxControl);
 
@@ -520,11 +518,11 @@ namespace ClientSolution
                         DTB_ScriptSetting.EventPropertyChanged = new Action<CommonSetting>(delegate (CommonSetting Before)
                         {
                             GraphicTableList DTBeforeData = new GraphicTableList();
-                            DTBeforeData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTBeforeData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
                             DTBeforeData.Common = Before;
 
                             GraphicTableList DTAfterData = new GraphicTableList();
-                            DTAfterData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTAfterData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -541,7 +539,7 @@ namespace ClientSolution
         {
             // This is built like the alarm-log common-effect group, with only the style and the
             // title.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0604", "공통효과"));
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0604", "공통효과"));
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELIST_TAB_COMMOMEFFECT), GroupBoxControl);
 
@@ -563,12 +561,12 @@ namespace ClientSolution
                         CommEffSet.EventPropertyChanged = new System.Action<CommonEffect>(delegate (CommonEffect Before)
                         {
                             GraphicTableList DTBeforeData = new GraphicTableList();
-                            DTBeforeData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTBeforeData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
                             // Only FigureEffects is rolled back in the "before" copy.
                             DTBeforeData.GraphicLayer.FigureEffects = Before;
 
                             GraphicTableList DTAfterData = new GraphicTableList();
-                            DTAfterData = (GraphicTableList)Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
+                            DTAfterData = (GraphicTableList)iasm.Convert.CopyHwCommStruct<GraphicTableList>(DrawData);
 
                             UndoListManage(DTBeforeData, DTAfterData);
                         });
@@ -587,7 +585,7 @@ namespace ClientSolution
         private void GraphicTableListEditor_Base(SortedList<string, ReferenceStruct> DrawDataRefs, GraphicTableListEditor DrawData)
         {
             // The table-list-editor base group is created empty and filled on its first expand.
-            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, Module.GetAppResource("__SYS_0038", "기본"), null, false);
+            PropertiGroupBox GroupBoxControl = new PropertiGroupBox(ToggleStyle, iasm.Module.GetAppResource("__SYS_0038", "기본"), null, false);
 
             TabControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICTABLELISTEDITOR_TAB_BASE), GroupBoxControl);
 

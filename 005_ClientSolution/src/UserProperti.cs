@@ -1,13 +1,10 @@
-using ClientSolution.ParsingFunction;
 using sydetro;
-using sydetro.MCIF;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Lifetime;
 using System.Windows;
 using System.Windows.Controls;
-using static ClientSolution.UserPropertiSetUserControl;
 
 namespace ClientSolution
 {

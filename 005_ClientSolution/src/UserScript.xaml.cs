@@ -26,7 +26,6 @@ namespace ClientSolution
     using MessageBoxImage = System.Windows.MessageBoxImage;
     using UserControl = System.Windows.Controls.UserControl;
     using NameValue = sydetro.Type.NameValue;
-    using IASM = sydetro.iasm.Module;
     using ThemeManager = DevExpress.Xpf.Core.ThemeManager;
     using sydetro.Wpf.Tool.UI;
 
@@ -52,13 +51,13 @@ namespace ClientSolution
 
         private List<NameValue> FuncList = new List<NameValue>()
         {
-            new NameValue(IASM.GetAppResource("__SYS_0907","디바이스 기능"), (int)FuncLists.Device)
+            new NameValue(iasm.Module.GetAppResource("__SYS_0907","디바이스 기능"), (int)FuncLists.Device)
         };
 
         private List<NameValue> ControlList = new List<NameValue>()
         {
-            new NameValue(IASM.GetAppResource("__SYS_0914","제어문"), (int)Controls.Control),
-            new NameValue(IASM.GetAppResource("__SYS_0915","연산자"), (int)Controls.Oper)
+            new NameValue(iasm.Module.GetAppResource("__SYS_0914","제어문"), (int)Controls.Control),
+            new NameValue(iasm.Module.GetAppResource("__SYS_0915","연산자"), (int)Controls.Oper)
         };
 
         #endregion
@@ -481,7 +480,7 @@ namespace ClientSolution
                                     txtNo.Height = 25;
                                     txtNo.Margin = new Thickness(5, 0, 5, 5);
                                     txtNo.HeaderSize = 80;
-                                    txtNo.HeaderTitle = IASM.GetAppResource("__SYS_0916", "로깅번호");
+                                    txtNo.HeaderTitle = iasm.Module.GetAppResource("__SYS_0916", "로깅번호");
                                     txtNo.Text = "1";
 
                                     spSetting.Children.Add(txtNo);
@@ -500,7 +499,7 @@ namespace ClientSolution
                                     txtTime.Height = 25;
                                     txtTime.Margin = new Thickness(5, 0, 5, 5);
                                     txtTime.HeaderSize = 35;
-                                    txtTime.HeaderTitle = IASM.GetAppResource("__SYS_0150", "시간");
+                                    txtTime.HeaderTitle = iasm.Module.GetAppResource("__SYS_0150", "시간");
                                     txtTime.Text = System.DateTime.Now.ToString();
 
                                     spSetting.Children.Add(txtTime);
@@ -528,7 +527,7 @@ namespace ClientSolution
                                     txtAlarmGroupID.Height = 25;
                                     txtAlarmGroupID.Margin = new Thickness(5, 0, 5, 5);
                                     txtAlarmGroupID.HeaderSize = 80;
-                                    txtAlarmGroupID.HeaderTitle = IASM.GetAppResource("__SYS_0917", "알람그룹ID");
+                                    txtAlarmGroupID.HeaderTitle = iasm.Module.GetAppResource("__SYS_0917", "알람그룹ID");
                                     txtAlarmGroupID.Text = "1";
 
                                     spSetting.Children.Add(txtAlarmGroupID);
@@ -553,7 +552,7 @@ namespace ClientSolution
                                     // ๋””๋ฐ”์ด์Šค ์ฃผ์†Œ ์„ค์ •๊ฐ’
                                     UserAdrressDataSetting TarGetDevice = new UserAdrressDataSetting();
                                     TarGetDevice.Margin = new Thickness(0, 0, 0, 2);
-                                    TarGetDevice.HeaderTitle = IASM.GetAppResource("__SYS_0201", "디바이스");
+                                    TarGetDevice.HeaderTitle = iasm.Module.GetAppResource("__SYS_0201", "디바이스");
                                     TarGetDevice.DeviceTitleLength = 0;
                                     ThemeManager.SetThemeName(TarGetDevice, "None");
 
@@ -590,7 +589,7 @@ namespace ClientSolution
 
                                     txtValue.Height = 25;
                                     txtValue.HeaderSize = 100;
-                                    txtValue.HeaderTitle = IASM.GetAppResource("__SYS_0019", "값");
+                                    txtValue.HeaderTitle = iasm.Module.GetAppResource("__SYS_0019", "값");
                                     txtValue.Text = "100";
 
                                     spSetting.Children.Add(txtValue);
@@ -599,7 +598,7 @@ namespace ClientSolution
                                     // ๋””๋ฐ”์ด์Šค ์ฃผ์†Œ ์„ค์ •๊ฐ’
                                     UserAdrressDataSetting TarGetDevice1 = new UserAdrressDataSetting();
                                     TarGetDevice1.Margin = new Thickness(0, 0, 0, 2);
-                                    TarGetDevice1.HeaderTitle = IASM.GetAppResource("__SYS_0201", "디바이스");
+                                    TarGetDevice1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0201", "디바이스");
                                     TarGetDevice1.DeviceTitleLength = 0;
                                     ThemeManager.SetThemeName(TarGetDevice1, "None");
 
@@ -629,7 +628,7 @@ namespace ClientSolution
                                     
                                     txtValue1.Height = 25;
                                     txtValue1.HeaderSize = 100;
-                                    txtValue1.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtValue1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtValue1.Text = "nValue";
 
                                     spSetting.Children.Add(txtValue1);
@@ -654,7 +653,7 @@ namespace ClientSolution
                                     txtbuffer.Height = 25;
                                     txtbuffer.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer.HeaderSize = 80;
-                                    txtbuffer.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer.Text = "&buffer[0]";
 
                                     spSetting.Children.Add(txtbuffer);
@@ -671,7 +670,7 @@ namespace ClientSolution
                                     txtLength.Height = 25;
                                     txtLength.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength.HeaderSize = 80;
-                                    txtLength.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength.Text = "5";
 
@@ -688,7 +687,7 @@ namespace ClientSolution
                                     txtwResult.Height = 25;
                                     txtwResult.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult.HeaderSize = 80;
-                                    txtwResult.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult.Text = "&result";
 
@@ -708,7 +707,7 @@ namespace ClientSolution
                                     txtbuffer1.Height = 25;
                                     txtbuffer1.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer1.HeaderSize = 80;
-                                    txtbuffer1.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer1.Text = "&buffer[0]";
 
                                     spSetting.Children.Add(txtbuffer1);
@@ -725,7 +724,7 @@ namespace ClientSolution
                                     txtLength1.Height = 25;
                                     txtLength1.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength1.HeaderSize = 80;
-                                    txtLength1.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength1.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength1.Text = "5";
 
@@ -742,7 +741,7 @@ namespace ClientSolution
                                     txtwResult1.Height = 25;
                                     txtwResult1.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult1.HeaderSize = 80;
-                                    txtwResult1.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult1.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult1.Text = "&result";
 
@@ -762,7 +761,7 @@ namespace ClientSolution
                                     txtbuffer2.Height = 25;
                                     txtbuffer2.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer2.HeaderSize = 80;
-                                    txtbuffer2.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer2.Text = "&buffer[0]";
 
                                     spSetting.Children.Add(txtbuffer2);
@@ -779,7 +778,7 @@ namespace ClientSolution
                                     txtLength2.Height = 25;
                                     txtLength2.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength2.HeaderSize = 80;
-                                    txtLength2.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength2.Text = "5";
 
@@ -796,7 +795,7 @@ namespace ClientSolution
                                     txtwResult2.Height = 25;
                                     txtwResult2.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult2.HeaderSize = 80;
-                                    txtwResult2.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult2.Text = "&result";
 
@@ -816,7 +815,7 @@ namespace ClientSolution
                                     txtbuffer3.Height = 25;
                                     txtbuffer3.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer3.HeaderSize = 80;
-                                    txtbuffer3.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer3.Text = "&buffer[0]";
 
                                     spSetting.Children.Add(txtbuffer3);
@@ -833,7 +832,7 @@ namespace ClientSolution
                                     txtLength3.Height = 25;
                                     txtLength3.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength3.HeaderSize = 80;
-                                    txtLength3.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength3.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength3.Text = "5";
 
@@ -850,7 +849,7 @@ namespace ClientSolution
                                     txtwResult3.Height = 25;
                                     txtwResult3.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult3.HeaderSize = 80;
-                                    txtwResult3.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult3.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult3.Text = "&result";
 
@@ -870,7 +869,7 @@ namespace ClientSolution
                                     txtbuffer4.Height = 25;
                                     txtbuffer4.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer4.HeaderSize = 80;
-                                    txtbuffer4.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer4.Text = "&buffer[0]";
 
                                     spSetting.Children.Add(txtbuffer4);
@@ -887,7 +886,7 @@ namespace ClientSolution
                                     txtLength4.Height = 25;
                                     txtLength4.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength4.HeaderSize = 80;
-                                    txtLength4.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength4.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength4.Text = "5";
 
@@ -904,7 +903,7 @@ namespace ClientSolution
                                     txtwResult4.Height = 25;
                                     txtwResult4.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult4.HeaderSize = 80;
-                                    txtwResult4.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult4.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult4.Text = "&result";
 
@@ -925,7 +924,7 @@ namespace ClientSolution
                                     txtCtrlNo.Height = 25;
                                     txtCtrlNo.Margin = new Thickness(5, 0, 5, 0);
                                     txtCtrlNo.HeaderSize = 100;
-                                    txtCtrlNo.HeaderTitle = IASM.GetAppResource("__SYS_0925", "제어기 번호");
+                                    txtCtrlNo.HeaderTitle = iasm.Module.GetAppResource("__SYS_0925", "제어기 번호");
                                     txtCtrlNo.Text = "0";
 
                                     spSetting.Children.Add(txtCtrlNo);
@@ -941,7 +940,7 @@ namespace ClientSolution
                                     txtbuffer5.Height = 25;
                                     txtbuffer5.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer5.HeaderSize = 100;
-                                    txtbuffer5.HeaderTitle = IASM.GetAppResource("__SYS_0926", "대상 버퍼");
+                                    txtbuffer5.HeaderTitle = iasm.Module.GetAppResource("__SYS_0926", "대상 버퍼");
                                     txtbuffer5.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtbuffer5.Text = "&Response[0]";
 
@@ -959,7 +958,7 @@ namespace ClientSolution
                                     txtLength5.Height = 25;
                                     txtLength5.Margin = new Thickness(5, 0, 5, 5);
                                     txtLength5.HeaderSize = 100;
-                                    txtLength5.HeaderTitle = IASM.GetAppResource("__SYS_0927", "읽을 데이터 크기");
+                                    txtLength5.HeaderTitle = iasm.Module.GetAppResource("__SYS_0927", "읽을 데이터 크기");
                                     txtLength5.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength5.Text = "8";
 
@@ -980,7 +979,7 @@ namespace ClientSolution
                                     txtCtrlNo1.Height = 25;
                                     txtCtrlNo1.Margin = new Thickness(5, 0, 5, 0);
                                     txtCtrlNo1.HeaderSize = 100;
-                                    txtCtrlNo1.HeaderTitle = IASM.GetAppResource("__SYS_0925", "제어기 번호");
+                                    txtCtrlNo1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0925", "제어기 번호");
                                     txtCtrlNo1.Text = "0";
 
                                     spSetting.Children.Add(txtCtrlNo1);
@@ -996,7 +995,7 @@ namespace ClientSolution
                                     txtbuffer6.Height = 25;
                                     txtbuffer6.Margin = new Thickness(5, 0, 5, 0);
                                     txtbuffer6.HeaderSize = 100;
-                                    txtbuffer6.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtbuffer6.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtbuffer6.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtbuffer6.Text = "&Response[0]";
 
@@ -1014,7 +1013,7 @@ namespace ClientSolution
                                     txtLength6.Height = 25;
                                     txtLength6.Margin = new Thickness(5, 0, 5, 5);
                                     txtLength6.HeaderSize = 100;
-                                    txtLength6.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength6.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength6.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength6.Text = "8";
 
@@ -1043,7 +1042,7 @@ namespace ClientSolution
                                     txtData.Height = 25;
                                     txtData.Margin = new Thickness(5, 0, 5, 5);
                                     txtData.HeaderSize = 80;
-                                    txtData.HeaderTitle = IASM.GetAppResource("__SYS_0575", "데이터");
+                                    txtData.HeaderTitle = iasm.Module.GetAppResource("__SYS_0575", "데이터");
                                     txtData.Text = "234";
 
                                     spSetting.Children.Add(txtData);
@@ -1063,7 +1062,7 @@ namespace ClientSolution
                                     txtData1.Height = 25;
                                     txtData1.Margin = new Thickness(5, 0, 5, 5);
                                     txtData1.HeaderSize = 80;
-                                    txtData1.HeaderTitle = IASM.GetAppResource("__SYS_0575", "데이터");
+                                    txtData1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0575", "데이터");
                                     txtData1.Text = "234";
 
                                     spSetting.Children.Add(txtData1);
@@ -1082,7 +1081,7 @@ namespace ClientSolution
                                     txtWordH.Height = 25;
                                     txtWordH.Margin = new Thickness(5, 0, 5, 0);
                                     txtWordH.HeaderSize = 80;
-                                    txtWordH.HeaderTitle = IASM.GetAppResource("__SYS_0928", "하위 바이트");
+                                    txtWordH.HeaderTitle = iasm.Module.GetAppResource("__SYS_0928", "하위 바이트");
                                     txtWordH.Text = "cHigh";
 
                                     spSetting.Children.Add(txtWordH);
@@ -1098,7 +1097,7 @@ namespace ClientSolution
                                     txtWordL.Height = 25;
                                     txtWordL.Margin = new Thickness(5, 0, 5, 0);
                                     txtWordL.HeaderSize = 80;
-                                    txtWordL.HeaderTitle = IASM.GetAppResource("__SYS_0929", "상위 바이트");
+                                    txtWordL.HeaderTitle = iasm.Module.GetAppResource("__SYS_0929", "상위 바이트");
                                     txtWordL.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtWordL.Text = "cLow";
 
@@ -1118,7 +1117,7 @@ namespace ClientSolution
                                     txtszSrc.Height = 25;
                                     txtszSrc.Margin = new Thickness(5, 0, 5, 0);
                                     txtszSrc.HeaderSize = 80;
-                                    txtszSrc.HeaderTitle = IASM.GetAppResource("__SYS_0930", "원본 버퍼");
+                                    txtszSrc.HeaderTitle = iasm.Module.GetAppResource("__SYS_0930", "원본 버퍼");
                                     txtszSrc.Text = "&src[0]";
 
                                     spSetting.Children.Add(txtszSrc);
@@ -1134,7 +1133,7 @@ namespace ClientSolution
                                     txtszDst.Height = 25;
                                     txtszDst.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst.HeaderSize = 80;
-                                    txtszDst.HeaderTitle = IASM.GetAppResource("__SYS_0931", "결과 값");
+                                    txtszDst.HeaderTitle = iasm.Module.GetAppResource("__SYS_0931", "결과 값");
                                     txtszDst.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst.Text = "&dst[0]";
 
@@ -1153,7 +1152,7 @@ namespace ClientSolution
                                     txtCount.Height = 25;
                                     txtCount.Margin = new Thickness(5, 0, 5, 5);
                                     txtCount.HeaderSize = 80;
-                                    txtCount.HeaderTitle = IASM.GetAppResource("__SYS_0932", "변환 개수");
+                                    txtCount.HeaderTitle = iasm.Module.GetAppResource("__SYS_0932", "변환 개수");
                                     txtCount.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtCount.Text = "4";
 
@@ -1173,7 +1172,7 @@ namespace ClientSolution
                                     txtszSrc1.Height = 25;
                                     txtszSrc1.Margin = new Thickness(5, 0, 5, 0);
                                     txtszSrc1.HeaderSize = 80;
-                                    txtszSrc1.HeaderTitle = IASM.GetAppResource("__SYS_0924", "버퍼");
+                                    txtszSrc1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0924", "버퍼");
                                     txtszSrc1.Text = "&src[0]";
 
                                     spSetting.Children.Add(txtszSrc1);
@@ -1189,7 +1188,7 @@ namespace ClientSolution
                                     txtData2.Height = 25;
                                     txtData2.Margin = new Thickness(5, 0, 5, 0);
                                     txtData2.HeaderSize = 80;
-                                    txtData2.HeaderTitle = IASM.GetAppResource("__SYS_0575", "데이터");
+                                    txtData2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0575", "데이터");
                                     txtData2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtData2.Text = "0";
 
@@ -1207,7 +1206,7 @@ namespace ClientSolution
                                     txtLength7.Height = 25;
                                     txtLength7.Margin = new Thickness(5, 0, 5, 5);
                                     txtLength7.HeaderSize = 80;
-                                    txtLength7.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength7.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength7.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength7.Text = "4";
 
@@ -1227,7 +1226,7 @@ namespace ClientSolution
                                     txtszDst1.Height = 25;
                                     txtszDst1.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst1.HeaderSize = 80;
-                                    txtszDst1.HeaderTitle = IASM.GetAppResource("__SYS_0933", "버퍼1");
+                                    txtszDst1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0933", "버퍼1");
                                     txtszDst1.Text = "&src[0]";
 
                                     spSetting.Children.Add(txtszDst1);
@@ -1243,7 +1242,7 @@ namespace ClientSolution
                                     txtszDst2.Height = 25;
                                     txtszDst2.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst2.HeaderSize = 80;
-                                    txtszDst2.HeaderTitle = IASM.GetAppResource("__SYS_0934", "버퍼2");
+                                    txtszDst2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0934", "버퍼2");
                                     txtszDst2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst2.Text = "&dst[0]";
 
@@ -1261,7 +1260,7 @@ namespace ClientSolution
                                     txtLength8.Height = 25;
                                     txtLength8.Margin = new Thickness(5, 0, 5, 0);
                                     txtLength8.HeaderSize = 80;
-                                    txtLength8.HeaderTitle = IASM.GetAppResource("__SYS_0567", "크기");
+                                    txtLength8.HeaderTitle = iasm.Module.GetAppResource("__SYS_0567", "크기");
                                     txtLength8.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtLength8.Text = "4";
 
@@ -1278,7 +1277,7 @@ namespace ClientSolution
                                     txtwResult5.Height = 25;
                                     txtwResult5.Margin = new Thickness(5, 0, 5, 5);
                                     txtwResult5.HeaderSize = 80;
-                                    txtwResult5.HeaderTitle = IASM.GetAppResource("__SYS_0923", "결과값");
+                                    txtwResult5.HeaderTitle = iasm.Module.GetAppResource("__SYS_0923", "결과값");
                                     txtwResult5.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtwResult5.Text = "&result";
 
@@ -1299,7 +1298,7 @@ namespace ClientSolution
                                     txtData3.Height = 25;
                                     txtData3.Margin = new Thickness(5, 0, 5, 5);
                                     txtData3.HeaderSize = 80;
-                                    txtData3.HeaderTitle = IASM.GetAppResource("__SYS_0575", "데이터");
+                                    txtData3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0575", "데이터");
                                     txtData3.Text = "234";
 
                                     spSetting.Children.Add(txtData3);
@@ -1319,7 +1318,7 @@ namespace ClientSolution
                                     txtData4.Height = 25;
                                     txtData4.Margin = new Thickness(5, 0, 5, 5);
                                     txtData4.HeaderSize = 80;
-                                    txtData4.HeaderTitle = IASM.GetAppResource("__SYS_0575", "데이터");
+                                    txtData4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0575", "데이터");
                                     txtData4.Text = "234";
 
                                     spSetting.Children.Add(txtData4);
@@ -1344,7 +1343,7 @@ namespace ClientSolution
                                     txtszSrc2.Height = 25;
                                     txtszSrc2.Margin = new Thickness(5, 0, 5, 0);
                                     txtszSrc2.HeaderSize = 80;
-                                    txtszSrc2.HeaderTitle = IASM.GetAppResource("__SYS_0930", "원본 버퍼");
+                                    txtszSrc2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0930", "원본 버퍼");
                                     txtszSrc2.Text = "&src[0]";
 
                                     spSetting.Children.Add(txtszSrc2);
@@ -1360,7 +1359,7 @@ namespace ClientSolution
                                     txtszDst3.Height = 25;
                                     txtszDst3.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst3.HeaderSize = 80;
-                                    txtszDst3.HeaderTitle = IASM.GetAppResource("__SYS_0931", "결과 값");
+                                    txtszDst3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0931", "결과 값");
                                     txtszDst3.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst3.Text = "&result";
 
@@ -1378,7 +1377,7 @@ namespace ClientSolution
                                     txtCount1.Height = 25;
                                     txtCount1.Margin = new Thickness(5, 0, 5, 5);
                                     txtCount1.HeaderSize = 80;
-                                    txtCount1.HeaderTitle = IASM.GetAppResource("__SYS_0932", "변환 개수");
+                                    txtCount1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0932", "변환 개수");
                                     txtCount1.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtCount1.Text = "4";
 
@@ -1398,7 +1397,7 @@ namespace ClientSolution
                                     txtData5.Height = 25;
                                     txtData5.Margin = new Thickness(5, 0, 5, 0);
                                     txtData5.HeaderSize = 80;
-                                    txtData5.HeaderTitle = IASM.GetAppResource("__SYS_0935", "입력값");
+                                    txtData5.HeaderTitle = iasm.Module.GetAppResource("__SYS_0935", "입력값");
                                     txtData5.Text = "2345";
 
                                     spSetting.Children.Add(txtData5);
@@ -1414,7 +1413,7 @@ namespace ClientSolution
                                     txtszDst4.Height = 25;
                                     txtszDst4.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst4.HeaderSize = 80;
-                                    txtszDst4.HeaderTitle = IASM.GetAppResource("__SYS_0936", "대상버퍼");
+                                    txtszDst4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0936", "대상버퍼");
                                     txtszDst4.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst4.Text = "&dst[0]";
 
@@ -1432,7 +1431,7 @@ namespace ClientSolution
                                     txtCount2.Height = 25;
                                     txtCount2.Margin = new Thickness(5, 0, 5, 5);
                                     txtCount2.HeaderSize = 80;
-                                    txtCount2.HeaderTitle = IASM.GetAppResource("__SYS_0932", "변환 개수");
+                                    txtCount2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0932", "변환 개수");
                                     txtCount2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtCount2.Text = "4";
 
@@ -1452,7 +1451,7 @@ namespace ClientSolution
                                     txtszSrc3.Height = 25;
                                     txtszSrc3.Margin = new Thickness(5, 0, 5, 0);
                                     txtszSrc3.HeaderSize = 80;
-                                    txtszSrc3.HeaderTitle = IASM.GetAppResource("__SYS_0930", "원본 버퍼");
+                                    txtszSrc3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0930", "원본 버퍼");
                                     txtszSrc3.Text = "&src[0]";
 
                                     spSetting.Children.Add(txtszSrc3);
@@ -1468,7 +1467,7 @@ namespace ClientSolution
                                     txtszDst5.Height = 25;
                                     txtszDst5.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst5.HeaderSize = 80;
-                                    txtszDst5.HeaderTitle = IASM.GetAppResource("__SYS_0931", "결과 값");
+                                    txtszDst5.HeaderTitle = iasm.Module.GetAppResource("__SYS_0931", "결과 값");
                                     txtszDst5.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst5.Text = "&result";
 
@@ -1486,7 +1485,7 @@ namespace ClientSolution
                                     txtCount3.Height = 25;
                                     txtCount3.Margin = new Thickness(5, 0, 5, 5);
                                     txtCount3.HeaderSize = 80;
-                                    txtCount3.HeaderTitle = IASM.GetAppResource("__SYS_0932", "변환 개수");
+                                    txtCount3.HeaderTitle = iasm.Module.GetAppResource("__SYS_0932", "변환 개수");
                                     txtCount3.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtCount3.Text = "4";
 
@@ -1506,7 +1505,7 @@ namespace ClientSolution
                                     txtData6.Height = 25;
                                     txtData6.Margin = new Thickness(5, 0, 5, 0);
                                     txtData6.HeaderSize = 80;
-                                    txtData6.HeaderTitle = IASM.GetAppResource("__SYS_0935", "입력값");
+                                    txtData6.HeaderTitle = iasm.Module.GetAppResource("__SYS_0935", "입력값");
                                     txtData6.Text = "2345";
 
                                     spSetting.Children.Add(txtData6);
@@ -1522,7 +1521,7 @@ namespace ClientSolution
                                     txtszDst6.Height = 25;
                                     txtszDst6.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst6.HeaderSize = 80;
-                                    txtszDst6.HeaderTitle = IASM.GetAppResource("__SYS_0936", "대상버퍼");
+                                    txtszDst6.HeaderTitle = iasm.Module.GetAppResource("__SYS_0936", "대상버퍼");
                                     txtszDst6.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszDst6.Text = "&dst[0]";
 
@@ -1540,7 +1539,7 @@ namespace ClientSolution
                                     txtCount4.Height = 25;
                                     txtCount4.Margin = new Thickness(5, 0, 5, 5);
                                     txtCount4.HeaderSize = 80;
-                                    txtCount4.HeaderTitle = IASM.GetAppResource("__SYS_0932", "변환 개수");
+                                    txtCount4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0932", "변환 개수");
                                     txtCount4.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtCount4.Text = "4";
 
@@ -1566,7 +1565,7 @@ namespace ClientSolution
                                     txtstring.Height = 25;
                                     txtstring.Margin = new Thickness(5, 0, 5, 5);
                                     txtstring.HeaderSize = 80;
-                                    txtstring.HeaderTitle = IASM.GetAppResource("__SYS_0304", "문자열");
+                                    txtstring.HeaderTitle = iasm.Module.GetAppResource("__SYS_0304", "문자열");
                                     txtstring.Text = "&szString";
 
                                     spSetting.Children.Add(txtstring);
@@ -1585,7 +1584,7 @@ namespace ClientSolution
                                     txtszDst7.Height = 25;
                                     txtszDst7.Margin = new Thickness(5, 0, 5, 0);
                                     txtszDst7.HeaderSize = 80;
-                                    txtszDst7.HeaderTitle = IASM.GetAppResource("__SYS_0937", "대상 문자열");
+                                    txtszDst7.HeaderTitle = iasm.Module.GetAppResource("__SYS_0937", "대상 문자열");
                                     txtszDst7.Text = "&szDst";
 
                                     spSetting.Children.Add(txtszDst7);
@@ -1601,7 +1600,7 @@ namespace ClientSolution
                                     txtszSrc4.Height = 25;
                                     txtszSrc4.Margin = new Thickness(5, 0, 5, 0);
                                     txtszSrc4.HeaderSize = 80;
-                                    txtszSrc4.HeaderTitle = IASM.GetAppResource("__SYS_0938", "원본 문자열");
+                                    txtszSrc4.HeaderTitle = iasm.Module.GetAppResource("__SYS_0938", "원본 문자열");
                                     txtszSrc4.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszSrc4.Text = "&szSrc";
 
@@ -1621,7 +1620,7 @@ namespace ClientSolution
                                     txtszString1.Height = 25;
                                     txtszString1.Margin = new Thickness(5, 0, 5, 0);
                                     txtszString1.HeaderSize = 80;
-                                    txtszString1.HeaderTitle = IASM.GetAppResource("__SYS_0939", "문자열1");
+                                    txtszString1.HeaderTitle = iasm.Module.GetAppResource("__SYS_0939", "문자열1");
                                     txtszString1.Text = "&szString1";
 
                                     spSetting.Children.Add(txtszString1);
@@ -1637,7 +1636,7 @@ namespace ClientSolution
                                     txtszString2.Height = 25;
                                     txtszString2.Margin = new Thickness(5, 0, 5, 0);
                                     txtszString2.HeaderSize = 80;
-                                    txtszString2.HeaderTitle = IASM.GetAppResource("__SYS_0940", "문자열2");
+                                    txtszString2.HeaderTitle = iasm.Module.GetAppResource("__SYS_0940", "문자열2");
                                     txtszString2.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszString2.Text = "&szString2";
 
@@ -1657,7 +1656,7 @@ namespace ClientSolution
                                     txtszString11.Height = 25;
                                     txtszString11.Margin = new Thickness(5, 0, 5, 0);
                                     txtszString11.HeaderSize = 80;
-                                    txtszString11.HeaderTitle = IASM.GetAppResource("__SYS_0939", "문자열1");
+                                    txtszString11.HeaderTitle = iasm.Module.GetAppResource("__SYS_0939", "문자열1");
                                     txtszString11.Text = "&szString1";
 
                                     spSetting.Children.Add(txtszString11);
@@ -1673,7 +1672,7 @@ namespace ClientSolution
                                     txtszString21.Height = 25;
                                     txtszString21.Margin = new Thickness(5, 0, 5, 0);
                                     txtszString21.HeaderSize = 80;
-                                    txtszString21.HeaderTitle = IASM.GetAppResource("__SYS_0940", "문자열2");
+                                    txtszString21.HeaderTitle = iasm.Module.GetAppResource("__SYS_0940", "문자열2");
                                     txtszString21.HeaderBorderThickness = new Thickness(1, 0, 1, 1);
                                     txtszString21.Text = "&szString2";
 
@@ -1700,7 +1699,7 @@ namespace ClientSolution
                                     txtScreenNo.Height = 25;
                                     txtScreenNo.Margin = new Thickness(5, 0, 5, 5);
                                     txtScreenNo.HeaderSize = 80;
-                                    txtScreenNo.HeaderTitle = IASM.GetAppResource("__SYS_0941", "화면번호");
+                                    txtScreenNo.HeaderTitle = iasm.Module.GetAppResource("__SYS_0941", "화면번호");
                                     txtScreenNo.Text = "1";
 
                                     spSetting.Children.Add(txtScreenNo);
@@ -1725,7 +1724,7 @@ namespace ClientSolution
                                     txtOnOff.Height = 25;
                                     txtOnOff.Margin = new Thickness(5, 0, 5, 5);
                                     txtOnOff.HeaderSize = 80;
-                                    txtOnOff.HeaderTitle = IASM.GetAppResource("__SYS_0942", "켜기/끄기");
+                                    txtOnOff.HeaderTitle = iasm.Module.GetAppResource("__SYS_0942", "켜기/끄기");
                                     txtOnOff.Text = "1";
 
                                     spSetting.Children.Add(txtOnOff);
@@ -1746,7 +1745,7 @@ namespace ClientSolution
                                     txtBuzzUse.Height = 25;
                                     txtBuzzUse.Margin = new Thickness(5, 0, 5, 5);
                                     txtBuzzUse.HeaderSize = 80;
-                                    txtBuzzUse.HeaderTitle = IASM.GetAppResource("__SYS_0943", "부저사용");
+                                    txtBuzzUse.HeaderTitle = iasm.Module.GetAppResource("__SYS_0943", "부저사용");
                                     txtBuzzUse.Text = "1";
 
                                     spSetting.Children.Add(txtBuzzUse);
@@ -1766,7 +1765,7 @@ namespace ClientSolution
                                     txtSlep.Height = 25;
                                     txtSlep.Margin = new Thickness(5, 0, 5, 5);
                                     txtSlep.HeaderSize = 80;
-                                    txtSlep.HeaderTitle = IASM.GetAppResource("__SYS_0239", "일시정지");
+                                    txtSlep.HeaderTitle = iasm.Module.GetAppResource("__SYS_0239", "일시정지");
                                     txtSlep.Text = "1000";
 
                                     spSetting.Children.Add(txtSlep);
@@ -1802,10 +1801,10 @@ namespace ClientSolution
             txtSetting.TextInputMode = sydetro.Type.InputMode.Eng;
             txtSetting.IsReadOnly = true;
             txtSetting.HeaderSize = HeaderWidth;
-            txtSetting.HeaderTitle = IASM.GetAppResource("__SYS_0944", "속성");
+            txtSetting.HeaderTitle = iasm.Module.GetAppResource("__SYS_0944", "속성");
             // The bottom border is left off so this row joins the first field under it.
             txtSetting.HeaderBorderThickness = new Thickness(1, 1, 1, 0);
-            txtSetting.Text = IASM.GetAppResource("__SYS_0019", "값");
+            txtSetting.Text = iasm.Module.GetAppResource("__SYS_0019", "값");
             txtSetting.ReadOnlyBackground = Brushes.White;
             txtSetting.ReadOnlyBorderThickness = new Thickness(0, 1, 1, 0);
             txtSetting.ReadOnlyBoarderColor = Brushes.Black;
@@ -1909,7 +1908,7 @@ namespace ClientSolution
                                     // nothing is written into the script.
                                     if (!AddressFunc.InvaildCheckAddressData(Pdata, TarGetDevice, ref m_iAccept))
                                     {
-                                        MessageBox.Show(IASM.GetAppResource("__SYS_0948", "디바이스 주소가 유효하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                                        MessageBox.Show(iasm.Module.GetAppResource("__SYS_0948", "디바이스 주소가 유효하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                                         return;
                                     }
 
@@ -1948,7 +1947,7 @@ namespace ClientSolution
 
                                     if (!AddressFunc.InvaildCheckAddressData(Pdata, TarGetDevice1, ref m_iAccept1))
                                     {
-                                        MessageBox.Show(IASM.GetAppResource("__SYS_0948", "디바이스 주소가 유효하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                                        MessageBox.Show(iasm.Module.GetAppResource("__SYS_0948", "디바이스 주소가 유효하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
                                         return;
                                     }
 

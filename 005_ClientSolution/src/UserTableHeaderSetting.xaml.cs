@@ -1,6 +1,6 @@
 using sydetro;
 using LibrarySolution;
-using LibrarySolution.DrawClass;
+using static LibrarySolution.DrawClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;

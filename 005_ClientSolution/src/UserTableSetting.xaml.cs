@@ -7,7 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using LibrarySolution;
-using LibrarySolution.DrawClass;
+using static LibrarySolution.DrawClass;
 using sydetro.Type;
 using sydetro;
 using static sydetro.iasm;

@@ -1,4 +1,3 @@
-using DevExpress.Utils;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
@@ -18,7 +17,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Module = sydetro.iasm.Module;
 
 namespace ClientSolution
 {
@@ -194,14 +192,14 @@ namespace ClientSolution
             var nameColumn = new DataGridTextColumn();
             nameColumn.CanUserReorder = false;
             nameColumn.CanUserSort = false;
-            nameColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0035", "이름"), 150, DataGridHeaderHeight);
+            nameColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0035", "이름"), 150, DataGridHeaderHeight);
             nameColumn.Binding = new Binding("Name");
             datagridview.Columns.Add(nameColumn);
 
             var typeColumn = new DataGridComboBoxColumn();
             typeColumn.CanUserReorder = false;
             typeColumn.CanUserSort = false;
-            typeColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0877", "타입"), 60, DataGridHeaderHeight);
+            typeColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0877", "타입"), 60, DataGridHeaderHeight);
             var typeBinding = new Binding("Type");
             typeBinding.Mode = BindingMode.TwoWay;
             typeBinding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -218,7 +216,7 @@ namespace ClientSolution
             var addressColumn = new DataGridTemplateColumn();
             addressColumn.CanUserReorder = false;
             addressColumn.CanUserSort = false;
-            addressColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0037", "주소"), 100, DataGridHeaderHeight);
+            addressColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0037", "주소"), 100, DataGridHeaderHeight);
             // The address cell edits through a text box named "_textbox" in the template;
             // PreparingCellForEdit and CellEditEnding look it up by that name.
             addressColumn.SetValue(DataGridTemplateColumn.CellEditingTemplateProperty, DataGridFunc.CreateAddressBox("Device", new RoutedEventHandler(AddressClick)));
@@ -231,19 +229,19 @@ namespace ClientSolution
             var descColumn = new DataGridTextColumn();
             descColumn.CanUserReorder = false;
             descColumn.CanUserSort = false;
-            descColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0032", "설명"), 220, DataGridHeaderHeight);
+            descColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0032", "설명"), 220, DataGridHeaderHeight);
             descColumn.Binding = new Binding("Desc");
             datagridview.Columns.Add(descColumn);
 
             var refCountColumn = new DataGridTemplateColumn();
-            refCountColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_1780", "참조개수"), 100, DataGridHeaderHeight);
+            refCountColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_1780", "참조개수"), 100, DataGridHeaderHeight);
             refCountColumn.CellTemplate = DataGridFunc.CreateDefault("RefCount", new Thickness(2));
             datagridview.Columns.Add(refCountColumn);
 
             var refViewColumn = new DataGridTemplateColumn();
             refViewColumn.CanUserReorder = false;
             refViewColumn.CanUserSort = false;
-            refViewColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_1781", "참조보기"), 100, DataGridHeaderHeight);
+            refViewColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_1781", "참조보기"), 100, DataGridHeaderHeight);
             var refViewTemplate = new DataTemplate();
             var refViewButton = new FrameworkElementFactory(typeof(Button));
             refViewButton.SetValue(ContentControl.ContentProperty, "Detail");
@@ -256,7 +254,7 @@ namespace ClientSolution
             refViewColumn.CellTemplate = refViewTemplate;
             datagridview.Columns.Add(refViewColumn);
 
-            MainTree.Header = Module.GetAppResource("__SYS_1782", "태그 그룹");
+            MainTree.Header = iasm.Module.GetAppResource("__SYS_1782", "태그 그룹");
             MainTree.IsExpanded = true;
 
             #region 시스템 태그 불러오기
@@ -282,7 +280,7 @@ namespace ClientSolution
                     {
                         var systemgroup = new LibrarySolution.TagData();
                         systemgroup.TagType = LibrarySolution.TagDataType.System;
-                        systemgroup.GroupName = Module.GetAppResource("__SYS_1134", "시스템");
+                        systemgroup.GroupName = iasm.Module.GetAppResource("__SYS_1134", "시스템");
                         // Key 0 is reserved for the system group, and inserting at 0 keeps it at
                         // the top of the tree.
                         systemgroup.GroupKey = 0;
@@ -318,17 +316,17 @@ namespace ClientSolution
             #region 참조 정보 그리드
 
             var locationColumn = new DataGridTemplateColumn();
-            locationColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_1783", "위치"), 200, DataGridHeaderHeight);
+            locationColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_1783", "위치"), 200, DataGridHeaderHeight);
             locationColumn.CellTemplate = DataGridFunc.CreateDefault("Location", new Thickness(2));
             datagridref.Columns.Add(locationColumn);
 
             var idColumn = new DataGridTemplateColumn();
-            idColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0565", "오브젝트ID"), 100, DataGridHeaderHeight);
+            idColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0565", "오브젝트ID"), 100, DataGridHeaderHeight);
             idColumn.CellTemplate = DataGridFunc.CreateDefault("ID", new Thickness(2));
             datagridref.Columns.Add(idColumn);
 
             var kindColumn = new DataGridTemplateColumn();
-            kindColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0849", "종류"), 50, DataGridHeaderHeight);
+            kindColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0849", "종류"), 50, DataGridHeaderHeight);
             kindColumn.CellTemplate = DataGridFunc.CreateDefault("Name", new Thickness(2));
             datagridref.Columns.Add(kindColumn);
 
@@ -345,7 +343,7 @@ namespace ClientSolution
             moveButton.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(ClickRefMove), true);
             moveTemplate.VisualTree = moveButton;
             moveColumn.CellTemplate = moveTemplate;
-            moveColumn.HeaderTemplate = DataGridFunc.CreateHeader(Module.GetAppResource("__SYS_0101", "이동"), 60, DataGridHeaderHeight);
+            moveColumn.HeaderTemplate = DataGridFunc.CreateHeader(iasm.Module.GetAppResource("__SYS_0101", "이동"), 60, DataGridHeaderHeight);
             datagridref.Columns.Add(moveColumn);
 
             datagridref.ItemsSource = RefInfos;
@@ -494,9 +492,9 @@ namespace ClientSolution
             if (!isOnlyCount)
             {
                 if (RefInfos.Count == 0)
-                    MessageBoxEx.Show(Module.GetAppResource("__SYS_1784", "참조된 오브젝트가 없습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1784", "참조된 오브젝트가 없습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 else
-                    MessageBoxEx.Show(RefInfos.Count.ToString() + Module.GetAppResource("__SYS_1785", "개가 검색되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBoxEx.Show(RefInfos.Count.ToString() + iasm.Module.GetAppResource("__SYS_1785", "개가 검색되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
         }
 
@@ -938,7 +936,7 @@ namespace ClientSolution
 
             var menuAdd = new MenuItem();
             menuAdd.Click += menu_GroupAdd_Click;
-            menuAdd.Header = Module.GetAppResource("__SYS_1786", "새그룹");
+            menuAdd.Header = iasm.Module.GetAppResource("__SYS_1786", "새그룹");
 
             // A node with no group in its Tag is the root node, which only offers "new group".
             if (group == null)
@@ -955,22 +953,22 @@ namespace ClientSolution
             {
                 var menuRemove = new MenuItem();
                 menuRemove.Click += menu_GroupRemove_Click;
-                menuRemove.Header = Module.GetAppResource("__SYS_0102", "삭제");
+                menuRemove.Header = iasm.Module.GetAppResource("__SYS_0102", "삭제");
                 menuRemove.Tag = tr.SelectedItem;
 
                 var menuRename = new MenuItem();
                 menuRename.Click += menu_GroupNameChange_Click;
-                menuRename.Header = Module.GetAppResource("__SYS_0848", "이름변경");
+                menuRename.Header = iasm.Module.GetAppResource("__SYS_0848", "이름변경");
                 menuRename.Tag = tr.SelectedItem;
 
                 var menuCopy = new MenuItem();
                 menuCopy.Click += menu_GroupCopy_Click;
-                menuCopy.Header = Module.GetAppResource("__SYS_1326", "복사");
+                menuCopy.Header = iasm.Module.GetAppResource("__SYS_1326", "복사");
                 menuCopy.Tag = tr.SelectedItem;
 
                 var menuPaste = new MenuItem();
                 menuPaste.Click += menu_GroupPaste_Click;
-                menuPaste.Header = Module.GetAppResource("__SYS_1334", "붙여넣기");
+                menuPaste.Header = iasm.Module.GetAppResource("__SYS_1334", "붙여넣기");
                 menuPaste.Tag = tr.SelectedItem;
 
                 if (Data.AllTagList.Count <= TagGroupMaxCounter) menu.Items.Add(menuAdd);
@@ -1247,7 +1245,7 @@ namespace ClientSolution
 
             if (selectitem != null)
             {
-                if (MessageBoxEx.Show(Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     int index = MainTree.Items.IndexOf(selectitem);
                     MainTree.Items.RemoveAt(index);
@@ -1269,7 +1267,7 @@ namespace ClientSolution
         private void menu_GroupAdd_Click(object sender, RoutedEventArgs e)
         {
             if (Pdata.AllTag.AllTagList.Count - 2 >= TagRowMaxCounter)
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0558", "더 이상 추가 할 수 없습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0558", "더 이상 추가 할 수 없습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
             else
                 NewGroupDataAdd(null);
         }
@@ -1427,7 +1425,7 @@ namespace ClientSolution
             if (item.Tag != null)
             {
                 CopyData = sydetro.iasm.Convert.CopyHwCommStruct<LibrarySolution.TagData>(item.Tag as LibrarySolution.TagData);
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_1787", "복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1787", "복사 되었습니다."), MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
         }
 
@@ -1453,7 +1451,7 @@ namespace ClientSolution
             }
             else
             {
-                MessageBoxEx.Show(Module.GetAppResource("__SYS_0773", "최대 개수를 초과 했습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0773", "최대 개수를 초과 했습니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 
@@ -1912,7 +1910,7 @@ namespace ClientSolution
 
                     if (item.Name.IsNullOrEmpty())
                     {
-                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
 
                         isCellEditMode = false;
                         e.Cancel = true;
@@ -1924,7 +1922,7 @@ namespace ClientSolution
 
                     if (item.Name.IsNullOrEmpty())
                     {
-                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
 
                         isCellEditMode = false;
                         e.Cancel = true;
@@ -1936,7 +1934,7 @@ namespace ClientSolution
 
                     if (item.Name.IsNullOrEmpty())
                     {
-                        MessageBoxEx.Show(Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1778", "이름을 먼저 입력 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
 
                         isCellEditMode = false;
                         e.Cancel = true;
@@ -2026,7 +2024,7 @@ namespace ClientSolution
                         }
                         else
                         {
-                            MessageBoxEx.Show(Module.GetAppResource("__SYS_1779", "중복된 이름이 존재 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
+                            MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1779", "중복된 이름이 존재 합니다."), MessageBoxButton.OK, MessageBoxImage.Hand);
 
                             ((TextBox)e.EditingElement).Text = Item.Name;
                         }

@@ -260,7 +260,7 @@ namespace ClientSolution
 			};
 			// The stored split length is checked against the range the controls have set by now. A
 			// value out of range is replaced by the lower bound.
-			if (MathEx.Value_Contain(Data.SPLength, (txtexSPLength.NumberArea[0]), (txtexSPLength.NumberArea[1])) == false)
+			if (iasm.MathEx.Value_Contain(Data.SPLength, (txtexSPLength.NumberArea[0]), (txtexSPLength.NumberArea[1])) == false)
 			{
 				Data.SPLength = ((double)txtexSPLength.NumberArea[0]).ToInteger();
 				txtexSPLength.Text = Data.SPLength.ToString();

@@ -12,13 +12,11 @@ using System.Windows.Media;
 using LibrarySolution;
 
 
-using IASPACLib;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
 using sydetro.Type;
 using System.ComponentModel;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Model;
 
 namespace ClientSolution
 {

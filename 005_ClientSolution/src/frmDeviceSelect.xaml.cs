@@ -16,17 +16,11 @@ using ICSharpCode.AvalonEdit.Highlighting;
 
 using Xceed.Wpf.Toolkit;
 
-using INIFile = INIFileParser.INIFile;
 using sydetro;
 using sydetro.Wpf.Tool.UI;
-using SYDETRO_MODULE = sydetro.iasm.Module;
 using SYDETRO_TYPE = sydetro.Type;
-using CLASS_SYDETRO_OBJECT = sydetro.Object;
-using SYDETRO_DEVICE = sydetro.iasm.Device;
 using System.ComponentModel.Design;
-using LibrarySolution.Canvas;
 using System.Data;
-using ICSharpCode.AvalonEdit.Rendering;
 using static LibrarySolution.ConnectedDeviceFunc;
 namespace ClientSolution
 {

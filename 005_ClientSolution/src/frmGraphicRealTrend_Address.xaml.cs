@@ -4,7 +4,6 @@ namespace ClientSolution
 {
     using DevExpress.Xpf.Core;
     using sydetro;
-    using sydetro.Interface;
     using sydetro.Type;
     using sydetro.Wpf.Tool.UI;
     using LibrarySolution;

@@ -1,5 +1,6 @@
 using DevExpress.Xpf.Core;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using System;
 using System.Collections.Generic;
 using System.Windows;

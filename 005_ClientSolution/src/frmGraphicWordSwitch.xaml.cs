@@ -7,17 +7,13 @@ using sydetro.Base;
 using sydetro;
 
 using sydetro.Wpf;
-using sydetro.Wpf.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 
-using SmartDesignerLibrary; //공통 모듈
 
-using LibrarySharedByProcess; //프로젝트 모듈
 
 
 using LibrarySolution;
-using sydetro.Filter;
 using sydetro.Type;
 
 using sydetro.Wpf.Graph;

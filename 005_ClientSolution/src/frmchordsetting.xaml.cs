@@ -9,7 +9,6 @@ using sydetro.Type;
 using System.Collections;
 using DevExpress.Xpf.Core;
 using sydetro;
-using sydetro.Network;
 using DevExpress.Xpf.Grid;
 using GraphicDrawingPannelLibrary;
 using static sydetro.iasm;

@@ -5,6 +5,7 @@ using System.Windows.Media.Imaging;
 using LibrarySolution;
 using System.Drawing;
 using System.Drawing.Imaging;
+using BitmapData = System.Drawing.Imaging.BitmapData;
 
 namespace ClientSolution
 {

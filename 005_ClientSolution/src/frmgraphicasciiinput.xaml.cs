@@ -1,4 +1,5 @@
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Graph;
@@ -76,7 +77,7 @@ namespace ClientSolution
             {
                 if (pos == PROJECTDEFINE.ObjectTab_BASE) // 기본
                 {
-                    UIControlFunc.IsShowUserControl(Menu1, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu1, ref ShowUserControl, Visibility.Hidden);
                     if (Menu1.Child == null)
                     {
                         StackPanel p1 = new StackPanel();
@@ -110,7 +111,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_DISPLAY) // 표시
                 {
-                    UIControlFunc.IsShowUserControl(Menu2, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu2, ref ShowUserControl, Visibility.Hidden);
                     if (Menu2.Child == null)
                     {
                         StackPanel p2 = new StackPanel();
@@ -182,7 +183,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_CHAR) // 문자
                 {
-                    UIControlFunc.IsShowUserControl(Menu3, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu3, ref ShowUserControl, Visibility.Hidden);
                     if (Menu3.Child == null)
                     {
                         // 기본 문자
@@ -206,7 +207,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_SECURITY)// 보안
                 {
-                    UIControlFunc.IsShowUserControl(Menu_SECURITY, ref ShowUserControl, 1); // 보안
+                    UIControlFunc.IsShowUserControl(Menu_SECURITY, ref ShowUserControl, Visibility.Hidden); // 보안
                     if (Menu_SECURITY.Child == null)
                     {
                         UserCommonSetting p20 = new UserCommonSetting();
@@ -233,7 +234,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_INTERLOCK) // 인터락
                 {
-                    UIControlFunc.IsShowUserControl(Menu_INTERLOCK, ref ShowUserControl, 1); // 인터락
+                    UIControlFunc.IsShowUserControl(Menu_INTERLOCK, ref ShowUserControl, Visibility.Hidden); // 인터락
                     if (Menu_INTERLOCK.Child == null)
                     {
                         UserCommonSetting p30 = new UserCommonSetting();
@@ -260,7 +261,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_OFFSET) // 오프셋
                 {
-                    UIControlFunc.IsShowUserControl(Menu_OFFSET, ref ShowUserControl, 1); // 오프셋
+                    UIControlFunc.IsShowUserControl(Menu_OFFSET, ref ShowUserControl, Visibility.Hidden); // 오프셋
                     if (Menu_OFFSET.Child == null)
                     {
                         UserCommonSetting p40 = new UserCommonSetting();
@@ -284,7 +285,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_SCRIPT) // 스크립트
                 {
-                    UIControlFunc.IsShowUserControl(Menu_SCRIPT, ref ShowUserControl, 1); // 스크립트
+                    UIControlFunc.IsShowUserControl(Menu_SCRIPT, ref ShowUserControl, Visibility.Hidden); // 스크립트
                     if (Menu_SCRIPT.Child == null)
                     {
                         UserScriptSetting p5 = new UserScriptSetting();
@@ -302,7 +303,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_CONDITIONDISPLAY) // 조건별표시
                 {
-                    UIControlFunc.IsShowUserControl(Menu6, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu6, ref ShowUserControl, Visibility.Hidden);
                     if (Menu6.Child == null)
                     {
                         UserGraphicNumberDisplayCondition p7 = new UserGraphicNumberDisplayCondition();
@@ -323,7 +324,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_KEYPAD) // 키패드
                 {
-                    UIControlFunc.IsShowUserControl(Menu7, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu7, ref ShowUserControl, Visibility.Hidden);
                     if (Menu7.Child == null)
                     {
                         UserKeyPadSetting p8 = new UserKeyPadSetting();
@@ -348,7 +349,7 @@ namespace ClientSolution
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_COMMOMEFFECT) // 공통효과
                 {
-                    UIControlFunc.IsShowUserControl(Menu5, ref ShowUserControl, 1);
+                    UIControlFunc.IsShowUserControl(Menu5, ref ShowUserControl, Visibility.Hidden);
                     if (Menu5.Child == null)
                     {
                         UserCommEffectSet p9 = new UserCommEffectSet();

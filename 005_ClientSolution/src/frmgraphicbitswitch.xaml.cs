@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using DevExpress.Xpf.Core;
 using sydetro.Wpf.Graph;
 using LibrarySolution;
-using sydetro.iasm.Common;
 using sydetro.Type;
 using GraphicDrawingPannelLibrary;
 using sydetro;

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using GarphicDrawingPannelLibrary;
+using GraphicDrawingPannelLibrary;
 using LibrarySolution;
 using sydetro.Type;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro.Wpf.Graph;
 using System.Windows.Threading;
-using LibLogicScript;
 using sydetro;
 using static sydetro.iasm;
 

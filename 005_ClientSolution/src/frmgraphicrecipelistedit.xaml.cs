@@ -6,14 +6,11 @@ using System.Windows.Documents;
 using MahApps.Metro.Controls;
 using LibrarySolution;
 using GarphicDrawingPannelLibrary;
-using ScreenBase;
+using GraphicDrawingPannelLibrary;
 using DevExpress.Xpf.Grid;
 using System.Collections;
-using sydetro.ExtensionObjectDataType;
 using sydetro.Type;
-using GraphicData;
-using sydetro.Wpf.SecurityKey;
-using sydetro.ExtensionObject;
+using sydetro;
 using sydetro.Wpf.Graph;
 
 namespace ClientSolution

@@ -11,9 +11,7 @@ using LibrarySolution;
 using System.Windows.Media.Effects;
 using sydetro;
 using sydetro.Type;
-using SmartDesigner.GralaphicPrimitive;
 using GraphicDrawingPannelLibrary;
-using GraphicDrawingPannelLibrary.UserControls;
 using static sydetro.iasm;
 
 

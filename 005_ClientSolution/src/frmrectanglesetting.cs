@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Grid.Native;
 using GraphicDrawingPannelLibrary;
 using sydetro;
 using sydetro.Type;

@@ -1,5 +1,4 @@
 using sydetro;
-using sydetro.Imp.Wpf.Window;
 using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using LibrarySolution;

@@ -14,8 +14,7 @@ using System.Windows.Controls.Primitives;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Type;
 using LibrarySolution;
-using sydetro.ixsaFen;
-using sydetro.iasmFile;
+using static sydetro.ixsaFen;
 using System.Windows.Markup;
 using System.Xml.Serialization;
 

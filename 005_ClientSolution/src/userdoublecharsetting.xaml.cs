@@ -1,4 +1,3 @@
-using ClientSolution.SubWindowWPF;
 using sydetro;
 using sydetro.Type;
 using LibrarySolution;

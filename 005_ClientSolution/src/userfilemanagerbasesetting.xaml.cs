@@ -12,27 +12,10 @@ using System.Collections;
 using sydetro.Base;
 using sydetro.Wpf;
 using sydetro.Wpf.Tool;
-using sydetro.Wpf.Tool.Ribbon;
-using sydetro.Wpf.Tool.MessageBox;
 using sydetro.Wpf.Tool.UI;
-using sydetro.Wpf.Tool.NavBar;
-using sydetro.Wpf.Tool.Grid;
-using sydetro.Wpf.Drawing;
-using sydetro.Wpf.Grid;
-using sydetro.Wpf.Project;
-using sydetro.Wpf.Select;
-using sydetro.Wpf.Panel;
-using sydetro.Wpf.Updown;
-using sydetro.Wpf.Edit;
 using LibrarySolution;
-using sydetro.Wpf.Security;
 
-using sydetro.Forces;
-using sydetro.Drawing;
 
-using LibrarySolution.DataAccess;
-using LibrarySolution.ComponentObject;
-using atDesigner.Dialog;
 
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Animation;

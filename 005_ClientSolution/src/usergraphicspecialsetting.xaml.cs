@@ -4,19 +4,15 @@ using System.Linq;
 using System.Text;
 using sydetro.Base;
 using System.Windows.Controls;
-using sydetro.Wpf.UI.Attribute;
 using DevExpress.Xpf.NavBar;
 using sydetro.Wpf.Tool;
-using sydetro.Wpf.UI;
 using sydetro.Wpf.Tool.UI;
 using System.Data;
 using den = System.Windows;
 using LibrarySolution;
 using System.Windows.Media;
-using WpfApp1;
 using dem = System.Windows.Media;
 using Color = System.Windows.Media.Color;
-using FontxeLibrary;
 using System.Windows.Input;
 
 namespace ClientSolution

@@ -14,7 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using static sydetro.iasm;
-using Action = LibrarySolution.Action;
 
 namespace ClientSolution
 {

@@ -7,9 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using sydetro;
 using sydetro.Type;
-using sydetro.Wpf.Tool.WPF;
 using sydetro.Wpf.Tool;
-using COM;
 using sydetro.Wpf.Tool.UI;
 
 namespace ClientSolution

@@ -3,7 +3,6 @@ using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 using sydetro.Wpf.Tool;
 using LibrarySolution;
-using LibrarySolution.WpfBinding;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,6 +1,5 @@
 namespace ClientSolution
 {
-    using DevExpress.Utils;
     using GraphicDrawingPannelLibrary;
     using sydetro.Wpf.Tool.UI;
     using LibrarySolution;

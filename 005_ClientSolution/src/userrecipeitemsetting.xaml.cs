@@ -21,7 +21,6 @@ using sydetro.Type;
 using sydetro.Wpf.Tool.UI;
 
 using MahApps.Metro.Controls;
-using ClientSolution.IniFile;
 using LibrarySolution;
 using static sydetro.iasm;
 

@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using LibrarySolution;
 using sydetro.Wpf.Tool;
-using sydetro.Etc;
 using sydetro;
-using sydetro.Dlg;
-using IncSolution;
 using Microsoft.Win32;
 
 namespace ClientSolution

@@ -1,12 +1,9 @@
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
-using sydetro.Wpf.Common;
-using sydetro.Wpf.Drawing3;
 using sydetro.Wpf.Tool;
 using sydetro.Wpf.Tool.UI;
 using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -53,6 +53,12 @@ namespace sydetro {
             res.ScB = (float)((offset - gs1.Offset) * (gs2.Color.ScB - gs1.Color.ScB) / (gs2.Offset - gs1.Offset) + gs1.Color.ScB);
             return res;
         }
+        /// <summary>
+        /// 색을 문자열로 (iasm.Convert.ToColor)
+        /// </summary>
+        public static string ToColor(this Color source) {
+            return iasm.Convert.ToColor(source);
+        }
         public static Color ToColor(this System.Windows.Media.Color source) {
             return Color.FromArgb(source.A, source.R, source.G, source.B);
         }

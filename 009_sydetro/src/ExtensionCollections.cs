@@ -76,7 +76,7 @@ namespace sydetro
 				{
 					NationData item = regn.Nations[j];
 
-					sw.Write(regn.DisplayName_Kr + " (" + regn.DisplayName + ")" + LineSP);
+					sw.Write(item.DisplayName_Kr + " (" + item.DisplayName + ")" + LineSP);
 				}
 			}
 			return sw.ToTrim();

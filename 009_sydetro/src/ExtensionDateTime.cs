@@ -53,6 +53,30 @@ namespace sydetro
             return source.ToString(format, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// 그 달의 첫날 (iasm.Convert.GetMonthFirstDate)
+        /// </summary>
+        public static DateTime GetMonthFirstDate(this DateTime source)
+        {
+            return iasm.Convert.GetMonthFirstDate(source);
+        }
+
+        /// <summary>
+        /// 그 달의 마지막날 (iasm.Convert.GetMonthLastDate)
+        /// </summary>
+        public static DateTime GetMonthLastDate(this DateTime source)
+        {
+            return iasm.Convert.GetMonthLastDate(source);
+        }
+
+        /// <summary>
+        /// 같은 날짜인지 (시간 무시)
+        /// </summary>
+        public static bool isSameDay(this DateTime source, DateTime target)
+        {
+            return source.Date == target.Date;
+        }
+
         public static string ToStringYMD(this DateTime source)
         {
             return source.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);

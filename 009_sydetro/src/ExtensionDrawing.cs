@@ -331,6 +331,37 @@ namespace sydetro
             SolidBrush solid = source as SolidBrush;
             return solid != null ? solid.Color.ToSolidColorBrush() : System.Windows.Media.Brushes.Transparent;
         }
+
+        /// <summary>
+        /// WPF 단색 브러시를 GDI 브러시로 (단색이 아니면 투명)
+        /// </summary>
+        public static Brush ToGDIBrush(this System.Windows.Media.Brush source)
+        {
+            System.Windows.Media.SolidColorBrush solid = source as System.Windows.Media.SolidColorBrush;
+            return new SolidBrush(solid != null ? Color.FromArgb(solid.Color.A, solid.Color.R, solid.Color.G, solid.Color.B) : Color.Transparent);
+        }
+
+        /// <summary>
+        /// GDI Color 를 WPF 색 문자열(#AARRGGBB)로
+        /// </summary>
+        public static string ToSystemColorTransMediaColor(this Color source)
+        {
+            return source.ToMediaColor().ToString();
+        }
+
+        /// <summary>
+        /// "R,G,B" 문자열을 Color 로 (ToStringRGB 의 반대)
+        /// </summary>
+        public static Color StringRGBToColor(this string source)
+        {
+            string[] rgb = source.Split(',');
+            return Color.FromArgb(int.Parse(rgb[0].Trim()), int.Parse(rgb[1].Trim()), int.Parse(rgb[2].Trim()));
+        }
+
+        public static string ToStringRGB(this sydetro.Type.ColorEx source)
+        {
+            return ((Color)source).ToStringRGB();
+        }
         #endregion
             #region 이동 / 크기
         public static Point AddPoint(this Point source, int x, int y)
@@ -400,12 +431,7 @@ namespace sydetro
             return new Rectangle(0, 0, source.Width, source.Height);
         }
 
-        public static Size ToSize(this Size source)
-        {
-            return new Size(source.Width, source.Height);
-        }
-
-        public static System.Windows.Size ToSize(this SizeF source, bool isWPF)
+        public static System.Windows.Size ToSize(this Size source)
         {
             return new System.Windows.Size(source.Width, source.Height);
         }
@@ -436,6 +462,123 @@ namespace sydetro
         public static void FillEllipseCenter(this Graphics g, Brush brush, PointF center, float width, float height)
         {
             g.FillEllipse(brush, center.X - width / 2, center.Y - height / 2, width, height);
+        }
+
+        public static void FillEllipseCenter(this Graphics g, Brush brush, double centerX, double centerY, double width, double height)
+        {
+            g.FillEllipse(brush, (float)(centerX - width / 2), (float)(centerY - height / 2), (float)width, (float)height);
+        }
+
+        public static void DrawRectangle(this Graphics g, Pen pen, RectangleF rect)
+        {
+            g.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+        }
+
+        /// <summary>
+        /// 렌더링 품질 설정 (Var.RenderOption)
+        /// </summary>
+        public static void RenderOption(this Graphics g, sydetro.Type.RenderTypes Type = sydetro.Type.RenderTypes.UsingVelraniaSetting)
+        {
+            sydetro.Type.Var.RenderOption(g, Type);
+        }
+
+        /// <summary>
+        /// ContentAlignment 에 맞춘 StringFormat
+        /// </summary>
+        public static StringFormat ToStringFormat(this ContentAlignment source)
+        {
+            StringFormat format = new StringFormat();
+            format.Alignment = source.ToStringAlignment(ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft, ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight);
+            format.LineAlignment = source.ToStringAlignment(ContentAlignment.TopLeft | ContentAlignment.TopCenter | ContentAlignment.TopRight, ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight);
+            return format;
+        }
+
+        private static StringAlignment ToStringAlignment(this ContentAlignment source, ContentAlignment near, ContentAlignment far)
+        {
+            if ((source & near) != 0) return StringAlignment.Near;
+            if ((source & far) != 0) return StringAlignment.Far;
+            return StringAlignment.Center;
+        }
+
+        public static System.Windows.HorizontalAlignment ToHorizontalAlignment(ContentAlignment source)
+        {
+            switch (source.ToStringAlignment(ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft, ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight))
+            {
+                case StringAlignment.Near: return System.Windows.HorizontalAlignment.Left;
+                case StringAlignment.Far: return System.Windows.HorizontalAlignment.Right;
+                default: return System.Windows.HorizontalAlignment.Center;
+            }
+        }
+
+        public static System.Windows.VerticalAlignment ToVerticalAlignment(ContentAlignment source)
+        {
+            switch (source.ToStringAlignment(ContentAlignment.TopLeft | ContentAlignment.TopCenter | ContentAlignment.TopRight, ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight))
+            {
+                case StringAlignment.Near: return System.Windows.VerticalAlignment.Top;
+                case StringAlignment.Far: return System.Windows.VerticalAlignment.Bottom;
+                default: return System.Windows.VerticalAlignment.Center;
+            }
+        }
+        #endregion
+
+        #region 글자 (GraphTextGDI)
+        /// <summary>
+        /// GraphTextGDI 의 글꼴(크기 × Zoom)로 잰 글자 크기
+        /// </summary>
+        public static SizeF MeasureStringEx(this Graphics g, string text, sydetro.Type.GraphTextGDI info, float Zoom = 1)
+        {
+            using (Font font = new Font(info.FontFamily, info.FontSize * Zoom, info.FontStyle))
+            {
+                return g.MeasureString(text, font);
+            }
+        }
+
+        /// <summary>
+        /// point 를 기준으로 GraphTextGDI 의 정렬(XAlign/YAlign), 각도, 글꼴(크기 × Zoom)로 글자를 그림
+        /// (Right: 점의 오른쪽, Left: 점의 왼쪽, Top: 점의 위, Bottom: 점의 아래)
+        /// </summary>
+        public static void DrawStringEx(this Graphics g, string text, PointF point, sydetro.Type.GraphTextGDI info, float Zoom = 1)
+        {
+            if (string.IsNullOrEmpty(text) || info == null || info.isTextView == false) return;
+            using (Font font = new Font(info.FontFamily, info.FontSize * Zoom, info.FontStyle))
+            {
+                SizeF size = g.MeasureString(text, font);
+                float x = point.X;
+                float y = point.Y;
+                if (info.XAlign == sydetro.Type.TextXAlignments.Center) x -= size.Width / 2f;
+                else if (info.XAlign == sydetro.Type.TextXAlignments.Left) x -= size.Width;
+                if (info.YAlign == sydetro.Type.TextYAlignments.Center) y -= size.Height / 2f;
+                else if (info.YAlign == sydetro.Type.TextYAlignments.Top) y -= size.Height;
+
+                if (info.Angle == 0)
+                {
+                    g.DrawString(text, font, info.FontColor, x, y);
+                }
+                else
+                {
+                    // 글자 가운데를 축으로 회전
+                    System.Drawing.Drawing2D.GraphicsState state = g.Save();
+                    g.TranslateTransform(x + size.Width / 2f, y + size.Height / 2f);
+                    g.RotateTransform((float)info.Angle);
+                    g.DrawString(text, font, info.FontColor, -size.Width / 2f, -size.Height / 2f);
+                    g.Restore(state);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 영역 안에 GraphTextGDI 의 정렬(XAlign/YAlign), 글꼴(크기 × Zoom)로 글자를 그림
+        /// </summary>
+        public static void DrawStringEx(this Graphics g, string text, RectangleF rect, sydetro.Type.GraphTextGDI info, float Zoom = 1)
+        {
+            if (string.IsNullOrEmpty(text) || info == null || info.isTextView == false) return;
+            using (Font font = new Font(info.FontFamily, info.FontSize * Zoom, info.FontStyle))
+            using (StringFormat format = new StringFormat())
+            {
+                format.Alignment = info.XAlign == sydetro.Type.TextXAlignments.Center ? StringAlignment.Center : (info.XAlign == sydetro.Type.TextXAlignments.Left ? StringAlignment.Near : StringAlignment.Far);
+                format.LineAlignment = info.YAlign == sydetro.Type.TextYAlignments.Center ? StringAlignment.Center : (info.YAlign == sydetro.Type.TextYAlignments.Top ? StringAlignment.Near : StringAlignment.Far);
+                g.DrawString(text, font, info.FontColor, rect, format);
+            }
         }
         #endregion
 
@@ -486,11 +629,67 @@ namespace sydetro
         }
 
         /// <summary>
+        /// DrawingVisual 을 그 크기의 BitmapSource 로 (96 dpi)
+        /// </summary>
+        public static System.Windows.Media.Imaging.BitmapSource ToBitmapSource(System.Windows.Media.DrawingVisual source)
+        {
+            System.Windows.Rect bounds = source.ContentBounds;
+            System.Windows.Media.Imaging.RenderTargetBitmap bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)Math.Ceiling(bounds.Right), (int)Math.Ceiling(bounds.Bottom), 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
+            bitmap.Render(source);
+            return bitmap;
+        }
+
+        /// <summary>
+        /// 이미지를 Icon 으로
+        /// </summary>
+        public static Icon ToIcon(this Image source)
+        {
+            using (Bitmap bitmap = new Bitmap(source))
+            {
+                return Icon.FromHandle(bitmap.GetHicon());
+            }
+        }
+
+        /// <summary>
+        /// iasm.Picture.GetExifAllProperty
+        /// </summary>
+        public static System.Collections.Generic.List<sydetro.Type.ExifInfo> GetExifAllProperty(this Image source, string spLine = "\r\n")
+        {
+            return iasm.Picture.GetExifAllProperty(source, spLine);
+        }
+
+        /// <summary>
         /// iasm.Picture.ResizeBitmap
         /// </summary>
         public static Bitmap ResizeBitmap(this Bitmap b, int nWidth, int nHeight, int LeftSpace = 0, int TopSpace = 0, bool SameOtherSpaceSize = true, bool useSetG = false, bool fastBitmap = false)
         {
             return iasm.Picture.ResizeBitmap(b, nWidth, nHeight, LeftSpace, TopSpace, SameOtherSpaceSize, useSetG, fastBitmap);
+        }
+
+        public static Image ResizeBitmap(this Image b, int nWidth, int nHeight, int LeftSpace = 0, int TopSpace = 0, bool SameOtherSize = true, bool useSetG = true)
+        {
+            return iasm.Picture.ResizeBitmap(b, nWidth, nHeight, LeftSpace, TopSpace, SameOtherSize, useSetG);
+        }
+
+        /// <summary>
+        /// iasm.Picture.Grayscale
+        /// </summary>
+        public static Bitmap Grayscale(this Bitmap bitmap, int Alpha = 255, int BrightMove = 0, float mgR = 0.3f, float mgG = 0.59f, float mgB = 0.11f)
+        {
+            return iasm.Picture.Grayscale(bitmap, Alpha, BrightMove, mgR, mgG, mgB);
+        }
+
+        /// <summary>
+        /// 영역의 중심점 (iasm.MathEx.Point_CenterPointF)
+        /// </summary>
+        public static PointF Point_CenterPointF(this Rectangle rect)
+        {
+            return iasm.MathEx.Point_CenterPointF(rect);
+        }
+
+        public static PointF Point_CenterPointF(this RectangleF rect)
+        {
+            return iasm.MathEx.Point_CenterPointF(rect);
         }
 
         /// <summary>

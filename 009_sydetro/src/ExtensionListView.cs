@@ -33,7 +33,7 @@ namespace sydetro
         {
             iasm.Convert.ToLogFile(nn, FileName, FileDesc, FlexibleHeader);
         }
-        public static string ToStringDebug(this ListViewItem nn,bool VisibleCheck)
+        public static string ToStringDebug(this ListViewItem nn,bool VisibleCheck = false)
         {
             return iasm.Convert.ToStringDebug(nn, VisibleCheck);
         }

@@ -229,14 +229,24 @@ namespace sydetro
             T data = ProtoBuf.Serializer.Deserialize<T>(ms);
             return data;
         }
-        public static T CloneUseProtobuf<T>(this T target)
+        public static T CloneUseProtobuf<T>(this object target)
         {
             //using do not use binary formatter but proto buffer.
-            byte[] bytes = target.ToProtobufBytes<T>();
+            // The object is written by its runtime type (a static object type has no contract).
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            ProtoBuf.Serializer.NonGeneric.Serialize(ms, target);
+            byte[] bytes = ms.ToArray();
             System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes);
             // The clone is read as T, so T must match the contract of the serialized object.
             T cloned = ProtoBuf.Serializer.Deserialize<T>(stream);
             return cloned;
+        }
+        /// <summary>
+        /// 같은 타입으로 복제 (타입 인자 생략용)
+        /// </summary>
+        public static T CloneUseProtobuf<T>(this T target)
+        {
+            return ((object)target).CloneUseProtobuf<T>();
         }
         /// <summary>
         /// 객체를 XML 문자열에서 변환후 반환
@@ -427,7 +437,7 @@ namespace sydetro
         ///                   new object[] {ProgID, appID, ngInterfaceKind.ppLowDevice, new frmADepthSetting() });
         ///  
         /// </example>
-        public static bool InvokeMethod(this object obj, string MethodName,object[] Params)
+        public static bool InvokeMethod(this object obj, string MethodName, params object[] Params)
         {
             return iasm.Delegate.InvokeMethod(obj, MethodName,Params);
         }
@@ -599,6 +609,42 @@ namespace sydetro
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// 값이 NaN 이나 무한대이면 대신할 값을, 아니면 그 값을 반환
+        /// </summary>
+        public static double isNaNOrInfinity(this double str, double defaultValue)
+        {
+            return str.isNaNOrInfinity() ? defaultValue : str;
+        }
+        /// <summary>
+        /// null 인지 식별
+        /// </summary>
+        public static bool IsNull(this object source)
+        {
+            return source == null;
+        }
+        /// <summary>
+        /// null 이 아닌지 식별
+        /// </summary>
+        public static bool IsNotNull(this object source)
+        {
+            return source != null;
+        }
+        /// <summary>
+        /// 값을 문자로 (배열은 AppendData 로 이어붙임, iasm.Convert.ToStringValue)
+        /// </summary>
+        public static string ToStringValue(this object Value, string AppendData = ",", string enterData = "\r\n")
+        {
+            return iasm.Convert.ToStringValue(Value, AppendData, enterData);
+        }
+        /// <summary>
+        /// HwCommStruct 복사본 (iasm.Convert.CopyHwCommStruct)
+        /// </summary>
+        public static T CopyHwCommStruct<T>(this T source) where T : Type.HwCommStruct
+        {
+            return iasm.Convert.CopyHwCommStruct<T>(source);
         }
     }
 }

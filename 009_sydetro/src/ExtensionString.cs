@@ -553,6 +553,42 @@ namespace sydetro {
         }
 
         /// <summary>
+        ///   메뉴 제목 변환 (iasm.Convert.TransMenuTitle)
+        /// </summary>
+        public static string TransMenuTitle(this string source) {
+            return iasm.Convert.TransMenuTitle(source);
+        }
+
+        /// <summary>
+        ///   파일이 있는지 (iasm.File.FileExist)
+        /// </summary>
+        public static bool FileExist(this string fileName, bool zeroisNotFile = true) {
+            return iasm.File.FileExist(fileName, zeroisNotFile);
+        }
+
+        /// <summary>
+        ///   앱 리소스 (iasm.Module.GetAppResource): 키로 찾고, 없으면 Def (Def 를 주지 않으면 그 글자 그대로)
+        /// </summary>
+        public static string GetAppResource(this string fieldName, string Def = null) {
+            return iasm.Module.GetAppResource(fieldName, Def ?? fieldName);
+        }
+
+        public static string AppResource(this string fieldName, string Def = null) {
+            return fieldName.GetAppResource(Def);
+        }
+
+        public static string Translate(this string fieldName) {
+            return fieldName.GetAppResource();
+        }
+
+        /// <summary>
+        ///   타입이름의 배열 종류 (0: 아님, COMMDEFINE.IsArrayTypeInt)
+        /// </summary>
+        public static int IsArrayTypeInt(this string type, string HwDataType) {
+            return Type.COMMDEFINE.IsArrayTypeInt(type, HwDataType);
+        }
+
+        /// <summary>
         ///   문자열이 목록의 값 중 하나와 같은지 식별
         /// </summary>
         public static bool isEquals(this string SourceText, params string[] CompTexts) {

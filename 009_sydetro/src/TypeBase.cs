@@ -115,6 +115,11 @@ namespace sydetro.Type
         public uint dwAttributes = 0;
         public String szDisplayName = "";
         public String szTypeName = "";
+        /// <summary>
+        /// 연결된 실행 프로그램 (FindExecutable)
+        /// </summary>
+        public String szExecuteProgram = "";
+        public Boolean HaveProgram = false;
     }
 
     public enum IasmAuthType

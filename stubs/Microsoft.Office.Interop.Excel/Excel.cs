@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel: the paper size and orientation enums (Excel's
-// numbers) and the Application, Workbook and Worksheet interface names. No COM object and no Excel
+// numbers) and the Application and Worksheet interface names. No COM object and no Excel
 // stand behind them: the program checks for Excel's ProgID before it creates one.
 namespace Microsoft.Office.Interop.Excel
 {
@@ -27,6 +27,5 @@ namespace Microsoft.Office.Interop.Excel
     }
 
     public interface Application { }
-    public interface Workbook { }
     public interface Worksheet { }
 }

@@ -479,7 +479,7 @@ namespace sydetro.DB
         /// </summary>
         public void KeyLoadingComplete()
         {
-            base.PreCheckKeys(false);
+            this.PreCheckKeys(false);
 
             if (this.TimerPoolingChecker == null)
             {

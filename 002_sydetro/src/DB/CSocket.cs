@@ -384,7 +384,7 @@ namespace sydetro.DB
         #endregion
 
         #region "FillRow"
-        public DataRow FillRow(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl)
+        public DataRow FillRow(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl = null)
         {
             string[] sendData = new string[2] { ((int)dbType).ToString(), Sql };
             WaitResponseResult result = m_sock_hand.SendWaitResponse(ProcID.SQL_FillRow, ProcID.SQL_FillRowResult, sendData, null, timeOut, dispCtrl, 0,WaitResponseReturn.NotmalMode);
@@ -532,7 +532,7 @@ namespace sydetro.DB
         #endregion
 
         #region "ExecuteNoneQuery"
-        public ExecuteNoneQueryResult ExecuteNoneQuery(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl)
+        public ExecuteNoneQueryResult ExecuteNoneQuery(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl = null)
         {
             ExecuteNoneQueryResult Result = new ExecuteNoneQueryResult();
             Result.Error = true;
@@ -642,7 +642,7 @@ namespace sydetro.DB
         #endregion
 
         #region "ExecuteScalar 명령어"
-        public ExecuteScalarResult ExecuteScalar(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl)
+        public ExecuteScalarResult ExecuteScalar(CommHandler m_sock_hand, DataBaseType dbType, string Sql, int timeOut, Control dispCtrl = null)
         {
             ExecuteScalarResult Result = new ExecuteScalarResult();
             Result.Error = true;

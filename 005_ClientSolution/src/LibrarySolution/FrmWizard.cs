@@ -7,7 +7,7 @@ using System.IO;
 using sydetro;
 using sydetro.Type;
 using sydetro.Win.Tool.Map;
-using sydetro.iasmSecurity;
+using static sydetro.iasmSecurity;
 
 namespace LibrarySolution
 {

@@ -55,6 +55,11 @@ namespace sydetro.Events
         public string Desc = "";
         public DataRow Data = null;
         public Form TargetForm = null;
+        public Image ImgIcon = null;
+        public bool ShowText = true;
+        public Color btnBackColor = default(Color);
+        public Color btnForeColor = default(Color);
+        public object TagData = null;
     }
 
     /// <summary>

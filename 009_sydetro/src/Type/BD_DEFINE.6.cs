@@ -1035,7 +1035,7 @@ namespace sydetro.Type
         /// <param name="CData"></param>
         /// <param name="CheckData"></param>
         /// <returns></returns>
-        public static bool ScirptReusltRun(BD_ScriptCommon CData, BD_ScriptInfo CheckData)
+        public static bool ScirptReusltRun(this BD_ScriptCommon CData, BD_ScriptInfo CheckData)
         {
             bool result = false;
             #region 언어 구분

@@ -244,7 +244,7 @@ namespace sydetro.Type
         /// </summary>
         /// <param name="DataInfo"></param>
         /// <returns></returns>
-        public static string ScriptKeyTrans(BD_Keyinfo DataInfo)
+        public static string ScriptKeyTrans(this BD_Keyinfo DataInfo)
         {
             string keystr = "";
 
@@ -778,7 +778,7 @@ namespace sydetro.Type
         }
 
         //目標屬性bar的有對應可提供資料數值的類型
-        public static BD_DataGetInfoTypes TargetBar_CheckType(EditorCommStruct Data)
+        public static BD_DataGetInfoTypes TargetBar_CheckType(this EditorCommStruct Data)
         {
             // Types not listed here fall back to single-number data.
             BD_DataGetInfoTypes ReVal = BD_DataGetInfoTypes.OneNumberData;
@@ -1255,7 +1255,7 @@ namespace sydetro.Type
         /// <param name="DatasKeys"></param>
         /// <param name="MappingKey"></param>
         /// <returns></returns>
-        public static List<ObjectKeyDatas> FindMappingKeysData(BD_ScreenData ScreenData, HwCommList<BD_GraphKeys> DatasKeys, HwCommList<BD_MappingData> MappingKey)
+        public static List<ObjectKeyDatas> FindMappingKeysData(this BD_ScreenData ScreenData, HwCommList<BD_GraphKeys> DatasKeys, HwCommList<BD_MappingData> MappingKey)
         {
             List<ObjectKeyDatas> ReVal = new List<ObjectKeyDatas>();
             if (ScreenData == null)

@@ -622,7 +622,7 @@ namespace sydetro.Type
                 
         }
 
-        public static string ToText(CalculateOperation calc, bool isSimple = true)
+        public static string ToText(this CalculateOperation calc, bool isSimple = true)
         {
             string ans = "";
             if (isSimple)

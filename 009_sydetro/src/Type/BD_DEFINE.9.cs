@@ -672,7 +672,7 @@ namespace sydetro.Type
         }
         #endregion
         #region "DeadBandType"
-        public static string ToUnit(DeadBandType type, bool isSimple = false)
+        public static string ToUnit(this DeadBandType type, bool isSimple = false)
         {
             string sRes = "";
             switch (type)

@@ -13,6 +13,11 @@ namespace sydetro.Type
     {
         public static SocketServer m_Server;
 
+        /// <summary>
+        /// 키 데이터 전송 코드 (BCode.BDKEYDATASTART + 키번호) 로 쓸 수 있는 키의 수
+        /// </summary>
+        public const int MaxBDKeys = UInt16.MaxValue - (int)BCode.BDKEYDATASTART;
+
         private static List<NameValue> _AllNV_ListKeys;
         private static List<NameValue> _AllNV_ListKeyNames;
         private static SortedList<string, BD_ClassifyData> _AllClassifyCalcData;

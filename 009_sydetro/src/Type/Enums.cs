@@ -780,7 +780,16 @@ namespace sydetro.Type
         MathCalculator_Csharp_NLua,
         MathCalculator_Javascript,
         Null,
-        String
+        String,
+
+        [ProtoEnum]
+        CodeDOM,
+
+        [ProtoEnum]
+        Excel,
+
+        [ProtoEnum]
+        None
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]

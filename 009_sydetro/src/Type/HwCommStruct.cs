@@ -333,7 +333,7 @@ namespace sydetro.Type
         /// <param name="propertyname">Field</param>
         /// <param name="oldvalue">기존값</param>
         /// <param name="newValue">신규값</param>
-        public void SetChanged(string propertyname, object oldvalue, object newValue)
+        public void SetChanged(string propertyname, object oldvalue = null, object newValue = null)
         {
             // NoCheck leaves the flag untouched, so AnyChanged then only reports changes already
             // flagged or found in children.

@@ -1011,7 +1011,7 @@ namespace sydetro.Type
             // GraphArea and LimitterRect both get the rectangle with the margin taken off. The
             // four margin strips below are still cut from the original m_LimitterRect, the outer
             // edge.
-            GraphArea = LimitterRect = Rect_MarginTrans(
+            GraphArea = LimitterRect = iasm.MathEx.Rect_MarginTrans(
                 m_LimitterRect,
                 GraphMargin);
 

@@ -18,6 +18,7 @@ namespace sydetro.Type
         LabelNotVisible = 8,
         Normal = 9,
         Title = 10,
-        굵은14R = 11
+        굵은14R = 11,
+        FnBullet = 12
     }
 }

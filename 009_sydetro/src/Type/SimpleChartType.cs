@@ -7,8 +7,8 @@ namespace sydetro.Type
     /// </summary>
     public enum SimpleChartScaleMode
     {
-        Auto = 1,
-        Manual = 2
+        Automatic = 1,
+        FixedValue = 2
     }
     public enum SimpleChartLableLocations
     {

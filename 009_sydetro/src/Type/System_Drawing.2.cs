@@ -917,7 +917,7 @@ namespace sydetro.Type
         /// The source list stores points as x, y, z triples. z is ignored, so the count must be a
         /// multiple of 3 or reading i+1 fails.
         /// </summary>
-        public static HwCommList<System.Windows.Point> PointTrans(HwCommList<double> items)
+        public static HwCommList<System.Windows.Point> PointTrans(this HwCommList<double> items)
         {
             HwCommList<System.Windows.Point> r = new HwCommList<System.Windows.Point>(null);
             for (int i = 0; i < items.Count; i += 3)

@@ -837,8 +837,8 @@ namespace sydetro.Win.Forms
         private Panel PanDescDBWork;
         private Label lblpbar2;
         private Label lblpbar1;
-        private ProgressBar pbar2;
-        private ProgressBar pbar1;
+        private System.Windows.Forms.ProgressBar pbar2;
+        private System.Windows.Forms.ProgressBar pbar1;
         private Label lblWorkTitle;
         private TextBoxEx txtDescDatabase;
         private Label label2;
@@ -890,8 +890,8 @@ namespace sydetro.Win.Forms
             this.PanDescDBWork = new Panel();
             this.lblpbar2 = new Label();
             this.lblpbar1 = new Label();
-            this.pbar2 = new ProgressBar();
-            this.pbar1 = new ProgressBar();
+            this.pbar2 = new System.Windows.Forms.ProgressBar();
+            this.pbar1 = new System.Windows.Forms.ProgressBar();
             this.lblWorkTitle = new Label();
             this.btnInit = new ButtonEx();
             this.btnRefreshTable = new ButtonEx();

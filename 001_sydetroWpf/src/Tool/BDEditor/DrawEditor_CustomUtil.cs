@@ -50,6 +50,13 @@ namespace sydetro.Wpf.Tool.BDEditor
             return Data;
         }
         /// <summary>
+        /// Data of the current screen's object at the given position in ScData.AllObjects.
+        /// </summary>
+        public EditorCommStruct GetData(int ItemUID)
+        {
+            return LastDrawPanel.ScData.AllObjects[ItemUID];
+        }
+        /// <summary>
         /// Loads the given data into the shape that has the same key on the panel. Any failure,
         /// including a key that is not found, is shown in a message box and returns null.
         /// </summary>

@@ -41,14 +41,14 @@ namespace sydetro.Wpf.Tool.BDEditor
             BD_NumberDisplay DrawNun = DrawData as BD_NumberDisplay;
             // The window is fixed at 500 by 300 and cannot be resized, so each panel below is
             // wrapped in a vertical scroll viewer.
-            this.FormInit(DrawNun.ItemName, new System.Windows.Size(500, 300));
+            this.FormInit(DrawNun.GraphicLayer.ObjectName, new System.Windows.Size(500, 300));
             FrmSet _FrmSet = this as FrmSet;
 
             // With no selected line-control items, no tab is registered and the content area stays
             // empty.
-            if (this.drawEditor.LineControlSelectItem.Count != 0)
+            if (this.drawEditor.LastDrawPanel.SelectedItem.Count != 0)
             {
-                _FrmSet.TabTreeItems.AddTabTreeviewItem("설정", (string pos) =>
+                _FrmSet.TabTreeItems.TabItemSelectEvent = (string pos) =>
                 {
                     // Each panel is built only on its first visit, while its Border has no child.
                     // Later visits just make it visible again, keeping the earlier controls and
@@ -64,16 +64,16 @@ namespace sydetro.Wpf.Tool.BDEditor
                             sp.Orientation = System.Windows.Controls.Orientation.Vertical;
                             var user_BD_DataType = new User_BD_DataType();
                             user_BD_DataType.Margin = new Thickness(0, 0, 0, 5);
-                            user_BD_DataType.LoadData_Title(DrawData.GraphicLayer);
+                            user_BD_DataType.LoadData_Title(DrawNun.GraphicLayer);
                             sp.Children.Add(user_BD_DataType);
                             var _user_KeySelected = new User_KeySelected(this, drawEditor, drawEditor.LastProjectData) { Margin = new Thickness(0, 0, 0, 3) };
                             // Key selection is limited to the DSU_OBJ_BD_TEXT_TRANSFORM
                             // classification.
-                            _user_KeySelected.LoadData(DrawData.KeyInfo, new List<PointDataClassify>() { PointDataClassify.DSU_OBJ_BD_TEXT_TRANSFORM });
+                            _user_KeySelected.LoadData(DrawNun.KeyInfo, new List<PointDataClassify>() { PointDataClassify.DSU_OBJ_BD_TEXT_TRANSFORM });
                             sp.Children.Add(_user_KeySelected);
 
                             var User_BD_DataTrans = new User_BD_DataTrans();
-                            User_BD_DataTrans.LoadData(DrawData.GraphicLayer, drawEditor, DrawData);
+                            User_BD_DataTrans.LoadData(DrawNun.GraphicLayer, drawEditor, DrawData);
                             sp.Children.Add(User_BD_DataTrans);
 
                             // Every change from the item editor redraws the preview.
@@ -214,7 +214,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // Stores the chosen tab position on the item on every selection, including
                     // positions that build no panel here.
                     DrawData.SetTag("itemPos", pos);
-                });
+                };
+                _FrmSet.TabTreeItems.Load(new List<TabTreeItem>() { CreateTabTreeItem(drawEditor.Tab_BASE, "설정"), CreateTabTreeItem("format", drawEditor.Tab_CHAR, Module.GetAppResource("", "서식")) });
             }
 
         }

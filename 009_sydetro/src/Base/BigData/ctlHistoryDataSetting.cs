@@ -113,7 +113,7 @@ namespace sydetro.Base.BigData
         {
             // Each row is a copy of the hidden AllBands template. The child indexes below follow
             // the order the designer adds them: 0 value, 1 operator, 2 key, 3 condition, 4 delete.
-            PanelEx pan = AllBands.CloneControl(PanelCloneOption.Skip_DataRow) as PanelEx;
+            PanelEx pan = AllBands.CloneControl(2) as PanelEx;
             pan.Visible = true;
             pan.Dock = DockStyle.Fill;
             for (int ii = 0; ii < pan.Controls.Count; ii++)

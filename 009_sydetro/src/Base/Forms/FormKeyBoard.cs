@@ -163,7 +163,7 @@ namespace sydetro.Base.Forms
                 var bmpOld = (Bitmap)PBCapsLook.Image;
                 // Grey image shows that the key is disabled; the three weights add up to 1.0, so a
                 // mid-grey pixel keeps its brightness.
-                PBCapsLook.Image = iasm.Picture.Grayscale(bmpOld, 100, 0.0f, 0.30f, 0.59f, 0.11f);
+                PBCapsLook.Image = iasm.Picture.Grayscale(bmpOld, 100, 0, 0.30f, 0.59f, 0.11f);
                 bmpOld.Dispose();
 
                 lblForcedCapsLock.Padding = new Padding(10);

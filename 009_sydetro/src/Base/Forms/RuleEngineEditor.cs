@@ -72,7 +72,7 @@ namespace sydetro.Base.Forms
                     // rows, while the paint grid loops 0..MaxRow, which draws one row more than
                     // this size. Example: MaxColumn=3 and MaxRow=4 give a 400x240 canvas.
                     System.Windows.Size ss = new System.Windows.Size(oneRectX * (ruleResult.MaxColumn + 1), oneRectY * (ruleResult.MaxRow));
-                    gdiEditor1.Initalize_Manual(ss, null);
+                    gdiEditor1.Initalize_Manual(ss);
                 }
                 // Repaint runs even when the value is null. ItemPaint then returns early and draws
                 // nothing.
@@ -119,7 +119,7 @@ namespace sydetro.Base.Forms
 
         private void gdiEditor1_ItemPaint(object sender, ItemPaintArgs e)
         {
-            if (e.ItemType != GDIItemType.NormalDraw) return;
+            if (e.ItemType != DrawingItemType.AfterFullArea) return;
             if (ruleResult == null || ruleResult.Root == null) return;
 
             for (int y = 0; y <= ruleResult.MaxRow; y++)

@@ -1469,7 +1469,7 @@ namespace sydetro.Base.Functions
             // an empty list if the text is empty.
             if (sourceText.indexOfEx(Var.spField) < 0)
             {
-                if (sourceText != "") ret.Add(new NameValueMore("설명", sourceText));
+                if (sourceText != "") ret.Add(new NameValueMore("설명", sourceText, null));
                 return ret;
             }
 

@@ -1285,7 +1285,7 @@ namespace sydetro.Base.Functions
             return str;
         }
 
-        public string[] GetFiles(string path, string searchPattern = "*.*", string Search = "", SearchOption searchOption = SearchOption.TopDirectoryOnly)
+        public string[] GetFiles(string path, string searchPattern, string Search, SearchOption searchOption)
         {
             return GetFiles(path, searchPattern, Search, Type.APiFileOrder.None, searchOption);
         }
@@ -1489,7 +1489,7 @@ namespace sydetro.Base.Functions
         /// This overload returns results keyed by full path, in path order; the order argument is
         /// not used.
         /// </summary>
-        public SortedList<string, sydetro.Type.FileInfoData> ApiGetFiles(string directory, string searchPattern = "*.*", string Search = "", bool doLoopSub = false, 
+        public SortedList<string, sydetro.Type.FileInfoData> ApiGetFiles(string directory, string searchPattern, string Search, bool doLoopSub, 
             Func<sydetro.Type.isFileOrDir, string, bool> Filter = null, Action<string,Color> wMessage=null, 
             int MaxLevel = 0
             , bool IncludeFolder = false
@@ -1791,7 +1791,7 @@ namespace sydetro.Base.Functions
         /// This totals files and folders under a folder. Folders are counted even when Filter
         /// rejects them; files are counted and sized only when they pass every check.
         /// </summary>
-        public sydetro.Type.ApiFileAndSize ApiDirectorySize(string directory, bool LoopSub, string searchPattern = "*.*", string Search = "",Func<sydetro.Type.isFileOrDir,string,bool> Filter=null, Action<string,Color> wMessage=null)
+        public sydetro.Type.ApiFileAndSize ApiDirectorySize(string directory, bool LoopSub = true, string searchPattern = "*.*", string Search = "",Func<sydetro.Type.isFileOrDir,string,bool> Filter=null, Action<string,Color> wMessage=null)
         {
             int i = 0;
             int folders = 0;
@@ -1949,7 +1949,7 @@ namespace sydetro.Base.Functions
                 }
             }
         }
-        public string[] GetDirectory(string path, string Search = "", SearchOption searchOption = SearchOption.TopDirectoryOnly)
+        public string[] GetDirectory(string path, string Search, SearchOption searchOption)
         {
             return GetDirectory(path, Search, sydetro.Type.APiFileOrder.None , searchOption);
         }
@@ -2129,7 +2129,7 @@ namespace sydetro.Base.Functions
         /// This returns folders keyed by path with a trailing backslash, in path order; the order
         /// argument is not used.
         /// </summary>
-        public SortedList<string, sydetro.Type.DirInfoData> ApiGetDirectory(string directory, string Search = "", bool doLoopSub = false, Func<sydetro.Type.isFileOrDir, string, bool> Filter = null, Action<string, Color> wMessage = null)
+        public SortedList<string, sydetro.Type.DirInfoData> ApiGetDirectory(string directory, string Search, bool doLoopSub, Func<sydetro.Type.isFileOrDir, string, bool> Filter = null, Action<string, Color> wMessage = null)
         {
             SortedList<string, sydetro.Type.DirInfoData> ret = new SortedList<string, sydetro.Type.DirInfoData>();
             ApiGetDirectory(ret, null, directory, Search, Type.APiFileOrder.None, doLoopSub, Filter, wMessage);

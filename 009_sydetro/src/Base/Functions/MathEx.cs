@@ -262,7 +262,7 @@ namespace sydetro.Base.Functions
         /// 2점을 이용하여 그 2점사이의 각도를 계산 : 기본 스타트 각도에서 +각도
         /// </summary>
         /// <returns>Angle</returns>
-        public double Point_GradeAngle(System.Windows.Point StartPoint, System.Windows.Point EndPoint, AngleStart AngleStart, AngleCourse AngleCourse, double AngleOffset = 0)
+        public double Point_GradeAngle(System.Windows.Point StartPoint, System.Windows.Point EndPoint, AngleStart AngleStart = AngleStart.Right, AngleCourse AngleCourse = AngleCourse.Clockwise, double AngleOffset = 0)
         {
             double mRadian = Point_GradeRadian(StartPoint, EndPoint, AngleStart, AngleCourse);
             if (AngleOffset != 0)
@@ -1106,7 +1106,7 @@ namespace sydetro.Base.Functions
         /// <param name="Angle_PointPosition">동일위치의 각도</param>
         /// <param name="StandardStartLocation">기준점 (0일때 Left)</param>
         /// <returns></returns>
-        public System.Windows.Point Ellipse_EllipseCircum(System.Windows.Point CenterPoint, Vector Radius, double Value, double StartLocation, double AngleOffset)
+        public System.Windows.Point Ellipse_EllipseCircum(System.Windows.Point CenterPoint, Vector Radius, double Value, double StartLocation, double AngleOffset = 0)
         {
             double dF_Angle_StandardStartLocation = TriFunc_AngleFix(StartLocation);
             double dF_Changed_Angle = dF_Angle_StandardStartLocation + TriFunc_AngleFix(Value);

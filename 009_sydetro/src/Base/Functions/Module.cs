@@ -1923,6 +1923,14 @@ namespace sydetro.Base.Functions
 		}
 
 		/// <summary>
+		/// 현재 적용된 언어 (iasm.Language)
+		/// </summary>
+		public string Language
+		{
+			get { return iasm.Language; }
+		}
+
+		/// <summary>
 		/// 현재 iasm 에서 적용되는 Language 값을 체크합니다.
 		/// </summary>
 		/// <returns></returns>
@@ -2675,7 +2683,7 @@ namespace sydetro.Base.Functions
 			string setxt = "";
 			while(true)
 			{
-				setxt = iasm.Net.GetHttpText( path ,null);
+				setxt = iasm.Net.GetHttpText( path ,(System.Text.Encoding)null);
 				if(setxt == "")
 				{
 					refail++;

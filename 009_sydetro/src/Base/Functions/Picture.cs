@@ -2527,7 +2527,7 @@ namespace sydetro.Base.Functions
 
                 try
                 {
-                    nb = ExtensionDrawing.ResizeBitmap(bmp, (int)nzsize.Width, (int)nzsize.Height, 0, 0, true, true);
+                    nb = ResizeBitmap(bmp, (int)nzsize.Width, (int)nzsize.Height, 0, 0, true, true);
                     iasm.DoEvents(false);
                 }
                 catch (Exception ee)
@@ -2541,7 +2541,7 @@ namespace sydetro.Base.Functions
 
                 try
                 {
-                    nb = ExtensionDrawing.ResizeBitmap(bmp, (int)(hhorgh * n), (int)(vvergh * n), 0, 0, true, true);
+                    nb = ResizeBitmap(bmp, (int)(hhorgh * n), (int)(vvergh * n), 0, 0, true, true);
                     iasm.DoEvents(false);
                 }
                 catch (Exception ee)

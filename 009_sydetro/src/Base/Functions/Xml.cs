@@ -503,7 +503,7 @@ namespace sydetro.Base.Functions
             List<Func<object>> readers = new List<Func<object>>();
             SubItemToken token;
             MappedType type = (MappedType)(-1);
-            using (var reader = new ProtoReader(stream, null, null))
+            using (var reader = ProtoReader.Create(stream, null, null))
             {
                 while ((field = reader.ReadFieldHeader()) != 0)
                 {
@@ -543,7 +543,7 @@ namespace sydetro.Base.Functions
                                     readers.Add(() =>
                                     {
                                         {
-                                            return reader.ReadBytes();
+                                            return ProtoReader.AppendBytes(null, reader);
                                         }
                                     });
                                     break;
@@ -616,7 +616,7 @@ namespace sydetro.Base.Functions
 
         public void DataTableProtoWrite(DataTable table, Stream stream)
         {
-            using (var writer = new ProtoWriter(stream, null, null))
+            using (var writer = ProtoWriter.Create(stream, null, null))
             {
                 if (!string.IsNullOrEmpty(table.TableName))
                 {
@@ -781,6 +781,8 @@ namespace sydetro.Base.Functions
                     }
                     ProtoWriter.EndSubItem(token, writer);
                 }
+                // protobuf-net 3 writes out its buffer only on Close, not on Dispose.
+                writer.Close();
             }
         }
         #endregion

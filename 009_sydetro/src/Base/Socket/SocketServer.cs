@@ -396,6 +396,10 @@ namespace sydetro.Base.Socket
         {
             return client.Manager.Send(Code, sendData, typeData, OperationNo);
         }
+        public PacketSendResult Send(ClientSocketInfo client, ushort Code, string sendData, string[] typeData = null, int OperationNo = 0)
+        {
+            return client.Manager.Send(Code, sendData, typeData, OperationNo);
+        }
         #endregion
 
         #region 조회

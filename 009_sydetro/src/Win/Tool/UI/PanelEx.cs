@@ -99,7 +99,7 @@ namespace sydetro.Win.Tool.UI
         System.DateTime StartHueTime = DateTime.Now;
         int HueTimeCheck = 0;
         [Description("Hue Rotate Timer"), Category("VELRANIA-PanelEx")]
-        public Int32 HueRotateTimer
+        public UInt32 HueRotateTimer
         {
             get { return this.RotInterval; }
             set
@@ -113,7 +113,7 @@ namespace sydetro.Win.Tool.UI
 
         System.Timers.Timer TMR = new System.Timers.Timer();
         
-        int RotInterval = 100;
+        uint RotInterval = 100;
         int HueStep = 5;
         
 

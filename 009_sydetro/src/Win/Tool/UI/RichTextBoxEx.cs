@@ -34,6 +34,18 @@ namespace sydetro.Win.Tool.UI
         [Category("VELRANIA-RichTextBoxEx")]
         public int LineHeight { get; set; } = 0;
 
+        /// <summary>
+        /// 색상을 지정하여 글자를 끝에 추가합니다. (줄바꿈 없음)
+        /// </summary>
+        public void AppendText(string text, Color color)
+        {
+            this.SelectionStart = this.TextLength;
+            this.SelectionLength = 0;
+            this.SelectionColor = color;
+            this.AppendText(text);
+            this.SelectionColor = this.ForeColor;
+        }
+
         public void AppendLine(string text)
         {
             AppendLine(text, this.Font, TextColor);

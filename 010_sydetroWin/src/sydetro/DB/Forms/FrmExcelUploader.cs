@@ -57,7 +57,7 @@ namespace sydetro.DB.Forms
         private Label lblTitle;
         private Label lblCount;
         private Label lblDesc;
-        private ProgressBar pbar;
+        private System.Windows.Forms.ProgressBar pbar;
         private Label lblMessage;
         private ButtonEx btnCancel;
         private TextBox txtMes;
