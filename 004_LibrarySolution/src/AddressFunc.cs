@@ -15,7 +15,17 @@ namespace LibrarySolution
         {
             Bit = 0,
             Word = 1,
-            All = 2
+            All = 2,
+            AllIgnoreBit = 3,
+            BitAndWord = 4,
+            BitChoice = 5,
+            BitWord = 6,
+            INTERRNAL = 7,
+            NONE = 8,
+            PACN = 9,
+            PLC = 10,
+            RecipeDevice = 11,
+            bitline = 12
         }
         public enum inputNumberTypes
         {
@@ -29,7 +39,13 @@ namespace LibrarySolution
         {
             Normal = 0,
             LinkDevice=1,
-            Oper=2
+            Oper=2,
+            ChannelMode = 3,
+            DeviceAddressSpaceCheckMode = 4,
+            PLCCOMMSTRICT = 5,
+            PLCWORD = 6,
+            ProjectMode = 7,
+            WINDOWWORD = 8
         }
         #endregion
 
@@ -1822,7 +1838,7 @@ namespace LibrarySolution
             temp.Device.DevAddress = CheckTagData.DeviceAddress;
             return DeviceSizeContainCheck(project, temp, DeviceSize);
         }
-        public static Byte DevCodeAddressBitSize(AddressData ValueAddress)
+        public static Byte DevCodeAddressBitSize(this AddressData ValueAddress)
         {
             if (ValueAddress.Device == null) return 1;
 

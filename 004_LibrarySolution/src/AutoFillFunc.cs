@@ -91,7 +91,7 @@ namespace LibrarySolution
             // before any digit is skipped, so "A12." reads as 12. clip1 is the index of the run's
             // last digit. clip2 is the index of its first character. When the run reaches index 0,
             // no break happens and clip2 stays 0.
-            foreach (char c in Data.ToCharArray().Reverse())
+            foreach (char c in Enumerable.Reverse(Data.ToCharArray()))
             {
                 歸0位置--;
                 if (Identify.IsNumber(c))
@@ -225,7 +225,7 @@ namespace LibrarySolution
             int 歸0位置 = Data.Length;
             bool flag = false;
             int clip1 = 0, clip2 = 0;
-            foreach (char c in Data.ToCharArray().Reverse())
+            foreach (char c in Enumerable.Reverse(Data.ToCharArray()))
             {
                 歸0位置--;
                 if (Identify.IsNumber(c))
@@ -563,7 +563,7 @@ namespace LibrarySolution
             bool flag = false;
             int clip1 = 0, clip2 = 0;
             List<char> chars = new List<char>();
-            foreach (char c in Data.ToCharArray().Reverse())
+            foreach (char c in Enumerable.Reverse(Data.ToCharArray()))
             {
                 歸0位置--;
                 if (Identify.IsNumber(c))

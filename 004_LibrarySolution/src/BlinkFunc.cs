@@ -51,6 +51,12 @@ namespace LibrarySolution
             return BlinkCheck(BlinkCnt, Char.Blink);
         }
 
+        public static bool BlinkCheck(int BlinkCnt, CharSetting Char)
+        {
+            if (Char == null) return true;
+            return BlinkCheck(BlinkCnt, Char.Display);
+        }
+
         public static bool BlinkCheck(int BlinkCnt, LineSetting Line)
         {
             if (Line == null) return true;

@@ -1508,7 +1508,7 @@ namespace LibrarySolution
                 case PiePannelShapeLoaction.BottomRight:
                     retStr = "";
                     break;
-                case PiePannelShapeLoaction.Bottom:
+                case PiePannelShapeLoaction.BOTTOM:
                     retStr = "";
                     break;
                 case PiePannelShapeLoaction.BottomLeft:
@@ -1543,7 +1543,7 @@ namespace LibrarySolution
                 case DeviceSignType.Sign:
                     retStr = "";
                     break;
-                case DeviceSignType.UnSign:
+                case DeviceSignType.Unsign:
                     retStr = "";
                     break;
                 case DeviceSignType.BCD:

@@ -36,6 +36,20 @@ namespace LibrarySolution {
         /// </summary>
         [ProtoEnum]
         Usb,
+        [ProtoEnum]
+        COMM_1,
+        [ProtoEnum]
+        RS232,
+        [ProtoEnum]
+        RS232c,
+        [ProtoEnum]
+        RS485,
+        [ProtoEnum]
+        RS485_2W,
+        [ProtoEnum]
+        Serial,
+        [ProtoEnum]
+        TCPIP
     }
 
     //Ethernet 종류
@@ -115,6 +129,120 @@ namespace LibrarySolution {
         Number = 10,
         [ProtoEnum]
         ASCII = 20,
+        [ProtoEnum]
+        ADDRESS = 21,
+        [ProtoEnum]
+        AddressName = 22,
+        [ProtoEnum]
+        BIT = 23,
+        [ProtoEnum]
+        BITMAP_IMAGE = 24,
+        [ProtoEnum]
+        Bitmap = 25,
+        [ProtoEnum]
+        BitmapFont = 26,
+        [ProtoEnum]
+        CharData = 27,
+        [ProtoEnum]
+        Character_Lamp_Combine = 28,
+        [ProtoEnum]
+        ClockTimeDateData = 29,
+        [ProtoEnum]
+        DEVELOP = 30,
+        [ProtoEnum]
+        DIRECT_INPUT = 31,
+        [ProtoEnum]
+        DataName = 32,
+        [ProtoEnum]
+        Display = 33,
+        [ProtoEnum]
+        DynamicData = 34,
+        [ProtoEnum]
+        Fixed = 35,
+        [ProtoEnum]
+        Font = 36,
+        [ProtoEnum]
+        GENERAL = 37,
+        [ProtoEnum]
+        GRAPHIC = 38,
+        [ProtoEnum]
+        GraphicCharASCII = 39,
+        [ProtoEnum]
+        LTAsset = 40,
+        [ProtoEnum]
+        Language = 41,
+        [ProtoEnum]
+        LanguageTable = 42,
+        [ProtoEnum]
+        Localization = 43,
+        [ProtoEnum]
+        MesaageComponent = 44,
+        [ProtoEnum]
+        NumAssaign = 45,
+        [ProtoEnum]
+        Pattern = 46,
+        [ProtoEnum]
+        REFERENCE = 47,
+        [ProtoEnum]
+        RESOURCE = 48,
+        [ProtoEnum]
+        Reserved = 49,
+        [ProtoEnum]
+        ResourceTable = 50,
+        [ProtoEnum]
+        SCRIPT = 51,
+        [ProtoEnum]
+        SharedData = 52,
+        [ProtoEnum]
+        Special = 53,
+        [ProtoEnum]
+        Static = 54,
+        [ProtoEnum]
+        StaticEx = 55,
+        [ProtoEnum]
+        StaticTextLible = 56,
+        [ProtoEnum]
+        String = 57,
+        [ProtoEnum]
+        Tag = 58,
+        [ProtoEnum]
+        TagName = 59,
+        [ProtoEnum]
+        TassenabellyReel = 60,
+        [ProtoEnum]
+        Text = 61,
+        [ProtoEnum]
+        Value = 62,
+        [ProtoEnum]
+        Variable = 63,
+        [ProtoEnum]
+        Vecter = 64,
+        [ProtoEnum]
+        Vector = 65,
+        [ProtoEnum]
+        VectorFont = 66,
+        [ProtoEnum]
+        VectorFontNormal = 67,
+        [ProtoEnum]
+        Vetor = 68,
+        [ProtoEnum]
+        Word_Meg = 69,
+        [ProtoEnum]
+        code_convert_text = 70,
+        [ProtoEnum]
+        direct = 71,
+        [ProtoEnum]
+        language_text = 72,
+        [ProtoEnum]
+        static_text = 73,
+        [ProtoEnum]
+        table = 74,
+        [ProtoEnum]
+        time_year_month = 75,
+        [ProtoEnum]
+        문자 = 76,
+        [ProtoEnum]
+        이미지 = 77
     }
 
     //주소 종류 
@@ -137,6 +265,8 @@ namespace LibrarySolution {
         Byte8,
         [ProtoEnum]
         Number,
+        [ProtoEnum]
+        Device
     }
 
     //값 설정 모드 
@@ -145,7 +275,12 @@ namespace LibrarySolution {
         /// <summary>
         /// Without ProtoContract this enum is kept as a plain integer.
         /// </summary>
-        Internal = 0, PlcDevice = 1, TargetDevice = 2
+        Internal = 0, PlcDevice = 1, TargetDevice = 2,
+        CONNECTED_CHANNEL = 3,
+        Extend = 4,
+        External = 5,
+        INITERNAL_CHANNEL = 6,
+        Normal = 7
     };
 
 
@@ -170,6 +305,18 @@ namespace LibrarySolution {
         CopyPoint,
         LocalPoint,
         CustomPoint,
+        AreaStart,
+        Center,
+        MouseEqqual,
+        Multi,
+        OldMouseEqqual,
+        Original,
+        OrignalPoint,
+        PlusOffset,
+        PointChange,
+        SelfPoint,
+        Shape,
+        TopLeft
     }
 
 
@@ -287,7 +434,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         F_005 ,
         [ProtoEnum]
-        F_006
+        F_006,
+        [ProtoEnum]
+        圓
     }
 
 
@@ -316,6 +465,18 @@ namespace LibrarySolution {
         Off = 3,
         [ProtoEnum]
         Reverse = 4,
+        [ProtoEnum]
+        BIT_FALLING = 5,
+        [ProtoEnum]
+        BIT_ON = 6,
+        [ProtoEnum]
+        BIT_RISING = 7,
+        [ProtoEnum]
+        EdgeCondition = 8,
+        [ProtoEnum]
+        OFFCondition = 9,
+        [ProtoEnum]
+        ONCondition = 10
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -366,6 +527,18 @@ namespace LibrarySolution {
         Direct = 1,
         [ProtoEnum]
         InDirect = 2,
+        [ProtoEnum]
+        DirectAddress = 3,
+        [ProtoEnum]
+        EqualTo = 4,
+        [ProtoEnum]
+        EqualTo_Or_LessThan = 5,
+        [ProtoEnum]
+        InDirectAddress = 6,
+        [ProtoEnum]
+        WORD_LINK = 7,
+        [ProtoEnum]
+        Word_InDirect = 8
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
     public enum AnimationConditionAddressType
@@ -374,6 +547,16 @@ namespace LibrarySolution {
         Bit = 1,
         [ProtoEnum]
         Word = 2,
+        [ProtoEnum]
+        BitAddress = 3,
+        [ProtoEnum]
+        BitDevice = 4,
+        [ProtoEnum]
+        Use_User = 5,
+        [ProtoEnum]
+        WordAddress = 6,
+        [ProtoEnum]
+        WordDevice = 7
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -418,6 +601,244 @@ namespace LibrarySolution {
         TLong,
         [ProtoEnum]
         TUlong,
+        [ProtoEnum]
+        BINARY_INT16,
+        [ProtoEnum]
+        BINARY_INT32,
+        [ProtoEnum]
+        BINARY_UINT16,
+        [ProtoEnum]
+        BINARY_UINT32,
+        [ProtoEnum]
+        BYTE1_SIGNED,
+        [ProtoEnum]
+        BYTE1_UNSIGNED,
+        [ProtoEnum]
+        BYTE2_SIGNED,
+        [ProtoEnum]
+        BYTE2_UNSIGNED,
+        [ProtoEnum]
+        BYTE4_SIGNED,
+        [ProtoEnum]
+        BYTE4_UNSIGNED,
+        [ProtoEnum]
+        BYTE8_SIGNED,
+        [ProtoEnum]
+        BYTE8_UNSIGNED,
+        [ProtoEnum]
+        Byte,
+        [ProtoEnum]
+        Byte16,
+        [ProtoEnum]
+        Byte32,
+        [ProtoEnum]
+        Byte64,
+        [ProtoEnum]
+        Byte8,
+        [ProtoEnum]
+        Byte_Signed,
+        [ProtoEnum]
+        Byte_Unsigned,
+        [ProtoEnum]
+        DEC_BYTE1_LSB,
+        [ProtoEnum]
+        DEC_BYTE2_LSB,
+        [ProtoEnum]
+        DEC_BYTE4_LSB,
+        [ProtoEnum]
+        DEC_BYTE8_LSB,
+        [ProtoEnum]
+        DEC_DWORD3_3LSB,
+        [ProtoEnum]
+        DEC_DWORD7_7LSB,
+        [ProtoEnum]
+        DEC_DWORD_LSB,
+        [ProtoEnum]
+        DEC_WORD_LSB,
+        [ProtoEnum]
+        DINT,
+        [ProtoEnum]
+        DWord_Signed,
+        [ProtoEnum]
+        DWord_Unsigned,
+        [ProtoEnum]
+        Double,
+        [ProtoEnum]
+        EighbByte,
+        [ProtoEnum]
+        EighbByteFloat,
+        [ProtoEnum]
+        FLOAT,
+        [ProtoEnum]
+        FourByte,
+        [ProtoEnum]
+        FourByteFloat,
+        [ProtoEnum]
+        HexInt,
+        [ProtoEnum]
+        HexInt32,
+        [ProtoEnum]
+        HexInt63,
+        [ProtoEnum]
+        HexInt64,
+        [ProtoEnum]
+        HexNormal,
+        [ProtoEnum]
+        HexShort,
+        [ProtoEnum]
+        HexUShort,
+        [ProtoEnum]
+        HexUint,
+        [ProtoEnum]
+        INT,
+        [ProtoEnum]
+        INT32,
+        [ProtoEnum]
+        INT8,
+        [ProtoEnum]
+        Int16,
+        [ProtoEnum]
+        Int64,
+        [ProtoEnum]
+        LINT,
+        [ProtoEnum]
+        LONG,
+        [ProtoEnum]
+        LWord_Signed,
+        [ProtoEnum]
+        LWord_Unsigned,
+        [ProtoEnum]
+        Nothing,
+        [ProtoEnum]
+        OneByte,
+        [ProtoEnum]
+        OneByteFloat,
+        [ProtoEnum]
+        PC_BYTE,
+        [ProtoEnum]
+        PC_DWORD,
+        [ProtoEnum]
+        PC_LWORD,
+        [ProtoEnum]
+        PC_WORD,
+        [ProtoEnum]
+        PS_BYTE,
+        [ProtoEnum]
+        PS_DWORD,
+        [ProtoEnum]
+        PS_LWORD,
+        [ProtoEnum]
+        PS_WORD,
+        [ProtoEnum]
+        RESERVE1,
+        [ProtoEnum]
+        SByte,
+        [ProtoEnum]
+        SHORT,
+        [ProtoEnum]
+        SINT,
+        [ProtoEnum]
+        Signed16bits,
+        [ProtoEnum]
+        Signed32bits,
+        [ProtoEnum]
+        Signed64bits,
+        [ProtoEnum]
+        Signed8bits,
+        [ProtoEnum]
+        TwoByte,
+        [ProtoEnum]
+        TwoByteFloat,
+        [ProtoEnum]
+        UDINT,
+        [ProtoEnum]
+        UINT,
+        [ProtoEnum]
+        UINT8,
+        [ProtoEnum]
+        UInt64,
+        [ProtoEnum]
+        UInteger32,
+        [ProtoEnum]
+        ULINT,
+        [ProtoEnum]
+        ULONG,
+        [ProtoEnum]
+        UNKWON,
+        [ProtoEnum]
+        USHORT,
+        [ProtoEnum]
+        USINT,
+        [ProtoEnum]
+        Unset,
+        [ProtoEnum]
+        Unsigned,
+        [ProtoEnum]
+        Unsigned16bits,
+        [ProtoEnum]
+        Unsigned32bits,
+        [ProtoEnum]
+        Unsigned64bits,
+        [ProtoEnum]
+        Unsigned8bits,
+        [ProtoEnum]
+        UnsignedByte,
+        [ProtoEnum]
+        UnsignedByte16,
+        [ProtoEnum]
+        UnsignedByte32,
+        [ProtoEnum]
+        UnsignedByte64,
+        [ProtoEnum]
+        UnsignedByte8,
+        [ProtoEnum]
+        UnsignedInt,
+        [ProtoEnum]
+        UnsignedLong,
+        [ProtoEnum]
+        UnsignedWord,
+        [ProtoEnum]
+        Word_Signed,
+        [ProtoEnum]
+        Word_Unsigned,
+        [ProtoEnum]
+        _1Byte,
+        [ProtoEnum]
+        _1ByteSign,
+        [ProtoEnum]
+        _2Byte,
+        [ProtoEnum]
+        _2ByteSign,
+        [ProtoEnum]
+        _4Byte,
+        [ProtoEnum]
+        _4ByteSign,
+        [ProtoEnum]
+        _8Byte,
+        [ProtoEnum]
+        _8ByteSign,
+        [ProtoEnum]
+        _UInt16,
+        [ProtoEnum]
+        _UInt32,
+        [ProtoEnum]
+        i16,
+        [ProtoEnum]
+        i32,
+        [ProtoEnum]
+        i64,
+        [ProtoEnum]
+        i8,
+        [ProtoEnum]
+        u16,
+        [ProtoEnum]
+        u32,
+        [ProtoEnum]
+        u64,
+        [ProtoEnum]
+        u8,
+        [ProtoEnum]
+        word
     }
 
     /// <summary>
@@ -436,7 +857,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         BADC,
         [ProtoEnum]
-        DCBA
+        DCBA,
+        [ProtoEnum]
+        None
     }
 
 
@@ -450,7 +873,23 @@ namespace LibrarySolution {
         [ProtoEnum]
         LeftRight = 3,
         [ProtoEnum]
-        RightLeft = 4
+        RightLeft = 4,
+        [ProtoEnum]
+        BOTTOM = 5,
+        [ProtoEnum]
+        BottomToTop = 6,
+        [ProtoEnum]
+        BottomTop = 7,
+        [ProtoEnum]
+        LeftToRight = 8,
+        [ProtoEnum]
+        RighttoLeft = 9,
+        [ProtoEnum]
+        TOP = 10,
+        [ProtoEnum]
+        TopBottom = 11,
+        [ProtoEnum]
+        TopToBottom = 12
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -459,7 +898,35 @@ namespace LibrarySolution {
         [ProtoEnum]
         XY = 1,
         [ProtoEnum]
-        OnlyY = 2
+        OnlyY = 2,
+        [ProtoEnum]
+        Alarm = 3,
+        [ProtoEnum]
+        Bar = 4,
+        [ProtoEnum]
+        Chart = 5,
+        [ProtoEnum]
+        ChartType1 = 6,
+        [ProtoEnum]
+        DiagonalDistribution = 7,
+        [ProtoEnum]
+        Graph = 8,
+        [ProtoEnum]
+        Input = 9,
+        [ProtoEnum]
+        Progress = 10,
+        [ProtoEnum]
+        RealTimeDistribute = 11,
+        [ProtoEnum]
+        SeveralTrand = 12,
+        [ProtoEnum]
+        SnapShot = 13,
+        [ProtoEnum]
+        Standard_GraphData = 14,
+        [ProtoEnum]
+        Standard_Setting = 15,
+        [ProtoEnum]
+        XYType2 = 16
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -468,7 +935,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         Line = 1,
         [ProtoEnum]
-        DotLine = 2
+        DotLine = 2,
+        [ProtoEnum]
+        Dot = 3,
+        [ProtoEnum]
+        Polyline = 4,
+        [ProtoEnum]
+        Straight = 5
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -485,7 +958,19 @@ namespace LibrarySolution {
         [ProtoEnum]
         FillRectangle = 5,
         [ProtoEnum]
-        FillTriangle = 6
+        FillTriangle = 6,
+        [ProtoEnum]
+        Circle_Fill = 7,
+        [ProtoEnum]
+        Circle_Line = 8,
+        [ProtoEnum]
+        Rectangle_Fill = 9,
+        [ProtoEnum]
+        Rectangle_Line = 10,
+        [ProtoEnum]
+        Triangle_Fill = 11,
+        [ProtoEnum]
+        Triangle_Line = 12
     }
 
 
@@ -546,7 +1031,15 @@ namespace LibrarySolution {
         [ProtoEnum]
         Ascending = 1  ,
         [ProtoEnum]
-        Descending = 2
+        Descending = 2,
+        [ProtoEnum]
+        Asc = 3,
+        [ProtoEnum]
+        Decrease = 4,
+        [ProtoEnum]
+        Desc = 5,
+        [ProtoEnum]
+        Increase = 6
     }
 
 
@@ -602,6 +1095,18 @@ namespace LibrarySolution {
         Down = 1,
         [ProtoEnum]
         Change = 2,
+        [ProtoEnum]
+        BitHigh = 3,
+        [ProtoEnum]
+        BitLow = 4,
+        [ProtoEnum]
+        FALLING_EDGE = 5,
+        [ProtoEnum]
+        Off = 6,
+        [ProtoEnum]
+        On = 7,
+        [ProtoEnum]
+        RISING_EDGE = 8
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -632,6 +1137,10 @@ namespace LibrarySolution {
         Clockwise = 0,
         [ProtoEnum]
         CounterClockwise = 1,
+        [ProtoEnum]
+        Forward = 2,
+        [ProtoEnum]
+        Reverse = 3
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -658,7 +1167,25 @@ namespace LibrarySolution {
         [ProtoEnum]
         CurrentUp,
         [ProtoEnum]
-        CurrentDown
+        CurrentDown,
+        [ProtoEnum]
+        ASCIIInput,
+        [ProtoEnum]
+        Decimal,
+        [ProtoEnum]
+        Message,
+        [ProtoEnum]
+        STRING,
+        [ProtoEnum]
+        STRINGBLINK,
+        [ProtoEnum]
+        STRINGBLINKCOLORCHANGE,
+        [ProtoEnum]
+        STRINGREPEATING,
+        [ProtoEnum]
+        WordDevice,
+        [ProtoEnum]
+        asc_mode
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -677,9 +1204,15 @@ namespace LibrarySolution {
         [ProtoEnum]
         Sign = 1,
         [ProtoEnum]
-        UnSign,
+        Unsign,
         [ProtoEnum]
-        BCD
+        BCD,
+        [ProtoEnum]
+        Float,
+        [ProtoEnum]
+        Signed,
+        [ProtoEnum]
+        UnSigned
     }
     
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -690,7 +1223,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Ethernet,
         [ProtoEnum]
-        Usb,
+        USB,
+        [ProtoEnum]
+        Serial,
+        [ProtoEnum]
+        UDP
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -702,6 +1239,12 @@ namespace LibrarySolution {
         Master = 1,
         [ProtoEnum]
         Slave = 2,
+        [ProtoEnum]
+        M2WEnabled = 3,
+        [ProtoEnum]
+        None = 4,
+        [ProtoEnum]
+        W2MEnabled = 5
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -752,6 +1295,12 @@ namespace LibrarySolution {
         Bit = 1,
         [ProtoEnum]
         Word,
+        [ProtoEnum]
+        Bool,
+        [ProtoEnum]
+        Device,
+        [ProtoEnum]
+        Number
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -766,6 +1315,26 @@ namespace LibrarySolution {
         BIT32,
         [ProtoEnum]
         BIT64,
+        [ProtoEnum]
+        Bit,
+        [ProtoEnum]
+        DWord,
+        [ProtoEnum]
+        DoubleWord,
+        [ProtoEnum]
+        Float,
+        [ProtoEnum]
+        FourWord,
+        [ProtoEnum]
+        LWord,
+        [ProtoEnum]
+        Pcwtr,
+        [ProtoEnum]
+        Pin,
+        [ProtoEnum]
+        Pout,
+        [ProtoEnum]
+        Word
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -793,7 +1362,23 @@ namespace LibrarySolution {
         [ProtoEnum]
         Beep = 2,
         [ProtoEnum]
-        Custom = 3
+        Custom = 3,
+        [ProtoEnum]
+        ALARMTYPE = 4,
+        [ProtoEnum]
+        File = 5,
+        [ProtoEnum]
+        Index = 6,
+        [ProtoEnum]
+        OFF = 7,
+        [ProtoEnum]
+        ON = 8,
+        [ProtoEnum]
+        OnlyOneSound = 9,
+        [ProtoEnum]
+        OnlySound = 10,
+        [ProtoEnum]
+        OnlyTrainValveSignDeviceSound = 11
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -802,7 +1387,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         Direct = 1,
         [ProtoEnum]
-        Device = 2
+        Device = 2,
+        [ProtoEnum]
+        DeviceSound = 3,
+        [ProtoEnum]
+        InDirect = 4,
+        [ProtoEnum]
+        SingleSound = 5
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -830,6 +1421,16 @@ namespace LibrarySolution {
     {
         User = 0,
         Miledor = 1,
+        COOL_WARM = 2,
+        Company = 3,
+        DefaultAuthority = 4,
+        Designer = 5,
+        NO = 6,
+        NewAuthority = 7,
+        Off = 8,
+        On = 9,
+        Project = 10,
+        ThisObject = 11
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -844,13 +1445,20 @@ namespace LibrarySolution {
         [ProtoEnum]
         LogOut = 3,
         [ProtoEnum]
-        ChangeKeyWindow = 4
+        ChangeKeyWindow = 4,
+        [ProtoEnum]
+        LangSelect = 5,
+        [ProtoEnum]
+        LangSelectBitmap = 6
     }
 
     public enum ErrorType
     {
         Warning = 1,
         Error,
+        LibraryError,
+        Warring,
+        검증오류
     }
 
     public enum DeviceCodeArea {
@@ -862,7 +1470,198 @@ namespace LibrarySolution {
         Bit_8 = 2,
         Bit_16 = 3,
         Bit_32 = 4,
-        Bit_64 = 5
+        Bit_64 = 5,
+        Area = 6,
+        AuxB = 7,
+        AuxW = 8,
+        Auxilary = 9,
+        B = 10,
+        BIT_ALL = 11,
+        BIT_MEM = 12,
+        BOOL = 13,
+        Binary = 14,
+        Bit = 15,
+        BitArea = 16,
+        BitArray = 17,
+        BitDevice = 18,
+        BitRead = 19,
+        BitWordInDex = 20,
+        BitWrite = 21,
+        BlockWord = 22,
+        Byte = 23,
+        ByteDWord = 24,
+        ByteLWord = 25,
+        ByteWord = 26,
+        C = 27,
+        COUNTER = 28,
+        CW = 29,
+        Coil = 30,
+        Constant = 31,
+        D = 32,
+        DEVCODE_BITAREA = 33,
+        DEVCODE_WORDAREA_DOUBLEWORD = 34,
+        DEVCODE_WORDAREA_INTEGER = 35,
+        DEVCODE_WORDAREA_REAL = 36,
+        DEVCODE_WORDAREA_WORD = 37,
+        DEVICE = 38,
+        DEVICE_CODE_BIT = 39,
+        DEVICE_CODE_DOUBLE = 40,
+        DEVICE_CODE_REAL = 41,
+        DEVICE_CODE_STRING = 42,
+        DEVICE_CODE_WORD = 43,
+        DEVICE_WORD_CURRENT_VALUE = 44,
+        DEVICE_WORD_DATA = 45,
+        DEVICE_WORD_INTERFACE = 46,
+        DEVICE_WORD_SETTING_VALUE = 47,
+        DFloat = 48,
+        DINT = 49,
+        DW = 50,
+        DWord = 51,
+        DataCode = 52,
+        DataW = 53,
+        DataWord = 54,
+        Decimal = 55,
+        DeviceBit = 56,
+        DeviceData = 57,
+        DeviceR = 58,
+        DeviceZR = 59,
+        Double = 60,
+        DoubleFloatBit = 61,
+        DoubleWord = 62,
+        DoubleWordBit = 63,
+        EXTEND2 = 64,
+        Etc = 65,
+        EtcBit = 66,
+        EtcWord = 67,
+        Event = 68,
+        ExtendW = 69,
+        External = 70,
+        External_WORD = 71,
+        ExtraConstant = 72,
+        F = 73,
+        File = 74,
+        FileReg = 75,
+        Flag = 76,
+        Float = 77,
+        Float32 = 78,
+        FloatBit = 79,
+        Hex = 80,
+        HoldingRegister = 81,
+        INT = 82,
+        IO = 83,
+        In = 84,
+        Index = 85,
+        Indirect = 86,
+        Info = 87,
+        Input = 88,
+        InputRegister = 89,
+        Int32 = 90,
+        Int_1bytes = 91,
+        Int_2bytes = 92,
+        Int_4bytes = 93,
+        Int_8bytes = 94,
+        Integer = 95,
+        Internal = 96,
+        Internal_WORD = 97,
+        K = 98,
+        L = 99,
+        LONG = 100,
+        LW = 101,
+        LWord = 102,
+        Label = 103,
+        Link_WORD = 104,
+        Local = 105,
+        LocalWord = 106,
+        Log = 107,
+        M = 108,
+        MW = 109,
+        Octal = 110,
+        Out = 111,
+        PLC_WORD_MEMORY = 112,
+        R = 113,
+        Read = 114,
+        ReadWrite = 115,
+        Real = 116,
+        Recipe = 117,
+        Register = 118,
+        Report = 119,
+        Reservoid = 120,
+        Resister = 121,
+        SDW = 122,
+        SDWORD = 123,
+        SHMI = 124,
+        SInt = 125,
+        STEP = 126,
+        STW = 127,
+        SW = 128,
+        SWORD = 129,
+        SYSTEM = 130,
+        Script = 131,
+        Special_WORD = 132,
+        StaWord = 133,
+        String = 134,
+        Survey = 135,
+        TIMER = 136,
+        TW = 137,
+        TWord = 138,
+        U = 139,
+        UDINT = 140,
+        USInt = 141,
+        VIRTUAL = 142,
+        Variable = 143,
+        W = 144,
+        WORD_ALL = 145,
+        WORD_ASCII_BIT = 146,
+        WORD_HEX_BCD = 147,
+        WORD_INT_FLOAT = 148,
+        WORD_LWORD_MEM = 149,
+        WORD_SWORD_MEM = 150,
+        WORD_TWORD_MEM = 151,
+        WORD_WORD_MEM = 152,
+        WW = 153,
+        W_COMM = 154,
+        Word = 155,
+        Word16Area = 156,
+        Word32Area = 157,
+        Word64Area = 158,
+        WordAddress = 159,
+        WordBit = 160,
+        WordByte = 161,
+        WordDevice_ExUW = 162,
+        WordDevice_ExW = 163,
+        WordDevice_UW = 164,
+        WordDevice_W = 165,
+        WordF = 166,
+        WordIn = 167,
+        WordOut = 168,
+        WordRead = 169,
+        WordReadMultiple = 170,
+        WordReadSingle = 171,
+        WordWrite = 172,
+        WordWriteMultiple = 173,
+        WordWriteSingle = 174,
+        Write = 175,
+        W영역 = 176,
+        X영역 = 177,
+        Y영역 = 178,
+        Z = 179,
+        _MON = 180,
+        bit_내부 = 181,
+        bit_제어 = 182,
+        glDataReg = 183,
+        glSpecialReg = 184,
+        word_내부 = 185,
+        word_제어 = 186,
+        메터기_상태 = 187,
+        메터기_점등 = 188,
+        변수영역 = 189,
+        설비_상태 = 190,
+        설비_점등 = 191,
+        입력_더블워드 = 192,
+        입력_비트 = 193,
+        입력_설정 = 194,
+        입력_워드 = 195,
+        흐름존 = 196
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -871,7 +1670,23 @@ namespace LibrarySolution {
         [ProtoEnum]
         Others = 1,
         [ProtoEnum]
-        Continue = 2
+        Continue = 2,
+        [ProtoEnum]
+        Continue2 = 3,
+        [ProtoEnum]
+        Continuous = 4,
+        [ProtoEnum]
+        Exit = 5,
+        [ProtoEnum]
+        Individual = 6,
+        [ProtoEnum]
+        No = 7,
+        [ProtoEnum]
+        True = 8,
+        [ProtoEnum]
+        UnuseContinue = 9,
+        [ProtoEnum]
+        UseContinue = 10
     }
 
 
@@ -915,6 +1730,64 @@ namespace LibrarySolution {
         StructAddress = 1,
         [ProtoEnum]
         DBAddress = 2,
+        [ProtoEnum]
+        ADDR_INDIRECT = 3,
+        [ProtoEnum]
+        Address = 4,
+        [ProtoEnum]
+        BIT_DEVICE = 5,
+        [ProtoEnum]
+        Bit = 6,
+        [ProtoEnum]
+        COMM_WORD = 7,
+        [ProtoEnum]
+        DATA = 8,
+        [ProtoEnum]
+        DB = 9,
+        [ProtoEnum]
+        DEFINITION = 10,
+        [ProtoEnum]
+        DEVC = 11,
+        [ProtoEnum]
+        Device = 12,
+        [ProtoEnum]
+        DeviceMemoryAddr = 13,
+        [ProtoEnum]
+        DeviceXY = 14,
+        [ProtoEnum]
+        Ineffective = 15,
+        [ProtoEnum]
+        MainThread = 16,
+        [ProtoEnum]
+        MemIndex = 17,
+        [ProtoEnum]
+        None = 18,
+        [ProtoEnum]
+        PLC = 19,
+        [ProtoEnum]
+        STRUCT = 20,
+        [ProtoEnum]
+        System = 21,
+        [ProtoEnum]
+        TAG = 22,
+        [ProtoEnum]
+        TagAddress = 23,
+        [ProtoEnum]
+        TagMemory = 24,
+        [ProtoEnum]
+        Unknow = 25,
+        [ProtoEnum]
+        Unknown = 26,
+        [ProtoEnum]
+        UseAddress = 27,
+        [ProtoEnum]
+        UserVariable = 28,
+        [ProtoEnum]
+        Word = 29,
+        [ProtoEnum]
+        X = 30,
+        [ProtoEnum]
+        비트 = 31
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

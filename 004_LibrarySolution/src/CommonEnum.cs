@@ -9,11 +9,33 @@ namespace LibrarySolution
     public enum LibraryTypes
     {
         //테이블에 데이터 및 서브 테이블에 생성
-        OBJECT = 0,        // 오브젝트(구 파트 라이브러리)
-        PART = 1,          // 컴포넌트(구 기본 구조물 라이브러리)
+        Object = 0,        // 오브젝트(구 파트 라이브러리)
+        Part = 1,          // 컴포넌트(구 기본 구조물 라이브러리)
         KEY = 2,           // 키(구 버튼 라이브러리)
         WINDOWS = 3,       // 윈도우
-        IMAGE = 4          // 이미지(구 참조그림 라이브러리)
+        Image = 4,          // 이미지(구 참조그림 라이브러리)
+        BASEIMAGE = 5,
+        Base = 6,
+        BaseScreen = 7,
+        DEFAULTLIB = 8,
+        DefaultLibrary = 9,
+        ImageLibrary = 10,
+        IndicatorLamp = 11,
+        KeyGroup = 12,
+        KeyWindow = 13,
+        KeyWindowLibrary = 14,
+        Keyboard = 15,
+        ObjectLibrary = 16,
+        PARTSLIB = 17,
+        PBButton = 18,
+        PartLibrary = 19,
+        Parts = 20,
+        Sample = 21,
+        Screen = 22,
+        ScreenLibrary = 23,
+        Shape = 24,
+        Switch = 25,
+        Window = 26
     }        
 
     // 기본도형 그리기 옵션
@@ -39,7 +61,143 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         PartsLibrary = 10,  // 컴포넌트
         [ProtoBuf.ProtoEnum()]
-        BaseShape = 11 // 기본 구조물(+기호)
+        BaseShape = 11, // 기본 구조물(+기호)
+        [ProtoBuf.ProtoEnum()]
+        ANI = 12,
+        [ProtoBuf.ProtoEnum()]
+        ANIMATED = 13,
+        [ProtoBuf.ProtoEnum()]
+        ANIMATION = 14,
+        [ProtoBuf.ProtoEnum()]
+        AnimationFilm = 15,
+        [ProtoBuf.ProtoEnum()]
+        AnimationGIF = 16,
+        [ProtoBuf.ProtoEnum()]
+        BASEFORM = 17,
+        [ProtoBuf.ProtoEnum()]
+        BackgroundFillImage = 18,
+        [ProtoBuf.ProtoEnum()]
+        Bitmap = 19,
+        [ProtoBuf.ProtoEnum()]
+        Blink = 20,
+        [ProtoBuf.ProtoEnum()]
+        ClipMulti = 21,
+        [ProtoBuf.ProtoEnum()]
+        ClipOne = 22,
+        [ProtoBuf.ProtoEnum()]
+        Color = 23,
+        [ProtoBuf.ProtoEnum()]
+        DATABIND = 24,
+        [ProtoBuf.ProtoEnum()]
+        DEFALUTLIB = 25,
+        [ProtoBuf.ProtoEnum()]
+        DEFAULTLIB = 26,
+        [ProtoBuf.ProtoEnum()]
+        DefaultLibraryFiles = 27,
+        [ProtoBuf.ProtoEnum()]
+        Donut = 28,
+        [ProtoBuf.ProtoEnum()]
+        DoubleImage = 29,
+        [ProtoBuf.ProtoEnum()]
+        Empty = 30,
+        [ProtoBuf.ProtoEnum()]
+        FILL_DEFAULT_LIBRARY = 31,
+        [ProtoBuf.ProtoEnum()]
+        FILL_GRADIENT = 32,
+        [ProtoBuf.ProtoEnum()]
+        FILL_NONE = 33,
+        [ProtoBuf.ProtoEnum()]
+        FILL_PATTERN = 34,
+        [ProtoBuf.ProtoEnum()]
+        FILL_SOLID = 35,
+        [ProtoBuf.ProtoEnum()]
+        FillImage = 36,
+        [ProtoBuf.ProtoEnum()]
+        Film = 37,
+        [ProtoBuf.ProtoEnum()]
+        FrameOnly = 38,
+        [ProtoBuf.ProtoEnum()]
+        GIF = 39,
+        [ProtoBuf.ProtoEnum()]
+        GRABIMAGE_STRETCH = 40,
+        [ProtoBuf.ProtoEnum()]
+        GradientColor = 41,
+        [ProtoBuf.ProtoEnum()]
+        Hatch = 42,
+        [ProtoBuf.ProtoEnum()]
+        HistoryBitmap = 43,
+        [ProtoBuf.ProtoEnum()]
+        HorizontalSplitUpDown = 44,
+        [ProtoBuf.ProtoEnum()]
+        IMAGE = 45,
+        [ProtoBuf.ProtoEnum()]
+        IMAGE_FUNCTION = 46,
+        [ProtoBuf.ProtoEnum()]
+        IMAGE_STRETCH = 47,
+        [ProtoBuf.ProtoEnum()]
+        IMAGE_TILE = 48,
+        [ProtoBuf.ProtoEnum()]
+        Invisible = 49,
+        [ProtoBuf.ProtoEnum()]
+        KeepAspectRatioFitSize = 50,
+        [ProtoBuf.ProtoEnum()]
+        LinearGradient = 51,
+        [ProtoBuf.ProtoEnum()]
+        List = 52,
+        [ProtoBuf.ProtoEnum()]
+        MeterFull = 53,
+        [ProtoBuf.ProtoEnum()]
+        Meter_Foregrand = 54,
+        [ProtoBuf.ProtoEnum()]
+        NOUSE = 55,
+        [ProtoBuf.ProtoEnum()]
+        NoFill = 56,
+        [ProtoBuf.ProtoEnum()]
+        Normal = 57,
+        [ProtoBuf.ProtoEnum()]
+        PART2 = 58,
+        [ProtoBuf.ProtoEnum()]
+        PARTS = 59,
+        [ProtoBuf.ProtoEnum()]
+        PART_LIBRARY = 60,
+        [ProtoBuf.ProtoEnum()]
+        PNG = 61,
+        [ProtoBuf.ProtoEnum()]
+        PNGCO = 62,
+        [ProtoBuf.ProtoEnum()]
+        Part = 63,
+        [ProtoBuf.ProtoEnum()]
+        PartImage = 64,
+        [ProtoBuf.ProtoEnum()]
+        PatternColor = 65,
+        [ProtoBuf.ProtoEnum()]
+        PatternFill = 66,
+        [ProtoBuf.ProtoEnum()]
+        SOLID = 67,
+        [ProtoBuf.ProtoEnum()]
+        SelectBitmap = 68,
+        [ProtoBuf.ProtoEnum()]
+        SingleImage = 69,
+        [ProtoBuf.ProtoEnum()]
+        SolidColor = 70,
+        [ProtoBuf.ProtoEnum()]
+        Stretch = 71,
+        [ProtoBuf.ProtoEnum()]
+        Transparent = 72,
+        [ProtoBuf.ProtoEnum()]
+        Trend = 73,
+        [ProtoBuf.ProtoEnum()]
+        USEGIF = 74,
+        [ProtoBuf.ProtoEnum()]
+        USEPART = 75,
+        [ProtoBuf.ProtoEnum()]
+        USESOLIDFILL = 76,
+        [ProtoBuf.ProtoEnum()]
+        VECTOR = 77,
+        [ProtoBuf.ProtoEnum()]
+        VECTORIMAGE = 78,
+        [ProtoBuf.ProtoEnum()]
+        VectorImageStrech = 79
     }
 
     // 그라데이션 방향    
@@ -70,7 +228,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Uniform = 2,
         [ProtoBuf.ProtoEnum()]
-        UniformToFill = 3
+        UniformToFill = 3,
+        [ProtoBuf.ProtoEnum()]
+        Actual = 4,
+        [ProtoBuf.ProtoEnum()]
+        CenterResizes = 5,
+        [ProtoBuf.ProtoEnum()]
+        FitToObject = 6,
+        [ProtoBuf.ProtoEnum()]
+        FitToShape = 7
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -81,7 +247,17 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Xor = 1,
         [ProtoBuf.ProtoEnum()]
-        And = 2
+        And = 2,
+        [ProtoBuf.ProtoEnum()]
+        INSIDE = 3,
+        [ProtoBuf.ProtoEnum()]
+        OUTSIDE = 4,
+        [ProtoBuf.ProtoEnum()]
+        반전 = 5,
+        [ProtoBuf.ProtoEnum()]
+        자동 = 6,
+        [ProtoBuf.ProtoEnum()]
+        패턴 = 7
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -133,6 +309,50 @@ namespace LibrarySolution
         ThreeLine = 3,      // 3중선
         [ProtoBuf.ProtoEnum()]
         TwoLineT = 4,       // 두께가 굵은 2중선
+        [ProtoBuf.ProtoEnum()]
+        DOUBLE = 5,
+        [ProtoBuf.ProtoEnum()]
+        FAT = 6,
+        [ProtoBuf.ProtoEnum()]
+        FiveLine = 7,
+        [ProtoBuf.ProtoEnum()]
+        FourLine = 8,
+        [ProtoBuf.ProtoEnum()]
+        Group = 9,
+        [ProtoBuf.ProtoEnum()]
+        InnerFrame = 10,
+        [ProtoBuf.ProtoEnum()]
+        Mixture = 11,
+        [ProtoBuf.ProtoEnum()]
+        NONE = 12,
+        [ProtoBuf.ProtoEnum()]
+        Normal = 13,
+        [ProtoBuf.ProtoEnum()]
+        OuterFrame = 14,
+        [ProtoBuf.ProtoEnum()]
+        SINGLE = 15,
+        [ProtoBuf.ProtoEnum()]
+        Solid = 16,
+        [ProtoBuf.ProtoEnum()]
+        THICKBETWEENTHIN = 17,
+        [ProtoBuf.ProtoEnum()]
+        THICKTHIN = 18,
+        [ProtoBuf.ProtoEnum()]
+        TRIPLE = 19,
+        [ProtoBuf.ProtoEnum()]
+        TRIPPLE = 20,
+        [ProtoBuf.ProtoEnum()]
+        WIDENONE = 21,
+        [ProtoBuf.ProtoEnum()]
+        두줄 = 22,
+        [ProtoBuf.ProtoEnum()]
+        두줄두꺼운굵은얇은 = 23,
+        [ProtoBuf.ProtoEnum()]
+        두줄얇은두꺼운두꺼운얇은 = 24,
+        [ProtoBuf.ProtoEnum()]
+        세줄 = 25,
+        [ProtoBuf.ProtoEnum()]
+        한줄 = 26
     }
 
 
@@ -201,7 +421,27 @@ namespace LibrarySolution
         Vector = 1,
         // 비트맵
         [ProtoBuf.ProtoEnum()]
-        Bitmap = 2
+        Bitmap = 2,
+        [ProtoBuf.ProtoEnum()]
+        BitmapFont = 3,
+        [ProtoBuf.ProtoEnum()]
+        BitmapFontData = 4,
+        [ProtoBuf.ProtoEnum()]
+        Bmp = 5,
+        [ProtoBuf.ProtoEnum()]
+        PF_Bitmap = 6,
+        [ProtoBuf.ProtoEnum()]
+        PF_Vector = 7,
+        [ProtoBuf.ProtoEnum()]
+        SystemFont = 8,
+        [ProtoBuf.ProtoEnum()]
+        TEXT = 9,
+        [ProtoBuf.ProtoEnum()]
+        TTFVector = 10,
+        [ProtoBuf.ProtoEnum()]
+        VectorFont = 11,
+        [ProtoBuf.ProtoEnum()]
+        VectorFontData = 12
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -232,7 +472,29 @@ namespace LibrarySolution
         VectorFont = 2,
         // 비트맵 폰트
         [ProtoBuf.ProtoEnum()]
-        BitmapFont = 3
+        BitmapFont = 3,
+        [ProtoBuf.ProtoEnum()]
+        Bitmap = 4,
+        [ProtoBuf.ProtoEnum()]
+        BitmapOnly = 5,
+        [ProtoBuf.ProtoEnum()]
+        FontScale_측정값 = 6,
+        [ProtoBuf.ProtoEnum()]
+        IMEWithVectorFont = 7,
+        [ProtoBuf.ProtoEnum()]
+        UnKnown = 8,
+        [ProtoBuf.ProtoEnum()]
+        Value = 9,
+        [ProtoBuf.ProtoEnum()]
+        Vector = 10,
+        [ProtoBuf.ProtoEnum()]
+        VectorAndBitmap = 11,
+        [ProtoBuf.ProtoEnum()]
+        VectorOnly = 12,
+        [ProtoBuf.ProtoEnum()]
+        Vector_Bitmap = 13,
+        [ProtoBuf.ProtoEnum()]
+        Vector_GothicETCE = 14
     }
 
     /// <summary>
@@ -260,7 +522,9 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Center = 2,
         [ProtoBuf.ProtoEnum()]
-        Bottom = 3 
+        Bottom = 3, 
+        [ProtoBuf.ProtoEnum()]
+        Left = 4
     }
 
     /// <summary>
@@ -286,7 +550,11 @@ namespace LibrarySolution
         Clockwise = 1,
         // 반시계방향
         [ProtoBuf.ProtoEnum()]
-        Counter_Clockwise = 2
+        Counter_Clockwise = 2,
+        [ProtoBuf.ProtoEnum()]
+        Default = 3,
+        [ProtoBuf.ProtoEnum()]
+        Reverse = 4
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -297,7 +565,13 @@ namespace LibrarySolution
         Line = 1,
         // 점선
         [ProtoBuf.ProtoEnum()]
-        DotLine = 2
+        DotLine = 2,
+        [ProtoBuf.ProtoEnum()]
+        Dot = 3,
+        [ProtoBuf.ProtoEnum()]
+        SECOND = 4,
+        [ProtoBuf.ProtoEnum()]
+        실선 = 5
     }   
 
     /// <summary>
@@ -355,7 +629,9 @@ namespace LibrarySolution
         Color24bit = 4,
         
         [ProtoBuf.ProtoEnum()]
-        None = 5
+        None = 5,
+        [ProtoBuf.ProtoEnum()]
+        ARGB = 6
     }
 
     // 로깅 시간간격 타입
@@ -379,7 +655,29 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Year = 5,
         [ProtoBuf.ProtoEnum()]
-        One = 6
+        One = 6,
+        [ProtoBuf.ProtoEnum()]
+        DayHour = 7,
+        [ProtoBuf.ProtoEnum()]
+        Minute = 8,
+        [ProtoBuf.ProtoEnum()]
+        MonthHour = 9,
+        [ProtoBuf.ProtoEnum()]
+        Monthly = 10,
+        [ProtoBuf.ProtoEnum()]
+        Sec = 11,
+        [ProtoBuf.ProtoEnum()]
+        Second = 12,
+        [ProtoBuf.ProtoEnum()]
+        WeekCycle = 13,
+        [ProtoBuf.ProtoEnum()]
+        WeekHour = 14,
+        [ProtoBuf.ProtoEnum()]
+        Wek = 15,
+        [ProtoBuf.ProtoEnum()]
+        YearHour = 16,
+        [ProtoBuf.ProtoEnum()]
+        Yearly = 17
     }
 
     // 로깅 조건
@@ -396,7 +694,33 @@ namespace LibrarySolution
         Device = 2,
         // Device For Or
         [ProtoBuf.ProtoEnum()]
-        Condition = 3
+        Condition = 3,
+        [ProtoBuf.ProtoEnum()]
+        CyclicTrigger = 4,
+        [ProtoBuf.ProtoEnum()]
+        Default = 5,
+        [ProtoBuf.ProtoEnum()]
+        DeviceOnce = 6,
+        [ProtoBuf.ProtoEnum()]
+        DeviceTrigger = 7,
+        [ProtoBuf.ProtoEnum()]
+        Inspection = 8,
+        [ProtoBuf.ProtoEnum()]
+        LOGIC_DEVICESCAN = 9,
+        [ProtoBuf.ProtoEnum()]
+        LOGIC_TIMER = 10,
+        [ProtoBuf.ProtoEnum()]
+        LOGIC_TIMMER = 11,
+        [ProtoBuf.ProtoEnum()]
+        MANUAL = 12,
+        [ProtoBuf.ProtoEnum()]
+        Period = 13,
+        [ProtoBuf.ProtoEnum()]
+        TimeTrigger = 14,
+        [ProtoBuf.ProtoEnum()]
+        Timer = 15,
+        [ProtoBuf.ProtoEnum()]
+        Word = 16
     }
 
     // 함수 타입
@@ -414,7 +738,35 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BitWindowSetting = 4,
         [ProtoBuf.ProtoEnum()]
-        WordWindowSetting = 5
+        WordWindowSetting = 5,
+        [ProtoBuf.ProtoEnum()]
+        BITMemory = 6,
+        [ProtoBuf.ProtoEnum()]
+        Bit = 7,
+        [ProtoBuf.ProtoEnum()]
+        BitWindow = 8,
+        [ProtoBuf.ProtoEnum()]
+        ConstantTextScrool = 9,
+        [ProtoBuf.ProtoEnum()]
+        Control = 10,
+        [ProtoBuf.ProtoEnum()]
+        Invalid = 11,
+        [ProtoBuf.ProtoEnum()]
+        LinkFunction = 12,
+        [ProtoBuf.ProtoEnum()]
+        PushUpDelay_Functions_FuctionType_ScreenChangeSw = 13,
+        [ProtoBuf.ProtoEnum()]
+        SPEACIL = 14,
+        [ProtoBuf.ProtoEnum()]
+        ScreenChange = 15,
+        [ProtoBuf.ProtoEnum()]
+        Special = 16,
+        [ProtoBuf.ProtoEnum()]
+        Word = 17,
+        [ProtoBuf.ProtoEnum()]
+        WordMemory = 18,
+        [ProtoBuf.ProtoEnum()]
+        WordWindow = 19
     }
 
     // 디바이스 타입
@@ -424,7 +776,13 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Bit = 1,
         [ProtoBuf.ProtoEnum()]
-        Word = 2
+        Word = 2,
+        [ProtoBuf.ProtoEnum()]
+        BitDevice = 3,
+        [ProtoBuf.ProtoEnum()]
+        Device = 4,
+        [ProtoBuf.ProtoEnum()]
+        WordDevice = 5
     }
 
     // 로깅 데이터 백업 위치
@@ -464,7 +822,17 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         OnlyDiplay = 1,
         [ProtoBuf.ProtoEnum()]
-        Condition = 2
+        Condition = 2,
+        [ProtoBuf.ProtoEnum()]
+        DEVICE_MODE = 3,
+        [ProtoBuf.ProtoEnum()]
+        DayTrigger = 4,
+        [ProtoBuf.ProtoEnum()]
+        Device = 5,
+        [ProtoBuf.ProtoEnum()]
+        Time = 6,
+        [ProtoBuf.ProtoEnum()]
+        TimeTrigger = 7
     }
 
     // 미디어 플레이어 표시 크기 타입
@@ -492,7 +860,23 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BottomLeft = 3,      
         [ProtoBuf.ProtoEnum()]
-        BottomRight = 4      
+        BottomRight = 4,      
+        [ProtoBuf.ProtoEnum()]
+        Down = 5,
+        [ProtoBuf.ProtoEnum()]
+        LEFT_BOTTOM = 6,
+        [ProtoBuf.ProtoEnum()]
+        LEFT_TOP = 7,
+        [ProtoBuf.ProtoEnum()]
+        Left = 8,
+        [ProtoBuf.ProtoEnum()]
+        RIGHT_BOTTOM = 9,
+        [ProtoBuf.ProtoEnum()]
+        RIGHT_TOP = 10,
+        [ProtoBuf.ProtoEnum()]
+        Right = 11,
+        [ProtoBuf.ProtoEnum()]
+        Up = 12
     }
 
     /// <summary>
@@ -534,7 +918,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Read = 1,
         [ProtoBuf.ProtoEnum()]
-        Write = 2
+        Write = 2,
+        [ProtoBuf.ProtoEnum()]
+        MemoryToDeviceAsBit = 3,
+        [ProtoBuf.ProtoEnum()]
+        MemoryToDeviceAsWord = 4
     }
 
     /// <summary>
@@ -569,7 +957,17 @@ namespace LibrarySolution
 
         //  워드 범위로 설정
         [ProtoBuf.ProtoEnum()]
-        Cycling = 2
+        Cycling = 2,
+        [ProtoBuf.ProtoEnum()]
+        BITLINK = 3,
+        [ProtoBuf.ProtoEnum()]
+        BitCondition = 4,
+        [ProtoBuf.ProtoEnum()]
+        TIMELINK = 5,
+        [ProtoBuf.ProtoEnum()]
+        Time = 6,
+        [ProtoBuf.ProtoEnum()]
+        Triggered = 7
     }
 
     #region 스타일 관련 이넘
@@ -682,7 +1080,7 @@ namespace LibrarySolution
     #region 라인,선 관련 이넘    
    
     /// <summary>
-    /// The values run 0 to 7 in member order.
+    /// The values run 0 to 19 in member order.
     /// </summary>
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
     public enum NiddleShape
@@ -702,7 +1100,31 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Arrow5 = 6,
         [ProtoBuf.ProtoEnum()]
-        Arrow6 = 7
+        Arrow6 = 7,
+        [ProtoBuf.ProtoEnum()]
+        Arch = 8,
+        [ProtoBuf.ProtoEnum()]
+        Arrow = 9,
+        [ProtoBuf.ProtoEnum()]
+        Clock = 10,
+        [ProtoBuf.ProtoEnum()]
+        Clock2 = 11,
+        [ProtoBuf.ProtoEnum()]
+        Dart = 12,
+        [ProtoBuf.ProtoEnum()]
+        Fatigue = 13,
+        [ProtoBuf.ProtoEnum()]
+        ReverseTriangle = 14,
+        [ProtoBuf.ProtoEnum()]
+        RightTriangle = 15,
+        [ProtoBuf.ProtoEnum()]
+        Round = 16,
+        [ProtoBuf.ProtoEnum()]
+        Square = 17,
+        [ProtoBuf.ProtoEnum()]
+        Sword = 18,
+        [ProtoBuf.ProtoEnum()]
+        Triangle = 19
     }
     #endregion
 
@@ -796,7 +1218,39 @@ namespace LibrarySolution
         Install = 7,
         // |x| 복사 1개 파일에 취소
         [ProtoBuf.ProtoEnum()]
-        Delete = 8
+        Delete = 8,
+        [ProtoBuf.ProtoEnum()]
+        Copy = 9,
+        [ProtoBuf.ProtoEnum()]
+        Down = 10,
+        [ProtoBuf.ProtoEnum()]
+        DownFile = 11,
+        [ProtoBuf.ProtoEnum()]
+        NewDir = 12,
+        [ProtoBuf.ProtoEnum()]
+        Paste = 13,
+        [ProtoBuf.ProtoEnum()]
+        Refresh = 14,
+        [ProtoBuf.ProtoEnum()]
+        Up = 15,
+        [ProtoBuf.ProtoEnum()]
+        UpFile = 16,
+        [ProtoBuf.ProtoEnum()]
+        삭제 = 17,
+        [ProtoBuf.ProtoEnum()]
+        설치 = 18,
+        [ProtoBuf.ProtoEnum()]
+        파일복사_오른쪽_왼쪽 = 19,
+        [ProtoBuf.ProtoEnum()]
+        파일복사_왼쪽_오른쪽 = 20,
+        [ProtoBuf.ProtoEnum()]
+        페이지_아래로 = 21,
+        [ProtoBuf.ProtoEnum()]
+        페이지_위로 = 22,
+        [ProtoBuf.ProtoEnum()]
+        한줄_아래로 = 23,
+        [ProtoBuf.ProtoEnum()]
+        한줄_위로 = 24
     }
 
     #endregion
@@ -823,7 +1277,9 @@ namespace LibrarySolution
         LineUp = 3,
         // 복사 리스트의 파일 일괄 복사
         [ProtoBuf.ProtoEnum()]
-        Copy = 4
+        Copy = 4,
+        [ProtoBuf.ProtoEnum()]
+        Custom = 5
     }
     #endregion
 
@@ -908,7 +1364,37 @@ namespace LibrarySolution
         LineDown = 12,
 
         [ProtoBuf.ProtoEnum()]
-        LineUp = 13
+        LineUp = 13,
+        [ProtoBuf.ProtoEnum()]
+        Alarm = 14,
+        [ProtoBuf.ProtoEnum()]
+        AlarmDown = 15,
+        [ProtoBuf.ProtoEnum()]
+        AlarmPage = 16,
+        [ProtoBuf.ProtoEnum()]
+        AlarmUp = 17,
+        [ProtoBuf.ProtoEnum()]
+        CopyPage = 18,
+        [ProtoBuf.ProtoEnum()]
+        HistoryPage = 19,
+        [ProtoBuf.ProtoEnum()]
+        LoadHistory = 20,
+        [ProtoBuf.ProtoEnum()]
+        LogAlarmAck = 21,
+        [ProtoBuf.ProtoEnum()]
+        LogAlarmClear = 22,
+        [ProtoBuf.ProtoEnum()]
+        LogAlarmPageDown = 23,
+        [ProtoBuf.ProtoEnum()]
+        LogAlarmPageUp = 24,
+        [ProtoBuf.ProtoEnum()]
+        PrintPage = 25,
+        [ProtoBuf.ProtoEnum()]
+        Record = 26,
+        [ProtoBuf.ProtoEnum()]
+        SavePage = 27,
+        [ProtoBuf.ProtoEnum()]
+        ScreenBack = 28
     }
 
     #endregion
@@ -920,7 +1406,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Movie = 1,
         [ProtoBuf.ProtoEnum()]
-        Video = 2
+        Video = 2,
+        [ProtoBuf.ProtoEnum()]
+        Moive = 3,
+        [ProtoBuf.ProtoEnum()]
+        PDF = 4
     }
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
     public enum MultimediaRepeatKind
@@ -952,7 +1442,17 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         FTPFolder = 6,
         [ProtoBuf.ProtoEnum()]
-        Internal = 7
+        Internal = 7,
+        [ProtoBuf.ProtoEnum()]
+        AutoCADFilePath = 8,
+        [ProtoBuf.ProtoEnum()]
+        CIFS = 9,
+        [ProtoBuf.ProtoEnum()]
+        HTTP = 10,
+        [ProtoBuf.ProtoEnum()]
+        Local = 11,
+        [ProtoBuf.ProtoEnum()]
+        NFS = 12
     }
 
     /// <summary>
@@ -1033,7 +1533,17 @@ namespace LibrarySolution
         Ethernet = 2,
         // 시리얼/이더넷 모두 사용
         [ProtoBuf.ProtoEnum()]
-        Serial_Ethernet = 3
+        Serial_Ethernet = 3,
+        [ProtoBuf.ProtoEnum()]
+        Both = 4,
+        [ProtoBuf.ProtoEnum()]
+        Channel1 = 5,
+        [ProtoBuf.ProtoEnum()]
+        RS232Mirror = 6,
+        [ProtoBuf.ProtoEnum()]
+        RS485Mirror = 7,
+        [ProtoBuf.ProtoEnum()]
+        TCPMirror = 8
     }
     #endregion    
     
@@ -1050,7 +1560,9 @@ namespace LibrarySolution
         IP = 1,
         // Smtp 방식
         [ProtoBuf.ProtoEnum()]
-        SMTP = 2
+        SMTP = 2,
+        [ProtoBuf.ProtoEnum()]
+        ADDRESS = 3
     }
     #endregion
         
@@ -1152,7 +1664,15 @@ namespace LibrarySolution
 
         // Hw Response
         [ProtoBuf.ProtoEnum()]
-        HW_WriteDeviceInfoResponse = 303
+        HW_WriteDeviceInfoResponse = 303,
+        [ProtoBuf.ProtoEnum()]
+        File_Connect = 304,
+        [ProtoBuf.ProtoEnum()]
+        File_Disconnect = 305,
+        [ProtoBuf.ProtoEnum()]
+        Password = 306,
+        [ProtoBuf.ProtoEnum()]
+        Upload_Start = 307
     }    
     #endregion        
 }

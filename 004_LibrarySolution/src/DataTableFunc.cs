@@ -25,7 +25,7 @@ namespace LibrarySolution
         /// 3. isWidthChange 가 false 이면 폭을 바꾸지 않고 합계를 결과로 돌려준다
         /// </summary>
         public static double AutoWidth(ProjectData Pdata, NumberExpressionType Numberinfo, TableSetting Table
-            , CharDisplay CharDisplay, bool ForeWidthChange, bool isWidthChange = true)
+            , CharDisplay CharDisplay, bool ForeWidthChange = false, bool isWidthChange = true)
         {
             double Result = 0;
 
@@ -186,7 +186,7 @@ namespace LibrarySolution
         /// 2. isWidthChange 가 false 이면 높이를 바꾸지 않고 결과로 돌려준다
         /// </summary>
         public static double AutoHeight(ProjectData Pdata, NumberExpressionType Numberinfo, TableSetting Table
-            , CharDisplay CharDisplay, bool ForeceHeightChange, bool isWidthChange = true)
+            , CharDisplay CharDisplay, bool ForeceHeightChange = false, bool isWidthChange = true)
         {
             double Result = 0;
             /// <summary>

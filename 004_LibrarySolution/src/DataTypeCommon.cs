@@ -20,6 +20,66 @@ namespace LibrarySolution
         BCD = 3,
         [ProtoEnum]
         Real_number = 4,
+        [ProtoEnum]
+        BCDSigned = 5,
+        [ProtoEnum]
+        Base10 = 6,
+        [ProtoEnum]
+        Base16 = 7,
+        [ProtoEnum]
+        Base2 = 8,
+        [ProtoEnum]
+        BinaryCodeDecimal = 9,
+        [ProtoEnum]
+        Bit = 10,
+        [ProtoEnum]
+        DecimalSigned = 11,
+        [ProtoEnum]
+        DecimalUnsigned = 12,
+        [ProtoEnum]
+        FIXEDPOINT = 13,
+        [ProtoEnum]
+        Float = 14,
+        [ProtoEnum]
+        FloatingPoint32 = 15,
+        [ProtoEnum]
+        INT = 16,
+        [ProtoEnum]
+        INT16 = 17,
+        [ProtoEnum]
+        INT32 = 18,
+        [ProtoEnum]
+        INTEGER_NO_MINUS = 19,
+        [ProtoEnum]
+        Integer = 20,
+        [ProtoEnum]
+        Long = 21,
+        [ProtoEnum]
+        Sign = 22,
+        [ProtoEnum]
+        Signed = 23,
+        [ProtoEnum]
+        String = 24,
+        [ProtoEnum]
+        TwoByteFloat = 25,
+        [ProtoEnum]
+        UINT = 26,
+        [ProtoEnum]
+        UINT16 = 27,
+        [ProtoEnum]
+        UWORD = 28,
+        [ProtoEnum]
+        UnSign = 29,
+        [ProtoEnum]
+        Unsigned = 30,
+        [ProtoEnum]
+        UnsignedLong = 31,
+        [ProtoEnum]
+        WORD = 32,
+        [ProtoEnum]
+        _Short = 33,
+        [ProtoEnum]
+        _UShort = 34
     }
 
 
@@ -44,7 +104,93 @@ namespace LibrarySolution
         [ProtoEnum]
         Hex = 5,
         [ProtoEnum]
-        Real_number = 6
+        Real_number = 6,
+        [ProtoEnum]
+        BCD_Sensor = 7,
+        [ProtoEnum]
+        BCD비트 = 8,
+        [ProtoEnum]
+        BIN = 9,
+        [ProtoEnum]
+        BIN_Sensor = 10,
+        [ProtoEnum]
+        DATE = 11,
+        [ProtoEnum]
+        DATETIME = 12,
+        [ProtoEnum]
+        DEC = 13,
+        [ProtoEnum]
+        DECIMAL_Sensor = 14,
+        [ProtoEnum]
+        DEC_Sensor = 15,
+        [ProtoEnum]
+        Decimal = 16,
+        [ProtoEnum]
+        DecimalSigned = 17,
+        [ProtoEnum]
+        Float = 18,
+        [ProtoEnum]
+        Float_exp = 19,
+        [ProtoEnum]
+        HEX16 = 20,
+        [ProtoEnum]
+        HEX32 = 21,
+        [ProtoEnum]
+        HEXDEC_Sensor = 22,
+        [ProtoEnum]
+        HEX_Sensor = 23,
+        [ProtoEnum]
+        Hexadecimal = 24,
+        [ProtoEnum]
+        Hexadecimal32Bit = 25,
+        [ProtoEnum]
+        INT16 = 26,
+        [ProtoEnum]
+        INT32 = 27,
+        [ProtoEnum]
+        INTEGER = 28,
+        [ProtoEnum]
+        NORMAL = 29,
+        [ProtoEnum]
+        OCT_Sensor = 30,
+        [ProtoEnum]
+        REAL16 = 31,
+        [ProtoEnum]
+        SignedDecimal = 32,
+        [ProtoEnum]
+        SignedDecimalDisplay = 33,
+        [ProtoEnum]
+        SignedIntegerDisplay = 34,
+        [ProtoEnum]
+        TIME = 35,
+        [ProtoEnum]
+        TOZERO = 36,
+        [ProtoEnum]
+        UINT16 = 37,
+        [ProtoEnum]
+        UINT32 = 38,
+        [ProtoEnum]
+        UnsignedBinaryDisplay = 39,
+        [ProtoEnum]
+        UnsignedDecimal = 40,
+        [ProtoEnum]
+        UnsignedDecimalDisplay = 41,
+        [ProtoEnum]
+        UnsignedHexadecimalDisplay = 42,
+        [ProtoEnum]
+        UnsignedIntegerDisplay = 43,
+        [ProtoEnum]
+        UnsignedOctalDisplay = 44,
+        [ProtoEnum]
+        소숫점비트 = 45,
+        [ProtoEnum]
+        시간 = 46,
+        [ProtoEnum]
+        이진비트 = 47,
+        [ProtoEnum]
+        일반 = 48,
+        [ProtoEnum]
+        혼합숫자 = 49
     }
 
     /// <summary>
@@ -84,7 +230,81 @@ namespace LibrarySolution
         [ProtoEnum]
         DefalutDevice = 1,
         [ProtoEnum]
-        Fixed = 2
+        Fixed = 2,
+        [ProtoEnum]
+        ADR = 3,
+        [ProtoEnum]
+        Address = 4,
+        [ProtoEnum]
+        Custor = 5,
+        [ProtoEnum]
+        DATA_ADDRESS = 6,
+        [ProtoEnum]
+        DATA_BIT = 7,
+        [ProtoEnum]
+        DATA_STATICDATA = 8,
+        [ProtoEnum]
+        DECIMAL_ADDRESS = 9,
+        [ProtoEnum]
+        DeviceAddress = 10,
+        [ProtoEnum]
+        DeviceLink = 11,
+        [ProtoEnum]
+        DirectValue = 12,
+        [ProtoEnum]
+        Enter = 13,
+        [ProtoEnum]
+        IOTag = 14,
+        [ProtoEnum]
+        Indirect = 15,
+        [ProtoEnum]
+        InspectionValue = 16,
+        [ProtoEnum]
+        MachineType = 17,
+        [ProtoEnum]
+        MultiType = 18,
+        [ProtoEnum]
+        NONE = 19,
+        [ProtoEnum]
+        Number = 20,
+        [ProtoEnum]
+        NumberData = 21,
+        [ProtoEnum]
+        REFERENCE = 22,
+        [ProtoEnum]
+        SdAddress = 23,
+        [ProtoEnum]
+        SingleDeviceValue = 24,
+        [ProtoEnum]
+        SpecialValue = 25,
+        [ProtoEnum]
+        StandardValue = 26,
+        [ProtoEnum]
+        Static = 27,
+        [ProtoEnum]
+        StaticArea = 28,
+        [ProtoEnum]
+        StaticNumber = 29,
+        [ProtoEnum]
+        StaticValue = 30,
+        [ProtoEnum]
+        String = 31,
+        [ProtoEnum]
+        TYPE_VAR = 32,
+        [ProtoEnum]
+        Value = 33,
+        [ProtoEnum]
+        ValueStaticCustom = 34,
+        [ProtoEnum]
+        Variable = 35,
+        [ProtoEnum]
+        WORD = 36,
+        [ProtoEnum]
+        _DeviceValue = 37,
+        [ProtoEnum]
+        constant = 38,
+        [ProtoEnum]
+        값 = 39
     }
 
     [Flags]
@@ -100,7 +320,8 @@ namespace LibrarySolution
 
     /// <summary>
     /// Values are grouped in blocks of ten by object family: 1 to 14 drawing shapes, 20s lamps, 30s
-    /// switches, 40s input and display, and so on up to 140. The gaps are unassigned. Add new kinds
+    /// switches, 40s input and display, and so on up to 140; the kinds from 150 on are numbered in
+    /// name order. The gaps are unassigned. Add new kinds
     /// inside the matching block and never reuse a number. 0 is not a member, so
     /// default(ObjectList) has no name.
     /// </summary>
@@ -209,7 +430,813 @@ namespace LibrarySolution
         [ProtoEnum]
         GraphicSystemLoggingTable = 131,
         [ProtoEnum]
-        GraphicPointMove = 140
+        GraphicPointMove = 140,
+        [ProtoEnum]
+        ACTSWITCH = 150,
+        [ProtoEnum]
+        ALARM_SCROLL = 151,
+        [ProtoEnum]
+        ASCIIDisplay = 152,
+        [ProtoEnum]
+        ASCIIDisplayObject = 153,
+        [ProtoEnum]
+        ASCIIInputObject = 154,
+        [ProtoEnum]
+        ActionLogTableView = 155,
+        [ProtoEnum]
+        Action_Point_Move = 156,
+        [ProtoEnum]
+        Alarm = 157,
+        [ProtoEnum]
+        AlarmExplorer = 158,
+        [ProtoEnum]
+        AlarmHistory = 159,
+        [ProtoEnum]
+        AlarmTable = 160,
+        [ProtoEnum]
+        Alarm_TextLog = 161,
+        [ProtoEnum]
+        AlrarmExplorer = 162,
+        [ProtoEnum]
+        Animation = 163,
+        [ProtoEnum]
+        Arc = 164,
+        [ProtoEnum]
+        Arrow = 165,
+        [ProtoEnum]
+        AsciiInput = 166,
+        [ProtoEnum]
+        BITMETA = 167,
+        [ProtoEnum]
+        BITSWITCH = 168,
+        [ProtoEnum]
+        BITWINDOW = 169,
+        [ProtoEnum]
+        BIT_MSG = 170,
+        [ProtoEnum]
+        BOOL = 171,
+        [ProtoEnum]
+        Bit = 172,
+        [ProtoEnum]
+        BitChangeSw = 173,
+        [ProtoEnum]
+        BitFill = 174,
+        [ProtoEnum]
+        BitLamp = 175,
+        [ProtoEnum]
+        BitLampEx = 176,
+        [ProtoEnum]
+        BitLampObject = 177,
+        [ProtoEnum]
+        BitMapLoggingDistribution = 178,
+        [ProtoEnum]
+        BitMapLoggingTrend = 179,
+        [ProtoEnum]
+        BitMapRealDistribution = 180,
+        [ProtoEnum]
+        BitMapRealTrend = 181,
+        [ProtoEnum]
+        BitMapStatistic = 182,
+        [ProtoEnum]
+        BitMessage = 183,
+        [ProtoEnum]
+        BitSwitchObject = 184,
+        [ProtoEnum]
+        BitWindowObject = 185,
+        [ProtoEnum]
+        BitWindows = 186,
+        [ProtoEnum]
+        Bit_Image = 187,
+        [ProtoEnum]
+        BitmapFont = 188,
+        [ProtoEnum]
+        Button = 189,
+        [ProtoEnum]
+        CLOCK = 190,
+        [ProtoEnum]
+        COUNTSW = 191,
+        [ProtoEnum]
+        Canvas = 192,
+        [ProtoEnum]
+        Changed = 193,
+        [ProtoEnum]
+        Chord = 194,
+        [ProtoEnum]
+        Circle = 195,
+        [ProtoEnum]
+        Counter = 196,
+        [ProtoEnum]
+        Curve = 197,
+        [ProtoEnum]
+        DATA_DISPLAY = 198,
+        [ProtoEnum]
+        DATA_INPUT = 199,
+        [ProtoEnum]
+        Data = 200,
+        [ProtoEnum]
+        DefualtGraph = 201,
+        [ProtoEnum]
+        DigitalClock = 202,
+        [ProtoEnum]
+        Display_ASCII = 203,
+        [ProtoEnum]
+        Display_Binary = 204,
+        [ProtoEnum]
+        Display_DateTime = 205,
+        [ProtoEnum]
+        Display_Digit = 206,
+        [ProtoEnum]
+        Display_Enum = 207,
+        [ProtoEnum]
+        Display_Float = 208,
+        [ProtoEnum]
+        Display_INT4 = 209,
+        [ProtoEnum]
+        Display_Int = 210,
+        [ProtoEnum]
+        Display_LINT = 211,
+        [ProtoEnum]
+        Display_Note = 212,
+        [ProtoEnum]
+        Display_Number = 213,
+        [ProtoEnum]
+        Display_SINT = 214,
+        [ProtoEnum]
+        Display_SNTP = 215,
+        [ProtoEnum]
+        Display_Serial = 216,
+        [ProtoEnum]
+        Display_Time = 217,
+        [ProtoEnum]
+        Display_UINT4 = 218,
+        [ProtoEnum]
+        Display_UInt = 219,
+        [ProtoEnum]
+        Display_ULINT = 220,
+        [ProtoEnum]
+        Display_USINT = 221,
+        [ProtoEnum]
+        DrawPicture = 222,
+        [ProtoEnum]
+        DrumKeyObject = 223,
+        [ProtoEnum]
+        Dvc = 224,
+        [ProtoEnum]
+        DynamicText = 225,
+        [ProtoEnum]
+        EDITSETWORD = 226,
+        [ProtoEnum]
+        EDITSWWORD = 227,
+        [ProtoEnum]
+        Ellipse = 228,
+        [ProtoEnum]
+        EllipseHalfRuler = 229,
+        [ProtoEnum]
+        EllipseRuler = 230,
+        [ProtoEnum]
+        FAN_CYLINDER_LITE = 231,
+        [ProtoEnum]
+        FLOAT = 232,
+        [ProtoEnum]
+        Fan = 233,
+        [ProtoEnum]
+        FileList = 234,
+        [ProtoEnum]
+        FileManager = 235,
+        [ProtoEnum]
+        ForwardText = 236,
+        [ProtoEnum]
+        Function = 237,
+        [ProtoEnum]
+        GIF_VIEWER = 238,
+        [ProtoEnum]
+        GRAPH = 239,
+        [ProtoEnum]
+        GRAPHHISTORY = 240,
+        [ProtoEnum]
+        GRAPHICDATALEDITTORLIST = 241,
+        [ProtoEnum]
+        GRAPHICDRAWARC = 242,
+        [ProtoEnum]
+        GRAPHICDRAWCHORD = 243,
+        [ProtoEnum]
+        GRAPHICDRAWCIRCLE = 244,
+        [ProtoEnum]
+        GRAPHICDRAWELLIPSEHALFRULER = 245,
+        [ProtoEnum]
+        GRAPHICDRAWELLIPSERULER = 246,
+        [ProtoEnum]
+        GRAPHICDRAWFAN = 247,
+        [ProtoEnum]
+        GRAPHICDRAWIMAGE = 248,
+        [ProtoEnum]
+        GRAPHICDRAWLINE = 249,
+        [ProtoEnum]
+        GRAPHICDRAWMULTILINE = 250,
+        [ProtoEnum]
+        GRAPHICDRAWPOLYGON = 251,
+        [ProtoEnum]
+        GRAPHICDRAWRECTABLE = 252,
+        [ProtoEnum]
+        GRAPHICDRAWRECTRULER = 253,
+        [ProtoEnum]
+        GRAPHICDRAWROUNDRECTABLE = 254,
+        [ProtoEnum]
+        GRAPHICDRAWTEXT = 255,
+        [ProtoEnum]
+        GRAPHIC_HwPie = 256,
+        [ProtoEnum]
+        GROUP = 257,
+        [ProtoEnum]
+        GaraphicLogTableEx = 258,
+        [ProtoEnum]
+        Gif = 259,
+        [ProtoEnum]
+        GraphicAlarmExplorerEx = 260,
+        [ProtoEnum]
+        GraphicComboEditor = 261,
+        [ProtoEnum]
+        GraphicFileListEx = 262,
+        [ProtoEnum]
+        GraphicFileManagerEx = 263,
+        [ProtoEnum]
+        GraphicLabel = 264,
+        [ProtoEnum]
+        GraphicLogAlarmEx = 265,
+        [ProtoEnum]
+        GraphicLoggingTrend_Address = 266,
+        [ProtoEnum]
+        GraphicMoveTable = 267,
+        [ProtoEnum]
+        GraphicPannelRect = 268,
+        [ProtoEnum]
+        GraphicPlcCheck = 269,
+        [ProtoEnum]
+        GraphicRecipeEdit = 270,
+        [ProtoEnum]
+        GraphicRecipeListEditEx = 271,
+        [ProtoEnum]
+        GraphicRecipeTable = 272,
+        [ProtoEnum]
+        GraphicSystemLoggingTableEx = 273,
+        [ProtoEnum]
+        GraphicTableListEditorEx = 274,
+        [ProtoEnum]
+        GraphicTableListEx = 275,
+        [ProtoEnum]
+        GraphicTextbox = 276,
+        [ProtoEnum]
+        Graphic_AlarmBar = 277,
+        [ProtoEnum]
+        Graphic_BarGraph = 278,
+        [ProtoEnum]
+        Graphic_Camera = 279,
+        [ProtoEnum]
+        Graphic_Chart = 280,
+        [ProtoEnum]
+        Graphic_DayWeekSelector = 281,
+        [ProtoEnum]
+        Graphic_DevCommon = 282,
+        [ProtoEnum]
+        Graphic_Etc = 283,
+        [ProtoEnum]
+        Graphic_ExecuteProgram = 284,
+        [ProtoEnum]
+        Graphic_Expression = 285,
+        [ProtoEnum]
+        Graphic_FileViewer = 286,
+        [ProtoEnum]
+        Graphic_History_View = 287,
+        [ProtoEnum]
+        Graphic_Keypad = 288,
+        [ProtoEnum]
+        Graphic_Lamp = 289,
+        [ProtoEnum]
+        Graphic_Led = 290,
+        [ProtoEnum]
+        Graphic_ListDisplay = 291,
+        [ProtoEnum]
+        Graphic_ListEdit = 292,
+        [ProtoEnum]
+        Graphic_ListEditJumper = 293,
+        [ProtoEnum]
+        Graphic_Message = 294,
+        [ProtoEnum]
+        Graphic_MonthDaySelector = 295,
+        [ProtoEnum]
+        Graphic_MultiLine = 296,
+        [ProtoEnum]
+        Graphic_Numeric = 297,
+        [ProtoEnum]
+        Graphic_Object_ASCII_INPUT = 298,
+        [ProtoEnum]
+        Graphic_Object_BitWindows = 299,
+        [ProtoEnum]
+        Graphic_Object_MultiSwitch = 300,
+        [ProtoEnum]
+        Graphic_Object_NumberInput = 301,
+        [ProtoEnum]
+        Graphic_Object_ScreenChangeSw = 302,
+        [ProtoEnum]
+        Graphic_Object_WordWindows = 303,
+        [ProtoEnum]
+        Graphic_OptionListDisplay = 304,
+        [ProtoEnum]
+        Graphic_OptionListDisplayJump = 305,
+        [ProtoEnum]
+        Graphic_OptionListEdit = 306,
+        [ProtoEnum]
+        Graphic_OptionListEditJumper = 307,
+        [ProtoEnum]
+        Graphic_OptionListMultiItemDisplay = 308,
+        [ProtoEnum]
+        Graphic_OptionListMultiItemEdit = 309,
+        [ProtoEnum]
+        Graphic_RecipeElementTable = 310,
+        [ProtoEnum]
+        Graphic_RemoteView = 311,
+        [ProtoEnum]
+        Graphic_RtcCalendar = 312,
+        [ProtoEnum]
+        Graphic_RtcEditor = 313,
+        [ProtoEnum]
+        Graphic_ScreenChange_Switch = 314,
+        [ProtoEnum]
+        Graphic_SegmentNumber = 315,
+        [ProtoEnum]
+        Graphic_SingleLine = 316,
+        [ProtoEnum]
+        Graphic_Sound = 317,
+        [ProtoEnum]
+        Graphic_SoundGuide = 318,
+        [ProtoEnum]
+        Graphic_Special_Function = 319,
+        [ProtoEnum]
+        Graphic_Sqlite = 320,
+        [ProtoEnum]
+        Graphic_StaticText = 321,
+        [ProtoEnum]
+        Graphic_StatusMessage = 322,
+        [ProtoEnum]
+        Graphic_Switch = 323,
+        [ProtoEnum]
+        Graphic_Tale_List = 324,
+        [ProtoEnum]
+        Graphic_Tale_List_Editor = 325,
+        [ProtoEnum]
+        Graphic_TrendChart = 326,
+        [ProtoEnum]
+        Graphics = 327,
+        [ProtoEnum]
+        GraphicsList = 328,
+        [ProtoEnum]
+        HScorll = 329,
+        [ProtoEnum]
+        HeaderColorUserControl101 = 330,
+        [ProtoEnum]
+        HiMIPanel = 331,
+        [ProtoEnum]
+        History = 332,
+        [ProtoEnum]
+        HistoryAlarm = 333,
+        [ProtoEnum]
+        Image = 334,
+        [ProtoEnum]
+        ImageEmbedded = 335,
+        [ProtoEnum]
+        ImageList = 336,
+        [ProtoEnum]
+        IniText = 337,
+        [ProtoEnum]
+        Input_ASCII = 338,
+        [ProtoEnum]
+        Input_Binary = 339,
+        [ProtoEnum]
+        Input_Digit = 340,
+        [ProtoEnum]
+        Input_Float = 341,
+        [ProtoEnum]
+        Input_INT4 = 342,
+        [ProtoEnum]
+        Input_Int = 343,
+        [ProtoEnum]
+        Input_LINT = 344,
+        [ProtoEnum]
+        Input_Number = 345,
+        [ProtoEnum]
+        Input_Radio = 346,
+        [ProtoEnum]
+        Input_SINT = 347,
+        [ProtoEnum]
+        Input_UINT4 = 348,
+        [ProtoEnum]
+        Input_UInt = 349,
+        [ProtoEnum]
+        Input_ULINT = 350,
+        [ProtoEnum]
+        Input_USINT = 351,
+        [ProtoEnum]
+        Input_VNC = 352,
+        [ProtoEnum]
+        InputkeysNumber = 353,
+        [ProtoEnum]
+        InputkeysString = 354,
+        [ProtoEnum]
+        KEY = 355,
+        [ProtoEnum]
+        LOADSWITCH = 356,
+        [ProtoEnum]
+        LOG_VIEWER = 357,
+        [ProtoEnum]
+        Label = 358,
+        [ProtoEnum]
+        Lamp = 359,
+        [ProtoEnum]
+        LightShape = 360,
+        [ProtoEnum]
+        LimitCheck = 361,
+        [ProtoEnum]
+        Line = 362,
+        [ProtoEnum]
+        ListBox = 363,
+        [ProtoEnum]
+        ListView = 364,
+        [ProtoEnum]
+        ListViewEditor = 365,
+        [ProtoEnum]
+        LiveAlarmTable = 366,
+        [ProtoEnum]
+        LogAlarm = 367,
+        [ProtoEnum]
+        LogTable = 368,
+        [ProtoEnum]
+        Logging = 369,
+        [ProtoEnum]
+        LoggingDistribution = 370,
+        [ProtoEnum]
+        LoggingTable = 371,
+        [ProtoEnum]
+        LoggingTrend = 372,
+        [ProtoEnum]
+        Logging_Add = 373,
+        [ProtoEnum]
+        Logging_Clear = 374,
+        [ProtoEnum]
+        METER = 375,
+        [ProtoEnum]
+        Mask = 376,
+        [ProtoEnum]
+        Meg_Bit = 377,
+        [ProtoEnum]
+        Meg_Word = 378,
+        [ProtoEnum]
+        MeterGraph = 379,
+        [ProtoEnum]
+        Mode = 380,
+        [ProtoEnum]
+        MultiChangeSw = 381,
+        [ProtoEnum]
+        MultiInput = 382,
+        [ProtoEnum]
+        MultiLine = 383,
+        [ProtoEnum]
+        MultiSwitch = 384,
+        [ProtoEnum]
+        MultiSwitchObject = 385,
+        [ProtoEnum]
+        Multimedia = 386,
+        [ProtoEnum]
+        MultimediaControl = 387,
+        [ProtoEnum]
+        NLamp = 388,
+        [ProtoEnum]
+        NLampEx = 389,
+        [ProtoEnum]
+        NLampObject = 390,
+        [ProtoEnum]
+        NUMBER_LAMP = 391,
+        [ProtoEnum]
+        NUMINPUT = 392,
+        [ProtoEnum]
+        NUMVIEW = 393,
+        [ProtoEnum]
+        NumberDisplay = 394,
+        [ProtoEnum]
+        NumberDisplayObject = 395,
+        [ProtoEnum]
+        NumberInput = 396,
+        [ProtoEnum]
+        NumberInputObject = 397,
+        [ProtoEnum]
+        NumericDisplay = 398,
+        [ProtoEnum]
+        NumericInput = 399,
+        [ProtoEnum]
+        OBJECT_VIEWER = 400,
+        [ProtoEnum]
+        ObjectArc = 401,
+        [ProtoEnum]
+        ObjectBox = 402,
+        [ProtoEnum]
+        ObjectChord = 403,
+        [ProtoEnum]
+        ObjectEllipse = 404,
+        [ProtoEnum]
+        ObjectFan = 405,
+        [ProtoEnum]
+        ObjectLine = 406,
+        [ProtoEnum]
+        ObjectPolyLine = 407,
+        [ProtoEnum]
+        ObjectPolygon = 408,
+        [ProtoEnum]
+        ObjectRoundRect = 409,
+        [ProtoEnum]
+        OptionList = 410,
+        [ProtoEnum]
+        PANEL = 411,
+        [ProtoEnum]
+        PANEL_CIRCLE = 412,
+        [ProtoEnum]
+        PART = 413,
+        [ProtoEnum]
+        PLCInfo = 414,
+        [ProtoEnum]
+        PLC_Control = 415,
+        [ProtoEnum]
+        PRESETVALUE = 416,
+        [ProtoEnum]
+        PROJECT = 417,
+        [ProtoEnum]
+        PanelBarObject = 418,
+        [ProtoEnum]
+        PanelCircleObject = 419,
+        [ProtoEnum]
+        PanelDistObject = 420,
+        [ProtoEnum]
+        PanelLamp = 421,
+        [ProtoEnum]
+        PanelMessage_Bit = 422,
+        [ProtoEnum]
+        PanelMessage_Word = 423,
+        [ProtoEnum]
+        PanelPie = 424,
+        [ProtoEnum]
+        PanelPieObject = 425,
+        [ProtoEnum]
+        PanelRect = 426,
+        [ProtoEnum]
+        PanelRectObject = 427,
+        [ProtoEnum]
+        PanelStatisObject = 428,
+        [ProtoEnum]
+        PanelSwitch_Bit = 429,
+        [ProtoEnum]
+        PanelSwitch_Word = 430,
+        [ProtoEnum]
+        Pie = 431,
+        [ProtoEnum]
+        Pipe = 432,
+        [ProtoEnum]
+        PointMove = 433,
+        [ProtoEnum]
+        Polygon = 434,
+        [ProtoEnum]
+        PolygonTypeA = 435,
+        [ProtoEnum]
+        PolygonTypeB = 436,
+        [ProtoEnum]
+        Polyline = 437,
+        [ProtoEnum]
+        PrimitveEx = 438,
+        [ProtoEnum]
+        ProgressBar = 439,
+        [ProtoEnum]
+        Push = 440,
+        [ProtoEnum]
+        QUERYWORDBACK = 441,
+        [ProtoEnum]
+        QUERYWORDLINE = 442,
+        [ProtoEnum]
+        REALRATE = 443,
+        [ProtoEnum]
+        REALTREND = 444,
+        [ProtoEnum]
+        REAL_TREND_WORD = 445,
+        [ProtoEnum]
+        RECIPE = 446,
+        [ProtoEnum]
+        REMOTECONTROL = 447,
+        [ProtoEnum]
+        RFID = 448,
+        [ProtoEnum]
+        ROBOTRECIPE = 449,
+        [ProtoEnum]
+        RULLERA = 450,
+        [ProtoEnum]
+        RULLERB = 451,
+        [ProtoEnum]
+        RULLERBAR = 452,
+        [ProtoEnum]
+        RULLERVERTEXA = 453,
+        [ProtoEnum]
+        RULLERVERTEXB = 454,
+        [ProtoEnum]
+        RcRes_ms = 455,
+        [ProtoEnum]
+        RealDistribution = 456,
+        [ProtoEnum]
+        RecipeEdit = 457,
+        [ProtoEnum]
+        RecipeInput = 458,
+        [ProtoEnum]
+        RecipeListEditor = 459,
+        [ProtoEnum]
+        Rect = 460,
+        [ProtoEnum]
+        RectRuler = 461,
+        [ProtoEnum]
+        Rectangle = 462,
+        [ProtoEnum]
+        RoundRect = 463,
+        [ProtoEnum]
+        RoundRectangle = 464,
+        [ProtoEnum]
+        RulerArcHalf = 465,
+        [ProtoEnum]
+        RulerEllipse = 466,
+        [ProtoEnum]
+        RulerSquare = 467,
+        [ProtoEnum]
+        SCREENCHANGESW = 468,
+        [ProtoEnum]
+        SECURITY = 469,
+        [ProtoEnum]
+        SIGNAL_PIE = 470,
+        [ProtoEnum]
+        SMALL_SIGNALBOX = 471,
+        [ProtoEnum]
+        STATE = 472,
+        [ProtoEnum]
+        SW_BIT = 473,
+        [ProtoEnum]
+        SW_MULTIVALUE = 474,
+        [ProtoEnum]
+        SW_SCREENCHANGE = 475,
+        [ProtoEnum]
+        SW_WORD = 476,
+        [ProtoEnum]
+        SYSTEMLOG = 477,
+        [ProtoEnum]
+        Screen = 478,
+        [ProtoEnum]
+        ScreenChange = 479,
+        [ProtoEnum]
+        ScreenChangeSwObject = 480,
+        [ProtoEnum]
+        ScreenChangeSwitch = 481,
+        [ProtoEnum]
+        ScriptSwitch = 482,
+        [ProtoEnum]
+        Slide = 483,
+        [ProtoEnum]
+        SmartKeyObject = 484,
+        [ProtoEnum]
+        SpButton = 485,
+        [ProtoEnum]
+        Special = 486,
+        [ProtoEnum]
+        SpecialObject = 487,
+        [ProtoEnum]
+        SpecialSW = 488,
+        [ProtoEnum]
+        Spline = 489,
+        [ProtoEnum]
+        Square = 490,
+        [ProtoEnum]
+        StaticText = 491,
+        [ProtoEnum]
+        StatisticsGraph = 492,
+        [ProtoEnum]
+        Switch = 493,
+        [ProtoEnum]
+        Symbol1 = 494,
+        [ProtoEnum]
+        Symbol10 = 495,
+        [ProtoEnum]
+        Symbol11 = 496,
+        [ProtoEnum]
+        Symbol12 = 497,
+        [ProtoEnum]
+        Symbol13 = 498,
+        [ProtoEnum]
+        Symbol14 = 499,
+        [ProtoEnum]
+        Symbol2 = 500,
+        [ProtoEnum]
+        Symbol3 = 501,
+        [ProtoEnum]
+        Symbol4 = 502,
+        [ProtoEnum]
+        Symbol5 = 503,
+        [ProtoEnum]
+        Symbol6 = 504,
+        [ProtoEnum]
+        Symbol7 = 505,
+        [ProtoEnum]
+        Symbol8 = 506,
+        [ProtoEnum]
+        Symbol9 = 507,
+        [ProtoEnum]
+        SystemLogTable = 508,
+        [ProtoEnum]
+        SystemLogTableView = 509,
+        [ProtoEnum]
+        SystemLoggingTable = 510,
+        [ProtoEnum]
+        TEXT_DISPLAY = 511,
+        [ProtoEnum]
+        TEXT_INPUT = 512,
+        [ProtoEnum]
+        TIMEDATE = 513,
+        [ProtoEnum]
+        Table = 514,
+        [ProtoEnum]
+        TableEditor = 515,
+        [ProtoEnum]
+        TableList = 516,
+        [ProtoEnum]
+        TableListEditor = 517,
+        [ProtoEnum]
+        TableViewEditor_Object = 518,
+        [ProtoEnum]
+        TableView_Object = 519,
+        [ProtoEnum]
+        Tact = 520,
+        [ProtoEnum]
+        Text = 521,
+        [ProtoEnum]
+        TextString = 522,
+        [ProtoEnum]
+        TextVector = 523,
+        [ProtoEnum]
+        Touch = 524,
+        [ProtoEnum]
+        Triangle = 525,
+        [ProtoEnum]
+        VM = 526,
+        [ProtoEnum]
+        VNC = 527,
+        [ProtoEnum]
+        VScroll = 528,
+        [ProtoEnum]
+        VecterFont = 529,
+        [ProtoEnum]
+        VectorScroll = 530,
+        [ProtoEnum]
+        VectorStatic = 531,
+        [ProtoEnum]
+        Vector_Image = 532,
+        [ProtoEnum]
+        WORDMETA = 533,
+        [ProtoEnum]
+        WORDSWITCH = 534,
+        [ProtoEnum]
+        WORDWINDOW = 535,
+        [ProtoEnum]
+        WORD_MSG = 536,
+        [ProtoEnum]
+        Window = 537,
+        [ProtoEnum]
+        WordChangeSw = 538,
+        [ProtoEnum]
+        WordFill = 539,
+        [ProtoEnum]
+        WordLamp = 540,
+        [ProtoEnum]
+        WordLampEx = 541,
+        [ProtoEnum]
+        WordLampObject = 542,
+        [ProtoEnum]
+        WordMessage = 543,
+        [ProtoEnum]
+        WordSwitchObject = 544,
+        [ProtoEnum]
+        WordWindowObject = 545,
+        [ProtoEnum]
+        WordWindows = 546,
+        [ProtoEnum]
+        action_object = 547,
+        [ProtoEnum]
+        basic_library = 548,
+        [ProtoEnum]
+        document = 549,
+        [ProtoEnum]
+        graphic_displays = 550,
+        [ProtoEnum]
+        parts = 551,
+        [ProtoEnum]
+        scroll = 552
 
     }
 
@@ -231,12 +1258,30 @@ namespace LibrarySolution
         [ProtoEnum]
         EthernetMirrorSlave = 5,
         [ProtoEnum]
-        EthernetMirrorMaster = 6
+        EthernetMirrorMaster = 6,
+        [ProtoEnum]
+        BypassMode = 7,
+        [ProtoEnum]
+        Default = 8,
+        [ProtoEnum]
+        EthernetMirror = 9,
+        [ProtoEnum]
+        EthernetSlave = 10,
+        [ProtoEnum]
+        Hmi = 11,
+        [ProtoEnum]
+        Mirror = 12,
+        [ProtoEnum]
+        MirrorPing = 13,
+        [ProtoEnum]
+        None = 14,
+        [ProtoEnum]
+        Thrrough = 15
     }
 
 
     /// <summary>
-    /// Values run 0 to 5 in order from less than to greater than or equal. Less_than is 0, so it is
+    /// Values 0 to 5 run in order from less than to greater than or equal. Less_than is 0, so it is
     /// also the default of an unset field.
     /// </summary>
     [Flags]
@@ -255,6 +1300,16 @@ namespace LibrarySolution
         Greater_than = 4,
         [ProtoEnum]
         Greater_than_or_Equal_to = 5,
+        [ProtoEnum]
+        Greater = 6,
+        [ProtoEnum]
+        GreaterEquals = 7,
+        [ProtoEnum]
+        Less = 8,
+        [ProtoEnum]
+        LessEquals = 9,
+        [ProtoEnum]
+        NonEqual = 10
     }
 
 
@@ -270,7 +1325,29 @@ namespace LibrarySolution
         [ProtoEnum]
         LoggingDate = 2,
         [ProtoEnum]
-        UserAdmin = 3        
+        UserAdmin = 3,        
+        [ProtoEnum]
+        Angle = 4,
+        [ProtoEnum]
+        Digit = 5,
+        [ProtoEnum]
+        Dynamic = 6,
+        [ProtoEnum]
+        Input = 7,
+        [ProtoEnum]
+        LogDisplay = 8,
+        [ProtoEnum]
+        Sheet = 9,
+        [ProtoEnum]
+        StaticList = 10,
+        [ProtoEnum]
+        Text = 11,
+        [ProtoEnum]
+        recipe_index = 12,
+        [ProtoEnum]
+        static_data = 13,
+        [ProtoEnum]
+        tag = 14
     }
 
     [Flags]
@@ -280,7 +1357,11 @@ namespace LibrarySolution
         [ProtoEnum]
         Listbox = 1,
         [ProtoEnum]
-        DropDownBox = 2
+        DropDownBox = 2,
+        [ProtoEnum]
+        Dropdown = 3,
+        [ProtoEnum]
+        Unfold = 4
     }
 
     /// <summary>
@@ -409,7 +1490,33 @@ namespace LibrarySolution
         [ProtoEnum]
         Quarter = 3,
         [ProtoEnum]
-        QuarterThree = 4
+        QuarterThree = 4,
+        [ProtoEnum]
+        Circle = 5,
+        [ProtoEnum]
+        Full = 6,
+        [ProtoEnum]
+        FullCircle = 7,
+        [ProtoEnum]
+        HALF_ELLIPSE = 8,
+        [ProtoEnum]
+        Halfshaped = 9,
+        [ProtoEnum]
+        Horizontal = 10,
+        [ProtoEnum]
+        OctaGon = 11,
+        [ProtoEnum]
+        Oval = 12,
+        [ProtoEnum]
+        Rect = 13,
+        [ProtoEnum]
+        Round = 14,
+        [ProtoEnum]
+        Selectshaped = 15,
+        [ProtoEnum]
+        Square = 16,
+        [ProtoEnum]
+        Vertical = 17
     }
 
     /// <summary>
@@ -432,9 +1539,47 @@ namespace LibrarySolution
         [ProtoEnum]
         BottomRight = 7,
         [ProtoEnum]
-        Bottom = 8,
+        BOTTOM = 8,
         [ProtoEnum]
         BottomLeft = 9,
+        [ProtoEnum]
+        CENTER = 10,
+        [ProtoEnum]
+        Down = 11,
+        [ProtoEnum]
+        LeftBottom = 12,
+        [ProtoEnum]
+        LeftDown = 13,
+        [ProtoEnum]
+        LeftTop = 14,
+        [ProtoEnum]
+        LeftUp = 15,
+        [ProtoEnum]
+        Loaction_2 = 16,
+        [ProtoEnum]
+        Loaction_3 = 17,
+        [ProtoEnum]
+        Loaction_4 = 18,
+        [ProtoEnum]
+        Loaction_5 = 19,
+        [ProtoEnum]
+        Loaction_6 = 20,
+        [ProtoEnum]
+        Loaction_7 = 21,
+        [ProtoEnum]
+        Loaction_8 = 22,
+        [ProtoEnum]
+        Loaction_9 = 23,
+        [ProtoEnum]
+        RightBottom = 24,
+        [ProtoEnum]
+        RightDown = 25,
+        [ProtoEnum]
+        RightTop = 26,
+        [ProtoEnum]
+        RightUp = 27,
+        [ProtoEnum]
+        Up = 28
     }
 
 
@@ -451,6 +1596,12 @@ namespace LibrarySolution
         Y = 2,
         [ProtoEnum]
         XY = 3,
+        [ProtoEnum]
+        XPos = 4,
+        [ProtoEnum]
+        XYPos = 5,
+        [ProtoEnum]
+        YPos = 6
     }
 
     [Flags]
@@ -465,7 +1616,7 @@ namespace LibrarySolution
 
     
     /// <summary>
-    /// None is 0 and the rest count up from 1 to 8. Values such as 3 equal the bitwise OR of 1 and
+    /// None is 0 and the rest count up from 1 to 15. Values such as 3 equal the bitwise OR of 1 and
     /// 2 but name a separate style.
     /// </summary>
     [Flags]
@@ -490,6 +1641,20 @@ namespace LibrarySolution
         OpenCircle = 7,
         [ProtoEnum]
         Start = 8,
+        [ProtoEnum]
+        Arc = 9,
+        [ProtoEnum]
+        Arrow = 10,
+        [ProtoEnum]
+        ArrowSolid = 11,
+        [ProtoEnum]
+        ERD = 12,
+        [ProtoEnum]
+        InerZone = 13,
+        [ProtoEnum]
+        OuterZone = 14,
+        [ProtoEnum]
+        UserZone = 15
 
     }
 
@@ -554,7 +1719,9 @@ namespace LibrarySolution
         [ProtoEnum]
         Backup_Alarm_File = 0x00000502,
         [ProtoEnum]
-        Backup_Recipe_File = 0x00000503
+        Backup_Recipe_File = 0x00000503,
+        [ProtoEnum]
+        SVX = 1284
     }
 
 
@@ -619,6 +1786,14 @@ namespace LibrarySolution
         Size16 = 0x01,
         [ProtoEnum]
         Size32 = 0x02,
+        [ProtoEnum]
+        DWORD = 3,
+        [ProtoEnum]
+        WORD = 4,
+        [ProtoEnum]
+        _16 = 5,
+        [ProtoEnum]
+        _32 = 6
     }
 
     /// <summary>
@@ -716,7 +1891,7 @@ namespace LibrarySolution
     }
 
     /// <summary>
-    /// Numbered 1 to 11 with no gaps. No member is 0.
+    /// Numbered 1 to 27 with no gaps. No member is 0.
     /// </summary>
     [Flags]
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -744,6 +1919,38 @@ namespace LibrarySolution
         SystemLoggiing = 10,
         [ProtoEnum]
         Script = 11,
+        [ProtoEnum]
+        BitmapFontTables = 12,
+        [ProtoEnum]
+        CommonSetting = 13,
+        [ProtoEnum]
+        Controller = 14,
+        [ProtoEnum]
+        FlowAlarm = 15,
+        [ProtoEnum]
+        General = 16,
+        [ProtoEnum]
+        HistoryAlarm = 17,
+        [ProtoEnum]
+        LSETT = 18,
+        [ProtoEnum]
+        Logging = 19,
+        [ProtoEnum]
+        PLCSupportCommon = 20,
+        [ProtoEnum]
+        RESOURCESETTING = 21,
+        [ProtoEnum]
+        RecipeUI = 22,
+        [ProtoEnum]
+        SystemLogging = 23,
+        [ProtoEnum]
+        TAG = 24,
+        [ProtoEnum]
+        VectorFontTables = 25,
+        [ProtoEnum]
+        oPLCSetting = 26,
+        [ProtoEnum]
+        vectorFontTable = 27
     }
 
 
@@ -781,7 +1988,7 @@ namespace LibrarySolution
 
 
     /// <summary>
-    /// Numbered 1 to 16 with no gaps. Append new entries after SystemLangs so existing numbers stay
+    /// Numbered 1 to 32 with no gaps. Append new entries after SystemLangs so existing numbers stay
     /// fixed.
     /// </summary>
     [Flags]
@@ -819,7 +2026,39 @@ namespace LibrarySolution
         [ProtoEnum]
         OverlabScreenSetting = 15,
         [ProtoEnum]
-        SystemLangs = 16
+        SystemLangs = 16,
+        [ProtoEnum]
+        BaseScreen = 17,
+        [ProtoEnum]
+        BaseScreenGallery = 18,
+        [ProtoEnum]
+        KeyGuideScreen = 19,
+        [ProtoEnum]
+        OverlapScreen = 20,
+        [ProtoEnum]
+        PROJECT_SYSTEMLANGINFO = 21,
+        [ProtoEnum]
+        RefProDataLanguageVectorTable = 22,
+        [ProtoEnum]
+        RefScreenBaseFilling = 23,
+        [ProtoEnum]
+        RefScreenKeyPadFilling = 24,
+        [ProtoEnum]
+        RefScreenOverlayFilling = 25,
+        [ProtoEnum]
+        RefScreenWindowsFilling = 26,
+        [ProtoEnum]
+        WindowsScreen = 27,
+        [ProtoEnum]
+        baseproject_screen = 28,
+        [ProtoEnum]
+        keyproject_screen = 29,
+        [ProtoEnum]
+        overlabproject_screen = 30,
+        [ProtoEnum]
+        windowproject_screen = 31,
+        [ProtoEnum]
+        권한 = 32
     }
      
 
@@ -834,6 +2073,16 @@ namespace LibrarySolution
         HalfEllipse = 2,
         [ProtoEnum]
         Ellipse = 3,
+        [ProtoEnum]
+        Rectangle = 4,
+        [ProtoEnum]
+        RulerSquare = 5,
+        [ProtoEnum]
+        RulerType180 = 6,
+        [ProtoEnum]
+        RulerType360 = 7,
+        [ProtoEnum]
+        SemiCircle = 8
     }
 
     [Flags]
@@ -873,6 +2122,20 @@ namespace LibrarySolution
         FTP = 6,
         [ProtoEnum]
         MicroSD = 7,
+        [ProtoEnum]
+        DEVICE = 8,
+        [ProtoEnum]
+        Local = 9,
+        [ProtoEnum]
+        MemoryPool = 10,
+        [ProtoEnum]
+        Network = 11,
+        [ProtoEnum]
+        NotUse = 12,
+        [ProtoEnum]
+        PLC = 13,
+        [ProtoEnum]
+        병행 = 14
     }
 
     /// <summary>
@@ -892,6 +2155,26 @@ namespace LibrarySolution
         Word = 4,
         [ProtoEnum]
         Script = 5,
+        [ProtoEnum]
+        AndMask = 6,
+        [ProtoEnum]
+        Bit = 7,
+        [ProtoEnum]
+        BitFilp = 8,
+        [ProtoEnum]
+        Bit_Toggle = 9,
+        [ProtoEnum]
+        HexMask = 10,
+        [ProtoEnum]
+        OFF = 11,
+        [ProtoEnum]
+        ON = 12,
+        [ProtoEnum]
+        OrMask = 13,
+        [ProtoEnum]
+        Recipe_Read = 14,
+        [ProtoEnum]
+        Recipe_Write = 15
     }
 
 
@@ -904,6 +2187,74 @@ namespace LibrarySolution
         Horizontal = 1,
         [ProtoEnum]
         Vertical = 2,
+        [ProtoEnum]
+        CCW = 3,
+        [ProtoEnum]
+        CCW90 = 4,
+        [ProtoEnum]
+        Clockwise90ScreenDirect = 5,
+        [ProtoEnum]
+        D90 = 6,
+        [ProtoEnum]
+        Direct_90 = 7,
+        [ProtoEnum]
+        Horiz = 8,
+        [ProtoEnum]
+        Horizen = 9,
+        [ProtoEnum]
+        Horizontal90 = 10,
+        [ProtoEnum]
+        L = 11,
+        [ProtoEnum]
+        L2 = 12,
+        [ProtoEnum]
+        Lateral = 13,
+        [ProtoEnum]
+        Left = 14,
+        [ProtoEnum]
+        LeftTop90 = 15,
+        [ProtoEnum]
+        P = 16,
+        [ProtoEnum]
+        PORTRAIT_LEFT = 17,
+        [ProtoEnum]
+        PortXDirect = 18,
+        [ProtoEnum]
+        Portrait = 19,
+        [ProtoEnum]
+        Protrait = 20,
+        [ProtoEnum]
+        R90 = 21,
+        [ProtoEnum]
+        Reverse = 22,
+        [ProtoEnum]
+        Reverse90 = 23,
+        [ProtoEnum]
+        Rotate90 = 24,
+        [ProtoEnum]
+        Rotate90CCW = 25,
+        [ProtoEnum]
+        RotateRight = 26,
+        [ProtoEnum]
+        Transverse = 27,
+        [ProtoEnum]
+        UpDown90 = 28,
+        [ProtoEnum]
+        VerticalLeft = 29,
+        [ProtoEnum]
+        Vertical_Screen = 30,
+        [ProtoEnum]
+        Verticality = 31,
+        [ProtoEnum]
+        Vertically = 32,
+        [ProtoEnum]
+        _90 = 33,
+        [ProtoEnum]
+        선택화면좌표_상단FHD_하단UHD = 34,
+        [ProtoEnum]
+        세로A = 35,
+        [ProtoEnum]
+        화면90도 = 36
 
     }
 
@@ -925,6 +2276,42 @@ namespace LibrarySolution
         PrevScreen = 3,
         [ProtoEnum]
         Fixed = 4,
+        [ProtoEnum]
+        ADDRESS = 5,
+        [ProtoEnum]
+        Base = 6,
+        [ProtoEnum]
+        Down = 7,
+        [ProtoEnum]
+        DynamicScreen = 8,
+        [ProtoEnum]
+        Fix = 9,
+        [ProtoEnum]
+        FixdScreenChange = 10,
+        [ProtoEnum]
+        FixedScreenChange = 11,
+        [ProtoEnum]
+        LabelToScreen = 12,
+        [ProtoEnum]
+        MAINSCREEN = 13,
+        [ProtoEnum]
+        NearScreenChange = 14,
+        [ProtoEnum]
+        NextScreen = 15,
+        [ProtoEnum]
+        PopUpScreen = 16,
+        [ProtoEnum]
+        Popup = 17,
+        [ProtoEnum]
+        SCREENDEVICECONTROL = 18,
+        [ProtoEnum]
+        StaticScreen = 19,
+        [ProtoEnum]
+        TYPE_CONTROL_BASIC = 20,
+        [ProtoEnum]
+        TimeToScreen = 21,
+        [ProtoEnum]
+        Up = 22
     }
 
 
@@ -935,7 +2322,9 @@ namespace LibrarySolution
         [ProtoEnum]
         File = 1,
         [ProtoEnum]
-        Print = 2
+        Print = 2,
+        [ProtoEnum]
+        ScreenProjector = 3
     }
 
     /// <summary>
@@ -955,6 +2344,108 @@ namespace LibrarySolution
         OverlapWindows = 3,
         [ProtoEnum]
         KeyWindows = 4,
+        [ProtoEnum]
+        ACTIVE = 5,
+        [ProtoEnum]
+        Alarm = 6,
+        [ProtoEnum]
+        AllSearch = 7,
+        [ProtoEnum]
+        AreaPanel = 8,
+        [ProtoEnum]
+        AreaPanelBase = 9,
+        [ProtoEnum]
+        Bar = 10,
+        [ProtoEnum]
+        Base = 11,
+        [ProtoEnum]
+        BaseScreen = 12,
+        [ProtoEnum]
+        BitWindows = 13,
+        [ProtoEnum]
+        COLORPAD = 14,
+        [ProtoEnum]
+        CommScreenOrTimer = 15,
+        [ProtoEnum]
+        DW_WINTER = 16,
+        [ProtoEnum]
+        Display = 17,
+        [ProtoEnum]
+        Graphics = 18,
+        [ProtoEnum]
+        HotKey = 19,
+        [ProtoEnum]
+        Key = 20,
+        [ProtoEnum]
+        KeyGuideScreen = 21,
+        [ProtoEnum]
+        KeyPadWindow = 22,
+        [ProtoEnum]
+        KeyPanel = 23,
+        [ProtoEnum]
+        KeyWin = 24,
+        [ProtoEnum]
+        Keyboard = 25,
+        [ProtoEnum]
+        Keypad = 26,
+        [ProtoEnum]
+        Keywindow = 27,
+        [ProtoEnum]
+        Main = 28,
+        [ProtoEnum]
+        None = 29,
+        [ProtoEnum]
+        OVERLAP = 30,
+        [ProtoEnum]
+        OpenWindow = 31,
+        [ProtoEnum]
+        OverLapScreen = 32,
+        [ProtoEnum]
+        Overlab = 33,
+        [ProtoEnum]
+        OverlabData = 34,
+        [ProtoEnum]
+        OverlabScreen = 35,
+        [ProtoEnum]
+        OverlapWindow = 36,
+        [ProtoEnum]
+        Popup = 37,
+        [ProtoEnum]
+        Printer = 38,
+        [ProtoEnum]
+        Root = 39,
+        [ProtoEnum]
+        SWITCHPAD = 40,
+        [ProtoEnum]
+        Schedule = 41,
+        [ProtoEnum]
+        Scr = 42,
+        [ProtoEnum]
+        Screen = 43,
+        [ProtoEnum]
+        Size_Std_800x600 = 44,
+        [ProtoEnum]
+        Template = 45,
+        [ProtoEnum]
+        User = 46,
+        [ProtoEnum]
+        View = 47,
+        [ProtoEnum]
+        WORD = 48,
+        [ProtoEnum]
+        Window = 49,
+        [ProtoEnum]
+        WindowScreen = 50,
+        [ProtoEnum]
+        Windows = 51,
+        [ProtoEnum]
+        WindowsForms = 52,
+        [ProtoEnum]
+        WindowsScreen = 53,
+        [ProtoEnum]
+        root_usersc = 54,
+        [ProtoEnum]
+        베이스 = 55
     }
 
 
@@ -991,6 +2482,16 @@ namespace LibrarySolution
         WordChanged = 0x03,
         [ProtoEnum]
         Schedule = 0x04,
+        [ProtoEnum]
+        Non = 5,
+        [ProtoEnum]
+        ScriptBit = 6,
+        [ProtoEnum]
+        ScriptSchedule = 7,
+        [ProtoEnum]
+        ScriptWordChanged = 8,
+        [ProtoEnum]
+        ScriptWordCompare = 9
     }
 
 

@@ -16,7 +16,7 @@ namespace LibrarySolution
         /// effect, no shadow, or the shadow is switched off, so callers can assign the result
         /// straight to an Effect property.
         /// </summary>
-        public static DropShadowEffect SETShadowEffect(CommonEffect Effect, double BlurRadius = 0)
+        public static DropShadowEffect SETShadowEffect(this CommonEffect Effect, double BlurRadius = 0)
         {
             DropShadowEffect Res = new DropShadowEffect();
 

@@ -16,7 +16,14 @@ namespace LibrarySolution
             RowCol = 0,
             Col = 1,
             Row = 2,
-            None = 3
+            None = 3,
+            ColumnAndRow = 4,
+            HeaderAndColumn = 5,
+            HeaderAndRow = 6,
+            RowAndColumn = 7,
+            ColRow = 8,
+            ColRowHeader = 9,
+            Head = 10
         }
 
         public enum HatchMode

@@ -22,7 +22,7 @@ namespace LibrarySolution
         /// Returns the point where a line should join the arrowhead drawn by DrawPointNew for the
         /// same style, size and angle. For any other style it returns Pt unchanged.
         /// </summary>
-        public static Point GetTrianglePoint(PointStyleFlag ptstyle, Point Pt, double PointSize, double Angle)
+        public static Point GetTrianglePoint(this PointStyleFlag ptstyle, Point Pt, double PointSize, double Angle)
         {
             // The wing tips are built at Angle ± 30 and PointSize away from the tip. Flipping them
             // 180° about Pt makes them trail behind the tip, as DrawPointNew does.
@@ -302,7 +302,7 @@ namespace LibrarySolution
         /// {2.2, 2.2} draws 4.4 on and 4.4 off. A type not listed keeps the pen's default solid
         /// line.
         /// </summary>
-        public static Pen SETLineStyle(Brush Color, double Thickness, LineDashType Type, bool isLine)
+        public static Pen SETLineStyle(Brush Color, double Thickness, LineDashType Type, bool isLine = false)
         {
             Pen pen = new Pen(Color, Thickness);
             // Solid replaces this with the shared DashStyles.Solid. The other cases fill in this

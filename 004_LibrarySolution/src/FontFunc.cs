@@ -277,7 +277,7 @@ namespace LibrarySolution
             Boolean ReturnData = FindBitmapFontSize(items, info.FontLang, info.FontName, 6, 8, ref FontFilePath);
             return ReturnData;
         }
-        public static List<NameValue> CreateBitmapFontSizeList(Boolean isRemoveHalf)
+        public static List<NameValue> CreateBitmapFontSizeList(Boolean isRemoveHalf = true)
         {
             List<NameValue> BitmapFontSizeXList = new List<NameValue>();
             // 0.5 is added as a string value while the whole scales 1 to 8 are added as integers,
@@ -287,6 +287,25 @@ namespace LibrarySolution
             for (int i = 1; i < 9; i++)
                 BitmapFontSizeXList.Add(new NameValue(i.ToString(), i));
             return BitmapFontSizeXList;
+        }
+        /// <summary>
+        /// 기본 가로 배율 (8 도트 기준). 8 도트 폭 항목이 없으면 첫 항목의 폭으로 정한다.
+        /// </summary>
+        public static Single DeFaultFontSizeX(BitmapFontinfo items, String FontLang, String FontName)
+        {
+            List<BitmapFontSubItem> FontData = items.Infos.FindAll(data => data.LangName.ToTrimLower() == FontLang.ToTrimLower() && data.FontName.ToTrimLower() == FontName.ToTrimLower());
+            if (FontData.Count == 0 || FontData.Exists(data => data.FontSizeWidth == 8)) return 1;
+            return FontData[0].FontSizeWidth / 8f;
+        }
+        /// <summary>
+        /// 기본 세로 배율 (16 도트 기준). 고정 도트 폰트(6x8)는 8 도트 높이라 0.5가 된다.
+        /// </summary>
+        public static Single DeFaultFontSizeY(BitmapFontinfo items, String FontLang, String FontName, Boolean UseFixDotFont)
+        {
+            if (UseFixDotFont) return 0.5f;
+            List<BitmapFontSubItem> FontData = items.Infos.FindAll(data => data.LangName.ToTrimLower() == FontLang.ToTrimLower() && data.FontName.ToTrimLower() == FontName.ToTrimLower());
+            if (FontData.Count == 0 || FontData.Exists(data => data.FontSizeHeight == 16)) return 1;
+            return FontData[0].FontSizeHeight / 16f;
         }
         public static Boolean FindBitmapFontSize(BitmapFontinfo items, String FontLang, String FontName, Single SizeX, Single SizeY, ref String FontFileName, Boolean OnlyY = false)
         {

@@ -414,7 +414,7 @@ namespace LibrarySolution
         /// Highest RowIndex across all language columns of the table. Empty columns are skipped,
         /// and a table with no rows gives 0, the same as one whose highest row is 0.
         /// </summary>
-        public static int ResouceTableMaxIndex(ResouceTable Table)
+        public static int ResouceTableMaxIndex(this ResouceTable Table)
         {
             int nMax = 0;
 

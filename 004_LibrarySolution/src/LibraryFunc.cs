@@ -225,7 +225,7 @@ namespace LibrarySolution
             // here write nothing.
             switch(ObjType)
             {
-                case LibraryTypes.OBJECT:
+                case LibraryTypes.Object:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppObjectLibraryRoot + PROJECTDEFINE.ObjectLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.ObjectLibraryInfos));
@@ -235,7 +235,7 @@ namespace LibrarySolution
                         MessageBoxEx.Show(ee.StackTrace, MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
                     break;
-                case LibraryTypes.PART:
+                case LibraryTypes.Part:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppPartLibraryRoot + PROJECTDEFINE.PartLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.PartLibraryInfos));
@@ -265,7 +265,7 @@ namespace LibrarySolution
                         MessageBoxEx.Show(ee.StackTrace, MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
                     break;
-                case LibraryTypes.IMAGE:
+                case LibraryTypes.Image:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppImageLibraryRoot + PROJECTDEFINE.ImageLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.ImageLibraryInfos));
@@ -280,7 +280,13 @@ namespace LibrarySolution
         public enum LibModes
         {
             Normal,
-            ModelKeyWindowsLoad
+            ModelKeyWindowsLoad,
+            B,
+            IMAGEADDCHECK,
+            Install,
+            ObjectLibraryAdd,
+            TakeIn,
+            Uninstall
         }
         /// <summary>
         /// 函式庫 檢查並標記圖檔

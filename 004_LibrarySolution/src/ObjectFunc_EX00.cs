@@ -564,7 +564,7 @@ namespace LibrarySolution
         /// </summary>
         /// <param name="Type"></param>
         /// <returns></returns>
-        public static string GetObjectType(GraphicsCommStruct Type)
+        public static string GetObjectType(this GraphicsCommStruct Type)
         {          
             // The display name is resolved through the ObjectList mapping, so an unmapped class
             // gets the DrawArc name.
@@ -575,7 +575,7 @@ namespace LibrarySolution
         /// </summary>
         /// <param name="Type"></param>
         /// <returns></returns>
-        public static ObjectList GetObjectObjectList(GraphicsCommStruct Type)
+        public static ObjectList GetObjectObjectList(this GraphicsCommStruct Type)
         {
             // DrawArc is the starting value. Any class not matched below, including
             // GraphicAnalogClock, whose branch sets nothing, is reported as DrawArc by limit
@@ -799,7 +799,7 @@ namespace LibrarySolution
         /// </summary>
         /// <param name="CurType"></param>
         /// <returns></returns>
-        public static bool isShape(ObjectList CurType)
+        public static bool isShape(this ObjectList CurType)
         {
             // True for the fourteen Draw* kinds, which carry no device addresses in
             // GetObjectAddressList. Every Graphic* kind gives false.
@@ -825,6 +825,13 @@ namespace LibrarySolution
                     break;
             }
             return rtn;
+        }
+        /// <summary>
+        /// 객체 변환 (ValueData.TransObjectConvert(PData) 형태)
+        /// </summary>
+        public static void TransObjectConvert(this GraphicsCommStruct ValueData, ProjectData PData)
+        {
+            TransObjectConvert(PData, ValueData);
         }
         /// <summary>
         /// 객체 변환
@@ -1461,7 +1468,7 @@ namespace LibrarySolution
         /// Returns the object's graphics layer, or null when the object has no "GraphicLayer"
         /// property or that property holds some other type.
         /// </summary>
-        public static GraphicsLayer GetGraphicsLayerItem(GraphicsCommStruct Data)
+        public static GraphicsLayer GetGraphicsLayerItem(this GraphicsCommStruct Data)
         {
             TextBoxExSimple findtype = Data.GetProperty("GraphicLayer", false);
             if (findtype == null)
@@ -1483,7 +1490,7 @@ namespace LibrarySolution
         /// <summary>
         /// Same lookup for the "Animation" property; null when absent or of another type.
         /// </summary>
-        public static AnimaionLayer GetAnimaionLayerItem(GraphicsCommStruct Data)
+        public static AnimaionLayer GetAnimaionLayerItem(this GraphicsCommStruct Data)
         {
             TextBoxExSimple findtype = Data.GetProperty("Animation", false);
             if (findtype == null)
@@ -1500,7 +1507,7 @@ namespace LibrarySolution
         /// NotContain. For example, used keys 1, 2 and 4 with NotContain {3} give 5. Objects
         /// without a layer report -1 and never block a candidate.
         /// </summary>
-        public static int CreateScreenObjectNo(ScreenData Screen,List<int> NotContain = null)
+        public static int CreateScreenObjectNo(this ScreenData Screen,List<int> NotContain = null)
         {
             int rtn = 1;
 
@@ -1547,7 +1554,7 @@ namespace LibrarySolution
         /// Returns the smallest positive group number no object on the screen uses; for example,
         /// groups 1 and 3 give 2. The whole screen is rescanned for each candidate.
         /// </summary>
-        public static int CreateScreenGroupNo(ScreenData Screen)
+        public static int CreateScreenGroupNo(this ScreenData Screen)
         {
             int rtn = 1;
           
@@ -1580,7 +1587,7 @@ namespace LibrarySolution
         /// Returns the layer's ObjectKey, or -1 when the property holds no GraphicsLayer. The
         /// property itself must exist.
         /// </summary>
-        public static int GetObjectKey(GraphicsCommStruct Data)
+        public static int GetObjectKey(this GraphicsCommStruct Data)
         {
             TextBoxExSimple findtype = Data.GetProperty("GraphicLayer", false);
             GraphicsLayer ModelStates = Data[findtype.Field] as GraphicsLayer;

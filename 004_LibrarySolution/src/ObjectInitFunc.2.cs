@@ -8,6 +8,33 @@ namespace LibrarySolution
     public static partial class ObjectInitFunc
     {
         /// <summary>
+        /// 스케쥴러 항목 기본값 셋팅
+        /// </summary>
+        public static void init_Scheduler(ProjectData Pdata, SchedulerItem DrawData)
+        {
+            SortedList<String, ReferenceStruct> flist = ReferenceFileFunc.Get_CommonSetting_KeyList(Pdata.TargetMachine, RefCommSetting.Scheduler);
+            if (DrawData.Conditions == null) DrawData.Conditions = new LoggingCondition();
+            if (flist.Count == 0) return;
+
+            //조건
+            PropertySetFunc.Init_LoggingCondition(DrawData.Conditions, flist, ReferenceFileFunc.COMMON_SCHEDULER_LOGGINGTYPE
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_TIMETYPE
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEATCOUNTER
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_DAY
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_HOUR
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_MIN
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_TIME_SEC
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_EDGETYPE
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATCOUNTER
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATDAY
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATHOUR
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATMINUTE
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATSEC
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_CONDITIONTYPE
+                                                              , ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_EDGETYPE);
+        }
+
+        /// <summary>
         /// 스케쥴러 기본값 셋팅
         /// </summary>
         /// <param name="Pdata"></param>

@@ -208,7 +208,9 @@ namespace LibrarySolution
             RIGHT,
             TOP,
             BOTTOM,
-            None
+            None,
+            MouseDragMove,
+            Total
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace LibrarySolution
         /// </summary>
         /// <param name="project">專案</param>
         /// <returns></returns>
-        public static ProjectPathData GetProjectPath(ProjectData project)
+        public static ProjectPathData GetProjectPath(this ProjectData project)
         {
             // Both path builders must produce the same folder names, because image lookups below
             // join these folder paths with stored file names.
@@ -221,7 +221,7 @@ namespace LibrarySolution
         /// <summary>
         /// [專案]-取得ImageAll.bin內的該Key的圖片資料
         /// </summary>
-        public static BitmapData GetBitmapData(List<BitmapData> Datas, UInt32 IMGKey, FillMode FindType)
+        public static BitmapData GetBitmapData(this List<BitmapData> Datas, UInt32 IMGKey, FillMode FindType)
         {
             // Returns null for a null or empty list, and also when no record has this type.
             if (Datas == null) return null;
@@ -244,7 +244,7 @@ namespace LibrarySolution
         /// <summary>
         /// [專案]-取得ImageAll.bin內的該Key的圖片資料
         /// </summary>
-        public static BitmapData GetBitmapData(List<BitmapData> Datas, UInt32 IMGKey)
+        public static BitmapData GetBitmapData(this List<BitmapData> Datas, UInt32 IMGKey)
         {
             // Matches on the key alone and returns the first hit. An image and a part that share a
             // number cannot be told apart by this overload.

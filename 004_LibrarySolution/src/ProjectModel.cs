@@ -1,6 +1,7 @@
 using sydetro;
 using static sydetro.iasm;
 using sydetro.Base;
+using sydetro.Base.Socket;
 using sydetro.Type;
 using ProtoBuf;
 using System;

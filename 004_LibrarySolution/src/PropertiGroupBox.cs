@@ -44,7 +44,7 @@ namespace LibrarySolution
         /// Passing a null UIitem leaves the bordered body empty. Content can be supplied later
         /// through AddUIElement.
         /// </summary>
-        public PropertiGroupBox(Style ToggleButtonStyle, string HeaderTitle, UIElement UIitem, bool isExpand)
+        public PropertiGroupBox(Style ToggleButtonStyle, string HeaderTitle, UIElement UIitem = null, bool isExpander = false)
         {
             this.Margin = new Thickness(1);
             StackPanel sp = new StackPanel();
@@ -78,8 +78,8 @@ namespace LibrarySolution
             if (UIitem != null) Br.Child = UIitem;
             spMain.Children.Add(Br);
             this.Children.Add(spMain);
-            _isExpander = isExpand;
-            if (isExpand)
+            _isExpander = isExpander;
+            if (isExpander)
             {
                 ToggleButton.IsChecked = true;
             }

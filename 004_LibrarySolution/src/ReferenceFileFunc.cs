@@ -627,6 +627,7 @@ namespace LibrarySolution
             };
             SHAPE_GRAPHICWORDLAMP = new List<NameValue>()
             {
+                GRAPHICWORDLAMP_BACK_FREAME_GROUPBOX, GRAPHICWORDLAMP_BASE_CONDITIONMAXCOUNTER, GRAPHICWORDLAMP_BASE_TYPE, GRAPHICWORDLAMP_GROUP_BASE, GRAPHICWORDLAMP_GROUP_EXPANDER,
                 GRAPHICWORDLAMP_BACK_FILL_BASESHAPEFLATECOLOR, GRAPHICWORDLAMP_BACK_FILL_BASESHAPEFRAMECOLOR,
                 GRAPHICWORDLAMP_BACK_FILL_BASESHAPETYPE, GRAPHICWORDLAMP_BACK_FILL_BLINK_GROUPBOX, GRAPHICWORDLAMP_BACK_FILL_BLINK_SPEED,
                 GRAPHICWORDLAMP_BACK_FILL_BLINK_USEED, GRAPHICWORDLAMP_BACK_FILL_DEFALUTLIB, GRAPHICWORDLAMP_BACK_FILL_DEFAULTLIBESTRECH,
@@ -3383,7 +3384,16 @@ namespace LibrarySolution
             };
             DEVICESETTING = new List<NameValue>()
             {
-                PROJECT_DEVICE_USED
+                PROJECT_DEVICE_ETHERNET_ETHERNETTYPE, PROJECT_DEVICE_ETHERNET_GROUPPACK, PROJECT_DEVICE_ETHERNET_IP,
+                PROJECT_DEVICE_ETHERNET_LOCALPORT, PROJECT_DEVICE_ETHERNET_MIRROR_ETHERNETTYPE, PROJECT_DEVICE_ETHERNET_MIRROR_IFSETTING_GROUPBOX,
+                PROJECT_DEVICE_ETHERNET_MIRROR_IP, PROJECT_DEVICE_ETHERNET_MIRROR_OPMODE, PROJECT_DEVICE_ETHERNET_MIRROR_PORT,
+                PROJECT_DEVICE_ETHERNET_MIRROR_RETRYCOUNT, PROJECT_DEVICE_ETHERNET_MIRROR_SENDWAITTIME, PROJECT_DEVICE_ETHERNET_MIRROR_SLAVEPORT,
+                PROJECT_DEVICE_ETHERNET_MIRROR_TIMEOUT, PROJECT_DEVICE_ETHERNET_PORT, PROJECT_DEVICE_ETHERNET_RETRYCOUNT,
+                PROJECT_DEVICE_ETHERNET_SENDWAITTIME, PROJECT_DEVICE_ETHERNET_TIMEOUT, PROJECT_DEVICE_IFSETTING,
+                PROJECT_DEVICE_IFSETTING_GROUPBOX, PROJECT_DEVICE_SERIAL_BITRATE, PROJECT_DEVICE_SERIAL_DATABIT,
+                PROJECT_DEVICE_SERIAL_FLOWCONTROL, PROJECT_DEVICE_SERIAL_GROUPPACK, PROJECT_DEVICE_SERIAL_PARITY,
+                PROJECT_DEVICE_SERIAL_RESENDCOUNT, PROJECT_DEVICE_SERIAL_SENDWAITTIME, PROJECT_DEVICE_SERIAL_STOPBIT,
+                PROJECT_DEVICE_SERIAL_TIMEOUT, PROJECT_DEVICE_USED
             };
             PROJECTSCREEN = new List<NameValue>()
             {
@@ -3875,7 +3885,7 @@ namespace LibrarySolution
         /// control ends up visible only when IsVisble is true and UserAuth contains
         /// CurrentUserAuth. IsEnable is applied whatever the user's rights.
         /// </summary>
-        public static void LayoutControl(FrameworkElement control, ReferenceStruct data)
+        public static void LayoutControl(this FrameworkElement control, ReferenceStruct data)
         {
             if (data.IsEnable) control.IsEnabled = true;
             else control.IsEnabled = false;
@@ -3897,7 +3907,7 @@ namespace LibrarySolution
         /// the entry's RangeOrList. An empty RangeOrList leaves CheckItem untouched rather than
         /// clearing it. The caller's list is changed directly.
         /// </summary>
-        public static void RefTrans_Enum(ReferenceStruct data, ref List<NameValue> CheckItem)
+        public static void RefTrans_Enum(this ReferenceStruct data, ref List<NameValue> CheckItem)
         {
             //有項目才需要做處理
             if (data.RangeOrList.Count != 0)
@@ -3950,7 +3960,7 @@ namespace LibrarySolution
 
         //-------------------------------------------------------
         //解析列表由Range取得
-        public static double[] RefTarns_Range(ReferenceStruct data, double[] Default)
+        public static double[] RefTarns_Range(this ReferenceStruct data, double[] Default)
         {
             // Falls back to the caller's Default unless the entry holds exactly two items, read as
             // minimum then maximum. For example, a RangeOrList of 0 and 100 gives {0, 100}. One
@@ -3975,7 +3985,7 @@ namespace LibrarySolution
         /// Collects the project-setting entries for one page, keyed by each item's Value. Missing
         /// entries are skipped, and a model whose lookup was never built gives an empty list.
         /// </summary>
-        public static SortedList<string, ReferenceStruct> Get_ProjectSetting_KeyList(ModelSetting MData, RefProjectList Type)
+        public static SortedList<string, ReferenceStruct> Get_ProjectSetting_KeyList(this ModelSetting MData, RefProjectList Type)
         {
             SortedList<string, ReferenceStruct> KeyList = new SortedList<string, ReferenceStruct>();
 
@@ -4009,7 +4019,7 @@ namespace LibrarySolution
         /// Collects the communication-setting entries for one page, following the same rules as
         /// Get_ProjectSetting_KeyList.
         /// </summary>
-        public static SortedList<string, ReferenceStruct> Get_CommonSetting_KeyList(ModelSetting mdata, RefCommSetting Types)
+        public static SortedList<string, ReferenceStruct> Get_CommonSetting_KeyList(this ModelSetting mdata, RefCommSetting Types)
         {
             SortedList<string, ReferenceStruct> KeyList = new SortedList<string, ReferenceStruct>();
 
@@ -4378,9 +4388,11 @@ namespace LibrarySolution
                     returnResult = LINKADDRESSSETTING;
                     break;
                 case RefCommSetting.FlowAlarmSetting:
+                case RefCommSetting.FlowAlarm:
                     returnResult = FLOWALARMSETTING;
                     break;
                 case RefCommSetting.HistoryAlarmSetting:
+                case RefCommSetting.HistoryAlarm:
                     returnResult = HISTORYALARMSETTING;
                     break;
                 case RefCommSetting.Scheduler:
@@ -4390,9 +4402,11 @@ namespace LibrarySolution
                     returnResult = RECIPESETTING;
                     break;
                 case RefCommSetting.LogSetting:
+                case RefCommSetting.Logging:
                     returnResult = LOGSETTING;
                     break;
                 case RefCommSetting.TagDataList:
+                case RefCommSetting.TAG:
                     returnResult = TAGDATALIST;
                     break;
                 case RefCommSetting.SoundInfo:
@@ -4402,6 +4416,7 @@ namespace LibrarySolution
                     returnResult = TABLE;
                     break;
                 case RefCommSetting.SystemLoggiing:
+                case RefCommSetting.SystemLogging:
                     returnResult = SYSTEMLOGGIING;
                     break;
                 case RefCommSetting.Script:

@@ -91,7 +91,7 @@ namespace LibrarySolution
         /// <param name="Pdata">專案</param>
         /// <param name="type">畫面類型</param>
         /// <returns>是:已存在,否:不存在</returns>
-        public static bool ScreenExist(ProjectData Pdata, ScreenType type)
+        public static bool ScreenExist(this ProjectData Pdata, ScreenType type)
         {
             if (Pdata.AllScreens.Count != 0)
             {
@@ -111,7 +111,7 @@ namespace LibrarySolution
         /// <param name="key"></param>
         /// <param name="type"></param>
         /// <returns></returns>
-        public static bool ScreenNoExist(ProjectData Pdata, int key, ScreenType type)
+        public static bool ScreenNoExist(ProjectData Pdata, int key, ScreenType type = ScreenType.Window)
         {
             // Returns false when AllScreens is null, unlike the other lookups here, which read
             // AllScreens directly.
@@ -141,7 +141,7 @@ namespace LibrarySolution
         /// [專案]-依下拉選取後的畫面型別返回該畫面型別的集合
         /// </summary>
         /// <returns></returns>
-        public static List<ScreenData> ScreenTypeGetData(ProjectData project, ScreenType Type)
+        public static List<ScreenData> ScreenTypeGetData(this ProjectData project, ScreenType Type)
         {
             List<ScreenData> newList = new List<ScreenData>();
             if (ScreenExist(project, Type))

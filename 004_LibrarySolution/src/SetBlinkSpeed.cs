@@ -15,6 +15,14 @@ namespace LibrarySolution
 		[ProtoEnum]
 		Normal = 2,
 		[ProtoEnum]
-		Fast = 3
+		Fast = 3,
+		[ProtoEnum]
+		VerySlow = 4,
+		[ProtoEnum]
+		느림 = 5,
+		[ProtoEnum]
+		보통 = 6,
+		[ProtoEnum]
+		빠름 = 7
 	}
 }

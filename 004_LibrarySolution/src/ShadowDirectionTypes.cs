@@ -26,6 +26,10 @@ namespace LibrarySolution
 		[ProtoEnum]
 		Top = 7,
 		[ProtoEnum]
-		TopLeft = 8
+		TopLeft = 8,
+		[ProtoEnum]
+		LeftTop = 9,
+		[ProtoEnum]
+		RightTop = 10
 	}
 }

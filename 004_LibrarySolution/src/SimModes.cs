@@ -7,6 +7,7 @@ namespace LibrarySolution
 	public enum SimModes
 	{
 		REMOTE,
-		ONLYSW
+		ONLYSW,
+		MonitorOnline
 	}
 }

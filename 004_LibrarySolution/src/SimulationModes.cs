@@ -1,7 +1,7 @@
 namespace LibrarySolution
 {
 	/// <summary>
-	/// Values are implicit from 0 (EditMode) to 6 (AnimationMove), so reordering changes any stored
+	/// Values are implicit from 0 (EditMode) in member order, so reordering changes any stored
 	/// number.
 	/// </summary>
 	public enum SimulationModes
@@ -12,6 +12,60 @@ namespace LibrarySolution
 		RemoteMode,
 		OverLab,
 		OverLabSimulation,
-		AnimationMove
+		AnimationMove,
+		Actual,
+		Animation,
+		AnimationMovePoint,
+		AnimationRunning,
+		CommunicationSimulation,
+		Conti,
+		DataMode,
+		Design,
+		Designer,
+		Designer_Preview,
+		Designer_Select,
+		DevelopSimulationMode,
+		Diagnosis,
+		Disable,
+		Edit,
+		EditorMode,
+		ExcuteMode,
+		Function,
+		IN,
+		Judge_Area_Panel,
+		LinkSimulation,
+		Lock,
+		MultiAnimationRotate,
+		MultiPreview,
+		NONE,
+		NONEANDROID,
+		NONEIN,
+		NoMode,
+		Normal,
+		NormalMode,
+		Not,
+		OFFLINE,
+		Off,
+		OperLock,
+		Operation,
+		PLCMode,
+		PathEditMode,
+		Run,
+		RunSimulation,
+		Running,
+		SMS_ANIMATION,
+		SMS_EDIT,
+		Scenario,
+		Script,
+		SelectRunning,
+		Simple,
+		Simulation,
+		SimulationMode,
+		SimulationPLC,
+		Simulator_Select,
+		Simulator_View,
+		Stop,
+		StopSimulation,
+		Wait_Point_Select_Mode
 	}
 }

@@ -15,6 +15,28 @@ namespace LibrarySolution
 		[ProtoEnum]
 		ASCII = 1,
 		[ProtoEnum]
-		Unicode = 2
+		Unicode = 2,
+		[ProtoEnum]
+		ASCIIInput = 3,
+		[ProtoEnum]
+		AsciiText = 4,
+		[ProtoEnum]
+		Base = 5,
+		[ProtoEnum]
+		Data = 6,
+		[ProtoEnum]
+		FIXED = 7,
+		[ProtoEnum]
+		GeneralTextInput = 8,
+		[ProtoEnum]
+		KeyOperationInput = 9,
+		[ProtoEnum]
+		ScreenLock = 10,
+		[ProtoEnum]
+		SpecialFunction = 11,
+		[ProtoEnum]
+		TargetLoad = 12,
+		[ProtoEnum]
+		TouchPress = 13
 	}
 }

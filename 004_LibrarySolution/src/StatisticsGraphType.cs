@@ -13,6 +13,8 @@ namespace LibrarySolution
 		[ProtoEnum]
 		Rectangle = 1,
 		[ProtoEnum]
-		Elipse = 2
+		Elipse = 2,
+		[ProtoEnum]
+		CIRCLE = 3
 	}
 }

@@ -137,7 +137,7 @@ namespace LibrarySolution
         /// Maps the UseRow and UseColumn flags to a display mode. The four branches cover every
         /// combination, so None is returned only when both flags are off.
         /// </summary>
-        public static DrawClass.DataTableRowColumnMode TableGetColRowMode(TableSetting Table)
+        public static DrawClass.DataTableRowColumnMode TableGetColRowMode(this TableSetting Table)
         {
 
             /// <summary>

@@ -14,5 +14,19 @@ namespace LibrarySolution
         StaticText = 1,
         [ProtoEnum]
         LangsTable = 2,
+        [ProtoEnum]
+        Dynamic = 3,
+        [ProtoEnum]
+        Resource = 4,
+        [ProtoEnum]
+        Static = 5,
+        [ProtoEnum]
+        Text = 6,
+        [ProtoEnum]
+        UserText = 7,
+        [ProtoEnum]
+        tag = 8,
+        [ProtoEnum]
+        vectorFont = 9
     }
 }

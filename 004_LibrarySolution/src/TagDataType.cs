@@ -16,5 +16,23 @@ namespace LibrarySolution
         System = 2,
         [ProtoEnum]
         NewAdd = 3,
+        [ProtoEnum]
+        Base = 4,
+        [ProtoEnum]
+        BaseTag = 5,
+        [ProtoEnum]
+        CUSTUM = 6,
+        [ProtoEnum]
+        FixedTag = 7,
+        [ProtoEnum]
+        GROUP = 8,
+        [ProtoEnum]
+        GROUPITEM = 9,
+        [ProtoEnum]
+        STATIC = 10,
+        [ProtoEnum]
+        TAGITEM = 11,
+        [ProtoEnum]
+        User = 12
     }
 }

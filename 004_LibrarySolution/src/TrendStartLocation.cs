@@ -14,5 +14,13 @@ namespace LibrarySolution
         RightToLeft = 1,
         [ProtoEnum]
         LefttoRight = 2,
+        [ProtoEnum]
+        Left = 3,
+        [ProtoEnum]
+        LeftBottom = 4,
+        [ProtoEnum]
+        Reverse = 5,
+        [ProtoEnum]
+        로그기준 = 6
     }
 }

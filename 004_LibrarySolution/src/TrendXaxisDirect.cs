@@ -14,5 +14,17 @@ namespace LibrarySolution
         ToptoBottom = 1,
         [ProtoEnum]
         BottomtoTop = 2,
+        [ProtoEnum]
+        Bottom = 3,
+        [ProtoEnum]
+        Center = 4,
+        [ProtoEnum]
+        Reverse = 5,
+        [ProtoEnum]
+        Top = 6,
+        [ProtoEnum]
+        Up = 7,
+        [ProtoEnum]
+        항상사용 = 8
     }
 }

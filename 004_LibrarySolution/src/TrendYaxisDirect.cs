@@ -14,5 +14,17 @@ namespace LibrarySolution
         LeftToRight = 1,
         [ProtoEnum]
         RighttoLeft = 2,
+        [ProtoEnum]
+        Center = 3,
+        [ProtoEnum]
+        Left = 4,
+        [ProtoEnum]
+        LeftSide = 5,
+        [ProtoEnum]
+        Reverse = 6,
+        [ProtoEnum]
+        Right = 7,
+        [ProtoEnum]
+        항상사용 = 8
     }
 }

@@ -21,7 +21,7 @@ namespace LibrarySolution
         /// becomes the current one through the ref argument. A null item throws when it is made
         /// visible.
         /// </summary>
-        public static void IsShowUserControl(FrameworkElement item, ref FrameworkElement ShowUserControl, Visibility HideType = Visibility.Hidden)
+        public static void IsShowUserControl(this FrameworkElement item, ref FrameworkElement ShowUserControl, Visibility HideType = Visibility.Hidden)
         {
             if (ShowUserControl != null)
             {
@@ -40,7 +40,7 @@ namespace LibrarySolution
         /// NaN means no fixed size, so the control stretches horizontally; a given width pins it to
         /// the left. Vertical alignment is always Top.
         /// </summary>
-        public static void UserControlSET(FrameworkElement ur, double Width = double.NaN, double Height = double.NaN)
+        public static void UserControlSET(this FrameworkElement ur, double Width = double.NaN, double Height = double.NaN)
         {
             ur.Margin = new Thickness(10);
             if (double.IsNaN(Width))
@@ -72,7 +72,7 @@ namespace LibrarySolution
         /// </summary>
         /// <param name="txtex"></param>
         /// <param name="Pdata"></param>
-        public static void SETColorSelectedMode(sydetro.Wpf.Tool.UI.TextBoxEx txtex, ProjectData Pdata)
+        public static void SETColorSelectedMode(this sydetro.Wpf.Tool.UI.TextBoxEx txtex, ProjectData Pdata)
         {
             // With no project data the full colour mode is used, and the picker captions below are
             // left unset.

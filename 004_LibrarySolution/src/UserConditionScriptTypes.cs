@@ -1,7 +1,7 @@
 namespace LibrarySolution
 {
     /// <summary>
-    /// Members after NONE number 1 to 4 implicitly; inserting one shifts the rest.
+    /// Members after NONE number from 1 implicitly; inserting one shifts the rest.
     /// </summary>
     public enum UserConditionScriptTypes
     {
@@ -10,5 +10,11 @@ namespace LibrarySolution
         BITOFF,
         Area,
         MultiBit,
+        Multi,
+        SIMPLE,
+        UserDevCondition,
+        UserLocalTagOffType,
+        UserLocalTagOnType,
+        UserMultiBitCondition
     }
 }

@@ -136,10 +136,10 @@ namespace ClientSolution
             AddressFunc.AddressRange AddressRanges = AddressFunc.AddressRange.NONE;
             if (Type != null)
             {
-                if (Type.Contains(DeviceCodeArea.INTERNAL))
+                if (Type.Contains(DeviceCodeArea.Internal))
                     AddressRanges = AddressFunc.AddressRange.INTERRNAL;
                 else
-                    AddressRanges = AddressFunc.AddressRange.ALL;
+                    AddressRanges = AddressFunc.AddressRange.All;
             }
 
             AddressData adrs = new AddressData();
@@ -184,7 +184,7 @@ namespace ClientSolution
                         // itself never changes here.
                         switch (Data.AddressType)
                         {
-                            case AddressTargetType.DEVICE: Data.Device = adrs.Device; break;
+                            case AddressTargetType.Device: Data.Device = adrs.Device; break;
                             case AddressTargetType.STRUCT: Data.Struct = adrs.Struct; break;
                             case AddressTargetType.DB: Data.DB = adrs.DB; break;
                         }
@@ -201,7 +201,7 @@ namespace ClientSolution
                                 {
                                     switch (Data.AddressType)
                                     {
-                                        case AddressTargetType.DEVICE: Data.Device = adrs.Device; break;
+                                        case AddressTargetType.Device: Data.Device = adrs.Device; break;
                                         case AddressTargetType.STRUCT: Data.Struct = adrs.Struct; break;
                                         case AddressTargetType.DB: Data.DB = adrs.DB; break;
                                     }
@@ -215,7 +215,7 @@ namespace ClientSolution
                                 {
                                     switch (Data.AddressType)
                                     {
-                                        case AddressTargetType.DEVICE: Data.Device = adrs.Device; break;
+                                        case AddressTargetType.Device: Data.Device = adrs.Device; break;
                                         case AddressTargetType.STRUCT: Data.Struct = adrs.Struct; break;
                                         case AddressTargetType.DB: Data.DB = adrs.DB; break;
                                     }

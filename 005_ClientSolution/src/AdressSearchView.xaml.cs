@@ -398,7 +398,7 @@ namespace ClientSolution
             // The picker is limited to the same area kind as the current device code: bit codes
             // offer only the bit area, others only the word areas.
             if (AddressFunc.isBitAreaOrWordArea(address.DevCode))
-                dlg.Load(Pdata, address, new List<DeviceCodeArea> { DeviceCodeArea.DEVICE_BIT });
+                dlg.Load(Pdata, address, new List<DeviceCodeArea> { DeviceCodeArea.DeviceBit });
             else
                 dlg.Load(Pdata, address, new List<DeviceCodeArea> { DeviceCodeArea.DEVICE_WORD_CURRENT_VALUE, DeviceCodeArea.DEVICE_WORD_DATA, DeviceCodeArea.DEVICE_WORD_INTERFACE, DeviceCodeArea.DEVICE_WORD_SETTING_VALUE });
 

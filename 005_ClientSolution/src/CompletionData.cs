@@ -28,7 +28,7 @@ namespace ClientSolution
             string Title, 
             string text, 
             string description, 
-            bool isAttribute)
+            bool isAttribute = false)
         {
             Script = userScript;            
             _isAttribute = isAttribute;

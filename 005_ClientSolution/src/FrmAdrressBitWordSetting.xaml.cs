@@ -26,7 +26,7 @@ namespace ClientSolution
         {
             // A null list or any list holding BIT selects the bit option; any other list,
             // including an empty one, selects word.
-            if (_Type == null || _Type.Contains(DeviceCodeArea.BIT))
+            if (_Type == null || _Type.Contains(DeviceCodeArea.Bit))
             {
                 rbBit.IsChecked = true;
             }
@@ -71,13 +71,13 @@ namespace ClientSolution
         {
             if (rbBit.IsChecked == true)
             {
-                Type = new List<DeviceCodeArea>() { DeviceCodeArea.BIT };
+                Type = new List<DeviceCodeArea>() { DeviceCodeArea.Bit };
             }
             else if (rbWord.IsChecked == true)
             {
                 // Word covers every non-bit area, matching the list the extended address dialog
                 // passes for word devices.
-                Type = new List<DeviceCodeArea>() { DeviceCodeArea.TIMER, DeviceCodeArea.COUNTER, DeviceCodeArea.STEP, DeviceCodeArea.WORD };
+                Type = new List<DeviceCodeArea>() { DeviceCodeArea.TIMER, DeviceCodeArea.COUNTER, DeviceCodeArea.STEP, DeviceCodeArea.Word };
             }
         }
     }

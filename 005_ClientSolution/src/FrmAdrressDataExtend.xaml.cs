@@ -38,7 +38,7 @@ namespace ClientSolution
                 DeviceCodeArea.TIMER,
                 DeviceCodeArea.COUNTER,
                 DeviceCodeArea.STEP,
-                DeviceCodeArea.WORD
+                DeviceCodeArea.Word
             }, null, false);
         }
         #endregion

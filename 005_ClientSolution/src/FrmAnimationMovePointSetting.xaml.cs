@@ -110,7 +110,7 @@ namespace ClientSolution
                 Preview.Key = -1;
                 Preview.DrawLargeType = InsertLargeTypes.전체더블;
                 Preview.DrawType = InsertTypes.면;
-                Preview.InitPointItem(LibrarySolution.PointFunc.PointTrans(Data.Points), GroupTypes.NONE, true, true);
+                Preview.InitPointItem(LibrarySolution.PointFunc.PointTrans(Data.Points), GroupTypes.None, true, true);
                 Preview.Frmmain = simpannel;
                 simpannel.InsertItemAdd(new List<ShapeEx>() { Preview }, false, false);
                 Preview.RefreshItem();

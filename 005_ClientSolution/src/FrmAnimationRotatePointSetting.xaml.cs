@@ -172,7 +172,7 @@ namespace ClientSolution
             bool IsClockwise = false;
             switch (Data.RotateDirect)
             {
-                case ClockDirection.Counterclockwise:
+                case ClockDirection.CounterClockwise:
                     IsClockwise = false;
                     break;
 

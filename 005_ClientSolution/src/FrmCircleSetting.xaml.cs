@@ -241,7 +241,7 @@ namespace ClientSolution
                              ReferenceFileFunc.CIRCLE_CHAR_BASE_BLINK_GROUPBOX, ReferenceFileFunc.CIRCLE_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.CIRCLE_CHAR_BASE_BLINK_SPEED);
 
                         // Only vector and bitmap text types are offered for a circle.
-                        m_CharSetting.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.VECTOR, CharDataType.BIT }, "");
+                        m_CharSetting.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.Vector, CharDataType.BIT }, "");
 
                         m_CharSetting.EventPropertyChanged = (item) =>
                         {
@@ -369,10 +369,10 @@ namespace ClientSolution
             {
                 if (btnindex == 0)
                 {
-                    // OK is refused while the first fill entry has FillMode.NONE and the first
+                    // OK is refused while the first fill entry has FillMode.None and the first
                     // outline entry is off, because such a circle would draw nothing. Only index 0
                     // of each list is checked, so both lists must hold at least one entry.
-                    if (DrawData.GraphicLayer.FigureFill[0].FillMode == FillMode.NONE && DrawData.GraphicLayer.FigureLine[0].LineUse == false)
+                    if (DrawData.GraphicLayer.FigureFill[0].FillMode == FillMode.None && DrawData.GraphicLayer.FigureLine[0].LineUse == false)
                     {
                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1938", "채우기 없음과 테두리 없음을 설정 할 수 없습니다. \r\n둘 중 하나는 사용해야 합니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
                         return;

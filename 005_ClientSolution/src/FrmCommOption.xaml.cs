@@ -79,17 +79,17 @@ namespace ClientSolution
                 main.CONFIG.ComOption.CommType = (CommOptionTypes)e.Text.ToInteger();
                 switch (main.CONFIG.ComOption.CommType)
                 {
-                    case CommOptionTypes.serial:
+                    case CommOptionTypes.Serial:
                         grserial.Visibility = Visibility.Visible;
                         grehternet.Visibility = Visibility.Hidden;
                         grusb.Visibility = Visibility.Hidden;
                         break;
-                    case CommOptionTypes.ethernet:
+                    case CommOptionTypes.Ethernet:
                         grserial.Visibility = Visibility.Hidden;
                         grehternet.Visibility = Visibility.Visible;
                         grusb.Visibility = Visibility.Hidden;
                         break;
-                    case CommOptionTypes.usb:
+                    case CommOptionTypes.USB:
                         grserial.Visibility = Visibility.Hidden;
                         grehternet.Visibility = Visibility.Hidden;
                         grusb.Visibility = Visibility.Visible;
@@ -581,7 +581,7 @@ namespace ClientSolution
             List<TreeItem> Items = new List<TreeItem>();
             switch (main.CONFIG.ComOption.CommType)
             {
-                case CommOptionTypes.serial:
+                case CommOptionTypes.Serial:
                     string[] comports = SerialPort.GetPortNames();
 
                     this.BarSubInit(comports.Length);
@@ -616,7 +616,7 @@ namespace ClientSolution
                         }
                     }
                     break;
-                case CommOptionTypes.ethernet:
+                case CommOptionTypes.Ethernet:
                     string orignalip = main.CONFIG.ComOption.Ethernet_IP;
 
                     // The bottom bar maximum is set to 255.
@@ -662,7 +662,7 @@ namespace ClientSolution
                         }
                     }
                     break;
-                case CommOptionTypes.usb:
+                case CommOptionTypes.USB:
                     if (main.UsbisHID)
                     {
                         string[] finders = UsbHid.USB.Classes.DeviceDiscovery.FindTargetDevicePath(main.vid, main.pid);
@@ -753,13 +753,13 @@ namespace ClientSolution
             {
                 switch (main.CONFIG.ComOption.CommType)
                 {
-                    case CommOptionTypes.serial:
+                    case CommOptionTypes.Serial:
                         s_com.Text = Data.TreeNameName;
                         break;
-                    case CommOptionTypes.ethernet:
+                    case CommOptionTypes.Ethernet:
                         e_ip.Text = Data.TreeNameName;
                         break;
-                    case CommOptionTypes.usb:
+                    case CommOptionTypes.USB:
                         u_info.Text = Data.Tag.ToString();
                         break;
                 }

@@ -82,7 +82,7 @@ namespace ClientSolution
                     ScreenGetData = ScreenFunc.ScreenTypeGetData(Current, ScreenType.Keywindow);
                     break;
                 case ScreenRanges.OVERLAB:
-                    ScreenGetData = ScreenFunc.ScreenTypeGetData(Current, ScreenType.OverLab);
+                    ScreenGetData = ScreenFunc.ScreenTypeGetData(Current, ScreenType.Overlab);
                     break;
             }
 
@@ -637,7 +637,7 @@ namespace ClientSolution
                             AllScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.Keywindow);
                             break;
                         case ClientSolution.FrmDeviceView.ScreenRanges.OVERLAB:
-                            AllScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.OverLab);
+                            AllScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.Overlab);
                             break;
                     }
 
@@ -663,7 +663,7 @@ namespace ClientSolution
                             obj_ScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.Keywindow);
                             break;
                         case ClientSolution.FrmDeviceView.ScreenRanges.OVERLAB:
-                            obj_ScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.OverLab);
+                            obj_ScreenData = ScreenFunc.ScreenTypeGetData(CurrentData, ScreenType.Overlab);
                             break;
                     }
 

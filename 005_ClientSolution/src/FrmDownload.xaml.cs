@@ -517,11 +517,11 @@ namespace ClientSolution
                     //File Send
                     BarMain(0, Module.GetAppResource("__SYS_1825", "각 파일을 전송 합니다."));
                     HwComm comm;
-                    if (main.CONFIG.ComOption.CommType == CommOptionTypes.SERIAL)
+                    if (main.CONFIG.ComOption.CommType == CommOptionTypes.Serial)
                     {
                         comm = main.SERIALCOMM;
                     }
-                    else if (main.CONFIG.ComOption.CommType == CommOptionTypes.ETHERNET)
+                    else if (main.CONFIG.ComOption.CommType == CommOptionTypes.Ethernet)
                     {
                         comm = main.UDPCOMM;
                     }

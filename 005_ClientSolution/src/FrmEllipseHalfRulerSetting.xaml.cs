@@ -85,9 +85,9 @@ namespace ClientSolution {
                     LibrarySolution.UIControlFunc.IsShowUserControl(Menu1, ref ShowUserControl);
 
                     if (Menu1.Child == null) {
-                        var Control = new UserControl.UserRullerSetting();
+                        var Control = new UserRullerSetting();
                         LibrarySolution.UIControlFunc.UserControlSET(Control);
-                        LibrarySolution.RefControlSetting.RullerSetting(DrawDataRefs, Pdata.TargetMachine, Control, null, ReferenceFileFunc.HALFELLIPSERULER_BASE_RULLERDIRECT, ReferenceFileFunc.HALFELLIPSERULER_BASE_COLOR, ReferenceFileFunc.HALFELLIPSERULER_BASE_THICKNESS, null, ReferenceFileFunc.HALFELLIPSERULER_BASE_LENGTH, ReferenceFileFunc.HALFELLIPSERULER_BASE_LARGECOUNT, ReferenceFileFunc.HALFELLIPSERULER_BASE_SMALLCOUNT, ReferenceFileFunc.HALFELLIPSERULER_BASE_USEMIDDLE);
+                        RefControlSetting.RullerSetting(DrawDataRefs, Pdata.TargetMachine, Control, null, ReferenceFileFunc.HALFELLIPSERULER_BASE_RULLERDIRECT, ReferenceFileFunc.HALFELLIPSERULER_BASE_COLOR, ReferenceFileFunc.HALFELLIPSERULER_BASE_THICKNESS, null, ReferenceFileFunc.HALFELLIPSERULER_BASE_LENGTH, ReferenceFileFunc.HALFELLIPSERULER_BASE_LARGECOUNT, ReferenceFileFunc.HALFELLIPSERULER_BASE_SMALLCOUNT, ReferenceFileFunc.HALFELLIPSERULER_BASE_USEMIDDLE);
                         Control.Load(DrawData.RulerSetting, Pdata);
                         Control.EventPropertyChanged = (item) => { IMGPreview.Refresh(); };
                         Menu1.Child = Control;
@@ -103,18 +103,18 @@ namespace ClientSolution {
                         panel.Orientation = Orientation.Vertical;
 
 
-                        var Frame = new UserControl.UserLineSetting();
+                        var Frame = new UserLineSetting();
                         Frame.GroupBoxTitle = sydetro.iasm.Module.GetAppResource("__SYS_1935", "프레임", "", "", "");
                         Frame.IsUseLineShow = true;
-                        LibrarySolution.RefControlSetting.LineSetting(DrawDataRefs, Pdata.TargetMachine, Frame, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_USELINE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_COLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_THICKNESS, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_DASH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_LINESTYLE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_USEED, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_SPEED);
+                        RefControlSetting.LineSetting(DrawDataRefs, Pdata.TargetMachine, Frame, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_USELINE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_COLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_THICKNESS, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_DASH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_LINESTYLE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_USEED, ReferenceFileFunc.HALFELLIPSERULER_BACK_FREAME_BLINK_SPEED);
                         Frame.SETLineList(DrawData.GraphicLayer.OutLine, Pdata);
                         Frame.EventPropertyChanged = (item) => { IMGPreview.Refresh(); };
                         panel.Children.Add(Frame);
 
-                        var Body = new UserControl.UserFillPatternSetting();
+                        var Body = new UserFillPatternSetting();
                         Body.Margin = new Thickness(0, 24, 0, 0);
 
-                        LibrarySolution.RefControlSetting.FillSetting(DrawDataRefs, Pdata.TargetMachine, Body, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_TYPE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_SOLIDFILL, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GRADIENT, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERN, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERNFORECOLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFAULTLIBRARY, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGEIMAGESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTORIMAGESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFAULTLIBESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGE_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGE_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTOR_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTOR_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_EDIT, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFALUTLIB,
+                        RefControlSetting.FillSetting(DrawDataRefs, Pdata.TargetMachine, Body, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_TYPE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_SOLIDFILL, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GRADIENT, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERN, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERNFORECOLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFAULTLIBRARY, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGEIMAGESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTORIMAGESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFAULTLIBESTRECH, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGE_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_IMAGE_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTOR_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_VECTOR_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_FIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_GIF_EDIT, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_DEFALUTLIB,
                             ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PART_PROJECTFIND, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_PART_FIND,
                             null, null, null,
                             ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_MASK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_MASK_TYPE, ReferenceFileFunc.HALFELLIPSERULER_BACK_FILL_MASK_PATTERN,
@@ -131,7 +131,7 @@ namespace ClientSolution {
                     LibrarySolution.UIControlFunc.IsShowUserControl(Menu3, ref ShowUserControl);
 
                     if (Menu3.Child == null) {
-                        var Control = new UserControl.UserCharSetting();
+                        var Control = new UserCharSetting();
                         LibrarySolution.UIControlFunc.UserControlSET(Control);
                         RefControlSetting.CharSetting(DrawDataRefs, Pdata.TargetMachine, Control, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_USEED, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_FONTTYPE, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_DATATYPE,
                          ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_FONTNAME, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_FONTSIZE, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_FONTHSTRECH, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_FONTFORECOLOR, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_VETOR_FONTBACKCOLOR,
@@ -139,7 +139,7 @@ namespace ClientSolution {
                          ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_DATATYPE, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_FONTNAME, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_FONTSIZEX, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_FONTSIZEY, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_FONTFORECOLOR, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_FONTBACKCOLOR, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_HORI, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_VERTI, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_SAMLLFONTSIZE, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_LARGEFONTSIZE, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BITMAP_MARGIN,
                          ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BLINK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.HALFELLIPSERULER_CHAR_BASE_BLINK_SPEED);
                         // The only default text value passed is an empty string.
-                        Control.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<LibrarySolution.CharDataType>() { LibrarySolution.CharDataType.VECTOR, LibrarySolution.CharDataType.BITMAP_IMAGE }, new string[] { "" });  //DEFVALUE == ""
+                        Control.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<LibrarySolution.CharDataType>() { LibrarySolution.CharDataType.Vector, LibrarySolution.CharDataType.BITMAP_IMAGE }, new string[] { "" });  //DEFVALUE == ""
                         Control.EventPropertyChanged = (item) => { IMGPreview.Refresh(); };
                         Menu3.Child = Control;
                     }
@@ -149,10 +149,10 @@ namespace ClientSolution {
                     LibrarySolution.UIControlFunc.IsShowUserControl(Menu4, ref ShowUserControl);
 
                     if (Menu4.Child == null) {
-                        var SingleControl = new UserControl.UserCommEffectSet();
+                        var SingleControl = new UserCommEffectSet();
                         LibrarySolution.UIControlFunc.UserControlSET(SingleControl);
 
-                        LibrarySolution.RefControlSetting.CommonEffectSetting(DrawDataRefs, Pdata.TargetMachine, SingleControl, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_SPEED);
+                        RefControlSetting.CommonEffectSetting(DrawDataRefs, Pdata.TargetMachine, SingleControl, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.HALFELLIPSERULER_COMMEFFECT_BLINK_SPEED);
                         SingleControl.Load(DrawData.GraphicLayer.FigureEffects, Pdata);
                         SingleControl.EventPropertyChanged = (item) => { IMGPreview.Refresh(); };
 
@@ -163,7 +163,7 @@ namespace ClientSolution {
                     LibrarySolution.UIControlFunc.IsShowUserControl(Menu5, ref ShowUserControl);
 
                     if (Menu5.Child == null) {
-                        var Control = new UserControl.UserAnimationLayerSetting();
+                        var Control = new UserAnimationLayerSetting();
                         LibrarySolution.UIControlFunc.UserControlSET(Control);
                         RefControlSetting.AnimationSetting(DrawDataRefs, Pdata.TargetMachine, Control, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_GROUP, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_USEED, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_SPEED, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_REPEAT, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_DEVICETYPES, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_DIRECTTYPE, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_MOVE_MAXCOUNT,
                          ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_GROUP, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_USEED, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_SPEED, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_REPEAT, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_DEVICETYPES, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_DIRECTTYPE, ReferenceFileFunc.HALFELLIPSERULER_ANIMATION_ROTATE_MAXCOUNT);

@@ -174,7 +174,7 @@ namespace ClientSolution
                             ReferenceFileFunc.FAN_CHAR_BASE_BITMAP_VERTI, ReferenceFileFunc.FAN_CHAR_BASE_BITMAP_SAMLLFONTSIZE, ReferenceFileFunc.FAN_CHAR_BASE_BITMAP_LARGEFONTSIZE, ReferenceFileFunc.FAN_CHAR_BASE_BITMAP_MARGIN,
                             ReferenceFileFunc.FAN_CHAR_BASE_BLINK_GROUPBOX, ReferenceFileFunc.FAN_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.FAN_CHAR_BASE_BLINK_SPEED);
 
-                        CharText.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.CharData , CharDataType.Resource} );
+                        CharText.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.CharData , CharDataType.RESOURCE} );
                         CharText.EventPropertyChanged = (item) =>
                         {
                             IMGPreview.Refresh();
@@ -261,7 +261,7 @@ namespace ClientSolution
                 {
                     case 0:
 
-                        if (DrawData.GraphicLayer.FigureFill[0].FillMode == FillMode.NONE && !DrawData.GraphicLayer.FigureLine[0].LineUse)
+                        if (DrawData.GraphicLayer.FigureFill[0].FillMode == FillMode.None && !DrawData.GraphicLayer.FigureLine[0].LineUse)
                         {
                             MessageBoxEx.Show(Module.GetAppResource("__SYS_1936")  + "\r\n" + Module.GetAppResource("__SYS_1937"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Stop);
                             return;

@@ -91,10 +91,10 @@ namespace ClientSolution
             FindAddr = new AddressData();
             ReplaceAddr = new AddressData();
             txtexFindDevice.Load(PData, FindAddr, 
-                new List<DeviceCodeArea>() { DeviceCodeArea.BIT },
+                new List<DeviceCodeArea>() { DeviceCodeArea.Bit },
                 false);
             txtexReplaceDevice.Load(PData, ReplaceAddr,
-                new List<DeviceCodeArea>() { DeviceCodeArea.BIT },
+                new List<DeviceCodeArea>() { DeviceCodeArea.Bit },
                 false);
         }
 

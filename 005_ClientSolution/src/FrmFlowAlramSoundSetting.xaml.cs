@@ -104,7 +104,7 @@ namespace ClientSolution
                 Data.SoundIndexDevice = new AddressData();
                 Data.SoundIndexDevice.AddressType = AddressTargetType.Device;
             }
-            SoundIndexDevice.Load(PData, Data.SoundIndexDevice, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+            SoundIndexDevice.Load(PData, Data.SoundIndexDevice, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
 
             // The range may be narrowed beforehand by
             // SET_COMMON_FLOWALARM_SOUNDSETTING_REPEATCOUNT, so it is read from the field here
@@ -125,7 +125,7 @@ namespace ClientSolution
                     Data.SoundStopDevice = new AddressData();
                     Data.SoundStopDevice.AddressType = AddressTargetType.Device;
                 }
-                SoundStopDevice.Load(PData, Data.SoundStopDevice, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                SoundStopDevice.Load(PData, Data.SoundStopDevice, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
             }
         }
 
@@ -250,7 +250,7 @@ namespace ClientSolution
             Data.SoundStopDevice = null;
             Data.SoundStopDevice = new AddressData();
             Data.SoundStopDevice.AddressType = AddressTargetType.Device;
-            SoundStopDevice.Load(PData, Data.SoundStopDevice, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+            SoundStopDevice.Load(PData, Data.SoundStopDevice, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
 
         }
     }

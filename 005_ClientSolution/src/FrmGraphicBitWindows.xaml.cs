@@ -227,7 +227,7 @@ namespace ClientSolution
                     {
                         // A popup that points to a window screen which does not exist blocks OK
                         // and jumps back to the tab that holds the setting.
-                        if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.FunctionSetting.BitWindow.ScreenID, ScreenType.WINDOWS))
+                        if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.FunctionSetting.BitWindow.ScreenID, ScreenType.Windows))
                         {
                             MessageBoxEx.Show(Module.GetAppResource(msgSysStrings.__SYS_1970), MessageBoxButton.OK, MessageBoxImage.Error);
                             this.TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_BASE);
@@ -238,7 +238,7 @@ namespace ClientSolution
                     {
                         if (DrawData.Common.CMAuth.UseNoAuthWindow)
                         {
-                            if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.WINDOWS))
+                            if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Windows))
                             {
                                 MessageBoxEx.Show(Module.GetAppResource(msgSysStrings.__SYS_1904), MessageBoxButton.OK, MessageBoxImage.Error);
                                 this.TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);
@@ -294,7 +294,7 @@ namespace ClientSolution
                     DrawDataEx.Points.Insert(0, p1);
                     DrawDataEx.Points.RemoveAt(1);
                     DrawDataEx.Points.Insert(1, p2);
-                    DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GraphicDrawingPannelLibrary.GroupTypes.NONE, true);
+                    DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GraphicDrawingPannelLibrary.GroupTypes.None, true);
                     // Clears the panel selection, presumably so no stale selection handles stay
                     // drawn at the old bounds.
                     DrawPannel.SelectAllNone(true);

@@ -152,7 +152,7 @@ namespace ClientSolution
                         // The frame settings come from the layer's OutLine list and are edited in
                         // place like the fill.
                         UserL.SETLineList(DrawData.GraphicLayer.OutLine, Pdata);
-                        UserL.EventPropertyChanged = delegate (List<LineSetting> e)
+                        UserL.EventPropertyChanged = delegate (sydetro.Type.HwCommList<LineSetting> e)
                         {
                             IMGPreview.Refresh();
                         };

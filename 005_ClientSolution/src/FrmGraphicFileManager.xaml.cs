@@ -54,7 +54,7 @@ namespace ClientSolution
             this.DrawDataEx = m_DrawData;
 
             this.DrawPannel = m_DrawPannel;
-            this.Pdata = DrawPannel.GetTag<ProjectData>("project");
+            this.Pdata = (ProjectData)DrawPannel.GetTag("project");
 
             this.DrawDataRefs = m_DrawDataRefs;
 
@@ -480,7 +480,7 @@ namespace ClientSolution
                         // BeginInvoke defers this to a later dispatcher pass. It runs after the
                         // dialog has closed and after TransMoveSize below, using the Swlayout
                         // captured here.
-                        Threading.BeginInvoke(DrawPannel, () =>
+                        DrawPannel.BeginInvokeEx(() =>
                         {
                             DrawData.ReferenceKeys = SpeicalButtonlayoutFuncEx.SpeicalButtonLayoutAutoCreate(
                             Pdata, DrawPannel, DrawDataEx, DrawData.GraphicLayer.ObjectKey, DefaultSpeicalButton, Swlayout, main);

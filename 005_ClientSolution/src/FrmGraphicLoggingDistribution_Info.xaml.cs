@@ -129,7 +129,7 @@ namespace ClientSolution
                                     switch (Data.NumberDataType)
                                     {
                                         case NumberDataType.Bit:
-                                        case NumberDataType.Bcd:
+                                        case NumberDataType.BCD:
                                             Data.StaticValueType = ByteDataType.TwoByte;
                                             break;
                                         case NumberDataType.TwoByteFloat:
@@ -143,7 +143,7 @@ namespace ClientSolution
                                     switch (Data.NumberDataType)
                                     {
                                         case NumberDataType.Bit:
-                                        case NumberDataType.Bcd:
+                                        case NumberDataType.BCD:
                                             Data.StaticValueType = ByteDataType.FourByte;
                                             break;
                                         case NumberDataType.TwoByteFloat:
@@ -157,7 +157,7 @@ namespace ClientSolution
                                     switch (Data.NumberDataType)
                                     {
                                         case NumberDataType.Bit:
-                                        case NumberDataType.Bcd:
+                                        case NumberDataType.BCD:
                                             Data.StaticValueType = ByteDataType.EighbByte;
                                             break;
                                         case NumberDataType.TwoByteFloat:
@@ -173,7 +173,7 @@ namespace ClientSolution
                                     switch (Data.NumberDataType)
                                     {
                                         case NumberDataType.Bit:
-                                        case NumberDataType.Bcd:
+                                        case NumberDataType.BCD:
                                             Data.StaticValueType = ByteDataType.FourByte;
                                             break;
                                         case NumberDataType.TwoByteFloat:
@@ -187,13 +187,13 @@ namespace ClientSolution
                     }
                 // BCD values are always stored with the four-byte float static type, whatever the
                 // width. The width goes to the control as BCDBitSize instead.
-                case NumberDataType.Bcd:
+                case NumberDataType.BCD:
                     {
                         Data.StaticValueType = ByteDataType.FourByteFloat;
                         break;
                     }
             }
-            if (Data.NumberDataType == NumberDataType.Bcd)
+            if (Data.NumberDataType == NumberDataType.BCD)
             {
                 Control.Mode = UserNumberDataSetting.Modes.BCD;
                 Control.BCDBitSize = NumberSize;

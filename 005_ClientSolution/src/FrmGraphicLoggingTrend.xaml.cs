@@ -458,7 +458,7 @@ namespace ClientSolution
                     {
                         if (DrawData.Common.CMAuth.UseNoAuthWindow == true)
                         {
-                            if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.WINDOWS) == false)
+                            if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Windows) == false)
                             {
                                 MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다."));
                                 TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);

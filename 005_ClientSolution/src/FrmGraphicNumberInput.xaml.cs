@@ -540,7 +540,7 @@ namespace ClientSolution
                     {
                         // The keypad screen number must exist among the project's keypad-type
                         // screens whenever the keypad is used.
-                        if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Keypad.ScreenID, ScreenType.KeyPad))
+                        if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Keypad.ScreenID, ScreenType.Keypad))
                         {
                             MessageBoxEx.Show(Module.GetAppResource("__SYS_1917", "키윈도우 번호가 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Error);
                             TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_KEYPAD);

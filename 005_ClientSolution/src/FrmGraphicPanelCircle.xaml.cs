@@ -212,7 +212,7 @@ namespace ClientSolution
                         RefControlSetting.LineSetting(DrawDataRefs, Pdata.TargetMachine, userline, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_USELINE, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_COLOR, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_THICKNESS, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_DASH, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_LINESTYLE, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_BLINK_USEED, ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FREAME_BLINK_SPEED);
 
                         userline.SETLineList(DrawData.GraphicLayer.OutLine, Pdata);
-                        userline.EventPropertyChanged = delegate (List<LineSetting> e)
+                        userline.EventPropertyChanged = delegate (sydetro.Type.HwCommList<LineSetting> e)
                         {
                             this.IMGPreview.Refresh();
                         };
@@ -409,7 +409,7 @@ namespace ClientSolution
                         // Start and end are only compared when both are constants. If one of them
                         // is read from a device address, the range cannot be known here and the
                         // check is skipped. An equal minimum and maximum is also refused.
-                        if (DrawData.Address.NumberArea.StartValue.ValueType == NumberValueType.Constant && DrawData.Address.NumberArea.EndValue.ValueType == NumberValueType.Constant)
+                        if (DrawData.Address.NumberArea.StartValue.ValueType == NumberValueType.constant && DrawData.Address.NumberArea.EndValue.ValueType == NumberValueType.constant)
                         {
 
                             double BaseData = LibrarySolution.DisplayFunc.BytesToStringNumberData(DrawData.Address.NumberArea.StartValue).ToDouble();

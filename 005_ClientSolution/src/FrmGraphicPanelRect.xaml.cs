@@ -351,7 +351,7 @@ namespace ClientSolution
                         // This control receives the source object, the screen and the drawing
                         // panel, not only the edit copy, so its effects do not depend on the
                         // temporary snapshot alone.
-                        ctrl.Load( ObjectList.GRAPHICPANELRECT, Pdata, DrawData.GraphicLayer.ObjectKey,DrawDataEx ,(ScreenData)DrawPannel.GetTag("screen"),DrawPannel);
+                        ctrl.Load( ObjectList.GraphicPanelRect, Pdata, DrawData.GraphicLayer.ObjectKey,DrawDataEx ,(ScreenData)DrawPannel.GetTag("screen"),DrawPannel);
 
                         Menu_RullerSetting.Child = ctrl;
 
@@ -475,7 +475,7 @@ namespace ClientSolution
                             // The no-permission window ID must name an existing WINDOW screen. If
                             // it does not, the Security tab is selected so the user lands on the
                             // field to correct.
-                            if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.WINDOW) == false)
+                            if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Window) == false)
                             {
                                 MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1904"), MessageBoxButton.OK, MessageBoxImage.Error);
                                 TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);

@@ -387,7 +387,7 @@ namespace ClientSolution
                     {
                         if(DrawData.Common.CMAuth.UseNoAuthWindow)
                         {
-                            if(!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.WINDOW))
+                            if(!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Window))
                             {
                                 MessageBoxEx.Show(Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Error);
 
@@ -406,8 +406,8 @@ namespace ClientSolution
                             string strt = Module.GetAppResource("__SYS_1949", "디바이스 목록 번호") + " " + index + "번 - ";
                             // When both limits are fixed numbers the minimum must be strictly less
                             // than the maximum, so equal values such as 5 and 5 are rejected.
-                            if (item.XMax.ValueType == NumberValueType.NUMBER &&
-                                item.XMin.ValueType == NumberValueType.NUMBER)
+                            if (item.XMax.ValueType == NumberValueType.Number &&
+                                item.XMin.ValueType == NumberValueType.Number)
                             {
 
                                 double numberdata1 = DisplayFunc.BytesToStringNumberData(item.XMin).ToDouble();

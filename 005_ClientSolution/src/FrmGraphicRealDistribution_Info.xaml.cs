@@ -388,10 +388,10 @@ namespace ClientSolution
                             {
                                 case LibrarySolution.NumberDataType.Signed:
                                 case LibrarySolution.NumberDataType.BCD:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.INT16;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType.Int16;
                                     break;
                                 case LibrarySolution.NumberDataType.Unsigned:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.UINT16;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType._UInt16;
                                     break;
                             }
                             break;
@@ -403,7 +403,7 @@ namespace ClientSolution
                                     Data.StaticValueType = LibrarySolution.ByteDataType.INT32;
                                     break;
                                 case LibrarySolution.NumberDataType.Unsigned:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.UINT32;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType._UInt32;
                                     break;
                             }
                             break;
@@ -412,10 +412,10 @@ namespace ClientSolution
                             {
                                 case LibrarySolution.NumberDataType.Signed:
                                 case LibrarySolution.NumberDataType.BCD:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.INT64;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType.Int64;
                                     break;
                                 case LibrarySolution.NumberDataType.Unsigned:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.UINT64;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType.UInt64;
                                     break;
                             }
                             break;
@@ -427,7 +427,7 @@ namespace ClientSolution
                                     Data.StaticValueType = LibrarySolution.ByteDataType.INT32;
                                     break;
                                 case LibrarySolution.NumberDataType.Unsigned:
-                                    Data.StaticValueType = LibrarySolution.ByteDataType.UINT32;
+                                    Data.StaticValueType = LibrarySolution.ByteDataType._UInt32;
                                     break;
                             }
                             break;
@@ -436,7 +436,7 @@ namespace ClientSolution
                 // BCD is always stored as UINT32 whatever the width. The control switches to BCD
                 // mode and receives the bit width as its digit limit.
                 case LibrarySolution.NumberDataType.BCD:
-                    Data.StaticValueType = LibrarySolution.ByteDataType.UINT32;
+                    Data.StaticValueType = LibrarySolution.ByteDataType._UInt32;
                     break;
             }
             if (Data.NumberDataType == LibrarySolution.NumberDataType.BCD)

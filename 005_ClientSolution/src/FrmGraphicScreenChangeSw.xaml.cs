@@ -218,7 +218,7 @@ namespace ClientSolution
                             ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_BACK_FREAME_BLINK_SPEED);
 
                         DoubleLine.Load(Pdata, DrawData.GraphicLayer.OutLine);
-                        DoubleLine.EventPropertyChanged = delegate (List<LineSetting> exx)
+                        DoubleLine.EventPropertyChanged = delegate (sydetro.Type.HwCommList<LineSetting> exx)
                         {
                             IMGPreviewON.Refresh();
                             IMGPreviewOFF.Refresh();
@@ -307,7 +307,7 @@ namespace ClientSolution
                             ReferenceFileFunc.GRAPHICSCREENCHANGESW_ON_CHAR_BASE_BLINK_SPEED);
 
                         // Only vector and bitmap font types are offered for this switch's text.
-                        DoubleChar.Load(Pdata, DrawData.GraphicLayer.Char,new List<CharDataType>() { CharDataType.Vector, CharDataType.BitMap });
+                        DoubleChar.Load(Pdata, DrawData.GraphicLayer.Char,new List<CharDataType>() { CharDataType.Vector, CharDataType.Bitmap });
                         DoubleChar.EventPropertyChanged = delegate (List<CharSetting> exx)
                         {
                             IMGPreviewON.Refresh();

@@ -94,7 +94,7 @@ namespace ClientSolution
                         objSetAddressData.SET_AddressNumberDataType(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICSTATISTICSGRAPH_NUMBERDATATYPE));
                         // The address editor offers bit, word, double-word and file device areas,
                         // and only the plain number value type.
-                        objSetAddressData.Load(Pdata, DrawData.Address, new List<DeviceCodeArea> { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.DWord, DeviceCodeArea.File }, new List<NumberValueType> { NumberValueType.None }, false);
+                        objSetAddressData.Load(Pdata, DrawData.Address, new List<DeviceCodeArea> { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.DWord, DeviceCodeArea.File }, new List<NumberValueType> { NumberValueType.NONE }, false);
                         stack.Children.Add(objSetAddressData);
                         //===============
                         Menu1.Child = stack;

@@ -110,7 +110,7 @@ namespace ClientSolution
                        ua.SET_AddressNumberDataType(GetRefInfo(DrawDataRefs, GRAPHICWORDLAMP_BASE_TYPE));
 
                        // The main address may be a bit, word, long or float device.
-                       ua.LoadWordLamp(Pdata, DrawData, new List<DeviceCodeArea>() { DeviceCodeArea.BIT, DeviceCodeArea.WORD, DeviceCodeArea.LONG, DeviceCodeArea.FLOAT });
+                       ua.LoadWordLamp(Pdata, DrawData, new List<DeviceCodeArea>() { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.LONG, DeviceCodeArea.Float });
                        ua.Margin = new Thickness(0, 24, 0, 0);
                        MainPanel.Children.Add(ua);
 
@@ -124,7 +124,7 @@ namespace ClientSolution
                        // address set above.
                        ucondition.MainAddressEnable = false;
 
-                       ucondition.Load(Pdata, DrawData.Conditions, new List<DeviceCodeArea>() { DeviceCodeArea.BIT, DeviceCodeArea.WORD, DeviceCodeArea.LONG, DeviceCodeArea.FLOAT});
+                       ucondition.Load(Pdata, DrawData.Conditions, new List<DeviceCodeArea>() { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.LONG, DeviceCodeArea.Float});
                        // Returns true, after warning the user, when the main device address is
                        // invalid or the check reports a fault. Returns false when the address is
                        // usable.
@@ -337,7 +337,7 @@ namespace ClientSolution
                        GRAPHICWORDLAMP_CHAR_BASE_BLINK_GROUPBOX, GRAPHICWORDLAMP_CHAR_BASE_BLINK_USEED, GRAPHICWORDLAMP_CHAR_BASE_BLINK_SPEED
                        );
 
-                   set_text.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.TEXT, CharDataType.ADDRESS }, ItemTitles.ToArray());//설정된 리스트 넘김
+                   set_text.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.Text, CharDataType.ADDRESS }, ItemTitles.ToArray());//설정된 리스트 넘김
                    set_text.EventPropertyChanged = (e) =>
                    {
                        IMGPreview.Refresh();
@@ -510,7 +510,7 @@ namespace ClientSolution
                            // Accepting is blocked when the no-auth window ID does not name an
                            // existing base screen. The security tab is then selected so the user
                            // can correct it.
-                           if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.BASE) == false)
+                           if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Base) == false)
                            {
                                MessageBoxEx.Show(Module.GetAppResource("__SYS_1904"), MessageBoxButton.OK, MessageBoxImage.Hand);
                                TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);

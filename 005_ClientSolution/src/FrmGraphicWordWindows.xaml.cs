@@ -232,7 +232,7 @@ namespace ClientSolution
             {
               // When this check fails, the dialog stays open and switches to the security tab so
               // the window number can be corrected. Nothing is written to the object yet.
-              if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.WINDOW))
+              if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Window))
               {
                 // 권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다.
                 MessageBoxEx.Show(Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다."));
@@ -289,7 +289,7 @@ namespace ClientSolution
 
           // Applies the new rectangle to the drawn object on the panel. This runs only after the
           // points list has been rebuilt.
-          DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GroupTypes.NONE, true);
+          DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GroupTypes.None, true);
 
           // Clears the selection on the panel before closing.
           DrawPannel.SelectAllNone(true);

@@ -203,7 +203,7 @@ namespace ClientSolution
                             );
 
                         // Text on an image may only be a string or a script.
-                        Item.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.String, CharDataType.Script }, "");
+                        Item.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.String, CharDataType.SCRIPT }, "");
                         Item.EventPropertyChanged = (exx) =>
                         {
                             IMGPreview.Refresh();

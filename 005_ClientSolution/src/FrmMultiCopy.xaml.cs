@@ -531,7 +531,7 @@ namespace ClientSolution
             // unchanged, so their copies carry no stepped addresses.
             switch (ObjectType)
             {
-                case ObjectList.LAMP:
+                case ObjectList.Lamp:
                     GraphicBitLamp Lamp = new GraphicBitLamp();
                     Lamp = (Datainfos.GetTag("object") as GraphicBitLamp).CopyHwCommStruct<GraphicBitLamp>();
 
@@ -567,13 +567,13 @@ namespace ClientSolution
 
                     Data.SetTag("object", NView);
                     break;
-                case ObjectList.ASCIIINPUT:
+                case ObjectList.AsciiInput:
                     GraphicASCIIInput Ainput = new GraphicASCIIInput();
                     Ainput = (Datainfos.GetTag("object") as GraphicASCIIInput).CopyHwCommStruct<GraphicASCIIInput>();
 
                     Data.SetTag("object", Ainput);
                     break;
-                case ObjectList.ASCIIDISPLAY:
+                case ObjectList.ASCIIDisplay:
                     GraphicASCIIDisplay ASciiView = new GraphicASCIIDisplay();
                     ASciiView = (Datainfos.GetTag("object") as GraphicASCIIDisplay).CopyHwCommStruct<GraphicASCIIDisplay>();
 
@@ -609,44 +609,44 @@ namespace ClientSolution
 
                     Data.SetTag("object", Panel);
                     break;
-                case ObjectList.STATISTICSGRAPH:
+                case ObjectList.StatisticsGraph:
                     GraphicStatisticsGraph SGraph = new GraphicStatisticsGraph();
                     SGraph = (Datainfos.GetTag("object") as GraphicStatisticsGraph).CopyHwCommStruct<GraphicStatisticsGraph>();
 
                     Data.SetTag("object", SGraph);
                     break;
-                case ObjectList.PIE:
+                case ObjectList.Pie:
                     GraphicPie Pie = new GraphicPie();
                     Pie = (Datainfos.GetTag("object") as GraphicPie).CopyHwCommStruct<GraphicPie>();
 
                     Data.SetTag("object", Pie);
                     break;
-                case ObjectList.CIRCLE:
+                case ObjectList.Circle:
                     GraphicPanelCircle Circle = new GraphicPanelCircle();
                     Circle = (Datainfos.GetTag("object") as GraphicPanelCircle).CopyHwCommStruct<GraphicPanelCircle>();
 
                     Data.SetTag("object", Circle);
                     break;
 
-                case ObjectList.TABLELIST:
+                case ObjectList.TableList:
                     GraphicTableList BtnNo = new GraphicTableList();
                     BtnNo = (Datainfos.GetTag("object") as GraphicTableList).CopyHwCommStruct<GraphicTableList>();
 
                     Data.SetTag("object", BtnNo);
                     break;
-                case ObjectList.TABLELISTEDITOR:
+                case ObjectList.TableListEditor:
                     GraphicTableListEditor TBtnNo = new GraphicTableListEditor();
                     TBtnNo = (Datainfos.GetTag("object") as GraphicTableListEditor).CopyHwCommStruct<GraphicTableListEditor>();
 
                     Data.SetTag("object", TBtnNo);
                     break;
-                case ObjectList.NLAMP:
+                case ObjectList.NLamp:
                     GraphicNLamp NLamp = new GraphicNLamp();
                     NLamp = (Datainfos.GetTag("object") as GraphicNLamp).CopyHwCommStruct<GraphicNLamp>();
 
                     Data.SetTag("object", NLamp);
                     break;
-                case ObjectList.WORDLAMP:
+                case ObjectList.WordLamp:
                     GraphicWordLamp WLamp = new GraphicWordLamp();
                     WLamp = (Datainfos.GetTag("object") as GraphicWordLamp).CopyHwCommStruct<GraphicWordLamp>();
 
@@ -664,20 +664,20 @@ namespace ClientSolution
 
                     Data.SetTag("object", RDistribution);
                     break;
-                case ObjectList.OPTIONLIST:
+                case ObjectList.OptionList:
                     GraphicOptionList OptionList = new GraphicOptionList();
                     OptionList = (Datainfos.GetTag("object") as GraphicOptionList).CopyHwCommStruct<GraphicOptionList>();
 
                     Data.SetTag("object", OptionList);
                     break;
-                case ObjectList.MULTIMEDIA:
+                case ObjectList.Multimedia:
                     GraphicMultimedia Mu = new GraphicMultimedia();
                     Mu = (Datainfos.GetTag("object") as GraphicMultimedia).CopyHwCommStruct<GraphicMultimedia>();
 
                     Data.SetTag("object", Mu);
                     break;
 
-                case ObjectList.POINTMOVE:
+                case ObjectList.PointMove:
                     GraphicPointMove PMove = new GraphicPointMove();
                     PMove = (Datainfos.GetTag("object") as GraphicPointMove).CopyHwCommStruct<GraphicPointMove>();
 
@@ -713,7 +713,7 @@ namespace ClientSolution
                     break;
                 case ObjectList.BOOL:
                     break;
-                case ObjectList.MULTILINE:
+                case ObjectList.MultiLine:
                     break;
             }
         }
@@ -731,13 +731,13 @@ namespace ClientSolution
             switch (ObjectType)
             {
 
-                case ObjectList.LAMP:
+                case ObjectList.Lamp:
                     GraphicBitLamp BitLampItem = new GraphicBitLamp();
                     BitLampItem = (CopyAddress as GraphicBitLamp).CopyHwCommStruct<GraphicBitLamp>();
                     Datainfos.SetTag("object", BitLampItem);
                     AddressDataInvaildCheck(BitLampItem.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(BitLampItem) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
-                case ObjectList.NLAMP:
+                case ObjectList.NLamp:
                     GraphicNLamp NLampItem = new GraphicNLamp();
                     NLampItem = (CopyAddress as GraphicNLamp).CopyHwCommStruct<GraphicNLamp>();
                     Datainfos.SetTag("object", NLampItem);
@@ -763,7 +763,7 @@ namespace ClientSolution
                     }
 
                     break;
-                case ObjectList.WORDLAMP:
+                case ObjectList.WordLamp:
                     GraphicWordLamp WordLampItem = new GraphicWordLamp();
                     WordLampItem = (CopyAddress as GraphicWordLamp).CopyHwCommStruct<GraphicWordLamp>();
                     Datainfos.SetTag("object", WordLampItem);
@@ -789,7 +789,7 @@ namespace ClientSolution
                         {
                             AddressDataInvaildCheck(BitSwitchItem.FunctionSetting.Bit.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트", "", "", ""));
                         }
-                        else if (BitSwitchItem.FunctionSetting.Bit.LampCondition.TransType == TranslateType.WORD)
+                        else if (BitSwitchItem.FunctionSetting.Bit.LampCondition.TransType == TranslateType.Word)
                         {
                             NumberTranserInvaildCheck(BitSwitchItem.FunctionSetting.Bit.LampCondition.NumberCondition, Module.GetAppResource("__SYS_1898", "램프조건-워드", "", "", ""));
                         }
@@ -849,13 +849,13 @@ namespace ClientSolution
                     Datainfos.SetTag("object", NViewItem);
                     AddressDataInvaildCheck(NViewItem.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(NViewItem) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
-                case ObjectList.ASCIIINPUT:
+                case ObjectList.AsciiInput:
                     GraphicASCIIInput AsciiInputItem = new GraphicASCIIInput();
                     AsciiInputItem = (CopyAddress as GraphicASCIIInput).CopyHwCommStruct<GraphicASCIIInput>();
                     Datainfos.SetTag("object", AsciiInputItem);
                     AddressDataInvaildCheck(AsciiInputItem.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(AsciiInputItem) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
-                case ObjectList.ASCIIDISPLAY:
+                case ObjectList.ASCIIDisplay:
                     GraphicASCIIDisplay AsciiViewItem = new GraphicASCIIDisplay();
                     AsciiViewItem = (CopyAddress as GraphicASCIIDisplay).CopyHwCommStruct<GraphicASCIIDisplay>();
                     Datainfos.SetTag("object", AsciiViewItem);
@@ -900,7 +900,7 @@ namespace ClientSolution
                             NumberDataInvaildCheck(Panel.Address.NumberArea.EndValue, Module.GetAppResource("__SYS_0704", "최대값", "", "", ""));
                     }
                     break;
-                case ObjectList.STATISTICSGRAPH:
+                case ObjectList.StatisticsGraph:
                     GraphicStatisticsGraph SGraph = new GraphicStatisticsGraph();
                     SGraph = (CopyAddress as GraphicStatisticsGraph).CopyHwCommStruct<GraphicStatisticsGraph>();
 
@@ -910,7 +910,7 @@ namespace ClientSolution
                     break;
                 case ObjectList.GRAPHHISTORY:
                     break;
-                case ObjectList.PIE:
+                case ObjectList.Pie:
                     GraphicPie Pie = new GraphicPie();
                     Pie = (CopyAddress as GraphicPie).CopyHwCommStruct<GraphicPie>();
                     Datainfos.SetTag("object", Pie);
@@ -923,7 +923,7 @@ namespace ClientSolution
                             NumberDataInvaildCheck(Pie.Address.NumberArea.EndValue, Module.GetAppResource("__SYS_0704", "최대값", "", "", ""));
                     }
                     break;
-                case ObjectList.CIRCLE:
+                case ObjectList.Circle:
                     GraphicPanelCircle Circle = new GraphicPanelCircle();
                     Circle = (CopyAddress as GraphicPanelCircle).CopyHwCommStruct<GraphicPanelCircle>();
                     Datainfos.SetTag("object", Circle);
@@ -966,24 +966,24 @@ namespace ClientSolution
                         Rcount++;
                     }
                     break;
-                case ObjectList.OPTIONLIST:
+                case ObjectList.OptionList:
                     break;
-                case ObjectList.MULTIMEDIA:
+                case ObjectList.Multimedia:
                     break;
-                case ObjectList.TABLELIST:
+                case ObjectList.TableList:
                     GraphicTableList BtnNo = new GraphicTableList();
                     BtnNo = (CopyAddress as GraphicTableList).CopyHwCommStruct<GraphicTableList>();
                     Datainfos.SetTag("object", BtnNo);
                     AddressDataInvaildCheck(BtnNo.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(BtnNo) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
-                case ObjectList.TABLELISTEDITOR:
+                case ObjectList.TableListEditor:
                     GraphicTableListEditor TBtnNo = new GraphicTableListEditor();
                     TBtnNo = (CopyAddress as GraphicTableListEditor).CopyHwCommStruct<GraphicTableListEditor>();
                     // This case does not store a template in the "object" tag, so SETAddress reads
                     // no template for this type.
                     AddressDataInvaildCheck(TBtnNo.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(TBtnNo) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
-                case ObjectList.POINTMOVE:
+                case ObjectList.PointMove:
                     break;
                 case ObjectList.ROBOTRECIPE:
                     break;

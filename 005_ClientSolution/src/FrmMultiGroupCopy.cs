@@ -681,7 +681,7 @@ namespace ClientSolution
             switch (objectList)
             {
                 #region Lamp
-                case ObjectList.BIT_LAMP:
+                case ObjectList.BitLamp:
                     GraphicBitLamp BitLamp = (CopyAddress as GraphicBitLamp);
                     AddressDataInvaildCheck(BitLamp.Address, Module.GetAppResource(SysResources.SYS_0583, ObjectFunc.GetObjectType(BitLamp) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
@@ -711,7 +711,7 @@ namespace ClientSolution
                     }
 
                     break;
-                case ObjectList.WORD_LAMP:
+                case ObjectList.WordLamp:
                     GraphicWordLamp wlamp = (CopyAddress as GraphicWordLamp);
                     AddressDataInvaildCheck(wlamp.AddressTrans.Address, Module.GetAppResource(SysResources.SYS_0584, ObjectFunc.GetObjectType(wlamp) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     int count = 1;
@@ -733,7 +733,7 @@ namespace ClientSolution
                         {
                             AddressDataInvaildCheck(BitSw.FunctionSetting.Bit.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }
-                        else if (BitSw.FunctionSetting.Bit.LampCondition.TransType == TranslateType.WORD)
+                        else if (BitSw.FunctionSetting.Bit.LampCondition.TransType == TranslateType.Word)
                         {
                             NumberTranserInvaildCheck(BitSw.FunctionSetting.Bit.LampCondition.NumberCondition, Module.GetAppResource("__SYS_1898", "램프조건-워드"));
                         }
@@ -771,7 +771,7 @@ namespace ClientSolution
                         {
                             AddressDataInvaildCheck(MultiSw.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }
-                        else if (MultiSw.LampCondition.TransType == TranslateType.WORD)
+                        else if (MultiSw.LampCondition.TransType == TranslateType.Word)
                         {
                             NumberTranserInvaildCheck(MultiSw.LampCondition.NumberCondition, Module.GetAppResource("__SYS_1898", "램프조건-워드"));
                         }
@@ -801,11 +801,11 @@ namespace ClientSolution
                     ConditionsDataInvaildCheck(NumberTextDisplay.Conditions, ObjectFunc.GetObjectType(NumberTextDisplay));
                     break;
 
-                case ObjectList.BIT_WINDOWS:
+                case ObjectList.BitWindows:
                     GraphicBitWindows BitWindows = (CopyAddress as GraphicBitWindows);
                     AddressDataInvaildCheck(BitWindows.FunctionSetting.BitWindow.Address, Module.GetAppResource(SysResources.SYS_0781, ObjectFunc.GetObjectType(BitWindows) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
-                case ObjectList.WORD_WINDOWS:
+                case ObjectList.WordWindows:
                     GraphicWordWindows WordWindows = (CopyAddress as GraphicWordWindows);
                     AddressDataInvaildCheck(WordWindows.FunctionSetting.WordWindow.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_0782, ObjectFunc.GetObjectType(WordWindows) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
@@ -819,7 +819,7 @@ namespace ClientSolution
                     GraphicWordMeg WordMeg = (CopyAddress as GraphicWordMeg);
                     AddressDataInvaildCheck(WordMeg.Address.Address, Module.GetAppResource(SysResources.SYS_0645, ObjectFunc.GetObjectType(WordMeg) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
-                case ObjectList.RECT:
+                case ObjectList.Rect:
                     GraphicPanelRect Rect = (CopyAddress as GraphicPanelRect);
                     AddressDataInvaildCheck(Rect.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_0668, ObjectFunc.GetObjectType(Rect) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
 
@@ -835,7 +835,7 @@ namespace ClientSolution
                     GraphicStatisticsGraph GraphicStatisticsGraph = (CopyAddress as GraphicStatisticsGraph);
                     AddressDataInvaildCheck(GraphicStatisticsGraph.Address.Address, Module.GetAppResource(SysResources.SYS_1088, ObjectFunc.GetObjectType(GraphicStatisticsGraph) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
-                case ObjectList.PIE:
+                case ObjectList.Pie:
                     GraphicPie grpPie = (CopyAddress as GraphicPie);
                     AddressDataInvaildCheck(grpPie.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_1089, ObjectFunc.GetObjectType(grpPie) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     if (grpPie.Address.NumberArea != null)
@@ -849,7 +849,7 @@ namespace ClientSolution
                     break;
                 case ObjectList.METER:
                     break;
-                case ObjectList.CIRCLE:
+                case ObjectList.Circle:
                     GraphicPanelCircle GraphicPanelCircle = (CopyAddress as GraphicPanelCircle);
                     AddressDataInvaildCheck(GraphicPanelCircle.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_0673, ObjectFunc.GetObjectType(GraphicPanelCircle) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     if (GraphicPanelCircle.Address.NumberArea != null)
@@ -869,7 +869,7 @@ namespace ClientSolution
                         i++;
                     }
                     break;
-                case ObjectList.REALDISTRIBUTION:
+                case ObjectList.RealDistribution:
                     GraphicRealDistribution distribution = (CopyAddress as GraphicRealDistribution);
                     int j = 1;
                     foreach (GraphicRealDistributionInfo item in distribution.Infos)
@@ -893,11 +893,11 @@ namespace ClientSolution
                 case ObjectList.RECIPE:
                 case ObjectList.TIMEDATE:
                 case ObjectList.GROUP:
-                case ObjectList.ALARM_EXPLORER:
-                case ObjectList.LOG_ALARM:
-                case ObjectList.LOGGINGTREND:
+                case ObjectList.AlarmExplorer:
+                case ObjectList.LogAlarm:
+                case ObjectList.LoggingTrend:
                 case ObjectList.REAL_TREND_WORD:
-                case ObjectList.RECIPE_EDIT:
+                case ObjectList.RecipeEdit:
                 case ObjectList.OBJECT_VIEWER:
                 case ObjectList.GIF_VIEWER:
                 case ObjectList.ALARM_SCROLL:
@@ -957,7 +957,7 @@ namespace ClientSolution
             if (AddressData == null) return;
             // A number counts only when it refers to an address. A constant value is left as it
             // is.
-            if (AddressData.ValueType == NumberValueType.ADDRESS) AddressDataInvaildCheck(AddressData.ValueAddress, CheckString);
+            if (AddressData.ValueType == NumberValueType.Address) AddressDataInvaildCheck(AddressData.ValueAddress, CheckString);
         }
 
         private void NumberTranserInvaildCheck(NumberTranser AddressData, string CheckString)

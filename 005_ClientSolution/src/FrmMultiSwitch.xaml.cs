@@ -61,8 +61,8 @@ namespace ClientSolution
 
                     // Bit switches accept only bit devices, and the lamp group is hidden for this
                     // dialog.
-                    d.Load(Pdata,Data.Bit, new List<DeviceCodeArea>() { DeviceCodeArea.BIT });
-                    d.SET_CONTROLTYPE(ReferenceFileFunc.GetRefInfo(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICBITSWITCH), ReferenceFileFunc.GRAPHICBITSWITCH_BASE_CONTROLTYPE));
+                    d.Load(Pdata,Data.Bit, new List<DeviceCodeArea>() { DeviceCodeArea.Bit });
+                    d.SET_CONTROLTYPE(ReferenceFileFunc.GetRefInfo(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicBitSwitch), ReferenceFileFunc.GRAPHICBITSWITCH_BASE_CONTROLTYPE));
                     d.grlamp.Visibility = Visibility.Collapsed;
                     Main.Child = d;
                     break;
@@ -71,7 +71,7 @@ namespace ClientSolution
                     UserWordFunctionSetting ww = new UserWordFunctionSetting();
 
                     // Word switches accept only the USInt, SInt, Word and LWord device areas.
-                    var word = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICWORDSWITCH);
+                    var word = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicWordSwitch);
                     ww.SET_AddressNumberDataType(ReferenceFileFunc.GetRefInfo(word, ReferenceFileFunc.GRAPHICWORDSWITCH_BASE_DEVICETYPE));
                     ww.SET_FuntionType(ReferenceFileFunc.GetRefInfo(word, ReferenceFileFunc.GRAPHICWORDSWITCH_BASE_FUNTIONTYPE));
                     ww.SET_DATA_KINDS(ReferenceFileFunc.GetRefInfo(word, ReferenceFileFunc.GRAPHICWORDSWITCH_BASE_DATA_KINDS));
@@ -86,7 +86,7 @@ namespace ClientSolution
                 case FunctionObjectType.ScreenChange:
                     this.Title = Module.GetAppResource("__SYS_1926", "창전환 스위치 설정");
                     UserScreenChangeSetting u = new UserScreenChangeSetting();
-                    var scrn = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICSCREENCHANGESW);
+                    var scrn = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicScreenChangeSw);
                     u.SET_GRAPHICSCREENCHANGESW_SCREENFUNCTION(ReferenceFileFunc.GetRefInfo(scrn, ReferenceFileFunc.GRAPHICSCREENCHANGESW_SCREENFUNCTION));
                     u.SET_GRAPHICSCREENCHANGESW_SCREENFUNCTION_FIXEDSCREEN(ReferenceFileFunc.GetRefInfo(scrn, ReferenceFileFunc.GRAPHICSCREENCHANGESW_SCREENFUNCTION_FIXEDSCREEN));
                     u.SET_GRAPHICSCREENCHANGESW_SCREENFUNCTION_FIXEDSCREENBUTTON(ReferenceFileFunc.GetRefInfo(scrn, ReferenceFileFunc.GRAPHICSCREENCHANGESW_SCREENFUNCTION_FIXEDSCREENBUTTON));
@@ -96,7 +96,7 @@ namespace ClientSolution
                 case FunctionObjectType.Special:
                     this.Title = Module.GetAppResource("__SYS_1927", "특수 스위치 설정");
                     UserGraphicSpecialSetting us = new UserGraphicSpecialSetting();
-                    var spec = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICSPECIAL);
+                    var spec = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicSpecial);
                     us.SET_GraphicSpecial_BASE_FunctionType(ReferenceFileFunc.GetRefInfo(spec,
                         ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE));
                     us.SET_GraphicSpecial_BASE_FunctionType_LargeTypeItems(ReferenceFileFunc.GetRefInfo(spec,

@@ -237,7 +237,7 @@ namespace ClientSolution
                 {
                     AddressData Address = new AddressData();
                     Address.Device = new DeviceAddress();
-                    Address.AddressType = AddressTargetType.NONE;
+                    Address.AddressType = AddressTargetType.None;
 
                     // Parsing goes into a fresh AddressData, so a failed parse leaves the row's
                     // existing address untouched.

@@ -96,7 +96,7 @@ namespace ClientSolution
 
             // In vertical screen orientation, width and height swap, so the X limit comes from the
             // machine height and the Y limit from its width.
-            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.VERTICAL)
+            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.Vertical)
             {
                 xymax = Pdata.TargetMachine.ResolutionsHeight;
                 yxmax = Pdata.TargetMachine.ResolutionsWidth;
@@ -358,7 +358,7 @@ namespace ClientSolution
 
                     // Text can use only vector and bitmap fonts. The trailing empty string is
                     // passed unchanged to SETCharList.
-                    userCharSetting.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.VETOR, CharDataType.BITMAP }, "");
+                    userCharSetting.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.Vetor, CharDataType.Bitmap }, "");
                     userCharSetting.EventPropertyChanged = (ex) =>
                     {
                         IMGPreview.Refresh();

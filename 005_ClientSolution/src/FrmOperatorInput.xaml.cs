@@ -232,34 +232,34 @@ namespace ClientSolution
                     case 8:
                         switch (DisplayType)
                         {
-                            case NumberDataType.INTEGER: m_bType = ByteDataType.DEC_BYTE1_LSB; break;
+                            case NumberDataType.Integer: m_bType = ByteDataType.DEC_BYTE1_LSB; break;
                             // An unsigned value is shown with the next wider signed type, e.g.
                             // 8-bit unsigned uses the word type, so its full range fits.
-                            case NumberDataType.UNSIGNED: m_bType = ByteDataType.DEC_WORD_LSB; break;
+                            case NumberDataType.Unsigned: m_bType = ByteDataType.DEC_WORD_LSB; break;
                         }
                         break;
                     case 16:
                         switch (DisplayType)
                         {
-                            case NumberDataType.INTEGER:
+                            case NumberDataType.Integer:
                             case NumberDataType.FIXEDPOINT: m_bType = ByteDataType.DEC_BYTE2_LSB; break;
-                            case NumberDataType.UNSIGNED: m_bType = ByteDataType.DEC_DWORD_LSB; break;
+                            case NumberDataType.Unsigned: m_bType = ByteDataType.DEC_DWORD_LSB; break;
                         }
                         break;
                     case 32:
                         switch (DisplayType)
                         {
-                            case NumberDataType.INTEGER:
+                            case NumberDataType.Integer:
                             case NumberDataType.FIXEDPOINT: m_bType = ByteDataType.DEC_BYTE4_LSB; break;
-                            case NumberDataType.UNSIGNED: m_bType = ByteDataType.DEC_DWORD3_3LSB; break;
+                            case NumberDataType.Unsigned: m_bType = ByteDataType.DEC_DWORD3_3LSB; break;
                         }
                         break;
                     case 64:
                         switch (DisplayType)
                         {
-                            case NumberDataType.INTEGER:
+                            case NumberDataType.Integer:
                             case NumberDataType.FIXEDPOINT: m_bType = ByteDataType.DEC_BYTE8_LSB; break;
-                            case NumberDataType.UNSIGNED: m_bType = ByteDataType.DEC_DWORD7_7LSB; break;
+                            case NumberDataType.Unsigned: m_bType = ByteDataType.DEC_DWORD7_7LSB; break;
                         }
                         break;
                 }

@@ -2639,7 +2639,7 @@ namespace ClientSolution
                         bp.Save(orgFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                         LibrarySolution.BitmapData bData = new LibrarySolution.BitmapData();
-                        bData = LibrarySolution.ProjectDataFuncEx.CreateBitmapData((UInt32)convertName.HexTextToUInteger(), LibrarySolution.FillMode.BitMap, orgFileName, "");
+                        bData = LibrarySolution.ProjectDataFuncEx.CreateBitmapData((UInt32)convertName.HexTextToUInteger(), LibrarySolution.FillMode.Bitmap, orgFileName, "");
                         projectData.AllBitmap.Add(bData);
                     }
                 }
@@ -2971,8 +2971,8 @@ namespace ClientSolution
                         break;
                 }
 
-                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.BitMap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.Image, LibrarySolution.FillMode.Pattern}, screenData.AllObjects, LibrarySolution.LibraryFunc.LibModes.B);
-                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.BitMap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.Image, LibrarySolution.FillMode.Pattern}, screenData.Fill, LibrarySolution.LibraryFunc.LibModes.B);
+                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern}, screenData.AllObjects, LibrarySolution.LibraryFunc.LibModes.B);
+                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern}, screenData.Fill, LibrarySolution.LibraryFunc.LibModes.B);
 
                 project.AllScreens.Add(screenData);                
             }
@@ -3042,7 +3042,7 @@ namespace ClientSolution
                     DeviceSetting device = projectData.TargetDevices[i];
                     foreach (var item in device.DeviceCommList)
                     {
-                        if (item.CommType == CommInterfaceType.SERIAL)
+                        if (item.CommType == CommInterfaceType.Serial)
                         {
                             device.SelectedDeviceInfo.PlcModuleFileName = item.PlcModuleFileName;
                             device.SelectedDeviceInfo.ProtocolModuleFileName = item.ProtocolModuleFileName;

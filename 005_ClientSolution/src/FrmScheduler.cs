@@ -146,42 +146,42 @@ namespace ClientSolution
                         switch (Mode)
                         {
                             case Modes.Scheduler:
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_LOGGINGTYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_LOGGINGTYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_TIMETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_TIMETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEATCOUNTER));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_DAY(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_DAY));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_HOUR(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_HOUR));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_MIN(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_MIN));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_SEC(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_SEC));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_EDGETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_EDGETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATCOUNTER));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATDAY(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATDAY));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATHOUR(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATHOUR));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATMINUTE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATMINUTE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATSEC(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATSEC));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_CONDITIONTYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_CONDITIONTYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_EDGETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_EDGETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_LOGGINGTYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_LOGGINGTYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_TIMETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_TIMETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEATCOUNTER));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_DAY(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_DAY));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_HOUR(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_HOUR));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_MIN(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_MIN));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_SEC(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_SEC));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_EDGETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_EDGETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATCOUNTER));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATDAY(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATDAY));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATHOUR(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATHOUR));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATMINUTE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATMINUTE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATSEC(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_DEVICE_REPEATSEC));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_CONDITIONTYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_CONDITIONTYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_EDGETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_CONDITION_EDGETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX));
                                 break;
                             case Modes.Screen:
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_LOGGINGTYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_LOGGINGTYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_TIMETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_TIMETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEATCOUNTER));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_DAY(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_DAY));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_HOUR(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_HOUR));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_MIN(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_MIN));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_SEC(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_SEC));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_EDGETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_EDGETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATCOUNTER));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATDAY(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATDAY));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATHOUR(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATHOUR));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATMINUTE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATMINUTE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATSEC(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATSEC));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_CONDITIONTYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_CONDITION_CONDITIONTYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_EDGETYPE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_CONDITION_EDGETYPE));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEAT_GROUPBOX));
-                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEATTIME_GROUPBOX));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_LOGGINGTYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_LOGGINGTYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_TIMETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_TIMETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEATCOUNTER));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_DAY(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_DAY));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_HOUR(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_HOUR));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_MIN(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_MIN));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_SEC(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_SEC));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_EDGETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_EDGETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATCOUNTER));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATDAY(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATDAY));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATHOUR(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATHOUR));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATMINUTE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATMINUTE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_DEVICE_REPEATSEC(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_DEVICE_REPEATSEC));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_CONDITIONTYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_CONDITION_CONDITIONTYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_CONDITION_EDGETYPE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_CONDITION_EDGETYPE));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEAT_GROUPBOX(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEAT_GROUPBOX));
+                                ctrLoggingCondition.SET_COMMON_SCHEDULER_TIME_REPEATTIME_GROUPBOX(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_TIME_REPEATTIME_GROUPBOX));
                                 break;
                         }
                         // The reference settings are applied before Load, presumably so they are
@@ -203,12 +203,12 @@ namespace ClientSolution
                         switch (Mode)
                         {
                             case Modes.Scheduler:
-                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITON(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITON));
-                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITOFF(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITOFF));
-                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITREVERSE(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITREVERSE));
-                                ctrscs.SET_COMMON_SCHEDULER_RUN_WORD(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_WORD));
-                                ctrscs.SET_COMMON_SCHEDULER_RUN_SCRIPT(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_SCRIPT));
-                                ctrscs.SET_COMMON_SCHEDULER_RUNCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUNCOUNTER));
+                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITON(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITON));
+                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITOFF(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITOFF));
+                                ctrscs.SET_COMMON_SCHEDULER_RUN_BITREVERSE(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_BITREVERSE));
+                                ctrscs.SET_COMMON_SCHEDULER_RUN_WORD(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_WORD));
+                                ctrscs.SET_COMMON_SCHEDULER_RUN_SCRIPT(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUN_SCRIPT));
+                                ctrscs.SET_COMMON_SCHEDULER_RUNCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.COMMON_SCHEDULER_RUNCOUNTER));
                                 break;
                             // In screen mode the bit and word buttons are hidden, which leaves
                             // only the script action and the run counter.
@@ -217,7 +217,7 @@ namespace ClientSolution
                                 ctrscs.btnbiton.Visibility = Visibility.Hidden;
                                 ctrscs.btnbtireverse.Visibility = Visibility.Hidden;
                                 ctrscs.btnword.Visibility = Visibility.Hidden;
-                                ctrscs.SET_COMMON_SCHEDULER_RUNCOUNTER(PROJECTDEFINE.ClientInfo.ClientRefFileData.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_RUNCOUNTER));
+                                ctrscs.SET_COMMON_SCHEDULER_RUNCOUNTER(ReferenceFileFunc.Get_RefInfo(Pdata, ReferenceFileFunc.BASESCREENSETTING_SCHEDULER_RUNCOUNTER));
                                 break;
                         }
 

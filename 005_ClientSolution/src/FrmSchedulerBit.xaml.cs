@@ -27,15 +27,15 @@ namespace ClientSolution
             this.Data = m_Data;
             this.Pdata = m_Pdata;
             // Any other RunType keeps the default title; the dialog still works for it.
-            if (Data.RunType == SchedulerRunType.Bit_ON)
+            if (Data.RunType == SchedulerRunType.BitON)
             {
                 this.Title = Module.GetAppResource("__SYS_0180", "비트ON");
             }
-            else if (Data.RunType == SchedulerRunType.Bit_OFF)
+            else if (Data.RunType == SchedulerRunType.Bitoff)
             {
                 this.Title = Module.GetAppResource("__SYS_0181", "비트OFF");
             }
-            else if (Data.RunType == SchedulerRunType.Bit_TOGGLE)
+            else if (Data.RunType == SchedulerRunType.Bit_Toggle)
             {
                 this.Title = Module.GetAppResource("__SYS_0182", "비트반전");
             }

@@ -66,7 +66,7 @@ namespace ClientSolution
             ScreenTitle.Text = Data.ScreenTitle;
 
             //스크린폭
-            if (Data.Type == ScreenType.BASESCREEN || Data.Type == ScreenType.SWITCHPAD)
+            if (Data.Type == ScreenType.BaseScreen || Data.Type == ScreenType.SWITCHPAD)
             {
                 ScreenWidth.IsReadOnly = true;
                 ScreenWidth.HeaderBorderThickness = new Thickness(1, 1, 0, 1);
@@ -81,7 +81,7 @@ namespace ClientSolution
             ScreenWidth.Text = Data.ScreenWidth.ToString();
 
             //스크린높이
-            if (Data.Type == ScreenType.BASESCREEN || Data.Type == ScreenType.SWITCHPAD)
+            if (Data.Type == ScreenType.BaseScreen || Data.Type == ScreenType.SWITCHPAD)
             {
                 ScreenHeight.IsReadOnly = true;
                 ScreenHeight.HeaderBorderThickness = new Thickness(1, 1, 0, 1);
@@ -101,7 +101,7 @@ namespace ClientSolution
 
             // Only base screens have an access rank. For other types the rank group stays hidden
             // and RankAuth is left untouched.
-            if (Data.Type == ScreenType.BASESCREEN)
+            if (Data.Type == ScreenType.BaseScreen)
             {
                 grbase_ax.Visibility = Visibility.Visible;
 
@@ -430,7 +430,7 @@ namespace ClientSolution
                     // applied.
                     switch (Data.Type)
                     {
-                        case ScreenType.BASESCREEN:
+                        case ScreenType.BaseScreen:
                             {
                                 // The three nulls fill parameter slots that screen backgrounds do
                                 // not use. The argument order must match FillSetting's parameter
@@ -473,7 +473,7 @@ namespace ClientSolution
                             }
                             break;
 
-                        case ScreenType.WINDOW:
+                        case ScreenType.Window:
                             {
                                 RefControlSetting.FillSetting(
                                                                ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.RefScreenWindowsFilling)

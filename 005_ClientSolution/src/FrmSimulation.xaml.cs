@@ -253,7 +253,7 @@ namespace ClientSolution
 
             // When the common setting turns the system device view off, its panel is closed and
             // the timer skips the system device refresh.
-            isSystemDeviceView = ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.Get_CommonSetting_KeyList(PData.TargetMachine, RefCommSetting.Common_Setting),
+            isSystemDeviceView = ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.Get_CommonSetting_KeyList(PData.TargetMachine, RefCommSetting.CommonSetting),
                 ReferenceFileFunc.COMMON_SYSTEMDEVICEVIEW);
             if (isSystemDeviceView)
             {
@@ -994,9 +994,9 @@ namespace ClientSolution
                             // The type ids come from the list at 835: "0" is BIT and "1" is WORD.
                             // Any value other than "1" is parsed as a BIT range.
                             if (OldItem.Type == "1")   //"BIT"  0  "WORD"  1
-                                mode = AddressFunc.AddressRange.WORD;
+                                mode = AddressFunc.AddressRange.Word;
                             else
-                                mode = AddressFunc.AddressRange.BIT;
+                                mode = AddressFunc.AddressRange.Bit;
 
                             // On a successful parse, the raw fields, the normalized display text
                             // and TAG are all refreshed together. That keeps them describing the

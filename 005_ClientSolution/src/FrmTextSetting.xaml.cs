@@ -105,7 +105,7 @@ namespace ClientSolution
                         // The character list is limited to DEVELOP and LANGUAGE data types. The
                         // controls edit DrawData.GraphicLayer directly, so each change shows in
                         // the preview at once and Cancel has to restore the snapshot.
-                        sub.SETCharList( Pdata, DrawData.GraphicLayer.Char, new List<CharDataType>() { CharDataType.DEVELOP, CharDataType.LANGUAGE }, new string[] { "" });
+                        sub.SETCharList( Pdata, DrawData.GraphicLayer.Char, new List<CharDataType>() { CharDataType.DEVELOP, CharDataType.Language }, new string[] { "" });
                         // Every settings control repaints the preview on change; the preview draws
                         // from DrawData, so it always shows the values being edited.
                         sub.EventPropertyChanged = (exx) =>

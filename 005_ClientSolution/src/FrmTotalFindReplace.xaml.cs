@@ -418,7 +418,7 @@ namespace ClientSolution
                             if (isOverlab == false)
                                 continue;
                             break;
-                        case ScreenType.KeyWindow:
+                        case ScreenType.Keywindow:
                             if (isKey == false)
                                 continue;
                             break;
@@ -915,7 +915,7 @@ namespace ClientSolution
                             if (isOverlab == false)
                                 continue;
                             break;
-                        case ScreenType.KeyWindow:
+                        case ScreenType.Keywindow:
                             if (isKey == false)
                                 continue;
                             break;

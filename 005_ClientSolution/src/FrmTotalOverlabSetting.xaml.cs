@@ -99,7 +99,7 @@ namespace ClientSolution
             // useroversetting edits the dialog's own ScreenData. Its OverLabScreenNo is the source
             // list that Setting and Add copy from.
             useroversetting.Load(Pdata, Data);
-            foreach (ScreenData basesc in ScreenFunc.ScreenTypeGetData(Pdata,ScreenType.BASE))
+            foreach (ScreenData basesc in ScreenFunc.ScreenTypeGetData(Pdata,ScreenType.Base))
                 lstbasescreen.Items.Add(CreateBaseScreen(basesc));
 
             // NumberArea keeps all four number boxes between 1 and int.MaxValue. Starting at 1..2
@@ -200,7 +200,7 @@ namespace ClientSolution
             frm.Owner = Window.GetWindow(this);
             // The picker is restricted to overlay screens, so the chosen ID is a valid overlay
             // number.
-            frm.Load(Pdata, 1, new List<ScreenType> { ScreenType.OVERLAB }, null);
+            frm.Load(Pdata, 1, new List<ScreenType> { ScreenType.Overlab }, null);
             if (frm.ShowDialog() == true)
                 txtexChangeBeforeNumber.Text = frm.ScreenID.ToString();
         }
@@ -209,7 +209,7 @@ namespace ClientSolution
         {
             FrmWindowsSelect frm = new FrmWindowsSelect();
             frm.Owner = Window.GetWindow(this);
-            frm.Load(Pdata, 1, new List<ScreenType> { ScreenType.OVERLAB }, null);
+            frm.Load(Pdata, 1, new List<ScreenType> { ScreenType.Overlab }, null);
             if (frm.ShowDialog() == true)
                 txtexChangeAfterNumber.Text = frm.ScreenID.ToString();
         }
@@ -358,7 +358,7 @@ namespace ClientSolution
                     // Only the target number is checked against the existing overlay screens.
                     // BeforeNumber may name a screen that no longer exists, which lets stale
                     // references be changed to a valid one.
-                    if (!ScreenFunc.ScreenNoExist(Pdata, afterNumber, ScreenType.OVERLAB))
+                    if (!ScreenFunc.ScreenNoExist(Pdata, afterNumber, ScreenType.Overlab))
                     {
                         Type.MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_2235", "변경 후의 키번호가 존재 하지 않습니다."),
                             System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);//변경 후의 키번호가 존재 하지 않습니다.

@@ -131,13 +131,13 @@ namespace ClientSolution
                             AddressData mData = new AddressData();
                             mData.Device = new DeviceAddress();
                             mData.AddressType = AddressTargetType.None;
-                            AddressFunc.AddressRange mRan = AddressFunc.AddressRange.WORD;
+                            AddressFunc.AddressRange mRan = AddressFunc.AddressRange.Word;
                             // BIT rows may only take bit-range addresses. Every other type is
                             // parsed as a word range.
                             if ((currtag.Type.ToTrimLower() == "BIT".ToTrimLower()))
-                                mRan = AddressFunc.AddressRange.BIT;
+                                mRan = AddressFunc.AddressRange.Bit;
                             else
-                                mRan = AddressFunc.AddressRange.WORD;
+                                mRan = AddressFunc.AddressRange.Word;
                             if (AddressFunc.GetStringAddress(TransPData, mTextbox.Text, mRan, ref mData, false))
                             {
                                 currtag.TAG.TransAddressData.Device.ChannelNo = mData.Device.ChannelNo;
@@ -1409,7 +1409,7 @@ namespace ClientSolution
 
             {
                 DataGridTemplateColumn column = new DataGridTemplateColumn();
-                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_0017".GetMultilingual("번호"), 50, (Double)DataGridHeaderHeight);
+                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_0017".GetAppResource("번호"), 50, (Double)DataGridHeaderHeight);
                 column.CellTemplate = DataGridFunc.CreateTextBlock("Index", new IndexConvert(), new Thickness(2));
 
                 column.CanUserReorder = false;
@@ -1419,14 +1419,14 @@ namespace ClientSolution
             }
             {
                 DataGridTemplateColumn column = new DataGridTemplateColumn();
-                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_0877".GetMultilingual("타입"), 80, (Double)DataGridHeaderHeight);
+                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_0877".GetAppResource("타입"), 80, (Double)DataGridHeaderHeight);
                 column.CellTemplate = DataGridFunc.CreateTextBlock("Type", null, new Thickness(2));
                 column.IsReadOnly = true;
                 datagridview.Columns.Add(column);
             }
             {
                 DataGridTemplateColumn column = new DataGridTemplateColumn();
-                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2282".GetMultilingual("이전디바이스"), 150, (Double)DataGridHeaderHeight);
+                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2282".GetAppResource("이전디바이스"), 150, (Double)DataGridHeaderHeight);
                 column.CellTemplate = DataGridFunc.CreateTextBlock("CurrentDevice", null, new Thickness(2));
                 column.IsReadOnly = true;
                 datagridview.Columns.Add(column);
@@ -1435,7 +1435,7 @@ namespace ClientSolution
                 DataGridTemplateColumn column = new DataGridTemplateColumn();
                 column.CanUserReorder = false;
                 column.CanUserSort = false;
-                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2283".GetMultilingual("변환디바이스"), 150, (Double)DataGridHeaderHeight);
+                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2283".GetAppResource("변환디바이스"), 150, (Double)DataGridHeaderHeight);
                 column.CellEditingTemplate = DataGridFunc.CreateAddressBox("TransDevice", TransAddressClick);
                 column.CellTemplate = DataGridFunc.CreateTextBlock("TransDevice", null, new Thickness(2));
                 // Copying a cell of this column reads "CopyDeviceAddress" from the row instead of
@@ -1445,7 +1445,7 @@ namespace ClientSolution
             }
             {
                 DataGridTemplateColumn column = new DataGridTemplateColumn();
-                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2284".GetMultilingual("사용개수"), 80, (Double)DataGridHeaderHeight);
+                column.HeaderTemplate = DataGridFunc.CreateHeader("__SYS_2284".GetAppResource("사용개수"), 80, (Double)DataGridHeaderHeight);
                 column.CellTemplate = DataGridFunc.CreateTextBlock("DeviceCounter", null, new Thickness(2));
                 column.IsReadOnly = true;
                 datagridview.Columns.Add(column);
@@ -1616,7 +1616,7 @@ namespace ClientSolution
                         // target's system-tag file when the dialog is confirmed.
                         case TagDataType.STATIC:
                             break;
-                        case TagDataType.USER:
+                        case TagDataType.User:
                         case TagDataType.CUSTUM:
                             for (int i = 0; i < mData.TagItem.Count; i++)
                                 AddressFunc.GETALLAddressDataTag(TransPData, mData.TagItem[i], ref TransAddressInfos);
@@ -1681,7 +1681,7 @@ namespace ClientSolution
 
                 if (mResult)
                 {
-                    MessageBoxEx.Show("__SYS_2285".GetMultilingual("변환 디바이스 전부 설정해 주십시오."), MessageBoxButton.OK, MessageBoxImage.Error);
+                    MessageBoxEx.Show("__SYS_2285".GetAppResource("변환 디바이스 전부 설정해 주십시오."), MessageBoxButton.OK, MessageBoxImage.Error);
                     MainLoading.IsSplashScreenShown = false;
                     return;
                 }
@@ -1716,7 +1716,7 @@ namespace ClientSolution
                     SystemTagData results = HwCommStruct.FromByteSW<SystemTagData>(tempRead);
                     TagData TempData = new TagData();
                     TempData.TagType = TagDataType.STATIC;
-                    TempData.GroupName = "__SYS_1134".GetMultilingual("시스템");
+                    TempData.GroupName = "__SYS_1134".GetAppResource("시스템");
                     TempData.TagItem = results.TagItem;
                     // The system group is inserted at index 0, so it stays first in the tag list.
                     PData.AllTag.AllTagList.Insert(0, TempData);

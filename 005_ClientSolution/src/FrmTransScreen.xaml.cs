@@ -313,7 +313,7 @@ namespace ClientSolution
 
             if (isOverlab)
             {
-                List<ScreenData> OverlabDatas = ScreenFunc.ScreenTypeGetData(Pdata, ScreenType.OverLab);
+                List<ScreenData> OverlabDatas = ScreenFunc.ScreenTypeGetData(Pdata, ScreenType.Overlab);
                 foreach (var item1 in ScreenFunc.ScreenTypeGetData(Pdata, ScreenType.Base))
                 {
                     // Overlab references come from each base screen's OverLabScreenNo list. Each
@@ -504,7 +504,7 @@ namespace ClientSolution
                         dgWindowsref.ItemsSource = SelectData.RefTag.Megs;
                     }
                     break;
-                case ScreenType.OverLab:
+                case ScreenType.Overlab:
                     if (SelectData.RefTag == null)
                     {
                         dgOverlabref.ItemsSource = null;
@@ -545,7 +545,7 @@ namespace ClientSolution
         void OverLabClick(object sender, RoutedEventArgs e)
         {
             var test = (sender as FrameworkElement).DataContext as DataGridinfo;
-            CoreRefDatas(ScreenType.OverLab, test);
+            CoreRefDatas(ScreenType.Overlab, test);
         }
         List<DataGridinfo> BaseInfos = new List<DataGridinfo>();
         List<DataGridinfo> WindowsInfos = new List<DataGridinfo>();
@@ -593,7 +593,7 @@ namespace ClientSolution
                         DGInfos.RefTag = windowsdata;
                     }
                     break;
-                case ScreenType.OverLab:
+                case ScreenType.Overlab:
                     ScreenCounterInfo overlabdata = OverlabScreenCounterInfos.Find(CheckData => CheckData.ScreenIDNumber == ScData.ScreenNo);
                     if (overlabdata != null)
                     {

@@ -46,7 +46,7 @@ namespace ClientSolution
                 this.Key = DrawData.GraphicLayer.ObjectKey;
                 this.GroupKey = DrawData.GraphicLayer.GroupID;
                 Angle = DrawData.GraphicLayer.Angle;
-                global::GraphicDrawingPannelLibrary.RefreshFunc.ObjectDefaultRefresh(this, DrawData.GraphicLayer);
+                RefreshFunc.ObjectDefaultRefresh(this, DrawData.GraphicLayer);
                 // 그림자 처리(화면 효과)
                 this.Effect = global::LibrarySolution.DrawClass.SETShadowEffect(DrawData.GraphicLayer.FigureEffects);
                 this.ShapeExBlink = DrawData.GraphicLayer.FigureEffects.Blink;

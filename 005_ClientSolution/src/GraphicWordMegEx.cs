@@ -187,11 +187,11 @@ namespace ClientSolution
                         // text is drawn.
                         switch (charInfo.Display.FontType)
                         {
-                            case FontTypes.VECTOR:
+                            case FontTypes.Vector:
                                 oriBackColor = charInfo.Display.VectorFont.BackColor;
                                 oriForeColor = charInfo.Display.VectorFont.ForeColor;
                                 break;
-                            case FontTypes.BITMAP:
+                            case FontTypes.Bitmap:
                                 oriBackColor = charInfo.Display.BitmapFont.BackColor;
                                 oriForeColor = charInfo.Display.BitmapFont.ForeColor;
                                 break;
@@ -200,11 +200,11 @@ namespace ClientSolution
                         {
                             switch (charInfo.Display.FontType)
                             {
-                                case FontTypes.VECTOR:
+                                case FontTypes.Vector:
                                     charInfo.Display.VectorFont.BackColor = readCondition.BackColor;
                                     charInfo.Display.VectorFont.ForeColor = readCondition.ForeColor;
                                     break;
-                                case FontTypes.BITMAP:
+                                case FontTypes.Bitmap:
                                     charInfo.Display.BitmapFont.BackColor = readCondition.BackColor;
                                     charInfo.Display.BitmapFont.ForeColor = readCondition.ForeColor;
                                     break;
@@ -221,11 +221,11 @@ namespace ClientSolution
                                 DrawingText(charInfo, gr, PData, _layoutRect, PROJECTDEFINE.BitmapFontInfo);
                             switch (charInfo.Display.FontType)
                             {
-                                case FontTypes.VECTOR:
+                                case FontTypes.Vector:
                                     charInfo.Display.VectorFont.BackColor = oriBackColor;
                                     charInfo.Display.VectorFont.ForeColor = oriForeColor;
                                     break;
-                                case FontTypes.BITMAP:
+                                case FontTypes.Bitmap:
                                     charInfo.Display.BitmapFont.BackColor = oriBackColor;
                                     charInfo.Display.BitmapFont.ForeColor = oriForeColor;
                                     break;

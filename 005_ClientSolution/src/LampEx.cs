@@ -101,7 +101,7 @@ namespace ClientSolution
             CharSetting charSetting = null;
             // In design mode, a single project-wide index chooses the same state for every lamp.
             // In any simulation mode, state 0 is drawn.
-            if (isSimulation == SimulationModes.None)
+            if (isSimulation == SimulationModes.NONE)
             {
                 var i = PROJECTDEFINE.ALLIndex;
                 // When the project-wide index is -1, backBrush, charSetting and OUTLINE are not
@@ -296,7 +296,7 @@ namespace ClientSolution
 
             FillSetting backBrush = null;
             CharSetting charSetting = null;
-            if (isSimulation == SimulationModes.None)
+            if (isSimulation == SimulationModes.NONE)
             {
                 //전체 ON/OFF를 했는지 여부를 파악해서 표현
                 if (PROJECTDEFINE.ALLONOFF)
@@ -466,7 +466,7 @@ namespace ClientSolution
 
             FillSetting backBrush = null;
             CharSetting charSetting = null;
-            if (isSimulation == SimulationModes.None)
+            if (isSimulation == SimulationModes.NONE)
             {
                 //전체 ON/OFF를 했는지 여부를 파악해서 표현
                 if (PROJECTDEFINE.ALLONOFF)
@@ -637,7 +637,7 @@ namespace ClientSolution
 
             FillSetting backBrush = null;
             CharSetting charSetting = null;
-            if (isSimulation == SimulationModes.None)
+            if (isSimulation == SimulationModes.NONE)
             {
                 //전체 ON/OFF를 했는지 여부를 파악해서 표현
                 if (PROJECTDEFINE.ALLONOFF)

@@ -48,7 +48,7 @@ namespace ClientSolution
     /// <summary>
     /// MainWindow.xaml에 대한 상호 작용 논리
     /// </summary>
-    public partial class MainWindow : DXRibbonWindow, INotifyPropertyChanged
+    public partial class MainWindow : DevExpress.Xpf.Ribbon.DXRibbonWindow, INotifyPropertyChanged
     {
 
         //ArrangeProject 활성화 문서 변경시

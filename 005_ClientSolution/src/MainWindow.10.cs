@@ -112,7 +112,7 @@ namespace ClientSolution
                 // The dispatch is queued at ContextIdle with exceptions ignored, so a burst of
                 // packets cannot block the socket thread or raise into it.
                 this.BeginInvokeEx(() => {                            
-                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.IGNORE);            
+                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.Ignore);            
             }
 
             DevMessage("[m_Client_OnReceiveClient] " + PacketCode(e.Packet.Code) + "완료");
@@ -209,13 +209,13 @@ namespace ClientSolution
                     MessageBox.Show(sydetro.iasm.Module.GetAppGlobalResource("__GLO_0028", "Client Program에 필요한 데이타를 서버에서 받아오는중 오류가 발생하였습니다.", "", "", ""), "Error",
                                         MessageBoxButton.OK, MessageBoxImage.Error);
                     SocketInfo.m_Client.DisConnect(DisConnectedCode.NotUseProgram, true);
-                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.IGNORE);
+                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.Ignore);
             }
 
             // AnyConnected is read now, on the calling thread, and the captured value is handed to
             // the UI thread, so MakeScreen sees the state at the time of this connect.
             bool CatchAnyConnected = PROJECTDEFINE.AnyConnected;
-            this.InvokeEx(() => { MakeScreen(CatchAnyConnected); }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.IGNORE);
+            this.InvokeEx(() => { MakeScreen(CatchAnyConnected); }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.Ignore);
         }
         public void MakeDisConnectStatus(ClientSockets SocketInfo)
         {
@@ -773,8 +773,8 @@ namespace ClientSolution
                 this.InvokeEx(() =>
                 {
                     StatusBarProgress = 0;
-                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.IGNORE);                                                
-            }), AggregateExceptionHandle.IGNORE);
+                }, DispatcherPriority.ContextIdle, AggregateExceptionHandle.Ignore);                                                
+            }), AggregateExceptionHandle.Ignore);
             
         }
         public void MakeMenu()

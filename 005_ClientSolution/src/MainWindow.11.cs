@@ -826,7 +826,7 @@ namespace ClientSolution
                             // screen. Otherwise one warning is added.
                             if (numinput.Keypad.UseKeyPad)
                             {
-                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, numinput.Keypad.ScreenID, LibrarySolution.ScreenType.KeyPad))
+                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, numinput.Keypad.ScreenID, LibrarySolution.ScreenType.Keypad))
                                 {
                                     e.ValidateError = true;
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0606", "키윈도우", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1073", "키윈도우 화면이 존재하지 않습니다.", "", "", ""), null), "Validate", checkscreen);
@@ -977,7 +977,7 @@ namespace ClientSolution
                             if (ObjectScriptErrorCheck(Type, objtypestring, objid, project, checkscreen, objdata, asciiinput.Common, true, true)) e.ValidateError = true;
                             if (asciiinput.Keypad.UseKeyPad)
                             {
-                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, asciiinput.Keypad.ScreenID, LibrarySolution.ScreenType.KeyPad))
+                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, asciiinput.Keypad.ScreenID, LibrarySolution.ScreenType.Keypad))
                                 {
                                     e.ValidateError = true;
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0606", "키윈도우", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1073", "키윈도우 화면이 존재하지 않습니다.", "", "", ""), null), "Validate", checkscreen);
@@ -994,7 +994,7 @@ namespace ClientSolution
 
                             break;
 
-                        case LibrarySolution.ObjectList.AsciiDisplay:
+                        case LibrarySolution.ObjectList.ASCIIDisplay:
 
                             //본 체크 시작
 
@@ -1242,7 +1242,7 @@ namespace ClientSolution
 
                             break;
 
-                        case LibrarySolution.ObjectList.PanelCircle:
+                        case LibrarySolution.ObjectList.PANEL_CIRCLE:
 
                             //본 체크 시작
                             LibrarySolution.GraphicPanelCircle pcircleobj = objdata as LibrarySolution.GraphicPanelCircle;
@@ -1299,7 +1299,7 @@ namespace ClientSolution
                             break;
 
                         //'추세그래프 ################################################################################
-                        case LibrarySolution.ObjectList.RealTrend:
+                        case LibrarySolution.ObjectList.REALTREND:
 
                             //본 체크 시작
                             LibrarySolution.GraphicRealTrend rTrendobj = objdata as LibrarySolution.GraphicRealTrend;
@@ -1764,7 +1764,7 @@ namespace ClientSolution
 
                             if (recipeobj.KeyPadInfo.UseKeyPad)
                             {
-                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, recipeobj.KeyPadInfo.ScreenID, LibrarySolution.ScreenType.KeyPad))
+                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, recipeobj.KeyPadInfo.ScreenID, LibrarySolution.ScreenType.Keypad))
                                 {
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0606", "키윈도우", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1073", "키윈도우 화면이 존재하지 않습니다.", "", "", ""), null), "Validate", checkscreen);
                                     item.SetTag("Type", Type);
@@ -2079,7 +2079,7 @@ namespace ClientSolution
 
                             if (tletorobj.KeyPadInfo.UseKeyPad)
                             {
-                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, tletorobj.KeyPadInfo.ScreenID, LibrarySolution.ScreenType.KeyPad))
+                                if (!LibrarySolution.ScreenFunc.ScreenNoExist(project, tletorobj.KeyPadInfo.ScreenID, LibrarySolution.ScreenType.Keypad))
                                 {
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, 
                                     sydetro.iasm.Module.GetAppResource("__SYS_0606", "키윈도우", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1073", "키윈도우 화면이 존재하지 않습니다.", "", "", ""),

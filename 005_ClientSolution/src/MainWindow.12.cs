@@ -320,7 +320,7 @@ namespace ClientSolution
                                 //조건 타입별 체크 
                                 switch (list.DeviceType)
                                 {
-                                    case AlarmDataType.WORD:
+                                    case AlarmDataType.Word:
                                         //조건식 자체가 존재하지 않음 
                                         //실제로 이런일은 있을수없지만 혹시 모르니 체크해줌.
                                         if (item.Condition == null)
@@ -618,7 +618,7 @@ namespace ClientSolution
                                     break;
                                     // BIT lists have no condition operands to check, so only the
                                     // row's address, window and count checks apply to them.
-                                    case AlarmDataType.BIT:
+                                    case AlarmDataType.Bit:
                                         break;
                                 }
                             }

@@ -121,7 +121,7 @@ namespace ClientSolution
                             return tmpp;
                     }
                     break;
-                case ObjectList.Multiline:
+                case ObjectList.MultiLine:
                     if (EditorDefaultKeyFind(Item))
                     {
                         GraphicsCommStruct temp = EditorDefaultKeyGet(Item);
@@ -247,7 +247,7 @@ namespace ClientSolution
                     break;
                 // Paired with GraphicScreenChangeSw; the "as" cast and the copy type argument both
                 // have to name that class, or the cast produces null.
-                case ObjectList.ScreenChangeSW:
+                case ObjectList.SCREENCHANGESW:
                     if (EditorDefaultKeyFind(Item))
                     {
                         GraphicsCommStruct temp = EditorDefaultKeyGet(Item);
@@ -299,7 +299,7 @@ namespace ClientSolution
                             return tmpp;
                     }
                     break;
-                case ObjectList.ASCIIInput:
+                case ObjectList.AsciiInput:
                     if (EditorDefaultKeyFind(Item))
                     {
                         GraphicsCommStruct temp = EditorDefaultKeyGet(Item);
@@ -461,7 +461,7 @@ namespace ClientSolution
                             return tmpp;
                     }
                     break;
-                case ObjectList.PanelCircle:
+                case ObjectList.PANEL_CIRCLE:
                     if (EditorDefaultKeyFind(Item))
                     {
                         GraphicsCommStruct temp = EditorDefaultKeyGet(Item);

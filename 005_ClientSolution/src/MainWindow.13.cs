@@ -394,7 +394,7 @@ namespace ClientSolution
                     {
                         case LoggingConditionType.MANUAL:
                             break;
-                        case LoggingConditionType.TIMER:
+                        case LoggingConditionType.Timer:
                             #region 타이머
                             CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Device.Device, ref errorResult);
                             if (errorResult)
@@ -422,11 +422,11 @@ namespace ClientSolution
                             }
                             #endregion
                             break;
-                        case LoggingConditionType.DEVICE:
+                        case LoggingConditionType.Device:
                             #region 디바이스
                             switch (item.ConditionSetting.Condition.ConditionType)
                             {
-                                case LoggingDeviceType.BIT:
+                                case LoggingDeviceType.Bit:
                                     #region 비트디바이스
                                     CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Condition.BitDevice, ref errorResult);
                                     if (errorResult)
@@ -454,7 +454,7 @@ namespace ClientSolution
                                     }
                                     #endregion
                                     break;
-                                case LoggingDeviceType.WORD:
+                                case LoggingDeviceType.Word:
                                     #region 워드디바이스
 
                                     #region 조건중간값
@@ -463,7 +463,7 @@ namespace ClientSolution
                                     // to validate.
                                     if (item.ConditionSetting.Condition.WordDevice.MiddleValue != null)
                                     {
-                                        if (item.ConditionSetting.Condition.WordDevice.MiddleValue.ValueType == NumberValueType.DEVICE)
+                                        if (item.ConditionSetting.Condition.WordDevice.MiddleValue.ValueType == NumberValueType.Device)
                                         {
                                             CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Condition.WordDevice.MiddleValue.ValueAddress, ref errorResult);
                                             if (errorResult)
@@ -501,7 +501,7 @@ namespace ClientSolution
                                         #region 시작값또는 범위중 첫번째(START)
                                         if (item.ConditionSetting.Condition.WordDevice.NumberArea.StartValue != null)
                                         {
-                                            if (item.ConditionSetting.Condition.WordDevice.NumberArea.StartValue.ValueType == NumberValueType.DEVICE)
+                                            if (item.ConditionSetting.Condition.WordDevice.NumberArea.StartValue.ValueType == NumberValueType.Device)
                                             {
                                                 CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Condition.WordDevice.NumberArea.StartValue.ValueAddress, ref errorResult);
                                                 if (errorResult)
@@ -533,7 +533,7 @@ namespace ClientSolution
                                         #region 범위중 두번째(END)
                                         if (item.ConditionSetting.Condition.WordDevice.NumberArea.EndValue != null)
                                         {
-                                            if (item.ConditionSetting.Condition.WordDevice.NumberArea.EndValue.ValueType == NumberValueType.DEVICE)
+                                            if (item.ConditionSetting.Condition.WordDevice.NumberArea.EndValue.ValueType == NumberValueType.Device)
                                             {
                                                 CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Condition.WordDevice.NumberArea.EndValue.ValueAddress, ref errorResult);
                                                 if (errorResult)

@@ -338,7 +338,7 @@ namespace ClientSolution
         /// <summary>
         /// 오류 메세지를 추가 합니다.
         /// </summary>
-        public ErrorItem AddError(ErrorType Head, string Line, string Column, string Description, string Type)
+        public ErrorItem AddError(ErrorType Head, string Line, string Column, string Description, string Type = null)
         {
             // This builds an entry with no screen name or number. Use AddErrorObject when the
             // error belongs to a particular screen.
@@ -388,10 +388,10 @@ namespace ClientSolution
                     case ScreenType.Window:
                         member.ScreenName = iasm.Module.GetAppResource("__SYS_0367", "윈도우 화면");
                         break;
-                    case ScreenType.Overlap:
+                    case ScreenType.OVERLAP:
                         member.ScreenName = iasm.Module.GetAppResource("__SYS_0369", "오버랩 화면");
                         break;
-                    case ScreenType.KeyWindow:
+                    case ScreenType.Keywindow:
                         member.ScreenName = iasm.Module.GetAppResource("__SYS_0777", "키윈도우 화면");
                         break;
                 }

@@ -67,7 +67,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0969", "프로젝트 요약 - 프로젝트명", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0970", "프로젝트명이 입력 되지 않았습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     // "1" is the tab holding the basic project information.
@@ -103,7 +103,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0671", "화면 설정 - 화면 전환 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             // "3" is the tab shared by the screen settings, the key windows and
@@ -125,7 +125,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0672", "화면 설정 - 현재 화면 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             error.SetTag("tab", "3");
@@ -147,7 +147,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0673", "화면 설정 - 전역 윈도우1 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             error.SetTag("tab", "3");
@@ -167,7 +167,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0674", "화면 설정 - 전역 윈도우2 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             error.SetTag("tab", "3");
@@ -188,7 +188,7 @@ namespace ClientSolution
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0971", "화면 설정 - 시작 화면 번호", "", "", ""));
                 errorString.Append(" : ");
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0972", "시작 화면 번호가 존재 하지 않습니다.", "", "", ""));
-                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                 error.SetTag("Type", TypeTag);
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
@@ -207,7 +207,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0973", "화면 설정 - 부팅 화면 번호", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0974", "부팅 화면 번호가 존재 하지 않습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "3");
@@ -226,7 +226,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0975", "화면 설정 - 화면 보호기 화면 번호", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0976", "화면 보호기 번호가 존재 하지 않습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "3");
@@ -250,7 +250,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0982", "보안 설정 - 최고 관리자 비밀번호", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0983", "비밀번호가 설정 되어 있지 않습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     // "4" is the security settings tab.
@@ -270,7 +270,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0984", "보안 설정 - 프로젝트 보안 - 비밀번호", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0983", "비밀번호가 설정 되어 있지 않습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "4");
@@ -282,7 +282,7 @@ namespace ClientSolution
             // All four key-entry windows (DEC, HEX, ASCII, REAL) are checked every time, with no
             // Use flag. Each must exist as a screen of type window, not root_usersc, so a normal
             // screen with the same number does not count.
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyDec, ScreenType.window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyDec, ScreenType.Window))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -295,12 +295,12 @@ namespace ClientSolution
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0977", "키 윈도우 설정", "", "", ""));
                 errorString.Append(" : ");
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0978", "DEC 키 윈도우 번호가 존재 하지 않습니다.", "", "", ""));
-                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                 error.SetTag("Type", TypeTag);
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyHex, ScreenType.window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyHex, ScreenType.Window))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -311,12 +311,12 @@ namespace ClientSolution
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0977", "키 윈도우 설정", "", "", ""));
                 errorString.Append(" : ");
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0979", "HEX 키 윈도우 번호가 존재 하지 않습니다.", "", "", ""));
-                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                 error.SetTag("Type", TypeTag);
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyAscii, ScreenType.window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyAscii, ScreenType.Window))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -327,12 +327,12 @@ namespace ClientSolution
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0977", "키 윈도우 설정", "", "", ""));
                 errorString.Append(" : ");
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0980", "ASCII 키 윈도우 번호가 존재 하지 않습니다.", "", "", ""));
-                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                 error.SetTag("Type", TypeTag);
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyReal, ScreenType.window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyReal, ScreenType.Window))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -343,7 +343,7 @@ namespace ClientSolution
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0977", "키 윈도우 설정", "", "", ""));
                 errorString.Append(" : ");
                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0981", "REAL 키 윈도우 번호가 존재 하지 않습니다.", "", "", ""));
-                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                 error.SetTag("Type", TypeTag);
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
@@ -369,7 +369,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0985", "언어 설정 - 벡터 폰트 다국어 테이블 언어전환 디바이스", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(AlertString);
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "3");
@@ -389,7 +389,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0986", "언어 설정 - 비트맵 폰트 다국어 테이블 언어전환 디바이스", "", "", ""));
                     errorString.Append(" : ");
                     errorString.Append(AlertString);
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "3");
@@ -427,7 +427,7 @@ namespace ClientSolution
                             errorString.Append(index.ToString() + sydetro.iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다.", "", "", ""));
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             // "8" is the global script settings tab.
@@ -453,7 +453,7 @@ namespace ClientSolution
                         errorString.Append(index.ToString() + sydetro.iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
                         errorString.Append(" : ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "8");
@@ -486,7 +486,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0679", "특수기기 설정 - 시리얼 바코드 - 데이터 저장 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             // "10" is the special-device settings tab.
@@ -506,7 +506,7 @@ namespace ClientSolution
                                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0680", "특수기기 설정 - 시리얼 바코드 -  읽기 완료 디바이스", "", "", ""));
                                 errorString.Append(" : ");
                                 errorString.Append(AlertString);
-                                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                                 error.SetTag("Type", TypeTag);
                                 error.SetTag("project", Pdata);
                                 error.SetTag("tab", "10");
@@ -532,7 +532,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0681", "특수기기 설정 - USB 바코드 - 데이터 저장 디바이스", "", "", ""));
                             errorString.Append(" : ");
                             errorString.Append(AlertString);
-                            ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                            ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                             error.SetTag("Type", TypeTag);
                             error.SetTag("project", Pdata);
                             error.SetTag("tab", "10");
@@ -551,7 +551,7 @@ namespace ClientSolution
                                 errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_1001", "특수기기 설정 - USB 바코드 -  읽기 완료 디바이스", "", "", ""));
                                 errorString.Append(" : ");
                                 errorString.Append(AlertString);
-                                ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                                ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                                 error.SetTag("Type", TypeTag);
                                 error.SetTag("project", Pdata);
                                 error.SetTag("tab", "10");
@@ -578,7 +578,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0988", "기타설정 - E-mail", "", "", ""));
                     errorString.Append(" - ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0989", "보내는 주소가 입력 되지 않았습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     // "9" is the tab shared by the e-mail and FTP settings.
@@ -599,7 +599,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0988", "기타설정 - E-mail", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0990", "보내는 주소가 올바르지 않습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");
@@ -615,7 +615,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0988", "기타설정 - E-mail", "", "", ""));
                     errorString.Append(" - ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0991", "받는사람 주소가 입력 되지 않았습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "9");
@@ -633,7 +633,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0988", "기타설정 - E-mail", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0992", "받는사람 주소가 올바르지 않습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");
@@ -677,7 +677,7 @@ namespace ClientSolution
                             errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0994", "SMTP 서버 이름이 입력되지 않았습니다.", "", "", ""));
                             break;
                     }
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "9");
@@ -695,7 +695,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0995", "기타설정 - E-mail - 사용자 인증", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0996", "사용자 이름이 입력 되지 않았습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");
@@ -710,7 +710,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0995", "기타설정 - E-mail - 사용자 인증", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0997", "비밀번호가 입력 되지 않았습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");
@@ -736,7 +736,7 @@ namespace ClientSolution
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0998", "기타설정 - FTP", "", "", ""));
                     errorString.Append(" - ");
                     errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0999", "주소가 올바르지 않습니다.", "", "", ""));
-                    ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                    ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                     error.SetTag("Type", TypeTag);
                     error.SetTag("project", Pdata);
                     error.SetTag("tab", "9");
@@ -756,7 +756,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_1000", "기타설정 - FTP - 사용자 인증", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0996", "사용자 이름이 입력 되지 않았습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");
@@ -771,7 +771,7 @@ namespace ClientSolution
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_1000", "기타설정 - FTP - 사용자 인증", "", "", ""));
                         errorString.Append(" - ");
                         errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0997", "비밀번호가 입력 되지 않았습니다.", "", "", ""));
-                        ErrorItem error = AddError(ErrorType.error, "", "", errorString.ToString(), "Validate");
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
                         error.SetTag("Type", TypeTag);
                         error.SetTag("project", Pdata);
                         error.SetTag("tab", "9");

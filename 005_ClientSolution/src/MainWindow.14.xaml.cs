@@ -20,7 +20,7 @@ namespace ClientSolution
             Address.UserConditionScriptKey = 0;
             switch (Address.TransType)
             {
-                case TranslateType.BITON:
+                case TranslateType.BitOn:
                     UserConditionScript biton = BITONData(Pdata, Address.BitAddress, ToTalData, false);
                     // When isExists is set, the returned script is taken to already carry its ID,
                     // so it is reused without taking a new key.
@@ -31,7 +31,7 @@ namespace ClientSolution
                     }
                     Address.UserConditionScriptKey = biton.ScriptID;
                     break;
-                case TranslateType.BITOFF:
+                case TranslateType.BitOff:
                     UserConditionScript Bitoff = BITOFFData(Pdata, Address.BitAddress, ToTalData, false);
                     if (!Bitoff.isExists)
                     {
@@ -41,7 +41,7 @@ namespace ClientSolution
                     }
                     Address.UserConditionScriptKey = Bitoff.ScriptID;
                     break;
-                case TranslateType.MULTIBIT:
+                case TranslateType.MultiBit:
                     // With BitNumber at 0 no script is built and the key stays 0.
                     if (Address.BitNumber != 0) {
                         string Ands = "";

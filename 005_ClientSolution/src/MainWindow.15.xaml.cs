@@ -87,7 +87,7 @@ namespace ClientSolution
                         {
                             switch(info.RunType)
                             {
-                                case SchedulerRunType.BitOn:
+                                case SchedulerRunType.BitON:
                                     // The last argument is false here, unlike the screen widgets,
                                     // which pass true. Run entries use the helper in the same mode
                                     // as the alarm blocks below.
@@ -106,7 +106,7 @@ namespace ClientSolution
                                         list1.Add(scriptitemOn);
                                     }
                                     break;
-                                case SchedulerRunType.BitOff:
+                                case SchedulerRunType.Bitoff:
                                     UserConditionScript scriptitemOff = this.BITOFFData(PData, info.BitAddress, list1, false);
                                     if (scriptitemOff.isExists)
                                     {
@@ -155,7 +155,7 @@ namespace ClientSolution
                             case ObjectList.GraphicsList:
                             case ObjectList.Triangle:
                             case ObjectList.Spline:
-                            case ObjectList.PolyGon:
+                            case ObjectList.Polygon:
                             case ObjectList.Pipe:
                                 // Plain shapes carry conditions only through their animation
                                 // layer. Only move and rotate animations are checked, and only
@@ -282,7 +282,7 @@ namespace ClientSolution
                                     if (nLamp.Common.CMVisible.UseCondition) BoolConditionListData(PData, sNLamp, nLamp.Common.CMVisible.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.BitSwitch:
+                            case ObjectList.BITSWITCH:
                                 GraphicBitSwitch bitSwitch = (GraphicBitSwitch)obj;
                                 string str4 = "";
                                 // For a switch, the bit-on script is used only for its text. It is
@@ -303,7 +303,7 @@ namespace ClientSolution
                                 }
 
                                 break;
-                            case ObjectList.WordSwitch:
+                            case ObjectList.WORDSWITCH:
                                 // This is the only widget cast with "as", so a mismatched object
                                 // yields null here instead of an invalid-cast exception.
                                 GraphicWordSwitch word = obj as GraphicWordSwitch;
@@ -439,7 +439,7 @@ namespace ClientSolution
                                     if (asciiInput.Common.CMEnable.UseCondition) BoolConditionListData(PData, sAscIInput, asciiInput.Common.CMEnable.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.AsciiDisplay:
+                            case ObjectList.ASCIIDisplay:
                                 GraphicASCIIDisplay asciiDisplay = (GraphicASCIIDisplay)obj;
                                 string sAscIDisPlay = WordAddressType(PData, asciiDisplay.Address, 1);
                                 foreach (GraphicNumberDisplayConditions con in asciiDisplay.Conditions)
@@ -463,13 +463,13 @@ namespace ClientSolution
                                 }
 
                                 break;
-                            case ObjectList.BitWindow:
+                            case ObjectList.BITWINDOW:
                                 GraphicBitWindows bitWindows = (GraphicBitWindows)obj;
                                 string sBitWindow = "";
                                 // Any window type other than ON takes the bit-off branch. The
                                 // expression saved before the comparison is appended becomes the
                                 // prefix for the enable condition.
-                                if (bitWindows.FunctionSetting.BitWindow.WindwosType == BitCondition.ON)
+                                if (bitWindows.FunctionSetting.BitWindow.WindwosType == BitCondition.On)
                                 {
                                     UserConditionScript scriptonData2 = BITONData(PData, bitWindows.FunctionSetting.BitWindow.Address, list1, true);
                                     sBitWindow = scriptonData2.ScriptFormat;
@@ -508,7 +508,7 @@ namespace ClientSolution
                                     if (bitWindows.Common.CMEnable.UseCondition) BoolConditionListData(PData, sBitWindow, bitWindows.Common.CMEnable.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.WordWindow:
+                            case ObjectList.WORDWINDOW:
                                 GraphicWordWindows wordWindows = (GraphicWordWindows)obj;
                                 string sWordWindow = WordAddressType(PData, wordWindows.FunctionSetting.WordWindow.Address);
                                 // Screen-ID conditions are turned into scripts only when the
@@ -595,7 +595,7 @@ namespace ClientSolution
                                     if (panelRect.Common.CMVisible.UseCondition) BoolConditionListData(PData, sPanelRect, panelRect.Common.CMVisible.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.PanelPIE:
+                            case ObjectList.PanelPie:
                                 GraphicPie pie = (GraphicPie)obj;
                                 string sPie = WordAddressType(PData, pie.Address);
                                 if (pie.Common.CMVisible != null)
@@ -603,7 +603,7 @@ namespace ClientSolution
                                     if (pie.Common.CMVisible.UseCondition) BoolConditionListData(PData, sPie, pie.Common.CMVisible.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.PanelCircle:
+                            case ObjectList.PANEL_CIRCLE:
                                 GraphicPanelCircle circle = (GraphicPanelCircle)obj;
                                 string sCircle = WordAddressType(PData, circle.Address);
                                 if (circle.Common.CMVisible != null)
@@ -621,7 +621,7 @@ namespace ClientSolution
                                     if (statistics.Common.CMVisible.UseCondition) BoolConditionListData(PData, sStatistics, statistics.Common.CMVisible.Condition, list1, ref num1);
                                 }
                                 break;
-                            case ObjectList.RealTrend:
+                            case ObjectList.REALTREND:
                                 GraphicRealTrend realTrend = (GraphicRealTrend)obj;
                                 string sRealTrend = "";
                                 if (realTrend.Common.CMVisible != null)
@@ -796,7 +796,7 @@ namespace ClientSolution
             {
                 foreach (FlowAlarmItem item in PData.FlowAlarm.Items)
                 {
-                    if (PData.FlowAlarm.DeviceType == AlarmDataType.BIT)
+                    if (PData.FlowAlarm.DeviceType == AlarmDataType.Bit)
                     {
                         // Bit alarms pick the on or off script from each item's isBitOn flag. Word
                         // alarms compare through their own condition instead.
@@ -859,7 +859,7 @@ namespace ClientSolution
                     {
                         foreach(HistoryAlarmItem item in list.Conditions)
                         {
-                            if (list.DeviceType == AlarmDataType.BIT)
+                            if (list.DeviceType == AlarmDataType.Bit)
                             {
                                 if (item.isBitOn)
                                 {
@@ -942,7 +942,7 @@ namespace ClientSolution
                     {
                         switch (info.RunType)
                         {
-                            case SchedulerRunType.BitOn:
+                            case SchedulerRunType.BitON:
                                 UserConditionScript scriptitemOn = this.BITONData(PData, info.BitAddress, list1,false);
                                 if (scriptitemOn.isExists)
                                 {
@@ -955,7 +955,7 @@ namespace ClientSolution
                                     list1.Add(scriptitemOn);
                                 }
                                 break;
-                            case SchedulerRunType.BitOff:
+                            case SchedulerRunType.Bitoff:
                                 UserConditionScript scriptitemOff = this.BITOFFData(PData, info.BitAddress, list1,false);
                                 if (scriptitemOff.isExists)
                                 {

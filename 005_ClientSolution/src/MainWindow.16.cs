@@ -141,11 +141,11 @@ namespace ClientSolution
                             // Bit, or the number condition's address and values for Number.
                             if (fS30.UseLamp)
                             {
-                                if (fS30.LampCondition.TransType == TranslateType.Bit)
+                                if (fS30.LampCondition.TransType == TranslateType.BIT)
                                 {
                                     InvalidCheckAddressAndStationNumber(Pdata, fS30.LampCondition.BitAddress);
                                 }
-                                else if (fS30.LampCondition.TransType == TranslateType.Number)
+                                else if (fS30.LampCondition.TransType == TranslateType.NUMBER)
                                 {
                                     var l = fS30.LampCondition.NumberCondition;
                                     if (l.AddressInfo != null)

@@ -117,19 +117,19 @@ namespace ClientSolution
                             case LibrarySolution.ObjectList.Graphic_OptionListDisplayJump:
                             case LibrarySolution.ObjectList.Graphic_OptionListMultiItemDisplay:
                             case LibrarySolution.ObjectList.Graphic_OptionListMultiItemEdit:
-                            case LibrarySolution.ObjectList.Graphic_PointMove:
+                            case LibrarySolution.ObjectList.GraphicPointMove:
                             case LibrarySolution.ObjectList.Graphic_Chart:
                             case LibrarySolution.ObjectList.Graphic_BarGraph:
                                 {
                                     CoreBitmapCharSettingCheck(FilePath, SelectFontList, BitmapDatas, Item, ObjectType);
                                 }
                                 break;
-                            case LibrarySolution.ObjectList.Graphic_AlarmExplorer:
-                            case LibrarySolution.ObjectList.Graphic_LogAlarm:
+                            case LibrarySolution.ObjectList.GraphicAlarmExplorer:
+                            case LibrarySolution.ObjectList.GraphicLogAlarm:
                             case LibrarySolution.ObjectList.Graphic_AlarmBar:
                             case LibrarySolution.ObjectList.Graphic_TrendChart:
-                            case LibrarySolution.ObjectList.Graphic_TableList:
-                            case LibrarySolution.ObjectList.Graphic_TableListEditor:
+                            case LibrarySolution.ObjectList.GraphicTableList:
+                            case LibrarySolution.ObjectList.GraphicTableListEditor:
                             case LibrarySolution.ObjectList.Graphic_Expression:
                             case LibrarySolution.ObjectList.Graphic_Keypad:
                             case LibrarySolution.ObjectList.Graphic_StaticText:
@@ -138,8 +138,8 @@ namespace ClientSolution
                             case LibrarySolution.ObjectList.Graphic_RtcEditor:
                             case LibrarySolution.ObjectList.Graphic_RtcCalendar: 
                             case LibrarySolution.ObjectList.Graphic_OptionListDisplay:
-                            case LibrarySolution.ObjectList.Graphic_LogTable:
-                            case LibrarySolution.ObjectList.Graphic_SystemLoggingTable:
+                            case LibrarySolution.ObjectList.GraphicLogTable:
+                            case LibrarySolution.ObjectList.GraphicSystemLoggingTable:
                                 {
                                     CoreBitmapCharDisplayCheck(FilePath, SelectFontList, BitmapDatas, Item, ObjectType);
                                 }
@@ -232,7 +232,7 @@ namespace ClientSolution
                                 }
                             }
                             break;
-                        case LibrarySolution.CharDataType.tag: break;
+                        case LibrarySolution.CharDataType.Tag: break;
                     }
                 }
             }
@@ -269,7 +269,7 @@ namespace ClientSolution
                                     // Each branch converts text only when its header type is
                                     // static_text. Tag headers take their text at runtime and are
                                     // left alone.
-                                    if (ObjectType == LibrarySolution.ObjectList.Graphic_LogTable)
+                                    if (ObjectType == LibrarySolution.ObjectList.GraphicLogTable)
                                     {
                                         var RealData = (LibrarySolution.GraphicLogTable)CheckData;
                                         // The cast is a direct cast, not "as". A mismatched type
@@ -281,56 +281,56 @@ namespace ClientSolution
                                         if (RealData.TableSetting == null) break;
                                         switch (RealData.TableSetting.HeaderType)
                                         {
-                                            case LibrarySolution.TableHeaderTitleTypes.static_text:
+                                            case LibrarySolution.TableHeaderTitleTypes.StaticText:
                                                 foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.TableSetting.ColumnHeaderText)
                                                     HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                                 break;
                                             case LibrarySolution.TableHeaderTitleTypes.tag: break;
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_SystemLoggingTable)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicSystemLoggingTable)
                                     {
                                         var RealData = (LibrarySolution.GraphicSystemLoggingTable)CheckData;
                                         if (RealData == null) break;
                                         if (RealData.TableSetting == null) break;
                                         switch (RealData.TableSetting.HeaderType)
                                         {
-                                            case LibrarySolution.TableHeaderTitleTypes.static_text:
+                                            case LibrarySolution.TableHeaderTitleTypes.StaticText:
                                                 foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.TableSetting.ColumnHeaderText)
                                                     HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                                 break;
                                             case LibrarySolution.TableHeaderTitleTypes.tag: break;
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_AlarmExplorer)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicAlarmExplorer)
                                     {
                                         var RealData = (LibrarySolution.GraphicAlarmExplorer)CheckData;
                                         if (RealData == null) break;
                                         if (RealData.Table == null) break;
                                         switch (RealData.Table.HeaderType)
                                         {
-                                            case LibrarySolution.TableHeaderTitleTypes.static_text:
+                                            case LibrarySolution.TableHeaderTitleTypes.StaticText:
                                                 foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.ColumnHeaderText)
                                                     HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                                 break;
                                             case LibrarySolution.TableHeaderTitleTypes.tag: break;
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_LogAlarm)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicLogAlarm)
                                     {
                                         var RealData = (LibrarySolution.GraphicLogAlarm)CheckData;
                                         if (RealData == null) break;
                                         if (RealData.Table == null) break;
                                         switch (RealData.Table.HeaderType)
                                         {
-                                            case LibrarySolution.TableHeaderTitleTypes.static_text:
+                                            case LibrarySolution.TableHeaderTitleTypes.StaticText:
                                                 foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.ColumnHeaderText)
                                                     HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                                 break;
                                             case LibrarySolution.TableHeaderTitleTypes.tag: break;
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_TableList)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicTableList)
                                     {
                                         var RealData = (LibrarySolution.GraphicTableList)CheckData;
                                         if (RealData == null) break;
@@ -338,29 +338,29 @@ namespace ClientSolution
                                         // Row and column headers are converted independently. Each
                                         // is converted only when it is enabled and set to
                                         // static_text.
-                                        if (RealData.Table.UseRow && RealData.Table.RowHeaderType == LibrarySolution.TableHeaderTitleTypes.static_text)
+                                        if (RealData.Table.UseRow && RealData.Table.RowHeaderType == LibrarySolution.TableHeaderTitleTypes.StaticText)
                                         {
                                             foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.RowHeaderText)
                                                 HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                         }
-                                        if (RealData.Table.UseColumn && RealData.Table.ColHeaderType == LibrarySolution.TableHeaderTitleTypes.static_text)
+                                        if (RealData.Table.UseColumn && RealData.Table.ColHeaderType == LibrarySolution.TableHeaderTitleTypes.StaticText)
                                         {
                                             foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.ColumnHeaderText)
                                                 HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_TableListEditor)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicTableListEditor)
                                     {
                                         var RealData = (LibrarySolution.GraphicTableListEditor)CheckData;
                                         if (RealData == null) break;
                                         // Unlike the other table types, Table is not checked for
                                         // null here before it is used.
-                                        if (RealData.Table.UseRow && RealData.Table.RowHeaderType == LibrarySolution.TableHeaderTitleTypes.static_text)
+                                        if (RealData.Table.UseRow && RealData.Table.RowHeaderType == LibrarySolution.TableHeaderTitleTypes.StaticText)
                                         {
                                             foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.RowHeaderText)
                                                 HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
                                         }
-                                        if (RealData.Table.UseColumn && RealData.Table.ColHeaderType == LibrarySolution.TableHeaderTitleTypes.static_text)
+                                        if (RealData.Table.UseColumn && RealData.Table.ColHeaderType == LibrarySolution.TableHeaderTitleTypes.StaticText)
                                         {
                                             foreach (LibrarySolution.TableHeaderSetting HeaderItem in RealData.Table.ColumnHeaderText)
                                                 HeaderItem.StaticTextBytes = LibrarySolution.FontFunc.BitmapFonttoBytes(BitmapDatas[Display.BitmapFont.FontLang].ToInteger(), HeaderItem.StaticText);
@@ -380,7 +380,7 @@ namespace ClientSolution
                                             case LibrarySolution.OptionListDataTypes.recipe_index: break;
                                         }
                                     }
-                                    else if (ObjectType == LibrarySolution.ObjectList.Graphic_PointMove)
+                                    else if (ObjectType == LibrarySolution.ObjectList.GraphicPointMove)
                                     {
                                         var RealData = (LibrarySolution.GraphicPointMove)CheckData;
                                         if (RealData == null) break;

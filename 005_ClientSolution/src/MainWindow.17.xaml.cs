@@ -506,10 +506,10 @@ namespace ClientSolution
     {
       string result = code.ToString();
 
-      // Codes above UserPacketStart are named as SocketCommCode. Lower codes get a TcpCommCode
+      // Codes above Component_CSharp_Packet_START are named as SocketCommCode. Lower codes get a TcpCommCode
       // name plus the number in brackets, and stay a plain number when the enum has no name for
       // them.
-      if (code > Header.UserPacketStart)
+      if (code > (ushort)SocketCommCode.Component_CSharp_Packet_START)
       {
         result = ((SocketCommCode)code).ToString();
       }

@@ -14,6 +14,7 @@ using System.ComponentModel;
 using System.Windows.Shell;
 using System.Windows.Media.Animation;
 using sydetro.Base;
+using sydetro.Base.Extension;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using DevExpress.Xpf.Docking;

@@ -44,7 +44,7 @@ namespace ClientSolution
     
     public partial class MainWindow : DevExpress.Xpf.Ribbon.DXRibbonWindow, INotifyPropertyChanged
     {
-        public void ScreenDisplay(ScreenData screen, bool isPreview)
+        public void ScreenDisplay(ScreenData screen, bool isPreview = false)
         {
             TreeViewWithIcons tree = GetScreenTreeViewWithIcons(screen);
             if(isPreview)
@@ -268,7 +268,7 @@ namespace ClientSolution
             // The "other settings" entries come from the base-screen reference list for every
             // screen type. Type-specific entries are added in the switch below, and unlisted types
             // get none.
-            var BaseScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.BASESCREENSETTING);
+            var BaseScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.BaseScreenSetting);
 
             frmScreenSetting.SET_BASESCREENSETTING_OTHERSETTING_BUTTONSCHEDULER(ReferenceFileFunc.GetRefInfo(BaseScreenSetting_KeyList, ReferenceFileFunc.BASESCREENSETTING_OTHERSETTING_BUTTONSCHEDULER));
             frmScreenSetting.SET_BASESCREENSETTING_OTHERSETTING_SCRIPTSHOWGROUPBOX(ReferenceFileFunc.GetRefInfo(BaseScreenSetting_KeyList, ReferenceFileFunc.BASESCREENSETTING_OTHERSETTING_SCRIPTSHOWGROUPBOX));
@@ -280,23 +280,23 @@ namespace ClientSolution
             switch (Sdata.Type)
             {
                 case ScreenType.BaseScreen:
-                    BaseScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.BASESCREENSETTING);
+                    BaseScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.BaseScreenSetting);
                     frmScreenSetting.SET_BASESCREENSETTING_SCREENSIZE_GROUPBOX(ReferenceFileFunc.GetRefInfo(BaseScreenSetting_KeyList, ReferenceFileFunc.BASESCREENSETTING_SCREENSIZE_GROUPBOX));
                     frmScreenSetting.SET_BASESCREENSETTING_OTHERSETTING_GROUPBOX(ReferenceFileFunc.GetRefInfo(BaseScreenSetting_KeyList, ReferenceFileFunc.BASESCREENSETTING_OTHERSETTING_GROUPBOX));
                     frmScreenSetting.SET_BASESCREENSETTING_OTHERSETTING_RANKS(ReferenceFileFunc.GetRefInfo(BaseScreenSetting_KeyList, ReferenceFileFunc.BASESCREENSETTING_OTHERSETTING_RANKS));
                     break;
                 case ScreenType.WindowsScreen:
-                    var WindowsScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.WINDOWSSCREENSETTING);
+                    var WindowsScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.WindowsScreenSetting);
                     frmScreenSetting.SET_WINDOWSSCREENSETTING_SCREENSIZE_GROUPBOX(ReferenceFileFunc.GetRefInfo(WindowsScreenSetting_KeyList, ReferenceFileFunc.WINDOWSSCREENSETTING_SCREENSIZE_GROUPBOX));
                     frmScreenSetting.SET_WINDOWSSCREENSETTING_LOCALWINDOWS_GROUPBOX(ReferenceFileFunc.GetRefInfo(WindowsScreenSetting_KeyList, ReferenceFileFunc.WINDOWSSCREENSETTING_LOCALWINDOWS_GROUPBOX));
                     frmScreenSetting.SET_WINDOWSSCREENSETTING_LOCALWINDOWS(ReferenceFileFunc.GetRefInfo(WindowsScreenSetting_KeyList, ReferenceFileFunc.WINDOWSSCREENSETTING_LOCALWINDOWS));
                     break;
                 case ScreenType.OverLapScreen:
-                    var OverlabScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.OVERLABSCREENSETTING);
+                    var OverlabScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.OverlabScreenSetting);
                     frmScreenSetting.SET_OVERLABSCREENSETTING_SCREENSIZE_GROUPBOX(ReferenceFileFunc.GetRefInfo(OverlabScreenSetting_KeyList, ReferenceFileFunc.OVERLABSCREENSETTING_SCREENSIZE_GROUPBOX));
                     break;
                 case ScreenType.Keyboard:
-                    var KeyScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.KEYSCREENSETTING);
+                    var KeyScreenSetting_KeyList = ReferenceFileFunc.Get_ProjectSetting_KeyList(Pdata.TargetMachine, RefProjectList.KeyScreenSetting);
                     frmScreenSetting.SET_KEYSCREENSETTING_SCREENSIZE_GROUPBOX(ReferenceFileFunc.GetRefInfo(KeyScreenSetting_KeyList, ReferenceFileFunc.KEYSCREENSETTING_SCREENSIZE_GROUPBOX));
                     break;
 

@@ -31,7 +31,7 @@ namespace ClientSolution
                 if (CheckTarget.MoveAni == null)
                 {
                     HasError = true;
-                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1037", "이동 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
+                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1037", "이동 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
                     AddItem.SetTag("Type", Type);
                     AddItem.SetTag("obejctdata", CheckItem);
                     AddItem.SetTag("screen", CheckData);
@@ -44,14 +44,14 @@ namespace ClientSolution
                     // WORD_LINK and any other device type fall through with no address check.
                     switch (CheckTarget.MoveAni.ConditionInfo.DeviceType)
                     {
-                        case AnimationConditionAddressType.BIT:
+                        case AnimationConditionAddressType.Bit:
                             // UseAddress is filled through ref and read as the error flag. The
                             // returned string becomes the detail text of the entry.
                             address = AddressFunc.InvaildCheckAddressDataString(project, CheckTarget.MoveAni.ConditionInfo.Bit_Address, ref UseAddress);
                             if (UseAddress == true)
                             {
                                 HasError = true;
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1039", "이동 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1039", "이동 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -59,15 +59,15 @@ namespace ClientSolution
                                 AddItem.SetTag("project", project);
                             }
                             break;
-                        case AnimationConditionAddressType.WORD:
+                        case AnimationConditionAddressType.Word:
                             switch (CheckTarget.MoveAni.ConditionInfo.Word_Condition)
                             {
-                                case AnimationConditionWordType.DIRECT:
+                                case AnimationConditionWordType.Direct:
                                     address = AddressFunc.InvaildCheckAddressDataString(project, CheckTarget.MoveAni.ConditionInfo.Word_DirectAddress, ref UseAddress);
                                     if (UseAddress == true)
                                     {
                                         HasError = true;
-                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1040", "이동 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
+                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1040", "이동 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
                                         AddItem.SetTag("Type", Type);
                                         AddItem.SetTag("obejctdata", CheckItem);
                                         AddItem.SetTag("screen", CheckData);
@@ -86,7 +86,7 @@ namespace ClientSolution
                     if (CheckTarget.MoveAni.PointsInfo.Count == 0)
                     {
                         HasError = true;
-                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1041", "위치정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
+                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1041", "위치정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
                         AddItem.SetTag("Type", Type);
                         AddItem.SetTag("obejctdata", CheckItem);
                         AddItem.SetTag("screen", CheckData);
@@ -102,7 +102,7 @@ namespace ClientSolution
                 if (CheckTarget.RotateAni == null)
                 {
                     HasError = true;
-                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1042", "회전 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
+                    var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1042", "회전 애니메이션"), iasm.Module.GetAppResource("__SYS_1038", "조건이 입력 되지 않았습니다."), null), "Validate", CheckData);
                     AddItem.SetTag("Type", Type);
                     AddItem.SetTag("obejctdata", CheckItem);
                     AddItem.SetTag("screen", CheckData);
@@ -115,12 +115,12 @@ namespace ClientSolution
                     // condition are address-checked, and WORD_LINK is accepted as it is.
                     switch (CheckTarget.RotateAni.ConditionInfo.DeviceType)
                     {
-                        case AnimationConditionAddressType.BIT:
+                        case AnimationConditionAddressType.Bit:
                             address = AddressFunc.InvaildCheckAddressDataString(project, CheckTarget.RotateAni.ConditionInfo.Bit_Address, ref UseAddress);
                             if (UseAddress == true)
                             {
                                 HasError = true;
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1043", "회전 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1043", "회전 애니메이션(비트디바이스)"), address, null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -128,15 +128,15 @@ namespace ClientSolution
                                 AddItem.SetTag("project", project);
                             }
                             break;
-                        case AnimationConditionAddressType.WORD:
+                        case AnimationConditionAddressType.Word:
                             switch (CheckTarget.RotateAni.ConditionInfo.Word_Condition)
                             {
-                                case AnimationConditionWordType.DIRECT:
+                                case AnimationConditionWordType.Direct:
                                     address = AddressFunc.InvaildCheckAddressDataString(project, CheckTarget.RotateAni.ConditionInfo.Word_DirectAddress, ref UseAddress);
                                     if (UseAddress == true)
                                     {
                                         HasError = true;
-                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1044", "회전 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
+                                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1044", "회전 애니메이션(워드디바이스)"), address, null), "Validate", CheckData);
                                         AddItem.SetTag("Type", Type);
                                         AddItem.SetTag("obejctdata", CheckItem);
                                         AddItem.SetTag("screen", CheckData);
@@ -154,7 +154,7 @@ namespace ClientSolution
                     if (CheckTarget.RotateAni.RotateValues.Count == 0)
                     {
                         HasError = true;
-                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1045", "회전정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
+                        var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, "", iasm.Module.GetAppResource("__SYS_1045", "회전정보 항목이 1개도 없습니다."), null), "Validate", CheckData);
                         AddItem.SetTag("Type", Type);
                         AddItem.SetTag("obejctdata", CheckItem);
                         AddItem.SetTag("screen", CheckData);
@@ -192,7 +192,7 @@ namespace ClientSolution
                         case FillMode.IMAGE_FUNCTION:
                             if (Check.ResourceKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -207,7 +207,7 @@ namespace ClientSolution
                         case FillMode.PART_LIBRARY:
                             if (Check.PartLibraryKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -234,7 +234,7 @@ namespace ClientSolution
                         case FillMode.IMAGE_FUNCTION:
                             if (Check.ResourceKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -246,7 +246,7 @@ namespace ClientSolution
                         case FillMode.PART_LIBRARY:
                             if (Check.PartLibraryKey == 0)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -285,7 +285,7 @@ namespace ClientSolution
                         {
                             // This entry carries no objectkey tag, unlike the entries in the
                             // animation and fill checks.
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0377", "태그"), iasm.Module.GetAppResource("__SYS_1049", "태그가 존재하지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0377", "태그"), iasm.Module.GetAppResource("__SYS_1049", "태그가 존재하지 않습니다."), null), "Validate", CheckData);
 
                             AddItem.SetTag("Type", Type);
                             AddItem.SetTag("obejctdata", CheckItem);
@@ -295,7 +295,7 @@ namespace ClientSolution
                         }
                         else
                         {
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, TabStr, iasm.Module.GetAppResource("__SYS_0001", "주소값이 올바르지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, TabStr, iasm.Module.GetAppResource("__SYS_0001", "주소값이 올바르지 않습니다."), null), "Validate", CheckData);
 
 
                             AddItem.SetTag("Type", Type);
@@ -307,7 +307,7 @@ namespace ClientSolution
                         }
                     }
                     break;
-                case AddressTargetType.DEVICE:
+                case AddressTargetType.Device:
                     break;
                 case AddressTargetType.COMM_WORD:
                     break;
@@ -421,7 +421,7 @@ namespace ClientSolution
                         {
                             // Vector text entered directly or by script needs no lookup, so only
                             // the RESOURCE case can fail.
-                            case FontTypes.VECTOR:
+                            case FontTypes.Vector:
                                 switch(Check.Data.Vector.DataType)
                                 {
                                     case CharDataType.RESOURCE:
@@ -430,7 +430,7 @@ namespace ClientSolution
                                         var ret = LanguageFunc.ExistVectorResourceData(project, Check.Data.Vector.VectorTableKey, Check.Data.Vector.VetorTableIndexKey);
                                         if (ret == false)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -447,14 +447,14 @@ namespace ClientSolution
                             // Bitmap text needs a font in the project for direct and script input
                             // as well, because the glyphs come from the font and not from a
                             // resource table.
-                            case FontTypes.BITMAP:
+                            case FontTypes.Bitmap:
                                 switch(Check.Data.Bitmap.DataType)
                                 {
                                     case CharDataType.RESOURCE:
                                         var ret = LanguageFunc.ExistBitmapResourceData(project, Check.Data.Bitmap.BitmapTableKey, Check.Data.Bitmap.BitmapTableIndexKey);
                                         if(ret == false)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0600", "문자"), iasm.Module.GetAppResource("__SYS_1052", "리소스 정보가 존재 하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -468,7 +468,7 @@ namespace ClientSolution
                                         bool ret2 = LanguageFunc.ExistBitmapFont(project, Check);
                                         if (!ret2)
                                         {
-                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0107", "비트맵 폰트"), iasm.Module.GetAppResource("__SYS_1054", "비트맵 폰트 속성에 폰트가 존재하지 않습니다."), null), "Validate", CheckData);
+                                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0107", "비트맵 폰트"), iasm.Module.GetAppResource("__SYS_1054", "비트맵 폰트 속성에 폰트가 존재하지 않습니다."), null), "Validate", CheckData);
                                             AddItem.SetTag("Type", Type);
                                             AddItem.SetTag("obejctdata", CheckItem);
                                             AddItem.SetTag("screen", CheckData);
@@ -500,14 +500,14 @@ namespace ClientSolution
                     // The lookup is limited to WINDOW screens, so an ID that points to a screen of
                     // another type still fails. The return value is treated as "the screen
                     // exists".
-                    var ret = ScreenFunc.ScreenNoExist(project, AuthItem.NoAuthWindowID, ScreenType.WINDOW);
+                    var ret = ScreenFunc.ScreenNoExist(project, AuthItem.NoAuthWindowID, ScreenType.Window);
                     if (ret == false)
                     {
                         // Without an object to attach, nothing is reported and the method returns
                         // false even when the window is missing.
                         if(value != null)
                         {
-                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0601", "보안"), iasm.Module.GetAppResource("__SYS_1055", "권한없음시 윈도우화면이 존재 하지 않습니다."), null), "Validate", CheckData);
+                            var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0601", "보안"), iasm.Module.GetAppResource("__SYS_1055", "권한없음시 윈도우화면이 존재 하지 않습니다."), null), "Validate", CheckData);
                             AddItem.SetTag("Type", Type);
                             AddItem.SetTag("obejctdata", value);
                             AddItem.SetTag("screen", CheckData);
@@ -553,7 +553,7 @@ namespace ClientSolution
 
                             if (!exist)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1056", "입력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1056", "입력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);
@@ -586,7 +586,7 @@ namespace ClientSolution
 
                             if (!exist)
                             {
-                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.ERROR, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1057", "출력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
+                                var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_0183", "스크립트"), iasm.Module.GetAppResource("__SYS_1057", "출력 스크립트가 존재 하지 않습니다."), null), "Validate", CheckData);
                                 AddItem.SetTag("Type", Type);
                                 AddItem.SetTag("obejctdata", CheckItem);
                                 AddItem.SetTag("screen", CheckData);

@@ -9,6 +9,7 @@ using ICSharpCode.AvalonEdit.Editing;
 using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using sydetro;
+using sydetro.Type;
 using LibrarySolution;
 using System.ComponentModel;
 using DevExpress.Xpf.Docking;
@@ -38,7 +39,7 @@ namespace ClientSolution
         /// the project. Returns true only when that warning was added, so callers can count or stop
         /// on it.
         /// </summary>
-        private bool ObjectScreenIDErrorCheck(string Type, string ObjectName, string ObjectRealName, ProjectData project, ScreenData CheckData, GraphicsCommStruct CheckItem, int ScreenID, ScreenType ScrType = ScreenType.BASE)
+        private bool ObjectScreenIDErrorCheck(string Type, string ObjectName, string ObjectRealName, ProjectData project, ScreenData CheckData, GraphicsCommStruct CheckItem, int ScreenID, ScreenType ScrType = ScreenType.Base)
         {
             bool BoolValue = false;
 

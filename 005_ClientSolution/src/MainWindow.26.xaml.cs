@@ -37,7 +37,7 @@ namespace ClientSolution
 				// any other type skip straight to the action checks below.
 				switch (item.Conditions.LoggingType)
 				{
-				case LoggingConditionType.DEVICE:
+				case LoggingConditionType.Device:
 					// The returned text is only appended to the message when isInvalid comes back
 					// true.
 					checkResult = AddressFunc.InvaildCheckAddressDataString(project, item.Conditions.Device.Device, ref isInvalid);
@@ -62,17 +62,17 @@ namespace ClientSolution
 						message.Append(checkResult);
 						// The item index is passed as the error's identifier, so several errors
 						// from one item share the same identifier.
-						ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+						ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 						errorItem.SetTag("Type", type);
 						errorItem.SetTag("project", project);
 					}
 					break;
-				case LoggingConditionType.CONDITION:
+				case LoggingConditionType.Condition:
 					switch (item.Conditions.Condition.ConditionType)
 					{
 					// Only BIT and WORD conditions carry device addresses. Other condition types
 					// add no error here.
-					case LoggingDeviceType.BIT:
+					case LoggingDeviceType.Bit:
 						checkResult = AddressFunc.InvaildCheckAddressDataString(project, item.Conditions.Condition.BitDevice, ref isInvalid);
 						if (isInvalid)
 						{
@@ -90,12 +90,12 @@ namespace ClientSolution
 							message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0201", "디바이스"));
 							message.Append(" : ");
 							message.Append(checkResult);
-							ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+							ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 							errorItem.SetTag("Type", type);
 							errorItem.SetTag("project", project);
 						}
 						break;
-					case LoggingDeviceType.WORD:
+					case LoggingDeviceType.Word:
 						// The operand B value is optional and may be a constant. It is checked
 						// only when it is present and holds a device address.
 						if (item.Conditions.Condition.WordDevice.MiddleValue != null && item.Conditions.Condition.WordDevice.MiddleValue.ValueType == NumberValueType.DECIMAL_ADDRESS)
@@ -119,7 +119,7 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0643", "조건 - 워드디바이스 - 피연산자B 디바이스"));
 								message.Append(" - ");
 								message.Append(checkResult);
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}
@@ -150,7 +150,7 @@ namespace ClientSolution
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0642", "조건 - 워드디바이스 - 피연산자A 디바이스"));
 									message.Append(" - ");
 									message.Append(checkResult);
-									ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+									ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 									errorItem.SetTag("Type", type);
 									errorItem.SetTag("project", project);
 								}
@@ -177,7 +177,7 @@ namespace ClientSolution
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0644", "조건 - 워드디바이스 - 피연산자C 디바이스"));
 									message.Append(" - ");
 									message.Append(checkResult);
-									ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+									ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 									errorItem.SetTag("Type", type);
 									errorItem.SetTag("project", project);
 								}
@@ -204,7 +204,7 @@ namespace ClientSolution
 					message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0902", "동작"));
 					message.Append(" ] ");
 					message.Append(sydetro.iasm.Module.GetAppResource("__SYS_3025", "추가된 동작이 없습니다."));
-					ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+					ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 					errorItem.SetTag("Type", type);
 					errorItem.SetTag("project", project);
 					continue;
@@ -220,7 +220,7 @@ namespace ClientSolution
 						{
 						// BIT_ON, BIT_OFF and BIT_REVERSE all validate the same BitAddress. Only
 						// the label in the message differs.
-						case SchedulerRunType.BIT_ON:
+						case SchedulerRunType.BitON:
 							checkResult = AddressFunc.InvaildCheckAddressDataString(project, runInfo.BitAddress, ref isInvalid);
 							if (isInvalid)
 							{
@@ -235,12 +235,12 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0645", "[동작] 비트ON"));
 								message.Append(" : ");
 								message.Append(checkResult);
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}
 							break;
-						case SchedulerRunType.BIT_OFF:
+						case SchedulerRunType.Bitoff:
 							checkResult = AddressFunc.InvaildCheckAddressDataString(project, runInfo.BitAddress, ref isInvalid);
 							if (isInvalid)
 							{
@@ -255,12 +255,12 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0646", "[동작] 비트OFF"));
 								message.Append(" : ");
 								message.Append(checkResult);
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}
 							break;
-						case SchedulerRunType.BIT_REVERSE:
+						case SchedulerRunType.Bitreverse:
 							checkResult = AddressFunc.InvaildCheckAddressDataString(project, runInfo.BitAddress, ref isInvalid);
 							if (isInvalid)
 							{
@@ -275,12 +275,12 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0647", "[동작] 비트반전"));
 								message.Append(" : ");
 								message.Append(checkResult);
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}
 							break;
-						case SchedulerRunType.WORD:
+						case SchedulerRunType.Word:
 							// The base device of a WORD action is checked whatever its function
 							// type is.
 							checkResult = AddressFunc.InvaildCheckAddressDataString(project, runInfo.WordAddress.NumberAddress.Address, ref isInvalid);
@@ -297,7 +297,7 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0648", "[동작] 워드 - 기본디바이스"));
 								message.Append(" : ");
 								message.Append(checkResult);
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}
@@ -322,13 +322,13 @@ namespace ClientSolution
 										message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0649", "[동작] 워드"));
 										message.Append(" : ");
 										message.Append(checkResult);
-										ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+										ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 										errorItem.SetTag("Type", type);
 										errorItem.SetTag("project", project);
 									}
 								}
 							}
-							else if (runInfo.WordAddress.FuntionType == WordFunctionType.SCRIPT)
+							else if (runInfo.WordAddress.FuntionType == WordFunctionType.Script)
 							{
 								// A ScriptID of 0 means no script has been chosen. It is reported
 								// with the same "script not found" text as a missing script.
@@ -345,7 +345,7 @@ namespace ClientSolution
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0649", "[동작] 워드"));
 									message.Append(" : ");
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다."));
-									ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+									ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 									errorItem.SetTag("Type", type);
 									errorItem.SetTag("project", project);
 									return;
@@ -369,7 +369,7 @@ namespace ClientSolution
 										message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0649", "[동작] 워드"));
 										message.Append(" : ");
 										message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다."));
-										ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+										ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 										errorItem.SetTag("Type", type);
 										errorItem.SetTag("project", project);
 									}
@@ -387,13 +387,13 @@ namespace ClientSolution
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0649", "[동작] 워드"));
 									message.Append(" : ");
 									message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다."));
-									ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+									ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 									errorItem.SetTag("Type", type);
 									errorItem.SetTag("project", project);
 								}
 							}
 							break;
-						case SchedulerRunType.SCRIPT:
+						case SchedulerRunType.Script:
 							// When the script list is empty, Exists returns false, so a SCRIPT
 							// action is always reported in that case.
 							if (!((List<ScriptData>)project.AllScript.Items).Exists((ScriptData data) => data.ScriptID == runInfo.ScriptKey))
@@ -411,7 +411,7 @@ namespace ClientSolution
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_1032", "[동작] 스크립트"));
 								message.Append(" : ");
 								message.Append(sydetro.iasm.Module.GetAppResource("__SYS_0781", "스크립트가 존재 하지 않습니다."));
-								ErrorItem errorItem = AddError(ErrorType.ERROR, item.Index.ToString(), "", message.ToString(), "Validate");
+								ErrorItem errorItem = AddError(ErrorType.Error, item.Index.ToString(), "", message.ToString(), "Validate");
 								errorItem.SetTag("Type", type);
 								errorItem.SetTag("project", project);
 							}

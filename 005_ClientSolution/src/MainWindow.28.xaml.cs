@@ -416,7 +416,7 @@ namespace ClientSolution
                     {
                         switch (Data.Word.FuntionType)
                         {
-                            case WordFunctionType.ADD:
+                            case WordFunctionType.Add:
                             case WordFunctionType.Button:
                             case WordFunctionType.Read_Only:
                                 // NumberValue is read without a null check for ADD, Button and

@@ -548,7 +548,7 @@ namespace ClientSolution
                             {
                                 // The three bit actions all search BitAddress. They differ only in
                                 // the field label.
-                                case SchedulerRunType.BitOn:
+                                case SchedulerRunType.BitON:
                                     checkclass = CoreAddressCheck(Pdata, AddrData, run.BitAddress, ObjectCheckMode.FindAddress, section, isTotalCompare);
                                     if (checkclass != null)
                                     {
@@ -557,7 +557,7 @@ namespace ClientSolution
                                         else AddSearchResult(2, fitem);
                                     }
                                     break;
-                                case SchedulerRunType.BitOff:
+                                case SchedulerRunType.Bitoff:
                                     checkclass = CoreAddressCheck(Pdata, AddrData, run.BitAddress, ObjectCheckMode.FindAddress, section, isTotalCompare);
                                     if (checkclass != null)
                                     {

@@ -172,7 +172,7 @@ namespace ClientSolution
                 ScreenData scrStart = new ScreenData();
                 scrStart.isStartScreen = true;
                 scrStart.Fill = new FillSetting();
-                scrStart.Fill.FillMode = FillMode.Solid;
+                scrStart.Fill.FillMode = FillMode.SOLID;
                 scrStart.Fill.SolidColor = System.Drawing.Color.Black;
                 scrStart.Fill.Pattern = new PatternSetting();
                 scrStart.ScreenWidth = project.TargetMachine.ResolutionsWidth;
@@ -596,7 +596,7 @@ namespace ClientSolution
         /// <summary>
         /// This is a plain save: no save-as and ProjectSaveType.None.
         /// </summary>
-        public bool SaveProject(ProjectData project, bool ShowMessage, bool Checkvalidate)
+        public bool SaveProject(ProjectData project, bool ShowMessage, bool Checkvalidate = false)
         {
             return SaveProjectProcess(project, ShowMessage, false, Checkvalidate, ProjectSaveType.None, false);
         }

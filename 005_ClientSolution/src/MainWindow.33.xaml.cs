@@ -2,6 +2,7 @@ using DevExpress.Xpf.Ribbon;
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf;
+using sydetro.Wpf.Extension;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;

@@ -18,7 +18,6 @@ using System.ComponentModel.DataAnnotations;
 using sydetro;
 using static sydetro.ExtensionNumber;
 using static sydetro.ExtensionColor;
-using static sydetro.ExtensionColor.ColorConv;
 using static sydetro.ExtensionString;
 using static sydetro.ExtensionObject;
 using static sydetro.ExtensionControl;
@@ -62,7 +61,7 @@ namespace ClientSolution
                     // A FlowAlarm with a vectorfont or Bmp font type counts only when it also
                     // points at a table. A MultiLanguageTableIndex of -1 means no table is
                     // assigned.
-                    if (Pdata.FlowAlarm.FontType == FontTypes.vectorfont || Pdata.FlowAlarm.FontType == FontTypes.Bmp)
+                    if (Pdata.FlowAlarm.FontType == FontTypes.VectorFont || Pdata.FlowAlarm.FontType == FontTypes.Bmp)
                     {
                         if (Pdata.FlowAlarm.MultiLanguageTableIndex != -1)
                         {
@@ -112,11 +111,11 @@ namespace ClientSolution
                             // The setting's own display font type must match the requested
                             // FontType. A vector setting never sets the result during a Bmp check,
                             // and the reverse holds too.
-                            if (FontType == FontTypes.vectorfont)
+                            if (FontType == FontTypes.VectorFont)
                             {
                                 if (data.Display != null)
                                 {
-                                    if (data.Display.FontType == FontTypes.vectorfont)
+                                    if (data.Display.FontType == FontTypes.VectorFont)
                                     {
                                         if (data.Data.Vector != null)
                                         {
@@ -164,7 +163,7 @@ namespace ClientSolution
             //Find GraphicObject
             switch (FontType)
             {
-                case FontTypes.vectorfont:
+                case FontTypes.VectorFont:
                     foreach (var x in Pdata.AllScreens)
                     {
                         foreach (var pb in x.AllObjects)
@@ -468,7 +467,7 @@ namespace ClientSolution
                         if (Temp.Display == null) continue;
                         switch (Temp.Display.FontType)
                         {
-                            case FontTypes.vectorfont:
+                            case FontTypes.VectorFont:
                                 if (Temp.Data == null) continue;
                                 if (Temp.Display.VectorFont == null) continue;
 

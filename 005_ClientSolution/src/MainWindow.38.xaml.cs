@@ -49,6 +49,21 @@ namespace ClientSolution
         }
         #endregion
 
+        /// <summary>
+        /// ASCII control codes framing a packet (COMMDEFINE.STX/ETX).
+        /// </summary>
+        public enum ASCIICodes : byte
+        {
+            STX = 0x02,
+            ETX = 0x03
+        }
+
+        public enum YesNoEnum : byte
+        {
+            No = 0,
+            Yes = 1
+        }
+
         public enum HelpTypes
         {
             Shape,
@@ -81,6 +96,15 @@ namespace ClientSolution
             ForceContain
         }
 
+        /// <summary>
+        /// The panel handlers below act on the panel being edited (the active document panel),
+        /// its screen and project, and the object key ScreenInit tagged it with.
+        /// </summary>
+        private MainDraw DrawPannel => LastDrawPanel;
+        private ScreenData Screen => LastDrawPanel.Screen;
+        private ProjectData PData => LastDrawPanel.SelectProjectData;
+        private int DrawKey => (int)LastDrawPanel.GetTag("DrawKey");
+
         #region 랜지번역 ObjectLibraryAdd
         private void ObjectLibraryAdd(ProjectData PData, ScreenData Screen, int DrawKey, MainDraw pannel, Point pt, ObjectLibrary objectlist)
         {
@@ -92,7 +116,8 @@ namespace ClientSolution
             {
                 // All items in the library must pass the check before any are loaded. On failure
                 // the message differs for a single item and for several items.
-                if (this.ObjectLibraryAddCheck(pannel.SelectProjectData, pannel.Screen, objectlist, out string msg))
+                string msg = "";
+                if (this.ObjectLibraryAddCheck(pannel.SelectProjectData, pannel.Screen, objectlist, ref msg))
                 {
                     foreach (GraphicsCommStruct item in objectlist.Infos)
                     {
@@ -194,7 +219,7 @@ namespace ClientSolution
                 imagingbitmap.ImageSaveType = PData.CommonSetting.AssistanceSetting.ImageColor;
                 // An image already in the project resources is reused by key. Otherwise a new
                 // resource number is assigned and the entry is added to AllBitmap.
-                if (ProjectDataFuncEx.ProjectIMGFileExitsCheck(path, PData, out imagingbitmap, true))
+                if (ProjectDataFuncEx.ProjectIMGFileExitsCheck(path, PData, ref imagingbitmap, true))
                 {
                     checkExists = true;
                 }
@@ -393,7 +418,7 @@ namespace ClientSolution
                             for (int i = 0; i < 200; i++)
                             {
                                 TextBoxEx asdfasdf = new TextBoxEx();
-                                asdfasdf.TextInputMode = InputMode.NUMBER_ALL_USE_INT;
+                                asdfasdf.TextInputMode = sydetro.Type.InputMode.NUMBER_ALL_USE_INT;
                                 asdfasdf.HeaderTitle = i.ToString() + "번째 정보";
                                 asdfasdf.ListData = list;
                                 asdfasdf.EventTextChanged = new Action<TextBoxEx>((esss) =>

@@ -180,7 +180,7 @@ namespace ClientSolution
                     // Dynamic symbols check their own addresses first and then their common
                     // settings. The common settings are always checked, whatever the specific
                     // settings hold.
-                    case ObjectList.Graphic_Bit_Lamp:
+                    case ObjectList.GraphicBitLamp:
                         GraphicBitLamp bLamp = item as GraphicBitLamp;
                         string bLampName = ObjectFunc.GetObjectType(item) + bLamp.GraphicLayer.ObjectName;
                         int bLampkey = bLamp.GraphicLayer.ObjectKey;
@@ -192,7 +192,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - N Lamp
-                    case ObjectList.Graphic_N_Lamp:
+                    case ObjectList.GraphicNLamp:
                         GraphicNLamp nLamp = (item as GraphicNLamp);
                         string nLampName = ObjectFunc.GetObjectType(item) + nLamp.GraphicLayer.ObjectName;
                         int nLampkey = nLamp.GraphicLayer.ObjectKey;
@@ -228,7 +228,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Word Lamp
-                    case ObjectList.Graphic_Word_Lamp:
+                    case ObjectList.GraphicWordLamp:
                         GraphicWordLamp wLamp = item as GraphicWordLamp;
                         string wLampName = ObjectFunc.GetObjectType(item) + wLamp.GraphicLayer.ObjectName;
                         int wLampkey = wLamp.GraphicLayer.ObjectKey;
@@ -280,7 +280,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Bit Switch
-                    case ObjectList.Graphic_Bit_Switch:
+                    case ObjectList.GraphicBitSwitch:
                         GraphicBitSwitch bSwitch = item as GraphicBitSwitch;
                         string bSwitchName = ObjectFunc.GetObjectType(item) + bSwitch.GraphicLayer.ObjectName;
                         int bSwitchkey = bSwitch.GraphicLayer.ObjectKey;
@@ -356,7 +356,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Word Switch
-                    case ObjectList.Graphic_Word_Switch:
+                    case ObjectList.GraphicWordSwitch:
                         GraphicWordSwitch wSwitch = item as GraphicWordSwitch;
                         string wSwitchName = ObjectFunc.GetObjectType(item) + wSwitch.GraphicLayer.ObjectName;
                         int wSwitchkey = wSwitch.GraphicLayer.ObjectKey;
@@ -380,7 +380,7 @@ namespace ClientSolution
                                 value = FindHeader + header1;
                                 break;
 
-                            case WordFunctionType.ADD:
+                            case WordFunctionType.Add:
                                 header1 = Module.GetAppResource("__SYS_0696");
                                 Funcflag = true;
                                 value = FindHeader + header1;
@@ -412,7 +412,7 @@ namespace ClientSolution
                         ScreenChangeFunction screenChange = screenSwitch.FunctionSetting.ScreenChange;
                         // The screen change address is used only when the target screen comes from
                         // a device. Other screen function types search no address.
-                        if (screenChange.ScreenFunction == ScreenFunctionType.DEVICE)
+                        if (screenChange.ScreenFunction == ScreenFunctionType.Device)
                         {
                             CoreAddressDataCheck(screenChange.Address, FindHeader + Module.GetAppResource("__SYS_0201"), Pdata, Screen, screenSwitchkey, ScreenInclude, screenSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                         }
@@ -434,7 +434,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Multi Switch
-                    case ObjectList.Graphic_Multi_Switch:
+                    case ObjectList.GraphicMultiSwitch:
                         GraphicMultiSwitch mSwitch = item as GraphicMultiSwitch;
                         string mSwitchName = ObjectFunc.GetObjectType(item) + mSwitch.GraphicLayer.ObjectName;
                         int mSwitchkey = mSwitch.GraphicLayer.ObjectKey;
@@ -465,13 +465,13 @@ namespace ClientSolution
                                 string index = (mSwitch.FunctionSetting.IndexOf(function) + 1).ToString();
                                 switch (function.FunctionType)
                                 {
-                                    case FunctionObjectType.BIT:
+                                    case FunctionObjectType.Bit:
                                         BitFunction bitFunction = function.Bit;
                                         // A bit function contributes only its address.
                                         CoreAddressDataCheck(bitFunction.Address, FindHeader + Module.GetAppResource("__SYS_0699") + " - " + index.ToString() + Module.GetAppResource("__SYS_0552"), Pdata, Screen, mSwitchkey, ScreenInclude, mSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                                         break;
 
-                                    case FunctionObjectType.WORD:
+                                    case FunctionObjectType.Word:
                                         WordFunction wordFunction = function.Word;
                                         // A word function always contributes its number address.
                                         // Its number value is searched only for SAVE, ADD or PLUS.
@@ -485,7 +485,7 @@ namespace ClientSolution
                                                 wordValue = FindHeader + wordMode + " - " + Module.GetAppResource("__SYS_0695");
                                                 break;
 
-                                            case WordFunctionType.ADD:
+                                            case WordFunctionType.Add:
                                                 wordFuncflag = true;
                                                 wordValue = FindHeader + wordMode + " - " + Module.GetAppResource("__SYS_0696");
                                                 break;
@@ -502,11 +502,11 @@ namespace ClientSolution
                                         }
                                         break;
 
-                                    case FunctionObjectType.SCREEN_CHANGE:
+                                    case FunctionObjectType.ScreenChange:
                                         ScreenChangeFunction screenChangeFunction = function.ScreenChange;
                                         // A screen change function contributes an address only
                                         // when the screen comes from a device.
-                                        if (screenChangeFunction.ScreenFunction == ScreenFunctionType.DEVICE)
+                                        if (screenChangeFunction.ScreenFunction == ScreenFunctionType.Device)
                                             CoreAddressDataCheck(screenChangeFunction.Address, FindHeader + Module.GetAppResource("__SYS_0701") + " - " + index.ToString() + Module.GetAppResource("__SYS_0552"), Pdata, Screen, mSwitchkey, ScreenInclude, mSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                                         break;
 
@@ -525,7 +525,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Number Input
-                    case ObjectList.Graphic_Number_Input:
+                    case ObjectList.GraphicNumberInput:
                         GraphicNumberInput numInput = item as GraphicNumberInput;
                         string numInputName = ObjectFunc.GetObjectType(item) + numInput.GraphicLayer.ObjectName;
                         int numInputkey = numInput.GraphicLayer.ObjectKey;
@@ -581,7 +581,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Number Display
-                    case ObjectList.Graphic_Number_Display:
+                    case ObjectList.GraphicNumberDisplay:
 
                         GraphicNumberDisplay numDisplay = item as GraphicNumberDisplay;
                         string numDisplayName = ObjectFunc.GetObjectType(item) + numDisplay.GraphicLayer.ObjectName;
@@ -632,7 +632,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - ASCII Input
-                    case ObjectList.Graphic_ASCII_Input:
+                    case ObjectList.GraphicASCIIInput:
 
                         GraphicASCIIInput asciiInput = item as GraphicASCIIInput;
                         string asciiInputName = ObjectFunc.GetObjectType(item) + asciiInput.GraphicLayer.ObjectName;
@@ -683,7 +683,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - ASCII Display
-                    case ObjectList.Graphic_ASCII_Display:
+                    case ObjectList.GraphicASCIIDisplay:
 
                         GraphicASCIIDisplay asciiDisplay = item as GraphicASCIIDisplay;
                         string asciiDisplayName = ObjectFunc.GetObjectType(item) + asciiDisplay.GraphicLayer.ObjectName;
@@ -734,7 +734,7 @@ namespace ClientSolution
 
                     #region Dynamic Symbols - Window 
                     #region Dynamic Symbols - Bit Std Value Window 
-                    case ObjectList.Graphic_Bit_Windows:
+                    case ObjectList.GraphicBitWindows:
                         GraphicBitWindows bitWin = item as GraphicBitWindows;
                         string bitWinName = ObjectFunc.GetObjectType(item) + bitWin.GraphicLayer.ObjectName;
                         int bitWinkey = bitWin.GraphicLayer.ObjectKey;
@@ -748,7 +748,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Word Std Value Window 
-                    case ObjectList.Graphic_Word_Windows:
+                    case ObjectList.GraphicWordWindows:
                         GraphicWordWindows wordWin = item as GraphicWordWindows;
                         WordWindowSetting wordSetting = wordWin.FunctionSetting.WordWindow;
                         string wordWinName = ObjectFunc.GetObjectType(item) + wordWin.GraphicLayer.ObjectName;
@@ -804,7 +804,7 @@ namespace ClientSolution
 
                     #region Dynamic Symbols - Message 
                     #region Dynamic Symbols - Bit Msg 
-                    case ObjectList.Graphic_Bit_Meg:
+                    case ObjectList.GraphicBitMeg:
                         GraphicBitMeg bitMeg = item as GraphicBitMeg;
                         string bitMegName = ObjectFunc.GetObjectType(item) + bitMeg.GraphicLayer.ObjectName;
                         int bitMegkey = bitMeg.GraphicLayer.ObjectKey;
@@ -819,7 +819,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - Word Msg 
-                    case ObjectList.Graphic_Word_Meg:
+                    case ObjectList.GraphicWordMeg:
                         GraphicWordMeg wordMeg = item as GraphicWordMeg;
                         string wordMegName = ObjectFunc.GetObjectType(item) + wordMeg.GraphicLayer.ObjectName;
                         int wordMegkey = wordMeg.GraphicLayer.ObjectKey;
@@ -867,7 +867,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Dynamic Symbols - BarGraph
-                    case ObjectList.Graphic_PanelRect:
+                    case ObjectList.GraphicPanelRect:
                         GraphicPanelRect panelRect = item as GraphicPanelRect;
                         string panelRectName = ObjectFunc.GetObjectType(item) + panelRect.GraphicLayer.ObjectName;
                         int panelRectkey = panelRect.GraphicLayer.ObjectKey;
@@ -889,7 +889,7 @@ namespace ClientSolution
 
                     // The statistics graph contributes only its value address besides its common
                     // settings.
-                    case ObjectList.Graphic_StatisticsGraph:
+                    case ObjectList.GraphicStatisticsGraph:
 
                         GraphicStatisticsGraph staticGraph = item as GraphicStatisticsGraph;
                         string staticGraphName = ObjectFunc.GetObjectType(item) + staticGraph.GraphicLayer.ObjectName;
@@ -901,7 +901,7 @@ namespace ClientSolution
                         CoreCommSeetingSearchResult(Pdata, Screen, staticGraph.GraphicLayer.ObjectKey, ScreenInclude, ObjectFunc.GetObjectType(item) + staticGraph.GraphicLayer.ObjectName, staticGraphobjCheck, isFindSecond);
                         break;
 
-                    case ObjectList.Graphic_Pie:
+                    case ObjectList.GraphicPie:
                         GraphicPie pie = item as GraphicPie;
                         string pieName = ObjectFunc.GetObjectType(item) + pie.GraphicLayer.ObjectName;
                         int piekey = pie.GraphicLayer.ObjectKey;
@@ -919,7 +919,7 @@ namespace ClientSolution
                         CoreCommSeetingSearchResult(Pdata, Screen, pie.GraphicLayer.ObjectKey, ScreenInclude, ObjectFunc.GetObjectType(item) + pie.GraphicLayer.ObjectName, pieobjCheck, isFindSecond);
                         break;
 
-                    case ObjectList.Graphic_PanelCircle:
+                    case ObjectList.GraphicPanelCircle:
                         GraphicPanelCircle panelCircle = item as GraphicPanelCircle;
                         string panelCircleName = ObjectFunc.GetObjectType(item) + panelCircle.GraphicLayer.ObjectName;
                         int panelCirclekey = panelCircle.GraphicLayer.ObjectKey;
@@ -938,7 +938,7 @@ namespace ClientSolution
                     #endregion
 
 
-                    case ObjectList.Graphic_RealTrend:
+                    case ObjectList.GraphicRealTrend:
                         GraphicRealTrend rTrend = item as GraphicRealTrend;
                         string rTrendName = ObjectFunc.GetObjectType(item) + rTrend.GraphicLayer.ObjectName;
                         int rTrendkey = rTrend.GraphicLayer.ObjectKey;
@@ -988,7 +988,7 @@ namespace ClientSolution
                         CoreCommSeetingSearchResult(Pdata, Screen, rTrend.GraphicLayer.ObjectKey, ScreenInclude, ObjectFunc.GetObjectType(item) + rTrend.GraphicLayer.ObjectName, rTrendobjCheck, isFindSecond);
                         break;
 
-                    case ObjectList.Graphic_RealDistribution:
+                    case ObjectList.GraphicRealDistribution:
                         GraphicRealDistribution rDist = item as GraphicRealDistribution;
                         string rDistName = ObjectFunc.GetObjectType(item) + rDist.GraphicLayer.ObjectName;
                         int rdistkey = rDist.GraphicLayer.ObjectKey;
@@ -1013,7 +1013,7 @@ namespace ClientSolution
                                 // A BAR graph searches its per-entry warning limits, and only when
                                 // warnings are enabled. Every other graph type searches the X
                                 // range instead.
-                                if (rDist.GraphType == DistributeGraphType.BAR)
+                                if (rDist.GraphType == DistributeGraphType.Bar)
                                 {
                                     if (item2.UseWarning)
                                     {
@@ -1042,7 +1042,7 @@ namespace ClientSolution
                         CoreCommSeetingSearchResult(Pdata, Screen, rDist.GraphicLayer.ObjectKey, ScreenInclude, ObjectFunc.GetObjectType(item) + rDist.GraphicLayer.ObjectName, rDistobjCheck, isFindSecond);
                         break;
 
-                    case ObjectList.Graphic_LoggingTrend:
+                    case ObjectList.GraphicLoggingTrend:
                         GraphicLoggingTrend rLTrend = item as GraphicLoggingTrend;
                         string rLTrendName = ObjectFunc.GetObjectType(item) + rLTrend.GraphicLayer.ObjectName;
                         int rLTrendkey = rLTrend.GraphicLayer.ObjectKey;
@@ -1083,7 +1083,7 @@ namespace ClientSolution
                         CoreCommSeetingSearchResult(Pdata, Screen, rLTrend.GraphicLayer.ObjectKey, ScreenInclude, ObjectFunc.GetObjectType(item) + rLTrend.GraphicLayer.ObjectName, rLTrendobjCheck, isFindSecond);
                         break;
 
-                    case ObjectList.Graphic_LoggingDistribution:
+                    case ObjectList.GraphicLoggingDistribution:
                         GraphicLoggingDistribution rLDist = item as GraphicLoggingDistribution;
                         string rLDistName = ObjectFunc.GetObjectType(item) + rLDist.GraphicLayer.ObjectName;
                         int rLdistkey = rLDist.GraphicLayer.ObjectKey;
@@ -1098,7 +1098,7 @@ namespace ClientSolution
                             {
                                 int index = rLDist.Infos.IndexOf(item2) + 1;
                                 string header = FindHeader + idm + " - " + index.ToString() + ecm + " - ";
-                                if (rLDist.GraphType == DistributeGraphType.BAR)
+                                if (rLDist.GraphType == DistributeGraphType.Bar)
                                 {
                                     if (item2.UseWarning)
                                     {
@@ -1156,7 +1156,7 @@ namespace ClientSolution
                     #region Application Symbols - Alarm Explorer
                     // The alarm explorer has no address settings of its own here, only common
                     // settings.
-                    case ObjectList.Graphic_Alarm_Explorer:
+                    case ObjectList.GraphicAlarmExplorer:
                         GraphicAlarmExplorer alarmExpo = item as GraphicAlarmExplorer;
                         //common settings
                         ObjectCheckClass alarmExpoobjCheck = ObjectCheckCommonSetting(Pdata, alarmExpo.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);
@@ -1164,7 +1164,7 @@ namespace ClientSolution
 
                         break;
 
-                    case ObjectList.Graphic_Log_Alarm:
+                    case ObjectList.GraphicLogAlarm:
                         GraphicLogAlarm alarmTable = item as GraphicLogAlarm;
                         string alarmTableName = ObjectFunc.GetObjectType(item) + alarmTable.GraphicLayer.ObjectName;
                         int alarmTablekey = alarmTable.GraphicLayer.ObjectKey;
@@ -1186,7 +1186,7 @@ namespace ClientSolution
                     #region Application Symbols - Recipe List
                     // The recipe list, digital clock, file manager, file list, history view and
                     // logging view search only their common settings.
-                    case ObjectList.Graphic_Recipe_List_Edit:
+                    case ObjectList.GraphicRecipeListEdit:
                         GraphicRecipeListEdit recpEdit = item as GraphicRecipeListEdit;
                         //common settings
                         ObjectCheckClass recpEditobjCheck = ObjectCheckCommonSetting(Pdata, recpEdit.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);
@@ -1196,7 +1196,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Application Symbols - Digital Clock
-                    case ObjectList.Graphic_Digital_Clock:
+                    case ObjectList.GraphicDigitalClock:
                         GraphicDigitalClock digital = item as GraphicDigitalClock;
                         //common settings
                         ObjectCheckClass digitalobjCheck = ObjectCheckCommonSetting(Pdata, digital.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);
@@ -1205,7 +1205,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Application Symbols - File Manager
-                    case ObjectList.Graphic_File_Manager:
+                    case ObjectList.GraphicFileManager:
                         GraphicFileManager fileMana = item as GraphicFileManager;
                         //common settings
                         ObjectCheckClass fileManaobjCheck = ObjectCheckCommonSetting(Pdata, fileMana.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);
@@ -1214,7 +1214,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Application Symbols - FIle List
-                    case ObjectList.Graphic_File_List:
+                    case ObjectList.GraphicFileList:
                         GraphicFileList fileList = item as GraphicFileList;
                         //common settings
                         ObjectCheckClass fileListobjCheck = ObjectCheckCommonSetting(Pdata, fileList.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);
@@ -1223,7 +1223,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Application Symbols - Option List
-                    case ObjectList.Graphic_Option_List:
+                    case ObjectList.GraphicOptionList:
                         GraphicOptionList optionList = item as GraphicOptionList;
                         string optionListName = ObjectFunc.GetObjectType(item) + optionList.GraphicLayer.ObjectName;
                         int optionListkey = optionList.GraphicLayer.ObjectKey;
@@ -1238,7 +1238,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Application Symbols - Multimedia
-                    case ObjectList.Graphic_Multimedia:
+                    case ObjectList.GraphicMultimedia:
                         GraphicMultimedia multiMedia = item as GraphicMultimedia;
                         string multiMeidaName = ObjectFunc.GetObjectType(item) + multiMedia.GraphicLayer.ObjectName;
                         int multikey = multiMedia.GraphicLayer.ObjectKey;
@@ -1247,7 +1247,7 @@ namespace ClientSolution
                         // skip to the common settings.
                         switch (multiMedia.MultimediaKind)
                         {
-                            case MultimediaKinds.MOVIE:
+                            case MultimediaKinds.Movie:
                                 // A missing movie info searches nothing. Each movie address is
                                 // searched only when its matching Use flag is on.
                                 if (multiMedia.MovieInfo != null)
@@ -1287,7 +1287,7 @@ namespace ClientSolution
                                 }
                                 break;
 
-                            case MultimediaKinds.VIDEO:
+                            case MultimediaKinds.Video:
                                 // A missing video info searches nothing. Each video address is
                                 // searched only when its matching Use flag is on.
                                 if (multiMedia.VideoInfo != null)
@@ -1333,7 +1333,7 @@ namespace ClientSolution
                     #endregion
 
                     #region Real Time Logging View
-                    case ObjectList.Graphic_System_LoggingTable:
+                    case ObjectList.GraphicSystemLoggingTable:
                         GraphicSystemLoggingTable rLog = item as GraphicSystemLoggingTable;
                         //common settings
                         ObjectCheckClass rlogobjCheck = ObjectCheckCommonSetting(Pdata, rLog.Common, ObjectCheckMode.FindAddress, AddrData, isTotalCompare);

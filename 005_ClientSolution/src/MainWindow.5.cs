@@ -53,7 +53,7 @@ namespace ClientSolution
         public bool CheckPartLibraryAdd(ShapeEx Curitem,bool isMeg = true)
         {
             //라이브러리로 미지원 항목 체크//2.0.7.200
-            if (Curitem.ItemType == GroupTypes.GROUP)//2.0.8.220
+            if (Curitem.ItemType == GroupTypes.Group)//2.0.8.220
             {
                 for (int i = 0; i < Curitem.Children.Count; i++)
                 {
@@ -61,7 +61,7 @@ namespace ClientSolution
                     // A null child is skipped. The cast itself throws if a child is not a ShapeEx.
                     if (Item != null)
                     {
-                        if (Item.DrawLargeType != InsertLargeTypes.SHAPE)
+                        if (Item.DrawLargeType != InsertLargeTypes.Shape)
                         {
                             if (isMeg == true)
                                 sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0763", "도형만 추가 할 수 있습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -97,7 +97,7 @@ namespace ClientSolution
             }
             else
             {
-                if( Curitem.DrawLargeType != InsertLargeTypes.SHAPE)
+                if( Curitem.DrawLargeType != InsertLargeTypes.Shape)
                 {
                     if (isMeg == true)
                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0763", "도형만 추가 할 수 있습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -169,14 +169,14 @@ namespace ClientSolution
 
                 //(제일 크기가 큰 넓이, 높이) 에 맞춰서 그룹으로 묶어준다
                 ShapeEx NewItem = new ShapeEx();
-                NewItem.DrawLargeType = InsertLargeTypes.NONE;
-                NewItem.DrawType = InsertTypes.LINE;
+                NewItem.DrawLargeType = InsertLargeTypes.None;
+                NewItem.DrawType = InsertTypes.Line;
                 HwCommList<Point> NewPoint = new HwCommList<Point>(null);
                 NewPoint.Add(UnitRectSize.TopLeft);
                 NewPoint.Add(UnitRectSize.BottomRight);
                 // Two points, the top left and bottom right of the union rectangle, define the
                 // group frame.
-                NewItem.InitPointItem(NewPoint, GroupTypes.GROUP, true, true);
+                NewItem.InitPointItem(NewPoint, GroupTypes.Group, true, true);
 
                 NewItem.Frmmain = DrawPannel;
 
@@ -230,7 +230,7 @@ namespace ClientSolution
             for (int j = 0; j < Pdata.AllBitmap.Count; j++)
             {
                 BitmapData Bdata = Pdata.AllBitmap[j];
-                if (Bdata.ImageType == FillMode.PART)
+                if (Bdata.ImageType == FillMode.Part)
                 {
                     // The file name comes from the integer image key through ToHexFileName with
                     // the ".PTS" extension, inside the project's parts folder.
@@ -278,11 +278,11 @@ namespace ClientSolution
             //라이브러리 폴더들 준비//2.0.7.140
             switch (Type)
             {
-                case LibraryTypes.OBJECT:
+                case LibraryTypes.Object:
                     CheckPath = PROJECTDEFINE.AppObjectLibraryRoot;
                     CheckFolderName = PROJECTDEFINE.ObjectFolderName;
                     break;
-                case LibraryTypes.PART:
+                case LibraryTypes.Part:
                     CheckPath = PROJECTDEFINE.AppPartLibraryRoot;
                     CheckFolderName = PROJECTDEFINE.PartFolderName;
                     break;
@@ -290,13 +290,13 @@ namespace ClientSolution
                     CheckPath = PROJECTDEFINE.AppKeyLibraryRoot;
                     CheckFolderName = PROJECTDEFINE.KeyFolderName;
                     break;
-                case LibraryTypes.SCREEN:
+                case LibraryTypes.Screen:
                     //업데이트 2.0.3.504
                     CheckPath = PROJECTDEFINE.AppBaseScreenLibraryRoot;
                     CheckFolderName = PROJECTDEFINE.WindowsFolderName;
                     break;
                 //이미지 추가 2.0.4.320
-                case LibraryTypes.IMAGE:
+                case LibraryTypes.Image:
                     CheckPath = PROJECTDEFINE.AppImageLibraryRoot;
                     CheckFolderName = PROJECTDEFINE.ImageFolderName;
                     break;
@@ -341,21 +341,21 @@ namespace ClientSolution
                 ObjectLibraryTreeview Curview = null;
                 switch (Type)
                 {
-                    case LibraryTypes.OBJECT:
+                    case LibraryTypes.Object:
                         Curview = PROJECTDEFINE.ObjectLibraryInfos;
                         break;
-                    case LibraryTypes.PART:
+                    case LibraryTypes.Part:
                         Curview = PROJECTDEFINE.PartLibraryInfos;
                         break;
                     case LibraryTypes.KEY:
                         Curview = PROJECTDEFINE.KeyLibraryInfos;
                         break;
-                    case LibraryTypes.SCREEN:
+                    case LibraryTypes.Screen:
                         //업데이트 2.0.3.504
                         Curview = PROJECTDEFINE.BaseScreenLibraryInfos;
                         break;
                     //이미지 추가 2.0.4.320
-                    case LibraryTypes.IMAGE:
+                    case LibraryTypes.Image:
                         Curview = PROJECTDEFINE.ImageLibraryInfos;
                         break;
                 }
@@ -450,9 +450,9 @@ namespace ClientSolution
                 for (int i = 0; i < Gr.FigureFill.Count; i++)
                 {
                     FillSetting Item = Gr.FigureFill[i];
-                    if (Item.FillMode == FillMode.PART)
+                    if (Item.FillMode == FillMode.Part)
                     {
-                        Item.FillMode = FillMode.NONE;
+                        Item.FillMode = FillMode.None;
                         Item.PartLibraryKey = 0;
                     }
                 }
@@ -463,9 +463,9 @@ namespace ClientSolution
                 for (int i = 0; i < Gr.Background.Count; i++)
                 {
                     FillSetting Item = Gr.Background[i];
-                    if (Item.FillMode == FillMode.PART)
+                    if (Item.FillMode == FillMode.Part)
                     {
-                        Item.FillMode = FillMode.NONE;
+                        Item.FillMode = FillMode.None;
                         Item.PartLibraryKey = 0;
                     }
                 }

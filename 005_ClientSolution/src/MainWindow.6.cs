@@ -569,7 +569,7 @@ namespace ClientSolution
         }
       
 
-        public void RecipeSingleLoad(ProjectData project, bool isSingle)
+        public void RecipeSingleLoad(ProjectData project, bool isSingle = true)
         {
             if (CheckRecipeMaxCounter(project))
                 return;

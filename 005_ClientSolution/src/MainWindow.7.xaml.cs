@@ -453,7 +453,7 @@ namespace ClientSolution
                     GraphicTableListEx CurrentItem = (GraphicTableListEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
                     // The machine's reference settings decide between automatic sizing from the
                     // content and an even split of the new size.
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICTABLELIST), ReferenceFileFunc.GRAPHICTABLELIST_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicTableList), ReferenceFileFunc.GRAPHICTABLELIST_AUTODRAWING))
                     {
                         // Width is recalculated before height.
                         DataTableFunc.AutoWidth(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false, true);
@@ -511,7 +511,7 @@ namespace ClientSolution
                 {
                     GraphicTableListEditor Item = (GraphicTableListEditor)AddItem;
                     GraphicTableListEditorEx CurrentItem = (GraphicTableListEditorEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICTABLELISTEDITOR), ReferenceFileFunc.GRAPHICTABLELISTEDITOR_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicTableListEditor), ReferenceFileFunc.GRAPHICTABLELISTEDITOR_AUTODRAWING))
                     {
                         DataTableFunc.AutoWidth(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false, true);
                         DataTableFunc.AutoHeight(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false, true);
@@ -554,7 +554,7 @@ namespace ClientSolution
                     GraphicLogTable Item = (GraphicLogTable)AddItem;
                     GraphicLogTableEx CurrentItem = (GraphicLogTableEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
                     // Automatic sizing works on the whole item rather than only its table.
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICLOGTABLE), ReferenceFileFunc.GRAPHICLOGTABLE_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicLogTable), ReferenceFileFunc.GRAPHICLOGTABLE_AUTODRAWING))
                     {
                         LoggingTableFunc.AutoWidth(Project, Item, false);
                         LoggingTableFunc.AutoHeight(Project, Item, false);
@@ -615,7 +615,7 @@ namespace ClientSolution
                 {
                     GraphicSystemLoggingTable Item = (GraphicSystemLoggingTable)AddItem;
                     GraphicSystemLoggingTableEx CurrentItem = (GraphicSystemLoggingTableEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICSYSTEMLOGGINGTABLE), ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicSystemLoggingTable), ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_AUTODRAWING))
                     {
                         SystemLoggingTableFunc.AutoWidth(Project, Item, false);
                         SystemLoggingTableFunc.AutoHeight(Project, Item, false);
@@ -671,7 +671,7 @@ namespace ClientSolution
                 {
                     GraphicAlarmExplorer Item = (GraphicAlarmExplorer)AddItem;
                     GraphicAlarmExplorerEx CurrentItem = (GraphicAlarmExplorerEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICALARMEXPLORER), ReferenceFileFunc.GRAPHICALARMEXPLORER_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicAlarmExplorer), ReferenceFileFunc.GRAPHICALARMEXPLORER_AUTODRAWING))
                     {
                         AlarmExplorerFunc.AutoWidth(Project, Item, false);
                         AlarmExplorerFunc.AutoHeight(Project, Item, false);
@@ -711,7 +711,7 @@ namespace ClientSolution
                 {
                     GraphicLogAlarm Item = (GraphicLogAlarm)AddItem;
                     GraphicLogAlarmEx CurrentItem = (GraphicLogAlarmEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICLOGALARM), ReferenceFileFunc.GRAPHICLOGALARM_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicLogAlarm), ReferenceFileFunc.GRAPHICLOGALARM_AUTODRAWING))
                     {
                         LogAlarmFunc.AutoWidth(Project, Item, false);
                         LogAlarmFunc.AutoHeight(Project, Item, false);
@@ -942,7 +942,7 @@ namespace ClientSolution
                     GraphicRecipeListEdit Item = (GraphicRecipeListEdit)AddItem;
                     GraphicRecipeListEditEx CurrentItem = (GraphicRecipeListEditEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
                     Rect itemrect = PointFunc.PointTransRect(Item.GraphicLayer.Point);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GRAPHICLOGALARM), ReferenceFileFunc.GRAPHICRECIPELISTEDIT_DISPLAYTYPE_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicLogAlarm), ReferenceFileFunc.GRAPHICRECIPELISTEDIT_DISPLAYTYPE_AUTODRAWING))
                     {
                         RecipeListEditFunc.AutoWidth(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false);
                         RecipeListEditFunc.AutoHeight(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false);

@@ -547,13 +547,13 @@ namespace ClientSolution
             int startNumber = 0;
             switch (NDataType)
             {
-                case AlarmDeviceType.WORD:
+                case AlarmDeviceType.Word:
                     startNumber = 16;
                     break;
-                case AlarmDeviceType.DWORD:
+                case AlarmDeviceType.DWord:
                     startNumber = 32;
                     break;
-                case AlarmDeviceType.LWORD:
+                case AlarmDeviceType.LWord:
                     startNumber = 64;
                     break;
             }

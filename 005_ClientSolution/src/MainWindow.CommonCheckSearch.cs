@@ -355,7 +355,7 @@ namespace ClientSolution
         {
             switch (Checkitem.TransType)
             {
-                case TranslateType.bitOn:
+                case TranslateType.BitOn:
                     // The label text is taken from StrBuilder after the append, so a hit's
                     // Location includes the condition kind.
                     StrBuilder.Append(sydetro.iasm.Module.GetAppResource("__SYS_0180", "비트ON"));
@@ -363,13 +363,13 @@ namespace ClientSolution
                     if (ResutOn != null)
                         ret.items.Add(ResutOn);
                     break;
-                case TranslateType.bitOff:
+                case TranslateType.BitOff:
                     StrBuilder.Append(sydetro.iasm.Module.GetAppResource("__SYS_0181", "비트OFF"));
                     ObjectCheckClassinfo ResutOff = CoreAddressCheck(Pdata, Checkitem.BitAddress, AddrData, WorkType, StrBuilder.ToString(), isTotalCompare);
                     if (ResutOff != null)
                         ret.items.Add(ResutOff);
                     break;
-                case TranslateType.multibit:
+                case TranslateType.MultiBit:
                     StrBuilder.Append(sydetro.iasm.Module.GetAppResource("__SYS_0682", "멀티비트"));
                     // Every address in the multi-bit list is checked. Each match is added
                     // separately, all with the same label.

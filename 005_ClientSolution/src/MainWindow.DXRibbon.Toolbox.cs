@@ -525,7 +525,7 @@ namespace ClientSolution
                         string outs = "";
                         // A library that fails the add check leaves isColorAdd false, so nothing
                         // is imported and the object keeps its old key.
-                        if (!ObjectLibraryAddCheck(Pdata, Screen, info, out outs))
+                        if (!ObjectLibraryAddCheck(Pdata, Screen, info, ref outs))
                         {
                             isColorAdd = false;                      
                         }
@@ -541,7 +541,7 @@ namespace ClientSolution
                     // stays true and the import below is still tried.
                     ObjectLibrary Lib = HwCommStruct.FromByteSW<ObjectLibrary>(sydetro.iasm.File.OpenBinary(sourceP));
                     string outs = "";
-                    isColorAdd = ObjectLibraryAddCheck(Pdata, Screen, Lib, out outs);
+                    isColorAdd = ObjectLibraryAddCheck(Pdata, Screen, Lib, ref outs);
                 }
                 catch (Exception error)
                 {
@@ -561,7 +561,7 @@ namespace ClientSolution
                     // If the project already holds this installed library under some part number,
                     // that entry is reused and only the object's key is rewritten. No second copy
                     // of the file is made.
-                    if (ProjectDataFuncEx.ProjectIMGPARTExitsCheck(Pdata, LibraryFullPath, out bitinfo))
+                    if (ProjectDataFuncEx.ProjectIMGPARTExitsCheck(Pdata, LibraryFullPath, ref bitinfo))
                     {
                         isPTSExitsMatch = true;
                         // Keys already match, so no renumbering is needed.

@@ -119,8 +119,8 @@ namespace ClientSolution
                 {
                     if (project.AllScreens[i].isStartScreen == true)
                     {
-                        // Building the image touches UI objects, so it is run through this.Invoke.
-                        this.Invoke(() =>
+                        // Building the image touches UI objects, so it is run through this.InvokeEx.
+                        this.InvokeEx(() =>
                         {
                             // The lambda captures the loop variable i. That is fine here only
                             // because the call is synchronous and the loop breaks right after.

@@ -76,475 +76,45 @@ namespace ClientSolution
                 AllDeleteEnableDisable(Screen);
             }
 
-            // Every handler below queues its UI work through the dispatcher at ContextIdle. The
-            // work therefore runs after the panel finishes its own input and layout pass, not
-            // inside the panel's event.
+            // The panel's editing events go to the handlers of fb, which holds this panel, its
+            // screen, project and object key (MainWindow_Script.cs), and to the panel handlers of
+            // MainWindow.38.xaml.cs.
             if (isOverLab == false)
             {
-                DrawPannel.EventDrawItemNewAdd = new Action<ShapeEx>((sex) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        ViewTopMostListBoxUpdate(ListBoxTopMostView, ScreenConfigData);
-                        ViewBackMostListBoxUpdate(ListBoxBackMostView, ScreenConfigData);
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventDrawItemAdd = new Action<List<ShapeEx>>((list) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        // Runs after an add so the delete-all menu state reflects the new object
-                        // count.
-                        AllDeleteEnableDisable(Screen);
-
-                        ViewTopMostListBoxUpdate(ListBoxTopMostView, ScreenConfigData);
-                        ViewBackMostListBoxUpdate(ListBoxBackMostView, ScreenConfigData);
-
-                        AlignEnableDisable();
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                // Undo-list add entry. Only entries with Type 1 touch screen data. When isredo is
-                // false the shapes are added to AllObjects, AllObjectsAdds and the key's hash
-                // entry; when true the same shapes are removed. The delete handler further down
-                // does the opposite for each flag.
-                DrawPannel.UndoListAddEvent = new Action<MainDraw.UndoListModifyInfos, bool>((info, isredo) =>
-                {
-                    if (info.Type == 1)
-                    {
-                        sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                        {
-                            List<ShapeObject> sobjs = new List<ShapeObject>();
-                            foreach (ShapeEx sex in info.Datas)
-                            {
-                                // VirtualCode shapes never enter AllObjects or AllObjectsAdds,
-                                // even when they are RealBase.
-                                if (sex is RealBase && sex is VirtualCode == false)
-                                {
-                                    if (isredo == false)
-                                    {
-                                        Screen.AllObjects.Add(((RealBase)sex).BaseData);
-                                        Screen.AllObjectsAdds.Add(((RealBase)sex).BaseData);
-                                        sobjs.Add(((RealBase)sex).BaseData);
-                                    }
-                                    else
-                                    {
-                                        Screen.AllObjects.Remove(((RealBase)sex).BaseData);
-                                        Screen.AllObjectsAdds.Remove(((RealBase)sex).BaseData);
-                                    }
-                                }
-                            }
-
-                            if (isredo == false)
-                            {
-                                // If the key is already in HashAllObject the objects are merged
-                                // through AddHashAllObject; otherwise a new entry is added to
-                                // HashAllObjects.
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.AddHashAllObject(info.Key, sobjs.ToArray());
-                                else
-                                    Screen.HashAllObjects.Add(info.Key, sobjs.ToArray());
-                            }
-                            else
-                            {
-                                // The removal is paired the same way: DeleteObjcetHashAllObject
-                                // for a known key, otherwise a direct Remove on HashAllObjects.
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.DeleteObjcetHashAllObject(info.Key);
-                                else
-                                    Screen.HashAllObjects.Remove(info.Key);
-                            }
-                        }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                    }
-                });
-
-                DrawPannel.EventitemaddComplateOrCancel = new Action<int>((type) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        AlignEnableDisable();
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventItemDoubleClick = new Action<ShapeEx>((sex) =>
-                {
-                    // Type names are stored as the enum's integer in text form. A DynamicCombExp
-                    // value of 3 would be compared as "3", so both fields must match that form
-                    // exactly.
-                    if(((RealBase)sex).BaseData != null &&
-                    ((RealBase)sex).BaseData.TypeName1 == ((int)LibrarySolution.ObjectType1.DynamicCombExp).ToString() && ((RealBase)sex).BaseData.TypeName2 == ((int)LibrarySolution.ObjectType2.PlusMinusTextBox).ToString())
-                    {
-                        // The dialog is modal and receives the panel by reference.
-                        ExtraOperationExpressionRegistor window = new ExtraOperationExpressionRegistor(ref DrawPannel, sex);
-                        bool result = (bool)window.ShowDialog();
-                    }
-                    else if(((RealBase)sex).BaseData != null &&
-                    ((RealBase)sex).BaseData.TypeName1 == ((int)LibrarySolution.ObjectType1.InputField).ToString() && ((RealBase)sex).BaseData.TypeName2 == ((int)LibrarySolution.ObjectType2.NumericInputField).ToString())
-                    {
-                        NumericUpDownPointExpressionRegistor window = new NumericUpDownPointExpressionRegistor(ref DrawPannel, sex);
-                        bool result = (bool)window.ShowDialog();
-                    }
-                });
-
-                DrawPannel.UndoListModifyEvent = new Action<GraphicsCommStruct>((struc) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventTextChanged = new Action<List<ShapeEx>, CharSetting>((change, setting) =>
-                {
-                    // An empty change list queues nothing. Only the first changed shape is loaded
-                    // into the text panel.
-                    if(change.Count > 0)
-                    {
-                        sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                        {
-                            if (ScreenTextControlPanelViewer.Visibility == Visibility.Visible)
-                            {
-                                ScreenTextControlPanelLoad(change[0]);
-                            }
-                        }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                    }
-                });
-
-                // Text-change undo entry. Unlike add and delete, it does not exclude VirtualCode
-                // shapes and does not change AllObjects. When isredo is true, sobjs stays empty
-                // and only the hash entry for the key is removed.
-                DrawPannel.UndoListTextChangeEvent = new Action<MainDraw.UndoListModifyInfos, bool>((info, isredo) =>
-                {
-                    if (info.Type == 1)
-                    {
-                        sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                        {
-                            List<ShapeObject> sobjs = new List<ShapeObject>();
-                            foreach (ShapeEx sex in info.Datas)
-                            {
-                                if (sex is RealBase)
-                                {
-                                    if (isredo == false)
-                                    {
-                                        sobjs.Add(((RealBase)sex).BaseData);
-                                    }
-                                }
-                            }
-
-                            if (isredo == false)
-                            {
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.AddHashAllObject(info.Key, sobjs.ToArray());
-                                else
-                                    Screen.HashAllObjects.Add(info.Key, sobjs.ToArray());
-                            }
-                            else
-                            {
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.DeleteObjcetHashAllObject(info.Key);
-                                else
-                                    Screen.HashAllObjects.Remove(info.Key);
-                            }
-                        }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                    }
-                });
-
-                // The text panel is cleared right away, before the queued list and menu refresh
-                // runs.
-                DrawPannel.EventItemRemove = new Action<List<ShapeEx>, bool>((list, isAction) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        AllDeleteEnableDisable(Screen);
-
-                        ViewTopMostListBoxUpdate(ListBoxTopMostView, ScreenConfigData);
-                        ViewBackMostListBoxUpdate(ListBoxBackMostView, ScreenConfigData);
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-
-                    if(ScreenTextControlPanelViewer.Visibility == Visibility.Visible)
-                    {
-                        ScreenTextControlPanelClear();
-                    }
-                });
-
-                // Undo-list delete entry. When isredo is false the shapes are removed from both
-                // lists and the key is dropped from the hash. When true they are added back and
-                // the hash entry is rebuilt from them.
-                DrawPannel.UndoListDeleteEvent = new Action<MainDraw.UndoListModifyInfos, bool>((info, isredo) =>
-                {
-                    if (info.Type == 1)
-                    {
-                        sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                        {
-                            List<ShapeObject> sobjs = new List<ShapeObject>();
-                            foreach (ShapeEx sex in info.Datas)
-                            {
-                                if (sex is RealBase && sex is VirtualCode == false)
-                                {
-                                    if (isredo == false)
-                                    {
-                                        Screen.AllObjects.Remove(((RealBase)sex).BaseData);
-                                        Screen.AllObjectsAdds.Remove(((RealBase)sex).BaseData);
-                                    }
-                                    else
-                                    {
-                                        Screen.AllObjects.Add(((RealBase)sex).BaseData);
-                                        Screen.AllObjectsAdds.Add(((RealBase)sex).BaseData);
-                                        sobjs.Add(((RealBase)sex).BaseData);
-                                    }
-                                }
-                            }
-
-                            if (isredo == false)
-                            {
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.DeleteObjcetHashAllObject(info.Key);
-                                else
-                                    Screen.HashAllObjects.Remove(info.Key);
-                            }
-                            else
-                            {
-                                if (Screen.HashAllObject.ContainsKey(info.Key) == true)
-                                    Screen.AddHashAllObject(info.Key, sobjs.ToArray());
-                                else
-                                    Screen.HashAllObjects.Add(info.Key, sobjs.ToArray());
-                            }
-                        }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                    }
-                });
-
-                DrawPannel.EventMoveChange = new Action<List<ShapeEx>>((children) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        ScreenAllItemPositionViewUpdate();
-                        ScreenSelectedItemPositionViewUpdate();
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
+                fb handlers = new fb() { DrawPannel = DrawPannel, cgk = this, PData = PData, Screen = Screen, DrawKey = DrawKey };
+                DrawPannel.EventDrawItemNewAdd = handlers.cgl;
+                DrawPannel.EventDrawItemAdd = handlers.cgm;
+                DrawPannel.UndoListAddEvent = handlers.cgn;
+                DrawPannel.EventitemaddComplateOrCancel = handlers.cgo;
+                DrawPannel.EventItemDoubleClick = handlers.cgp;
+                DrawPannel.UndoListModifyEvent = handlers.cgq;
+                DrawPannel.EventTextChanged = handlers.cgr;
+                DrawPannel.UndoListTextChangeEvent = handlers.cgs;
+                DrawPannel.EventItemRemove = handlers.cgt;
+                DrawPannel.UndoListDeleteEvent = handlers.cgu;
+                DrawPannel.EventMoveChange = handlers.cgv;
 
                 DrawPannel.EventRealTimeSizeChange = new Action<List<ShapeEx>>((children) =>
                 {
                 });
 
-                DrawPannel.EventSizeChange = new Action<List<ShapeEx>>((children) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        ScreenAllItemPositionViewUpdate();
-                        ScreenSelectedItemPositionViewUpdate();
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
+                DrawPannel.EventSizeChange = handlers.cgw;
+                DrawPannel.EventAngleChange = handlers.cgx;
+                DrawPannel.EventItemAlignment = handlers.cgy;
+                DrawPannel.EventGroupChange = handlers.cgz;
+                DrawPannel.EventEventItemSelected = handlers.cha;
+                DrawPannel.EventUnDoRedo = handlers.chb;
 
-                DrawPannel.EventAngleChange = new Action<ShapeEx>((sex) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        // The angle is truncated to an int, so 45.9 shows as 45.
-                        ScreenConfigData.Angle = (int)sex.Angle;
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventItemAlignment = new Action<MainDraw.AlignmentInfo, bool>((align, isredo) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        ScreenAllItemPositionViewUpdate();
-                        ScreenSelectedItemPositionViewUpdate();
-
-                        ViewTopMostListBoxUpdate(ListBoxTopMostView, ScreenConfigData);
-                        ViewBackMostListBoxUpdate(ListBoxBackMostView, ScreenConfigData);
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventGroupChange = new Action<MainDraw>((drawpannel) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        if(DrawPannel != null)
-                        {
-                            // Passing null instead of the panel when object selection mode is on
-                            // makes the group list update without a panel.
-                            ListBoxGroupUpdate(!DrawPannel.isSelectedObejct ? DrawPannel : null);
-                        }
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventEventItemSelected = new Action<bool, List<ShapeEx>>((isMultiSelected, selecteditems) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        ClearScreenNotify();
-
-                        // The three single-item menus and the angle, width and height fields are
-                        // enabled only when exactly one item is selected; zero items counts as not
-                        // single.
-                        if (selecteditems.Count == 1)
-                        {
-                            SetMenuEnable(RB6_4, true, new Action<object, bool>(MenuEnableExtension));
-                            SetMenuEnable(RB6_5, true, new Action<object, bool>(MenuEnableExtension));
-                            SetMenuEnable(RB6_6, true, new Action<object, bool>(MenuEnableExtension));
-
-                            ObjectConfigTabAngleWidthHeightEnableDisable(true);
-                        }
-                        else
-                        {
-                            SetMenuEnable(RB6_4, false, new Action<object, bool>(MenuEnableExtension));
-                            SetMenuEnable(RB6_5, false, new Action<object, bool>(MenuEnableExtension));
-                            SetMenuEnable(RB6_6, false, new Action<object, bool>(MenuEnableExtension));
-
-                            ObjectConfigTabAngleWidthHeightEnableDisable(false);
-                        }
-
-                        ListBoxGroupUpdate(!DrawPannel.isSelectedObejct ? DrawPannel : null);
-
-                        ViewTopMostListBoxUpdate(ListBoxTopMostView, ScreenConfigData);
-                        ViewBackMostListBoxUpdate(ListBoxBackMostView, ScreenConfigData);
-
-                        {
-                            if (isMultiSelected == true)
-                            {
-                                ScreenSelectedItemPositionViewUpdate();
-                            }
-                            else
-                            {
-                                ScreenSelectedItemPositionViewUpdate();
-                                // The colour preview is filled only for a single item with
-                                // LineWidth 0 whose stroke is a COLLIGHTSTD. The RGB labels then
-                                // show the channels of the looked-up colour number, each from 0 to
-                                // 255.
-                                if (selecteditems.Count == 1 && selecteditems[0] != null && selecteditems[0].LineWidth == 0)
-                                {
-                                    COLLIGHTSTD clt = selecteditems[0].Stroke as COLLIGHTSTD;
-                                    if (clt != null)
-                                    {
-                                        SolidColorBrush scb = ColorSetLib.GetCOLOR(clt.ColorNo);
-                                        RectangleText.Fill = scb;
-                                        labelRed.Content = scb.Color.R;
-                                        labelGreen.Content = scb.Color.G;
-                                        labelBlue.Content = scb.Color.B;
-                                    }
-                                }
-                            }
-                        }
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-
-                    // This check runs at once rather than in the queued block. For a single item
-                    // or no selection, the text panel load is queued at Background. Background
-                    // ranks above ContextIdle in WPF, so on the same dispatcher it can run before
-                    // the menu refresh queued above. With no selection, sex is null.
-                    if (ScreenTextControlPanelViewer.Visibility == Visibility.Visible)
-                    {
-                        ShapeEx sex = selecteditems.Count > 0 ? selecteditems[0] : null;
-
-                        if (isMultiSelected && selecteditems.Count > 1)
-                        {
-                            ScreenTextControlPanelClear();
-                        }
-                        else
-                        {
-                            DispatcherEx.GetDispatcher(DrawPannel).BeginInvoke(new Action(() =>
-                            {
-                                ScreenTextControlPanelLoad(sex);
-                            }), System.Windows.Threading.DispatcherPriority.Background);
-                        }
-                    }
-                });
-
-                DrawPannel.EventUnDoRedo = new Action<int>((type) =>
-                {
-                    DispatcherEx.GetDispatcher(this).BeginInvoke(new Action(() =>
-                    {
-                        // Queued at Background, so undo and redo refresh ahead of pending
-                        // ContextIdle work.
-                        AllDeleteEnableDisable(Screen);
-
-                            if (ScreenTextControlPanelViewer.Visibility == Visibility.Visible)
-                        {
-                            ScreenTextControlPanelClear();
-                        }
-                    }), System.Windows.Threading.DispatcherPriority.Background);
-                });
-
-                DrawPannel.EventObjectDragDrop = new Action<MainDraw, Point, ObjectLibrary>((drawPanel, xy, selectedObject) =>
-                {
-                    // The dropped object is registered under the panel's key before the shape is
-                    // built. A null library object is passed through as null data.
-                    Screen.AddHashAllObject(drawPanel.key, selectedObject != null ? selectedObject.BaseData : null);
-                    MakeShapeAndAdd(drawPanel, xy, selectedObject, drawPanel.key, true, true, true);
-                });
-
-                DrawPannel.EventControlKeyCopObjectDragDrop = new Action<MainDraw, List<ShapeEx>, Point>((drawPanel, rbs, position) =>
-                {
-                    // Only RealBase shapes are copied, and they are copied onto this method's
-                    // panel rather than the event's drawPanel argument.
-                    RealBaseCopy(DrawPannel, rbs.OfType<RealBase>().ToList(), position);
-                });
-
-                DrawPannel.EventImageLibraryDragDrop = new Action<MainDraw, Point, string>((drawPanel, xy, selectedImageLibrary) =>
-                {
-                    ScreenAddObjectWithImageLibrary(drawPanel, xy, selectedImageLibrary, true);
-                });
-
-                // repeatCount flips on every key-down. Text settings are applied only on the 1st,
-                // 3rd, 5th and so on, and every second key-down only resets the counter. It is
-                // captured by the handler, so each panel keeps its own count.
-                int repeatCount = 0;
-                DrawPannel.EventKeyDown = new Action<System.Windows.Input.KeyEventArgs>((key) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                        if (repeatCount == 0)
-                        {
-                            repeatCount = 1;
-                            if (ScreenConfigTabControl.SelectedItem == configTabItemText)
-                            {
-                                string[] fontNames = ScreenTextControlPanelFontTypeComboBox.Items.SourceCollection as string[];
-                                if (fontNames != null && fontNames.Length > 0)
-                                {
-                                    string fontName = fontNames[((int)ScreenTextControlPanelFontTypeComboBox.SelectedIndex)];
-                                    ScreenTextControlPanelViewet_TextTypeCompleted(DrawPannel, false, new CharSetting(fontName, Convert.ToDouble(ScreenTextControlPanelFontSizeTextEdit.Text), (FontStyle)ScreenTextControlPanelFontStyleComboBox.SelectedItem, (FontWeight)ScreenTextControlPanelFontWeightComboBox.SelectedItem, (TextDecorationCollection)ScreenTextControlPanelFontDecorationComboBox.SelectedItem));
-                                }
-                            }
-                        }
-                        else
-                        {
-                            repeatCount = 0;
-                        }
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
-
-                DrawPannel.EventKeyUp = new Action<System.Windows.Input.KeyEventArgs>((key) =>
-                {
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
+                DrawPannel.EventObjectDragDrop = new Action<MainDraw, Point, ObjectLibrary>((drawPanel, xy, selectedObject) => ObjectLibraryAdd(PData, Screen, DrawKey, drawPanel, xy, selectedObject));
+                DrawPannel.EventControlKeyCopObjectDragDrop = DrawItemAdd;
+                DrawPannel.EventImageLibraryDragDrop = new Action<MainDraw, Point, string>((drawPanel, xy, selectedImageLibrary) => ImageItemAdd(PData, drawPanel, Screen, DrawKey, xy, selectedImageLibrary));
+                DrawPannel.EventKeyDown = EventKeyDown;
+                DrawPannel.EventKeyUp = EventKeyUp;
 
                 ContextMenuInit(DrawPannel, PData, Screen, DrawKey);
 
-                // The labels are looked up once here, and the resource ids fall back to the given
-                // Korean text.
-                string allPannelString = sydetro.iasm.Module.GetAppResource("__SYS_0795", "전체패널", "", "", "");
-                string workPannelString = sydetro.iasm.Module.GetAppResource("__SYS_0796", "작업패널", "", "", "");
-
-                DrawPannel.MousePointEvent = new Action<System.Windows.Point, System.Windows.Point>((panelPoint, screenPoint) =>
-                {
-                    // Coordinates are rounded with Convert.ToInt32, which rounds halves to even.
-                    // For example, 10.5 shows as 10 and 11.5 as 12.
-                    labelAllPannelPosition.Content = Convert.ToInt32(screenPoint.X).ToString() + "," + Convert.ToInt32(screenPoint.Y).ToString();
-                });
-
-                DrawPannel.ZoomChangeEvent = new Action<double>((scale) =>
-                {
-                    // The shown zoom comes from the panel's LayoutTransform, not from the scale
-                    // argument. A ScaleX of 1.25 gives "125%". This expects a ScaleTransform to be
-                    // set as the layout transform.
-                    labelWorkPannelPosition.Content = Convert.ToInt32((DrawPannel.LayoutTransform as ScaleTransform).ScaleX * 100).ToString() + "%";
-
-                    sydetro.ExtensionControl.BeginInvokeEx(this, new Action(() =>
-                    {
-                    }), System.Windows.Threading.DispatcherPriority.ContextIdle);
-                });
+                DrawPannel.MousePointEvent = EventMouseMove;
+                DrawPannel.ZoomChangeEvent = EventZoom;
 
                 sydetro.ExtensionControl.BeginInvokeEx(DrawPannel, new Action(() =>
                 {
@@ -564,7 +134,7 @@ namespace ClientSolution
                 List<MainDraw> QQMpanels = new List<MainDraw>();
                 if (screen.isMasterOverlabScreen == true)//현재 active화면이 Omaster 화면이면
                 {
-                    ScreenData sd = ScreenFunc.FindScreenData(pdata, screen.MasterOverlabScreenNo, ScreenType.OVERLAB);
+                    ScreenData sd = ScreenFunc.FindScreenData(pdata, screen.MasterOverlabScreenNo, ScreenType.Overlab);
                     if (sd != null)
                     {
                         MainDraw QQMPanel = new MainDraw();
@@ -611,7 +181,7 @@ namespace ClientSolution
                     for (var j = screen.OverLabScreenNo.Count - 1; j >= 0; j--)
                     {
                         int overlabNo = screen.OverLabScreenNo[j];
-                        ScreenData sd = ScreenFunc.FindScreenData(pdata, overlabNo, ScreenType.OVERLAB);
+                        ScreenData sd = ScreenFunc.FindScreenData(pdata, overlabNo, ScreenType.Overlab);
                         if (sd != null)
                         {
                             MainDraw QQMPanel = new MainDraw();

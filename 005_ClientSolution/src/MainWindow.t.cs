@@ -395,7 +395,7 @@ namespace ClientSolution
             #endregion
             
         }
-        public void OutputMessage(string Title, string Meg)
+        public void OutputMessage(string Title, string Meg = "")
         {
 
             // The message gets the local time added to it, in the form "Title : text time".

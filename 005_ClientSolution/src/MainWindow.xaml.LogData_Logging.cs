@@ -161,7 +161,7 @@ namespace ClientSolution
                     {
                         // Any save error is shown to the user and swallowed; the project data is
                         // not changed.
-                        File.SaveBinary(dlg.FileName, project.Logging.ToByteSW());
+                        File.SaveBinary(dlg.FileName, sydetro.Type.HwCommStruct.ToByteSW(project.Logging));
                     }
                     catch (Exception e)
                     {

@@ -9,6 +9,7 @@ using System.Collections;
 using System.Windows.Forms;
 
 using LibrarySolution;
+using sydetro;
 
 namespace ClientSolution
 {

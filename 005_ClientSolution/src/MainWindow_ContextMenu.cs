@@ -350,7 +350,7 @@ namespace ClientSolution
 
 			// Base screens get overlap management, and overlap screens get master set and unset.
 			// Other screen types get no overlap submenu at all.
-			if (screen.Type == ScreenType.BASE)
+			if (screen.Type == ScreenType.Base)
 			{
 				menuScreen_BaseOverlab.Header = sydetro.iasm.Module.GetAppResource("__SYS_0814", "오버랩 관리", "", "", ""); //기준오버랩 설정
 				menuScreen_BaseOverlab.Visibility = Visibility.Visible;
@@ -358,7 +358,7 @@ namespace ClientSolution
 				menuScreen_BaseOverlab.Tag = new object[] { Pdata, screen };
 				menu_Overlab.Items.Add(menuScreen_BaseOverlab);
 			}
-			else if (screen.Type == ScreenType.OVERLAB)
+			else if (screen.Type == ScreenType.Overlab)
 			{
 				menuScreen_OverlabMasterEnable.Header = sydetro.iasm.Module.GetAppResource("__SYS_0815", "마스터오버랩 설정", "", "", "");
 				menuScreen_OverlabMasterEnable.Visibility = Visibility.Visible;
@@ -374,7 +374,7 @@ namespace ClientSolution
 				menu_Overlab.Items.Add(menuScreen_OverlabMasterDisEnable);
 			}
 
-			if (screen.Type == ScreenType.BASE || screen.Type == ScreenType.OVERLAB)
+			if (screen.Type == ScreenType.Base || screen.Type == ScreenType.Overlab)
 				MainMenu.Items.Add(menu_Overlab);
 
 			#endregion
@@ -603,7 +603,7 @@ namespace ClientSolution
 						ExcuteProperty(DrawPannel,DrawPannel.SelectedItem);
 						// Master overlap set and unset are mutually exclusive, based on whether
 						// this overlap screen is already the master.
-						if (screen.Type == ScreenType.OVERLAB)
+						if (screen.Type == ScreenType.Overlab)
 						{
 							if (screen.isMasterOverlabScreen)
 							{

@@ -175,10 +175,10 @@ namespace ClientSolution
                     // for WORD, 32 for DWORD, 64 for Float. Any other area leaves it at 0.
                     switch (Checkitem.WordArea)
                     {
-                        case AlarmDeviceType.WORD:
+                        case AlarmDeviceType.Word:
                             ChkSize = 16;
                             break;
-                        case AlarmDeviceType.DWORD:
+                        case AlarmDeviceType.DWord:
                             ChkSize = 32;
                             break;
                         case AlarmDeviceType.Float:

@@ -161,7 +161,7 @@ namespace ClientSolution
             int MaxDataState = 0;
             // Only these four object types count towards the number of selectable states. Their
             // Background count is taken as the number of states.
-            List<ObjectList> listobjectList = new List<ObjectList>() { ObjectList.GRAPHICNLAMP, ObjectList.GRAPHICWORDLAMP, ObjectList.GRAPHICPOINTMOVE, ObjectList.GRAPHICWORDMEG };
+            List<ObjectList> listobjectList = new List<ObjectList>() { ObjectList.GraphicNLamp, ObjectList.GraphicWordLamp, ObjectList.GraphicPointMove, ObjectList.GraphicWordMeg };
             // GRAPHICDRAWLINE is the default and means "no specific type": the combo is always
             // rebuilt. Any other type outside the four-type list returns here, after the combo was
             // already cleared, so the selector is left empty.
@@ -438,94 +438,94 @@ namespace ClientSolution
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_SHAPE_DRAWELLIPSEHALFRULERSTR;
                     break;
 
-                case ObjectList.GRAPHICBITLAMP:
+                case ObjectList.GraphicBitLamp:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICBITLAMPSTR;
                     break;
-                case ObjectList.GRAPHICNLAMP:
+                case ObjectList.GraphicNLamp:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICNLAMPSTR;
                     break;
-                case ObjectList.GRAPHICWORDLAMP:
+                case ObjectList.GraphicWordLamp:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICWORDLAMPSTR;
                     break;
-                case ObjectList.GRAPHICBITSWITCH:
+                case ObjectList.GraphicBitSwitch:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICBITSWITCHSTR;
                     break;
-                case ObjectList.GRAPHICWORDSWITCH:
+                case ObjectList.GraphicWordSwitch:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICWORDSWITCHSTR;
                     break;
-                case ObjectList.GRAPHICSCREENCHANGESW:
+                case ObjectList.GraphicScreenChangeSw:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICSCREENCHANGESWSTR;
                     break;
-                case ObjectList.GRAPHICSPECIAL:
+                case ObjectList.GraphicSpecial:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICSPECIALSTR;
                     break;
-                case ObjectList.GRAPHICMULTISWITCH:
+                case ObjectList.GraphicMultiSwitch:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICMULTISWITCHSTR;
                     break;
-                case ObjectList.GRAPHICNUMBERINPUT:
+                case ObjectList.GraphicNumberInput:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICNUMBERINPUTSTR;
                     break;
-                case ObjectList.GRAPHICNUMBERDISPLAY:
+                case ObjectList.GraphicNumberDisplay:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICNUMBERDISPLAYSTR;
                     break;
-                case ObjectList.GRAPHICASCIIINPUT:
+                case ObjectList.GraphicASCIIInput:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICASCIIINPUTSTR;
                     break;
-                case ObjectList.GRAPHICASCIIDISPLAY:
+                case ObjectList.GraphicASCIIDisplay:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICASCIIDISPLAYSTR;
                     break;
-                case ObjectList.GRAPHICALARMEXPLORER:
+                case ObjectList.GraphicAlarmExplorer:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICALARMEXPLORERSTR;
                     break;
-                case ObjectList.GRAPHICLOGALARM:
+                case ObjectList.GraphicLogAlarm:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICLOGALARMSTR;
                     break;
-                case ObjectList.GRAPHICTABLELISTEDITOR:
+                case ObjectList.GraphicTableListEditor:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICTABLELISTEDITORSTR;
                     break;
 
-                case ObjectList.GRAPHICBITWINDOWS:
+                case ObjectList.GraphicBitWindows:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICBITWINDOWSSTR;
                     break;
-                case ObjectList.GRAPHICWORDWINDOWS:
+                case ObjectList.GraphicWordWindows:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICWORDWINDOWSSTR;
                     break;
-                case ObjectList.GRAPHICBITMEG:
+                case ObjectList.GraphicBitMeg:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICBITMEGSTR;
                     break;
-                case ObjectList.GRAPHICWORDMEG:
+                case ObjectList.GraphicWordMeg:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICWORDMEGSTR;
                     break;
 
-                case ObjectList.GRAPHICPANELRECT:
+                case ObjectList.GraphicPanelRect:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICPANELRECTSTR;
                     break;
-                case ObjectList.GRAPHICPIE:
+                case ObjectList.GraphicPie:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICPIESTR;
                     break;
-                case ObjectList.GRAPHICSTATISTICSGRAPH:
+                case ObjectList.GraphicStatisticsGraph:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICSTATISTICSGRAPHSTR;
                     break;
-                case ObjectList.GRAPHICREALTREND:
+                case ObjectList.GraphicRealTrend:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICREALTRENDSTR;
                     break;
-                case ObjectList.GRAPHICLOGGINGTREND:
+                case ObjectList.GraphicLoggingTrend:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICLOGGINGTRENDSTR;
                     break;
-                case ObjectList.GRAPHICREALDISTRIBUTION:
+                case ObjectList.GraphicRealDistribution:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICREALDISTRIBUTIONSTR;
                     break;
-                case ObjectList.GRAPHICPANELCIRCLE:
+                case ObjectList.GraphicPanelCircle:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICPANELCIRCLESTR;
                     break;
-                case ObjectList.GRAPHICLOGGINGDISTRIBUTION:
+                case ObjectList.GraphicLoggingDistribution:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICLOGGINGDISTRIBUTIONSTR;
                     break;
 
-                case ObjectList.GRAPHICDIGITALCLOCK:
+                case ObjectList.GraphicDigitalClock:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICDIGITALCLOCKSTR;
                     break;
-                case ObjectList.GRAPHICTABLELIST:
+                case ObjectList.GraphicTableList:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICTABLELISTSTR;
                     break;
                 case ObjectList.GRAPHICDATALEDITTORLIST:
@@ -533,27 +533,27 @@ namespace ClientSolution
                     // the same reference entry.
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICTABLELISTEDITORSTR;
                     break;
-                case ObjectList.GRAPHICFILEMANAGER:
+                case ObjectList.GraphicFileManager:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICFILEMANAGERSTR;
                     break;
-                case ObjectList.GRAPHICFILELIST:
+                case ObjectList.GraphicFileList:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICFILELISTSTR;
                     break;
-                case ObjectList.GRAPHICOPTIONLIST:
+                case ObjectList.GraphicOptionList:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICOPTIONLISTSTR;
                     break;
-                case ObjectList.GRAPHICMULTIMEDIA:
+                case ObjectList.GraphicMultimedia:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICMULTIMEDIASTR;
                     break;
 
-                case ObjectList.GRAPHICLOGTABLE:
+                case ObjectList.GraphicLogTable:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICLOGTABLESTR;
                     break;
-                case ObjectList.GRAPHICSYSTEMLOGGINGTABLE:
+                case ObjectList.GraphicSystemLoggingTable:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICSYSTEMLOGGINGTABLESTR;
                     break;
 
-                case ObjectList.GRAPHICPOINTMOVE:
+                case ObjectList.GraphicPointMove:
                     nameValue = ReferenceFileFunc.MENUSETTING_PROJECT_OBJECT_GRAPHICPOINTMOVESTR;
                     break;
 

@@ -118,7 +118,7 @@ namespace ClientSolution
             // master-overlap flag. For other screen types both keep their previous state.
             if (LastScreenData != null)
             {
-                if (LastScreenData.Type == ScreenType.Overlap)
+                if (LastScreenData.Type == ScreenType.OVERLAP)
                 {
                     if (LastScreenData.isMasterOverlabScreen == true)
                     {
@@ -209,7 +209,7 @@ namespace ClientSolution
                         if (LastProjectData.TargetMachine.ReferenceComm.WindowsScreenInfo != null)
                             ObjectMenuEnableDisale(LastProjectData, LastProjectData.TargetMachine.ReferenceComm.WindowsScreenInfo);
                     }
-                    else if (LastScreenData.Type == ScreenType.Overlap)
+                    else if (LastScreenData.Type == ScreenType.OVERLAP)
                     {
                         if (LastProjectData.TargetMachine.ReferenceComm.OverlabScreenInfo != null)
                             ObjectMenuEnableDisale(LastProjectData, LastProjectData.TargetMachine.ReferenceComm.OverlabScreenInfo);

@@ -534,7 +534,7 @@ namespace ClientSolution {
                 SimulationRefreshAction = e => { };
 
                 // Fill handling is applied only outside simulation.
-                if (isSimulation == SimulationModes.None)
+                if (isSimulation == SimulationModes.NONE)
                     IsFillIsNotSelected();
                 this.InvalidateVisual();
             }

@@ -194,10 +194,10 @@ namespace ClientSolution
                 bool isClockLoation = false;
                 switch (TargetItem.ValueStartLocationDirect)
                 {
-                    case GraphStartLocation.ClockWise:
+                    case GraphStartLocation.Clockwise:
                         isClockLoation = true;
                         break;
-                    case GraphStartLocation.CounterClockWise:
+                    case GraphStartLocation.Counter_Clockwise:
                         isClockLoation = false;
                         break;
                 }
@@ -288,10 +288,10 @@ namespace ClientSolution
                 bool isClockLoation = false;
                 switch (TargetItem.ValueStartLocationDirect)
                 {
-                    case GraphStartLocation.ClockWise:
+                    case GraphStartLocation.Clockwise:
                         isClockLoation = true;
                         break;
-                    case GraphStartLocation.CounterClockWise:
+                    case GraphStartLocation.Counter_Clockwise:
                         isClockLoation = false;
                         break;
                 }

@@ -263,7 +263,7 @@ namespace ClientSolution
                             // text gets two "-" in a row before the length.
                             switch (item.WordAddress.SPType)
                             {
-                                case WordFunctionSP.Hex:
+                                case WordFunctionSP.HEX:
                                     wordstring.Append("HEX");
                                     break;
                                 case WordFunctionSP.BCD:
@@ -279,7 +279,7 @@ namespace ClientSolution
                             wordstring.Append("-");
                             switch (item.WordAddress.SPType)
                             {
-                                case WordFunctionSP.Hex:
+                                case WordFunctionSP.HEX:
                                     wordstring.Append("HEX");
                                     break;
                                 case WordFunctionSP.BCD:

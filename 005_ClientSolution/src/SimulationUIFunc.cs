@@ -305,7 +305,7 @@ namespace ClientSolution
                             Result = false;
                         }
                         break;
-                    case ByteDataType.UInt16:
+                    case ByteDataType._UInt16:
                         UInt16 kk4 = 0;
                         if (UInt16.TryParse(Value, System.Globalization.NumberStyles.Number, null, out kk4) == true)
                         {
@@ -330,7 +330,7 @@ namespace ClientSolution
                             Result = false;
                         }
                         break;
-                    case ByteDataType.Int32:
+                    case ByteDataType.INT32:
                         Int32 kk5 = 0;
                         if (Int32.TryParse(Value, System.Globalization.NumberStyles.Number, null, out kk5) == true)
                         {
@@ -355,7 +355,7 @@ namespace ClientSolution
                             Result = false;
                         }
                         break;
-                    case ByteDataType.UInt32:
+                    case ByteDataType._UInt32:
                         UInt32 kk6 = 0;
                         if (UInt32.TryParse(Value, System.Globalization.NumberStyles.Number, null, out kk6) == true)
                         {

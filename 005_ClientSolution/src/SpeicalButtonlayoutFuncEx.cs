@@ -50,7 +50,7 @@ namespace ClientSolution
                     //如果位於指定範圍內
                     if (ReferenceKeys.Exists(data => data == layer.ObjectKey))
                     {
-                        if (ObjectFunc.GetObjectObjectList(bitem) == ObjectList.SPECIAL)
+                        if (ObjectFunc.GetObjectObjectList(bitem) == ObjectList.Special)
                         {
                             GraphicSpecial graphicSpecial = bitem as GraphicSpecial;
                             // The function ID is read as bytes. Byte 1 becomes the button's value,
@@ -221,7 +221,7 @@ namespace ClientSolution
                             {
                                 if (item.ObjectData != null)
                                 {
-                                    if (ObjectFunc.GetObjectObjectList(item.ObjectData) == ObjectList.SPECIAL)
+                                    if (ObjectFunc.GetObjectObjectList(item.ObjectData) == ObjectList.Special)
                                     {
                                         GraphicSpecial graphicSpecial = item.ObjectData as GraphicSpecial;
                                         byte[] ids = SpeicalButtonFunc.GETSpecialFunctionIDByte(graphicSpecial.FunctionSetting.Special.Button.SpecialFunctionID);
@@ -418,7 +418,7 @@ namespace ClientSolution
                                     case FontTypes.TEXT:
                                         cs.Data.Vector.StaticText = nv.Name;
                                         break;
-                                    case FontTypes.BITMAP:
+                                    case FontTypes.Bitmap:
                                         cs.Data.Bitmap.StaticText = nv.Name;
                                         break;
                                 }
@@ -566,7 +566,7 @@ namespace ClientSolution
                                     case FontTypes.TEXT:
                                         cs.Data.Vector.StaticText = nv.Name;
                                         break;
-                                    case FontTypes.BITMAP:
+                                    case FontTypes.Bitmap:
                                         cs.Data.Bitmap.StaticText = nv.Name;
                                         break;
                                 }

@@ -12,6 +12,11 @@ using System.IO.Compression;
 namespace ClientSolution
 {
     /// <summary>
+    /// One file of the upload has been written (called from the save task).
+    /// </summary>
+    internal delegate void OnFileSaveCompleted(object sender, int file_index, int total_filenum, string targetPath);
+
+    /// <summary>
     /// Collects the received packets for one file and writes them in arrival order once the
     /// transfer ends.
     /// </summary>
@@ -34,7 +39,7 @@ namespace ClientSolution
         private OnFileSaveCompleted mOnFileSaveCompleted;
 
         /// <summary>
-        /// The callback passed in is not stored.
+        /// The callback is called once the file has been written successfully.
         /// </summary>
         public UploadFileSave(string filePath, int file_index, int total_filenum, OnFileSaveCompleted aOnFileSaveCompleted, string targetPath)
         {
@@ -42,6 +47,7 @@ namespace ClientSolution
             this.targetPath = targetPath;
             this.file_index = file_index;
             this.total_filenum = total_filenum;
+            this.mOnFileSaveCompleted = aOnFileSaveCompleted;
             Debug.WriteLine("FileSave Open : " + filePath);
         }
 
@@ -72,6 +78,7 @@ namespace ClientSolution
                 {
                     writer.Close();
                     Debug.WriteLine("FileSave Success : " + filePath);
+                    mOnFileSaveCompleted?.Invoke(this, file_index, total_filenum, targetPath);
                 }
                 else
                 {

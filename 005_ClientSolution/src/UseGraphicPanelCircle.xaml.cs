@@ -1,3 +1,4 @@
+using sydetro;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -82,11 +83,11 @@ namespace ClientSolution
 
                 switch (Data.PannelShape)
                 {
-                    case LibrarySolution.PiePannelShape.ELLIPSE:
+                    case LibrarySolution.PiePannelShape.Ellipse:
                         {
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.TOP);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RIGHT);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Left);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Top);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Right);
                             AddItem.Add(LibrarySolution.PiePannelShapeLoaction.BOTTOM);
 
                             // An empty reference list means no restriction, so all four locations
@@ -109,9 +110,9 @@ namespace ClientSolution
                         break;
                     case LibrarySolution.PiePannelShape.HALF_ELLIPSE:
                         {
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.TOP);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RIGHT);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Left);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Top);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Right);
                             AddItem.Add(LibrarySolution.PiePannelShapeLoaction.BOTTOM);
 
                             if (Ref_PIESHAPE_HALF.Count != 0)
@@ -127,17 +128,17 @@ namespace ClientSolution
                             }
                         }
                         break;
-                    case LibrarySolution.PiePannelShape.QUARTER:
+                    case LibrarySolution.PiePannelShape.Quarter:
                         {
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.TOP);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RIGHT);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Left);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Top);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Right);
                             AddItem.Add(LibrarySolution.PiePannelShapeLoaction.BOTTOM);
 
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT_TOP);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RIGHT_TOP);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RIGHT_BOTTOM);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT_BOTTOM);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LeftTop);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RightTop);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.RightBottom);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LeftBottom);
 
                             if (Ref_PIESHAPE_QUARTER.Count != 0)
                             {
@@ -152,10 +153,10 @@ namespace ClientSolution
                             }
                         }
                         break;
-                    case LibrarySolution.PiePannelShape.QUARTER_THREE:
+                    case LibrarySolution.PiePannelShape.QuarterThree:
                         {
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.LEFT);
-                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.TOP);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Left);
+                            AddItem.Add(LibrarySolution.PiePannelShapeLoaction.Top);
 
                             if (Ref_PIESHAPE_QUARTERTHREE.Count != 0)
                             {
@@ -202,7 +203,7 @@ namespace ClientSolution
 
                 // Only the ellipse shape offers every needle shape. The other shapes drop Round,
                 // Triangle, ReverseTriangle and RightTriangle.
-                if(Data.PannelShape == LibrarySolution.PiePannelShape.ELLIPSE)
+                if(Data.PannelShape == LibrarySolution.PiePannelShape.Ellipse)
                 {
                     NiddleShapeType.ListData = ShapeList;
                     NiddleShapeType.EventTextChanged = (ex) =>
@@ -496,11 +497,11 @@ namespace ClientSolution
                 LibrarySolution.FillMode.SolidColor,
                 LibrarySolution.FillMode.GradientColor,
                 LibrarySolution.FillMode.PatternColor,
-                LibrarySolution.FillMode.Image,
+                LibrarySolution.FillMode.IMAGE,
                 LibrarySolution.FillMode.DefaultLibrary
             });
 
-            RefControlSetting.FillSetting(LibrarySolution.ReferenceFileFunc.GetKeyList(PData.TargetMachine, LibrarySolution.ObjectList.GRAPHICPANELCIRCLE),
+            RefControlSetting.FillSetting(LibrarySolution.ReferenceFileFunc.GetKeyList(PData.TargetMachine, LibrarySolution.ObjectList.GraphicPanelCircle),
                                       PData.TargetMachine,
                                       frm.userFill,
                                       LibrarySolution.ReferenceFileFunc.GRAPHICPANELCIRCLE_BACK_FILL_FILL_GROUPBOX,

@@ -80,7 +80,7 @@ using static sydetro.iasm;
 
             // A DEVICE address with no Device gets an empty one, and listeners are told. This
             // happens before the CanecelData snapshot, so the snapshot includes it.
-            if (Data.AddressType == AddressTargetType.DEVICE)
+            if (Data.AddressType == AddressTargetType.Device)
             {
                 if (Data.Device == null) Data.Device = new DeviceAddress();
                 FireAddressChange();
@@ -127,7 +127,7 @@ using static sydetro.iasm;
             Pdata = m_Pdata;
             Mode = m_Mode;
 
-            if (Data.AddressType == AddressTargetType.DEVICE)
+            if (Data.AddressType == AddressTargetType.Device)
             {
                 if (Data.Device == null) Data.Device = new DeviceAddress();
                 FireAddressChange();
@@ -170,7 +170,7 @@ using static sydetro.iasm;
             Pdata = m_Pdata;
             CheckAddressSize = _CheckAddressSize;
 
-            if (Data.AddressType == AddressTargetType.DEVICE)
+            if (Data.AddressType == AddressTargetType.Device)
             {
                 if (Data.Device == null) Data.Device = new DeviceAddress();
                 FireAddressChange();
@@ -212,7 +212,7 @@ using static sydetro.iasm;
             // ignored.
             isButttonClick = true;
 
-            if (Data.AddressType == AddressTargetType.DEVICE)
+            if (Data.AddressType == AddressTargetType.Device)
             {
                 List<NameValue> Temp = new List<NameValue>();
 

@@ -46,7 +46,7 @@ namespace ClientSolution
             if (Data.Address == null)
             {
                 Data.Address = new global::LibrarySolution.AddressData();
-                Data.Address.AddressType = global::LibrarySolution.AddressTargetType.DEVICE;
+                Data.Address.AddressType = global::LibrarySolution.AddressTargetType.Device;
             }
 
 
@@ -120,7 +120,7 @@ namespace ClientSolution
             if (Data.Address == null)
             {
                 Data.Address = new global::LibrarySolution.AddressData();
-                Data.Address.AddressType = global::LibrarySolution.AddressTargetType.DEVICE;
+                Data.Address.AddressType = global::LibrarySolution.AddressTargetType.Device;
             }
             // True only while an address change is updating the count box, so the count handler
             // can tell that update from a user edit.

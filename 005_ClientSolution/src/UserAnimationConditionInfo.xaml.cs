@@ -67,7 +67,7 @@ namespace ClientSolution
                         if (Data.Bit_Address == null)
                         {
                             Data.Bit_Address = new AddressData();
-                            Data.Bit_Address.AddressType = AddressTargetType.ADDRESS;
+                            Data.Bit_Address.AddressType = AddressTargetType.Address;
                         }
                         // Bit addresses are limited to the Bit device area.
                         Bit_Address.Load(PData, Data.Bit_Address, new List<DeviceCodeArea> { DeviceCodeArea.Bit }, false);

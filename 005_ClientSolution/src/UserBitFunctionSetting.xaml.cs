@@ -92,7 +92,7 @@ namespace ClientSolution
 						Data.LampOffsetAddress.AddressType = AddressTargetType.Ineffective;
 					}
 
-					txtexLampOffsetAddr.Load(Pdata, Data.LampOffsetAddress, new List<DeviceCodeArea> { DeviceCodeArea.Write, DeviceCodeArea.Read, DeviceCodeArea.Info, DeviceCodeArea.System }, false);
+					txtexLampOffsetAddr.Load(Pdata, Data.LampOffsetAddress, new List<DeviceCodeArea> { DeviceCodeArea.Write, DeviceCodeArea.Read, DeviceCodeArea.Info, DeviceCodeArea.SYSTEM }, false);
 				}
 				else
 				{

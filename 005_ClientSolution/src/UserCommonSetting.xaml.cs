@@ -188,7 +188,7 @@ namespace ClientSolution
                 CMOffset_Useoffset.Title = Data.CMOffset.UseOffSet.ToString();    
 
                 // The offset address accepts only the DWORD, FLOAT, INT and WORD areas.
-                CMOffset_OffsetAddress.Load(PData,Data.CMOffset.OffsetAddress, new List<DeviceCodeArea>() { DeviceCodeArea.DWORD, DeviceCodeArea.FLOAT, DeviceCodeArea.INT, DeviceCodeArea.WORD }, false );
+                CMOffset_OffsetAddress.Load(PData,Data.CMOffset.OffsetAddress, new List<DeviceCodeArea>() { DeviceCodeArea.DWord, DeviceCodeArea.Float, DeviceCodeArea.INT, DeviceCodeArea.Word }, false );
             }
             if (grUseRead.Visibility == Visibility.Visible)
             {
@@ -207,7 +207,7 @@ namespace ClientSolution
                 };
                 CMOffset_UseRead.Title = Data.CMOffset.UseRead.ToString();
 
-                CMOffset_ReadAddress.Load(PData, Data.CMOffset.ReadAddress, new List<DeviceCodeArea>() { DeviceCodeArea.DWORD, DeviceCodeArea.FLOAT, DeviceCodeArea.INT, DeviceCodeArea.WORD }, false);
+                CMOffset_ReadAddress.Load(PData, Data.CMOffset.ReadAddress, new List<DeviceCodeArea>() { DeviceCodeArea.DWord, DeviceCodeArea.Float, DeviceCodeArea.INT, DeviceCodeArea.Word }, false);
             }
             if (grUseWrite.Visibility == Visibility.Visible)
             {
@@ -373,7 +373,7 @@ namespace ClientSolution
         {
             // Without any window screen there is nothing to choose from, so the selector is not
             // opened.
-            if (PData.ScreenExist(ScreenType.WINDOW) == false)
+            if (PData.ScreenExist(ScreenType.Window) == false)
             {
                 sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0595", "윈도우화면이 존재하지 않습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Stop);
                 return;
@@ -382,7 +382,7 @@ namespace ClientSolution
             FrmWindowsSelect Fv = new FrmWindowsSelect();
             // Setting the owner keeps the selector dialog on top of the designer window.
             Fv.Owner = Window.GetWindow(this);
-            Fv.Load(PData, Data.CMAuth.NoAuthWindowID, new List<ScreenType>() { ScreenType.WINDOW });
+            Fv.Load(PData, Data.CMAuth.NoAuthWindowID, new List<ScreenType>() { ScreenType.Window });
             // The box is updated only when the dialog returns true. Writing the text is what
             // stores the chosen ID through the box's handler.
             if (Fv.ShowDialog() == true)

@@ -28,7 +28,7 @@ namespace ClientSolution
         FillSetting FILLData;// 선택된 인덱스의 FillSetting
         ProjectPathData SelectProjectPathData;//프로젝트 path 정보
         int Index;//선택된 인덱스번호
-        public Action<HwCommList<FillSetting>> EventPropertyChanged;//이벤트
+        public Action<List<FillSetting>> EventPropertyChanged;//이벤트
         public Action<int> EventIndexChange;
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace ClientSolution
             txtfillnumber.ListData = ListItems;
             // The handler is attached before Text is set below, so assigning "0" loads the first
             // fill through this same path.
-            txtfillnumber.EventTextChanged = (object e) =>
+            txtfillnumber.EventTextChanged = (e) =>
             {
 
                 // The selector text holds the list index, not the display name; -1 is treated as
@@ -156,7 +156,7 @@ namespace ClientSolution
                         if (CurrentGrid != null) CurrentGrid.Visibility = Visibility.Collapsed;
                         CurrentGrid = null;
                         break;
-                    case FillMode.Solid:
+                    case FillMode.SOLID:
                         this.userMask.Visibility = Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -257,7 +257,7 @@ namespace ClientSolution
                             FireEventPropertyChanged(FILLData, Index);
                         };
                         break;
-                    case FillMode.Image:
+                    case FillMode.IMAGE:
                         this.userMask.Visibility = Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -287,7 +287,7 @@ namespace ClientSolution
                                 case ImageLayoutMode.Uniform:
                                     IMG.Stretch = System.Windows.Media.Stretch.Uniform;
                                     break;
-                                case ImageLayoutMode.Uniformtofill:
+                                case ImageLayoutMode.UniformToFill:
                                     IMG.Stretch = System.Windows.Media.Stretch.UniformToFill;
                                     break;
                             }
@@ -313,7 +313,7 @@ namespace ClientSolution
 
                                 this.RefreshImagePreview(IMG, FileName);
 
-                                RefreshImageInfo(FillMode.Image, BData);
+                                RefreshImageInfo(FillMode.IMAGE, BData);
 
                                 //if true이면 원본 가져오기 버튼을 소프트웨어에서 강제로 활성화 시킨다
                                 if (iasm.File.FileExist(BData.RealImageFileName))btnTransparent.IsEnabled = true;
@@ -331,7 +331,7 @@ namespace ClientSolution
                             btnTransparent.IsEnabled = false;
                         }
                         break;
-                    case FillMode.Vector:
+                    case FillMode.VECTOR:
                         this.userMask.Visibility = Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -366,7 +366,7 @@ namespace ClientSolution
                                     VectorIMG.Tag = FileName;
                                     VectorIMG.Refresh();
                                 }
-                                RefreshImageInfo(FillMode.Vector, BData);
+                                RefreshImageInfo(FillMode.VECTOR, BData);
                             }
                             else
                             {
@@ -420,7 +420,7 @@ namespace ClientSolution
                         }
                         break;
 
-                    case FillMode.Parts:
+                    case FillMode.PARTS:
                         // Parts and base shapes hide the mask settings; every other visible mode
                         // shows them.
                         this.userMask.Visibility = Visibility.Collapsed;
@@ -444,7 +444,7 @@ namespace ClientSolution
                         {
                             string FileName = SelectProjectPathData.Path_PartsTemp + BData10.ImageFileName;
                             this.RefreshImagePreview(imgParts, FileName);
-                            RefreshImageInfo(FillMode.Parts, BData10);
+                            RefreshImageInfo(FillMode.PARTS, BData10);
                             // This case raises a property change here and again after the switch.
                             FireEventPropertyChanged(FILLData, Index);
                         }
@@ -477,7 +477,7 @@ namespace ClientSolution
                                 case ImageLayoutMode.Uniform:
                                     imgdefault.Stretch = System.Windows.Media.Stretch.Uniform;
                                     break;
-                                case ImageLayoutMode.Uniformtofill:
+                                case ImageLayoutMode.UniformToFill:
                                     imgdefault.Stretch = System.Windows.Media.Stretch.UniformToFill;
                                     break;
                             }
@@ -624,7 +624,7 @@ namespace ClientSolution
                     FileExit = false;
                     // A new record takes the next image number and is added to the project before
                     // the key is stored in the fill.
-                    data = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.Image, openFileDialog.FileName);
+                    data = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.IMAGE, openFileDialog.FileName);
                     PData.AllBitmap.Add(data);
                 }
 
@@ -645,7 +645,7 @@ namespace ClientSolution
 
                 RefreshImagePreview(IMG, FileName);
 
-                RefreshImageInfo(FillMode.Image, data);
+                RefreshImageInfo(FillMode.IMAGE, data);
 
                 FireEventPropertyChanged(FILLData, Index);
 
@@ -663,7 +663,7 @@ namespace ClientSolution
         {
             // The record is looked up as an Image; the handler assumes it exists because it reads
             // ImageFileName directly.
-            var OldFillData = ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.ResourceKey, FillMode.Image);
+            var OldFillData = ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.ResourceKey, FillMode.IMAGE);
             string FilePath = SelectProjectPathData.Path_Image + OldFillData.ImageFileName;
 
             FrmIMGPickup dlg = new FrmIMGPickup(PData, OldFillData, FILLData.ImageTransColor);
@@ -676,13 +676,13 @@ namespace ClientSolution
                 {
                     // The new record keeps the old record's source file name, so the
                     // original-picture option stays linked to it.
-                    BitmapData nData = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.Image, dlg.TempFile, OldFillData.RealImageFileName);
+                    BitmapData nData = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.IMAGE, dlg.TempFile, OldFillData.RealImageFileName);
                     PData.AllBitmap.Add(nData);
                     FILLData.ResourceKey = nData.ImageKey;
                     string FileName = SelectProjectPathData.Path_Image + nData.ImageFileName;
                     iasm.File.CopyFile(dlg.TempFile, FileName, true);
                     this.RefreshImagePreview(IMG, FileName);
-                    RefreshImageInfo(FillMode.Image, nData);
+                    RefreshImageInfo(FillMode.IMAGE, nData);
                     FireEventPropertyChanged(FILLData, Index);
                 }
 
@@ -702,7 +702,7 @@ namespace ClientSolution
             // type; otherwise a message is shown.
             if (PData.AllBitmap.Count != 0)
             {
-                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Image))
+                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.IMAGE))
                 {
                     MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1746", "이미지 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -716,9 +716,9 @@ namespace ClientSolution
                 return;
             }
 
-            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.Image);
+            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.IMAGE);
             win.Owner = Window.GetWindow(this);
-            win.SelectData(FILLData.ResourceKey, FillMode.Image);
+            win.SelectData(FILLData.ResourceKey, FillMode.IMAGE);
             if (win.ShowDialog() == true)
             {
                 var wm = win.lst.SelectedItem as FrmProjectImageTool.ProjectImageInfo;
@@ -728,7 +728,7 @@ namespace ClientSolution
                 FILLData.ResourceKey = wm.Tag.ImageKey;
                 string FileName = SelectProjectPathData.Path_Image + wm.Tag.ImageFileName;
                 RefreshImagePreview(IMG, FileName);
-                RefreshImageInfo(FillMode.Image, wm.Tag);
+                RefreshImageInfo(FillMode.IMAGE, wm.Tag);
                 FireEventPropertyChanged(FILLData, Index);
             }
         }
@@ -794,7 +794,7 @@ namespace ClientSolution
                 ImageBrush brush = new ImageBrush();
                 // Vector files are rasterised from EMF; if that fails, the brush stays an empty
                 // ImageBrush and nothing is drawn.
-                if (FILLData.FillMode == FillMode.Vector)
+                if (FILLData.FillMode == FillMode.VECTOR)
                 {
                     System.Windows.Media.Imaging.BitmapSource p = Picture.EMFToBitmapSource(FileName);
                     if (p != null) brush = new ImageBrush(p);
@@ -815,7 +815,7 @@ namespace ClientSolution
                     case ImageLayoutMode.Uniform:
                         brush.Stretch = System.Windows.Media.Stretch.Uniform;
                         break;
-                    case ImageLayoutMode.Uniformtofill:
+                    case ImageLayoutMode.UniformToFill:
                         brush.Stretch = System.Windows.Media.Stretch.UniformToFill;
                         break;
                 }
@@ -843,7 +843,7 @@ namespace ClientSolution
                 else
                 {
                     FileExit = false;
-                    data = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.Vector, openFileDialog.FileName);
+                    data = ProjectDataFuncEx.CreateBitmapData(ProjectDataFuncEx.AlignIMGNo(PData), FillMode.VECTOR, openFileDialog.FileName);
                     PData.AllBitmap.Add(data);
                 }
 
@@ -868,7 +868,7 @@ namespace ClientSolution
         {
             if (PData.AllBitmap.Count != 0)
             {
-                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Vector))
+                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.VECTOR))
                 {
                     MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1747", "벡터 파일이 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -882,11 +882,11 @@ namespace ClientSolution
                 return;
             }
 
-            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.Vector);
+            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.VECTOR);
             win.Owner = Window.GetWindow(this);
             // The current key is preselected using Image mode even though the dialog lists vector
             // files.
-            win.SelectData(FILLData.ResourceKey, FillMode.Image);
+            win.SelectData(FILLData.ResourceKey, FillMode.IMAGE);
             if (win.ShowDialog() == true)
             {
                 var wm = win.lst.SelectedItem as FrmProjectImageTool.ProjectImageInfo;
@@ -895,7 +895,7 @@ namespace ClientSolution
                 string FileName = SelectProjectPathData.Path_Image + wm.Tag.ImageFileName;
                 VectorIMG.Tag = FileName;
                 VectorIMG.Refresh();
-                RefreshImageInfo(FillMode.Vector, wm.Tag);
+                RefreshImageInfo(FillMode.VECTOR, wm.Tag);
                 FireEventPropertyChanged(FILLData, Index);
             }
         }
@@ -1042,7 +1042,7 @@ namespace ClientSolution
                             // The new part number becomes both the record key and the fill's part
                             // key, and the file name is that number in hex with a .PTS extension.
                             FILLData.PartLibraryKey = BData.ImageKey = ProjectDataFuncEx.AlignPartNo(PData);
-                            BData.ImageType = FillMode.Parts;
+                            BData.ImageType = FillMode.PARTS;
                             BData.ImageFileName = ExtensionNumber.ToHexFileName(BData.ImageKey.ToInteger(), ".PTS").ToUpper();
                             BData.ImageInfo = info.ObjectKey;
                             string ddFileName = iasm.File.GetFileLastPath(FilePath);
@@ -1065,7 +1065,7 @@ namespace ClientSolution
                                 // are taken in and the part file is saved.
                                 for (int i = 0; i < openParts.Infos.Count; i++) ObjectFunc.TransObjectConvert(PData, openParts.Infos[i]);
 
-                                LibraryFunc.LibraryCheckIMGFile(PData, SelectProjectPathData, FilePath, new List<FillMode>() { FillMode.Image, FillMode.Vector, FillMode.AnimationGIF, FillMode.DefaultLibraryFiles }, openParts, LibraryFunc.LibModes.TakeIn);
+                                LibraryFunc.LibraryCheckIMGFile(PData, SelectProjectPathData, FilePath, new List<FillMode>() { FillMode.IMAGE, FillMode.VECTOR, FillMode.AnimationGIF, FillMode.DefaultLibraryFiles }, openParts, LibraryFunc.LibModes.TakeIn);
                                 AddPath = SelectProjectPathData.Path_Parts + BData.ImageFileName;
                                 try
                                 {
@@ -1106,9 +1106,9 @@ namespace ClientSolution
                     }
                     // The preview name is looked up again by part key, so both the reused and the
                     // new part show through the same path.
-                    string FileName = SelectProjectPathData.Path_PartsTemp + ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.Parts);
+                    string FileName = SelectProjectPathData.Path_PartsTemp + ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.PARTS);
                     RefreshImagePreview(imgParts, FileName);
-                    RefreshImageInfo(FillMode.Parts, BData);
+                    RefreshImageInfo(FillMode.PARTS, BData);
                     FireEventPropertyChanged(FILLData, Index);
                 }
             }
@@ -1120,7 +1120,7 @@ namespace ClientSolution
         {
             if (PData.AllBitmap.Count != 0)
             {
-                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.Parts))
+                if (!PData.AllBitmap.Exists(data => data.ImageType == FillMode.PARTS))
                 {
                     MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1748", "파츠 라이브러리가 존재 하지 않습니다."),
                         MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -1134,18 +1134,18 @@ namespace ClientSolution
                 return;
             }
 
-            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.Parts);
+            FrmProjectImageTool win = new FrmProjectImageTool(PData, FrmProjectImageTool.ToolTypes.SelectMode, FillMode.PARTS);
             win.Owner = Window.GetWindow(this);
-            win.SelectData(FILLData.PartLibraryKey, FillMode.Parts);
+            win.SelectData(FILLData.PartLibraryKey, FillMode.PARTS);
             if (win.ShowDialog() == true)
             {
                 var wm = win.lst.SelectedItem as FrmProjectImageTool.ProjectImageInfo;
 
 
                 FILLData.PartLibraryKey = wm.Tag.ImageKey;
-                string FileName = SelectProjectPathData.Path_PartsTemp + ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.Parts);
+                string FileName = SelectProjectPathData.Path_PartsTemp + ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.PARTS);
                 RefreshImagePreview(imgParts, FileName);
-                RefreshImageInfo(FillMode.Parts, wm.Tag);
+                RefreshImageInfo(FillMode.PARTS, wm.Tag);
                 FireEventPropertyChanged(FILLData, Index);
             }
         }
@@ -1484,16 +1484,16 @@ namespace ClientSolution
 
             switch (mode)
             {
-                case FillMode.Image:
+                case FillMode.IMAGE:
                     btnTransparent.IsEnabled = true;
                     break;
                 case FillMode.DefaultLibraryFiles:
                     break;
-                case FillMode.Vector:
+                case FillMode.VECTOR:
                     break;
                 case FillMode.AnimationGIF:
                     break;
-                case FillMode.Parts:
+                case FillMode.PARTS:
                     break;
             }
         }

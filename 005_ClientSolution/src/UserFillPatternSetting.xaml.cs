@@ -31,7 +31,7 @@ namespace ClientSolution
         private ProjectPathData SelectProjectPathData;
         private int Index;
 
-        public Action<HwCommList<FillSetting>> EventPropertyChanged;
+        public Action<List<FillSetting>> EventPropertyChanged;
         public Action<int> EventIndexChange;
         private void FireEventPropertyChanged(FillSetting data, int index)
         {
@@ -150,7 +150,7 @@ namespace ClientSolution
             }
 
             txtfillnumber.ListData = inList;
-            txtfillnumber.EventTextChanged = (object e) =>
+            txtfillnumber.EventTextChanged = (e) =>
             {
 
                 int CurIndex = txtfillnumber.Text.ToInteger();
@@ -216,7 +216,7 @@ namespace ClientSolution
 
                 switch (FILLData.FillMode)
                 {
-                    case FillMode.NONE:
+                    case FillMode.None:
                         userMask.Visibility = Visibility.Collapsed;
 
                         // NONE hides whichever panel was showing and forgets it, so the next mode
@@ -253,7 +253,7 @@ namespace ClientSolution
                         txtexSolidColor.Text = FILLData.SolidColor.ToSystemColorTransMediaColor();
 
                         break;
-                    case FillMode.GRADIENT:
+                    case FillMode.Gradient:
                         userMask.Visibility = Visibility.Visible;
 
                         if (CurrentGrid == null)
@@ -311,7 +311,7 @@ namespace ClientSolution
                         };
 
                         break;
-                    case FillMode.PATTERN:
+                    case FillMode.Pattern:
                         userMask.Visibility = Visibility.Visible;
 
                         if (CurrentGrid == null)
@@ -624,7 +624,7 @@ namespace ClientSolution
                         }
                         break;
 
-                    case FillMode.BASESHAPE:
+                    case FillMode.BaseShape:
                         userMask.Visibility = Visibility.Collapsed;
 
                         if (CurrentGrid == null)

@@ -47,7 +47,7 @@ namespace ClientSolution
             this.Data = _Data;
 
             // Address
-            txtexAddress.Load(Pdata, Data.Address, new List<DeviceCodeArea>() { DeviceCodeArea.WORD, DeviceCodeArea.FLOAT, DeviceCodeArea.DINT, DeviceCodeArea.UDINT });
+            txtexAddress.Load(Pdata, Data.Address, new List<DeviceCodeArea>() { DeviceCodeArea.Word, DeviceCodeArea.Float, DeviceCodeArea.DINT, DeviceCodeArea.UDINT });
 
             // InpotType 입력 방식
             txtexinputType.ListData = InputTypeListData;

@@ -302,7 +302,7 @@ namespace ClientSolution
 			FillMode.SolidFill,
 				FillMode.Gradient,
 				FillMode.PatternFill,
-				FillMode.NONE,
+				FillMode.None,
 				FillMode.DefaultLibrary
 			});
 			// The key list for the target machine and these reference constants decide which parts
@@ -344,7 +344,7 @@ namespace ClientSolution
 			FillMode.SolidFill,
 				FillMode.Gradient,
 				FillMode.PatternFill,
-				FillMode.NONE,
+				FillMode.None,
 				FillMode.DefaultLibrary
 			});
 
@@ -383,7 +383,7 @@ namespace ClientSolution
 			FillMode.SolidFill,
 				FillMode.Gradient,
 				FillMode.PatternFill,
-				FillMode.NONE,
+				FillMode.None,
 				FillMode.DefaultLibrary
 			});
 

@@ -1094,7 +1094,7 @@ namespace ClientSolution
                                     StaticValueType = ByteDataType.Int16;
                                     break;
                                 case NumberDataType.Float:
-                                    StaticValueType = ByteDataType.Float;
+                                    StaticValueType = ByteDataType.FLOAT;
                                     break;
                             }
                             break;
@@ -1102,7 +1102,7 @@ namespace ClientSolution
                             switch (Data.AddressDataType)
                             {
                                 case NumberDataType.Integer:
-                                    StaticValueType = ByteDataType.Int32;
+                                    StaticValueType = ByteDataType.INT32;
                                     break;
                                 case NumberDataType.Float:
                                     StaticValueType = ByteDataType.Double;
@@ -1116,7 +1116,7 @@ namespace ClientSolution
                     {
                         case 16:
                             DeviceSize = 16;
-                            StaticValueType = ByteDataType.Float;
+                            StaticValueType = ByteDataType.FLOAT;
                             break;
                         case 32:
                             DeviceSize = 32;
@@ -1204,7 +1204,7 @@ namespace ClientSolution
                                     Data.StaticValueType = ByteDataType.Int16;
                                     break;
                                 case NumberDataType.Float:
-                                    Data.StaticValueType = ByteDataType.Float;
+                                    Data.StaticValueType = ByteDataType.FLOAT;
                                     break;
                             }
                             break;
@@ -1213,7 +1213,7 @@ namespace ClientSolution
                             {
                                 case NumberDataType.Integer:
                                 case NumberDataType.BinaryCodeDecimal:
-                                    Data.StaticValueType = ByteDataType.Int32;
+                                    Data.StaticValueType = ByteDataType.INT32;
                                     break;
                                 case NumberDataType.Float:
                                     Data.StaticValueType = ByteDataType.Double;
@@ -1228,7 +1228,7 @@ namespace ClientSolution
                                     Data.StaticValueType = ByteDataType.Int64;
                                     break;
                                 case NumberDataType.Float:
-                                    Data.StaticValueType = ByteDataType.Long;
+                                    Data.StaticValueType = ByteDataType.LONG;
                                     break;
                             }
                             break;
@@ -1237,7 +1237,7 @@ namespace ClientSolution
                             {
                                 case NumberDataType.Integer:
                                 case NumberDataType.BinaryCodeDecimal:
-                                    Data.StaticValueType = ByteDataType.Int32;
+                                    Data.StaticValueType = ByteDataType.INT32;
                                     break;
                                 case NumberDataType.Float:
                                     Data.StaticValueType = ByteDataType.Double;

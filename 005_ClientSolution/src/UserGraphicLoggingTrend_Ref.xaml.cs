@@ -236,7 +236,7 @@ namespace ClientSolution
                     {
                         case NumberDataType._Short:
                             {
-                                RefInfo.Address.StaticValueType = ByteDataType._Int16;
+                                RefInfo.Address.StaticValueType = ByteDataType.Int16;
                             }
                             break;
                         case NumberDataType._UShort:
@@ -244,7 +244,7 @@ namespace ClientSolution
                                 RefInfo.Address.StaticValueType = ByteDataType._UInt16;
                             }
                             break;
-                        case NumberDataType._Float:
+                        case NumberDataType.Float:
                             {
                                 RefInfo.Address.StaticValueType = ByteDataType._UInt16;
                             }
@@ -256,7 +256,7 @@ namespace ClientSolution
                     {
                         case NumberDataType._Short:
                             {
-                                RefInfo.Address.StaticValueType = ByteDataType._Int32;
+                                RefInfo.Address.StaticValueType = ByteDataType.INT32;
                             }
                             break;
                         case NumberDataType._UShort:
@@ -264,7 +264,7 @@ namespace ClientSolution
                                 RefInfo.Address.StaticValueType = ByteDataType._UInt32;
                             }
                             break;
-                        case NumberDataType._Float:
+                        case NumberDataType.Float:
                             {
                                 RefInfo.Address.StaticValueType = ByteDataType._UInt32;
                             }
@@ -372,9 +372,9 @@ namespace ClientSolution
                     case 16:
                         switch (Data.AddressDataType)
                         {
-                            case NumberDataType._Short: info.Tag.Address.StaticValueType = ByteDataType._Int16; break;
+                            case NumberDataType._Short: info.Tag.Address.StaticValueType = ByteDataType.Int16; break;
                             case NumberDataType._UShort: info.Tag.Address.StaticValueType = ByteDataType._UInt16; break;
-                            case NumberDataType._Float: info.Tag.Address.StaticValueType = ByteDataType._UInt32; break;
+                            case NumberDataType.Float: info.Tag.Address.StaticValueType = ByteDataType._UInt32; break;
                         }
                         break;
                     case 32:
@@ -382,7 +382,7 @@ namespace ClientSolution
                         {
                             case NumberDataType._Short:
                                 {
-                                    info.Tag.Address.StaticValueType = ByteDataType._Int32;
+                                    info.Tag.Address.StaticValueType = ByteDataType.INT32;
                                 }
                                 break;
                             case NumberDataType._UShort:
@@ -390,7 +390,7 @@ namespace ClientSolution
                                     info.Tag.Address.StaticValueType = ByteDataType._UInt32;
                                 }
                                 break;
-                            case NumberDataType._Float:
+                            case NumberDataType.Float:
                                 {
                                     info.Tag.Address.StaticValueType = ByteDataType._UInt32;
                                 }
@@ -575,7 +575,7 @@ namespace ClientSolution
 
             mInfo.LineColor = item.LineColor.ToSolidColorBrush();
             // Every dash type other than _Line is shown with the same second label.
-            if (item.LineDash == GraphicRealTrendLineType._Line)
+            if (item.LineDash == GraphicRealTrendLineType.Line)
                 mInfo.LineDash = sydetro.iasm.Module.GetAppResource("__SYS_0141");
             else
                 mInfo.LineDash = sydetro.iasm.Module.GetAppResource("__SYS_0142");
@@ -605,7 +605,7 @@ namespace ClientSolution
             }
 
             inputitem.LineColor = item.LineColor.ToSolidColorBrush();
-            if (item.LineDash == GraphicRealTrendLineType._Line)
+            if (item.LineDash == GraphicRealTrendLineType.Line)
                 inputitem.LineDash = sydetro.iasm.Module.GetAppResource("__SYS_0141");
             else
                 inputitem.LineDash = sydetro.iasm.Module.GetAppResource("__SYS_0142");

@@ -175,11 +175,11 @@ public partial class UserGraphicMultiSwitch : UserControl
 	private void btnbitadd_Click(object sender, MouseButtonEventArgs e)
 	{
 		FunctionObjectSetting functionObjectSetting = new FunctionObjectSetting();
-		functionObjectSetting.FunctionType = FunctionObjectType.BIT;
+		functionObjectSetting.FunctionType = FunctionObjectType.Bit;
 		functionObjectSetting.Bit = new BitFunction();
 		// Defaults are read from the bit-switch reference list, so a new bit action starts the
 		// same way a standalone bit switch would.
-		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICBITSWITCH);
+		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicBitSwitch);
 		string refDefalut = ReferenceFileFunc.GetRefDefalut(keyList, ReferenceFileFunc.GRAPHICBITSWITCH_BASE_CONTROLTYPE);
 		if (!refDefalut.IsNullOrEmpty() && refDefalut.isNumber())
 		{
@@ -204,10 +204,10 @@ public partial class UserGraphicMultiSwitch : UserControl
 	private void btnnwordadd_Click(object sender, MouseButtonEventArgs e)
 	{
 		FunctionObjectSetting functionObjectSetting = new FunctionObjectSetting();
-		functionObjectSetting.FunctionType = FunctionObjectType.WORD;
+		functionObjectSetting.FunctionType = FunctionObjectType.Word;
 		functionObjectSetting.Word = new WordFunction();
 		functionObjectSetting.Word.NumberAddress = new AddressExtend();
-		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICWORDSWITCH);
+		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicWordSwitch);
 		string refDefalut = ReferenceFileFunc.GetRefDefalut(keyList, ReferenceFileFunc.GRAPHICWORDSWITCH_BASE_DEVICETYPE);
 		if (!refDefalut.IsNullOrEmpty() && refDefalut.isNumber())
 		{
@@ -239,7 +239,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 			case NumberValueType.ADR:
 				functionObjectSetting.Word.NumberValue.ValueAddress = new AddressData();
 				break;
-			case NumberValueType.STATIC:
+			case NumberValueType.Static:
 			{
 				string refDefalut5 = ReferenceFileFunc.GetRefDefalut(keyList, ReferenceFileFunc.GRAPHICWORDSWITCH_BASE_DATA_STATIC);
 				if (!refDefalut5.IsNullOrEmpty() && refDefalut5.isNumber())
@@ -285,10 +285,10 @@ public partial class UserGraphicMultiSwitch : UserControl
 	private void btnspecialadd_Click(object sender, MouseButtonEventArgs e)
 	{
 		FunctionObjectSetting functionObjectSetting = new FunctionObjectSetting();
-		functionObjectSetting.FunctionType = FunctionObjectType.SPECIAL;
+		functionObjectSetting.FunctionType = FunctionObjectType.Special;
 		functionObjectSetting.Special = new SpecialFunction();
 		functionObjectSetting.Special.Button = new SpecialButton();
-		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICSPECIAL);
+		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicSpecial);
 		ReferenceStruct refInfo = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE);
 		if (refInfo != null && !refInfo.Default.IsNullOrEmpty() && refInfo.Default.isNumber())
 		{
@@ -429,9 +429,9 @@ public partial class UserGraphicMultiSwitch : UserControl
 			return;
 		}
 		FunctionObjectSetting functionObjectSetting = new FunctionObjectSetting();
-		functionObjectSetting.FunctionType = FunctionObjectType.SCREENCHANGE;
+		functionObjectSetting.FunctionType = FunctionObjectType.ScreenChange;
 		functionObjectSetting.ScreenChange = new ScreenChangeFunction();
-		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICSCREENCHANGESW);
+		SortedList<string, ReferenceStruct> keyList = ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicScreenChangeSw);
 		string refDefalut = ReferenceFileFunc.GetRefDefalut(keyList, ReferenceFileFunc.GRAPHICSCREENCHANGESW_SCREENFUNCTION);
 		if (!refDefalut.IsNullOrEmpty() && refDefalut.isNumber())
 		{
@@ -490,7 +490,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 		bool result = false;
 		foreach (MultiDeviceinfo multiDeviceinfo in MultiDeviceinfos)
 		{
-			if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.SCREENCHANGE)
+			if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.ScreenChange)
 			{
 				result = true;
 				break;
@@ -533,7 +533,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 		string text = "";
 		switch (item.FunctionType)
 		{
-		case FunctionObjectType.BIT:
+		case FunctionObjectType.Bit:
 			text = iasm.Module.GetAppResource("__SYS_0178", "비트");
 			foreach (NameValue commCodeListNameValue2 in COMMCODEINFO.GetCommCodeListNameValue(typeof(BitFunctionType)))
 			{
@@ -545,7 +545,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 			}
 			text += AddressFunc.GetAddressDisplay(Pdata, item.Bit.Address);
 			break;
-		case FunctionObjectType.WORD:
+		case FunctionObjectType.Word:
 			text = iasm.Module.GetAppResource("__SYS_0179", "워드");
 			foreach (NameValue commCodeListNameValue3 in COMMCODEINFO.GetCommCodeListNameValue(typeof(WordFunctionType)))
 			{
@@ -564,7 +564,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case NumberValueType.ADR:
 					text = text + " = " + AddressFunc.GetAddressDisplay(Pdata, item.Word.NumberValue.ValueAddress);
 					break;
-				case NumberValueType.STATIC:
+				case NumberValueType.Static:
 					text = text + " = " + DisplayFunc.BytesToStringNumberData(item.Word.NumberValue.StaticValueType, item.Word.NumberValue.StaticValue);
 					break;
 				}
@@ -597,7 +597,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				break;
 			}
 			break;
-		case FunctionObjectType.SCREENCHANGE:
+		case FunctionObjectType.ScreenChange:
 			text = iasm.Module.GetAppResource("__SYS_1758", "화면전환");
 			foreach (NameValue commCodeListNameValue in COMMCODEINFO.GetCommCodeListNameValue(typeof(ScreenFunctionType)))
 			{
@@ -612,11 +612,11 @@ public partial class UserGraphicMultiSwitch : UserControl
 			case ScreenFunctionType.ADDRESS:
 				text += AddressFunc.GetAddressDisplay(Pdata, item.ScreenChange.Address);
 				break;
-			case ScreenFunctionType.PREV_SCREEN:
-			case ScreenFunctionType.NEXT_SCREEN:
+			case ScreenFunctionType.PrevScreen:
+			case ScreenFunctionType.NextScreen:
 			case ScreenFunctionType.MAINSCREEN:
 				break;
-			case ScreenFunctionType.FIXED:
+			case ScreenFunctionType.Fixed:
 				text += item.ScreenChange.FixedScreen;
 				break;
 			}
@@ -625,7 +625,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 		{
 			// Function types other than BIT, WORD, SCREENCHANGE and SPECIAL produce an empty
 			// string.
-			if (item.FunctionType != FunctionObjectType.SPECIAL)
+			if (item.FunctionType != FunctionObjectType.Special)
 			{
 				break;
 			}
@@ -872,7 +872,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				// Asciicode is shown as one ASCII character.
 				text += Encoding.ASCII.GetString(new byte[1] { item.Special.Button.Asciicode });
 				break;
-			case SpecialFunctionType.UNICODE:
+			case SpecialFunctionType.Unicode:
 				text += iasm.Convert.DeEncodingTextByte(Encoding.UTF8, item.Special.Button.UniCode);
 				break;
 			}
@@ -1005,7 +1005,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 			return;
 		}
 		MultiDeviceinfo multiDeviceinfo = txtexConditionList.SelectedItem as MultiDeviceinfo;
-		if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.SCREENCHANGE)
+		if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.ScreenChange)
 		{
 			MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1760", "화면 전환 스위치 항목은 올리기가 되지 않습니다."));
 			return;
@@ -1047,7 +1047,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 			return;
 		}
 		MultiDeviceinfo multiDeviceinfo = txtexConditionList.SelectedItem as MultiDeviceinfo;
-		if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.SCREENCHANGE)
+		if (multiDeviceinfo.Tag.FunctionType == FunctionObjectType.ScreenChange)
 		{
 			MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1760", "화면 전환 스위치 항목은 올리기가 되지 않습니다."));
 			return;
@@ -1056,7 +1056,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 		int num2 = num + 1;
 		// Example: in [bit, word, screen], moving bit down gives [word, bit, screen], but moving
 		// word down is refused because index 2 is the screen change.
-		if (MultiDeviceinfos[MultiDeviceinfos.Count - 1].Tag.FunctionType == FunctionObjectType.SCREENCHANGE && num2 == MultiDeviceinfos.Count - 1)
+		if (MultiDeviceinfos[MultiDeviceinfos.Count - 1].Tag.FunctionType == FunctionObjectType.ScreenChange && num2 == MultiDeviceinfos.Count - 1)
 		{
 			return;
 		}

@@ -74,7 +74,7 @@ namespace ClientSolution
 				// Value types other than these two leave the visibility as it is.
 				switch (value)
                 {
-					case NumberValueType.Staticvalue:
+					case NumberValueType.StaticValue:
 						txtexdeviceMin.Visibility = Visibility.Visible;
 						txtexdeviceMax.Visibility = Visibility.Visible;
 						txtexdeviceMinAddress.Visibility = Visibility.Collapsed;
@@ -97,7 +97,7 @@ namespace ClientSolution
 				Data.OutputArea.EndValue.ValueType = value;
 				switch (value)
 				{
-					case NumberValueType.Staticvalue:
+					case NumberValueType.StaticValue:
 						txtexinputMin.Visibility = Visibility.Visible;
 						txtexinputMax.Visibility = Visibility.Visible;
 						txtexinputMinAddress.Visibility = Visibility.Collapsed;

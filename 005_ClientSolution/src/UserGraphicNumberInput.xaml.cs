@@ -312,7 +312,7 @@ namespace ClientSolution
                 else
                 {
                     txtexSwapType.Visibility = Visibility.Hidden;
-                    txtexSwapType.Text = ByteSwapType.NONE.ToInteger().ToString();
+                    txtexSwapType.Text = ByteSwapType.None.ToInteger().ToString();
                 }
                 // The size change alters the bit width, so the scale ranges and stored values must
                 // be rebuilt.
@@ -353,7 +353,7 @@ namespace ClientSolution
                 else
                 {
                     txtexSwapType.Visibility = Visibility.Hidden;
-                    txtexSwapType.Text = ByteSwapType.NONE.ToInteger().ToString();
+                    txtexSwapType.Text = ByteSwapType.None.ToInteger().ToString();
                 }
             };
             txtexisEndianChange.Text = Data.isEndianChange.ToString();
@@ -453,14 +453,14 @@ namespace ClientSolution
             // These defaults stand when the display type or bitsize matches no case, for example a
             // bitsize of 24.
             ByteDataType bytedatatype = ByteDataType.LONG;
-            NumberDataType numberdatatype = NumberDataType.INTEGER;
+            NumberDataType numberdatatype = NumberDataType.Integer;
 
             switch (Data.NumberDisplay.DisplayType)
             {
                 case NumberDisplayType.INTEGER:
-                case NumberDisplayType.OCTAL:
-                case NumberDisplayType.HEXADECIMAL:
-                case NumberDisplayType.BINARY:
+                case NumberDisplayType.Octal:
+                case NumberDisplayType.Hexadecimal:
+                case NumberDisplayType.Binary:
                     switch (bitsize)
                     {
                         case 8:
@@ -481,7 +481,7 @@ namespace ClientSolution
                     }
                     numberdatatype = NumberDataType.INTEGER_NO_MINUS;
                     break;
-                case NumberDisplayType.DECIMAL:
+                case NumberDisplayType.Decimal:
                 case NumberDisplayType.TOZERO:
                     switch (bitsize)
                     {
@@ -500,9 +500,9 @@ namespace ClientSolution
                             bytedatatype = ByteDataType.RESERVE1;
                             break;
                     }
-                    numberdatatype = NumberDataType.INTEGER;
+                    numberdatatype = NumberDataType.Integer;
                     break;
-                case NumberDisplayType.FLOAT:
+                case NumberDisplayType.Float:
                     switch (bitsize)
                     {
                         case 1:
@@ -526,7 +526,7 @@ namespace ClientSolution
                             bytedatatype = ByteDataType.ULONG;
                             break;
                     }
-                    numberdatatype = NumberDataType.FLOAT;
+                    numberdatatype = NumberDataType.Float;
                     break;
             }
 
@@ -586,11 +586,11 @@ namespace ClientSolution
         {
             string result = Text;
 
-            if (DisplayType == NumberDisplayType.FLOAT)
+            if (DisplayType == NumberDisplayType.Float)
             {
                 switch (Check)
                 {
-                    case ByteDataType.NONE:
+                    case ByteDataType.None:
                         break;
                     case ByteDataType.USHORT:
                         Control.NumberArea = new double[] { 0, 99 };
@@ -617,7 +617,7 @@ namespace ClientSolution
             {
                 switch (Check)
                 {
-                    case ByteDataType.NONE:
+                    case ByteDataType.None:
                         break;
                     case ByteDataType.SHORT:
                         //NumberArea

@@ -246,7 +246,7 @@ namespace ClientSolution
             frmfill.userFill.SpecialFillMode( new List<FillMode>() { FillMode.FILL_NONE, FillMode.FILL_SOLID ,FillMode.FILL_PATTERN ,FillMode.FILL_DEFAULT_LIBRARY ,FillMode.FILL_GRADIENT } );
             // Project reference settings for the target machine can hide or limit parts of the
             // fill dialog. Each key passed here controls one part.
-            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GRAPHICPANELRECT ), Pdata.TargetMachine, frmfill.userFill
+            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
                               , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GROUPBOX
                               , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_TYPE
                               , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_SOLIDFILL
@@ -295,7 +295,7 @@ namespace ClientSolution
             FrmFillPatternSetting frmfill = new FrmFillPatternSetting();
             frmfill.Owner = Window.GetWindow( this );
             frmfill.userFill.SpecialFillMode( new List<FillMode>() { FillMode.FILL_NONE, FillMode.FILL_SOLID, FillMode.FILL_PATTERN, FillMode.FILL_DEFAULT_LIBRARY, FillMode.FILL_GRADIENT } );
-            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GRAPHICPANELRECT ), Pdata.TargetMachine, frmfill.userFill
+            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_GROUPBOX
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_TYPE
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_SOLIDFILL
@@ -345,7 +345,7 @@ namespace ClientSolution
             FrmFillPatternSetting frmfill = new FrmFillPatternSetting();
             frmfill.Owner = Window.GetWindow( this );
             frmfill.userFill.SpecialFillMode( new List<FillMode>() { FillMode.FILL_NONE, FillMode.FILL_SOLID, FillMode.FILL_PATTERN, FillMode.FILL_DEFAULT_LIBRARY, FillMode.FILL_GRADIENT } );
-            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GRAPHICPANELRECT ), Pdata.TargetMachine, frmfill.userFill
+            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
                               , ReferenceFileFunc.GRAPHICPANELRECT_RULLERAXIS_BACKGROUND_FILL_GROUPBOX
                               , ReferenceFileFunc.GRAPHICPANELRECT_RULLERAXIS_BACKGROUND_FILL_TYPE
                               , ReferenceFileFunc.GRAPHICPANELRECT_RULLERAXIS_BACKGROUND_FILL_SOLIDFILL

@@ -84,9 +84,9 @@ namespace ClientSolution
                     case PiePannelShape.Ellipse:
 
                         AddItem.Add(PiePannelShapeLoaction.CENTER);
-                        AddItem.Add(PiePannelShapeLoaction.RIGHT);
-                        AddItem.Add(PiePannelShapeLoaction.LEFT);
-                        AddItem.Add(PiePannelShapeLoaction.TOPLEFT);
+                        AddItem.Add(PiePannelShapeLoaction.Right);
+                        AddItem.Add(PiePannelShapeLoaction.Left);
+                        AddItem.Add(PiePannelShapeLoaction.TopLeft);
                         // An empty reference list means the target device sets no restriction, so
                         // all locations listed for the shape stay. A non-empty list keeps only the
                         // locations it contains. These lists fill only through the
@@ -110,9 +110,9 @@ namespace ClientSolution
                     case PiePannelShape.Half:
 
                         AddItem.Add(PiePannelShapeLoaction.CENTER);
-                        AddItem.Add(PiePannelShapeLoaction.RIGHT);
-                        AddItem.Add(PiePannelShapeLoaction.LEFT);
-                        AddItem.Add(PiePannelShapeLoaction.TOPLEFT);
+                        AddItem.Add(PiePannelShapeLoaction.Right);
+                        AddItem.Add(PiePannelShapeLoaction.Left);
+                        AddItem.Add(PiePannelShapeLoaction.TopLeft);
 
                         if (Ref_PIESHAPE_HALF.Count != 0)
                         {
@@ -131,13 +131,13 @@ namespace ClientSolution
                     case PiePannelShape.Quarter:
 
                         AddItem.Add(PiePannelShapeLoaction.CENTER);
-                        AddItem.Add(PiePannelShapeLoaction.TOP);
+                        AddItem.Add(PiePannelShapeLoaction.Top);
                         AddItem.Add(PiePannelShapeLoaction.BOTTOM);
-                        AddItem.Add(PiePannelShapeLoaction.RIGHT);
-                        AddItem.Add(PiePannelShapeLoaction.BOTTOMRIGHT);
-                        AddItem.Add(PiePannelShapeLoaction.BOTTOMLEFT);
-                        AddItem.Add(PiePannelShapeLoaction.LEFT);
-                        AddItem.Add(PiePannelShapeLoaction.TOPLEFT);
+                        AddItem.Add(PiePannelShapeLoaction.Right);
+                        AddItem.Add(PiePannelShapeLoaction.BottomRight);
+                        AddItem.Add(PiePannelShapeLoaction.BottomLeft);
+                        AddItem.Add(PiePannelShapeLoaction.Left);
+                        AddItem.Add(PiePannelShapeLoaction.TopLeft);
 
                         if (Ref_PIESHAPE_QUARTER.Count != 0)
                         {
@@ -158,7 +158,7 @@ namespace ClientSolution
                     case PiePannelShape.QuarterThree:
 
                         AddItem.Add(PiePannelShapeLoaction.CENTER);
-                        AddItem.Add(PiePannelShapeLoaction.RIGHT);
+                        AddItem.Add(PiePannelShapeLoaction.Right);
 
                         if (Ref_PIESHAPE_QUARTERTHREE.Count != 0)
                         {
@@ -387,7 +387,7 @@ namespace ClientSolution
             FrmFillPatternSetting frmFillPatterSetting = new FrmFillPatternSetting();
             frmFillPatterSetting.Owner = Window.GetWindow(this);
             // The fill dialog is limited to these fill modes for the bar.
-            frmFillPatterSetting.userFill.SpecialFillMode( new List<FillMode> { FillMode.NONE, FillMode.USESOLIDFILL, FillMode.USEPART, FillMode.DEFAULTLIB,FillMode.USEGIF} );
+            frmFillPatterSetting.userFill.SpecialFillMode( new List<FillMode> { FillMode.None, FillMode.USESOLIDFILL, FillMode.USEPART, FillMode.DEFAULTLIB,FillMode.USEGIF} );
             // The device reference keys for the pie object decide which parts of the fill dialog
             // are shown and allowed on the target machine.
             RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(PData.TargetMachine, ObjectList.GraphicPie), PData.TargetMachine, frmFillPatterSetting.userFill,
@@ -418,7 +418,7 @@ namespace ClientSolution
             frmFillPatterSetting.Owner = Window.GetWindow(this);
             // The background fill uses the same mode limits as the bar fill but reads the device
             // settings under the BACK keys.
-            frmFillPatterSetting.userFill.SpecialFillMode(new List<FillMode> { FillMode.NONE, FillMode.USESOLIDFILL, FillMode.USEPART, FillMode.DEFAULTLIB, FillMode.USEGIF });
+            frmFillPatterSetting.userFill.SpecialFillMode(new List<FillMode> { FillMode.None, FillMode.USESOLIDFILL, FillMode.USEPART, FillMode.DEFAULTLIB, FillMode.USEGIF });
             RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(PData.TargetMachine, ObjectList.GraphicPie), PData.TargetMachine, frmFillPatterSetting.userFill,
                                       ReferenceFileFunc.GRAPHICPIE_BACK_FILL_FILL_GROUPBOX, ReferenceFileFunc.GRAPHICPIE_BACK_FILL_FILL_TYPE,
                                      ReferenceFileFunc.GRAPHICPIE_BACK_FILL_FILL_SOLIDFILL, ReferenceFileFunc.GRAPHICPIE_BACK_FILL_FILL_GRADIENT, ReferenceFileFunc.GRAPHICPIE_BACK_FILL_FILL_PATTERN,

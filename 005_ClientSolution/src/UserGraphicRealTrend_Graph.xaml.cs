@@ -112,14 +112,14 @@ namespace ClientSolution
             // The child edits Data.DataDisplayCount directly, so this panel only forwards the
             // notification.
             txtexdatadisplaycnt.Load(Pdata, Data.DataDisplayCount, new System.Collections.Generic.List<NumberValueType>() { NumberValueType.WORD },
-                new List<DeviceCodeArea>() { DeviceCodeArea.BIT, DeviceCodeArea.WORD, DeviceCodeArea.INT, DeviceCodeArea.DWORD });
+                new List<DeviceCodeArea>() { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.INT, DeviceCodeArea.DWord });
             // The static point count is limited to 3 through 800. This is set after the child's
             // Load so that it overrides whatever range Load set up.
             txtexdatadisplaycnt.txtstaticvalue.NumberArea = new double[] { 3, 800 };
             txtexdatadisplaycnt.ValueChangeEvent = new Action<NumberData>((e) => FireEventPropertyChanged());
 
             txtexdatagetdelay.Load(Pdata, Data.DataGetDelay, new System.Collections.Generic.List<NumberValueType>() { NumberValueType.WORD },
-                new List<DeviceCodeArea>() { DeviceCodeArea.BIT, DeviceCodeArea.WORD, DeviceCodeArea.INT, DeviceCodeArea.DWORD });
+                new List<DeviceCodeArea>() { DeviceCodeArea.Bit, DeviceCodeArea.Word, DeviceCodeArea.INT, DeviceCodeArea.DWord });
             // The static polling delay is limited to 100 through 60000, and it is also applied
             // after the child's Load.
             txtexdatagetdelay.txtstaticvalue.NumberArea = new double[] { 100, 60000 };
@@ -213,11 +213,11 @@ namespace ClientSolution
             // Setting the owning window keeps the modal dialog above the designer and centred on
             // it.
             FillPatternSetting.Owner = Window.GetWindow(this);
-            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SOLIDFILL, FillMode.GRADIENT, FillMode.PATTERN, FillMode.IMAGE, FillMode.VECTORIMAGE });
+            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SolidFill, FillMode.Gradient, FillMode.Pattern, FillMode.IMAGE, FillMode.VECTORIMAGE });
 
             // This applies the machine's reference settings for the background fill to the
             // dialog's controls, and it must run before Load fills in the values.
-            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICREALTREND), Pdata.TargetMachine, FillPatternSetting.userFill,
+            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicRealTrend), Pdata.TargetMachine, FillPatternSetting.userFill,
                 ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_GROUPBOX, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_TYPE, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_SOLIDFILL,
                 ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_GRADIENT, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_PATTERN, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_PATTERNFORECOLOR,
                 ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICREALTREND_BACK_FILL_FILL_IMAGEIMAGESTRECH,
@@ -249,9 +249,9 @@ namespace ClientSolution
         {
             FrmFillPatternSetting FillPatternSetting = new FrmFillPatternSetting();
             FillPatternSetting.Owner = Window.GetWindow(this);
-            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SOLIDFILL, FillMode.GRADIENT, FillMode.PATTERN, FillMode.IMAGE, FillMode.VECTORIMAGE });
+            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SolidFill, FillMode.Gradient, FillMode.Pattern, FillMode.IMAGE, FillMode.VECTORIMAGE });
 
-            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICREALTREND), Pdata.TargetMachine, FillPatternSetting.userFill,
+            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicRealTrend), Pdata.TargetMachine, FillPatternSetting.userFill,
                 ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_GROUPBOX, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_TYPE, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_SOLIDFILL,
                 ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_GRADIENT, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_PATTERN, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_PATTERNFORECOLOR,
                 ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICREALTREND_XASIS_FILL_IMAGEIMAGESTRECH,
@@ -279,9 +279,9 @@ namespace ClientSolution
         {
             FrmFillPatternSetting FillPatternSetting = new FrmFillPatternSetting();
             FillPatternSetting.Owner = Window.GetWindow(this);
-            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SOLIDFILL, FillMode.GRADIENT, FillMode.PATTERN, FillMode.IMAGE, FillMode.VECTORIMAGE });
+            FillPatternSetting.userFill.SpecialFillMode(new List<FillMode>() { FillMode.SolidFill, FillMode.Gradient, FillMode.Pattern, FillMode.IMAGE, FillMode.VECTORIMAGE });
 
-            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GRAPHICREALTREND), Pdata.TargetMachine, FillPatternSetting.userFill,
+            RefControlSetting.FillSetting(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicRealTrend), Pdata.TargetMachine, FillPatternSetting.userFill,
                 ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_GROUPBOX, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_TYPE, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_SOLIDFILL,
                 ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_GRADIENT, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_PATTERN, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_PATTERNFORECOLOR,
                 ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICREALTREND_YASIS_FILL_IMAGEIMAGESTRECH,

@@ -253,7 +253,7 @@ namespace ClientSolution
 				if (!IsLoaded) return;
 				this.FireEventPropertyChanged();
 			};
-			userfill.SpecialFillMode(new List<LibrarySolution.FillMode>() { FillMode.GRADIENT , FillMode.PATTERN, FillMode.ANIMATED, FillMode.DEFAULT_LIBRARY, FillMode.IMAGE });
+			userfill.SpecialFillMode(new List<LibrarySolution.FillMode>() { FillMode.Gradient , FillMode.Pattern, FillMode.ANIMATED, FillMode.DefaultLibrary, FillMode.IMAGE });
 			userfill.LoadArray(PData, fills, names.ToArray());
 		}
 

@@ -51,7 +51,7 @@ namespace ClientSolution
                 case LibrarySolution.LibraryTypes.Part:
                     info = LibrarySolution.PROJECTDEFINE.PartLibraryInfos;
                     break;
-                case LibrarySolution.LibraryTypes.Key:
+                case LibrarySolution.LibraryTypes.KEY:
                     info = LibrarySolution.PROJECTDEFINE.KeyLibraryInfos;
                     break;
                 case LibrarySolution.LibraryTypes.BaseScreen:
@@ -607,7 +607,7 @@ namespace ClientSolution
                     UserLibrary ObjectLib = (((DevExpress.Xpf.Docking.ContentItem)main.PanelObjectLibrary).Content as UserLibrary);
                     if (ObjectLib != null) ObjectLib.TreeViewRefresh();
                     break;
-                case LibrarySolution.LibraryTypes.Key:
+                case LibrarySolution.LibraryTypes.KEY:
                     UserLibrary KeyLib = (((DevExpress.Xpf.Docking.ContentItem)main.PanelKeyLibrary).Content as UserLibrary);
                     if (KeyLib != null) KeyLib.TreeViewRefresh();
                     break;
@@ -635,7 +635,7 @@ namespace ClientSolution
                 case LibrarySolution.LibraryTypes.Part:
                     root = LibrarySolution.PROJECTDEFINE.AppPartLibraryRoot;
                     break;
-                case LibrarySolution.LibraryTypes.Key:
+                case LibrarySolution.LibraryTypes.KEY:
                     root = LibrarySolution.PROJECTDEFINE.AppKeyLibraryRoot;
                     break;
                 case LibrarySolution.LibraryTypes.BaseScreen:

@@ -38,7 +38,7 @@ namespace ClientSolution
                 EventIndexChange(index);
         }
 
-        public Action<HwCommList<LineSetting>> EventPropertyChanged = null;
+        public Action<List<LineSetting>> EventPropertyChanged = null;
 
 
         bool _isLineStyleHIDE = false;

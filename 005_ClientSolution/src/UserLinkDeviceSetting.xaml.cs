@@ -47,7 +47,7 @@ namespace ClientSolution
                             if (Data.BitAddress == null)
                             {
                                 Data.BitAddress = new AddressData();
-                                Data.BitAddress.AddressType = AddressTargetType.DEVICE;
+                                Data.BitAddress.AddressType = AddressTargetType.Device;
                             }
                             // The bit trigger address is limited to bit-area devices only.
                             BitAddress.Load(Pdata, Data.BitAddress, new List<DeviceCodeArea>() { DeviceCodeArea.DEVCODE_BITAREA });
@@ -131,14 +131,14 @@ namespace ClientSolution
             if (Data.InternalAddress == null)
             {
                 Data.InternalAddress = new AddressData();
-                Data.InternalAddress.AddressType = AddressTargetType.DEVICE;
+                Data.InternalAddress.AddressType = AddressTargetType.Device;
             }
 
             // 대상 디바이스
             if (Data.ConnectedDeviceAddress == null)
             {
                 Data.ConnectedDeviceAddress = new AddressData();
-                Data.ConnectedDeviceAddress.AddressType = AddressTargetType.DEVICE;
+                Data.ConnectedDeviceAddress.AddressType = AddressTargetType.Device;
             }
 
             // Each change of the connected address rebuilds the data-type list from what that

@@ -705,7 +705,7 @@ namespace ClientSolution
 
             switch (additem.ConditionSetting.LoggingType)
             {
-                case LoggingConditionType.TIME:
+                case LoggingConditionType.Time:
                     if (additem.ConditionSetting.Time != null)
                     {
                         item.RepeatCount = additem.ConditionSetting.Time.RepeatCounter.ToString();
@@ -715,7 +715,7 @@ namespace ClientSolution
                                           additem.ConditionSetting.Time.RepeatSec.ToString() + LoggingFunc.Text_Sec;
                     }
                     break;
-                case LoggingConditionType.DEVICE:
+                case LoggingConditionType.Device:
                     if (additem.ConditionSetting.Device != null)
                     {
                         item.RepeatCount = additem.ConditionSetting.Device.RepeatCounter.ToString();

@@ -282,7 +282,7 @@ namespace ClientSolution
             if (this.Data.Device.Device == null)
             {
                 this.Data.Device.Device = new LibrarySolution.AddressData();
-                this.Data.Device.Device.AddressType = LibrarySolution.AddressTargetType.BIT;
+                this.Data.Device.Device.AddressType = LibrarySolution.AddressTargetType.Bit;
             }
 
             // Only bit areas are offered here, which matches the BIT address type set above.
@@ -363,7 +363,7 @@ namespace ClientSolution
             if (this.Data.Condition.BitDevice == null)
             {
                 this.Data.Condition.BitDevice = new LibrarySolution.AddressData();
-                this.Data.Condition.BitDevice.AddressType = LibrarySolution.AddressTargetType.BIT;
+                this.Data.Condition.BitDevice.AddressType = LibrarySolution.AddressTargetType.Bit;
             }
 
             this.txtexLoggingCyclicConditionBitDevice.Load(Pdata, this.Data.Condition.BitDevice, new List<DeviceCodeArea>() { DeviceCodeArea.Bit });

@@ -56,7 +56,7 @@ namespace ClientSolution
                 {
                     if(isUse)
                     {
-                        if (Pdata.CommonSetting.SaveDeviceSetting.LoggingLocation == SaveDeviceType.NONE)
+                        if (Pdata.CommonSetting.SaveDeviceSetting.LoggingLocation == SaveDeviceType.None)
                         {
                             MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0876", "프로젝트 속성 > 저장장치사용 설정 > 백업 데이터 저장 위치 설정 값을 먼저 설정 해야 합니다."), MessageBoxButton.OK, MessageBoxImage.Exclamation);
                         }
@@ -143,14 +143,14 @@ namespace ClientSolution
                 Data.BackupRunDevice.AddressType = AddressTargetType.DATA;
             }
             // Only the BIT device area is offered, since start and completion are on/off signals.
-            txtexBackupStartDevice.Load(Pdata, Data.BackupRunDevice, new List<DeviceCodeArea>( ){ DeviceCodeArea.BIT }, false );
+            txtexBackupStartDevice.Load(Pdata, Data.BackupRunDevice, new List<DeviceCodeArea>( ){ DeviceCodeArea.Bit }, false );
 
             if ( Data.BackupCompleteDevice == null )
             {
                 Data.BackupCompleteDevice = new AddressData( );
                 Data.BackupCompleteDevice.AddressType = AddressTargetType.DATA;
             }
-            txtexBackupComplateDevice.Load( Pdata, Data.BackupCompleteDevice, new List<DeviceCodeArea>( ) { DeviceCodeArea.BIT }, false );
+            txtexBackupComplateDevice.Load( Pdata, Data.BackupCompleteDevice, new List<DeviceCodeArea>( ) { DeviceCodeArea.Bit }, false );
 
             #region 표시형식
 

@@ -48,7 +48,7 @@ namespace ClientSolution
                 // state unchanged.
                 switch (Data.MaskType)
                 {
-                    case LibrarySolution.MaskMode.NONE:
+                    case LibrarySolution.MaskMode.None:
                         txtexMaskPattern.IsEnabled = false;
                         break;
                     case LibrarySolution.MaskMode.OUTSIDE:

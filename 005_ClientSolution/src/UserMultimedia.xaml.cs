@@ -56,7 +56,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.PlayAddress.Device = new DeviceAddress();
                     }
                     this.PlayAddress.IsEnabled = true;
-                    this.PlayAddress.Load(Pdata, this.Data.MovieInfo.PlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.PlayAddress.Load(Pdata, this.Data.MovieInfo.PlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -77,7 +77,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.StopAddress.Device = new DeviceAddress();
                     }
                     this.StopAddress.IsEnabled = true;
-                    this.StopAddress.Load(Pdata, this.Data.MovieInfo.StopAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.StopAddress.Load(Pdata, this.Data.MovieInfo.StopAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -98,7 +98,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.PauseAddress.Device = new DeviceAddress();
                     }
                     this.PauseAddress.IsEnabled = true;
-                    this.PauseAddress.Load(Pdata, this.Data.MovieInfo.PauseAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.PauseAddress.Load(Pdata, this.Data.MovieInfo.PauseAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -119,7 +119,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.NextPlayAddress.Device = new DeviceAddress();
                     }
                     this.NextPlayAddress.IsEnabled = true;
-                    this.NextPlayAddress.Load(Pdata, this.Data.MovieInfo.NextPlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.NextPlayAddress.Load(Pdata, this.Data.MovieInfo.NextPlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.BeforePlayAddress.Device = new DeviceAddress();
                     }
                     this.BeforePlayAddress.IsEnabled = true;
-                    this.BeforePlayAddress.Load(Pdata, this.Data.MovieInfo.BeforePlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.BeforePlayAddress.Load(Pdata, this.Data.MovieInfo.BeforePlayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -163,7 +163,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.NextPlayList.Device = new DeviceAddress();
                     }
                     this.NextPlayList.IsEnabled = true;
-                    this.NextPlayList.Load(Pdata, this.Data.MovieInfo.NextPlayList, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.NextPlayList.Load(Pdata, this.Data.MovieInfo.NextPlayList, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -185,7 +185,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.BeforePlayList.Device = new DeviceAddress();
                     }
                     this.BeforePlayList.IsEnabled = true;
-                    this.BeforePlayList.Load(Pdata, this.Data.MovieInfo.BeforePlayList, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.BeforePlayList.Load(Pdata, this.Data.MovieInfo.BeforePlayList, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -206,7 +206,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.MuteAddress.Device = new DeviceAddress();
                     }
                     this.MuteAddress.IsEnabled = true;
-                    this.MuteAddress.Load(Pdata, this.Data.MovieInfo.MuteAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.MuteAddress.Load(Pdata, this.Data.MovieInfo.MuteAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {
@@ -229,7 +229,7 @@ namespace ClientSolution
                     this.PlayListNumberAddress.IsEnabled = true;
                     // The list number is a numeric value, so only word-sized device areas are
                     // offered, not the BIT area used by the on/off signals.
-                    this.PlayListNumberAddress.Load(Pdata, this.Data.MovieInfo.PlayListNumberAddress, new List<DeviceCodeArea>() { DeviceCodeArea.WORD, DeviceCodeArea.DWORD, DeviceCodeArea.SWORD, DeviceCodeArea.SDWORD }, false);
+                    this.PlayListNumberAddress.Load(Pdata, this.Data.MovieInfo.PlayListNumberAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Word, DeviceCodeArea.DWord, DeviceCodeArea.SWORD, DeviceCodeArea.SDWORD }, false);
                 }
                 else
                 {
@@ -252,7 +252,7 @@ namespace ClientSolution
                     this.ErrorStateDisplayAddress.IsEnabled = true;
                     // The error state is also read as a numeric value, so word-sized device areas
                     // are offered here as well.
-                    this.ErrorStateDisplayAddress.Load(Pdata, this.Data.MovieInfo.ErrorStateDisplayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.WORD, DeviceCodeArea.DWORD, DeviceCodeArea.SWORD, DeviceCodeArea.SDWORD }, false);
+                    this.ErrorStateDisplayAddress.Load(Pdata, this.Data.MovieInfo.ErrorStateDisplayAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Word, DeviceCodeArea.DWord, DeviceCodeArea.SWORD, DeviceCodeArea.SDWORD }, false);
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace ClientSolution
                         this.Data.MovieInfo.CurrentMoviceRepeatAddress.Device = new DeviceAddress();
                     }
                     this.CurrentMoviceRepeatAddress.IsEnabled = true;
-                    this.CurrentMoviceRepeatAddress.Load(Pdata, this.Data.MovieInfo.CurrentMoviceRepeatAddress, new List<DeviceCodeArea>() { DeviceCodeArea.BIT }, false);
+                    this.CurrentMoviceRepeatAddress.Load(Pdata, this.Data.MovieInfo.CurrentMoviceRepeatAddress, new List<DeviceCodeArea>() { DeviceCodeArea.Bit }, false);
                 }
                 else
                 {

@@ -77,7 +77,7 @@ namespace ClientSolution
             if (Data.ValueAddress == null)
             {
                 Data.ValueAddress = new AddressData();
-                Data.ValueAddress.AddressType = AddressTargetType.DEVICE;
+                Data.ValueAddress.AddressType = AddressTargetType.Device;
             }
 
             this.txtvalueaddress.Load(Pdata, Data.ValueAddress, Type, false);
@@ -94,7 +94,7 @@ namespace ClientSolution
             if (Data.ValueAddress == null)
             {
                 Data.ValueAddress = new AddressData();
-                Data.ValueAddress.AddressType = AddressTargetType.DEVICE;
+                Data.ValueAddress.AddressType = AddressTargetType.Device;
             }
             // This is attached before txtvalueaddress.Load, so address changes made during loading
             // also update DeviceCount. The lambda's local Data hides the field, so the field is
@@ -154,11 +154,11 @@ namespace ClientSolution
                 NumberValueType ValueType = (NumberValueType)e.Text.ToInteger();
                 switch (ValueType)
                 {
-                    case NumberValueType.DEVICE:
+                    case NumberValueType.Device:
                         txtstaticvalue.Visibility = Visibility.Collapsed;
                         txtvalueaddress.Visibility = Visibility.Visible;
                         break;
-                    case NumberValueType.STATIC:
+                    case NumberValueType.Static:
                         txtstaticvalue.Visibility = Visibility.Visible;
                         txtvalueaddress.Visibility = Visibility.Collapsed;
                         break;
@@ -217,13 +217,13 @@ namespace ClientSolution
             {
                 // WORD sets no NumberArea and does no parse check, so whatever range the box had
                 // from an earlier type stays in effect.
-                case ByteDataType.WORD:
+                case ByteDataType.word:
                     break;
                 case ByteDataType.SINT:
                     txtstaticvalue.NumberArea = new double[] { -128, 127 };
                     sbyte Result3; if (!sbyte.TryParse(ValueData, System.Globalization.NumberStyles.Number, null, out Result3)) CheckValueData = "0";
                     break;
-                case ByteDataType.BYTE:
+                case ByteDataType.Byte:
                     txtstaticvalue.NumberArea = new double[] { 0, 255 };
                     byte Result4; if (!byte.TryParse(ValueData, System.Globalization.NumberStyles.Number, null, out Result4)) CheckValueData = "0";
                     break;

@@ -347,7 +347,7 @@ namespace ClientSolution
                         NoneDataText = "0";
                     }
                     break;
-                case ByteDataType.Word:
+                case ByteDataType.word:
                     txtstaticvalue.NumberArea = new double[] { -32768, 32767 };
                     short _2;
                     if (!short.TryParse(txtstaticvalue.Text, System.Globalization.NumberStyles.Number, null, out _2))
@@ -363,7 +363,7 @@ namespace ClientSolution
                         NoneDataText = "0";
                     }
                     break;
-                case ByteDataType.Int:
+                case ByteDataType.INT:
                     txtstaticvalue.NumberArea = new double[] { -2147483648, 2147483647 };
                     int _4;
                     if (!int.TryParse(txtstaticvalue.Text, System.Globalization.NumberStyles.Number, null, out _4))
@@ -379,7 +379,7 @@ namespace ClientSolution
                         NoneDataText = "0";
                     }
                     break;
-                case ByteDataType.Long:
+                case ByteDataType.LONG:
                     txtstaticvalue.NumberArea = new double[] { -9223372036854775808, 9223372036854775808 };
                     long _6;
                     if (!long.TryParse(txtstaticvalue.Text, System.Globalization.NumberStyles.Number, null, out _6))

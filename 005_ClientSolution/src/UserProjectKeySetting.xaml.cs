@@ -89,7 +89,7 @@ namespace ClientSolution
             frmWindowsSelect.Owner = Window.GetWindow(this);
             // The current number is passed in as the starting selection. Only KEY screens are
             // offered.
-            frmWindowsSelect.Load(this.PData, this.Data.KeyDec, new List<ScreenType> { ScreenType.KEY }, null);
+            frmWindowsSelect.Load(this.PData, this.Data.KeyDec, new List<ScreenType> { ScreenType.Key }, null);
 
             // The choice goes through the text box rather than into Data directly, so the change
             // handler stays the only path that stores the value. A cancelled dialog changes
@@ -105,7 +105,7 @@ namespace ClientSolution
             FrmWindowsSelect frmWindowsSelect = new FrmWindowsSelect();
 
             frmWindowsSelect.Owner = Window.GetWindow(this);
-            frmWindowsSelect.Load(this.PData, this.Data.KeyHex, new List<ScreenType> { ScreenType.KEY }, null);
+            frmWindowsSelect.Load(this.PData, this.Data.KeyHex, new List<ScreenType> { ScreenType.Key }, null);
 
             if (frmWindowsSelect.ShowDialog() == true)
                 KeyHex.Text = frmWindowsSelect.ScreenID.ToString();
@@ -118,7 +118,7 @@ namespace ClientSolution
             FrmWindowsSelect frmWindowsSelect = new FrmWindowsSelect();
 
             frmWindowsSelect.Owner = Window.GetWindow(this);
-            frmWindowsSelect.Load(this.PData, this.Data.KeyAscii, new List<ScreenType> { ScreenType.KEY }, null);
+            frmWindowsSelect.Load(this.PData, this.Data.KeyAscii, new List<ScreenType> { ScreenType.Key }, null);
 
             if (frmWindowsSelect.ShowDialog() == true)
                 KeyAscii.Text = frmWindowsSelect.ScreenID.ToString();
@@ -131,7 +131,7 @@ namespace ClientSolution
 
             FrmWindowsSelect frmWindowsSelect = new FrmWindowsSelect();
             frmWindowsSelect.Owner = Window.GetWindow(this);
-            frmWindowsSelect.Load(this.PData, this.Data.KeyReal, new List<ScreenType> { ScreenType.KEY }, null);
+            frmWindowsSelect.Load(this.PData, this.Data.KeyReal, new List<ScreenType> { ScreenType.Key }, null);
 
             if (frmWindowsSelect.ShowDialog() == true)
                 KeyReal.Text = frmWindowsSelect.ScreenID.ToString();
@@ -152,7 +152,7 @@ namespace ClientSolution
 
                 isCheck = false;
             }
-            else if  (this.PData.AllScreens.Where(CompareData => CompareData.Type == ScreenType.KEY).Count() == 0)
+            else if  (this.PData.AllScreens.Where(CompareData => CompareData.Type == ScreenType.Key).Count() == 0)
             { 
                 MessageBoxEx.Show(Module.GetAppResource("__SYS_1745", "키 윈도우가 존재 하지 않습니다."));
                 isCheck = false;

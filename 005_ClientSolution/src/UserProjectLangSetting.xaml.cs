@@ -129,7 +129,7 @@ namespace ClientSolution
                     if (Data.LangDevice == null)
                     {
                         Data.LangDevice = new LibrarySolution.AddressData();
-                        Data.LangDevice.AddressType = LibrarySolution.AddressTargetType.NONE;
+                        Data.LangDevice.AddressType = LibrarySolution.AddressTargetType.None;
                     }
                     // Only IO, Local, DataCode and Script areas are offered as the language-switch
                     // address.
@@ -146,7 +146,7 @@ namespace ClientSolution
                     if(Data.BitmapFontLangDevice == null)
                     {
                         Data.BitmapFontLangDevice = new LibrarySolution.AddressData();
-                        Data.BitmapFontLangDevice.AddressType = LibrarySolution.AddressTargetType.NONE;
+                        Data.BitmapFontLangDevice.AddressType = LibrarySolution.AddressTargetType.None;
                     }
                     BitmapFontLangDevice.Load(Pdata, Data.BitmapFontLangDevice, new List<LibrarySolution.DeviceCodeArea>() { LibrarySolution.DeviceCodeArea.IO, LibrarySolution.DeviceCodeArea.Local, LibrarySolution.DeviceCodeArea.DataCode, LibrarySolution.DeviceCodeArea.Script });
                 }

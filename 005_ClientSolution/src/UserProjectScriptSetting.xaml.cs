@@ -76,7 +76,7 @@ namespace ClientSolution
                 }
             }
 
-            private ScriptConditionType _ScriptCondType = ScriptConditionType.NONE;
+            private ScriptConditionType _ScriptCondType = ScriptConditionType.None;
             public ScriptConditionType ScriptCondType
             {
                 set
@@ -419,13 +419,13 @@ namespace ClientSolution
                 cond.ScriptWordCompareCond = new NumberTranser();
                 cond.ScriptWordChangeCond = new AddressData();
                 cond.ScriptScheduleCondition = new ScriptScheduleCondition();
-                cond.ScriptCondType = ScriptConditionType.BIT;
+                cond.ScriptCondType = ScriptConditionType.Bit;
                 cond.ScriptBitCondition.Device = additem.Device;
                 switch (additem.EdgeType)
                 {
                     case EdgeTrigger.RISING_EDGE: cond.ScriptBitCondition.TriggerType = BitTriggerType.BIT_RISING; break;
                     case EdgeTrigger.FALLING_EDGE: cond.ScriptBitCondition.TriggerType = BitTriggerType.BIT_FALLING; break;
-                    case EdgeTrigger.ON: cond.ScriptBitCondition.TriggerType = BitTriggerType.BIT_ON; break;
+                    case EdgeTrigger.On: cond.ScriptBitCondition.TriggerType = BitTriggerType.BIT_ON; break;
                 }
                 additem.Conditions.Add(cond);
 

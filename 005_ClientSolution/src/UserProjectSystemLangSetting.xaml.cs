@@ -17,7 +17,7 @@ namespace ClientSolution
 {
 	public partial class UserProjectSystemLangSetting : UserControl
 	{
-		public class Datainfo : LibrarySolution.ExtendBindingClass
+		public class Datainfo : ExtendBindingClass
 		{
 			public string LanguageDisplayName
 			{

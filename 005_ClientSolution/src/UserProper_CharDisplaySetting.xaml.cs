@@ -157,7 +157,7 @@ namespace ClientSolution
             // their view once here.
             switch (PData.TargetMachine.ReferenceComm.FontKind)
             {
-                case ModelFontKinds.All:
+                case ModelFontKinds.ALL:
                     if (!isRefRemoveVector)
                         info.Add(new NameValue(Module.GetAppResource("__SYS_0592", "벡터 폰트"), 0));
                     if (!isRefRemoveBitmap)
@@ -469,7 +469,7 @@ namespace ClientSolution
             // message is shown and nothing changes.
             if (PData.AllResource.VectorFontTables.Count == 0 || PData.CommonSetting.ResoruceSetting.VectorFontTableLangInfos.Count == 0)
             {
-                sydetro.Type.MessageBoxEx.Show(Module.GetAppResource("__SYS_0593", "다국어 테이블이 존재 하지 않습니다."), MessageBoxButton.OK);
+                sydetro.Type.MessageBoxEx.Show(Module.GetAppResource("__SYS_0593", "다국어 테이블이 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.None);
             }
             else
             {
@@ -1165,7 +1165,7 @@ namespace ClientSolution
             // either is empty, a message is shown and nothing changes.
             if (PData.AllResource.BitmapFontTables.Count == 0 || PData.CommonSetting.ResoruceSetting.BitmapFontTableLangs.Count == 0)
             {
-                sydetro.Type.MessageBoxEx.Show(Module.GetAppResource("__SYS_0593", "다국어 테이블이 존재 하지 않습니다."), MessageBoxButton.OK);
+                sydetro.Type.MessageBoxEx.Show(Module.GetAppResource("__SYS_0593", "다국어 테이블이 존재 하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.None);
             }
             else
             {

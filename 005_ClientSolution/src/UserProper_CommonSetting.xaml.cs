@@ -644,7 +644,7 @@ namespace ClientSolution
 
             // Without any WINDOW screen in the project there is nothing to choose, so the dialog
             // is not opened.
-            if (ScreenFunc.ScreenExist(PData, ScreenType.WINDOW) == false)
+            if (ScreenFunc.ScreenExist(PData, ScreenType.Window) == false)
             {
                 MessageBoxEx.Show(Module.GetAppResource("__SYS_0595", "윈도우화면이 존재하지 않습니다."), 
                     MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -655,7 +655,7 @@ namespace ClientSolution
             frs.Owner = System.Windows.Window.GetWindow(this);
             // The current ID is passed so the dialog can start on it. Only WINDOW screens are
             // listed.
-            frs.Load(PData, Data.CMAuth.NoAuthWindowID, new List<ScreenType>() { ScreenType.WINDOW }); //윈도우는 윈도우.
+            frs.Load(PData, Data.CMAuth.NoAuthWindowID, new List<ScreenType>() { ScreenType.Window }); //윈도우는 윈도우.
 
             if (frs.ShowDialog() == true)
             { 

@@ -159,7 +159,7 @@ namespace ClientSolution
                 // mode can collapse it before showing its own.
                 switch (this.FILLData.FillMode)
                 {
-                    case LibrarySolution.FillMode.NONE:
+                    case LibrarySolution.FillMode.None:
                         // No fill means nothing to mask, so the mask settings are hidden along
                         // with any sub-grid.
                         this.userMask.Visibility = System.Windows.Visibility.Collapsed;
@@ -242,7 +242,7 @@ namespace ClientSolution
                         // no write happens.
                         this.txtexSolidColor.Text = FILLData.SolidColor.ToSystemColorTransMediaColor();
                         break;
-                    case LibrarySolution.FillMode.GRADIENT:
+                    case LibrarySolution.FillMode.Gradient:
                         this.userMask.Visibility = System.Windows.Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -316,7 +316,7 @@ namespace ClientSolution
                             item.RefreshItem();
                         });
                         break;
-                    case LibrarySolution.FillMode.PATTERN:
+                    case LibrarySolution.FillMode.Pattern:
                         this.userMask.Visibility = System.Windows.Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -479,7 +479,7 @@ namespace ClientSolution
                             VectorIMG.Refresh();
                         }
                         break;
-                    case LibrarySolution.FillMode.ANIMATIONGIF:
+                    case LibrarySolution.FillMode.AnimationGIF:
                         this.userMask.Visibility = System.Windows.Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -500,7 +500,7 @@ namespace ClientSolution
                             {
                                 string sImagePath = SelectProjectPathData.Path_Image + Image.ImageFileName;
                                 RefreshImagePreview(GIFIMG, sImagePath);
-                                RefreshImageInfo(FillMode.ANIMATIONGIF, Image);
+                                RefreshImageInfo(FillMode.AnimationGIF, Image);
                             }
                             else
                             {
@@ -512,7 +512,7 @@ namespace ClientSolution
                             this.GIFIMG.Source = null;
                         }
                         break;
-                    case LibrarySolution.FillMode.DEFAULTLIBRARY:
+                    case LibrarySolution.FillMode.DefaultLibrary:
                         this.userMask.Visibility = System.Windows.Visibility.Visible;
                         if (CurrentGrid == null)
                         {
@@ -551,7 +551,7 @@ namespace ClientSolution
                             {
                                 string sImagePath = SelectProjectPathData.Path_Image + Image.ImageFileName;
                                 RefreshImagePreview(this.imgdefault, sImagePath);
-                                RefreshImageInfo(FillMode.DEFAULTLIBRARY, Image);
+                                RefreshImageInfo(FillMode.DefaultLibrary, Image);
                             }
                             else
                             {
@@ -563,7 +563,7 @@ namespace ClientSolution
                             imgdefault.Source = null;
                         }
                         break;
-                    case LibrarySolution.FillMode.PARTSLIBRARY:
+                    case LibrarySolution.FillMode.PartsLibrary:
                         // Parts-library and basic-shape fills hide the mask settings.
                         this.userMask.Visibility = System.Windows.Visibility.Collapsed;
                         if (CurrentGrid == null)
@@ -586,11 +586,11 @@ namespace ClientSolution
                         {
                             string sImagePath = SelectProjectPathData.Path_PartsTemp + Image2.ImageFileName;
                             RefreshImagePreview(this.imgParts, sImagePath);
-                            RefreshImageInfo(FillMode.PARTSLIBRARY, Image2);
+                            RefreshImageInfo(FillMode.PartsLibrary, Image2);
                         }
                         //파츠 라이브러리
                         break;
-                    case LibrarySolution.FillMode.BASESHAPE:
+                    case LibrarySolution.FillMode.BaseShape:
                         this.userMask.Visibility = System.Windows.Visibility.Collapsed;
                         if (CurrentGrid == null)
                         {
@@ -899,7 +899,7 @@ namespace ClientSolution
                 VectorIMG.Tag = TargetPath;
                 VectorIMG.Refresh();
 
-                RefreshImageInfo(LibrarySolution.FillMode.DEFAULTLIBRARY, Image);
+                RefreshImageInfo(LibrarySolution.FillMode.DefaultLibrary, Image);
             }
         }
 
@@ -923,7 +923,7 @@ namespace ClientSolution
                 else
                 {
                     AddCheck = false;
-                    Image = LibrarySolution.ProjectDataFuncEx.CreateBitmapData(LibrarySolution.ProjectDataFuncEx.AlignIMGNo(PData), FillMode.ANIMATIONGIF, d.FileName, "");
+                    Image = LibrarySolution.ProjectDataFuncEx.CreateBitmapData(LibrarySolution.ProjectDataFuncEx.AlignIMGNo(PData), FillMode.AnimationGIF, d.FileName, "");
                     PData.AllBitmap.Add(Image);
                 }
 
@@ -946,7 +946,7 @@ namespace ClientSolution
 
 
                 RefreshImagePreview(this.GIFIMG, TargetPath);
-                RefreshImageInfo(LibrarySolution.FillMode.ANIMATIONGIF, Image);
+                RefreshImageInfo(LibrarySolution.FillMode.AnimationGIF, Image);
             }
         }
 
@@ -956,7 +956,7 @@ namespace ClientSolution
         /// </summary>
         private void btnGifEdit_Click(object sender, MouseButtonEventArgs e)
         {
-            LibrarySolution.BitmapData Image = LibrarySolution.ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.ResourceKey, FillMode.ANIMATIONGIF);
+            LibrarySolution.BitmapData Image = LibrarySolution.ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.ResourceKey, FillMode.AnimationGIF);
             if (Image != null)
             {
                 string FilePath = SelectProjectPathData.Path_Image + Image.ImageFileName;
@@ -971,7 +971,7 @@ namespace ClientSolution
                     {
 
                         RefreshImagePreview(this.GIFIMG, FilePath);
-                        RefreshImageInfo(LibrarySolution.FillMode.ANIMATIONGIF, Image);
+                        RefreshImageInfo(LibrarySolution.FillMode.AnimationGIF, Image);
                     }
                 }
                 else
@@ -1005,7 +1005,7 @@ namespace ClientSolution
                 else
                 {
                     AddCheck = false;
-                    Image = LibrarySolution.ProjectDataFuncEx.CreateBitmapData(LibrarySolution.ProjectDataFuncEx.AlignIMGNo(PData), FillMode.DEFAULTLIBRARY, FrmLibrarySelect.SelectPath, "");
+                    Image = LibrarySolution.ProjectDataFuncEx.CreateBitmapData(LibrarySolution.ProjectDataFuncEx.AlignIMGNo(PData), FillMode.DefaultLibrary, FrmLibrarySelect.SelectPath, "");
 
                     // The colour setting is set again because CreateBitmapData returns a fresh
                     // object.
@@ -1033,7 +1033,7 @@ namespace ClientSolution
                 }
 
                 RefreshImagePreview(this.imgdefault, TargetPath);
-                RefreshImageInfo(LibrarySolution.FillMode.DEFAULTLIBRARY, Image);
+                RefreshImageInfo(LibrarySolution.FillMode.DefaultLibrary, Image);
             }
         }
 
@@ -1045,7 +1045,7 @@ namespace ClientSolution
         /// </summary>
         private void btnpartselected_Click(object sender, MouseButtonEventArgs e)
         {
-            FrmLibrarySelect FrmLibrarySelect = new FrmLibrarySelect(PData, LibrarySolution.LibraryTypes.PARTS, LibrarySolution.ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.PartLibraryKey, FILLData.FillMode));
+            FrmLibrarySelect FrmLibrarySelect = new FrmLibrarySelect(PData, LibrarySolution.LibraryTypes.Parts, LibrarySolution.ProjectDataFuncEx.GetBitmapData(PData.AllBitmap, FILLData.PartLibraryKey, FILLData.FillMode));
             FrmLibrarySelect.Owner = System.Windows.Window.GetWindow(this);
             if (FrmLibrarySelect.ShowDialog() == true)
             {
@@ -1094,7 +1094,7 @@ namespace ClientSolution
                         FILLData.PartLibraryKey = Image.ImageKey;
                         FireEventChange(Before);
 
-                        Image.ImageType = FillMode.PARTSLIBRARY;
+                        Image.ImageType = FillMode.PartsLibrary;
                         // The part file is named after its key in hex with a ".PTS" extension, in
                         // upper case.
                         Image.ImageFileName = sydetro.ExtensionNumber.ToHexFileName(Image.ImageKey.ToInteger(), ".PTS").ToUpper();
@@ -1131,8 +1131,8 @@ namespace ClientSolution
                             {
                                 FillMode.IMAGE,
                                 FillMode.VECTOR,
-                                FillMode.ANIMATIONGIF,
-                                FillMode.DEFAULTLIBRARY
+                                FillMode.AnimationGIF,
+                                FillMode.DefaultLibrary
                             }, obj);
 
                             String PartsFilePath = SelectProjectPathData.Path_Parts + Image.ImageFileName;
@@ -1185,10 +1185,10 @@ namespace ClientSolution
 
                 // The preview name is looked up again from AllBitmap, so the reused and new-part
                 // branches both end here.
-                string TargePath = SelectProjectPathData.Path_PartsTemp + LibrarySolution.ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.PARTSLIBRARY);
+                string TargePath = SelectProjectPathData.Path_PartsTemp + LibrarySolution.ProjectDataFuncEx.ProjectIMGName(PData.AllBitmap, FILLData.PartLibraryKey, FillMode.PartsLibrary);
 
                 RefreshImagePreview(this.imgParts, TargePath);
-                RefreshImageInfo(LibrarySolution.FillMode.PARTSLIBRARY, Image);
+                RefreshImageInfo(LibrarySolution.FillMode.PartsLibrary, Image);
             }
         }
 
@@ -1237,13 +1237,13 @@ namespace ClientSolution
             {
                 case LibrarySolution.FillMode.IMAGE:
                     break;
-                case LibrarySolution.FillMode.DEFAULTLIBRARY:
+                case LibrarySolution.FillMode.DefaultLibrary:
                     break;
                 case LibrarySolution.FillMode.VECTOR:
                     break;
-                case LibrarySolution.FillMode.ANIMATIONGIF:
+                case LibrarySolution.FillMode.AnimationGIF:
                     break;
-                case LibrarySolution.FillMode.PARTSLIBRARY:
+                case LibrarySolution.FillMode.PartsLibrary:
                     break;
             }
         }

@@ -281,7 +281,7 @@ namespace ClientSolution
         /// </summary>
         private void btnScreenIdSearch_Click(object sender, MouseButtonEventArgs e)
         {
-            if (ScreenFunc.ScreenExist(Pdata, ScreenType.KeyPad) == false)
+            if (ScreenFunc.ScreenExist(Pdata, ScreenType.Keypad) == false)
             {
                 MessageBox.Show(Module.GetAppResource("__SYS_0596", "키화면이 존재하지 않습니다."), MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
@@ -291,7 +291,7 @@ namespace ClientSolution
             frmWindowSelect.Owner = Window.GetWindow(this);
             // Only keypad screens are offered, with the current id passed in as the starting
             // selection.
-            frmWindowSelect.Load(Pdata, Data.ScreenID, new List<ScreenType> { ScreenType.KeyPad }, null);
+            frmWindowSelect.Load(Pdata, Data.ScreenID, new List<ScreenType> { ScreenType.Keypad }, null);
 
             if (frmWindowSelect.ShowDialog() == true)
             {

@@ -243,7 +243,7 @@ namespace ClientSolution
                     case NumberDisplayType.DEC:
                         txtexDecimalPointNumber.IsEnabled = true;
                         break;
-                    case NumberDisplayType.HEX:
+                    case NumberDisplayType.Hex:
                         txtexDecimalPointNumber.IsEnabled = true;
                         break;
                     case NumberDisplayType.BIN:
@@ -284,7 +284,7 @@ namespace ClientSolution
                 // The condition holds for BIN, HEX and DEC, and for no other type. Only those
                 // types get a decimal-place limit here.
                 if (!(Data.NumberDisplay.DisplayType != NumberDisplayType.BIN
-                    && Data.NumberDisplay.DisplayType != NumberDisplayType.HEX)
+                    && Data.NumberDisplay.DisplayType != NumberDisplayType.Hex)
                     || Data.NumberDisplay.DisplayType == NumberDisplayType.DEC)
                 {
                     // There must be at least one integer digit left of the point. For example, 5

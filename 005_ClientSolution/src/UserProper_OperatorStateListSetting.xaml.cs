@@ -104,7 +104,7 @@ namespace ClientSolution
 
             frmScreenSearch.Load(PData,Tag.Data,
                          new List<DeviceCodeArea>
-                         { DeviceCodeArea.BOOL, DeviceCodeArea.INT, DeviceCodeArea.DINT, DeviceCodeArea.REAL });
+                         { DeviceCodeArea.BOOL, DeviceCodeArea.INT, DeviceCodeArea.DINT, DeviceCodeArea.Real });
                 if (frmScreenSearch.ShowDialog() == true)
                 {
                 Tag.tb.Text = OperFunc.RefreshOper(PData,frmScreenSearch.Data.Condition);

@@ -452,7 +452,7 @@ namespace ClientSolution
                             GraphicRealDistribution_Script(DrawDataRefs1, RDistribution);
                             GraphicRealDistribution_COMMOMEFFECT(DrawDataRefs1, RDistribution);
                             break;
-                        case ObjectList.PanelCircle:              //원형표
+                        case ObjectList.PANEL_CIRCLE:              //원형표
                             GraphicPanelCircle pCircle = (GraphicPanelCircle)item.ObjectData;
                             GraphicPanelCircle_Base(DrawDataRefs1, pCircle);
                             GraphicPanelCircle_SECURITY(DrawDataRefs1, pCircle);

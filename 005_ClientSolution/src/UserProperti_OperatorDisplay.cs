@@ -121,7 +121,7 @@ namespace ClientSolution
                         uic.SET_GRAPHICMULTISWITCH_CONDITIONMAXCOUNTER(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICNUMBERINPUT_CONDITIONMAXCOUNTER));
                         // Condition devices are limited to the Word, Dword, LWord and Float areas.
                         // Bit areas are not offered here.
-                        uic.Load(PData, DrawData.Conditions, new List<DeviceCodeArea>() { DeviceCodeArea.Word, DeviceCodeArea.Dword, DeviceCodeArea.LWord, DeviceCodeArea.Float });
+                        uic.Load(PData, DrawData.Conditions, new List<DeviceCodeArea>() { DeviceCodeArea.Word, DeviceCodeArea.DWord, DeviceCodeArea.LWord, DeviceCodeArea.Float });
                         // Index selects the condition that changed. Only that entry in the
                         // before-copy is replaced, so the other conditions match in both states.
                         uic.EventPropertyChanged = (Before, Index) =>

@@ -202,8 +202,8 @@ namespace ClientSolution
                 SchedulerRun old = DeepClone(item.Tag);
                 if (item.Tag != null)
                 {
-                    if (item.Tag.RunType == SchedulerRunType.Bit_On ||
-                        item.Tag.RunType == SchedulerRunType.Bit_Off ||
+                    if (item.Tag.RunType == SchedulerRunType.BitON ||
+                        item.Tag.RunType == SchedulerRunType.Bitoff ||
                         item.Tag.RunType == SchedulerRunType.Bit_Toggle)
                     {
                         FrmSchedulerBit frm = new FrmSchedulerBit();
@@ -319,8 +319,8 @@ namespace ClientSolution
                 if (item.Tag != null)
                 {
                     SchedulerRun old = DeepClone(item.Tag);
-                    if (item.Tag.RunType == SchedulerRunType.Bit_On ||
-                        item.Tag.RunType == SchedulerRunType.Bit_Off ||
+                    if (item.Tag.RunType == SchedulerRunType.BitON ||
+                        item.Tag.RunType == SchedulerRunType.Bitoff ||
                         item.Tag.RunType == SchedulerRunType.Bit_Toggle)
                     {
                         FrmSchedulerBit frm = new FrmSchedulerBit();
@@ -627,7 +627,7 @@ namespace ClientSolution
         private void btnbiton_Click(object sender, MouseButtonEventArgs e)
         {
             SchedulerRun item = new SchedulerRun();
-            item.RunType = SchedulerRunType.Bit_On;
+            item.RunType = SchedulerRunType.BitON;
             item.BitAddress = new AddressData();
             item.BitAddress.AddressType = AddressTargetType.Device;
 
@@ -648,7 +648,7 @@ namespace ClientSolution
         private void btnbitoff_Click(object sender, MouseButtonEventArgs e)
         {
             SchedulerRun item = new SchedulerRun();
-            item.RunType = SchedulerRunType.Bit_Off;
+            item.RunType = SchedulerRunType.Bitoff;
             item.BitAddress = new AddressData();
             item.BitAddress.AddressType = AddressTargetType.Device;
 

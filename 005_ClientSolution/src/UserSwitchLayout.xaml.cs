@@ -127,44 +127,44 @@ namespace ClientSolution
             // AddSubItems as it was before.
             switch (SelectType) //아이템 추가
             {
-                case SpButtonLargeType.HISTORYEXPLORE:
+                case SpButtonLargeType.HistoryExplore:
                     AddSubItems = HistoryExplore;
                     break;
                 case SpButtonLargeType.ALRAMEXPLORE:
                     AddSubItems = AlrarmExplore;
                     break;
-                case SpButtonLargeType.LOGGINGTREND:
+                case SpButtonLargeType.LoggingTrend:
                     AddSubItems = LogginTrend;
                     break;
-                case SpButtonLargeType.LOGGINGTABLE:
+                case SpButtonLargeType.LoggingTable:
                     AddSubItems = LoggingTable;
                     break;
-                case SpButtonLargeType.SYSTEMLOGGINGTABLE:
+                case SpButtonLargeType.SystemLoggingTable:
                     AddSubItems = SystemLoggingTable;
                     break;
-                case SpButtonLargeType.RECIPEEDITOR:
+                case SpButtonLargeType.RecipeEditor:
                     AddSubItems = RecipeEditor;
                     break;
-                case SpButtonLargeType.FILEMANAGER:
+                case SpButtonLargeType.FileManager:
                     AddSubItems = FileManager;
                     break;
-                case SpButtonLargeType.FILELIST:
+                case SpButtonLargeType.FileList:
                     AddSubItems = FileList;
                     break;
-                case SpButtonLargeType.MULTIMEDIA:
+                case SpButtonLargeType.Multimedia:
                     AddSubItems = Multimedia;
                     break;
-                case SpButtonLargeType.ANOTHER:
+                case SpButtonLargeType.Another:
                     AddSubItems = Another;
                     break;
-                case SpButtonLargeType.CONTROLKEY:
+                case SpButtonLargeType.ControlKey:
                     AddSubItems = ControlKey;
                     break;
             }
             // A file manager action can be selected once per pane, so one sub value can match
             // several saved entries. The saved entry's "Vaule1" tag is compared with this item's
             // "direct" tag to decide which pane it belongs to.
-            if (SelectType == SpButtonLargeType.FILEMANAGER) //파일 매니져인 경우
+            if (SelectType == SpButtonLargeType.FileManager) //파일 매니져인 경우
             {
                 foreach (var nv in AddSubItems)
                 {
@@ -340,37 +340,37 @@ namespace ClientSolution
                 if ( data == null) return;
                 switch (m_SelectType) //아이템 추가
                 {
-                    case SpButtonLargeType.HISTORYEXPLORE:
+                    case SpButtonLargeType.HistoryExplore:
                         ReferenceFileFunc.RefTrans_Enum(data, ref HistoryExplore);
                         break;
                     case SpButtonLargeType.ALRAMEXPLORE:
                         ReferenceFileFunc.RefTrans_Enum(data, ref AlrarmExplore);
                         break;
-                    case SpButtonLargeType.LOGGINGTABLE:
+                    case SpButtonLargeType.LoggingTable:
                         ReferenceFileFunc.RefTrans_Enum(data, ref LoggingTable);
                         break;
-                    case SpButtonLargeType.LOGGINGTREND:
+                    case SpButtonLargeType.LoggingTrend:
                         ReferenceFileFunc.RefTrans_Enum(data, ref LogginTrend);
                         break;
-                    case SpButtonLargeType.SYSTEMLOGGINGTABLE:
+                    case SpButtonLargeType.SystemLoggingTable:
                         ReferenceFileFunc.RefTrans_Enum(data, ref SystemLoggingTable);
                         break;
-                    case SpButtonLargeType.RECIPEEDITOR:
+                    case SpButtonLargeType.RecipeEditor:
                         ReferenceFileFunc.RefTrans_Enum(data, ref RecipeEditor);
                         break;
-                    case SpButtonLargeType.FILEMANAGER:
+                    case SpButtonLargeType.FileManager:
                         ReferenceFileFunc.RefTrans_Enum(data, ref FileManager);
                         break;
-                    case SpButtonLargeType.FILELIST:
+                    case SpButtonLargeType.FileList:
                         ReferenceFileFunc.RefTrans_Enum(data, ref FileList);
                         break;
-                    case SpButtonLargeType.MULTIMEDIA:
+                    case SpButtonLargeType.Multimedia:
                         ReferenceFileFunc.RefTrans_Enum(data, ref Multimedia);
                         break;
-                    case SpButtonLargeType.ANOTHER:
+                    case SpButtonLargeType.Another:
                         ReferenceFileFunc.RefTrans_Enum(data, ref Another);
                         break;
-                    case SpButtonLargeType.CONTROLKEY:
+                    case SpButtonLargeType.ControlKey:
                         ReferenceFileFunc.RefTrans_Enum(data, ref ControlKey);
                         break;
                 }

@@ -1,3 +1,4 @@
+using sydetro;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;

@@ -43,7 +43,7 @@ namespace ClientSolution
         /// <summary>
         /// Caption prefix for each editor, taken from the resource with the given default text.
         /// </summary>
-        string HeaderTitle = iasm.Module.GetAppResource("__SYS_0837", new string[] { "머리글", "", "", "" });
+        string HeaderTitle = iasm.Module.GetAppResource("__SYS_0837", "머리글", "", "", "");
 
         #region Init
 
@@ -265,10 +265,10 @@ namespace ClientSolution
             switch (Type)
             {
                 case TableTypes.Row:
-                    UseHeaderTitle.CheckBoxTitle = iasm.Module.GetAppResource("__SYS_0838", new string[] { "행 머리글 사용", "", "", "" });
+                    UseHeaderTitle.CheckBoxTitle = iasm.Module.GetAppResource("__SYS_0838", "행 머리글 사용", "", "", "");
                     break;
                 case TableTypes.Column:
-                    UseHeaderTitle.CheckBoxTitle = iasm.Module.GetAppResource("__SYS_0839", new string[] { "열 머리글 사용", "", "", "" });
+                    UseHeaderTitle.CheckBoxTitle = iasm.Module.GetAppResource("__SYS_0839", "열 머리글 사용", "", "", "");
                     break;
             }
         }

@@ -1,3 +1,4 @@
+using sydetro;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -236,7 +236,7 @@ namespace ClientSolution
                         // The outline control loads the element's OutLine after both its ON and
                         // OFF reference setups.
                         lineSetting.Load(Pdata, DrawData.GraphicLayer.OutLine);
-                        lineSetting.EventPropertyChanged = delegate(List<LineSetting> exx)
+                        lineSetting.EventPropertyChanged = delegate (sydetro.Type.HwCommList<LineSetting> exx)
                         {
                             IMGPreviewON.Refresh();
                             IMGPreviewOFF.Refresh();
@@ -401,7 +401,7 @@ namespace ClientSolution
             TabTreeItems.SETExpanderControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICMULTISWITCH_GROUP_EXPANDER));
 
             //Axis 설정
-            if(Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ClientSolution.ScreenDirect.Portrait)
+            if(Pdata.CommonSetting.AssistanceSetting.ScreenDirect == LibrarySolution.ScreenDirect.Portrait)
             {
                 displayW = Pdata.TargetMachine.ResolutionsHeight;
                 displayH = Pdata.TargetMachine.ResolutionsWidth;

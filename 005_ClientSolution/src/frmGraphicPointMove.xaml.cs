@@ -147,7 +147,7 @@ namespace ClientSolution
                     // The frame list reuses the background titles, so it is expected to have the
                     // same length as Background.
                     UserObj2.SETLineList(DrawData.GraphicLayer.OutLine, Pdata, Titles.ToArray());
-                    UserObj2.EventPropertyChanged += delegate(List<LineSetting> exx)
+                    UserObj2.EventPropertyChanged += delegate (sydetro.Type.HwCommList<LineSetting> exx)
                     {
                         this.IMGPreview.Refresh();
                     };
@@ -168,7 +168,7 @@ namespace ClientSolution
                     UserCharSetting UserObj = new UserCharSetting();
                     UIControlFunc.UserControlSET(UserObj);
                     RefControlSetting.CharSetting(DrawDataRefs, Pdata.TargetMachine, UserObj, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_USEED, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_FONTTYPE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_DATATYPE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTNAME, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTSIZE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTHSTRECH, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTFORECOLOR, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTBACKCOLOR, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_HORI, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_VERTI, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_BOLD, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_FONTITALIC, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_STRIKETHOUGHT, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_UNDERLINE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_VETOR_MARGIN, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_DATATYPE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_FONTNAME, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_FONTSIZEX, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_FONTSIZEY, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_FONTFORECOLOR, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_FONTBACKCOLOR, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_HORI, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_VERTI, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_SAMLLFONTSIZE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_LARGEFONTSIZE, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BITMAP_MARGIN, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.GRAPHICPOINTMOVE_CHAR_BASE_BLINK_SPEED);
-                    UserObj.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.vetor, CharDataType.bitmap }, Titles.ToArray());
+                    UserObj.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.Vetor, CharDataType.Bitmap }, Titles.ToArray());
                     UserObj.EventPropertyChanged += delegate(int exx)
                     {
                         this.IMGPreview.Refresh();
@@ -393,7 +393,7 @@ namespace ClientSolution
 
                     // The clamped points are applied to the object on the drawing panel. Selection
                     // is cleared afterwards, so no handles are left at the old bounds.
-                    this.DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GroupTypes.NONE, true);
+                    this.DrawDataEx.TransMoveSize(DrawDataEx.Points, DrawDataEx.isParentGroup, GroupTypes.None, true);
                     this.DrawPannel.SelectAllNone(true);
 
                     this.DialogResult = true;

@@ -52,7 +52,7 @@ using static sydetro.iasm;
             // Only STATICVALUE is offered as an extra value type besides what the control itself
             // provides.
             this.txtexnumber.Load(Pdata, this.Data.Address, new List<NumberValueType>() {
-                    NumberValueType.STATICVALUE}, CheckAddressSize);
+                    NumberValueType.StaticValue}, CheckAddressSize);
             this.txtexlinedash.ListData = LineDashListData;
             // The handler is attached before Text is set, so setting Text writes the same dash
             // value straight back into Data.
@@ -74,7 +74,7 @@ using static sydetro.iasm;
         private void btnokay_Click(object sender, MouseButtonEventArgs e)
         {
             // Only an address-type value needs a device name; a static value passes without one.
-            if ((Data.Address.ValueType == NumberValueType.ADDRESS))
+            if ((Data.Address.ValueType == NumberValueType.Address))
             {
                 if (this.txtexnumber.txtvalueaddress.GetDeviceName.IsNullOrEmpty())
                 {

@@ -264,7 +264,7 @@ namespace ClientSolution
                                         ReferenceFileFunc.GRAPHICWORDSWITCH_ON_CHAR_BASE_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICWORDSWITCH_ON_CHAR_BASE_BLINK_USEED, ReferenceFileFunc.GRAPHICWORDSWITCH_ON_CHAR_BASE_BLINK_SPEED
                             );
                             // Only vector and bitmap fonts are offered for this object.
-                            Base_Fort.Load(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType>(){CharDataType.VECTORFONT, CharDataType.BITMAPFONT});
+                            Base_Fort.Load(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType>(){CharDataType.VectorFont, CharDataType.BitmapFont});
                             Base_Fort.EventPropertyChanged = (e) =>
                             {
                                 IMGPreviewON.Refresh();

@@ -106,7 +106,7 @@ namespace ClientSolution
             open.Filter = "GP FirmWare File|*.GLP";
             open.Multiselect = false;
             DialogResult Ret = open.ShowDialog();
-            if (Ret == DialogResult.OK && open.FileName.ToTrim() != "")
+            if (Ret == System.Windows.Forms.DialogResult.OK && open.FileName.ToTrim() != "")
             {
                 this.findfilename.Content = iasm.File.GetFileName(open.FileName.ToTrim());
                 this.firmware = this.main.DeCompressFirmware(open.FileName, true);
@@ -202,7 +202,7 @@ namespace ClientSolution
             }
             else
             {
-                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3048", "파일의 버전은 {a}이며, 장비의 버전은 {b}입니다.계속하시겠습니까?", this.firmware.HeaderTrans.Version, firmwareinfo.Version), MessageBoxButton.YesNo, MessageBoxImage.Question) == DialogResult.Yes)
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3048", "파일의 버전은 {a}이며, 장비의 버전은 {b}입니다.계속하시겠습니까?", this.firmware.HeaderTrans.Version, firmwareinfo.Version), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     ret.isSuccess = true;
                 }
@@ -261,7 +261,7 @@ namespace ClientSolution
 
         private void DownloadBar_ForceCancel(object sender, RoutedEventArgs e)
         {
-            if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1814", "다운로드를 취소 하겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Warning) == DialogResult.Yes)   // 다운로드를 취소 하겠습니까?
+            if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_1814", "다운로드를 취소 하겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Warning) == System.Windows.Forms.DialogResult.Yes)   // 다운로드를 취소 하겠습니까?
             {
                 COMMDEFINE.CancleComm = true;
                 this.Dispatcher.BeginInvoke(new Action(() =>
@@ -368,7 +368,7 @@ namespace ClientSolution
                     this.main.CONFIG.UseProjectAutoBackup = false;
                 }
 
-                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3047", "새로운 펌웨어와 프로젝트 파일의 호환을 위해서 [프로젝트 삭제] > [펌웨어 다운로드] > [프로젝트 다운로드] 순으로 진행 할 것을 추천 합니다. 펌웨어 다운로드를 진행 할까요?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != DialogResult.Yes) return;
+                if (MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_3047", "새로운 펌웨어와 프로젝트 파일의 호환을 위해서 [프로젝트 삭제] > [펌웨어 다운로드] > [프로젝트 다운로드] 순으로 진행 할 것을 추천 합니다. 펌웨어 다운로드를 진행 할까요?"), MessageBoxButton.YesNo, MessageBoxImage.Question) != System.Windows.Forms.DialogResult.Yes) return;
 
                 this.IsEnabled = false;
                 if (this.main.OpenCommucation() == false)
@@ -500,7 +500,7 @@ namespace ClientSolution
                 this.BarMain(0, iasm.Module.GetAppResource("__SYS_1825", "각 파일을 전송 합니다."));
 
                 HwComm hwcom;
-                if (this.main.CONFIG.ComOption.CommType == CommOptionTypes.SERIAL) hwcom = this.main.SERIALCOMM; else if (this.main.CONFIG.ComOption.CommType == CommOptionTypes.UDP) hwcom = this.main.UDPCOMM; else hwcom = this.main.USBCOMM;
+                if (this.main.CONFIG.ComOption.CommType == CommOptionTypes.Serial) hwcom = this.main.SERIALCOMM; else if (this.main.CONFIG.ComOption.CommType == CommOptionTypes.UDP) hwcom = this.main.UDPCOMM; else hwcom = this.main.USBCOMM;
 
                 for (int ii = 0; ii < filenames.Length; ii++)
                 {
@@ -866,13 +866,13 @@ namespace ClientSolution
                         FrmInput Finput = new FrmInput(iasm.Module.GetAppResource("__SYS_1820", "암호입력"), iasm.Module.GetAppResource("__SYS_1821", "암호를 입력하세요"));
                         Finput.TopMost = true;
                         DialogResult Finput_ret = Finput.ShowDialog();
-                        if (Finput_ret == DialogResult.OK)
+                        if (Finput_ret == System.Windows.Forms.DialogResult.OK)
                         {
                             // The password entered here replaces the one from the form only for
                             // this check, and it is resent on the next pass.
                             password = Finput.SelectedValue;
                         }
-                        else if (Finput_ret == DialogResult.Cancel)
+                        else if (Finput_ret == System.Windows.Forms.DialogResult.Cancel)
                         {
                             break;
                         }

@@ -1,3 +1,4 @@
+using sydetro;
 using System.Windows;
 using System.Windows.Controls;
 using sydetro.Type;
@@ -39,7 +40,7 @@ namespace ClientSolution
             DrawPannel = m_DrawPannel;
             // The project data comes from the drawing panel's tag. Every tab uses it for the
             // target machine and loading.
-            Pdata = (ProjectData)DrawPannel.GetTag(MainDraw._Tags.project);
+            Pdata = (ProjectData)DrawPannel.GetTag("project");
             DrawDataRefs = m_DrawDataRefs;
             if (m_DrawData != null) DrawData = m_DrawData.DrawData;
             // Snapshot the object before any tab edits it. The tab controls write straight into

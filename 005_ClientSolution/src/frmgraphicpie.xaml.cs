@@ -236,7 +236,7 @@ namespace ClientSolution
                             // The frame control edits the layer's OutLine list; its change event
                             // only repaints the preview.
                             FrameSettingControl.SETLineList(DrawData.GraphicLayer.OutLine, Pdata);
-                            FrameSettingControl.EventPropertyChanged = delegate(List<LineSetting> e)
+                            FrameSettingControl.EventPropertyChanged = delegate (sydetro.Type.HwCommList<LineSetting> e)
                             {
                                 IMGPreview.Refresh();
                             };

@@ -446,7 +446,7 @@ namespace ClientSolution
                         ReferenceFileFunc.GRAPHICWORDMEG_CHAR_BASE_BLINK_SPEED
                         );
                     // Only vector and bitmap fonts are offered for this object.
-                    Char_UserControl.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.VECTOR, CharDataType.BITMAP }, statelist.ToArray());
+                    Char_UserControl.SETCharList(Pdata, DrawData.GraphicLayer.Char, new List<CharDataType> { CharDataType.Vector, CharDataType.Bitmap }, statelist.ToArray());
                     Char_UserControl.EventPropertyChanged = (exx) => { IMGPreview.Refresh(); };
                     Menu3.Child = Char_UserControl;
                 }

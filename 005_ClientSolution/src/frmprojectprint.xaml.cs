@@ -1077,16 +1077,16 @@ namespace ClientSolution
                     // window 1 as "W-1".
                     switch (data.Type)
                     {
-                        case ScreenType.BASE:
+                        case ScreenType.Base:
                             preText = "B-" + data.ScreenNo.ToString();
                             break;
-                        case ScreenType.WINDOW:
+                        case ScreenType.Window:
                             preText = "W-" + data.ScreenNo.ToString();
                             break;
                         case ScreenType.OVERLAP:
                             preText = "O-" + data.ScreenNo.ToString();
                             break;
-                        case ScreenType.KEY:
+                        case ScreenType.Key:
                             preText = "K-" + data.ScreenNo.ToString();
                             break;
                     }
@@ -1284,16 +1284,16 @@ namespace ClientSolution
 
             switch (ScType)
             {
-                case ScreenType.BASE:
+                case ScreenType.Base:
                     title = iasm.Module.GetAppResource("__SYS_2208", "[베이스 화면]", "", "", "");
                     break;
-                case ScreenType.WINDOW:
+                case ScreenType.Window:
                     title = iasm.Module.GetAppResource("__SYS_2209", "[윈도우 화면]", "", "", "");
                     break;
                 case ScreenType.OVERLAP:
                     title = iasm.Module.GetAppResource("__SYS_2210", "[오버랩 화면]", "", "", "");
                     break;
-                case ScreenType.KEY:
+                case ScreenType.Key:
                     title = iasm.Module.GetAppResource("__SYS_2211", "[키윈도우 화면]", "", "", "");
                     break;
             }
@@ -1347,16 +1347,16 @@ namespace ClientSolution
 
             switch (Type)
             {
-                case ScreenType.BASE:
+                case ScreenType.Base:
                     title = iasm.Module.GetAppResource("__SYS_1874", "베이스화면", "", "", "");
                     break;
-                case ScreenType.WINDOW:
+                case ScreenType.Window:
                     title = iasm.Module.GetAppResource("__SYS_1875", "윈도우화면", "", "", "");
                     break;
                 case ScreenType.OVERLAP:
                     title = iasm.Module.GetAppResource("__SYS_1876", "오버랩화면", "", "", "");
                     break;
-                case ScreenType.KEY:
+                case ScreenType.Key:
                     title = iasm.Module.GetAppResource("__SYS_1877", "키윈도우화면", "", "", "");
                     break;
             }
@@ -1447,15 +1447,15 @@ namespace ClientSolution
                         AddDataWorkSheet.InsertTextFast("C" + nIndex, "RGB(" + FindSc.Fill.SolidColor.R + "," + FindSc.Fill.SolidColor.G + "," + FindSc.Fill.SolidColor.B + ")");
                         AddDataWorkSheet.SetAlign("C" + nIndex, "C" + nIndex, WorksheetManager.CENTER);
                         break;
-                    case FillMode.GRADIENT:
+                    case FillMode.Gradient:
                         AddDataWorkSheet.InsertTextFast("B" + nIndex, iasm.Module.GetAppResource("__SYS_0514", "그라데이션", "", "", ""));
                         AddDataWorkSheet.SetAlign("B" + nIndex, "B" + nIndex, WorksheetManager.CENTER);
                         break;
-                    case FillMode.PATTERN:
+                    case FillMode.Pattern:
                         AddDataWorkSheet.InsertTextFast("B" + nIndex, iasm.Module.GetAppResource("__SYS_0515", "패턴", "", "", ""));
                         AddDataWorkSheet.SetAlign("B" + nIndex, "B" + nIndex, WorksheetManager.CENTER);
                         break;
-                    case FillMode.BITMAP:
+                    case FillMode.Bitmap:
                         AddDataWorkSheet.InsertTextFast("B" + nIndex, iasm.Module.GetAppResource("__SYS_0046", "이미지", "", "", ""));
                         AddDataWorkSheet.SetAlign("B" + nIndex, "B" + nIndex, WorksheetManager.CENTER);
                         nIndex++;
@@ -1481,7 +1481,7 @@ namespace ClientSolution
                                 break;
                         }
                         break;
-                    case FillMode.Vector:
+                    case FillMode.VECTOR:
                         AddDataWorkSheet.InsertTextFast("B" + nIndex, iasm.Module.GetAppResource("__SYS_2221", "벡터이미지", "", "", ""));
                         AddDataWorkSheet.SetAlign("B" + nIndex, "B" + nIndex, WorksheetManager.CENTER);
                         nIndex++;

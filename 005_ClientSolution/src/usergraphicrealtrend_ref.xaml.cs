@@ -512,10 +512,10 @@ namespace ClientSolution
             switch (item.Address.ValueType)
             {
                 case NumberValueType.NONE:
-                case NumberValueType.ADDRESS:
+                case NumberValueType.Address:
                     multiitem.DataType = Module.GetAppResource("__SYS_0201","디바이스");
                     break;
-                case NumberValueType.STATICVALUE:
+                case NumberValueType.StaticValue:
                     multiitem.DataType = Module.GetAppResource("__SYS_0299", "고정값");
                     break;
             }
@@ -541,10 +541,10 @@ namespace ClientSolution
             switch (item.Address.ValueType)
             {
                 case NumberValueType.NONE:
-                case NumberValueType.ADDRESS:
+                case NumberValueType.Address:
                     inputitem.DataType = Module.GetAppResource("__SYS_0201", "디바이스");
                     break;
-                case NumberValueType.STATICVALUE:
+                case NumberValueType.StaticValue:
                     inputitem.DataType = Module.GetAppResource("__SYS_0299", "고정값");
                     break;
             }

@@ -1,3 +1,4 @@
+using sydetro;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -281,7 +282,7 @@ namespace ClientSolution
                             case SpButtonLargeType.FileManager:
                                 GetObjectNameValue(ObjectList.FileManager);
                                 break;
-                            case SpButtonLargeType.Filelist:
+                            case SpButtonLargeType.FileList:
                                 GetObjectNameValue(ObjectList.FileList);
                                 break;
                             case SpButtonLargeType.Multimedia:
@@ -484,7 +485,7 @@ namespace ClientSolution
                                 case SpButtonLargeType.FileManager:
                                     itmResorce = this.FileManager_SubItems;
                                     break;
-                                case SpButtonLargeType.Filelist:
+                                case SpButtonLargeType.FileList:
                                     itmResorce = this.Filelist_SubItems;
                                     break;
                                 case SpButtonLargeType.Multimedia:
@@ -609,7 +610,7 @@ namespace ClientSolution
                                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1073", "키윈도우 화면이 존재하지 않습니다."), den.MessageBoxButton.OK, den.MessageBoxImage.Hand);
                                     }
                                 }
-                                else if (DetailByte == 4 && LargeByte == (byte)SpButtonLargeType.Filelist)
+                                else if (DetailByte == 4 && LargeByte == (byte)SpButtonLargeType.FileList)
                                 {
                                     UIControlFunc.IsShowUserControl(this.spCopy, ref ShowUserControl);
 

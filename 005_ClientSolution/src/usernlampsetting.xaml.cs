@@ -1,5 +1,6 @@
 using DevExpress.Xpf.Editors;
 using sydetro;
+using sydetro.Wpf.Tool.UI;
 using LibrarySolution;
 using System;
 using System.Collections.Generic;

@@ -219,7 +219,7 @@ namespace ClientSolution
         private bool isStaticLoad = true;   //최초에 로딩 할때만 로드
         private bool isLoggingDateLoad = true;   //최초에 로딩 할때만 로드
         private bool isUserAdminLoad = true;   //최초에 로딩 할때만 로드
-        public ByteDataType NumberType = ByteDataType.NONE;
+        public ByteDataType NumberType = ByteDataType.None;
         ObservableCollection<StaticInfo> StaticInfos = new ObservableCollection<StaticInfo>();
         private List<NameValue> DisplayDataTypeListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(OptionListDataTypes));
         private List<NameValue> DisplayTypeListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(OptionListDisplayTypes));
@@ -266,7 +266,7 @@ namespace ClientSolution
 
                 switch (Data.DisplayDataType)
                 {
-                    case OptionListDataTypes.STATIC:
+                    case OptionListDataTypes.Static:
                         grstatic.Visibility = Visibility.Visible;
                         grlogging.Visibility = Visibility.Collapsed;
                         gruseradmin.Visibility = Visibility.Collapsed;
@@ -282,7 +282,7 @@ namespace ClientSolution
                         // when a non-logging source is chosen.
                         LoggingInvaildCheck();
                         break;
-                    case OptionListDataTypes.LOGGINGDATE:
+                    case OptionListDataTypes.LoggingDate:
                         grstatic.Visibility = Visibility.Collapsed;
                         grlogging.Visibility = Visibility.Visible;
                         gruseradmin.Visibility = Visibility.Collapsed;
@@ -293,7 +293,7 @@ namespace ClientSolution
                         }
                         LoggingInvaildCheck();
                         break;
-                    case OptionListDataTypes.USER_ADMIN:
+                    case OptionListDataTypes.UserAdmin:
                         grstatic.Visibility = Visibility.Collapsed;
                         grlogging.Visibility = Visibility.Collapsed;
                         gruseradmin.Visibility = Visibility.Visible;
@@ -327,7 +327,7 @@ namespace ClientSolution
                 }
                 // The grid is rebuilt only for fixed values, because only that source keeps
                 // StaticDataList rows.
-                if (Data.DisplayDataType == OptionListDataTypes.STATIC)
+                if (Data.DisplayDataType == OptionListDataTypes.Static)
                     RefreshDataGridData();
                 FireEventPropertyChanged();
             });
@@ -547,7 +547,7 @@ namespace ClientSolution
             {
                 // Editing is blocked until CheckTypes has resolved a number type. Without a type,
                 // the range checks below cannot run.
-                if (Data.StaticDataType == ByteDataType.NONE)
+                if (Data.StaticDataType == ByteDataType.None)
                 {
                     MessageBoxEx.Show(Module.GetAppResource("__SYS_0576", "데이터 타입을 선택하세요!!"), MessageBoxButton.OK, MessageBoxImage.Hand);
                     e.Cancel = true;
@@ -772,7 +772,7 @@ namespace ClientSolution
         /// </summary>
         private void LoggingInvaildCheck()
         {
-            if (Data.DisplayDataType == OptionListDataTypes.LOGGINGDATE)
+            if (Data.DisplayDataType == OptionListDataTypes.LoggingDate)
             {
                 bool check = false;
                 if (Pdata.Logging != null)

@@ -99,7 +99,7 @@ namespace ClientSolution
                 StartAddress = new AddressData();
                 // A copy is advanced below, so Data.WriteStartAddress itself is not moved.
                 StartAddress = Data.WriteStartAddress.CopyHwCommStruct<AddressData>();
-                DeviceInfo = PROJECTDEFINE.GetPLCDeviceInfo(Pdata, StartAddress.Device.DevCode, (int)StartAddress.Device.ChannelNo);
+                DeviceInfo = AddressFunc.GetPLCDeviceInfo(Pdata, StartAddress.Device.DevCode, (int)StartAddress.Device.ChannelNo);
                 if (DeviceInfo != null)
                 {
                     PlcInfos = AddressFunc.DevAddressTransPlcElementInfos(DeviceInfo, StartAddress.Device.ChannelNo, StartAddress.Device.DevCode, StartAddress.Device.DevAddress);
@@ -898,7 +898,7 @@ namespace ClientSolution
                 AddressData StartAddress = new AddressData();
                 StartAddress = Data.WriteStartAddress.CopyHwCommStruct<AddressData>();
 
-                PLCDeviceInfo DeviceInfo = PROJECTDEFINE.GetPLCDeviceInfo(Pdata, StartAddress.Device.DevCode, (int)StartAddress.Device.ChannelNo);
+                PLCDeviceInfo DeviceInfo = AddressFunc.GetPLCDeviceInfo(Pdata, StartAddress.Device.DevCode, (int)StartAddress.Device.ChannelNo);
                 if (DeviceInfo != null)
                 {
                     List<PlcElementInfo> PlcInfos = AddressFunc.DevAddressTransPlcElementInfos(DeviceInfo, StartAddress.Device.ChannelNo, StartAddress.Device.DevCode, StartAddress.Device.DevAddress);

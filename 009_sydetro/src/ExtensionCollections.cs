@@ -198,6 +198,15 @@ namespace sydetro
 			}
 		}
 		/// <summary>
+		/// 조건에 맞는 첫 항목의 위치 (없으면 -1), List.FindIndex 와 같다
+		/// </summary>
+		public static int FindIndex<T>(this IList<T> list, Predicate<T> match)
+		{
+			for (int i = 0; i < list.Count; i++)
+				if (match(list[i])) return i;
+			return -1;
+		}
+		/// <summary>
 		/// Keys compare trimmed and lower-cased; a new item stores the normalized key, so its
 		/// original casing is lost.
 		/// </summary>

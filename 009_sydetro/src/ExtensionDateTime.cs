@@ -92,6 +92,11 @@ namespace sydetro
             return source.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
         }
 
+        public static string ToStringMDHM(this DateTime source)
+        {
+            return source.ToString("MM-dd HH:mm", CultureInfo.InvariantCulture);
+        }
+
         public static string ToStringTime(this DateTime source)
         {
             return source.ToString("HH:mm:ss", CultureInfo.InvariantCulture);

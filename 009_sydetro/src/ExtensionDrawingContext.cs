@@ -57,6 +57,14 @@ namespace sydetro
         }
 
         /// <summary>
+        /// 글꼴, 크기, 색으로 point (왼쪽 위) 에 글자를 그림
+        /// </summary>
+        public static void DrawText(this DrawingContext dc, string text, Typeface typeface, double emSize, Brush brush, Point point)
+        {
+            dc.DrawText(new FormattedText(text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, typeface, emSize, brush, 1.0), point);
+        }
+
+        /// <summary>
         /// point 를 기준으로 GraphText 의 정렬(XAlign/YAlign), 각도, 글꼴로 글자를 그림.
         /// 숫자이면 TextStringFormat 으로 서식을 맞추고 Unit 을 붙임
         /// (Right: 점의 오른쪽, Left: 점의 왼쪽, Top: 점의 위, Bottom: 점의 아래)

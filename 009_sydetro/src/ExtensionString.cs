@@ -569,8 +569,8 @@ namespace sydetro {
         /// <summary>
         ///   앱 리소스 (iasm.Module.GetAppResource): 키로 찾고, 없으면 Def (Def 를 주지 않으면 그 글자 그대로)
         /// </summary>
-        public static string GetAppResource(this string fieldName, string Def = null) {
-            return iasm.Module.GetAppResource(fieldName, Def ?? fieldName);
+        public static string GetAppResource(this string fieldName, string Def = null, string AString = "", string BString = "", string CString = "") {
+            return iasm.Module.GetAppResource(fieldName, Def ?? fieldName, AString, BString, CString);
         }
 
         public static string AppResource(this string fieldName, string Def = null) {
@@ -821,11 +821,11 @@ namespace sydetro {
         /// <param name="HexText">문자열</param>
         /// <param name="revByte">True이면 4바이트를 거꾸로 출력</param>
         /// <returns></returns>
-        public static int HexTextToInteger(this string HexText, bool revByte) {
+        public static int HexTextToInteger(this string HexText, bool revByte = true) {
             return iasm.Convert.HexTextToInteger(HexText, revByte);
         }
 
-        public static uint HexTextToUInteger(this string HexText, bool revByte) {
+        public static uint HexTextToUInteger(this string HexText, bool revByte = true) {
             return iasm.Convert.HexTextToUInteger(HexText, revByte);
         }
 

@@ -815,5 +815,32 @@ namespace sydetro
         {
             return ExtensionControl.NormalTask(null, function, Handle);
         }
+            /// <summary>
+        /// 응용 프로그램 자원(GetAppResource) 의 필드 이름
+        /// </summary>
+        public static class Langs
+        {
+            public static class KEY
+            {
+                public const string DATA_KEY_NOT_CONTAINS = "DATA_KEY_NOT_CONTAINS";
+                public const string K_LANGUAGE_SET_CHOICE = "K_LANGUAGE_SET_CHOICE";
+                public const string K_LANGUAGE_SET_FONT_EDIT = "K_LANGUAGE_SET_FONT_EDIT";
+                public const string K_SET = "K_SET";
+                public const string SYSTEM_COLOR = "SYSTEM_COLOR";
+                public const string SYSTEM_DASH = "SYSTEM_DASH";
+                public const string SYSTEM_FONT = "SYSTEM_FONT";
+                public const string SYSTEM_LANGUAGE = "SYSTEM_LANGUAGE";
+                public const string SYSTEM_NAME = "SYSTEM_NAME";
+                public const string SYSTEM_NONE_SELECT = "SYSTEM_NONE_SELECT";
+                public const string SYSTEM_SIZE = "SYSTEM_SIZE";
+                public const string SYSTEM_USED_YN = "SYSTEM_USED_YN";
+                public const string SYSTEM_WIDTH = "SYSTEM_WIDTH";
+                public const string S_CANCEL = "S_CANCEL";
+                public const string S_FORMAT = "S_FORMAT";
+                public const string S_FORMAT_LINE = "S_FORMAT_LINE";
+                public const string S_FORMAT_POINT = "S_FORMAT_POINT";
+                public const string S_OK = "S_OK";
+            }
+        }
     }
 }

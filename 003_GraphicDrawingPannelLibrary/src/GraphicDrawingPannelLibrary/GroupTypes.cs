@@ -36,5 +36,9 @@ namespace GraphicDrawingPannelLibrary
         child,
         mgroup,
         single,
+        CurrentSelectGroup,
+        GraphicSpecial,
+        PointZero,
+        TopLeftToBottomRight
     }
 }

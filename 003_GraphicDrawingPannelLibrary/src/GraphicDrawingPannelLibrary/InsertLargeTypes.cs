@@ -21,5 +21,9 @@ namespace GraphicDrawingPannelLibrary
         SPECIAL,
         SmartKey,
         Standard,
+        전체더블,
+        Draw,
+        List,
+        SingleItem
     }
 }

@@ -23,5 +23,9 @@ namespace GraphicDrawingPannelLibrary
         Drawing,
         Fixed,
         SIDE,
+        Ellipse,
+        RoundRectangle,
+        면,
+        Point
     }
 }

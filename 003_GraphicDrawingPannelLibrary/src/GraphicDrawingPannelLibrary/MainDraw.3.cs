@@ -31,6 +31,13 @@ namespace GraphicDrawingPannelLibrary
             Wait,
             ResizeObject,
             AlginObject,
+            Mode0,
+            Mode1,
+            None,
+            ObjEdit,
+            ObjMove,
+            Select,
+            SelectRect
         }
         public class DragPreviewAdorner : Adorner
         {

@@ -303,7 +303,7 @@ namespace GraphicDrawingPannelLibrary
         /// <summary>
         /// 그룹아닌경우 배경을 선택되지 않는 상태로 준다 2014.10.11
         /// </summary>
-        public void IsFillIsNotSelected(bool IsNotSelected)
+        public void IsFillIsNotSelected(bool IsNotSelected = true)
         {
             isFillNone = IsNotSelected;
         }
@@ -433,7 +433,7 @@ namespace GraphicDrawingPannelLibrary
         /// <summary>
         /// 배경 넣기
         /// </summary>
-        public void SETBACKFILL(Geometry GeoGroup,DrawingContext drawingContext, ProjectData PData, FillSetting Back, Pen DrawPen, Rect DrawingArea, int BlinkCounter)
+        public void SETBACKFILL(Geometry GeoGroup,DrawingContext drawingContext, ProjectData PData, FillSetting Back, Pen DrawPen, Rect DrawingArea, int BlinkCounter = 0)
         {
 
             ProjectPathData SystemData = ProjectDataFuncEx.GetProjectPath(PData);
@@ -1396,12 +1396,12 @@ namespace GraphicDrawingPannelLibrary
         }
 
         #region Animation
-        public void AnimationPathStart(bool isRepeat, Size ObjectSize,int PathSecondTime, List<HwCommList<Point>> RealPointToTalData, AnmationClass.AnimationMode mathAnimation)
+        public void AnimationPathStart(bool isRepeat, Size ObjectSize,int PathSecondTime, List<HwCommList<Point>> RealPointToTalData, AnmationClass.AnimationMode isBitSingleMove)
         {
             AnimationControl.PathisRepeatPathAni = isRepeat;
             AnimationControl.PathObjectSize = ObjectSize;
             AnimationControl.PathSecondTime = PathSecondTime;
-            AnimationControl.AnimationPathStart(RealPointToTalData, mathAnimation);
+            AnimationControl.AnimationPathStart(RealPointToTalData, isBitSingleMove);
         }
 
         public void AnimationPathStop()
@@ -1409,11 +1409,11 @@ namespace GraphicDrawingPannelLibrary
             AnimationControl.AnimationPathStop(true);
         }
 
-        public void AnimationAngleStart(bool isRepeatAngleAni, int AngleSecondTime,List<double> RealAngleToTalData, List<bool> isAngleReverses, AnmationClass.AnimationMode m_RotatationAnimation)
+        public void AnimationAngleStart(bool isRepeatAngleAni, int AngleSecondTime,List<double> RealAngleToTalData, List<bool> isAngleReverses, AnmationClass.AnimationMode isBitSingleMove)
         {
             AnimationControl.AngleSecondTime = AngleSecondTime;
             AnimationControl.isRepeatAngleAni = isRepeatAngleAni;
-            AnimationControl.AnimationAngleStart(RealAngleToTalData, isAngleReverses, m_RotatationAnimation);
+            AnimationControl.AnimationAngleStart(RealAngleToTalData, isAngleReverses, isBitSingleMove);
         }
 
         public void AnimationRotationStop()
@@ -1873,10 +1873,10 @@ namespace GraphicDrawingPannelLibrary
         /// <summary>
         /// 포인트 변경에 의한 크기 및 위치 적용
         /// </summary>
-        public void TransMoveSize(HwCommList<Point> Data, bool isParentGroup, GroupTypes m_ShapeMODE = GroupTypes.Item, bool isShapeExRenderSizeSave = true)
+        public void TransMoveSize(HwCommList<Point> Data, bool isParentGroup = false, GroupTypes isGroup = GroupTypes.Item, bool isShapeExRenderSizeSave = true)
         {
             if (!isParentGroup)
-                InitPointItem(Data, m_ShapeMODE, false, isShapeExRenderSizeSave);
+                InitPointItem(Data, isGroup, false, isShapeExRenderSizeSave);
             else
                 InitPointGroup(Data);
         }
@@ -3455,7 +3455,9 @@ namespace GraphicDrawingPannelLibrary
             {
 
                 Single,
-                Multi
+                Multi,
+                Cycle,
+                ScanModeClockwiseMovingTop
                    
             }
 

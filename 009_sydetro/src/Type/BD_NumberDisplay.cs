@@ -64,6 +64,7 @@ namespace sydetro.Type
         private BD_Keyinfo _KeyInfo = null;
         private BD_HAlign _AlignHori = BD_HAlign.Center;
         private BD_VAlign _AlignVerti = BD_VAlign.Middle;
+        private BD_Iteration _Iteration = null;
         #endregion
 
         #region Constructor
@@ -376,6 +377,30 @@ namespace sydetro.Type
             }
         }
 
+
+        /// <summary>
+        /// 수치 표시의 반복문자 정보를 나타냅니다.
+        /// </summary>
+        [Category("기본"),
+        Description("수치 표시의 반복문자 정보를 나타냅니다."),
+        Localizable(true),
+        Browsable(true),
+        ProtoMember(130, IsRequired = true)]
+        public BD_Iteration Iteration
+        {
+            get { return _Iteration; }
+            set
+            {
+                if (!ReferenceEquals(_Iteration, value))
+                {
+                    if (ChangeObjectDetail((object)_Iteration, (object)value))
+                        SetChanged("Iteration", (object)_Iteration, (object)value);
+
+                    this._Iteration = value;
+                }
+            }
+        }
+
         #endregion
         #region Private Method
         /// <summary>
@@ -399,6 +424,7 @@ namespace sydetro.Type
             this._KeyInfo = null;
             this._AlignHori = BD_HAlign.Center;
             this._AlignVerti = BD_VAlign.Middle;
+            this._Iteration = null;
 
             ClearChanged();
         }

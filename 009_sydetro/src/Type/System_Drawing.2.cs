@@ -961,7 +961,7 @@ namespace sydetro.Type
             return r;
         }
 
-        public static Rect PointTransRect(HwCommList<double> items)
+        public static Rect PointTransRect(this HwCommList<double> items)
         {
             Rect Box = new Rect();
             HwCommList<System.Windows.Point> p = PointTrans(items);
@@ -1020,7 +1020,7 @@ namespace sydetro.Type
             return Box;
         }
 
-        public static HwCommList<double> PointTrans(HwCommList<System.Windows.Point> items)
+        public static HwCommList<double> PointTrans(this HwCommList<System.Windows.Point> items)
         {
             HwCommList<double> r = new HwCommList<double>(null);
             foreach(var item in items)

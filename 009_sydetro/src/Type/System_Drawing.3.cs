@@ -204,6 +204,9 @@ namespace sydetro.Type
             else
             {
                 item.Value = item.RealValue.ToString(formatS);
+                // 반복문자: the value is filled on the left with the repeat character up to IterationCount places.
+                if (item.Iteration != null && item.Iteration.UsedIteration && !item.Iteration.IterationChar.IsNullOrEmpty())
+                    item.Value = item.Value.PadLeft(item.Iteration.IterationCount, item.Iteration.IterationChar[0]);
                 
             }
 

@@ -457,22 +457,22 @@ namespace sydetro.Win.Forms
                     // Each packet type adds two subitems, "Mode" and "Data". A type not listed
                     // here adds neither, and every later value then shifts two columns to the
                     // left.
-                    if (e.Packet.PacketType == PacketDataType.Byte)
+                    if (e.Packet.PacketType == PacketDataType.BYTES_DATA)
                     {
                         List.SubItems.Add("byte");
                         List.SubItems.Add(sydetro.iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
-                    else if (e.Packet.PacketType == PacketDataType.FileInfo)
+                    else if (e.Packet.PacketType == PacketDataType.FILE_DATA)
                     {
                         List.SubItems.Add("file");
                         List.SubItems.Add(e.Packet.Data.FileInfo.FileName + " | " + e.Packet.Data.FileInfo.SaveFileName + " | " + e.Packet.Data.FileInfo.FileSize.ToString());
                     }
-                    else if (e.Packet.PacketType == PacketDataType.String)
+                    else if (e.Packet.PacketType == PacketDataType.STRING_DATA)
                     {
                         List.SubItems.Add("text");
                         List.SubItems.Add(e.Packet.Data.String);
                     }
-                    else if (e.Packet.PacketType == PacketDataType.DataTable)
+                    else if (e.Packet.PacketType == PacketDataType.DATATABLE)
                     {
                         List.SubItems.Add("DT");
                         if (e.Packet.Data.DataTable == null)
@@ -485,7 +485,7 @@ namespace sydetro.Win.Forms
                         }
 
                     }
-                    else if (e.Packet.PacketType == PacketDataType.StringArray)
+                    else if (e.Packet.PacketType == PacketDataType.STRING_ARRAY_DATA)
                     {
                         List.SubItems.Add("array");
 
@@ -626,22 +626,22 @@ namespace sydetro.Win.Forms
                         List.SubItems.Add(e.Packet.Code.ToString());
                     }
 
-                    if (e.Packet.PacketType == PacketDataType.Byte)
+                    if (e.Packet.PacketType == PacketDataType.BYTES_DATA)
                     {
                         List.SubItems.Add("byte");
                         List.SubItems.Add(sydetro.iasm.Convert.ByteToHexDisplay(e.Packet.Data.Byte));
                     }
-                    else if (e.Packet.PacketType == PacketDataType.FileInfo)
+                    else if (e.Packet.PacketType == PacketDataType.FILE_DATA)
                     {
                         List.SubItems.Add("file");
                         List.SubItems.Add(e.Packet.Data.FileInfo.FileName + " | " + e.Packet.Data.FileInfo.SaveFileName + " | " + e.Packet.Data.FileInfo.FileSize.ToString());
                     }
-                    else if (e.Packet.PacketType == PacketDataType.String)
+                    else if (e.Packet.PacketType == PacketDataType.STRING_DATA)
                     {
                         List.SubItems.Add("text");
                         List.SubItems.Add(e.Packet.Data.String);
                     }
-                    else if (e.Packet.PacketType == PacketDataType.DataTable)
+                    else if (e.Packet.PacketType == PacketDataType.DATATABLE)
                     {
                         List.SubItems.Add("DT");
 
@@ -654,7 +654,7 @@ namespace sydetro.Win.Forms
                             List.SubItems.Add(e.Packet.Data.DataTable.Rows.Count.ToString() + " row");
                         }
                     }
-                    else if (e.Packet.PacketType == PacketDataType.StringArray)
+                    else if (e.Packet.PacketType == PacketDataType.STRING_ARRAY_DATA)
                     {
                         List.SubItems.Add("array");
 

@@ -307,6 +307,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.UnitChar = new BD_CharDisplay();
                 value.UnitChar.FontSizes = 10;
                 value.UnitMargin = 3;
+                value.Iteration = new BD_Iteration();
             }
             else if (instType == typeof(BD_DateTime))
             {

@@ -12,6 +12,8 @@ using TabControl = System.Windows.Controls.TabControl;
 using TabItem = System.Windows.Controls.TabItem;
 using Path = System.Windows.Shapes.Path;
 using System.Windows.Media.Effects;
+using static sydetro.iasm;
+using InputMode = sydetro.Type.InputMode;
 
 namespace sydetro.Wpf.Tool.BDEditor
 {
@@ -100,7 +102,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                             // The box text is the enum's integer value as a string, and the
                             // handler parses it back with ToInteger. Text is set only after the
                             // list and the handler are in place.
-                            guidType.ListData = typeof(BD_NumberInputStyle).GetCommCodeListNameValue();
+                            guidType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_NumberInputStyle));
                             guidType.EventTextChanged = (TextBoxEx e) =>
                             {
                                 DrawNun.DisplayStyle = (BD_NumberInputStyle)ExtensionString.ToInteger(e.Text);
@@ -123,7 +125,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                             //수직정렬 
                             DrawEditorStyle.TextBoxExStyle(AlignVertical, Module.GetAppResource("", "수직정렬"), 120, InputMode.WithDataList, DrawEditorStyle.Style_SettingTextboxWidth);
-                            AlignVertical.ListData = typeof(BD_VAlign).GetCommCodeListNameValue();
+                            AlignVertical.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_VAlign));
                             AlignVertical.EventTextChanged = (TextBoxEx e) =>
                             {
                                 DrawNun.AlignVerti = (BD_VAlign)ExtensionString.ToInteger(e.Text);
@@ -133,7 +135,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                             //수평정렬 
                             DrawEditorStyle.TextBoxExStyle(AlignHorizon, Module.GetAppResource("", "수평정렬"), 120, InputMode.WithDataList, DrawEditorStyle.Style_SettingTextboxWidth);
-                            AlignHorizon.ListData = typeof(BD_HAlign).GetCommCodeListNameValue();
+                            AlignHorizon.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_HAlign));
                             AlignHorizon.EventTextChanged = (TextBoxEx e) =>
                             {
                                 DrawNun.AlignHori = (BD_HAlign)ExtensionString.ToInteger(e.Text);

@@ -11,7 +11,8 @@ namespace sydetro.Wpf.Tool.UI
         None    = 0,
         Info    = 1,
         Warning = 2,
-        Error   = 3
+        Error   = 3,
+        Success = 4
     }
 
     public enum FASTSHAPE

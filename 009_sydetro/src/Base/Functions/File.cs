@@ -3404,7 +3404,7 @@ namespace sydetro.Base.Functions
             }
             return blnResult;
         }
-        public string CreateTempDirectory(string tempName, bool checkDup)
+        public string CreateTempDirectory(string tempName, bool checkDup = false)
         {
             int i = 1;
             string path = (iasm.ComputerInfo.GetLocalTempDir().AddRight(@"\") + tempName.AddRight(@"\"));

@@ -3055,7 +3055,7 @@ namespace sydetro.Win.Tool.UI
                 e.ServiceKey = "ServiceKey";
                 e.ResultMessage = "ResultMessage";
                 e.ClientSerial = "시리얼";
-                e.ResultCode = AuthResultCode.Success;
+                e.ResultCode = AuthResultCode.AUTH_SUCCESS;
             }
 
             private void m_server_ClientInfoChanged(object sender, ClientInfoChangedEventArgs e)

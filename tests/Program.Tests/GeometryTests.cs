@@ -1,0 +1,27 @@
+using System.Drawing;
+using sydetro;
+using sydetro.Type;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class EllipseGeometryTests
+    {
+        [Theory]
+        [InlineData(200f, 100f, 200f, 50f)]
+        [InlineData(100f, 200f, 100f, 100f)]
+        public void QuarterTurnFromTopLandsOnTheRightForWideAndTallEllipses(float aWidth, float aHeight, float aX, float aY)
+        {
+            var lPoint = iasm.MathEx.Ellipse_PointFCircum(new RectangleF(0, 0, aWidth, aHeight), 90, AngleStart.Top);
+            Assert.Equal(aX, lPoint.X, 3);
+            Assert.Equal(aY, lPoint.Y, 3);
+        }
+
+        [Fact]
+        public void GradeAngleIsWrappedIntoOneTurn()
+        {
+            var lAngle = iasm.MathEx.Point_GradeAngle(new PointF(0, 0), new PointF(10, -10), AngleStart.Right, AngleCourse.Clockwise, 0);
+            Assert.Equal(315, lAngle, 6);
+        }
+    }
+}
