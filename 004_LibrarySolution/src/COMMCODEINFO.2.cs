@@ -6,6 +6,17 @@ namespace LibrarySolution
 {
     public static partial class COMMCODEINFO
     {
+		/// <summary>
+		/// COMMDEFINE의 형식 변환, Header, 통신코드 명칭/설명 이벤트에 연결한다.
+		/// </summary>
+		static COMMCODEINFO()
+		{
+			COMMDEFINE.DefaultTypeTrans += COMMDEFINE_DefaultTypeTrans;
+			COMMDEFINE.HeaderToByteEvent += COMMDEFINE_HeaderToByteEvent;
+			COMMDEFINE.CommCodeName += COMMDEFINE_CommCodeName;
+			COMMDEFINE.CommCodeDesc += COMMDEFINE_CommCodeDesc;
+		}
+
 		private static void COMMDEFINE_DefaultTypeTrans(object sender, sydetro.Type.COMMDEFINE.DefaultTypeTransArgs e)
 		{
 			// Only fills in types for graphics and hardware structures, or when no type is known

@@ -24,6 +24,7 @@ namespace LibrarySolution
             // Null is the result when nothing matches. Keep this initial value, because no branch
             // sets null and no else clause gives a default.
             List<TextBoxExSimple> BufInfo = null;
+            SystemCOMMCODEINFO.FillPropertyInfo(typeof(COMMCODEINFO), ClassType);
             // The branches are tested top to bottom and the first match wins. Each type should
             // appear only once: a second branch for the same type could never be reached, and
             // editing it would have no effect. Every lookup runs a linear scan of a few hundred

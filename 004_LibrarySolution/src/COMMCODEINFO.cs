@@ -38,8 +38,8 @@ namespace LibrarySolution
         #region OffsetInfo
 
         /// <summary>
-        /// Every AllProperty_ list below has no initializer, so each one is null until some other
-        /// code assigns it. Callers must not enumerate a list before setup has filled it.
+        /// Every AllProperty_ list below has no initializer; GetPropertyInfo fills it
+        /// (SystemCOMMCODEINFO.FillPropertyInfo) the first time its class asks for it.
         /// </summary>
         public static List<TextBoxExSimple> AllProperty_OffsetInfo;
 

@@ -27,15 +27,15 @@ namespace LibrarySolution
             this.Version = 1;
         }
 
-        public Comm_SW_DownloadStart(Byte m_SendType, Boolean m_LogClear)
+        public Comm_SW_DownloadStart(Byte _HWNO, Boolean _AllDataDelFlag)
         {
             this.StructID = 2013;
             this.ProductID = "SmartDesigner";
             this.StructName = "Comm_SW_DownloadStart";
             this.StructDescription = "";
             this.Version = 1;
-            this._SendType = m_SendType;
-            this._LogClear = m_LogClear;
+            this._SendType = _HWNO;
+            this._LogClear = _AllDataDelFlag;
         }
         #endregion
 

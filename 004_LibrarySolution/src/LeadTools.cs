@@ -2,7 +2,6 @@ using sydetro;
 using static sydetro.iasm;
 using static sydetro.ixsaFen;
 using sydetro.Type;
-using sydetro.Win32;
 using System;
 using System.Diagnostics;
 using System.Drawing;

@@ -680,7 +680,7 @@ namespace LibrarySolution
     /// create those settings objects before using them.
     /// </summary>
     [Serializable, ProtoContract]
-    public class ProjectData : HwCommStruct
+    public class ProjectData : HwCommStruct, IGetTag
     {
         #region Private member variable
 

@@ -4396,12 +4396,16 @@ namespace LibrarySolution
                     returnResult = HISTORYALARMSETTING;
                     break;
                 case RefCommSetting.Scheduler:
+                case RefCommSetting.oPLCSetting:
                     returnResult = SCHEDULER;
                     break;
                 case RefCommSetting.RecipeSetting:
+                case RefCommSetting.RecipeUI:
+                case RefCommSetting.Controller:
                     returnResult = RECIPESETTING;
                     break;
                 case RefCommSetting.LogSetting:
+                case RefCommSetting.LSETT:
                 case RefCommSetting.Logging:
                     returnResult = LOGSETTING;
                     break;
@@ -4413,6 +4417,12 @@ namespace LibrarySolution
                     returnResult = SOUNDINFO;
                     break;
                 case RefCommSetting.Table:
+                case RefCommSetting.BitmapFontTables:
+                case RefCommSetting.VectorFontTables:
+                case RefCommSetting.vectorFontTable:
+                case RefCommSetting.RESOURCESETTING:
+                case RefCommSetting.General:
+                case RefCommSetting.CommonSetting:
                     returnResult = TABLE;
                     break;
                 case RefCommSetting.SystemLoggiing:
@@ -4420,6 +4430,7 @@ namespace LibrarySolution
                     returnResult = SYSTEMLOGGIING;
                     break;
                 case RefCommSetting.Script:
+                case RefCommSetting.PLCSupportCommon:
                     returnResult = SCRIPT;
                     break;
                 default:

@@ -138,6 +138,14 @@ namespace LibrarySolution
 
 
         /// <summary>
+        /// [專案]-由樹狀項目取得對應的ScreenData (畫面的 "treeitem" Tag 指向該項目)
+        /// </summary>
+        public static ScreenData GetTreeItemToScreen(ProjectData Pdata, sydetro.Wpf.Extension.TreeViewWithIcons TreeItem)
+        {
+            return Pdata.AllScreens.Find(data => data.GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons == TreeItem);
+        }
+
+        /// <summary>
         /// [專案]-依下拉選取後的畫面型別返回該畫面型別的集合
         /// </summary>
         /// <returns></returns>

@@ -92,7 +92,7 @@ namespace ClientSolution
             #region < Figure Setting >
             var FigureFill = DrawData.GraphicLayer.FigureFill[0];
             var LineStyle = DrawData.GraphicLayer.FigureLine[0];
-            ProjectPathData FilePath = GetProjectPath(PData);
+            ProjectPathData FilePath = ProjectDataFuncEx.GetProjectPath(PData);
             var shactR = rect;
             if (!isOnlyDrawing)
                 shactR = new Rect(0, 0, ShapeExRenderSize.Width, ShapeExRenderSize.Height);
@@ -173,7 +173,7 @@ namespace ClientSolution
             #region < Figure Setting >
             var FigureFill = DrawData.GraphicLayer.FigureFill[0];
             var LineStyle = DrawData.GraphicLayer.FigureLine[0];
-            ProjectPathData FilePath = GetProjectPath(PData);
+            ProjectPathData FilePath = ProjectDataFuncEx.GetProjectPath(PData);
             var shactR = rect;
             if (!isOnlyDrawing)
                 shactR = new Rect(0, 0, ShapeExRenderSize.Width, ShapeExRenderSize.Height);

@@ -95,7 +95,7 @@ namespace ClientSolution
             #region < Figure Setting >
             var FigureFill = DrawData.GraphicLayer.FigureFill[0];
             var LineStyle = DrawData.GraphicLayer.FigureLine[0];
-            ProjectPathData FilePath = GetProjectPath(PData);
+            ProjectPathData FilePath = ProjectDataFuncEx.GetProjectPath(PData);
             Pen pen = null;
             if (LineStyle != null)
             {
@@ -188,7 +188,7 @@ namespace ClientSolution
             #region < Figure Setting >
             var FigureFill = DrawData.GraphicLayer.FigureFill[0];
             var LineStyle = DrawData.GraphicLayer.FigureLine[0];
-            ProjectPathData FilePath = GetProjectPath(PData);
+            ProjectPathData FilePath = ProjectDataFuncEx.GetProjectPath(PData);
             Pen pen = null;
             if (LineStyle != null)
             {

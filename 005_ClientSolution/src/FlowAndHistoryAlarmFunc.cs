@@ -468,7 +468,7 @@ namespace ClientSolution
 
                     // Bit size is the address's width times the device count. For example, a
                     // 16-bit word with DeviceCount 2 gives 32 and so _4Byte.
-                    int numberBitSize = DevCodeAddressBitSize(valus.Condition.AddressInfo.Address) * valus.Condition.AddressInfo.DeviceCount;
+                    int numberBitSize = AddressFunc.DevCodeAddressBitSize(valus.Condition.AddressInfo.Address) * valus.Condition.AddressInfo.DeviceCount;
                     ByteDataType _type = ByteDataType._4Byte;
                     switch (NumberType)
                     {
@@ -585,7 +585,7 @@ namespace ClientSolution
 
                     // Same width rule as the flow branch, for example 32 bits × 1 device giving
                     // _4Byte.
-                    int numberBitSize = DevCodeAddressBitSize(valus.Condition.AddressInfo.Address) * valus.Condition.AddressInfo.DeviceCount;
+                    int numberBitSize = AddressFunc.DevCodeAddressBitSize(valus.Condition.AddressInfo.Address) * valus.Condition.AddressInfo.DeviceCount;
                     ByteDataType _type = ByteDataType._4Byte;
                     switch (NumberType)
                     {

@@ -68,7 +68,7 @@ namespace ClientSolution
 
             // This fills DefaultSpeicalButton through ref. The switch-layout tab and the OK
             // handler both read it later.
-            ObjectInitFunc.init_GraphicSpecialSwLayout(this.Pdata, this.DrawDataRefs, ref this.DefaultSpeicalButton);
+            ObjectInitFunc.init_GraphicSpecialSwLayout(this.Pdata, this.DrawDataRefs, ref this.DefaultSpeicalButton, SpButtonLargeType.FileManager);
 
             // This snapshot is what Cancel restores through SaveTempRestore. It must come after
             // DrawData is taken from the wrapper, or the wrong object would be saved.
@@ -354,7 +354,7 @@ namespace ClientSolution
                         // The created control is later cast to UserSwitchLayout in the OK handler,
                         // so the value returned here must be of that type.
                         this.Menu_SwLayout.Child =
-                            SpeicalButtonlayoutFuncEx.SpeicalButtonLayoutCreate(Pdata, DrawPannel, DrawData.ReferenceKeys, ref DefaultSpeicalButton, DrawDataRefs);
+                            SpeicalButtonlayoutFuncEx.SpeicalButtonLayoutCreate(Pdata, DrawPannel, SpButtonLargeType.FileManager, DrawData.ReferenceKeys, ref DefaultSpeicalButton, DrawDataRefs);
                     }                   
                 }
                 else if (pos == PROJECTDEFINE.ObjectTab_COMMOMEFFECT)

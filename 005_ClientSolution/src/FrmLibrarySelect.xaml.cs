@@ -12,7 +12,7 @@ namespace ClientSolution
 {
     public partial class FrmLibrarySelect : DXWindow
     {
-        MainWindow main = PROJECTDEFINE.ClientMain;
+        MainWindow main = (MainWindow)PROJECTDEFINE.ClientMain;
         ImageSource icon_default = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"/Resources/Icons/library_tr_default.ico", UriKind.Relative));
         ImageSource icon_custom = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"/Resources/Icons/library_tr_custom.ico", UriKind.Relative));
 

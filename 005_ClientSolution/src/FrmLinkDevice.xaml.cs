@@ -14,7 +14,7 @@ namespace ClientSolution
 {
     public partial class FrmLinkDevice : DevExpress.Xpf.Core.DXWindow
     {
-        MainWindow main = PROJECTDEFINE.ClientMain;
+        MainWindow main = (MainWindow)PROJECTDEFINE.ClientMain;
         public LinkItem Data;
         private ProjectData Pdata;
         private FrameworkElement ShowUserControl = null;

@@ -45,7 +45,7 @@ namespace ClientSolution
 
             // Validation failure keeps the dialog open with the returned message; the caller sees
             // the values only after DialogResult is true.
-            if (!ConnectedDeviceFunc.CheckInvaildDeviceList(TargetMachine, TargetDevices, out errorMessage))
+            if (!ConnectedDeviceFunc.CheckInvaildDeviceList(TargetMachine, TargetDevices, ref errorMessage))
             {
                 MessageBoxEx.Show(errorMessage, MessageBoxButton.OK, MessageBoxImage.Hand, -1);
                 return;

@@ -934,7 +934,7 @@ namespace ClientSolution
         {
             if (AddressData == null) return;
             Boolean bTagExcept = false;
-            if (AddressFunc.InvaildCheckAddressData(Pdata, AddressData, out bTagExcept) == true)
+            if (AddressFunc.InvaildCheckAddressData(Pdata, AddressData, ref bTagExcept) == true)
             {
                 if (AddressData.Device.UseTag == false)
                 {

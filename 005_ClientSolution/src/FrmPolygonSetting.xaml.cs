@@ -357,7 +357,7 @@ namespace ClientSolution
                                             ReferenceFileFunc.POLYGON_ANIMATION_ROTATE_REPEAT,
                                             ReferenceFileFunc.POLYGON_ANIMATION_ROTATE_DEVICETYPES,
                                             ReferenceFileFunc.POLYGON_ANIMATION_ROTATE_DIRECTTYPE,
-                                            ReferenceFileFunc.POLYGON_ANIMATION_ROTATE_MAXCOUNT,null,null,null,null,null,null,null);
+                                            ReferenceFileFunc.POLYGON_ANIMATION_ROTATE_MAXCOUNT);
                         // Animation needs the panel's "screen" tag and the on-screen render size
                         // of the shape. It edits DrawData.Animation in place and does not refresh
                         // the preview.

@@ -14,7 +14,7 @@ namespace ClientSolution
 {
     public partial class FrmResourceTableLoad : DevExpress.Xpf.Core.DXWindow
     {
-        MainWindow main = PROJECTDEFINE.ClientMain;
+        MainWindow main = (MainWindow)PROJECTDEFINE.ClientMain;
 
         int VectorTableRowMaxCounter = 1000;
         int BitmapTableRowMaxCounter = 1000;

@@ -131,7 +131,7 @@ namespace ClientSolution
 
             // The parent key "0" has no flag of its own. Only its four child keys, 0-1 to 0-4,
             // choose which screen types are searched.
-            trs.Add(new TreeItem("0", sydetro.iasm.Module.GetAppResource("__SYS_1059", "화면"), new List<string>(), trsub));
+            trs.Add(new TreeItem("0", sydetro.iasm.Module.GetAppResource("__SYS_1059", "화면"), new List<string>(), _Children: trsub));
             trs.Add(tr1);
             trs.Add(tr2);
             trs.Add(tr3);

@@ -720,7 +720,7 @@ namespace ClientSolution
 
             // Sorting keeps the tree order stable and places folders before their siblings' files
             // in name order.
-            AllFiles = AllFiles.OrderBy(x => x).ToList();
+            AllFiles.Sort();
 
             List<HeaderInfo> Headers = new List<HeaderInfo>();
             Headers.Add(new HeaderInfo(Module.GetAppResource("__SYS_1832", "파일"), 428, TextAlignment.Left, new Thickness(5)));

@@ -361,10 +361,7 @@ namespace ClientSolution
                             }
                             else if (valueitem.FunctionSetting.Word.FuntionType == (LibrarySolution.WordFunctionType)LibrarySolution.WordFunctionType.ScriptJump)
                             {
-                                // Script numbers are compared as text. Convert.ToString(7) gives
-                                // "7", so a stored ScriptNumber of "7" matches but "07" or " 7"
-                                // does not and is reported.
-                                if (!project.AllScript.Items.Exists(new System.Predicate<LibrarySolution.ScriptData>(delegate (LibrarySolution.ScriptData script) { return System.Convert.ToString(script.ScriptNumber) == valueitem.FunctionSetting.Word.ScriptNumber; })))
+                                if (!project.AllScript.Items.Exists(new System.Predicate<LibrarySolution.ScriptData>(delegate (LibrarySolution.ScriptData script) { return script.ScriptID == valueitem.FunctionSetting.Word.ScriptID; })))
                                 {
                                     e.ValidateError = true;
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1062", "스크립트가 번호가 올바르지 않습니다.", "", "", ""), null), "Validate", checkscreen);
@@ -511,7 +508,7 @@ namespace ClientSolution
                                             // Only element 0 of SpecialFunctionValue is used as
                                             // the alarm group number. A null or empty array skips
                                             // the lookup without a warning.
-                                            LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.GroupNo == valueitem2.FunctionSetting.Special.Button.SpecialFunctionValue[0]; }));
+                                            LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.AlarmGroupID == valueitem2.FunctionSetting.Special.Button.SpecialFunctionValue[0]; }));
                                             if (grs == null)
                                             {
                                                 e.ValidateError = true;
@@ -618,7 +615,7 @@ namespace ClientSolution
                                         }
                                         else if (pOS.Word.FuntionType == (LibrarySolution.WordFunctionType)LibrarySolution.WordFunctionType.ScriptJump)
                                         {
-                                            if (!project.AllScript.Items.Exists(new System.Predicate<LibrarySolution.ScriptData>(delegate (LibrarySolution.ScriptData script) { return System.Convert.ToString(script.ScriptNumber) == pOS.Word.ScriptNumber; })))
+                                            if (!project.AllScript.Items.Exists(new System.Predicate<LibrarySolution.ScriptData>(delegate (LibrarySolution.ScriptData script) { return script.ScriptID == pOS.Word.ScriptID; })))
                                             {
                                                 e.ValidateError = true;
                                                 LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0183", "스크립트", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1062", "스크립트가 번호가 올바르지 않습니다.", "", "", ""), null), "Validate", checkscreen);
@@ -676,7 +673,7 @@ namespace ClientSolution
                                         {
                                             if (pOS.Special.Button.SpecialFunctionValue.Length != 0)
                                             {
-                                                LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.GroupNo == pOS.Special.Button.SpecialFunctionValue[0]; }));
+                                                LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.AlarmGroupID == pOS.Special.Button.SpecialFunctionValue[0]; }));
                                                 if (grs == null)
                                                 {
                                                     e.ValidateError = true;
@@ -1391,9 +1388,9 @@ namespace ClientSolution
 
                             //본 체크 시작
                             LibrarySolution.GraphicLoggingTrend LgTrendobj = objdata as LibrarySolution.GraphicLoggingTrend;
-                            // The logging number must match a LogNo in the project logging list.
+                            // The logging number must match a LoggingIndex in the project logging list.
                             // If it does not, the device type check is skipped.
-                            LibrarySolution.LoggingItem lgtemp0 = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LogNo == LgTrendobj.LoggingNumber; }));
+                            LibrarySolution.LoggingItem lgtemp0 = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LoggingIndex == LgTrendobj.LoggingIndex; }));
 
                             if (lgtemp0 == null)
                             {
@@ -1649,7 +1646,7 @@ namespace ClientSolution
 
                                     // Each distribution entry must refer to an existing logging
                                     // number. One warning is added per missing entry.
-                                    LibrarySolution.LoggingItem lgtemp1 = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LogNo == rtemp0.LoggingNumber; }));
+                                    LibrarySolution.LoggingItem lgtemp1 = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LoggingIndex == rtemp0.LoggingIndex; }));
 
                                     if (lgtemp1 == null)
                                     {
@@ -1786,7 +1783,7 @@ namespace ClientSolution
                             LibrarySolution.GraphicLogTable logobj = objdata as LibrarySolution.GraphicLogTable;
                             // A log table whose logging number is not found in the project is
                             // reported, but the header checks still run.
-                            LibrarySolution.LoggingItem logitem = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LogNo == logobj.LoggingNumber; }));
+                            LibrarySolution.LoggingItem logitem = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem lgitem) { return lgitem.LoggingIndex == logobj.LoggingIndex; }));
 
                             if (logitem == null)
                             {
@@ -1913,11 +1910,11 @@ namespace ClientSolution
                                 }
                             }
 
-                            // With group targeting on, AlarmGroupNo must match an existing history
+                            // With group targeting on, AlarmGroupindex must match an existing history
                             // alarm group.
                             if (loganobj.Table.UseAlarmGroupTarget)
                             {
-                               LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.GroupNo == loganobj.Table.AlarmGroupNo; }));
+                               LibrarySolution.HistoryAlarmGroup grs = project.HistoryAlarm.GroupData.Find(new System.Predicate<LibrarySolution.HistoryAlarmGroup>(delegate (LibrarySolution.HistoryAlarmGroup alarm) { return alarm.AlarmGroupID == loganobj.Table.AlarmGroupindex; }));
                                 if (grs == null)
                                 {
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1075", "설정된 알람그룹이 존재하지 않습니다.", "", "", ""), null), "Validate", checkscreen);
@@ -2115,7 +2112,7 @@ namespace ClientSolution
                             }
                             else if (optionobj.DisplayDataType == LibrarySolution.OptionListDataTypes.LogDisplay)
                             {
-                                LibrarySolution.LoggingItem logtemp = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem LGitem) { return LGitem.LogNo == optionobj.LoggingNumber; }));
+                                LibrarySolution.LoggingItem logtemp = project.Logging.LogItems.Find(new System.Predicate<LibrarySolution.LoggingItem>(delegate (LibrarySolution.LoggingItem LGitem) { return LGitem.LoggingIndex == optionobj.LoggingIndex; }));
 
                                 if (logtemp == null)
                                 {

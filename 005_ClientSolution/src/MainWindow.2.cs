@@ -222,8 +222,8 @@ namespace ClientSolution
                     // the same control.
                     tagui.Loaded += (o2, e2) =>
                     {
-                        var targettag = project.AllTag.AllTagList.Find(f => f.GroupKey == GroupKey && f.Index == Index);
-                        if (targettag != null) tagui.SelectTagData(targettag);
+                        var targettag = project.AllTag.AllTagList.Find(f => f.GroupKey == GroupKey && f.TagItem.Exists(t => t.TagID == Index));
+                        if (targettag != null) tagui.SelectTagData(targettag, Index);
                     };
                 }
             }
@@ -232,7 +232,7 @@ namespace ClientSolution
                 this.OpenDocument_Tag(project);
                 UserTagSetting tagui = GetTagWindows(project);
                 // A tag is identified by the pair of group key and index, not by index alone.
-                var targettag = project.AllTag.AllTagList.Find(f => f.GroupKey == GroupKey && f.Index == Index);
+                var targettag = project.AllTag.AllTagList.Find(f => f.GroupKey == GroupKey && f.TagItem.Exists(t => t.TagID == Index));
                 if (targettag != null) tagui.SelectTagData(targettag, Index);
             }
         }

@@ -338,6 +338,7 @@ namespace ClientSolution
             int WorkingFlag = e.WorkingFlag;
             object[] paramlist = e.PassingData;
             ProjectData aProject = (ProjectData)paramlist[0];
+            if (e.GetErrorItemList == null) e.GetErrorItemList = new System.Collections.Generic.List<ErrorItem>();
             bool bError = false;
             string sErrorMsg = "";
             // ---------------------------------------------------------------------------

@@ -286,7 +286,7 @@ namespace ClientSolution
         /// Finds the group by name or creates it with GroupName as its caption. With isAdd false
         /// only the group is ensured and no button is linked.
         /// </summary>
-        private void AddRibbonButtonLink(RibbonPage Root, string GroupKey, string GroupName, string mmKey, bool isAdd = true, RibbonItemStyles btnstyle = RibbonItemStyles.Default, string KeyGestureText ="")
+        private void AddRibbonButtonLink(RibbonPage Root, string GroupKey, string GroupName, string mmKey, bool isAdd = true, RibbonItemStyles categoryStyles = RibbonItemStyles.Default, string KeyGestureText ="")
         {
 
             bool isFind = false;
@@ -315,7 +315,7 @@ namespace ClientSolution
                 // The "bi" prefix is stripped and then added back, so mmKey works with or without
                 // it. For example "biSave" and "Save" both give "biSave".
                 link.BarItemName = ("bi" + ExtensionString.RemoveLeft(mmKey, "bi"));
-                link.RibbonStyle = btnstyle;
+                link.RibbonStyle = categoryStyles;
                 group.ItemLinks.Add(link);
             }
         }

@@ -192,7 +192,7 @@ namespace ClientSolution
                         grfill.Child = pcontrol;
                         pcontrol.LoadArray(Project, DrawData.GraphicLayer.Background);
                         // The fill tab edits Background, not FigureFill.
-                        pcontrol.EventPropertyChanged = e => DrawData.GraphicLayer.Background = e;
+                        pcontrol.EventPropertyChanged = e => DrawData.GraphicLayer.Background = (HwCommList<FillSetting>)e;
                     }
                 }
                 else if (p == 4)

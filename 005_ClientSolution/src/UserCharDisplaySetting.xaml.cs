@@ -1832,7 +1832,7 @@ namespace ClientSolution
             TextInputType = m_TextInputType;
             switch(TextInputType)
             {
-                case TextInputType.ASCii:
+                case TextInputType.ascii:
                     if(rbVector.IsEnabled == true)
                         rbVector.Visibility = System.Windows.Visibility.Visible;
                     if (rbBitmap.IsEnabled == true )

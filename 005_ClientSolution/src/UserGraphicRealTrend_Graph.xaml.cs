@@ -318,7 +318,7 @@ namespace ClientSolution
                 if (data == null) return;
                 // This replaces the start-location list. Load hands the field to the control, so
                 // this must run first to take effect.
-                ReferenceFileFunc.RefTrans_Enum(data, out DataStartLocationListData);
+                ReferenceFileFunc.RefTrans_Enum(data, ref DataStartLocationListData);
                 ReferenceFileFunc.LayoutControl(txtexRullerAxis_Datalocation, data);
             }
             catch { }
@@ -411,7 +411,7 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                ReferenceFileFunc.RefTrans_Enum(data, out AxisTopListData);
+                ReferenceFileFunc.RefTrans_Enum(data, ref AxisTopListData);
                 ReferenceFileFunc.LayoutControl(txtexRullerAxis_isAxisTop, data);
             }
             catch { }
@@ -483,7 +483,7 @@ namespace ClientSolution
                 if (data == null) return;
                 // This replaces the Y axis direction list, which again must happen before Load for
                 // the box to use it.
-                ReferenceFileFunc.RefTrans_Enum(data, out AxisLeftListData);
+                ReferenceFileFunc.RefTrans_Enum(data, ref AxisLeftListData);
                 ReferenceFileFunc.LayoutControl(txtexRullerAxis_isAxisLeft, data);
             }
             catch { }

@@ -20,12 +20,12 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// 시트 생성: 처음에는 새 통합문서의 첫 시트, 이후에는 마지막 시트 뒤에 추가
+        /// 시트 생성: 처음에는 새 통합문서의 첫 시트, 이후에는 맨 앞에 추가 (호출하는 쪽이 역순으로 만든다)
         /// </summary>
         public Worksheet CreateWorksheet()
         {
             dynamic Sheets = Book.Worksheets;
-            dynamic Sheet = SheetCount++ == 0 ? Sheets[1] : Sheets.Add(After: Sheets[Sheets.Count]);
+            dynamic Sheet = SheetCount++ == 0 ? Sheets[1] : Sheets.Add(Before: Sheets[1]);
             return (Worksheet)Sheet;
         }
 
@@ -58,10 +58,14 @@ namespace ClientSolution
 
         private dynamic Sheet;
 
+        /// <summary>
+        /// 시트 이름은 엑셀 규칙에 맞춘다: 쓸 수 없는 글자 ([ ] : * ? / \) 는 빼고 31자까지
+        /// </summary>
         public WorksheetManager(Worksheet sheet, string SheetName)
         {
             Sheet = sheet;
-            Sheet.Name = SheetName;
+            foreach (char c in @"[]:*?/\") SheetName = SheetName.Replace(c.ToString(), "");
+            Sheet.Name = SheetName.Length > 31 ? SheetName.Substring(0, 31) : SheetName;
         }
 
         public void InsertTextFast(string Pos, string Text)

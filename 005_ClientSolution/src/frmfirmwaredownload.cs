@@ -230,7 +230,7 @@ namespace ClientSolution
 
         private void FindCommomType()
         {
-            NameValue[] AllCodes = COMMCODEINFO.GetCommCodeListNameValue(typeof(CommOptionTypes));
+            System.Collections.Generic.List<NameValue> AllCodes = COMMCODEINFO.GetCommCodeListNameValue(typeof(CommOptionTypes));
             foreach (NameValue one in AllCodes)
             {
                 // The type is found by comparing its numeric code as a string against each

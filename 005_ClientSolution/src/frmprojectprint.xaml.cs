@@ -1596,7 +1596,7 @@ namespace ClientSolution
                 AddDataWorkSheet.SetTableBorder(TablePos1, "D" + nIndex);
 
                 // AutoFit runs last so that column widths take every written cell into account.
-                AddSheet.Columns.AutoFit();
+                AddDataWorkSheet.AutoFit();
             }
         }
 

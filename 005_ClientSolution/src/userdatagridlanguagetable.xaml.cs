@@ -1911,7 +1911,7 @@ namespace ClientSolution
             public AutoFillAdorner(DataGrid m_CustomDataGrid) : base(m_CustomDataGrid)
             {
                 this.CustomDataGrid = m_CustomDataGrid;
-                this.DataGridScrollViewer = CustomDataGrid.FindTypeVisual(typeof(ScrollViewer)) as ScrollViewer;
+                this.DataGridScrollViewer = sydetro.ixsaFen.Visual.FindTypeVisual(CustomDataGrid, typeof(ScrollViewer)) as ScrollViewer;
             }
         }
 

@@ -353,7 +353,7 @@ namespace LibrarySolution
 						AddStep(WizardScreen.SvrPWD,this.PanStepPWD,this.ImgPWD.Image,lblPWD.Text);
 					if (isUseSetupManager == true)
 						AddStep(WizardScreen.SetupManager,this.PanStepSetupManager,this.ImgSetupManager.Image,lblSetupManager.Text);
-					if (PROJECTDEFINE.UseServerMapConfig != YMapMode.UseNo)
+					if (PROJECTDEFINE.UseServerMapConfig != ServerMapLocation.NotUse)
 					{
 						DefMapConf = new YMapConfig();
 						string fPathMap = AppDataPath + this.SerialFileName;

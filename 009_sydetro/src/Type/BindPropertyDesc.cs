@@ -28,7 +28,7 @@ namespace sydetro.Type
         /// Any value without a case below returns "", so a new BindProperty member needs its own
         /// case here to get a description.
         /// </summary>
-        public static string ToDeveloperDesc(BindProperty data)
+        public static string ToDeveloperDesc(this BindProperty data)
         {
 
             string v = "";

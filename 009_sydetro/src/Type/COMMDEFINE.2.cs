@@ -268,29 +268,11 @@ namespace sydetro.Type
                     tdata = new HwTypeTransCode(id, typeof(System.Drawing.Color[]), "int[]", HwLength, "COLOR[]_TO_ABGR[]", "SW의 COLOR[]형을 HW의 int(32Bit ABGR)배열로 변환 합니다. ", "배열길이후에 각 intABGR가 반복", "", InputMode.Normal, "null", false, true);
                     break;
                 case HwTransID.TICKNESS_TO_DOUBLE4:
-                    // 32 bytes, that is four 8-byte doubles in the order left, top, right, bottom.
-                    if (HwLength == 0) HwLength = 32;
-                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Thickness), "byte", HwLength, "TICKNESS_TO_DOUBLE4", "SW의 Tickness형을 HW의 32byte(순차Double4개) 값으로 변환 합니다. left double,top double,right double,bottom double로 해석하시면 됩니다.", "System.Windows.Thickness(Left,Top,right,bottom) => leftdouble(8byte),topdouble(8byte),rightdouble(8byte),bottomdouble(8byte)", "", InputMode.DoubleArray, "new System.Windows.Thickness()", true);
-                    break;
                 case HwTransID.POINT3D_TO_DOUBLE3:
-                    if (HwLength == 0) HwLength = 24;
-                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Point3D), "byte", HwLength, "POINT3D_TO_DOUBLE3",
-                        "SW의 Point3D형을 HW의 24Byte(순차Double3개)로 변환 합니다.x double,y double,z double로 해석하시면 됩니다. ",
-                        "System.Windows.Media.Media3D.Point3D(x,y,z) => xdouble(8byte),ydouble(8byte),zdouble(8byte)",
-                        "", InputMode.DoubleArray, "0.0" + Var.spField + "0.0" + Var.spField + "0.0" + Var.spField + "0.0", true);
-                    break;
                 case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
-                    if (HwLength == 0) HwLength = 24;
-                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Point3D[]), "byte", HwLength, "POINT3D[]_TO_DOUBLE3[]",
-                        "SW의 Point3D[]형을 HW의 24Byte(순차Double3개) 배열로 변환 합니다. 배열길이 + 각 x double,y double,z double로 해석하시면 됩니다. ",
-                        "", "", InputMode.DoubleArray, "null", true, true);
-                    break;
                 case HwTransID.VECTOR3D_TO_DOUBLE3:
-                    if (HwLength == 0) HwLength = 24;
-                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Vector3D), "byte", HwLength, "VECTOR3D_TO_DOUBLE3",
-                       "SW의 Vector3D형을 HW의 24Byte(순차Double3개)로 변환 합니다.x double,y double,z double로 해석하시면 됩니다. ",
-                       "System.Windows.Media.Media3D.Vector3D(x,y,z) => xdouble(8byte),ydouble(8byte),zdouble(8byte)",
-                       "", InputMode.DoubleArray, "0.0" + Var.spField + "0.0" + Var.spField + "0.0" + Var.spField + "0.0", true);
+                    // WPF 형식은 따로 두어, WPF가 없는 곳에서도 이 함수가 쓰이게 한다.
+                    tdata = GetTransDataWpf(id, HwLength);
                     break;
                 case HwTransID.NAMEVALUEARRAY_TO_BYTES:
                     // No default length is set because the size depends on the data. Each entry is
@@ -344,6 +326,43 @@ namespace sydetro.Type
             }
 
             // Returns null for any id not covered by a case.
+            return tdata;
+        }
+
+        /// <summary>
+        /// WPF 형식(Thickness, Point3D, Vector3D)의 변환 Code
+        /// </summary>
+        private static HwTypeTransCode GetTransDataWpf(HwTransID id, int HwLength)
+        {
+            HwTypeTransCode tdata = null;
+            switch (id)
+            {
+                case HwTransID.TICKNESS_TO_DOUBLE4:
+                    // 32 bytes, that is four 8-byte doubles in the order left, top, right, bottom.
+                    if (HwLength == 0) HwLength = 32;
+                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Thickness), "byte", HwLength, "TICKNESS_TO_DOUBLE4", "SW의 Tickness형을 HW의 32byte(순차Double4개) 값으로 변환 합니다. left double,top double,right double,bottom double로 해석하시면 됩니다.", "System.Windows.Thickness(Left,Top,right,bottom) => leftdouble(8byte),topdouble(8byte),rightdouble(8byte),bottomdouble(8byte)", "", InputMode.DoubleArray, "new System.Windows.Thickness()", true);
+                    break;
+                case HwTransID.POINT3D_TO_DOUBLE3:
+                    if (HwLength == 0) HwLength = 24;
+                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Point3D), "byte", HwLength, "POINT3D_TO_DOUBLE3",
+                        "SW의 Point3D형을 HW의 24Byte(순차Double3개)로 변환 합니다.x double,y double,z double로 해석하시면 됩니다. ",
+                        "System.Windows.Media.Media3D.Point3D(x,y,z) => xdouble(8byte),ydouble(8byte),zdouble(8byte)",
+                        "", InputMode.DoubleArray, "0.0" + Var.spField + "0.0" + Var.spField + "0.0" + Var.spField + "0.0", true);
+                    break;
+                case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
+                    if (HwLength == 0) HwLength = 24;
+                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Point3D[]), "byte", HwLength, "POINT3D[]_TO_DOUBLE3[]",
+                        "SW의 Point3D[]형을 HW의 24Byte(순차Double3개) 배열로 변환 합니다. 배열길이 + 각 x double,y double,z double로 해석하시면 됩니다. ",
+                        "", "", InputMode.DoubleArray, "null", true, true);
+                    break;
+                case HwTransID.VECTOR3D_TO_DOUBLE3:
+                    if (HwLength == 0) HwLength = 24;
+                    tdata = new HwTypeTransCode(id, typeof(System.Windows.Media.Media3D.Vector3D), "byte", HwLength, "VECTOR3D_TO_DOUBLE3",
+                       "SW의 Vector3D형을 HW의 24Byte(순차Double3개)로 변환 합니다.x double,y double,z double로 해석하시면 됩니다. ",
+                       "System.Windows.Media.Media3D.Vector3D(x,y,z) => xdouble(8byte),ydouble(8byte),zdouble(8byte)",
+                       "", InputMode.DoubleArray, "0.0" + Var.spField + "0.0" + Var.spField + "0.0" + Var.spField + "0.0", true);
+                    break;
+            }
             return tdata;
         }
     }

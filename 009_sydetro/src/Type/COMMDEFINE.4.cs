@@ -2160,113 +2160,11 @@ namespace sydetro.Type
                     }
 
                 case HwTransID.TICKNESS_TO_DOUBLE4:
-                    {
-                        isSuccess = true;
-                        tResult.TransMethod = GetTransData(HwTransID.TICKNESS_TO_DOUBLE4, PropertyData.HwLength);
-
-                        // Unboxing a null value throws NullReferenceException, and a value of
-                        // another type throws InvalidCastException.
-                        System.Windows.Thickness mg = (System.Windows.Thickness)oValue;
-
-                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
-
-                        // Fixed order of Left, Top, Right, Bottom, 32 bytes in all, with no length
-                        // prefix.
-                        bb.Add((double)mg.Left);
-                        bb.Add((double)mg.Top);
-                        bb.Add((double)mg.Right);
-                        bb.Add((double)mg.Bottom);
-
-                        if (!CumulativeControl)
-                            tResult.Result = bb.ResultBytes;
-                        return tResult;
-                    }
                 case HwTransID.POINT3D_TO_DOUBLE3:
-                    {
-                        isSuccess = true;
-                        tResult.TransMethod = GetTransData(HwTransID.POINT3D_TO_DOUBLE3, PropertyData.HwLength);
-
-                        // The unboxing cast requires a Point3D. A null value throws
-                        // NullReferenceException, and a value of another type throws
-                        // InvalidCastException.
-                        System.Windows.Media.Media3D.Point3D pt = (System.Windows.Media.Media3D.Point3D)oValue;
-
-                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
-
-                        // X, Y and Z as three doubles, 24 bytes, with no prefix.
-                        bb.Add((double)pt.X);
-                        bb.Add((double)pt.Y);
-                        bb.Add((double)pt.Z);
-
-                        if (!CumulativeControl)
-                            tResult.Result = bb.ResultBytes;
-                        return tResult;
-                    }
-
                 case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
-                    {
-                        isSuccess = true;
-                        tResult.TransMethod = GetTransData(HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY, PropertyData.HwLength);
-
-                        // A plain cast is used here, so the value must be an actual Point3D array
-                        // rather than a List.
-                        System.Windows.Media.Media3D.Point3D[] pts = (System.Windows.Media.Media3D.Point3D[])oValue;
-
-                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
-
-                        if (pts == null || pts.Length == 0)
-                        {
-                            if (ArrayLenSize == 2)
-                            {
-                                bb.Add((ushort)0);
-                            }
-                            else if (ArrayLenSize == 4)
-                            {
-                                bb.Add(0);
-                            }
-                        }
-                        else
-                        {
-                            if (ArrayLenSize == 2)
-                            {
-                                bb.Add((ushort)pts.Length);
-                            }
-                            else if (ArrayLenSize == 4)
-                            {
-                                bb.Add(pts.Length);
-                            }
-
-                            // Each point adds 24 bytes after the count. For example, 2 points with
-                            // ArrayLenSize 2 give 2 + 48 = 50 bytes.
-                            for (int i = 0; i < pts.Length; i++)
-                            {
-                                bb.Add((double)pts[i].X);
-                                bb.Add((double)pts[i].Y);
-                                bb.Add((double)pts[i].Z);
-                            }
-                        }
-                        if (!CumulativeControl)
-                            tResult.Result = bb.ResultBytes;
-                        return tResult;
-                    }
                 case HwTransID.VECTOR3D_TO_DOUBLE3:
-                    {
-                        isSuccess = true;
-                        tResult.TransMethod = GetTransData(HwTransID.VECTOR3D_TO_DOUBLE3, PropertyData.HwLength);
-
-                        System.Windows.Media.Media3D.Vector3D lnn = (System.Windows.Media.Media3D.Vector3D)oValue;
-
-                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
-
-                        // Same layout as POINT3D_TO_DOUBLE3: X, Y and Z, 24 bytes.
-                        bb.Add((double)lnn.X);
-                        bb.Add((double)lnn.Y);
-                        bb.Add((double)lnn.Z);
-
-                        if (!CumulativeControl)
-                            tResult.Result = bb.ResultBytes;
-                        return tResult;
-                    }
+                    // WPF 형식은 따로 두어, WPF가 없는 곳에서도 이 함수가 쓰이게 한다.
+                    return ToByteWpf(PropertyData, oValue, bb, CumulativeControl, tResult);
                 case HwTransID.NAMEVALUEARRAY_TO_BYTES:
                     {
                         isSuccess = true;
@@ -2495,6 +2393,121 @@ namespace sydetro.Type
             return tResult;
 
             #endregion
+        }
+
+        /// <summary>
+        /// WPF 형식(Thickness, Point3D, Vector3D)을 byte[]로 변환
+        /// </summary>
+        private static ToByteResult ToByteWpf(TextBoxExSimple PropertyData, object oValue, sydetro.Base.Extension.ByteControl bb, bool CumulativeControl, ToByteResult tResult)
+        {
+            switch (PropertyData.HwTransMode)
+            {
+                case HwTransID.TICKNESS_TO_DOUBLE4:
+                    {
+                        tResult.TransMethod = GetTransData(HwTransID.TICKNESS_TO_DOUBLE4, PropertyData.HwLength);
+
+                        // Unboxing a null value throws NullReferenceException, and a value of
+                        // another type throws InvalidCastException.
+                        System.Windows.Thickness mg = (System.Windows.Thickness)oValue;
+
+                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
+
+                        // Fixed order of Left, Top, Right, Bottom, 32 bytes in all, with no length
+                        // prefix.
+                        bb.Add((double)mg.Left);
+                        bb.Add((double)mg.Top);
+                        bb.Add((double)mg.Right);
+                        bb.Add((double)mg.Bottom);
+
+                        if (!CumulativeControl)
+                            tResult.Result = bb.ResultBytes;
+                        return tResult;
+                    }
+                case HwTransID.POINT3D_TO_DOUBLE3:
+                    {
+                        tResult.TransMethod = GetTransData(HwTransID.POINT3D_TO_DOUBLE3, PropertyData.HwLength);
+
+                        // The unboxing cast requires a Point3D. A null value throws
+                        // NullReferenceException, and a value of another type throws
+                        // InvalidCastException.
+                        System.Windows.Media.Media3D.Point3D pt = (System.Windows.Media.Media3D.Point3D)oValue;
+
+                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
+
+                        // X, Y and Z as three doubles, 24 bytes, with no prefix.
+                        bb.Add((double)pt.X);
+                        bb.Add((double)pt.Y);
+                        bb.Add((double)pt.Z);
+
+                        if (!CumulativeControl)
+                            tResult.Result = bb.ResultBytes;
+                        return tResult;
+                    }
+
+                case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
+                    {
+                        tResult.TransMethod = GetTransData(HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY, PropertyData.HwLength);
+
+                        // A plain cast is used here, so the value must be an actual Point3D array
+                        // rather than a List.
+                        System.Windows.Media.Media3D.Point3D[] pts = (System.Windows.Media.Media3D.Point3D[])oValue;
+
+                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
+
+                        if (pts == null || pts.Length == 0)
+                        {
+                            if (ArrayLenSize == 2)
+                            {
+                                bb.Add((ushort)0);
+                            }
+                            else if (ArrayLenSize == 4)
+                            {
+                                bb.Add(0);
+                            }
+                        }
+                        else
+                        {
+                            if (ArrayLenSize == 2)
+                            {
+                                bb.Add((ushort)pts.Length);
+                            }
+                            else if (ArrayLenSize == 4)
+                            {
+                                bb.Add(pts.Length);
+                            }
+
+                            // Each point adds 24 bytes after the count. For example, 2 points with
+                            // ArrayLenSize 2 give 2 + 48 = 50 bytes.
+                            for (int i = 0; i < pts.Length; i++)
+                            {
+                                bb.Add((double)pts[i].X);
+                                bb.Add((double)pts[i].Y);
+                                bb.Add((double)pts[i].Z);
+                            }
+                        }
+                        if (!CumulativeControl)
+                            tResult.Result = bb.ResultBytes;
+                        return tResult;
+                    }
+                case HwTransID.VECTOR3D_TO_DOUBLE3:
+                    {
+                        tResult.TransMethod = GetTransData(HwTransID.VECTOR3D_TO_DOUBLE3, PropertyData.HwLength);
+
+                        System.Windows.Media.Media3D.Vector3D lnn = (System.Windows.Media.Media3D.Vector3D)oValue;
+
+                        if (bb == null) bb = new sydetro.Base.Extension.ByteControl(HwBigEndian, true);
+
+                        // Same layout as POINT3D_TO_DOUBLE3: X, Y and Z, 24 bytes.
+                        bb.Add((double)lnn.X);
+                        bb.Add((double)lnn.Y);
+                        bb.Add((double)lnn.Z);
+
+                        if (!CumulativeControl)
+                            tResult.Result = bb.ResultBytes;
+                        return tResult;
+                    }
+            }
+            return tResult;
         }
     }
 }

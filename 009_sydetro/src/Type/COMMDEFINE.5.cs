@@ -1620,79 +1620,15 @@ namespace sydetro.Type
                     else
                         Result.Result = colorArray1;
                     return Result;
-                // The Thickness is read as four doubles, 32 bytes in all, in the order left, top,
-                // right, bottom.
                 case HwTransID.TICKNESS_TO_DOUBLE4:
-                    IsAsign = true;
-                    Result.TransMethod = GetTransData(HwTransID.TICKNESS_TO_DOUBLE4, PropertyData.HwLength);
-                    if (bb == null)
-                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
-                    else
-                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
-                    double left = (double)bb.ReadDouble();
-                    double top = (double)bb.ReadDouble();
-                    double right = (double)bb.ReadDouble();
-                    double bottom = (double)bb.ReadDouble();
-                    var tick = new System.Windows.Thickness(left, top, right, bottom);
-                    Result.Result = tick;
-                    return Result;
-                // The point is read as three doubles, 24 bytes, in the order x, y, z.
                 case HwTransID.POINT3D_TO_DOUBLE3:
-                    IsAsign = true;
-                    Result.TransMethod = GetTransData(HwTransID.POINT3D_TO_DOUBLE3, PropertyData.HwLength);
-                    if (bb == null)
-                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
-                    else
-                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
-                    double x = (double)bb.ReadDouble();
-                    double y = (double)bb.ReadDouble();
-                    double z = (double)bb.ReadDouble();
-                    var point3d = new System.Windows.Media.Media3D.Point3D(x, y, z);
-                    Result.Result = point3d;
-                    return Result;
-                // This is a count-prefixed run of 24-byte points. The result is always a Point3D
-                // array, whatever the declared property type is.
                 case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
-                    IsAsign = true;
-                    Result.TransMethod = GetTransData(HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY, PropertyData.HwLength);
-                    if (bb == null)
-                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
-                    else
-                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
-                    int arrayP3C = 0;
-                    if (ArrayLenSize == 2)
-                        arrayP3C = bb.ReadUShort();
-                    else if (ArrayLenSize == 4)
-                        arrayP3C = bb.ReadInt();
-                    if (ArrayCountOutOfRange(Result, PropertyData, arrayP3C, SourceBytes))
-                    {
-                        if (ShowErrorMessage)
-                            goto ERROR;
-                        else
-                            return Result;
-                    }
-                    var arrayPoint3 = new System.Windows.Media.Media3D.Point3D[arrayP3C];
-                    for (int i = 0; i < arrayPoint3.Length; i++)
-                    {
-                        double x1 = (double)bb.ReadDouble();
-                        double y1 = (double)bb.ReadDouble();
-                        double z1 = (double)bb.ReadDouble();
-                        arrayPoint3[i] = new System.Windows.Media.Media3D.Point3D(x1, y1, z1);
-                    }
-                    Result.Result = arrayPoint3;
-                    return Result;
                 case HwTransID.VECTOR3D_TO_DOUBLE3:
+                    // WPF 형식은 따로 두어, WPF가 없는 곳에서도 이 함수가 쓰이게 한다.
                     IsAsign = true;
-                    Result.TransMethod = GetTransData(HwTransID.VECTOR3D_TO_DOUBLE3, PropertyData.HwLength);
-                    if (bb == null)
-                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
-                    else
-                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
-                    double x2 = (double)bb.ReadDouble();
-                    double y2 = (double)bb.ReadDouble();
-                    double z2 = (double)bb.ReadDouble();
-                    var vector3d = new System.Windows.Media.Media3D.Vector3D(x2, y2, z2);
-                    Result.Result = vector3d;
+                    Result = FromByteWpf(PropertyData, SourceBytes, bb, Result);
+                    if (!Result.isSuccess && ShowErrorMessage)
+                        goto ERROR;
                     return Result;
                 // Each entry is two length-prefixed strings: the name first, then the value. Each
                 // length is checked on its own before its bytes are read.
@@ -1847,6 +1783,82 @@ namespace sydetro.Type
             // for it. The failed Result is returned unchanged afterwards.
             ERROR:
             MessageBoxEx.Show(Result.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return Result;
+        }
+
+        /// <summary>
+        /// byte[]를 WPF 형식(Thickness, Point3D, Vector3D)으로 변환
+        /// </summary>
+        private static FromByteResult FromByteWpf(TextBoxExSimple PropertyData, Byte[] SourceBytes, ByteControl bb, FromByteResult Result)
+        {
+            switch (PropertyData.HwTransMode)
+            {
+                // The Thickness is read as four doubles, 32 bytes in all, in the order left, top,
+                // right, bottom.
+                case HwTransID.TICKNESS_TO_DOUBLE4:
+                    Result.TransMethod = GetTransData(HwTransID.TICKNESS_TO_DOUBLE4, PropertyData.HwLength);
+                    if (bb == null)
+                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
+                    else
+                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
+                    double left = (double)bb.ReadDouble();
+                    double top = (double)bb.ReadDouble();
+                    double right = (double)bb.ReadDouble();
+                    double bottom = (double)bb.ReadDouble();
+                    var tick = new System.Windows.Thickness(left, top, right, bottom);
+                    Result.Result = tick;
+                    return Result;
+                // The point is read as three doubles, 24 bytes, in the order x, y, z.
+                case HwTransID.POINT3D_TO_DOUBLE3:
+                    Result.TransMethod = GetTransData(HwTransID.POINT3D_TO_DOUBLE3, PropertyData.HwLength);
+                    if (bb == null)
+                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
+                    else
+                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
+                    double x = (double)bb.ReadDouble();
+                    double y = (double)bb.ReadDouble();
+                    double z = (double)bb.ReadDouble();
+                    var point3d = new System.Windows.Media.Media3D.Point3D(x, y, z);
+                    Result.Result = point3d;
+                    return Result;
+                // This is a count-prefixed run of 24-byte points. The result is always a Point3D
+                // array, whatever the declared property type is.
+                case HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY:
+                    Result.TransMethod = GetTransData(HwTransID.POINT3DARRAY_TO_DOUBLE3ARRAY, PropertyData.HwLength);
+                    if (bb == null)
+                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
+                    else
+                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
+                    int arrayP3C = 0;
+                    if (ArrayLenSize == 2)
+                        arrayP3C = bb.ReadUShort();
+                    else if (ArrayLenSize == 4)
+                        arrayP3C = bb.ReadInt();
+                    if (ArrayCountOutOfRange(Result, PropertyData, arrayP3C, SourceBytes))
+                        return Result;
+                    var arrayPoint3 = new System.Windows.Media.Media3D.Point3D[arrayP3C];
+                    for (int i = 0; i < arrayPoint3.Length; i++)
+                    {
+                        double x1 = (double)bb.ReadDouble();
+                        double y1 = (double)bb.ReadDouble();
+                        double z1 = (double)bb.ReadDouble();
+                        arrayPoint3[i] = new System.Windows.Media.Media3D.Point3D(x1, y1, z1);
+                    }
+                    Result.Result = arrayPoint3;
+                    return Result;
+                case HwTransID.VECTOR3D_TO_DOUBLE3:
+                    Result.TransMethod = GetTransData(HwTransID.VECTOR3D_TO_DOUBLE3, PropertyData.HwLength);
+                    if (bb == null)
+                        bb = new ByteControl(SourceBytes, HwBigEndian, false);
+                    else
+                        bb.InitByteControl(SourceBytes, HwBigEndian, false);
+                    double x2 = (double)bb.ReadDouble();
+                    double y2 = (double)bb.ReadDouble();
+                    double z2 = (double)bb.ReadDouble();
+                    var vector3d = new System.Windows.Media.Media3D.Vector3D(x2, y2, z2);
+                    Result.Result = vector3d;
+                    return Result;
+            }
             return Result;
         }
 

@@ -1326,7 +1326,7 @@ namespace sydetro.Type
         }
 
 
-        public SuccessFlagResult OpenSerial(string portName, int baudRate, Parity parity, int dataBits, StopBits stopBits)
+        public SuccessFlagResult OpenSerial(string portName, int baudRate, Parity parity, int dataBits = 8, StopBits stopBits = StopBits.One)
         {
             SuccessFlagResult sr = new SuccessFlagResult();
             // The SerialPort and its DataReceived handler are created once. Later calls only

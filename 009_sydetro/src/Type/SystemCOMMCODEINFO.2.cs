@@ -15,6 +15,17 @@ namespace sydetro.Type
         #region 환경처리
 
         /// <summary>
+        /// COMMDEFINE의 형식 변환, Header, 통신코드 명칭/설명 이벤트에 연결한다.
+        /// </summary>
+        static SystemCOMMCODEINFO()
+        {
+            COMMDEFINE.DefaultTypeTrans += COMMDEFINE_DefaultTypeTrans;
+            COMMDEFINE.HeaderToByteEvent += COMMDEFINE_HeaderToByteEvent;
+            COMMDEFINE.CommCodeName += COMMDEFINE_CommCodeName;
+            COMMDEFINE.CommCodeDesc += COMMDEFINE_CommCodeDesc;
+        }
+
+        /// <summary>
         /// Default type-resolution handler for COMMDEFINE: maps a numeric struct ID onto the
         /// concrete setting or graphics class used to deserialize the message body.
         /// </summary>
@@ -113,6 +124,7 @@ namespace sydetro.Type
         public static List<TextBoxExSimple> GetPropertyInfo(System.Type ClassType)
         {
             List<TextBoxExSimple> lst = null;
+            FillPropertyInfo(typeof(SystemCOMMCODEINFO), ClassType);
             // The first exact match wins; each class must appear once. An unknown or null type
             // falls through and returns null.
             if (ClassType == typeof(BD_PGMSetting))

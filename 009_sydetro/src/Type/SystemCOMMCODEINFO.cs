@@ -12,10 +12,9 @@ namespace sydetro.Type
         /// </summary>
         public const int MAXSTRUCTVERSION = 1;
         /// <summary>
-        /// Every AllProperty_ list is a public static field with no initializer, so each one starts
-        /// as null and stays null until something assigns it. Callers should check for null, or
-        /// read these only after setup has filled them. Any code can reassign one or change its
-        /// items, and the change is seen process-wide.
+        /// Every AllProperty_ list is a public static field with no initializer; GetPropertyInfo
+        /// fills it (FillPropertyInfo) the first time its class asks for it. Any code can reassign
+        /// one or change its items, and the change is seen process-wide.
         /// </summary>
         public static List<TextBoxExSimple> AllProperty_BD_PGMSetting;
         public static List<TextBoxExSimple> AllProperty_AlarmSetting;

@@ -205,6 +205,8 @@ namespace sydetro.Type
             public object[] PassingData;
             public bool ValidateError;
             public string ErrorMessage;
+            /// <summary>Error items of this target's check, kept by the handler (a list of its own item type).</summary>
+            public object GetErrorItemList;
             public ManualValidatingArgs(string m_ProductID, HwCommStruct m_Target, int _WorkingFlag, object[] _PassingData)
             {
                 ProductID = m_ProductID;

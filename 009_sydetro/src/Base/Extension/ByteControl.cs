@@ -1335,9 +1335,11 @@ namespace sydetro.Base.Extension
         /// </summary>
         /// <param name="txtData"></param>
         /// <param name="ByteLen"></param>
-        public void Add(string txtData, Encoding enc = null, bool addintLength = false)
+        public void Add(string txtData, Encoding enc = null, bool addintLength = false, bool nullString = false)
         {
             byte[] tmpBytes = txtData.ToBytes(enc);
+            // nullString ends the text with a 0 byte.
+            if (nullString) tmpBytes = tmpBytes.Concat(new byte[] { 0 }).ToArray();
 
             if (addintLength)
             {

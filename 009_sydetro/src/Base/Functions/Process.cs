@@ -3084,7 +3084,7 @@ namespace sydetro.Base.Functions
             return result;
         }
 
-        public bool CheckProgramRun(string AppDataOffLinePath, WebComponentExecute cmd, Func<bool> FlashInstalled = null)
+        public bool CheckProgramRun(string AppDataOffLinePath, WebComponentExecute cmd = WebComponentExecute.AdbeRdr, Func<bool> FlashInstalled = null)
         {
             string ret = CheckProgram(AppDataOffLinePath, cmd, FlashInstalled);
             if (ret == "success") return true;

@@ -505,6 +505,13 @@ namespace sydetro.Base.Functions
             return bHeadercheck;
         }
 
+        public bool CompressGZipFile(string targetPath, string targetGzipFile, bool isOverWrite, byte[] GZipSplitHeader, bool showDialog = false)
+        {
+            // With isOverWrite false an existing target is kept and the call reports failure.
+            if (!isOverWrite && System.IO.File.Exists(targetGzipFile)) return false;
+            return CompressGZipFile(targetPath, targetGzipFile, GZipSplitHeader, showDialog);
+        }
+
         public bool CompressGZipFile(string targetPath, string targetGzipFile, byte[] HeaderBytes, bool showDialog, bool isbinEndian = false, int Mode = 2)
         {
             bool pRet = false;

@@ -380,7 +380,7 @@ namespace sydetro.Base.Socket
                 index += packet.pureDataLength;
                 try
                 {
-                    packet.Data.String = packet.Data.Byte.BytesToString();
+                    packet.Data.String = packet.Data.Byte.BytesToString(false);
                 }
                 catch { };
 
@@ -627,7 +627,7 @@ namespace sydetro.Base.Socket
                 }
                 else if (packet.PacketType == PacketDataType.STRING_ARRAY_DATA)
                 {
-                    string ReadData = packet.Data.Byte.BytesToString();
+                    string ReadData = packet.Data.Byte.BytesToString(false);
                     packet.Data.StringArray = ExtensionString.Split(ReadData, SOCKETDEFINE.spVar);
                     for (int j = 0; j < packet.Data.StringArray.Length; j++)
                     {
@@ -636,7 +636,7 @@ namespace sydetro.Base.Socket
                 }
                 else if (packet.PacketType == PacketDataType.STRING_DATA)
                 {
-                    packet.Data.String = packet.Data.Byte.BytesToString();
+                    packet.Data.String = packet.Data.Byte.BytesToString(false);
                 }
                 else if (packet.PacketType == PacketDataType.BYTES_DATA)
                 {

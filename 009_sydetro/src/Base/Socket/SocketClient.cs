@@ -186,11 +186,15 @@ namespace sydetro.Base.Socket
         /// </summary>
         public void DisConnect()
         {
+            DisConnect(DisConnectedCode.NORMAL_DISCONNECTED, true);
+        }
+        public void DisConnect(DisConnectedCode Code, bool fireEvent)
+        {
             if (DATA.isConnected)
             {
                 try { Manager.Send((ushort)SocketCommCode.IAM_EXIT, new byte[] { }); } catch { }
             }
-            CloseSocket(DisConnectedCode.NORMAL_DISCONNECTED, "연결을 해제하였습니다.", true);
+            CloseSocket(Code, "연결을 해제하였습니다.", fireEvent);
         }
 
         private void CloseSocket(DisConnectedCode Code, string Message, bool fireEvent)
