@@ -1661,7 +1661,11 @@ namespace LibrarySolution {
         입력_비트 = 193,
         입력_설정 = 194,
         입력_워드 = 195,
-        흐름존 = 196
+        흐름존 = 196,
+        VS = 197,
+        DS = 198,
+        ES = 199,
+        MS = 200
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

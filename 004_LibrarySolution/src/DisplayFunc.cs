@@ -106,12 +106,25 @@ namespace LibrarySolution
 
         /// <summary>
         /// Rewrites the fixed value of Data for its current StaticValueType, so a value kept from
-        /// an earlier, wider type is held to the new type's range and byte count.
+        /// an earlier, wider type is held to the new type's range and byte count. The old value is
+        /// read with the width of the bytes it was kept in (as a signed number where that width is
+        /// not the new type's).
         /// </summary>
         public static void NumberDataValueCheck(NumberData Data)
         {
             if (Data == null) return;
-            Data.StaticValue = StringNumberDataToBytes(Data.StaticValueType, BytesToStringNumberData(Data.StaticValue == null ? ByteDataType.None : Data.StaticValueType, Data.StaticValue));
+            ByteDataType OldType = Data.StaticValue == null ? ByteDataType.None : Data.StaticValueType;
+            if (Data.StaticValue != null && Data.StaticValue.Count != ByteDataTypeSize(Data.StaticValueType))
+            {
+                switch (Data.StaticValue.Count)
+                {
+                    case 1: OldType = ByteDataType.Tbyte; break;
+                    case 2: OldType = ByteDataType.TShort; break;
+                    case 4: OldType = ByteDataType.Tint; break;
+                    case 8: OldType = ByteDataType.TLong; break;
+                }
+            }
+            Data.StaticValue = StringNumberDataToBytes(Data.StaticValueType, BytesToStringNumberData(OldType, Data.StaticValue));
         }
 
         /// <summary>

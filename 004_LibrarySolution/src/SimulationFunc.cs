@@ -204,7 +204,7 @@ namespace LibrarySolution
                     // A single '&' evaluates both comparisons, so both checks always run even when
                     // the first one fails.
                     isTrue = (OperFunc.OperCheck(StData, Value.NumberArea.StartOperator, MdData)
-                        &OperFunc.OperCheck(MdData, Value.NumberArea.StartOperator, EdData));
+                        &OperFunc.OperCheck(MdData, Value.NumberArea.EndOperator, EdData));
                     break;
             }
             return isTrue;

@@ -603,7 +603,7 @@ namespace ClientSolution
                 // open.
                 if (btnindex == 2)//help
                 {
-                    main.LoadDirectHelp("3.Number_Input");
+                    main.LoadDirectHelp("3.Number_Input", MainWindow.HelpTypes.Object);
                 }
             };
             // The preview renders through its own instance, separate from DrawDataEx. It still

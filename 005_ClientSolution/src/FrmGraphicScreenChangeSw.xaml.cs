@@ -593,7 +593,7 @@ namespace ClientSolution
                 else if (btnindex == 2)
                 {
                     // Help keeps the dialog open.
-                    Main.LoadDirectHelp("2.Switch_ScreenChange");
+                    Main.LoadDirectHelp("2.Switch_ScreenChange", MainWindow.HelpTypes.Object);
                 }
             };
             //라이브 미리보기 화면

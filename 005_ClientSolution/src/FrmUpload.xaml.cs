@@ -37,6 +37,13 @@ namespace ClientSolution
             ECODE_STOPPED_BY_USER = 2,
             ECODE_COMM_FAIL = 3
         }
+        /// <summary>
+        /// Sent to the device as the HwFlag byte of Comm_Hw_ReadyToReceive.
+        /// </summary>
+        private enum iasm_PC_ID
+        {
+            norvelin = 0
+        }
         public ProjectData project = null;
         sydetro.Wpf.Progressbar.ProgressBar_Double DownloadBar;
         UpLoadTypes UpLoadType = UpLoadTypes.Project;
@@ -432,7 +439,7 @@ namespace ClientSolution
                 DownloadBar.Close();
                 DownloadBar = null;
             }
-            DownloadBar = new sydetro.Wpf.Progressbar.ProgressBar_Double(Module.GetAppResource("__SYS_1823", "업로드중입니다."), isShowMessage: true, ShowForceCancel: false, TopMin: 0, TopMax: AllFiles.Count, BottomMin: 0, BottomMax: 10, TopValue: 0, BottomValue: 0);
+            DownloadBar = new sydetro.Wpf.Progressbar.ProgressBar_Double(Module.GetAppResource("__SYS_1823", "업로드중입니다."), true, false, 0, AllFiles.Count, 0, 10, 0, 0);
             DownloadBar.ForceCancel += DownloadBar_ForceCancel;
 
 

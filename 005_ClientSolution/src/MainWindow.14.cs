@@ -38,7 +38,7 @@ namespace ClientSolution
             ProjectDataComm Tag = (ProjectDataComm)Target;
             // Every entry this method adds gets this value as its "Type" tag, so all
             // project-settings problems share one category.
-            string TypeTag = Resource_ProjectPage_Tab;
+            string TypeTag = RB18_1;
             // This flag is passed by ref to each address check and read right after that check
             // returns. Only the result of the call just made decides whether an error is added.
             bool CheckAddressBox = false;

@@ -327,7 +327,7 @@ namespace ClientSolution
                     // to the edited width and height.
                     if (Sdata.Type != ScreenType.BaseScreen)
                         selmain.ScreenSizeChange(new Size(Sdata.ScreenWidth, Sdata.ScreenHeight));
-                    selmain.ScreenDataPannelSetting(Sdata, Pdata, GetProjectPath(Pdata));
+                    selmain.ScreenDataPannelSetting(Sdata, Pdata, Pdata.GetProjectPath());
 
                 }
 

@@ -652,6 +652,14 @@ namespace ClientSolution
             ScreenPreviewTimerCallData = TargetScreen;
         }
 
+        /// <summary>
+        /// The item selected in the project tree, or null.
+        /// </summary>
+        TreeViewWithIcons GetSelectTreeViewWithIcons()
+        {
+            return ProjectTree.SelectedItem as TreeViewWithIcons;
+        }
+
         private SynchronizationContext _UiSyncContext;
         /// <summary>
         /// The synchronization context of this window's dispatcher (the UI thread).

@@ -688,6 +688,42 @@ namespace ClientSolution
 
 
         /// <summary>
+        /// 압축 해제된 프로젝트 폴더 오픈: reads the project binary of the folder (PROJECT.BIN, or
+        /// PROJECT.DVZ), points the project at the folder and at filename, and adds it to the tree.
+        /// Returns null when the folder holds no readable project.
+        /// </summary>
+        /// <param name="extractFolder">압축 해제 폴더</param>
+        /// <param name="filename">프로젝트 파일명 (없으면 "")</param>
+        /// <param name="generatedDT">프로젝트 파일 생성 일시 (없으면 "")</param>
+        public ProjectData OpenProjectFolderLevel(string extractFolder, string filename, string generatedDT = "")
+        {
+            ProjectData project = null;
+            if (!extractFolder.EndsWith("\\")) extractFolder += "\\";
+            string data_bin = extractFolder + "project.bin";
+            if (!sydetro.iasm.File.FileExist((data_bin), true))
+            {
+                data_bin = extractFolder + "project.DVZ";
+            }
+            if (!sydetro.iasm.File.FileExist((data_bin), true))
+            {
+                MessageBox.Show(sydetro.iasm.Module.GetAppResource("__SYS_1128", "올바른 프로젝트 파일이 아닙니다", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
+                return project;
+            }
+            byte[] datas = sydetro.iasm.File.OpenBinary((data_bin), false);
+            project = HwCommStruct.FromByteSW<ProjectData>(datas);
+            if (project == null) return project;
+
+            project.CommonSetting.Information.ProjectExtractDir = extractFolder;
+            project.CommonSetting.Information.ProjectLocation = filename;
+            if (!sydetro.ExtensionString.IsNullOrEmpty(generatedDT)) project.CommonSetting.Information.ProjectModifyDate = generatedDT.ToDateTime();
+
+            if (!AddProjectTree(project)) return null;
+            // Opening counts as no edit.
+            ((sydetro.Type.HwCommStruct)project).ClearChanged();
+            return project;
+        }
+
+        /// <summary>
         /// 프로젝트 폴더 오픈
         /// </summary>
         public void OpenProjectFolder()

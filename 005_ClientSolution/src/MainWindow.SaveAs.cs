@@ -326,6 +326,47 @@ namespace ClientSolution
         }
 
 
+        /// <summary>
+        /// 실제 저장하는 부분: writes the script files and the project binary (CurPath.ProjectBin)
+        /// into the project folder, then packs the folder into the .smd file (Tar when
+        /// ZipisMiledor, else GZip with CompressHeader). A simulation save leaves the folder
+        /// unpacked. Returns false and sets ErrorMeg when a write fails.
+        /// </summary>
+        public bool SaveCore(SaveDatainfos info)
+        {
+            bool Result = false;
+            ProjectData project = info.project;
+            ProjectPathData CurPath = info.CurPath;
+
+            // DoCompile writes the script files only while isScriptCreate is set.
+            isScriptCreate = true;
+            DoCompile(project.AllScript.Items.ToArray(), 1);
+            isScriptCreate = false;
+
+            // The model's reference data is not stored in the file; Thread_RunWorkerCompleted puts
+            // it back after a successful save.
+            TempDataReferData = project.TargetMachine.ReferenceComm;
+            project.TargetMachine.ReferenceComm = null;
+            byte[] SaveData = HwCommStruct.ToByteSW(project);
+            bool Saveok = sydetro.iasm.File.SaveBinary(CurPath.ProjectBin, SaveData);
+            if (Saveok && info.SaveType != ProjectSaveType.Simulation)
+            {
+                if (PROJECTDEFINE.ZipisMiledor)
+                    Saveok = new Miledor.TarUtility().Tie(CurPath.ProjectPath, info.filename, project.CommonSetting.Information.ProjectKey, project.TargetMachine.ModelID);
+                else
+                    Saveok = sydetro.iasm.Zip.CompressGZipFile(CurPath.ProjectPath, info.filename, PROJECTDEFINE.CompressHeader, false);
+            }
+            if (!Saveok)
+            {
+                project.TargetMachine.ReferenceComm = TempDataReferData;
+                ErrorMeg = sydetro.iasm.Module.GetAppResource("", "프로젝트가 저장되지 않았습니다");
+                return Result;
+            }
+
+            Result = true;
+            return Result;
+        }
+
         void Thread_DoWork(object sender, DoWorkEventArgs e)
         {
             #region 변환처리

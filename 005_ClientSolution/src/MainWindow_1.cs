@@ -194,7 +194,7 @@ namespace ClientSolution
 
                     Move_ScreenObjectSelected(PD_Project, screen, key);
                 }
-                else if (MoveState == RB18_1)
+                else if (MoveState == RB18_1.ToTrimLower())
                 {
                     ProjectData PD_Project = m_item.GetTag("project") as ProjectData;
                     int ErrorTabIndex = m_item.GetTag("tab").ToInteger();

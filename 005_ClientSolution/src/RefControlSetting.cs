@@ -28,8 +28,11 @@ namespace ClientSolution
             ModelSetting MData,
             UserLineSetting Control,
             NameValue groupbox, NameValue useline, NameValue color, NameValue thickness, NameValue dash, NameValue style,
-            NameValue bgroup, NameValue buse, NameValue bspeed)
+            NameValue bgroup, NameValue buse, NameValue bspeed,
+            bool option = false, int optionValue = 0)
         {
+            // option/optionValue (frmGraphicNLamp passes true, 90) have no field in UserLineSetting
+            // to go to, so they are not applied.
             // Each line looks up the value for its key in FindRefData and passes it to the
             // matching setter. A null key skips both the lookup and the setter.
             if (groupbox != null) Control.SETLINE_GROUPBOX(ReferenceFileFunc.GetRefInfo(FindRefData, groupbox));
@@ -161,8 +164,11 @@ namespace ClientSolution
             NameValue MASK_TYPE,
             NameValue MASK_Pattern,
             NameValue BLINK_GROUPBOX, NameValue BLINK_USEED,
-            NameValue BLINK_SPEED)
+            NameValue BLINK_SPEED,
+            bool UseAngleAnimate = false, NameValue ANGLEANIMATE_GROUPBOX = null, NameValue ANGLEANIMATE_USED = null, NameValue ANGLEANIMATE_REF = null)
         {
+            // UserFillPatternSetting has no angle-animation editor, so the ANGLEANIMATE keys
+            // (frmGraphicNLamp) have no setter to go to and are not applied.
             // Steps run from top to bottom. When two keys drive the same setter, the later
             // non-null key decides the final value.
             if (groupbox != null) Control.SET_GROUPBOX(ReferenceFileFunc.GetRefInfo(FindRefData, groupbox));

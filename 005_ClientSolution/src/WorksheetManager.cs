@@ -30,6 +30,42 @@ namespace ClientSolution
         }
 
         /// <summary>
+        /// 모든 시트의 페이지 설정 (여백은 cm). 머리글/바닥글은 시트 이름을 받아 왼쪽, 가운데, 오른쪽 글을 돌려준다 (null 이면 쓰지 않음)
+        /// </summary>
+        public void SetPageSetup(XlPaperSize Size, XlPageOrientation Orientation, System.Windows.Thickness Margin, double HeaderMargin, double FooterMargin,
+            System.Func<string, string[]> Header, System.Func<string, string[]> Footer)
+        {
+            dynamic Sheets = Book.Worksheets;
+            for (int i = 1; i <= Sheets.Count; i++)
+            {
+                dynamic Sheet = Sheets[i];
+                dynamic Setup = Sheet.PageSetup;
+                Setup.PaperSize = (int)Size;
+                Setup.Orientation = (int)Orientation;
+                Setup.LeftMargin = App.CentimetersToPoints(Margin.Left);
+                Setup.TopMargin = App.CentimetersToPoints(Margin.Top);
+                Setup.RightMargin = App.CentimetersToPoints(Margin.Right);
+                Setup.BottomMargin = App.CentimetersToPoints(Margin.Bottom);
+                Setup.HeaderMargin = App.CentimetersToPoints(HeaderMargin);
+                Setup.FooterMargin = App.CentimetersToPoints(FooterMargin);
+                if (Header != null)
+                {
+                    string[] Texts = Header(Sheet.Name);
+                    Setup.LeftHeader = Texts[0];
+                    Setup.CenterHeader = Texts[1];
+                    Setup.RightHeader = Texts[2];
+                }
+                if (Footer != null)
+                {
+                    string[] Texts = Footer(Sheet.Name);
+                    Setup.LeftFooter = Texts[0];
+                    Setup.CenterFooter = Texts[1];
+                    Setup.RightFooter = Texts[2];
+                }
+            }
+        }
+
+        /// <summary>
         /// 저장 후 닫고, 실제 저장된 경로를 돌려준다
         /// </summary>
         public string SaveFile(string FilePath)

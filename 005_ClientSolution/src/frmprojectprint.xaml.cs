@@ -39,7 +39,9 @@ namespace ClientSolution
         private class KeyInfo
         {
             public String Largekey = "";
+            public String LargeName = "";
             public List<String> Smallkey = new List<string>();
+            public List<String> SmallName = new List<string>();
         }
 
         private MainWindow main = (MainWindow)LibrarySolution.PROJECTDEFINE.ClientMain;
@@ -972,6 +974,7 @@ namespace ClientSolution
                     KeyInfo future = new KeyInfo();
 
                     future.Largekey = info.Key;
+                    future.LargeName = info.TreeNameName;
 
                     // Only sections 1–4 have children. Other sections carry just their large key
                     // with an empty Smallkey list.
@@ -980,10 +983,14 @@ namespace ClientSolution
                         foreach (TreeListViewItemInfo child in info.Children)
                         {
                             if (child.IsChecked == true)
+                            {
                                 future.Smallkey.Add(child.Key);
+                                future.SmallName.Add(child.TreeNameName);
+                            }
                         }
 
                         future.Smallkey.Reverse();
+                        future.SmallName.Reverse();
                     }
 
                     KeyInfos.Add(future);
@@ -1136,6 +1143,158 @@ namespace ClientSolution
             iasm.Process.RunFile(tempRealFilePath);
 
             this.Close();
+        }
+
+        /// <summary>
+        /// 인쇄 항목별 엑셀 시트 생성 후 페이지 설정, 저장
+        /// KeyInfos 는 역순이고 시트는 맨 앞에 추가되므로 시트 탭은 인쇄 목록 순서가 된다
+        /// </summary>
+        private void Thread_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Microsoft.Office.Interop.Excel.Application ExcelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Type.GetTypeFromProgID("Excel.Application"));
+
+            WorkbookManager BookManager = new WorkbookManager(ExcelApp);
+
+            // 화면 종류는 항목 키 끝 번호 순서 (_1 베이스, _2 윈도우, _3 오버랩, _4 키윈도우)
+            ScreenType[] ScTypes = new ScreenType[] { ScreenType.Base, ScreenType.Window, ScreenType.OVERLAP, ScreenType.Key };
+
+            // 프로젝트속성 하위 항목과 흐름알람 이하 항목이 인쇄할 프로젝트 데이터
+            Dictionary<String, object> PropertyDatas = new Dictionary<string, object>()
+            {
+                { "SProject1_1", project.CommonSetting.Information },
+                { "SProject1_2", project.TargetDevices },
+                { "SProject1_3", project.CommonSetting.ScreenSetting },
+                { "SProject1_4", project.CommonSetting.AllAuth },
+                { "SProject1_5", project.CommonSetting.KeyWindows },
+                { "SProject1_6", project.CommonSetting.ResoruceSetting },
+                { "SProject1_7", project.CommonSetting.SaveDeviceSetting },
+                { "SProject1_8", project.CommonSetting.GlobalScript },
+                { "SProject1_9", new object[] { project.CommonSetting.Mail, project.CommonSetting.FTP, project.CommonSetting.Http } },
+                { "SProject1_10", project.CommonSetting.BarCodeSetting },
+                { "SProject1_11", project.CommonSetting.AssistanceSetting },
+                { "SProject5", project.FlowAlarm },
+                { "SProject6", project.HistoryAlarm },
+                { "SProject7", project.SchedulerSetting },
+                { "SProject8", project.Recipe },
+                { "SProject9", project.Logging },
+                { "SProject10", project.SystemLogging },
+                { "SProject11", project.AllTag },
+                { "SProject12", project.AllScript },
+                { "SProject13", project.LinkDevice }
+            };
+
+            int nProgress = 0;
+
+            foreach (KeyInfo info in KeyInfos)
+            {
+                ProgressBar.Value = ++nProgress;
+
+                switch (info.Largekey)
+                {
+                    case "SProject2":
+                        {
+                            WorksheetManager AddDataWorkSheet = new WorksheetManager(BookManager.CreateWorksheet(), info.LargeName);
+                            String[] RangePreview = new String[] { "A,E", "G,K", "M,Q", "S,W" };
+                            int indexRange = 0;
+                            // 한 시트 안에서 왼쪽부터 목록 순서로 놓이도록 하위 항목은 원래 순서로 돈다
+                            for (int i = info.Smallkey.Count - 1; i >= 0; --i)
+                            {
+                                CreatePreviewScreen(ScTypes[info.Smallkey[i].Split('_')[1].ToInteger() - 1], RangePreview, AddDataWorkSheet, 10, ref indexRange);
+                                indexRange++;
+                            }
+                            AddDataWorkSheet.AutoFit();
+                        }
+                        break;
+                    case "SProject3":
+                        foreach (String key in info.Smallkey)
+                            CreateDetailScreen(BookManager, ScTypes[key.Split('_')[1].ToInteger() - 1], PreviewIMGs);
+                        break;
+                    case "SProject4":
+                        for (int i = 0; i < info.Smallkey.Count; ++i)
+                            CreateTable(new WorksheetManager(BookManager.CreateWorksheet(), info.SmallName[i]), info.Smallkey[i] == "SProject4_1");
+                        break;
+                    default:
+                        {
+                            WorksheetManager AddDataWorkSheet = new WorksheetManager(BookManager.CreateWorksheet(), info.LargeName);
+                            int nRow = 1;
+                            if (info.Largekey == "SProject1")
+                            {
+                                // 하위 항목은 위에서부터 목록 순서로 쓴다
+                                for (int i = info.Smallkey.Count - 1; i >= 0; --i)
+                                {
+                                    CreateCellProperties(AddDataWorkSheet, "[" + info.SmallName[i] + "]", PropertyDatas[info.Smallkey[i]], ref nRow);
+                                    nRow++;
+                                }
+                            }
+                            else
+                            {
+                                CreateCellProperties(AddDataWorkSheet, "[" + info.LargeName + "]", PropertyDatas[info.Largekey], ref nRow);
+                            }
+                            AddDataWorkSheet.AutoFit();
+                        }
+                        break;
+                }
+            }
+
+            BookManager.SetPageSetup(PageSize, PageOrientation, PageMargin, Headermargin, Footermargin,
+                isTop ? (Func<String, String[]>)((SheetName) => new String[] { HeaderPassing(TopLeft, SheetName), HeaderPassing(TopCenter, SheetName), HeaderPassing(TopRight, SheetName) }) : null,
+                isBottom ? (Func<String, String[]>)((SheetName) => new String[] { HeaderPassing(BottomLeft, SheetName), HeaderPassing(BottomCenter, SheetName), HeaderPassing(BottomRight, SheetName) }) : null);
+
+            tempRealFilePath = BookManager.SaveFile(FIlePath);
+
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
+        }
+
+        /// <summary>
+        /// 설정 데이터를 제목(굵게) 다음 "이름 | 값" 행으로 출력 (저장되는 속성[ProtoMember]만)
+        /// bool 은 적용/미적용, 색은 RGB 배경, 주소는 주소 표시, 하위 설정과 목록은 같은 방식으로 이어서 출력
+        /// </summary>
+        private void CreateCellProperties(WorksheetManager WorkData, String Title, object Data, ref int nRow)
+        {
+            if (Data == null)
+                return;
+
+            WorkData.InsertText("A" + nRow, Title, WorksheetManager.BOLD);
+            nRow++;
+
+            if (Data is System.Collections.IEnumerable DataList)
+            {
+                int nIndex = 0;
+                foreach (object item in DataList)
+                    CreateCellProperties(WorkData, Title + "[" + nIndex++ + "]", item, ref nRow);
+                return;
+            }
+
+            foreach (PropertyInfo prop in Data.GetType().GetProperties())
+            {
+                if (prop.GetCustomAttribute<ProtoBuf.ProtoMemberAttribute>() == null)
+                    continue;
+
+                object Value = prop.GetValue(Data);
+                String TitlePos = "A" + nRow;
+                String ValuePos = "B" + nRow;
+
+                if (Value is bool)
+                    CreateCellBool(WorkData, TitlePos, prop.Name, ValuePos, (bool)Value);
+                else if (Value is Color)
+                {
+                    WorkData.InsertTextFast(TitlePos, prop.Name);
+                    CreateCellColor(WorkData, ValuePos, (Color)Value);
+                }
+                else if (Value is AddressData)
+                    CreateCellAddress(WorkData, TitlePos, prop.Name, ValuePos, (AddressData)Value);
+                else if (Value is HwCommStruct || (Value is System.Collections.IEnumerable Items && !(Value is String) && Items.OfType<HwCommStruct>().Any()))
+                {
+                    CreateCellProperties(WorkData, prop.Name, Value, ref nRow);
+                    continue;
+                }
+                else if (Value is System.Collections.IEnumerable Values && !(Value is String))
+                    CreateCellNormalText(WorkData, TitlePos, prop.Name, ValuePos, String.Join(",", Values.Cast<object>()));
+                else
+                    CreateCellNormalText(WorkData, TitlePos, prop.Name, ValuePos, Value == null ? "" : Value.ToString());
+
+                nRow++;
+            }
         }
 
         public string HeaderPassing(String Value, String SheetName)

@@ -9,13 +9,11 @@ using System.Windows.Forms;
 using System.Windows.Media;
 using System.Windows.Input;
 using System.Threading.Tasks;
-using System.Reflection;
 
 
 using sydetro;
 using sydetro.Type;
 using sydetro.Wpf.Extension;
-using sydetro.Type.NodeEditor;
 
 using LibrarySolution;
 using GraphicDrawingPannelLibrary;
@@ -25,13 +23,12 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Grid.TreeList;
 using System.Windows.Threading;
 using sydetro.Win.Forms;
 using System.Drawing.Imaging;
 using System.Drawing;
 
-using Module = sydetro.iasm.Module;
+using static sydetro.iasm;
 
 namespace ClientSolution {
     public partial class MainWindow : DevExpress.Xpf.Ribbon.DXRibbonWindow {
@@ -571,7 +568,7 @@ namespace ClientSolution {
             sydetro.Win.Forms.FrmInputListEx frm = (sydetro.Win.Forms.FrmInputListEx)sender;
             ProjectData project = (ProjectData)frm.GetTag("project");
             ScreenData screen = (ScreenData)frm.GetTag("screen");
-            int newnumber = ((TextBoxEx)e.ALLControl[0].TextBoxEx).Text.ToInteger();
+            int newnumber = ((sydetro.Win.Tool.UI.TextBoxEx)e.ALLControl[0].TextBoxEx).Text.ToInteger();
 
             List<ScreenData> vScreenDatas = ScreenFunc.ScreenTypeGetData(project, screen.Type);
             bool boNumberExist = false;

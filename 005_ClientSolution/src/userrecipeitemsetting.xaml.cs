@@ -1563,7 +1563,7 @@ namespace ClientSolution
                     int ParentIndex = e.Row.GetIndex() * Item.BlockCount + (e.Column.DisplayIndex - 1);
 
                     // The item is flagged as changed both by SetChanged and by its "Changed" tag.
-                    Item.SetChanged();
+                    Item.SetChanged(nameof(Item.ALLDataSW));
                     Item.ALLDataSW[ParentIndex] = DisStrValue;
                     Item.SetTag("Changed", "true");
                 }

@@ -912,13 +912,13 @@ namespace GarphicDrawingPannelLibrary
 
                 // The radius is measured to point3, the range end point, so the needle length
                 // follows the dial's own radius for the current shape.
-                double LenRadius = POINT.Length(center, point3);
+                double LenRadius = POINT.Length((POINT)center, (POINT)point3);
                 // The tip lies on the dial edge at the value angle, pulled in by (100 -
                 // NiddleLenRate)% of that radius. Rate 80 with radius 100 pulls it in by 20. It
                 // uses StartAngleMarking so the needle agrees with the ticks on quarter spans.
                 Point transPoint = MathEx.Ellipse_EllipseCircum(center, DrawRadius - new Vector(LenRadius * ((100 - NiddleLenRate) / 100), LenRadius * ((100 - NiddleLenRate) / 100)), Angle_LocalPoint, StartAngleMarking, 0d);
                 //--
-                double transPointLen = POINT.Length(center, transPoint);
+                double transPointLen = POINT.Length((POINT)center, (POINT)transPoint);
                 // Tail length and head offset for several shapes: one third of the needle length.
                 // A needle 90 long gives 30.
                 double Shortrate = transPointLen / 3;
@@ -939,22 +939,22 @@ namespace GarphicDrawingPannelLibrary
                     case NiddleShape.Triangle:
                         // Triangle: a base of width 2 * thickness across the centre, narrowing
                         // back out past the tip. The list is closed by repeating the first point.
-                        pointMark.Add(POINT.Move(center, NiddleThickness, POINT.Angle(center, transPoint) - 90).ToPointD());
-                        pointMark.Add(POINT.Move(center, NiddleThickness, POINT.Angle(center, transPoint) + 90).ToPointD());
-                        pointMark.Add(POINT.Move(pointMark[1], -transPointLen, POINT.Angle(center, transPoint) + 180).ToPointD());
-                        pointMark.Add(POINT.Move(pointMark[2], NiddleThickness * 2, POINT.Angle(center, transPoint) - 90).ToPointD());
-                        pointMark.Add(POINT.Move(center, NiddleThickness, POINT.Angle(center, transPoint) - 90).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) - 90).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) + 90).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)pointMark[1], -transPointLen, POINT.Angle((POINT)center, (POINT)transPoint) + 180).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)pointMark[2], NiddleThickness * 2, POINT.Angle((POINT)center, (POINT)transPoint) - 90).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) - 90).ToPointD());
                         break;
                     case NiddleShape.Arch:
-                        POINT pc1_t = POINT.Move(center, NiddleThickness, POINT.Angle(center, transPoint) - 90);
-                        POINT pc2_t = POINT.Move(center, NiddleThickness, POINT.Angle(center, transPoint) + 90);
+                        POINT pc1_t = POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) - 90);
+                        POINT pc2_t = POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) + 90);
                         // Arch: like the triangle, but the base is moved back behind the centre by
                         // Shortrate, so the needle has a tail.
-                        pointMark.Add(POINT.Move(pc1_t, Shortrate, POINT.Angle(center, transPoint) - 180).ToPointD());
-                        pointMark.Add(POINT.Move(pc2_t, Shortrate, POINT.Angle(center, transPoint) - 180).ToPointD());
-                        pointMark.Add(POINT.Move(pointMark[1], -(transPointLen + Shortrate), POINT.Angle(center, transPoint) + 180).ToPointD());
-                        pointMark.Add(POINT.Move(pointMark[2], NiddleThickness * 2, POINT.Angle(center, transPoint) - 90).ToPointD());
-                        pointMark.Add(POINT.Move(pc1_t, Shortrate, POINT.Angle(center, transPoint) - 180).ToPointD());
+                        pointMark.Add(POINT.Move(pc1_t, Shortrate, POINT.Angle((POINT)center, (POINT)transPoint) - 180).ToPointD());
+                        pointMark.Add(POINT.Move(pc2_t, Shortrate, POINT.Angle((POINT)center, (POINT)transPoint) - 180).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)pointMark[1], -(transPointLen + Shortrate), POINT.Angle((POINT)center, (POINT)transPoint) + 180).ToPointD());
+                        pointMark.Add(POINT.Move((POINT)pointMark[2], NiddleThickness * 2, POINT.Angle((POINT)center, (POINT)transPoint) - 90).ToPointD());
+                        pointMark.Add(POINT.Move(pc1_t, Shortrate, POINT.Angle((POINT)center, (POINT)transPoint) - 180).ToPointD());
 
                         break;
                     case NiddleShape.Fatigue:

@@ -563,7 +563,7 @@ namespace sydetro.Type
         /// <param name="WorkingFlag"></param>
         /// <param name="PassingData"></param>
         /// <returns></returns>
-        public HwValidationResult ManualValidation(bool includeSub, bool ErrorSubBreak, int WorkingFlag, object[] PassingData)
+        public HwValidationResult ManualValidation(bool includeSub, bool ErrorSubBreak, int WorkingFlag, params object[] PassingData)
         {
             HwValidationResult result = new HwValidationResult();
             result.isSuccess = false;

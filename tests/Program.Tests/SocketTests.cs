@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using sydetro.Base.Socket;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class SocketServerClientTests
+    {
+        const ushort Request = 1000, Response = 1001;
+
+        static int FreePort()
+        {
+            var lListener = new TcpListener(IPAddress.Loopback, 0);
+            lListener.Start();
+            int lPort = ((IPEndPoint)lListener.LocalEndpoint).Port;
+            lListener.Stop();
+            return lPort;
+        }
+
+        static SocketServer StartServer(out int aPort)
+        {
+            var lServer = new SocketServer();
+            aPort = FreePort();
+            var lStart = lServer.StartServer(aPort, false);
+            Assert.True(lStart.isSuccess, lStart.ExceptionMessage);
+            return lServer;
+        }
+
+        [Fact]
+        public void ClientLogsInAndTheServerAnswersItsRequest()
+        {
+            var lServer = StartServer(out int lPort);
+            var lClient = new SocketClient();
+            try
+            {
+                string lLoggedIn = null;
+                lServer.ClientConnectAuth += (s, e) => lLoggedIn = e.RequestInfo.ClientID;
+                lServer.OnReceiveServer += (s, e) =>
+                {
+                    if (e.Packet.Code == Request)
+                        lServer.Send(e.Client, Response, "pong:" + e.Packet.Data.StringArray[0], null, e.Packet.OperationNo);
+                };
+                lClient.Connect("127.0.0.1", lPort, "FenbemexSw", "panel1", "pw", "Panel", "Company", "", false);
+                Assert.True(lClient.DATA.WAIT_Connect.WaitOne(5000));
+                Assert.True(lClient.DATA.isConnected);
+                Assert.Equal("panel1", lLoggedIn);
+                Assert.NotNull(lServer.SearchClient("FenbemexSw", "panel1"));
+
+                var lAnswer = lClient.Manager.SendWaitResponse(Request, Response, new[] { "ping" }, null, 5);
+                Assert.True(lAnswer.isSuccess, lAnswer.ErrorMessage);
+                Assert.Equal("pong:ping", lAnswer.ResponsePacket.Data.String);
+            }
+            finally
+            {
+                lClient.DisConnect();
+                lServer.StopServer();
+            }
+        }
+
+        [Fact]
+        public void RefusedLoginEndsInAConnectErrorAndTheServerDropsTheClient()
+        {
+            var lServer = StartServer(out int lPort);
+            var lClient = new SocketClient();
+            try
+            {
+                lServer.ClientConnectAuth += (s, e) => { e.ResultCode = AuthResultCode.AUTH_NONE_FAIL; e.ResultMessage = "unknown panel"; };
+                ConnectErrorEventArgs lError = null;
+                var lDone = new ManualResetEvent(false);
+                lClient.OnConnectError += (s, e) => { lError = e; lDone.Set(); };
+                lClient.Connect("127.0.0.1", lPort, "FenbemexSw", "panel1", "pw", "Panel", "Company", "", false);
+                Assert.True(lDone.WaitOne(5000));
+                Assert.Equal(ConnectErrorCode.AUTH_COMM_FAIL, lError.Code);
+                Assert.Equal("unknown panel", lError.Message);
+                Assert.False(lClient.DATA.isConnected);
+                Assert.Null(lServer.SearchClient("FenbemexSw", "panel1"));
+            }
+            finally
+            {
+                lClient.DisConnect();
+                lServer.StopServer();
+            }
+        }
+
+        [Fact]
+        public void APacketSplitOverTwoReadsIsJoinedAndTwoPacketsInOneReadAreParted()
+        {
+            var lClient = new SocketClient();
+            var lReceived = new List<string>();
+            lClient.OnReceiveClient += (s, e) => lReceived.Add(e.Packet.Code + ":" + e.Packet.Data.String);
+            var lFirst = lClient.Manager.pHandler.EnCodePacket(Request, new string('a', 3000), null, 1);
+            var lSecond = lClient.Manager.pHandler.EnCodePacket(Response, "b", null, 2);
+            var lStream = lFirst.Concat(lSecond).ToArray();
+            int lCut = lFirst.Length / 2;
+            lClient.Manager.ReceiveBytes(lStream.Take(lCut).ToArray(), lCut);
+            Assert.Empty(lReceived);
+            lClient.Manager.ReceiveBytes(lStream.Skip(lCut).ToArray(), lStream.Length - lCut);
+            Assert.Equal(new[] { Request + ":" + new string('a', 3000), Response + ":b" }, lReceived);
+        }
+    }
+}
