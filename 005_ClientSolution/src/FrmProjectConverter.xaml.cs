@@ -194,6 +194,89 @@ namespace ClientSolution
             Close();
         }
 
+        private void Button_Click_Converter(object sender, RoutedEventArgs e)
+        {
+            if (sSeriesModel.Text == "" || aSeriesModel.Text == "" || savePath.Text == "")
+            {
+                MessageBoxEx.Show(iasm.Module.GetAppResource("", "변환할 프로젝트, 모델, 저장 위치를 선택하세요."));
+                return;
+            }
+
+            isComplete = true;
+            projectData = new ProjectData();
+            commentColor.Clear();
+            try
+            {
+                NewProject(projectData);
+
+                // A single project file is an archive of the project folder. It is untied into a
+                // temp folder and then converted from the .prj found there, like a folder project.
+                if (bSingleProject)
+                {
+                    tempDirRoot = iasm.File.CreateTempDirectory("convertProject", true);
+                    FileStream fstream = new FileStream(sSeriesModel.Text, FileMode.Open, FileAccess.Read);
+                    ReadHeadBlock(fstream);
+                    if (IsValidHeadBlock())
+                    {
+                        int head;
+                        while ((head = ReadHeadBlock(fstream)) != GP_TAR_FILE_TYPE_END)
+                        {
+                            if (head == GP_TAR_FILE_TYPE_FOLDER)
+                                Directory.CreateDirectory(tempDirRoot + GetFileName());
+                            else if (head == GP_TAR_FILE_TYPE_FILE)
+                                UntieFile(fstream, tempDirRoot + GetFileName(), GetFileSize());
+                        }
+                    }
+                    fstream.Close();
+                    string[] prjFiles = Directory.GetFiles(tempDirRoot, "*.prj", System.IO.SearchOption.AllDirectories);
+                    projFolderpath = prjFiles.Length > 0 ? prjFiles[0].RemoveRight(4) : tempDirRoot;
+                }
+
+                ConvertProjectFile();
+                if (!isComplete) return;
+
+                // The floating alarm in the common file reads the comment colours, so the comment
+                // file is converted first.
+                foreach (string commentFilePath in Directory.GetFiles(projFolderpath, "Comment*"))
+                    ConvertCommentFile(File.ReadAllBytes(commentFilePath), is7inchModel);
+                ConvertCommonFile();
+                if (!isComplete) return;
+
+                projectData.CommonSetting.Information.ProjectLocation = savePath.Text;
+                ProjectPathData CurPath = ProjectDataFuncEx.GetProjectPath(projectData);
+                ImageFileCopy();
+                ConvertScreenFile();
+                if (!isComplete) return;
+
+                // Saved as MainWindow.SaveCore does: the model's reference data is not stored in
+                // the file.
+                var referData = projectData.TargetMachine.ReferenceComm;
+                projectData.TargetMachine.ReferenceComm = null;
+                bool Saveok = iasm.File.SaveBinary(CurPath.ProjectBin, HwCommStruct.ToByteSW(projectData));
+                projectData.TargetMachine.ReferenceComm = referData;
+                if (Saveok)
+                {
+                    if (PROJECTDEFINE.ZipisMiledor)
+                        Saveok = new Miledor.TarUtility().Tie(CurPath.ProjectPath, savePath.Text, projectData.CommonSetting.Information.ProjectKey, projectData.TargetMachine.ModelID);
+                    else
+                        Saveok = iasm.Zip.CompressGZipFile(CurPath.ProjectPath, savePath.Text, PROJECTDEFINE.CompressHeader, false);
+                }
+
+                if (Saveok)
+                    convertResultMsg = iasm.Module.GetAppResource("", "프로젝트 변환이 완료되었습니다.") + "\r\n" + savePath.Text;
+                else
+                    convertResultMsg = iasm.Module.GetAppResource("", "프로젝트가 저장되지 않았습니다");
+                FrmConverterResult result = new FrmConverterResult(Saveok ? MessageBoxIcon.Information : MessageBoxIcon.Hand, convertResultMsg);
+                result.Owner = this;
+                result.ShowDialog();
+            }
+            catch (Exception exc)
+            {
+                MessageBoxEx.Show(exc.Message, MessageBoxButton.OK, MessageBoxImage.Hand);
+                isComplete = false;
+            }
+        }
+
 
         private void ConvertProjectFile()
         {
@@ -2579,6 +2662,16 @@ namespace ClientSolution
             }
         }	//화면파일 변환
 
+        // The old binary base (type 1) and window (type 2) screen format is not known here, so no
+        // screen is read from it: the user is told once and the conversion stops.
+        private void ConvertBaseWindowScreen(byte[] bytes, int type)
+        {
+            if (!isComplete)
+                return;
+            MessageBoxEx.Show((type == 1 ? "base" : "window") + "화면 파일은 변환할 수 없습니다.");
+            isComplete = false;
+        }
+
         /// <summary>
         /// Copies fileSize bytes from the stream in 512-byte reads. The final block is cut to the
         /// bytes remaining, so padding is never written. A failure to create the output file
@@ -2773,7 +2866,7 @@ namespace ClientSolution
                 project.AllScreens.Clear();
 
             string projectName = "newProject_" + LibrarySolution.PROJECTDEFINE.ProjectExt;
-            string tmpDir = iasm.File.CreateTempDirectory(projectName);
+            string tmpDir = iasm.File.CreateTempDirectory(projectName, true);
 
             project.TargetMachine = new LibrarySolution.ModelSetting();
             project.TargetMachine = selectModel;
