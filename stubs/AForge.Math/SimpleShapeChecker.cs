@@ -15,9 +15,9 @@ namespace AForge.Math.Geometry
 
     public class SimpleShapeChecker
     {
-        public float MinAcceptableDistortion { get; set; } = 0.5f;
-        public float RelativeDistortionLimit { get; set; } = 0.03f;
-        public float AngleError { get; set; } = 7f;
+        private float MinAcceptableDistortion { get; set; } = 0.5f;
+        private float RelativeDistortionLimit { get; set; } = 0.03f;
+        private float AngleError { get; set; } = 7f;
 
         public bool IsCircle(List<IntPoint> edgePoints, out AForge.Point center, out float radius)
         {

@@ -9,13 +9,10 @@ namespace DevExpress.Mvvm
     public class DelegateCommand<T> : ICommand
     {
         readonly Action<T> execute;
-        readonly Func<T, bool> canExecute;
 
-        public DelegateCommand(Action<T> execute) : this(execute, null) { }
-        public DelegateCommand(Action<T> execute, Func<T, bool> canExecute)
+        public DelegateCommand(Action<T> execute)
         {
             this.execute = execute;
-            this.canExecute = canExecute;
         }
 
         public event EventHandler CanExecuteChanged
@@ -24,10 +21,8 @@ namespace DevExpress.Mvvm
             remove => CommandManager.RequerySuggested -= value;
         }
 
-        public bool CanExecute(T parameter) => canExecute == null || canExecute(parameter);
-        public void Execute(T parameter) => execute(parameter);
-        bool ICommand.CanExecute(object parameter) => CanExecute(Convert(parameter));
-        void ICommand.Execute(object parameter) => Execute(Convert(parameter));
+        bool ICommand.CanExecute(object parameter) => true;
+        void ICommand.Execute(object parameter) => execute(Convert(parameter));
 
         static T Convert(object parameter)
         {
@@ -40,7 +35,6 @@ namespace DevExpress.Mvvm
     public class DelegateCommand : DelegateCommand<object>
     {
         public DelegateCommand(Action execute) : base(o => execute()) { }
-        public DelegateCommand(Action execute, Func<bool> canExecute) : base(o => execute(), canExecute == null ? null : new Func<object, bool>(o => canExecute())) { }
     }
 
     /// <summary>A base for objects that tell their bindings of changes.</summary>

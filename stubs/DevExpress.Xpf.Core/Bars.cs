@@ -10,22 +10,13 @@ using System.Windows.Media;
 
 namespace DevExpress.Xpf.Bars
 {
-    public enum GlyphSize { Default, Small, Large }
+    public enum GlyphSize { Default, Large }
 
     [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = Large | SmallWithText | SmallWithoutText }
-
-    public class ItemClickEventArgs : RoutedEventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2 }
 
     /// <summary>A command with a caption and glyphs, shown by its links.</summary>
-    public class BarItem : FrameworkContentElement, ICommandSource
+    public class BarItem : FrameworkContentElement
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(BarItem));
         public static readonly DependencyProperty GlyphProperty = DependencyProperty.Register("Glyph", typeof(ImageSource), typeof(BarItem));
@@ -41,17 +32,11 @@ namespace DevExpress.Xpf.Bars
         public object Hint { get => GetValue(HintProperty); set => SetValue(HintProperty, value); }
         public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
-        public IInputElement CommandTarget => null;
         public new bool IsVisible { get => (bool)GetValue(IsVisibleProperty); set => SetValue(IsVisibleProperty, value); }
 
-        public event ItemClickEventHandler ItemClick;
-
-        /// <summary>Raises ItemClick and runs the command, as a click on one of its links does.</summary>
-        public virtual void PerformClick(BarItemLink link = null) => RaiseItemClick(link);
-
-        internal void RaiseItemClick(BarItemLink link)
+        /// <summary>Runs the command, as a click on one of its links does.</summary>
+        internal void RaiseItemClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
             if (Command != null && Command.CanExecute(CommandParameter)) Command.Execute(CommandParameter);
         }
     }
@@ -62,12 +47,6 @@ namespace DevExpress.Xpf.Bars
     {
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(BarCheckItem), new PropertyMetadata(false));
         public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
-
-        public override void PerformClick(BarItemLink link = null)
-        {
-            IsChecked = IsChecked != true;
-            RaiseItemClick(link);
-        }
     }
 
     /// <summary>An item that holds an editor value (a combo box or track bar in the bar).</summary>
@@ -94,7 +73,7 @@ namespace DevExpress.Xpf.Bars
         public RibbonItemStyles RibbonStyle { get; set; }
         public GlyphSize UserGlyphSize { get; set; }
         public Dock UserGlyphAlignment { get; set; }
-        public BarItem Item { get; set; }
+        private BarItem Item { get; set; }
 
         /// <summary>The linked item: the one set, else the manager's item of that name.</summary>
         public BarItem ResolveItem(BarManager manager)
@@ -161,14 +140,13 @@ namespace DevExpress.Xpf.Bars
             var image = new Image { Source = large ? (item.LargeGlyph ?? item.Glyph) : (item.Glyph ?? item.LargeGlyph), Stretch = Stretch.None };
             DockPanel.SetDock(image, large ? Dock.Top : link.UserGlyphAlignment);
             content.Children.Add(image);
-            if (!link.RibbonStyle.HasFlag(RibbonItemStyles.SmallWithoutText) || large)
-                content.Children.Add(new TextBlock { Text = item.Content?.ToString(), HorizontalAlignment = HorizontalAlignment.Center });
+            content.Children.Add(new TextBlock { Text = item.Content?.ToString(), HorizontalAlignment = HorizontalAlignment.Center });
             System.Windows.Controls.Primitives.ButtonBase button;
             if (item is BarCheckItem check)
             {
                 var toggle = new System.Windows.Controls.Primitives.ToggleButton { IsThreeState = false };
                 toggle.SetBinding(System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty, new System.Windows.Data.Binding("IsChecked") { Source = check, Mode = System.Windows.Data.BindingMode.TwoWay });
-                toggle.Click += (s, e) => check.RaiseItemClick(link);
+                toggle.Click += (s, e) => check.RaiseItemClick();
                 button = toggle;
             }
             else button = new Button();
@@ -176,7 +154,7 @@ namespace DevExpress.Xpf.Bars
             button.ToolTip = item.Hint;
             button.SetBinding(UIElement.IsEnabledProperty, new System.Windows.Data.Binding("IsEnabled") { Source = item });
             button.SetBinding(UIElement.VisibilityProperty, new System.Windows.Data.Binding("IsVisible") { Source = item, Converter = new BooleanToVisibilityConverter() });
-            if (!(item is BarCheckItem)) button.Click += (s, e) => item.PerformClick(link);
+            if (!(item is BarCheckItem)) button.Click += (s, e) => item.RaiseItemClick();
             return button;
         }
     }

@@ -25,11 +25,9 @@ namespace DevExpress.Xpf.Core
         public Theme(string name) { Name = name; }
         public Theme(string name, string fullName, string category, Uri smallGlyph, Uri largeGlyph)
         {
-            Name = name; FullName = fullName; Category = category;
+            Name = name;
         }
         public string Name { get; private set; }
-        public string FullName { get; set; }
-        public string Category { get; set; }
         public string AssemblyName { get; set; }
         public bool IsStandard { get; set; }
 
@@ -47,7 +45,6 @@ namespace DevExpress.Xpf.Core
             "ThemeName", typeof(string), typeof(ThemeManager), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
         public static string ApplicationThemeName { get; set; }
-        public static string GetThemeName(DependencyObject d) => (string)d.GetValue(ThemeNameProperty);
         public static void SetThemeName(DependencyObject d, string value) => d.SetValue(ThemeNameProperty, value);
         public static void SetTheme(DependencyObject d, Theme theme) => SetThemeName(d, theme?.Name);
     }

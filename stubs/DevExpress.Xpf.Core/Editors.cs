@@ -7,11 +7,8 @@ using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Editors
 {
-    /// <summary>A text editor: WPF's TextBox with an EditValue.</summary>
-    public class TextEdit : TextBox
-    {
-        public object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
-    }
+    /// <summary>A text editor: WPF's TextBox.</summary>
+    public class TextEdit : TextBox { }
 }
 
 namespace DevExpress.Xpf.Editors.Settings

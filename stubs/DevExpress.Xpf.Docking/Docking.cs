@@ -14,8 +14,8 @@ using DevExpress.Xpf.Docking.Base;
 
 namespace DevExpress.Xpf.Docking
 {
-    public enum MDIStyle { Default, Tabbed, MDI }
-    public enum FloatingMode { Window, Desktop }
+    public enum MDIStyle { Tabbed, MDI }
+    public enum FloatingMode { Desktop }
 
     /// <summary>A dockable item: a content control with a caption.</summary>
     public class BaseLayoutItem : ContentControl
@@ -31,7 +31,7 @@ namespace DevExpress.Xpf.Docking
         public bool Closed { get => (bool)GetValue(ClosedProperty); set => SetValue(ClosedProperty, value); }
         public bool IsClosed => Closed;
         public bool IsAutoHidden { get; set; }
-        public LayoutGroup Parent { get; internal set; }
+        internal new LayoutGroup Parent { get; set; }
     }
 
     public class ContentItem : BaseLayoutItem { }

@@ -1,10 +1,9 @@
 // Stand-in for DevExpress.Xpf.Grid (GridControl, GridColumn, TableView): the rows are shown and
 // edited in a WPF DataGrid, one DataGrid column per GridColumn. A column's CellTemplate gets an
-// EditGridCellData (RowData.Row, Value) as its data context, as the callers' templates expect.
+// EditGridCellData (RowData.Row) as its data context, as the callers' templates expect.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -13,7 +12,7 @@ using DevExpress.Xpf.Editors.Settings;
 
 namespace DevExpress.Xpf.Grid
 {
-    public enum AutoGenerateColumnsMode { None, AddNew, KeepOld, RemoveOld }
+    public enum AutoGenerateColumnsMode { None }
     public enum MultiSelectMode { None, Row, Cell }
 
     public class RowData
@@ -23,17 +22,10 @@ namespace DevExpress.Xpf.Grid
     }
 
     /// <summary>The data context of a cell template.</summary>
-    public class EditGridCellData : INotifyPropertyChanged
+    public class EditGridCellData
     {
-        public EditGridCellData(object row, GridColumn column) { RowData = new RowData(row); Column = column; }
+        public EditGridCellData(object row) { RowData = new RowData(row); }
         public RowData RowData { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value
-        {
-            get => RowData.Row?.GetType().GetProperty(Column.FieldName)?.GetValue(RowData.Row);
-            set { RowData.Row?.GetType().GetProperty(Column.FieldName)?.SetValue(RowData.Row, value); PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Value")); }
-        }
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 
     public class CellValueChangedEventArgs : RoutedEventArgs
@@ -80,7 +72,7 @@ namespace DevExpress.Xpf.Grid
             if (column == null) return;
             ContentTemplate = column.CellTemplate;
             if (!(Content is EditGridCellData d && d.RowData.Row == DataContext))
-                Content = DataContext == null ? null : new EditGridCellData(DataContext, column);
+                Content = DataContext == null ? null : new EditGridCellData(DataContext);
         }
     }
 
@@ -90,7 +82,6 @@ namespace DevExpress.Xpf.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public event CellValueChangedEventHandler CellValueChanged;
-        internal GridControl Grid;
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
     }
 
@@ -117,13 +108,14 @@ namespace DevExpress.Xpf.Grid
                 var column = FindColumn(e.Column);
                 if (column == null || e.EditAction != DataGridEditAction.Commit) return;
                 var row = e.Row.Item;
+                var old = oldValue;
                 Dispatcher.BeginInvoke(new Action(() =>
-                    View?.RaiseCellValueChanged(new CellValueChangedEventArgs(column, row, row?.GetType().GetProperty(column.FieldName)?.GetValue(row), oldValue))));
+                    View?.RaiseCellValueChanged(new CellValueChangedEventArgs(column, row, row?.GetType().GetProperty(column.FieldName)?.GetValue(row), old))));
             };
         }
 
         public ObservableCollection<GridColumn> Columns { get; } = new ObservableCollection<GridColumn>();
-        public TableView View { get => view; set { view = value; if (view != null) view.Grid = this; grid.HeadersVisibility = DataGridHeadersVisibility.All; } }
+        public TableView View { get => view; set { view = value; grid.HeadersVisibility = DataGridHeadersVisibility.All; } }
         public AutoGenerateColumnsMode AutoGenerateColumns { get; set; }
         public IEnumerable ItemsSource { get => grid.ItemsSource; set => grid.ItemsSource = value; }
         public object SelectedItem { get => grid.SelectedItem; set => grid.SelectedItem = value; }

@@ -124,7 +124,6 @@ namespace DevExpress.Xpf.NavBar
                 for (int n = 0; n < Items.Count; n++) Items[n].IsChecked = n == value;
             }
         }
-        public NavBarItem SelectedItem => selectedItemIndex >= 0 && selectedItemIndex < Items.Count ? Items[selectedItemIndex] : null;
     }
 
     public class NavBarViewBase

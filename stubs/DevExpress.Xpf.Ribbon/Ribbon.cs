@@ -60,14 +60,11 @@ namespace DevExpress.Xpf.Ribbon
         }
 
         public ObservableCollection<RibbonPageGroup> Groups { get; } = new ObservableCollection<RibbonPageGroup>();
-        public object Caption { get => Header; set => Header = value; }
         public new bool IsVisible { get => Visibility == Visibility.Visible; set => Visibility = value ? Visibility.Visible : Visibility.Collapsed; }
     }
 
     /// <summary>The ribbon: one tab per page.</summary>
     public class RibbonControl : TabControl
     {
-        /// <summary>Closes the application menu; this ribbon shows none, so nothing is open to close.</summary>
-        public void CloseApplicationMenu() { }
     }
 }

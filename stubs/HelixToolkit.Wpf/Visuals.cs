@@ -213,10 +213,9 @@ namespace HelixToolkit.Wpf
     public class TextVisual3D : MeshElement3D
     {
         string text = ""; double height = 10; Brush foreground = Brushes.Black;
-        Vector3D textDirection = new Vector3D(1, 0, 0), upDirection = new Vector3D(0, 0, 1); Point3D position;
+        Vector3D textDirection = new Vector3D(1, 0, 0), upDirection = new Vector3D(0, 0, 1);
         public string Text { get => text; set { text = value ?? ""; Update(); } }
         public double Height { get => height; set { height = value; Update(); } }
-        public Point3D Position { get => position; set { position = value; Update(); } }
         public Vector3D TextDirection { get => textDirection; set { textDirection = value; Update(); } }
         public Vector3D UpDirection { get => upDirection; set { upDirection = value; Update(); } }
         public new Brush Fill { get => foreground; set { foreground = value; Update(); } }
@@ -228,6 +227,7 @@ namespace HelixToolkit.Wpf
             double w = height * (block.DesiredSize.Height > 0 ? block.DesiredSize.Width / block.DesiredSize.Height : 1);
             var d = textDirection; d.Normalize(); var up = upDirection; up.Normalize();
             d *= w / 2; up *= height / 2;
+            var position = new Point3D();
             Quad(m, position - d - up, position + d - up, position + d + up, position - d + up);
             MeshMaterial = new DiffuseMaterial(new VisualBrush(block));
         }

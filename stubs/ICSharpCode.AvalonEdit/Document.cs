@@ -9,7 +9,6 @@ namespace ICSharpCode.AvalonEdit.Document
     {
         int Offset { get; }
         int Length { get; }
-        int EndOffset { get; }
     }
 
     public struct TextLocation
@@ -33,17 +32,15 @@ namespace ICSharpCode.AvalonEdit.Document
             Length = length;
         }
 
-        public int LineNumber { get; }
+        internal int LineNumber { get; }
         public int Offset { get; }
         public int Length { get; }
-        public int EndOffset => Offset + Length;
     }
 
     internal class TextSegment : ISegment
     {
         public int Offset { get; set; }
         public int Length { get; set; }
-        public int EndOffset => Offset + Length;
     }
 
     public class TextDocument
@@ -53,12 +50,6 @@ namespace ICSharpCode.AvalonEdit.Document
         internal TextDocument(TextArea owner)
         {
             this.owner = owner;
-        }
-
-        public string Text
-        {
-            get { return owner.Text; }
-            set { owner.Text = value; }
         }
 
         public int LineCount => Lines().Count;

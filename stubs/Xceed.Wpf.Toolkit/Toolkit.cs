@@ -17,7 +17,7 @@ using Xceed.Wpf.Toolkit.Primitives;
 namespace Xceed.Wpf.Toolkit
 {
     public enum DateTimeFormat { FullDateTime, LongTime, ShortTime, Custom }
-    public enum MaskFormat { ExcludePromptAndLiterals, IncludeLiterals, IncludePrompt, IncludePromptAndLiterals }
+    public enum MaskFormat { IncludeLiterals }
 
     public class DateTimePicker : UpDownBase<DateTime?>
     {
@@ -189,7 +189,7 @@ namespace Xceed.Wpf.Toolkit
             bool on = box.IsChecked == true;
             if (on == SelectedItems.Contains(item)) return;
             if (on) SelectedItems.Add(item); else SelectedItems.Remove(item);
-            ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(item, on));
+            ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs());
         }
 
         string Display(object item)
@@ -282,12 +282,7 @@ namespace Xceed.Wpf.Toolkit.Primitives
     }
 
 
-    public class ItemSelectionChangedEventArgs : RoutedEventArgs
-    {
-        public ItemSelectionChangedEventArgs(object item, bool isSelected) { Item = item; IsSelected = isSelected; }
-        public object Item { get; private set; }
-        public bool IsSelected { get; private set; }
-    }
+    public class ItemSelectionChangedEventArgs : RoutedEventArgs { }
 
     public delegate void ItemSelectionChangedEventHandler(object sender, ItemSelectionChangedEventArgs e);
 }
