@@ -66,5 +66,7 @@ namespace DevExpress.Xpf.Ribbon
     /// <summary>The ribbon: one tab per page.</summary>
     public class RibbonControl : TabControl
     {
+        /// <summary>Closes the application menu; this ribbon shows none, so nothing is open to close.</summary>
+        public void CloseApplicationMenu() { }
     }
 }

@@ -36,11 +36,6 @@ namespace LibUsbDotNet
         public event EventHandler<EndpointDataEventArgs> DataReceived;
 
         public abstract bool DataReceivedEnabled { get; set; }
-
-        protected void OnDataReceived(EndpointDataEventArgs e)
-        {
-            DataReceived?.Invoke(this, e);
-        }
     }
 
     public abstract class UsbEndpointWriter

@@ -21,7 +21,7 @@ namespace Microsoft.VisualBasic.PowerPacks
 
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public ShapeContainer Parent { get; internal set; }
+        internal ShapeContainer Parent { get; set; }
 
         public int X1 { get { return x1; } set { x1 = value; Changed(); } }
         public int Y1 { get { return y1; } set { y1 = value; Changed(); } }

@@ -12,10 +12,7 @@ namespace SHDocVw
 
     public enum OLECMDEXECOPT
     {
-        OLECMDEXECOPT_DODEFAULT = 0,
-        OLECMDEXECOPT_PROMPTUSER = 1,
         OLECMDEXECOPT_DONTPROMPTUSER = 2,
-        OLECMDEXECOPT_SHOWHELP = 3,
     }
 
     /// <summary>IWebBrowser2 as a dispatch interface; only ExecWB is declared.</summary>

@@ -29,7 +29,6 @@ namespace SharpLua
         public object this[string fullPath]
         {
             get { return script.Globals.Get(fullPath).ToObject(); }
-            set { script.Globals[fullPath] = value; }
         }
 
         public void RegisterFunction(string path, object target, MethodBase function)

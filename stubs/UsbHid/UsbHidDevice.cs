@@ -16,13 +16,11 @@ namespace UsbHid
         {
             VendorId = vendorId;
             ProductId = productId;
-            DevicePath = devicePath;
         }
 
-        public int VendorId { get; }
-        public int ProductId { get; }
-        public string DevicePath { get; }
-        public bool IsDeviceConnected { get; private set; }
+        private int VendorId { get; }
+        private int ProductId { get; }
+        private bool IsDeviceConnected { get; set; }
 
         public bool Connect()
         {
@@ -62,11 +60,6 @@ namespace UsbHid.USB.Classes.Messaging
     {
         public CommandMessage(byte command, byte[] parameters)
         {
-            Command = command;
-            Parameters = parameters;
         }
-
-        public byte Command { get; }
-        public byte[] Parameters { get; }
     }
 }

@@ -18,9 +18,6 @@ namespace System.Windows.Media.Imaging
     {
         readonly WriteableBitmap bitmap;
         public BitmapContext(WriteableBitmap bitmap) { this.bitmap = bitmap; bitmap.Lock(); }
-        public WriteableBitmap WriteableBitmap => bitmap;
-        public int Width => bitmap.PixelWidth;
-        public int Height => bitmap.PixelHeight;
         public void Dispose() => bitmap?.Unlock();
     }
 
@@ -100,7 +97,6 @@ namespace System.Windows.Media.Imaging
         // ---- basic ----
 
         public static void Clear(this WriteableBitmap bmp) => Draw(bmp, s => s.Fill(0));
-        public static void Clear(this WriteableBitmap bmp, Color color) => Draw(bmp, s => s.Fill(s.ToInt(color)));
         public static void SetPixel(this WriteableBitmap bmp, int x, int y, Color color) => Draw(bmp, s => s.Set(x, y, s.ToInt(color)));
 
         // ---- lines ----
