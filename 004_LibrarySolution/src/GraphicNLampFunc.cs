@@ -3,8 +3,8 @@ using System;
 namespace LibrarySolution
 {
     /// <summary>
-    /// The N-state lamp reads one device per state (2 to 4: Device1 to Device4), and holds one
-    /// condition (the bit each device must show) per device.
+    /// The N-state lamp reads its state as a number made of device bits (2 to 4 devices: Device1
+    /// to Device4), and holds one condition (the bit each device must show) per device.
     /// </summary>
     public static class GraphicNLampFunc
     {
@@ -14,11 +14,15 @@ namespace LibrarySolution
         }
 
         /// <summary>
-        /// The number of devices the lamp reads: its StateCount held to 0..4.
+        /// The number of devices the lamp reads, as the copy check counts them: 3-4 states use two
+        /// devices, 5-8 three and 9-16 four; other state counts use none.
         /// </summary>
         public static int GetDeviceCnt(GraphicNLamp Data)
         {
-            return Math.Max(0, Math.Min(4, Data.StateCount));
+            if (Data.StateCount >= 3 && Data.StateCount <= 4) return 2;
+            if (Data.StateCount >= 5 && Data.StateCount <= 8) return 3;
+            if (Data.StateCount >= 9 && Data.StateCount <= 16) return 4;
+            return 0;
         }
 
         /// <summary>

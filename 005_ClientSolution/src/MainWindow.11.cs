@@ -529,7 +529,7 @@ namespace ClientSolution
                                     // resource table must hold the language index in
                                     // SpecialFunctionValue[0]. Here that index is read without the
                                     // null and length guard used in the history alarm branch.
-                                    if (sptemp[1] == (int)LibrarySolution.ResourceType.VectorGraph)
+                                    if (sptemp[1] == (int)LibrarySolution.Another_Sub.VectorLangChange)
                                     {
                                         if (!LibrarySolution.LanguageFunc.ExistVectorFontResourceTableLangIndex(project, valueitem2.FunctionSetting.Special.Button.SpecialFunctionValue[0]))
                                         {
@@ -542,7 +542,7 @@ namespace ClientSolution
                                             item.SetTag("project", project);
                                         }
                                     }
-                                    else if (sptemp[1] == (int)LibrarySolution.ResourceType.Bitmap)
+                                    else if (sptemp[1] == (int)LibrarySolution.Another_Sub.BitmapLangChange)
                                     {
                                         if (!LibrarySolution.LanguageFunc.ExistBitmapFontResourceTableLangIndex(project, valueitem2.FunctionSetting.Special.Button.SpecialFunctionValue[0]))
                                         {
@@ -690,7 +690,7 @@ namespace ClientSolution
                                     }
                                     else if (lypetemp == LibrarySolution.SpButtonLargeType.LanguageChange)
                                     {
-                                        if (sptemp[1] == (int)LibrarySolution.ResourceType.VectorGraph)
+                                        if (sptemp[1] == (int)LibrarySolution.Another_Sub.VectorLangChange)
                                         {
                                             if (!LibrarySolution.LanguageFunc.ExistVectorFontResourceTableLangIndex(project, pOS.Special.Button.SpecialFunctionValue[0]))
                                             {
@@ -703,7 +703,7 @@ namespace ClientSolution
                                                 item.SetTag("project", project);
                                             }
                                         }
-                                        else if (sptemp[1] == (int)LibrarySolution.ResourceType.Bitmap)
+                                        else if (sptemp[1] == (int)LibrarySolution.Another_Sub.BitmapLangChange)
                                         {
                                             if (!LibrarySolution.LanguageFunc.ExistBitmapFontResourceTableLangIndex(project, pOS.Special.Button.SpecialFunctionValue[0]))
                                             {

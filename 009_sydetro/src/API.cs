@@ -100,11 +100,11 @@ namespace sydetro.Type
         public static extern bool GetIconInfo(IntPtr hIcon, out ICONINFO piconinfo);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr SetWindowsHookEx(int idHook, KeyBoradHook.keyboardHookProc callback, IntPtr hInstance, uint threadId);
+        public static extern IntPtr SetWindowsHookEx(int idHook, keyboardHookProc callback, IntPtr hInstance, uint threadId);
         [DllImport("user32.dll")]
         public static extern bool UnhookWindowsHookEx(IntPtr hInstance);
         [DllImport("user32.dll")]
-        public static extern int CallNextHookEx(IntPtr idHook, int nCode, int wParam, ref KeyBoradHook.keyboardHookStruct lParam);
+        public static extern int CallNextHookEx(IntPtr idHook, int nCode, int wParam, ref keyboardHookStruct lParam);
         #endregion
 
         #region gdi32
@@ -186,20 +186,6 @@ namespace sydetro.Type
         protected override bool ReleaseHandle()
         {
             return API.FindClose(handle);
-        }
-    }
-
-    public class KeyBoradHook
-    {
-        public delegate int keyboardHookProc(int code, int wParam, ref keyboardHookStruct lParam);
-
-        public struct keyboardHookStruct
-        {
-            public int vkCode;
-            public int scanCode;
-            public int flags;
-            public int time;
-            public int dwExtraInfo;
         }
     }
 

@@ -91,7 +91,7 @@ namespace sydetro
         #region Rectangle
         public static RectangleF ToRectangleF(this Rectangle source)
         {
-            return new RectangleF(source.X, source.Y, source.Width, source.Height);
+            return iasm.Convert.ToRectangleF(source);
         }
 
         public static RectangleF ToRectangleF(this System.Windows.Rect source)
@@ -101,7 +101,7 @@ namespace sydetro
 
         public static Rectangle ToRectangle(this RectangleF source)
         {
-            return new Rectangle((int)source.X, (int)source.Y, (int)source.Width, (int)source.Height);
+            return iasm.Convert.ToRectangle(source);
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace sydetro
 
         public static PointF AddPoint(this PointF source, float x, float y)
         {
-            return new PointF(source.X + x, source.Y + y);
+            return iasm.Graphic.AddPoint(source, x, y);
         }
 
         public static System.Windows.Point AddPoint(this System.Windows.Point source, double x, double y)

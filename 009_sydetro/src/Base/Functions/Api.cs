@@ -483,7 +483,7 @@ namespace sydetro.Base.Functions {
 
 			// The delegate is kept in a static field so the garbage collector does not collect it
 			// while the native hook still calls it.
-			callbackDelegate = new KeyBoradHook.keyboardHookProc(hookProc);
+			callbackDelegate = new keyboardHookProc(hookProc);
 			hhook = API.SetWindowsHookEx(API.WH_KEYBOARD_LL, callbackDelegate, hInstance, 0);
 		}
 
@@ -497,9 +497,9 @@ namespace sydetro.Base.Functions {
 
 		IntPtr hhook = IntPtr.Zero;
 
-		static KeyBoradHook.keyboardHookProc callbackDelegate;
+		static keyboardHookProc callbackDelegate;
 
-		public int hookProc(int code, int wParam, ref KeyBoradHook.keyboardHookStruct lParam)
+		public int hookProc(int code, int wParam, ref keyboardHookStruct lParam)
 		{
 			// Returning nonzero for every key event swallows all keyboard input system-wide until
 			// KeyBoardUnLock runs.

@@ -3,15 +3,13 @@ using System;
 namespace sydetro.Type
 {
     /// <summary>
-    /// Combo box item with a display name and an int value. ToString gives the name, so a
-    /// ComboBox shows the name.
+    /// Combo box item: a NameIntValue (display name and int value) with a Tag. ToString gives the
+    /// name, so a ComboBox shows the name.
     /// </summary>
     [Serializable]
-    public class CCBoxItem
+    public class CCBoxItem : NameIntValue
     {
         private object tag;
-        private int val;
-        private string name;
 
         public object Tag
         {
@@ -19,27 +17,15 @@ namespace sydetro.Type
             set { tag = value; }
         }
 
-        public int Value
-        {
-            get { return val; }
-            set { val = value; }
-        }
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
         public CCBoxItem()
         {
         }
-        public CCBoxItem(string name, int val)
+        public CCBoxItem(string name, int val) : base(name, val)
         {
-            this.name = name;
-            this.val = val;
         }
         public override string ToString()
         {
-            return name;
+            return Name;
         }
     }
 }
