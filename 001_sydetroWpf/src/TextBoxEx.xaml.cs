@@ -767,6 +767,9 @@ namespace sydetro.Wpf
                         break;
 
                     default:
+                        // A mode with no case of its own whose input is the text box (as built
+                        // when no mode is set) reads it as NormalTextbox does.
+                        if (Control_TextBox != null && InputControl.Child == Control_TextBox) goto case InputMode.NormalTextbox;
                         break;
 
                 }

@@ -60,6 +60,7 @@ namespace DevExpress.Xpf.Ribbon
         }
 
         public ObservableCollection<RibbonPageGroup> Groups { get; } = new ObservableCollection<RibbonPageGroup>();
+        public object Caption { get => Header; set => Header = value; }
         public new bool IsVisible { get => Visibility == Visibility.Visible; set => Visibility = value ? Visibility.Visible : Visibility.Collapsed; }
     }
 

@@ -1304,6 +1304,11 @@ namespace sydetro.Wpf.Tool.UI
                             break;
                     }
                     break;
+                default:
+                    // The text box shown for a mode with no case (as when no mode is set) is set
+                    // as in the Text mode.
+                    if (Control_TextBox != null && InputControl.Child == Control_TextBox) goto case InputMode.Text;
+                    break;
             }
 
             // The read-only state is applied again after every successful assignment, because the

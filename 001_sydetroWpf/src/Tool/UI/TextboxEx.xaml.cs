@@ -714,6 +714,9 @@ namespace sydetro.Wpf.Tool.UI
             // InitializeComponent must come first so that the named parts such as grid and
             // HeaderControl exist before the handlers below can touch them.
             InitializeComponent();
+            // Until a TextInputMode builds another input, the field is a plain text box: views
+            // that set no mode read and write Control_TextBox through Text and EventTextChanged.
+            CreateTextBox();
             this.Loaded += TextBoxEx_Loaded;
             // The enabled state is tracked so that the disabled header colours can be switched in
             // and out.
