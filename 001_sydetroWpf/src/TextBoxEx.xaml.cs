@@ -24,9 +24,9 @@ namespace sydetro.Wpf
             private string GetText(GETType Type)
             {
                 // This is the fallback for modes that set nothing, including Empty, Email, the
-                // multi-line edit and selection modes, and any unknown mode. It also covers a
-                // branch that does not handle the requested GETType. Callers therefore always
-                // receive "" instead of null for these cases.
+                // multi-line edit and selection modes, and any other mode whose input is not the
+                // text box. It also covers a branch that does not handle the requested GETType.
+                // Callers therefore always receive "" instead of null for these cases.
                 string a = "";
                 // Each mode reads from its own child control. The GETType argument chooses between
                 // the stored value (Text), the unit stored in the control's Tag (Unit), and the

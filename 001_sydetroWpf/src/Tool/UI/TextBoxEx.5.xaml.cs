@@ -366,8 +366,8 @@ namespace sydetro.Wpf.Tool.UI
             if (Control_NumberUpDown == null)
             {
                 this.Control_NumberUpDown = new DoubleUpDown();
-                // TryFindResource returns null when the template is missing. The cast then leaves
-                // the default template in place rather than throwing.
+                // TryFindResource returns null when the template is missing, and a null Template
+                // leaves the box with nothing drawn; the view defines it.
                 this.Control_NumberUpDown.Template = (ControlTemplate)TryFindResource("ControlControlTemplate1");
                 this.Control_NumberUpDown.BorderBrush = null;
                 this.Control_NumberUpDown.BorderThickness = new Thickness(0);

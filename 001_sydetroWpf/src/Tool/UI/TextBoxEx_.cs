@@ -43,8 +43,8 @@ namespace sydetro.Wpf.Tool.UI
         /// Routes a text value to whichever editor the current TextInputMode uses. Type picks what
         /// the value sets: Text is the shown value, Unit goes to the editor's Tag, MaxLength is
         /// parsed as an integer, and Display is used by a few modes. If a mode's editor is null,
-        /// the method returns early and ReadOnly is not reapplied. Modes and Types with no case are
-        /// ignored.
+        /// the method returns early and ReadOnly is not reapplied. A mode with no case whose input is
+        /// the text box is set as Text is; other modes and Types with no case are ignored.
         /// </summary>
         private void SetText(GETType Type, string value)
         {
