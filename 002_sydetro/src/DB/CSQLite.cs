@@ -85,7 +85,7 @@ namespace sydetro.DB
          {
             SQLiteConnection.CreateFile(file);
             // Success means the file exists afterwards; any exception from CreateFile gives false.
-            result = iasm.File.FileExist(file, true);
+            result = iasm.File.FileExist(file, false);
          }
          catch (Exception)
          {

@@ -616,7 +616,7 @@ namespace sydetro.Base.Functions
         }
         public string RemoveRight(string sourceText, string CatString)
         {
-            if (CatString.ToTrim() == "") return sourceText;
+            if (string.IsNullOrEmpty(CatString)) return sourceText;
             string ret = sourceText;
             // The suffix is removed only when it matches without regard to case. The length check
             // rules out text that is shorter than CatString.

@@ -315,6 +315,12 @@ namespace sydetro.Base.Socket
         internal void ProcessReceive(CommHandler hand, PACKET packet)
         {
             ClientSocketInfo info = hand.ClientInfo;
+            // 로그인을 쓰는데 인증되지 않은 클라이언트의 패킷은 처리하지 않고 끊는다 (인증 실패와 같이)
+            if (packet.Code != (ushort)SocketCommCode.Auth_REQUEST && hand.pHandler.Option.useLogin && info.AuthResult != AuthResultCode.AUTH_SUCCESS)
+            {
+                RemoveClient(info, ClientRemoveTypeFlag.Etc, -1);
+                return;
+            }
             switch (packet.Code)
             {
                 case (ushort)SocketCommCode.Auth_REQUEST:
