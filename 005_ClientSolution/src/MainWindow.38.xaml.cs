@@ -97,7 +97,7 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// The panel handlers below act on the panel being edited (the active document panel),
+        /// The key and mouse handlers below act on the panel being edited (the active document panel),
         /// its screen and project, and the object key ScreenInit tagged it with.
         /// </summary>
         private MainDraw DrawPannel => LastDrawPanel;
@@ -108,7 +108,7 @@ namespace ClientSolution
         #region 랜지번역 ObjectLibraryAdd
         private void ObjectLibraryAdd(ProjectData PData, ScreenData Screen, int DrawKey, MainDraw pannel, Point pt, ObjectLibrary objectlist)
         {
-            if (DrawPannel.SimulationMode == SimulationModes.SimulationPLC)
+            if (pannel.SimulationMode == SimulationModes.SimulationPLC)
             {
 
             }
@@ -142,6 +142,7 @@ namespace ClientSolution
         #region 랜지번역 DrawItemAdd
         private void DrawItemAdd(MainDraw pannel, List<ShapeEx> objectlist, Point margin)
         {
+            ScreenData Screen = pannel.Screen; ProjectData PData = pannel.SelectProjectData; int DrawKey = ExtensionObject.ToInteger(pannel.GetTag("DrawKey"));
             int AsciiCount = 0;
             bool check = true;
             // This is the same one-message-display rule as the Ctrl+V path, here for items dropped
@@ -185,7 +186,7 @@ namespace ClientSolution
         #region 랜지번역 ImageItemAdd()
         private void ImageItemAdd(ProjectData PData, MainDraw pannel, ScreenData Screen, int DrawKey, Point pt, string path)
         {
-            if (DrawPannel.SimulationMode == SimulationModes.SimulationPLC)
+            if (pannel.SimulationMode == SimulationModes.SimulationPLC)
             {
 
             }

@@ -18,7 +18,7 @@ namespace ClientSolution
         /// 오브젝트 추가 또는 수정: opens the object's setting dialog. ItemNewAdd: the drawn shape gets
         /// new data (defaults from the reference list, its drawn points, DrawKey), and is added to the
         /// screen and the panel unless the dialog is cancelled; returns false. ItemUpdate: on OK the
-        /// shape reloads the screen's data and the panel gets the "BeforeData"/"UpdateData" tags;
+        /// shape reloads the screen's data (its own if the screen holds none of its key) and the panel gets the "BeforeData"/"UpdateData" tags;
         /// returns whether anything changed.
         /// </summary>
         public bool DrawItemUpdateOrNewADD(MainDraw DrawPannel, ScreenData screen, ShapeEx AddItem, int DrawKey, DrawItemFuncType FucnType)
@@ -124,7 +124,7 @@ namespace ClientSolution
                 return false;
 
             bool isUpdate = DrawData.AnyChanged;
-            Load(ObjectFunc.UpdateDrawItem(screen, DrawData) as T);
+            Load(ObjectFunc.UpdateDrawItem(screen, DrawData) as T ?? DrawData);
 
             // 업데이트 정보 저장
             DrawPannel.SetTag("BeforeData", BeforeData);

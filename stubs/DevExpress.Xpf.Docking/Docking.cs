@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using System.Windows.Media;
 using DevExpress.Xpf.Docking.Base;
@@ -96,7 +97,7 @@ namespace DevExpress.Xpf.Docking
                     if (e.OriginalSource == tabs) Select((tabs.SelectedItem as TabItem)?.Content as BaseLayoutItem);
                 };
             }
-            foreach (TabItem t in tabs.Items) t.Content = null;
+            MDIController.Release(this);
             tabs.Items.Clear();
             foreach (var item in Items)
             {
@@ -115,10 +116,12 @@ namespace DevExpress.Xpf.Docking
         }
     }
 
-    /// <summary>The documents area: tabbed documents.</summary>
+    /// <summary>The documents area: tabbed documents, or (MDI) framed documents that MDIController arranges.</summary>
     public class DocumentGroup : TabbedGroup
     {
-        public MDIStyle MDIStyle { get; set; }
+        MDIStyle style;
+        public MDIStyle MDIStyle { get => style; set { style = value; Arrange(); } }
+        protected override void Arrange() { if (style == MDIStyle.MDI) new MDIController().Cascade(this); else base.Arrange(); }
     }
 
     /// <summary>Activates, closes and restores the manager's items.</summary>
@@ -159,12 +162,36 @@ namespace DevExpress.Xpf.Docking
         }
     }
 
-    /// <summary>Arranges the documents of a group; the tabbed stand-in keeps one layout.</summary>
+    /// <summary>Arranges the documents of a group in frames: cascaded, one above another or side by side.
+    /// A click on a frame brings it to the front and selects its document.</summary>
     public class MDIController
     {
-        public void Cascade(LayoutGroup group) { }
-        public void TileHorizontal(LayoutGroup group) { }
-        public void TileVertical(LayoutGroup group) { }
+        static int front;
+        public void Cascade(LayoutGroup group) => Place(group, new Grid(), (f, n, k) => f.Margin = new Thickness(24 * n, 24 * n, 24 * (k - 1 - n), 24 * (k - 1 - n)));
+        public void TileHorizontal(LayoutGroup group) => Place(group, new UniformGrid { Columns = 1 }, null);
+        public void TileVertical(LayoutGroup group) => Place(group, new UniformGrid { Rows = 1 }, null);
+
+        static void Place(LayoutGroup group, Panel host, Action<Border, int, int> place)
+        {
+            Release(group);
+            for (int n = 0; n < group.Items.Count; n++)
+            {
+                var item = group.Items[n];
+                var frame = new Border { BorderBrush = Brushes.Gray, BorderThickness = new Thickness(1), Background = Brushes.White, Child = item };
+                frame.SetBinding(UIElement.VisibilityProperty, new System.Windows.Data.Binding("Visibility") { Source = item });
+                frame.PreviewMouseDown += (s, e) => { Panel.SetZIndex(frame, ++front); group.Select(item); };
+                place?.Invoke(frame, n, group.Items.Count);
+                host.Children.Add(frame);
+            }
+            group.Content = host;
+        }
+
+        /// <summary>Takes the items out of the group's tabs or frames.</summary>
+        internal static void Release(LayoutGroup group)
+        {
+            if (group.Content is TabControl tabs) foreach (TabItem t in tabs.Items) t.Content = null;
+            if (group.Content is Panel host) { foreach (var f in host.Children.OfType<Border>()) f.Child = null; host.Children.Clear(); }
+        }
     }
 
     /// <summary>The root of a docking layout.</summary>

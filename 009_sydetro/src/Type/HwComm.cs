@@ -294,7 +294,7 @@ namespace sydetro.Type
                                 Buf[0] = SetCntByte;
                                 Buffer.BlockCopy(SendByte, i * setCnt, Buf, 1, SetCntByte);
                                 var m = new UsbHid.USB.Classes.Messaging.CommandMessage(0x00, Buf);
-                                Device.SendMessage(m);
+                                if (!Device.SendMessage(m)) throw new System.IO.IOException("USB HID device not connected.");
                                 SetPos += setCnt;
                             }
                         }
@@ -376,9 +376,9 @@ namespace sydetro.Type
                 }
                 else if (this.Mode == CommHandlerType.UsbHid)
                 {
-                    // HID frames must be split into reports, so they go through Send. Its result
-                    // is not used, and success is reported regardless.
-                    this.Send(SendByte, 1000);
+                    // HID frames must be split into reports, so they go through Send, whose result
+                    // is returned.
+                    return this.Send(SendByte, 1000);
                 }
                 hSendResult.isSuccess = true;
                 hSendResult.ErrorMessage = "";
@@ -1557,11 +1557,9 @@ namespace sydetro.Type
             Device.OnDisConnected += new UsbHid.UsbHidDevice.DisConnectedDelegate(this.DeviceOnDisConnected);
             Device.DataReceived += new UsbHid.UsbHidDevice.DataReceivedDelegate(this.DeviceDataReceived);
 
-            // Success is always reported. Whether the device actually connected is in
-            // HidConnected.
-            this._HidConnected = Device.Connect();
-
-            sr.isSuccess = true;
+            // Success only when the device connected (also kept in HidConnected).
+            sr.isSuccess = this._HidConnected = Device.Connect();
+            if (!sr.isSuccess) sr.ErrorMessage = "Device not presents";
 
             return sr;
         }
