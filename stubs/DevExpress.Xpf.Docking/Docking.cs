@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.Xpf.Docking (DockLayoutManager, layout groups, layout and document
-// panels): groups lay their items out in a WPF Grid (side by side) or TabControl (tabbed);
-// closing hides a panel, restoring shows it again.
+// panels): groups lay their items out in a WPF Grid (side by side) or TabControl (tabbed), MDI
+// documents in frames (cascaded or tiled); closing hides a panel, restoring shows it again.
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
