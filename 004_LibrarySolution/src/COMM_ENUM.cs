@@ -1225,9 +1225,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         USB,
         [ProtoEnum]
-        Serial,
+        Serial = RS232C,
         [ProtoEnum]
-        UDP
+        UDP = Ethernet
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

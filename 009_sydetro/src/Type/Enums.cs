@@ -1206,11 +1206,11 @@ namespace sydetro.Type
         Usb = 2,
         UsbHid = 3,
         UDP =4,
-        Ethernet = 5,
-        SERIALCOMM = 6,
-        TCPCOMM = 7,
-        UDPCOMM = 8,
-        USBCOMM = 9
+        Ethernet = UDP,
+        SERIALCOMM = Serial,
+        TCPCOMM = TcpIP,
+        UDPCOMM = UDP,
+        USBCOMM = Usb
     }
 
     public enum CommWorkMode
@@ -1368,7 +1368,7 @@ namespace sydetro.Type
         md_NEW = 20,
         md_VIEW = 21
     }
-    public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21, Db_usaMSSQL = 22, MariaMySql = 23, SQLLite3 = 24, TimeTen = 25, Undefined = 26, ePostgreSql = 27 }
+    public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21, Db_usaMSSQL = MsSql, MariaMySql = 23, SQLLite3 = SQLite, TimeTen = 25, Undefined = 26, ePostgreSql = 27 }
 
     /// <summary>
     /// NoCompress is 0, so data with no setting is treated as uncompressed.
