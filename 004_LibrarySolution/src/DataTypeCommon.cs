@@ -436,75 +436,75 @@ namespace LibrarySolution
         [ProtoEnum]
         ALARM_SCROLL = 151,
         [ProtoEnum]
-        ASCIIDisplay = 152,
+        ASCIIDisplay = GraphicASCIIDisplay,
         [ProtoEnum]
-        ASCIIDisplayObject = 153,
+        ASCIIDisplayObject = GraphicASCIIDisplay,
         [ProtoEnum]
-        ASCIIInputObject = 154,
+        ASCIIInputObject = GraphicASCIIInput,
         [ProtoEnum]
-        ActionLogTableView = 155,
+        ActionLogTableView = GraphicLogTable,
         [ProtoEnum]
-        Action_Point_Move = 156,
+        Action_Point_Move = GraphicPointMove,
         [ProtoEnum]
-        Alarm = 157,
+        Alarm = GraphicAlarmExplorer,
         [ProtoEnum]
-        AlarmExplorer = 158,
+        AlarmExplorer = GraphicAlarmExplorer,
         [ProtoEnum]
-        AlarmHistory = 159,
+        AlarmHistory = GraphicLogAlarm,
         [ProtoEnum]
-        AlarmTable = 160,
+        AlarmTable = GraphicLogAlarm,
         [ProtoEnum]
         Alarm_TextLog = 161,
         [ProtoEnum]
-        AlrarmExplorer = 162,
+        AlrarmExplorer = GraphicAlarmExplorer,
         [ProtoEnum]
         Animation = 163,
         [ProtoEnum]
-        Arc = 164,
+        Arc = DrawArc,
         [ProtoEnum]
         Arrow = 165,
         [ProtoEnum]
-        AsciiInput = 166,
+        AsciiInput = GraphicASCIIInput,
         [ProtoEnum]
-        BITMETA = 167,
+        BITMETA = GraphicBitMeg,
         [ProtoEnum]
-        BITSWITCH = 168,
+        BITSWITCH = GraphicBitSwitch,
         [ProtoEnum]
-        BITWINDOW = 169,
+        BITWINDOW = GraphicBitWindows,
         [ProtoEnum]
-        BIT_MSG = 170,
+        BIT_MSG = GraphicBitMeg,
         [ProtoEnum]
         BOOL = 171,
         [ProtoEnum]
-        Bit = 172,
+        Bit = DrawImage,
         [ProtoEnum]
-        BitChangeSw = 173,
+        BitChangeSw = GraphicBitSwitch,
         [ProtoEnum]
         BitFill = 174,
         [ProtoEnum]
         BitLamp = 175,
         [ProtoEnum]
-        BitLampEx = 176,
+        BitLampEx = GraphicBitLamp,
         [ProtoEnum]
-        BitLampObject = 177,
+        BitLampObject = GraphicBitLamp,
         [ProtoEnum]
-        BitMapLoggingDistribution = 178,
+        BitMapLoggingDistribution = GraphicLoggingDistribution,
         [ProtoEnum]
-        BitMapLoggingTrend = 179,
+        BitMapLoggingTrend = GraphicLoggingTrend,
         [ProtoEnum]
-        BitMapRealDistribution = 180,
+        BitMapRealDistribution = GraphicRealDistribution,
         [ProtoEnum]
-        BitMapRealTrend = 181,
+        BitMapRealTrend = GraphicRealTrend,
         [ProtoEnum]
-        BitMapStatistic = 182,
+        BitMapStatistic = GraphicStatisticsGraph,
         [ProtoEnum]
-        BitMessage = 183,
+        BitMessage = GraphicBitMeg,
         [ProtoEnum]
-        BitSwitchObject = 184,
+        BitSwitchObject = GraphicBitSwitch,
         [ProtoEnum]
-        BitWindowObject = 185,
+        BitWindowObject = GraphicBitWindows,
         [ProtoEnum]
-        BitWindows = 186,
+        BitWindows = GraphicBitWindows,
         [ProtoEnum]
         Bit_Image = 187,
         [ProtoEnum]
@@ -512,7 +512,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Button = 189,
         [ProtoEnum]
-        CLOCK = 190,
+        CLOCK = GraphicDigitalClock,
         [ProtoEnum]
         COUNTSW = 191,
         [ProtoEnum]
@@ -520,25 +520,25 @@ namespace LibrarySolution
         [ProtoEnum]
         Changed = 193,
         [ProtoEnum]
-        Chord = 194,
+        Chord = DrawChord,
         [ProtoEnum]
-        Circle = 195,
+        Circle = DrawCircle,
         [ProtoEnum]
         Counter = 196,
         [ProtoEnum]
         Curve = 197,
         [ProtoEnum]
-        DATA_DISPLAY = 198,
+        DATA_DISPLAY = GraphicNumberDisplay,
         [ProtoEnum]
-        DATA_INPUT = 199,
+        DATA_INPUT = GraphicNumberInput,
         [ProtoEnum]
-        Data = 200,
+        Data = GraphicASCIIDisplay,
         [ProtoEnum]
-        DefualtGraph = 201,
+        DefualtGraph = GraphicStatisticsGraph,
         [ProtoEnum]
-        DigitalClock = 202,
+        DigitalClock = GraphicDigitalClock,
         [ProtoEnum]
-        Display_ASCII = 203,
+        Display_ASCII = GraphicASCIIDisplay,
         [ProtoEnum]
         Display_Binary = 204,
         [ProtoEnum]
@@ -576,9 +576,9 @@ namespace LibrarySolution
         [ProtoEnum]
         Display_USINT = 221,
         [ProtoEnum]
-        DrawPicture = 222,
+        DrawPicture = DrawImage,
         [ProtoEnum]
-        DrumKeyObject = 223,
+        DrumKeyObject = GraphicWordMeg,
         [ProtoEnum]
         Dvc = 224,
         [ProtoEnum]
@@ -588,21 +588,21 @@ namespace LibrarySolution
         [ProtoEnum]
         EDITSWWORD = 227,
         [ProtoEnum]
-        Ellipse = 228,
+        Ellipse = DrawCircle,
         [ProtoEnum]
-        EllipseHalfRuler = 229,
+        EllipseHalfRuler = DrawEllipseHalfRuler,
         [ProtoEnum]
-        EllipseRuler = 230,
+        EllipseRuler = DrawEllipseRuler,
         [ProtoEnum]
         FAN_CYLINDER_LITE = 231,
         [ProtoEnum]
         FLOAT = 232,
         [ProtoEnum]
-        Fan = 233,
+        Fan = DrawFan,
         [ProtoEnum]
-        FileList = 234,
+        FileList = GraphicFileList,
         [ProtoEnum]
-        FileManager = 235,
+        FileManager = GraphicFileManager,
         [ProtoEnum]
         ForwardText = 236,
         [ProtoEnum]
@@ -610,79 +610,79 @@ namespace LibrarySolution
         [ProtoEnum]
         GIF_VIEWER = 238,
         [ProtoEnum]
-        GRAPH = 239,
+        GRAPH = GraphicStatisticsGraph,
         [ProtoEnum]
         GRAPHHISTORY = 240,
         [ProtoEnum]
         GRAPHICDATALEDITTORLIST = 241,
         [ProtoEnum]
-        GRAPHICDRAWARC = 242,
+        GRAPHICDRAWARC = DrawArc,
         [ProtoEnum]
-        GRAPHICDRAWCHORD = 243,
+        GRAPHICDRAWCHORD = DrawChord,
         [ProtoEnum]
-        GRAPHICDRAWCIRCLE = 244,
+        GRAPHICDRAWCIRCLE = DrawCircle,
         [ProtoEnum]
-        GRAPHICDRAWELLIPSEHALFRULER = 245,
+        GRAPHICDRAWELLIPSEHALFRULER = DrawEllipseHalfRuler,
         [ProtoEnum]
-        GRAPHICDRAWELLIPSERULER = 246,
+        GRAPHICDRAWELLIPSERULER = DrawEllipseRuler,
         [ProtoEnum]
-        GRAPHICDRAWFAN = 247,
+        GRAPHICDRAWFAN = DrawFan,
         [ProtoEnum]
-        GRAPHICDRAWIMAGE = 248,
+        GRAPHICDRAWIMAGE = DrawImage,
         [ProtoEnum]
-        GRAPHICDRAWLINE = 249,
+        GRAPHICDRAWLINE = DrawLine,
         [ProtoEnum]
-        GRAPHICDRAWMULTILINE = 250,
+        GRAPHICDRAWMULTILINE = DrawMultiLine,
         [ProtoEnum]
-        GRAPHICDRAWPOLYGON = 251,
+        GRAPHICDRAWPOLYGON = DrawPolygon,
         [ProtoEnum]
-        GRAPHICDRAWRECTABLE = 252,
+        GRAPHICDRAWRECTABLE = DrawRectangle,
         [ProtoEnum]
-        GRAPHICDRAWRECTRULER = 253,
+        GRAPHICDRAWRECTRULER = DrawRectRuler,
         [ProtoEnum]
-        GRAPHICDRAWROUNDRECTABLE = 254,
+        GRAPHICDRAWROUNDRECTABLE = DrawRoundRectangle,
         [ProtoEnum]
-        GRAPHICDRAWTEXT = 255,
+        GRAPHICDRAWTEXT = DrawText,
         [ProtoEnum]
         GRAPHIC_HwPie = 256,
         [ProtoEnum]
         GROUP = 257,
         [ProtoEnum]
-        GaraphicLogTableEx = 258,
+        GaraphicLogTableEx = GraphicLogTable,
         [ProtoEnum]
         Gif = 259,
         [ProtoEnum]
-        GraphicAlarmExplorerEx = 260,
+        GraphicAlarmExplorerEx = GraphicAlarmExplorer,
         [ProtoEnum]
         GraphicComboEditor = 261,
         [ProtoEnum]
-        GraphicFileListEx = 262,
+        GraphicFileListEx = GraphicFileList,
         [ProtoEnum]
-        GraphicFileManagerEx = 263,
+        GraphicFileManagerEx = GraphicFileManager,
         [ProtoEnum]
         GraphicLabel = 264,
         [ProtoEnum]
-        GraphicLogAlarmEx = 265,
+        GraphicLogAlarmEx = GraphicLogAlarm,
         [ProtoEnum]
-        GraphicLoggingTrend_Address = 266,
+        GraphicLoggingTrend_Address = GraphicLoggingTrend,
         [ProtoEnum]
         GraphicMoveTable = 267,
         [ProtoEnum]
-        GraphicPannelRect = 268,
+        GraphicPannelRect = GraphicPanelRect,
         [ProtoEnum]
         GraphicPlcCheck = 269,
         [ProtoEnum]
-        GraphicRecipeEdit = 270,
+        GraphicRecipeEdit = GraphicRecipeListEdit,
         [ProtoEnum]
-        GraphicRecipeListEditEx = 271,
+        GraphicRecipeListEditEx = GraphicRecipeListEdit,
         [ProtoEnum]
         GraphicRecipeTable = 272,
         [ProtoEnum]
-        GraphicSystemLoggingTableEx = 273,
+        GraphicSystemLoggingTableEx = GraphicSystemLoggingTable,
         [ProtoEnum]
-        GraphicTableListEditorEx = 274,
+        GraphicTableListEditorEx = GraphicTableListEditor,
         [ProtoEnum]
-        GraphicTableListEx = 275,
+        GraphicTableListEx = GraphicTableList,
         [ProtoEnum]
         GraphicTextbox = 276,
         [ProtoEnum]
@@ -706,7 +706,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Graphic_FileViewer = 286,
         [ProtoEnum]
-        Graphic_History_View = 287,
+        Graphic_History_View = GraphicLogTable,
         [ProtoEnum]
         Graphic_Keypad = 288,
         [ProtoEnum]
@@ -728,19 +728,19 @@ namespace LibrarySolution
         [ProtoEnum]
         Graphic_Numeric = 297,
         [ProtoEnum]
-        Graphic_Object_ASCII_INPUT = 298,
+        Graphic_Object_ASCII_INPUT = GraphicASCIIInput,
         [ProtoEnum]
-        Graphic_Object_BitWindows = 299,
+        Graphic_Object_BitWindows = GraphicBitWindows,
         [ProtoEnum]
-        Graphic_Object_MultiSwitch = 300,
+        Graphic_Object_MultiSwitch = GraphicMultiSwitch,
         [ProtoEnum]
-        Graphic_Object_NumberInput = 301,
+        Graphic_Object_NumberInput = GraphicNumberInput,
         [ProtoEnum]
-        Graphic_Object_ScreenChangeSw = 302,
+        Graphic_Object_ScreenChangeSw = GraphicScreenChangeSw,
         [ProtoEnum]
-        Graphic_Object_WordWindows = 303,
+        Graphic_Object_WordWindows = GraphicWordWindows,
         [ProtoEnum]
-        Graphic_OptionListDisplay = 304,
+        Graphic_OptionListDisplay = GraphicOptionList,
         [ProtoEnum]
         Graphic_OptionListDisplayJump = 305,
         [ProtoEnum]
@@ -760,7 +760,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Graphic_RtcEditor = 313,
         [ProtoEnum]
-        Graphic_ScreenChange_Switch = 314,
+        Graphic_ScreenChange_Switch = GraphicScreenChangeSw,
         [ProtoEnum]
         Graphic_SegmentNumber = 315,
         [ProtoEnum]
@@ -770,7 +770,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Graphic_SoundGuide = 318,
         [ProtoEnum]
-        Graphic_Special_Function = 319,
+        Graphic_Special_Function = GraphicSpecial,
         [ProtoEnum]
         Graphic_Sqlite = 320,
         [ProtoEnum]
@@ -780,9 +780,9 @@ namespace LibrarySolution
         [ProtoEnum]
         Graphic_Switch = 323,
         [ProtoEnum]
-        Graphic_Tale_List = 324,
+        Graphic_Tale_List = GraphicTableList,
         [ProtoEnum]
-        Graphic_Tale_List_Editor = 325,
+        Graphic_Tale_List_Editor = GraphicTableListEditor,
         [ProtoEnum]
         Graphic_TrendChart = 326,
         [ProtoEnum]
@@ -792,7 +792,7 @@ namespace LibrarySolution
         [ProtoEnum]
         HScorll = 329,
         [ProtoEnum]
-        HeaderColorUserControl101 = 330,
+        HeaderColorUserControl101 = GraphicFileList,
         [ProtoEnum]
         HiMIPanel = 331,
         [ProtoEnum]
@@ -800,15 +800,15 @@ namespace LibrarySolution
         [ProtoEnum]
         HistoryAlarm = 333,
         [ProtoEnum]
-        Image = 334,
+        Image = DrawImage,
         [ProtoEnum]
-        ImageEmbedded = 335,
+        ImageEmbedded = GraphicMultimedia,
         [ProtoEnum]
         ImageList = 336,
         [ProtoEnum]
         IniText = 337,
         [ProtoEnum]
-        Input_ASCII = 338,
+        Input_ASCII = GraphicASCIIInput,
         [ProtoEnum]
         Input_Binary = 339,
         [ProtoEnum]
@@ -846,37 +846,37 @@ namespace LibrarySolution
         [ProtoEnum]
         LOADSWITCH = 356,
         [ProtoEnum]
-        LOG_VIEWER = 357,
+        LOG_VIEWER = GraphicTableList,
         [ProtoEnum]
         Label = 358,
         [ProtoEnum]
-        Lamp = 359,
+        Lamp = GraphicBitLamp,
         [ProtoEnum]
         LightShape = 360,
         [ProtoEnum]
         LimitCheck = 361,
         [ProtoEnum]
-        Line = 362,
+        Line = DrawLine,
         [ProtoEnum]
-        ListBox = 363,
+        ListBox = GraphicOptionList,
         [ProtoEnum]
-        ListView = 364,
+        ListView = GraphicTableList,
         [ProtoEnum]
-        ListViewEditor = 365,
+        ListViewEditor = GraphicTableListEditor,
         [ProtoEnum]
-        LiveAlarmTable = 366,
+        LiveAlarmTable = GraphicAlarmExplorer,
         [ProtoEnum]
-        LogAlarm = 367,
+        LogAlarm = GraphicLogAlarm,
         [ProtoEnum]
-        LogTable = 368,
+        LogTable = GraphicLogTable,
         [ProtoEnum]
-        Logging = 369,
+        Logging = GraphicLogTable,
         [ProtoEnum]
-        LoggingDistribution = 370,
+        LoggingDistribution = GraphicLoggingDistribution,
         [ProtoEnum]
-        LoggingTable = 371,
+        LoggingTable = GraphicLogTable,
         [ProtoEnum]
-        LoggingTrend = 372,
+        LoggingTrend = GraphicLoggingTrend,
         [ProtoEnum]
         Logging_Add = 373,
         [ProtoEnum]
@@ -886,81 +886,81 @@ namespace LibrarySolution
         [ProtoEnum]
         Mask = 376,
         [ProtoEnum]
-        Meg_Bit = 377,
+        Meg_Bit = GraphicBitMeg,
         [ProtoEnum]
-        Meg_Word = 378,
+        Meg_Word = GraphicWordMeg,
         [ProtoEnum]
         MeterGraph = 379,
         [ProtoEnum]
         Mode = 380,
         [ProtoEnum]
-        MultiChangeSw = 381,
+        MultiChangeSw = GraphicMultiSwitch,
         [ProtoEnum]
-        MultiInput = 382,
+        MultiInput = GraphicMultiSwitch,
         [ProtoEnum]
-        MultiLine = 383,
+        MultiLine = DrawMultiLine,
         [ProtoEnum]
-        MultiSwitch = 384,
+        MultiSwitch = GraphicMultiSwitch,
         [ProtoEnum]
-        MultiSwitchObject = 385,
+        MultiSwitchObject = GraphicMultiSwitch,
         [ProtoEnum]
-        Multimedia = 386,
+        Multimedia = GraphicMultimedia,
         [ProtoEnum]
-        MultimediaControl = 387,
+        MultimediaControl = GraphicMultimedia,
         [ProtoEnum]
-        NLamp = 388,
+        NLamp = GraphicNLamp,
         [ProtoEnum]
-        NLampEx = 389,
+        NLampEx = GraphicNLamp,
         [ProtoEnum]
-        NLampObject = 390,
+        NLampObject = GraphicNLamp,
         [ProtoEnum]
-        NUMBER_LAMP = 391,
+        NUMBER_LAMP = GraphicNLamp,
         [ProtoEnum]
-        NUMINPUT = 392,
+        NUMINPUT = GraphicNumberInput,
         [ProtoEnum]
-        NUMVIEW = 393,
+        NUMVIEW = GraphicNumberDisplay,
         [ProtoEnum]
-        NumberDisplay = 394,
+        NumberDisplay = GraphicNumberDisplay,
         [ProtoEnum]
-        NumberDisplayObject = 395,
+        NumberDisplayObject = GraphicNumberDisplay,
         [ProtoEnum]
-        NumberInput = 396,
+        NumberInput = GraphicNumberInput,
         [ProtoEnum]
-        NumberInputObject = 397,
+        NumberInputObject = GraphicNumberInput,
         [ProtoEnum]
-        NumericDisplay = 398,
+        NumericDisplay = GraphicNumberDisplay,
         [ProtoEnum]
-        NumericInput = 399,
+        NumericInput = GraphicNumberInput,
         [ProtoEnum]
         OBJECT_VIEWER = 400,
         [ProtoEnum]
-        ObjectArc = 401,
+        ObjectArc = DrawArc,
         [ProtoEnum]
-        ObjectBox = 402,
+        ObjectBox = DrawRectangle,
         [ProtoEnum]
-        ObjectChord = 403,
+        ObjectChord = DrawChord,
         [ProtoEnum]
-        ObjectEllipse = 404,
+        ObjectEllipse = DrawCircle,
         [ProtoEnum]
-        ObjectFan = 405,
+        ObjectFan = DrawFan,
         [ProtoEnum]
-        ObjectLine = 406,
+        ObjectLine = DrawLine,
         [ProtoEnum]
-        ObjectPolyLine = 407,
+        ObjectPolyLine = DrawMultiLine,
         [ProtoEnum]
-        ObjectPolygon = 408,
+        ObjectPolygon = DrawPolygon,
         [ProtoEnum]
-        ObjectRoundRect = 409,
+        ObjectRoundRect = DrawRoundRectangle,
         [ProtoEnum]
-        OptionList = 410,
+        OptionList = GraphicOptionList,
         [ProtoEnum]
-        PANEL = 411,
+        PANEL = GraphicPanelRect,
         [ProtoEnum]
-        PANEL_CIRCLE = 412,
+        PANEL_CIRCLE = GraphicPanelCircle,
         [ProtoEnum]
         PART = 413,
         [ProtoEnum]
-        PLCInfo = 414,
+        PLCInfo = GraphicSpecial,
         [ProtoEnum]
         PLC_Control = 415,
         [ProtoEnum]
@@ -968,45 +968,45 @@ namespace LibrarySolution
         [ProtoEnum]
         PROJECT = 417,
         [ProtoEnum]
-        PanelBarObject = 418,
+        PanelBarObject = GraphicRealTrend,
         [ProtoEnum]
-        PanelCircleObject = 419,
+        PanelCircleObject = GraphicPanelCircle,
         [ProtoEnum]
-        PanelDistObject = 420,
+        PanelDistObject = GraphicRealDistribution,
         [ProtoEnum]
-        PanelLamp = 421,
+        PanelLamp = GraphicBitLamp,
         [ProtoEnum]
-        PanelMessage_Bit = 422,
+        PanelMessage_Bit = GraphicBitWindows,
         [ProtoEnum]
-        PanelMessage_Word = 423,
+        PanelMessage_Word = GraphicWordWindows,
         [ProtoEnum]
-        PanelPie = 424,
+        PanelPie = GraphicPie,
         [ProtoEnum]
-        PanelPieObject = 425,
+        PanelPieObject = GraphicPie,
         [ProtoEnum]
-        PanelRect = 426,
+        PanelRect = GraphicPanelRect,
         [ProtoEnum]
-        PanelRectObject = 427,
+        PanelRectObject = GraphicPanelRect,
         [ProtoEnum]
-        PanelStatisObject = 428,
+        PanelStatisObject = GraphicStatisticsGraph,
         [ProtoEnum]
-        PanelSwitch_Bit = 429,
+        PanelSwitch_Bit = GraphicBitSwitch,
         [ProtoEnum]
-        PanelSwitch_Word = 430,
+        PanelSwitch_Word = GraphicWordSwitch,
         [ProtoEnum]
-        Pie = 431,
+        Pie = GraphicPie,
         [ProtoEnum]
         Pipe = 432,
         [ProtoEnum]
-        PointMove = 433,
+        PointMove = GraphicPointMove,
         [ProtoEnum]
-        Polygon = 434,
+        Polygon = DrawPolygon,
         [ProtoEnum]
         PolygonTypeA = 435,
         [ProtoEnum]
         PolygonTypeB = 436,
         [ProtoEnum]
-        Polyline = 437,
+        Polyline = DrawMultiLine,
         [ProtoEnum]
         PrimitveEx = 438,
         [ProtoEnum]
@@ -1018,9 +1018,9 @@ namespace LibrarySolution
         [ProtoEnum]
         QUERYWORDLINE = 442,
         [ProtoEnum]
-        REALRATE = 443,
+        REALRATE = GraphicRealDistribution,
         [ProtoEnum]
-        REALTREND = 444,
+        REALTREND = GraphicRealTrend,
         [ProtoEnum]
         REAL_TREND_WORD = 445,
         [ProtoEnum]
@@ -1042,83 +1042,83 @@ namespace LibrarySolution
         [ProtoEnum]
         RULLERVERTEXB = 454,
         [ProtoEnum]
-        RcRes_ms = 455,
+        RcRes_ms = GraphicRecipeListEdit,
         [ProtoEnum]
-        RealDistribution = 456,
+        RealDistribution = GraphicRealDistribution,
         [ProtoEnum]
-        RecipeEdit = 457,
+        RecipeEdit = GraphicRecipeListEdit,
         [ProtoEnum]
-        RecipeInput = 458,
+        RecipeInput = GraphicRecipeListEdit,
         [ProtoEnum]
-        RecipeListEditor = 459,
+        RecipeListEditor = GraphicRecipeListEdit,
         [ProtoEnum]
-        Rect = 460,
+        Rect = DrawRectangle,
         [ProtoEnum]
-        RectRuler = 461,
+        RectRuler = DrawRectRuler,
         [ProtoEnum]
         Rectangle = 462,
         [ProtoEnum]
-        RoundRect = 463,
+        RoundRect = DrawRoundRectangle,
         [ProtoEnum]
-        RoundRectangle = 464,
+        RoundRectangle = DrawRoundRectangle,
         [ProtoEnum]
-        RulerArcHalf = 465,
+        RulerArcHalf = DrawEllipseHalfRuler,
         [ProtoEnum]
-        RulerEllipse = 466,
+        RulerEllipse = DrawEllipseRuler,
         [ProtoEnum]
-        RulerSquare = 467,
+        RulerSquare = DrawRectRuler,
         [ProtoEnum]
-        SCREENCHANGESW = 468,
+        SCREENCHANGESW = GraphicScreenChangeSw,
         [ProtoEnum]
         SECURITY = 469,
         [ProtoEnum]
-        SIGNAL_PIE = 470,
+        SIGNAL_PIE = GraphicPie,
         [ProtoEnum]
         SMALL_SIGNALBOX = 471,
         [ProtoEnum]
         STATE = 472,
         [ProtoEnum]
-        SW_BIT = 473,
+        SW_BIT = GraphicBitSwitch,
         [ProtoEnum]
-        SW_MULTIVALUE = 474,
+        SW_MULTIVALUE = GraphicMultiSwitch,
         [ProtoEnum]
-        SW_SCREENCHANGE = 475,
+        SW_SCREENCHANGE = GraphicScreenChangeSw,
         [ProtoEnum]
-        SW_WORD = 476,
+        SW_WORD = GraphicWordSwitch,
         [ProtoEnum]
-        SYSTEMLOG = 477,
+        SYSTEMLOG = GraphicTableListEditor,
         [ProtoEnum]
         Screen = 478,
         [ProtoEnum]
-        ScreenChange = 479,
+        ScreenChange = GraphicScreenChangeSw,
         [ProtoEnum]
-        ScreenChangeSwObject = 480,
+        ScreenChangeSwObject = GraphicScreenChangeSw,
         [ProtoEnum]
-        ScreenChangeSwitch = 481,
+        ScreenChangeSwitch = GraphicScreenChangeSw,
         [ProtoEnum]
-        ScriptSwitch = 482,
+        ScriptSwitch = GraphicSpecial,
         [ProtoEnum]
         Slide = 483,
         [ProtoEnum]
-        SmartKeyObject = 484,
+        SmartKeyObject = GraphicBitMeg,
         [ProtoEnum]
-        SpButton = 485,
+        SpButton = GraphicSpecial,
         [ProtoEnum]
-        Special = 486,
+        Special = GraphicSpecial,
         [ProtoEnum]
-        SpecialObject = 487,
+        SpecialObject = GraphicSpecial,
         [ProtoEnum]
-        SpecialSW = 488,
+        SpecialSW = GraphicSpecial,
         [ProtoEnum]
         Spline = 489,
         [ProtoEnum]
         Square = 490,
         [ProtoEnum]
-        StaticText = 491,
+        StaticText = DrawText,
         [ProtoEnum]
-        StatisticsGraph = 492,
+        StatisticsGraph = GraphicStatisticsGraph,
         [ProtoEnum]
-        Switch = 493,
+        Switch = GraphicASCIIDisplay,
         [ProtoEnum]
         Symbol1 = 494,
         [ProtoEnum]
@@ -1148,33 +1148,33 @@ namespace LibrarySolution
         [ProtoEnum]
         Symbol9 = 507,
         [ProtoEnum]
-        SystemLogTable = 508,
+        SystemLogTable = GraphicSystemLoggingTable,
         [ProtoEnum]
-        SystemLogTableView = 509,
+        SystemLogTableView = GraphicSystemLoggingTable,
         [ProtoEnum]
-        SystemLoggingTable = 510,
+        SystemLoggingTable = GraphicSystemLoggingTable,
         [ProtoEnum]
-        TEXT_DISPLAY = 511,
+        TEXT_DISPLAY = GraphicASCIIDisplay,
         [ProtoEnum]
-        TEXT_INPUT = 512,
+        TEXT_INPUT = GraphicASCIIInput,
         [ProtoEnum]
         TIMEDATE = 513,
         [ProtoEnum]
-        Table = 514,
+        Table = GraphicTableList,
         [ProtoEnum]
-        TableEditor = 515,
+        TableEditor = GraphicTableListEditor,
         [ProtoEnum]
-        TableList = 516,
+        TableList = GraphicTableList,
         [ProtoEnum]
-        TableListEditor = 517,
+        TableListEditor = GraphicTableListEditor,
         [ProtoEnum]
-        TableViewEditor_Object = 518,
+        TableViewEditor_Object = GraphicTableListEditor,
         [ProtoEnum]
-        TableView_Object = 519,
+        TableView_Object = GraphicTableList,
         [ProtoEnum]
         Tact = 520,
         [ProtoEnum]
-        Text = 521,
+        Text = DrawText,
         [ProtoEnum]
         TextString = 522,
         [ProtoEnum]
@@ -1198,33 +1198,33 @@ namespace LibrarySolution
         [ProtoEnum]
         Vector_Image = 532,
         [ProtoEnum]
-        WORDMETA = 533,
+        WORDMETA = GraphicWordMeg,
         [ProtoEnum]
-        WORDSWITCH = 534,
+        WORDSWITCH = GraphicWordSwitch,
         [ProtoEnum]
-        WORDWINDOW = 535,
+        WORDWINDOW = GraphicWordWindows,
         [ProtoEnum]
-        WORD_MSG = 536,
+        WORD_MSG = GraphicWordMeg,
         [ProtoEnum]
         Window = 537,
         [ProtoEnum]
-        WordChangeSw = 538,
+        WordChangeSw = GraphicWordSwitch,
         [ProtoEnum]
         WordFill = 539,
         [ProtoEnum]
-        WordLamp = 540,
+        WordLamp = GraphicWordLamp,
         [ProtoEnum]
-        WordLampEx = 541,
+        WordLampEx = GraphicWordLamp,
         [ProtoEnum]
-        WordLampObject = 542,
+        WordLampObject = GraphicWordLamp,
         [ProtoEnum]
-        WordMessage = 543,
+        WordMessage = GraphicWordMeg,
         [ProtoEnum]
-        WordSwitchObject = 544,
+        WordSwitchObject = GraphicWordSwitch,
         [ProtoEnum]
-        WordWindowObject = 545,
+        WordWindowObject = GraphicWordWindows,
         [ProtoEnum]
-        WordWindows = 546,
+        WordWindows = GraphicWordWindows,
         [ProtoEnum]
         action_object = 547,
         [ProtoEnum]

@@ -158,7 +158,7 @@ namespace ClientSolution
                                     ApplyChengedCheckBox = true;
                                 break;
                             case ObjectList.Pie://扇形
-                            case ObjectList.Circle://圓形
+                            case ObjectList.GraphicPanelCircle://圓形
                                 // These defaults apply only when neither branch below sets the
                                 // values.
                                 PiePannelShape TempPiePannelShape = PiePannelShape.Circle;
@@ -171,7 +171,7 @@ namespace ClientSolution
                                     TempPiePannelShape = TempGraphicPiePannelEx.DrawData.PieShape;
                                     TempPiePannelShapeLoaction = TempGraphicPiePannelEx.DrawData.PieStartLocation;
                                 }
-                                else if (TempObjectList == ObjectList.Circle)
+                                else if (TempObjectList == ObjectList.GraphicPanelCircle)
                                 {
                                     GraphicPanelCircleEx TempGraphicPiePannelEx = FindOut as GraphicPanelCircleEx;
                                     TempPiePannelShape = TempGraphicPiePannelEx.DrawData.PannelShape;
@@ -348,7 +348,7 @@ namespace ClientSolution
                                 ApplyChengedCheckBox = true;
                             break;
                         case ObjectList.Pie://扇形P1，新增
-                        case ObjectList.Circle://圓形P1
+                        case ObjectList.GraphicPanelCircle://圓形P1
                             PiePannelShape TempPiePannelShape = PiePannelShape.Circle;
                             PiePannelShapeLoaction TempPiePannelShapeLoaction = PiePannelShapeLoaction.Down;
                             if (TempObjectList == ObjectList.Pie)
@@ -357,7 +357,7 @@ namespace ClientSolution
                                 TempPiePannelShape = TempGraphicPiePannelEx.DrawData.PieShape;
                                 TempPiePannelShapeLoaction = TempGraphicPiePannelEx.DrawData.PieStartLocation;
                             }
-                            else if (TempObjectList == ObjectList.Circle)
+                            else if (TempObjectList == ObjectList.GraphicPanelCircle)
                             {
                                 GraphicPanelCircleEx TempGraphicPiePannelEx = TempSelectedItem as GraphicPanelCircleEx;
                                 TempPiePannelShape = TempGraphicPiePannelEx.DrawData.PannelShape;

@@ -621,7 +621,7 @@ namespace ClientSolution
 
                     Data.SetTag("object", Pie);
                     break;
-                case ObjectList.Circle:
+                case ObjectList.GraphicPanelCircle:
                     GraphicPanelCircle Circle = new GraphicPanelCircle();
                     Circle = (Datainfos.GetTag("object") as GraphicPanelCircle).CopyHwCommStruct<GraphicPanelCircle>();
 
@@ -923,7 +923,7 @@ namespace ClientSolution
                             NumberDataInvaildCheck(Pie.Address.NumberArea.EndValue, Module.GetAppResource("__SYS_0704", "최대값", "", "", ""));
                     }
                     break;
-                case ObjectList.Circle:
+                case ObjectList.GraphicPanelCircle:
                     GraphicPanelCircle Circle = new GraphicPanelCircle();
                     Circle = (CopyAddress as GraphicPanelCircle).CopyHwCommStruct<GraphicPanelCircle>();
                     Datainfos.SetTag("object", Circle);

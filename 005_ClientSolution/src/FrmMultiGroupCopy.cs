@@ -681,7 +681,7 @@ namespace ClientSolution
             switch (objectList)
             {
                 #region Lamp
-                case ObjectList.BitLamp:
+                case ObjectList.GraphicBitLamp:
                     GraphicBitLamp BitLamp = (CopyAddress as GraphicBitLamp);
                     AddressDataInvaildCheck(BitLamp.Address, Module.GetAppResource(SysResources.SYS_0583, ObjectFunc.GetObjectType(BitLamp) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
@@ -819,7 +819,7 @@ namespace ClientSolution
                     GraphicWordMeg WordMeg = (CopyAddress as GraphicWordMeg);
                     AddressDataInvaildCheck(WordMeg.Address.Address, Module.GetAppResource(SysResources.SYS_0645, ObjectFunc.GetObjectType(WordMeg) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     break;
-                case ObjectList.Rect:
+                case ObjectList.GraphicPanelRect:
                     GraphicPanelRect Rect = (CopyAddress as GraphicPanelRect);
                     AddressDataInvaildCheck(Rect.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_0668, ObjectFunc.GetObjectType(Rect) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
 
@@ -849,7 +849,7 @@ namespace ClientSolution
                     break;
                 case ObjectList.METER:
                     break;
-                case ObjectList.Circle:
+                case ObjectList.GraphicPanelCircle:
                     GraphicPanelCircle GraphicPanelCircle = (CopyAddress as GraphicPanelCircle);
                     AddressDataInvaildCheck(GraphicPanelCircle.Address.AddressInfo.Address, Module.GetAppResource(SysResources.SYS_0673, ObjectFunc.GetObjectType(GraphicPanelCircle) + Module.GetAppResource(SysResources.SYS_0586, "주소")));
                     if (GraphicPanelCircle.Address.NumberArea != null)

@@ -543,7 +543,7 @@ namespace ClientSolution
                     break;
                 // Table is paired with GraphicLogTable, not GraphicTableList; TableList above is
                 // the one paired with GraphicTableList.
-                case ObjectList.Table:
+                case ObjectList.GraphicLogTable:
                     if (EditorDefaultKeyFind(Item))
                     {
                         GraphicsCommStruct temp = EditorDefaultKeyGet(Item);

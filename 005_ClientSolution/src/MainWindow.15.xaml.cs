@@ -211,7 +211,7 @@ namespace ClientSolution
                                     }
                                 }
                                 break;
-                            case ObjectList.BitLamp:
+                            case ObjectList.GraphicBitLamp:
                                 GraphicBitLamp bitlamp = (GraphicBitLamp)obj;
                                 string str1 = "";
                                 // The bit-on script is requested with true, as for the other bit

@@ -106,10 +106,10 @@ namespace ClientSolution
                                         VectorCaseCheckFunc(VectorCaseCheckTypes.Number, ref VectorOutput, ref TextFonts);
                                         VectorCaseCheckFunc(VectorCaseCheckTypes.AlphabetsUpper, ref VectorOutput, ref TextFonts);
                                         break;
-                                    case ObjectList.Text:
+                                    case ObjectList.GraphicASCIIInput:
                                     case ObjectList.Data:
                                         //전용 숫자는 예외 한다.
-                                        if (Type == ObjectList.Text)
+                                        if (Type == ObjectList.GraphicASCIIInput)
                                         {
                                             // These casts assume CheckData is the concrete class
                                             // matching Type. A mismatched pair throws

@@ -641,11 +641,11 @@ namespace ClientSolution
 								ObjectList tmpItemEnum = ObjectFunc.GetObjectObjectList(DrawPannel.SelectedItem[0].ObjectData);
 								switch (tmpItemEnum)
 								{
-									case ObjectList.RULLERA:
-									case ObjectList.RULLERB:
-									case ObjectList.RULLERVERTEXA:
-									case ObjectList.RULLERVERTEXB:
-									case ObjectList.RULLERBAR:
+									case ObjectList.GraphicPanelRect:
+									case ObjectList.GraphicPie:
+									case ObjectList.GraphicPanelCircle:
+									case ObjectList.GraphicRealTrend:
+									case ObjectList.GraphicLoggingTrend:
 										EditMenu_RullerNumberAutoCreate.Visibility = Visibility.Visible;
 										EditMenu_RullerNumberAutoCreateTopSp.Visibility = Visibility.Visible;
 										EditMenu_RullerNumberAutoCreateBottomSp.Visibility = Visibility.Visible;

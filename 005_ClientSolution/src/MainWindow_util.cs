@@ -195,7 +195,7 @@ namespace ClientSolution
                         #region Menu Shape EnableDisable
                         ObjectList ObjType = ObjectFunc.GetObjectObjectList(DrawPannel.SelectedItem[0].ObjectData);
                         if (ObjType == ObjectList.Ellipse ||
-                            ObjType == ObjectList.Rectangle ||
+                            ObjType == ObjectList.DrawRectangle ||
                             ObjType == ObjectList.Polygon ||
                             ObjType == ObjectList.Polyline ||
                             ObjType == ObjectList.Arc ||

@@ -149,7 +149,7 @@ namespace ClientSolution
                         case ObjectList.Line:
                             DrawLine objline = (DrawLine)item.ObjectData;
                             break;
-                        case ObjectList.Rectangle:
+                        case ObjectList.DrawRectangle:
                             DrawRectangle objrec = (DrawRectangle)item.ObjectData;
                             break;
                         case ObjectList.RoundRectangle:
