@@ -321,8 +321,8 @@ namespace LibrarySolution
     /// <summary>
     /// Values are grouped in blocks of ten by object family: 1 to 14 drawing shapes, 20s lamps, 30s
     /// switches, 40s input and display, and so on up to 140; the kinds from 150 on are numbered in
-    /// name order. The gaps are unassigned. Add new kinds
-    /// inside the matching block and never reuse a number. 0 is not a member, so
+    /// name order, and names that callers use for a kind above are aliases of it. The gaps are
+    /// unassigned. Add new kinds inside the matching block and never reuse a number. 0 is not a member, so
     /// default(ObjectList) has no name.
     /// </summary>
     [Flags]
