@@ -74,7 +74,7 @@ namespace sydetro.Base.Extension
 
                     // Takes the text between "]: and the next colon, which holds the chunk line
                     // number: [string "c"]:3: ... gives "3".
-                    string txtErrLine = Result.FullError.Substring("\"]:", ":");
+                    string txtErrLine = Result.FullError.Substring("\"]:", ":", false);
                     int intEnd = txtErrLine.ToInteger();
                     if (txtErrLine != "")
                     {
