@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using sydetro;
+using sydetro.Type;
+using Xunit;
+
+namespace Program.Tests
+{
+    // sydetro functions the designer calls: help/config XML (MainWindow.10 LoadHelp/SaveHelp), text
+    // files (MainWindow.SaveAs AppendText, OpenText), pictures (WinRegGIFAnimationTool ResizeBitmap,
+    // FrmProjectImageTool SaveImage, GetImageWidth).
+    public class FunctionTests
+    {
+        static string NewFile(string aName)
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), aName);
+        }
+
+        [Fact]
+        public void XmlSavedIsReadBackWithItsLists()
+        {
+            var lFile = NewFile("Help.xml");
+            var lHelp = new HelpData();
+            lHelp._MENUS.Add("M1", new MENUDATA("Dept", "M1", "img", true, null, "T_MENU", ""));
+            lHelp.DBTable.Add("T_HELP");
+            iasm.Xml.SaveXML(lFile, lHelp);
+            var lRead = iasm.Xml.ReadXML(lFile, typeof(HelpData));
+            Assert.True(lRead.isSuccess, lRead.returnMessage);
+            var lHelp2 = (HelpData)lRead.result;
+            Assert.Equal(new[] { "M1" }, lHelp2.MENUS.Keys);
+            Assert.Equal(new object[] { "Dept", "img", true, "T_MENU" }, new object[] { lHelp2.MENUS["M1"].DeptData, lHelp2.MENUS["M1"].ImageID, lHelp2.MENUS["M1"].SkipAuth, lHelp2.MENUS["M1"].DBTableName[0] });
+            Assert.Equal(new[] { "T_HELP" }, lHelp2.DBTable);
+        }
+
+        [Fact]
+        public void TextWithNonAsciiCharactersIsSavedAppendedAndReadBack()
+        {
+            var lFile = NewFile("model.txt");
+            Assert.True(iasm.File.SaveText(lFile, "모델 °C\r\n"));
+            Assert.True(iasm.File.AppendText(lFile, "2026.12 ü"));
+            Assert.Equal("모델 °C\r\n2026.12 ü", iasm.File.OpenText(lFile));
+        }
+
+        [Fact]
+        public void PictureIsResizedAndSavedInTheFormatOfItsName()
+        {
+            var lFile = NewFile("logo.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(lFile));
+            var lSource = new Bitmap(40, 20);
+            using (var g = Graphics.FromImage(lSource)) g.Clear(Color.Red);
+            var lResized = iasm.Picture.ResizeBitmap(lSource, 10, 5, 0, 0, true, false, false);
+            iasm.Picture.SaveImage(lFile, lResized);
+            Assert.Equal(new Size(10, 5), iasm.Picture.GetImageWidth(lFile));
+            using (var lRead = new Bitmap(lFile))
+            {
+                Assert.Equal(ImageFormat.Png, lRead.RawFormat);
+                Assert.Equal(Color.Red.ToArgb(), lRead.GetPixel(5, 2).ToArgb());
+            }
+        }
+    }
+}
