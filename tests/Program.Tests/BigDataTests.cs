@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Linq;
+using sydetro;
+using sydetro.Base.Extension;
+using sydetro.Type;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The big data store's memory file: values put in live and recent memory as CBigData.ProcessBDData
+    // puts them, saved by SaveMemoryData and restored by LoadMemoryData (as CBigData starts up).
+    public class BigDataTests
+    {
+        static KeySetting AddKey(string aKey, PointDataType aType)
+        {
+            var lInfo = new KeyInfo { UKey = aKey, Version = 1 };
+            var lSetting = new KeySetting { UKey = aKey, Version = 1, DataType = aType, info = lInfo };
+            lInfo.Settings.Add(1, lSetting);
+            BD_DEFINE.ALL_KEYINFO.Add(aKey, lInfo);
+            return lSetting;
+        }
+
+        // A value as it arrives: its bytes read through the key's setting.
+        static void Receive(KeySetting aSetting, int aValue, DateTime aTime)
+        {
+            var lBytes = new ByteControl(false, true, false);
+            lBytes.Add(aValue);
+            var lData = BD_DEFINE.ReadBDData(new ByteControl(lBytes.ResultBytes, false, false), aSetting).Result;
+            lData.TimeData = new BDTimeInfo { DataTime = aTime, TimeCreate = aTime };
+            BD_DEFINE.UpdateRealMemory(lData);
+            BD_DEFINE.UpdateRecentMemory(lData, 60, 10);
+        }
+
+        static object[] Values(KeySetting aSetting)
+        {
+            return new object[] { aSetting.Real.Value }.Concat(aSetting.RecentList.Select(d => d.Value)).ToArray();
+        }
+
+        [Fact]
+        public void MemorySavedToItsFileIsRestoredAfterItIsCleared()
+        {
+            BD_DEFINE.SystemInfo.useBDSystem = true;
+            BD_DEFINE.SystemInfo.infoFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "bd.info");
+            Directory.CreateDirectory(Path.GetDirectoryName(BD_DEFINE.SystemInfo.infoFile));
+            BD_DEFINE.ALL_KEYINFO.Clear();
+            var lTemp = AddKey("PLANT.TEMP", PointDataType.dInt);
+            var lSpeed = AddKey("PLANT.SPEED", PointDataType.dInt);
+            var lNow = DateTime.Now;
+            Receive(lTemp, 21, lNow);
+            Receive(lTemp, 23, lNow.AddSeconds(1));
+            Receive(lSpeed, 1500, lNow);
+            Assert.Equal(new object[] { 23, 21, 23 }, Values(lTemp));
+
+            ixlaVel.BigData.SaveMemoryData(BD_FS_MODE.KeyData_RealAadRecent, 0, false);
+            BD_DEFINE.REAL_DATA.Clear();
+            BD_DEFINE.RECENT_DATA.Clear();
+            lTemp.DeadBandPool.Clear();
+            lSpeed.DeadBandPool.Clear();
+            var lResult = ixlaVel.BigData.LoadMemoryData(true, 0);
+
+            Assert.True(lResult.isSuccess, lResult.Message);
+            Assert.Equal(new object[] { 23, 21, 23 }, Values(lTemp));
+            Assert.Equal(new object[] { 1500, 1500 }, Values(lSpeed));
+
+            BD_DEFINE.SystemInfo.infoFile += ".other";
+            Assert.False(ixlaVel.BigData.LoadMemoryData(true, 0).isSuccess);
+        }
+    }
+}
