@@ -2028,37 +2028,37 @@ namespace LibrarySolution
         [ProtoEnum]
         SystemLangs = 16,
         [ProtoEnum]
-        BaseScreen = 17,
+        BaseScreen = BaseScreenSetting,
         [ProtoEnum]
-        BaseScreenGallery = 18,
+        BaseScreenGallery = BaseScreenSetting,
         [ProtoEnum]
-        KeyGuideScreen = 19,
+        KeyGuideScreen = KeyScreenSetting,
         [ProtoEnum]
-        OverlapScreen = 20,
+        OverlapScreen = OverlabScreenSetting,
         [ProtoEnum]
-        PROJECT_SYSTEMLANGINFO = 21,
+        PROJECT_SYSTEMLANGINFO = SystemLangs,
         [ProtoEnum]
-        RefProDataLanguageVectorTable = 22,
+        RefProDataLanguageVectorTable = ResourceTableSetting,
         [ProtoEnum]
-        RefScreenBaseFilling = 23,
+        RefScreenBaseFilling = BaseScreenSetting,
         [ProtoEnum]
-        RefScreenKeyPadFilling = 24,
+        RefScreenKeyPadFilling = KeyScreenSetting,
         [ProtoEnum]
-        RefScreenOverlayFilling = 25,
+        RefScreenOverlayFilling = OverlabScreenSetting,
         [ProtoEnum]
-        RefScreenWindowsFilling = 26,
+        RefScreenWindowsFilling = WindowsScreenSetting,
         [ProtoEnum]
-        WindowsScreen = 27,
+        WindowsScreen = WindowsScreenSetting,
         [ProtoEnum]
-        baseproject_screen = 28,
+        baseproject_screen = BaseScreenSetting,
         [ProtoEnum]
-        keyproject_screen = 29,
+        keyproject_screen = KeyScreenSetting,
         [ProtoEnum]
-        overlabproject_screen = 30,
+        overlabproject_screen = OverlabScreenSetting,
         [ProtoEnum]
-        windowproject_screen = 31,
+        windowproject_screen = WindowsScreenSetting,
         [ProtoEnum]
-        권한 = 32
+        권한 = AuthSetting
     }
      
 
@@ -2345,9 +2345,9 @@ namespace LibrarySolution
         [ProtoEnum]
         KeyWindows = 4,
         [ProtoEnum]
-        ACTIVE = 5,
+        ACTIVE = BaseWindow,
         [ProtoEnum]
-        Alarm = 6,
+        Alarm = OverlapWindows,
         [ProtoEnum]
         AllSearch = 7,
         [ProtoEnum]
@@ -2355,95 +2355,95 @@ namespace LibrarySolution
         [ProtoEnum]
         AreaPanelBase = 9,
         [ProtoEnum]
-        Bar = 10,
+        Bar = OpenWindows,
         [ProtoEnum]
-        Base = 11,
+        Base = BaseWindow,
         [ProtoEnum]
-        BaseScreen = 12,
+        BaseScreen = BaseWindow,
         [ProtoEnum]
         BitWindows = 13,
         [ProtoEnum]
-        COLORPAD = 14,
+        COLORPAD = KeyWindows,
         [ProtoEnum]
-        CommScreenOrTimer = 15,
+        CommScreenOrTimer = OpenWindows,
         [ProtoEnum]
-        DW_WINTER = 16,
+        DW_WINTER = OpenWindows,
         [ProtoEnum]
-        Display = 17,
+        Display = OpenWindows,
         [ProtoEnum]
-        Graphics = 18,
+        Graphics = OpenWindows,
         [ProtoEnum]
-        HotKey = 19,
+        HotKey = KeyWindows,
         [ProtoEnum]
-        Key = 20,
+        Key = KeyWindows,
         [ProtoEnum]
-        KeyGuideScreen = 21,
+        KeyGuideScreen = KeyWindows,
         [ProtoEnum]
-        KeyPadWindow = 22,
+        KeyPadWindow = KeyWindows,
         [ProtoEnum]
-        KeyPanel = 23,
+        KeyPanel = KeyWindows,
         [ProtoEnum]
-        KeyWin = 24,
+        KeyWin = KeyWindows,
         [ProtoEnum]
-        Keyboard = 25,
+        Keyboard = KeyWindows,
         [ProtoEnum]
-        Keypad = 26,
+        Keypad = KeyWindows,
         [ProtoEnum]
-        Keywindow = 27,
+        Keywindow = KeyWindows,
         [ProtoEnum]
-        Main = 28,
+        Main = BaseWindow,
         [ProtoEnum]
-        None = 29,
+        None = Unknown,
         [ProtoEnum]
-        OVERLAP = 30,
+        OVERLAP = OverlapWindows,
         [ProtoEnum]
-        OpenWindow = 31,
+        OpenWindow = OpenWindows,
         [ProtoEnum]
-        OverLapScreen = 32,
+        OverLapScreen = OverlapWindows,
         [ProtoEnum]
-        Overlab = 33,
+        Overlab = OverlapWindows,
         [ProtoEnum]
         OverlabData = 34,
         [ProtoEnum]
-        OverlabScreen = 35,
+        OverlabScreen = OverlapWindows,
         [ProtoEnum]
-        OverlapWindow = 36,
+        OverlapWindow = OverlapWindows,
         [ProtoEnum]
-        Popup = 37,
+        Popup = OverlapWindows,
         [ProtoEnum]
         Printer = 38,
         [ProtoEnum]
         Root = 39,
         [ProtoEnum]
-        SWITCHPAD = 40,
+        SWITCHPAD = OverlapWindows,
         [ProtoEnum]
-        Schedule = 41,
+        Schedule = BaseWindow,
         [ProtoEnum]
-        Scr = 42,
+        Scr = OpenWindows,
         [ProtoEnum]
-        Screen = 43,
+        Screen = BaseWindow,
         [ProtoEnum]
-        Size_Std_800x600 = 44,
+        Size_Std_800x600 = OpenWindows,
         [ProtoEnum]
-        Template = 45,
+        Template = OverlapWindows,
         [ProtoEnum]
-        User = 46,
+        User = OpenWindows,
         [ProtoEnum]
-        View = 47,
+        View = BaseWindow,
         [ProtoEnum]
-        WORD = 48,
+        WORD = OpenWindows,
         [ProtoEnum]
-        Window = 49,
+        Window = OpenWindows,
         [ProtoEnum]
-        WindowScreen = 50,
+        WindowScreen = OpenWindows,
         [ProtoEnum]
-        Windows = 51,
+        Windows = OpenWindows,
         [ProtoEnum]
-        WindowsForms = 52,
+        WindowsForms = OpenWindows,
         [ProtoEnum]
-        WindowsScreen = 53,
+        WindowsScreen = OpenWindows,
         [ProtoEnum]
-        root_usersc = 54,
+        root_usersc = BaseWindow,
         [ProtoEnum]
         베이스 = 55
     }

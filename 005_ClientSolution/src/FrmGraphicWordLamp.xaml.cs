@@ -508,9 +508,9 @@ namespace ClientSolution
                        {
 
                            // Accepting is blocked when the no-auth window ID does not name an
-                           // existing base screen. The security tab is then selected so the user
+                           // existing window screen. The security tab is then selected so the user
                            // can correct it.
-                           if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Base) == false)
+                           if (ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.OpenWindows) == false)
                            {
                                MessageBoxEx.Show(Module.GetAppResource("__SYS_1904"), MessageBoxButton.OK, MessageBoxImage.Hand);
                                TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_SECURITY);

@@ -610,7 +610,7 @@ namespace ClientSolution
                     {
                         if (DrawData.Common.CMAuth.UseNoAuthWindow)
                         {
-                            if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.Main))
+                            if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.Common.CMAuth.NoAuthWindowID, ScreenType.OpenWindows))
                             {
                                 MessageBoxEx.Show(Module.GetAppResource("__SYS_1904", "권한 없음시 창번호가 윈도우 화면에 존재 하지 않습니다.", "", "", ""),
                                     MessageBoxButton.OK, MessageBoxImage.Hand);

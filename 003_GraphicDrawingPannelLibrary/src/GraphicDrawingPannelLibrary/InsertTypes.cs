@@ -18,14 +18,14 @@ namespace GraphicDrawingPannelLibrary
         AnimationMove,
         Curve,
         CurveClose,
-        Default,
         DrawImage,
-        Drawing,
-        Fixed,
         SIDE,
-        Ellipse,
-        RoundRectangle,
-        면,
-        Point
+        Point,
+        Default = None,
+        Drawing = Rectangle,
+        Fixed = Line,
+        Ellipse = Circle,
+        RoundRectangle = RoundRect,
+        면 = AnimationMove
     }
 }

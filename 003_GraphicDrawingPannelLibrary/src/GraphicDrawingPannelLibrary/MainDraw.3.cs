@@ -27,17 +27,17 @@ namespace GraphicDrawingPannelLibrary
 
             //부분 줌 모드입니다.
             MousePartZoom,
-            Moving,
             Wait,
             ResizeObject,
             AlginObject,
-            Mode0,
-            Mode1,
-            None,
-            ObjEdit,
-            ObjMove,
-            Select,
-            SelectRect
+            Moving = Panning,
+            Mode0 = Normal,
+            Mode1 = Panning,
+            None = Normal,
+            ObjEdit = Panning,
+            ObjMove = MousePartZoom,
+            Select = Normal,
+            SelectRect = Normal
         }
         public class DragPreviewAdorner : Adorner
         {
