@@ -2188,73 +2188,73 @@ namespace LibrarySolution
         [ProtoEnum]
         Vertical = 2,
         [ProtoEnum]
-        CCW = 3,
+        CCW = Vertical,
         [ProtoEnum]
-        CCW90 = 4,
+        CCW90 = Vertical,
         [ProtoEnum]
-        Clockwise90ScreenDirect = 5,
+        Clockwise90ScreenDirect = Vertical,
         [ProtoEnum]
-        D90 = 6,
+        D90 = Vertical,
         [ProtoEnum]
-        Direct_90 = 7,
+        Direct_90 = Vertical,
         [ProtoEnum]
-        Horiz = 8,
+        Horiz = Horizontal,
         [ProtoEnum]
-        Horizen = 9,
+        Horizen = Horizontal,
         [ProtoEnum]
-        Horizontal90 = 10,
+        Horizontal90 = Vertical,
         [ProtoEnum]
-        L = 11,
+        L = Horizontal,
         [ProtoEnum]
-        L2 = 12,
+        L2 = Horizontal,
         [ProtoEnum]
-        Lateral = 13,
+        Lateral = Horizontal,
         [ProtoEnum]
-        Left = 14,
+        Left = Vertical,
         [ProtoEnum]
-        LeftTop90 = 15,
+        LeftTop90 = Vertical,
         [ProtoEnum]
-        P = 16,
+        P = Vertical,
         [ProtoEnum]
-        PORTRAIT_LEFT = 17,
+        PORTRAIT_LEFT = Vertical,
         [ProtoEnum]
-        PortXDirect = 18,
+        PortXDirect = Horizontal,
         [ProtoEnum]
-        Portrait = 19,
+        Portrait = Vertical,
         [ProtoEnum]
-        Protrait = 20,
+        Protrait = Vertical,
         [ProtoEnum]
-        R90 = 21,
+        R90 = Vertical,
         [ProtoEnum]
-        Reverse = 22,
+        Reverse = Vertical,
         [ProtoEnum]
-        Reverse90 = 23,
+        Reverse90 = Vertical,
         [ProtoEnum]
-        Rotate90 = 24,
+        Rotate90 = Vertical,
         [ProtoEnum]
-        Rotate90CCW = 25,
+        Rotate90CCW = Vertical,
         [ProtoEnum]
-        RotateRight = 26,
+        RotateRight = Vertical,
         [ProtoEnum]
-        Transverse = 27,
+        Transverse = Horizontal,
         [ProtoEnum]
-        UpDown90 = 28,
+        UpDown90 = Vertical,
         [ProtoEnum]
-        VerticalLeft = 29,
+        VerticalLeft = Vertical,
         [ProtoEnum]
-        Vertical_Screen = 30,
+        Vertical_Screen = Vertical,
         [ProtoEnum]
-        Verticality = 31,
+        Verticality = Vertical,
         [ProtoEnum]
-        Vertically = 32,
+        Vertically = Vertical,
         [ProtoEnum]
-        _90 = 33,
+        _90 = Vertical,
         [ProtoEnum]
-        선택화면좌표_상단FHD_하단UHD = 34,
+        선택화면좌표_상단FHD_하단UHD = Vertical,
         [ProtoEnum]
-        세로A = 35,
+        세로A = Vertical,
         [ProtoEnum]
-        화면90도 = 36
+        화면90도 = Vertical
 
     }
 

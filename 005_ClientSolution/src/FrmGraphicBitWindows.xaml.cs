@@ -190,7 +190,7 @@ namespace ClientSolution
             // 800-high area.
             int displayW = 0;
             int displayH = 0;
-            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == LibrarySolution.ScreenDirect.Horiz)
+            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == LibrarySolution.ScreenDirect.Vertical)
             {
                 displayW = Pdata.TargetMachine.ResolutionsHeight;
                 displayH = Pdata.TargetMachine.ResolutionsWidth;

@@ -224,7 +224,7 @@ namespace ClientSolution
             int displayH = 0;
 
             //배치화면
-            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.Lateral)
+            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.Vertical)
             {
                 displayW = Pdata.TargetMachine.ResolutionsHeight;
                 displayH = Pdata.TargetMachine.ResolutionsWidth;

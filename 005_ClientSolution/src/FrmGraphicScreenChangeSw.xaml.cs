@@ -610,7 +610,7 @@ namespace ClientSolution
             IMGPreviewOFF.ClipToBounds = true;
             IMGPreviewOFF.SnapsToDevicePixels = true;
 
-            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Object, IMGPreviewON, IMGPreviewOFF);
+            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Double, IMGPreviewON, IMGPreviewOFF);
         }
         private void IMGPreviewON_LowPaint(ImageCanvas.DrawOnRender e)
         {

@@ -263,9 +263,9 @@ namespace ClientSolution
 
             int displayW = 0;
             int displayH = 0;
-            // With the L2 screen direction the target's width and height are swapped, so every
+            // With the vertical screen direction the target's width and height are swapped, so every
             // bound below is checked against the rotated display.
-            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.L2)
+            if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect == ScreenDirect.Vertical)
             {
                 displayW = Pdata.TargetMachine.ResolutionsHeight;
                 displayH = Pdata.TargetMachine.ResolutionsWidth;

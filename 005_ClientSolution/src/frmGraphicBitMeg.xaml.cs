@@ -587,7 +587,7 @@ namespace ClientSolution
             IMGPreviewOFF.ClipToBounds = true;
             IMGPreviewOFF.SnapsToDevicePixels = true;
 
-            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Image, IMGPreviewON, IMGPreviewOFF);
+            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Double, IMGPreviewON, IMGPreviewOFF);
         }
         private void IMGPreviewON_LowPaint(ImageCanvas.DrawOnRender e)
         {

@@ -526,7 +526,7 @@ namespace ClientSolution
             IMGPreview.LowPaint += IMGPreview_LowPaint;
             IMGPreview.ClipToBounds = true;
             IMGPreview.SnapsToDevicePixels = true;
-            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Object, IMGPreview);
+            TabTreeItems.Preview(WindowsTabTreeview.PreviewMode.Multi, IMGPreview);
             TabTreeItems.RefreshPos(DrawData.Conditions.Count);
             TabTreeItems.PreviewPosChangeEvent = Pos =>
             {
