@@ -53,8 +53,8 @@ namespace ClientSolution
             }
             else if (LibrarySolution.ObjectFunc.DrawMultiLineStr == Name)
             {
-                // A multi-line uses the Line insert type, while a single line uses Fixed; the two
-                // are not interchangeable.
+                // A multi-line uses the Line insert type, and Fixed (a single line) is the same
+                // value, so both are placed by one drag from start to end point.
                 if (this.TabLastDrawPanel != null)
                 {
                     // The insert type passed here must match the one passed to FloatingShapeAdd

@@ -170,6 +170,7 @@ namespace ClientSolution {
                         break;
                 }
 
+                newinfo.Type = screentype;
                 ObjectInitFunc.init_ScreenData(project, ReferenceFileFunc.Get_ProjectSetting_KeyList(project.TargetMachine, list), newinfo);
                 // Base and Overlab screens take the machine resolution. Key and Window screens
                 // take their own sizes from ReferenceComm. In portrait (P) width and height are
