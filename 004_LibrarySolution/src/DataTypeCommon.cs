@@ -2361,7 +2361,7 @@ namespace LibrarySolution
         [ProtoEnum]
         BaseScreen = BaseWindow,
         [ProtoEnum]
-        BitWindows = 13,
+        BitWindows = OpenWindows,
         [ProtoEnum]
         COLORPAD = KeyWindows,
         [ProtoEnum]
@@ -2413,7 +2413,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Printer = 38,
         [ProtoEnum]
-        Root = 39,
+        Root = BaseWindow,
         [ProtoEnum]
         SWITCHPAD = OverlapWindows,
         [ProtoEnum]
