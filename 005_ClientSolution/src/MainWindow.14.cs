@@ -280,9 +280,9 @@ namespace ClientSolution
             #region 프로젝트 속성 체크 -> 키윈도우 체크
 
             // All four key-entry windows (DEC, HEX, ASCII, REAL) are checked every time, with no
-            // Use flag. Each must exist as a screen of type window, not root_usersc, so a normal
+            // Use flag. Each must exist as a key window (as frmProjectCommSetting checks), so a normal
             // screen with the same number does not count.
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyDec, ScreenType.Window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyDec, ScreenType.KeyWindows))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -300,7 +300,7 @@ namespace ClientSolution
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyHex, ScreenType.Window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyHex, ScreenType.KeyWindows))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -316,7 +316,7 @@ namespace ClientSolution
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyAscii, ScreenType.Window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyAscii, ScreenType.KeyWindows))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
@@ -332,7 +332,7 @@ namespace ClientSolution
                 error.SetTag("project", Pdata);
                 error.SetTag("tab", "3");
             }
-            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyReal, ScreenType.Window))
+            if (!ScreenFunc.ScreenNoExist(Pdata, Tag.KeyWindows.KeyReal, ScreenType.KeyWindows))
             {
                 e.ValidateError = true;
                 StringBuilder errorString = new StringBuilder();
