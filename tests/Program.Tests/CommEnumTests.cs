@@ -1,3 +1,4 @@
+using System.Linq;
 using LibrarySolution;
 using sydetro;
 using sydetro.Base.Extension;
@@ -17,6 +18,9 @@ namespace Program.Tests
             Assert.True(lOption.CommType == CommOptionTypes.Serial);
             lOption.CommType = CommOptionTypes.Ethernet;
             Assert.True(lOption.CommType == CommOptionTypes.UDP);
+            // the comm type list offers each type once, not once per spelling
+            var lTypes = COMMCODEINFO.GetCommCodeListNameValue(typeof(CommOptionTypes));
+            Assert.Equal(lTypes.Count, lTypes.Select(t => t.Value).Distinct().Count());
 
             var lSerial = new HwComm("", CommHandlerType.SERIALCOMM);   // as MainWindow.9 builds it
             var lResult = lSerial.Send(10, new byte[] { 1, 2 }, 1, 100);

@@ -37,9 +37,9 @@ namespace Program.Tests
 
         // NewScreen/AddScreenTree: numbered, typed and added to the project. (init_ScreenData and
         // GetProjectPath read PROJECTDEFINE, whose WPF-typed fields Mono can't load.)
-        static ScreenData NewScreen(ProjectData aProject, ScreenType aType, int aNo)
+        static ScreenData NewScreen(ProjectData aProject, ScreenType aType, int aNo, string aTitle)
         {
-            var lScreen = new ScreenData { ScreenNo = aNo, Type = aType, ScreenTitle = aType + " " + aNo };
+            var lScreen = new ScreenData { ScreenNo = aNo, Type = aType, ScreenTitle = aTitle };
             aProject.AllScreens.Add(lScreen);
             return lScreen;
         }
@@ -59,10 +59,10 @@ namespace Program.Tests
             ObjectInitFunc.Init_AuxiliarySetting(lProject);
             lProject.CommonSetting.Information.ProjectKey = Guid.NewGuid().ToString();
 
-            NewScreen(lProject, ScreenType.Base, 1);
-            var lSecond = NewScreen(lProject, ScreenType.Base, 2);
-            NewScreen(lProject, ScreenType.Window, 1);
-            NewScreen(lProject, ScreenType.Key, 1);
+            NewScreen(lProject, ScreenType.BaseWindow, 1, "Base 1");
+            var lSecond = NewScreen(lProject, ScreenType.BaseWindow, 2, "Base 2");
+            NewScreen(lProject, ScreenType.OpenWindows, 1, "Window 1");
+            NewScreen(lProject, ScreenType.KeyWindows, 1, "Key 1");
             lProject.AllScreens.Remove(lSecond);
             lProject.SetChanged("ScreenDelete", null, null);
 
@@ -82,7 +82,7 @@ namespace Program.Tests
 
             Assert.Equal("Line 1", lOpened.CommonSetting.Information.ProjectName);
             Assert.Equal(new[] { "Base 1", "Window 1", "Key 1" }, lOpened.AllScreens.Select(s => s.ScreenTitle));
-            Assert.Equal(new[] { ScreenType.Base, ScreenType.Window, ScreenType.Key }, lOpened.AllScreens.Select(s => s.Type).ToArray());
+            Assert.Equal(new[] { ScreenType.BaseWindow, ScreenType.OpenWindows, ScreenType.KeyWindows }, lOpened.AllScreens.Select(s => s.Type).ToArray());
             Assert.Equal(new object[] { lModel.ModelID, lModel.ModelName, lModel.ResolutionsWidth }, new object[] { lOpened.TargetMachine.ModelID, lOpened.TargetMachine.ModelName, lOpened.TargetMachine.ResolutionsWidth });
         }
     }
