@@ -773,7 +773,7 @@ namespace ClientSolution
             MainTable.Children.Add(trBackup);
 
             // The completion message starts with the type that was selected when the search began.
-            this.BarSucess($"{CommBuf.ToString()}{Module.GetAppResource("__SYS_1872", " 검색이 완료 되었습니다.")}");
+            this.BarSucess($"{CommBuf.ToDeclaredName()}{Module.GetAppResource("__SYS_1872", " 검색이 완료 되었습니다.")}");
 
             COMMDEFINE.CommTimeout = 5000;
             COMMDEFINE.UseStructHeader = true;

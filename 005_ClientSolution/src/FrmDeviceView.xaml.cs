@@ -292,7 +292,7 @@ namespace ClientSolution
                         {
                             if (GetDevCodeArea(Item.devCode, CustomAuthMode) == sItem)
                             {
-                                var nv = new NameValue(Item.devName + " - " + sItem.ToString(), Item.devCode);
+                                var nv = new NameValue(Item.devName + " - " + sItem.ToDeclaredName(), Item.devCode);
                                 nv.SetTag("INDEX", Index);
                                 datas.Add(nv);
                                 break;

@@ -18,6 +18,18 @@ namespace sydetro
             return iasm.Convert.GetEnumValue(_enum, name);
         }
 
+        /// <summary>
+        /// The name the enum declares first for this value. Another spelling declared after it as
+        /// an alias (Int = dIntArray) has the same value, and ToString may give either name; this
+        /// gives the first. A value with no name of its own gives ToString's text.
+        /// </summary>
+        public static string ToDeclaredName(this Enum _enum)
+        {
+            foreach (var f in _enum.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if (f.GetValue(null).Equals(_enum)) return f.Name;
+            return _enum.ToString();
+        }
+
         public static NameValueCollection ToCollection(this Enum _enum)
         {
             return iasm.Convert.ToCollection(_enum);

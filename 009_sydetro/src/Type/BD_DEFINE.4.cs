@@ -145,9 +145,10 @@ namespace sydetro.Type
         // 배열자료를 간단하게 확인할수 있는 방법으로 변경함.
         public static bool isArrayDataType(PointDataType dataType)
         {
-            // This test goes by the enum member name, so any type whose name contains "Array"
-            // counts, including d61850_Array and the string and byte arrays.
-            string stype = dataType.ToString();
+            // This test goes by the declared member name (an alias such as Int = dIntArray has no
+            // "Array"), so any type whose name contains "Array" counts, including d61850_Array and
+            // the string and byte arrays.
+            string stype = dataType.ToDeclaredName();
             return stype.indexOfEx("Array") >= 0;
         }
 
@@ -155,7 +156,7 @@ namespace sydetro.Type
         public static bool isMatrixDataType(PointDataType dataType)
         {
             // This test goes by name as well, so every type whose name contains "Matrix" counts.
-            string stype = dataType.ToString();
+            string stype = dataType.ToDeclaredName();
             return stype.indexOfEx("Matrix") >= 0;
         }
 
@@ -225,7 +226,7 @@ namespace sydetro.Type
             // The array contents come from the runtime type of the value, but CanNumberArray is
             // set only from the declared type name, so the two can disagree.
             if (value != null) idata = IAllArrayData(value);
-            var stype = dataType.ToString();
+            var stype = dataType.ToDeclaredName();
             // String and byte array types also pass this name test.
             idata.CanNumberArray = stype.indexOfEx("Array") >= 0;
             return idata;

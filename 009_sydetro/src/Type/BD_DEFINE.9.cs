@@ -292,7 +292,7 @@ namespace sydetro.Type
             // The default text is the enum name with the "d" removed by RemoveLeft. In detailed
             // mode (isSimple false) some cases swap in a Korean label. dGroupData is relabelled in
             // both modes.
-            sRes = pdt.ToString().RemoveLeft("d");
+            sRes = pdt.ToDeclaredName().RemoveLeft("d");
             switch (pdt)
             {
                 case PointDataType.dEnum:

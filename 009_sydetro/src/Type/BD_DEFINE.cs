@@ -427,7 +427,7 @@ namespace sydetro.Type
                     sc.Write(lcol.ColumnName + "|");
                 }
                 sw.Write(sc.ToString().RemoveRight("|") + s);
-                sw.Write(setting.DataType.ToString() + s);
+                sw.Write(setting.DataType.ToDeclaredName() + s);
                 sw.Write(ExtensionObject.ToBool(setting.isVirtual).ToYesNoString("1", "0") + s);
                 // Table names are derived from the current time on every call, so the same setting
                 // may export different names at different moments, and each of the six calls reads

@@ -94,7 +94,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 DataTitle.Text = Data.Title;
             }
 
-            this.Title = Data.Type.ToString();
+            this.Title = Data.Type.ToDeclaredName();
 
             // Any other language type leaves the button and panel visibility as the XAML sets it,
             // and the result lists get no views.

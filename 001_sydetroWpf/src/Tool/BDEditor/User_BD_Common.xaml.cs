@@ -134,7 +134,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             DatagridViewInfo Info = new DatagridViewInfo();
             Info.Title = ValueData.Title;
-            Info.Type = ValueData.Type.ToString();
+            Info.Type = ValueData.Type.ToDeclaredName();
             Info.Tag = ValueData;
 
             return Info;
@@ -143,7 +143,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             BD_ScriptCommon ScriptCommon = (BD_ScriptCommon)ValueData.Tag;
             ValueData.Title = ScriptCommon.Title;
-            ValueData.Type = ScriptCommon.Type.ToString();
+            ValueData.Type = ScriptCommon.Type.ToDeclaredName();
         }
         /// <summary>
         /// DataGridView Cell DobuleClick

@@ -1057,8 +1057,8 @@ namespace sydetro.Base.Functions
             return rt;
         }
         /// <summary>
-        /// Name/value list of all input modes except NotSelect and OneBtnMode. The value is the
-        /// enum's number as a string.
+        /// Name/value list of all input modes except NotSelect and OneBtnMode, each value once. The
+        /// value is the enum's number as a string.
         /// </summary>
         public List<NameValue> MakeDataManageList()
         {
@@ -1068,6 +1068,7 @@ namespace sydetro.Base.Functions
             {
                 InputMode tm = (InputMode)Ar.GetValue(i);
                 if (tm == InputMode.OneBtnMode || tm == InputMode.NotSelect) { continue; }
+                if (i > 0 && Ar.GetValue(i - 1).Equals(tm)) { continue; } // another spelling of the value just listed
                 rt.Add(new NameValue(GetInputModeDesc(tm), ((int)tm).ToString()));
             }
 

@@ -404,7 +404,7 @@ namespace sydetro.Win.Tool.UI
             // this method once with the same value.
             DateType = newDateType;
 
-            string strDateType = DateType.ToString().ToTrimLower();
+            string strDateType = DateType.ToDeclaredName().ToTrimLower();
             for (int i = 0; i < this.Controls.Count; i++)
             {
                 // dat is only used to place the matched panel at the top-left corner. Its PanNone
