@@ -366,12 +366,14 @@ namespace ClientSolution
         public string GetScreenDataName(ProjectData PData, ScreenData ScData)
         {
             // The name is "MainDraw" followed by the lower-case project key with its hyphens
-            // removed, then the screen type and the screen number. This lets one dock item be
-            // found for each screen of each project.
+            // removed, then the screen type's declared name and the screen number. This lets one
+            // dock item be found for each screen of each project. (ScreenType is [Flags] with two
+            // names for 0, Unknown and None, so its ToString reads "None, BaseWindow": no valid
+            // element Name.)
             return
                 "MainDraw"
                 + PData.CommonSetting.Information.ProjectKey.ToTrimLower().ReplaceEx("-", "", false)
-                + ScData.Type.ToString()
+                + ScData.Type.ToDeclaredName()
                 + ScData.ScreenNo.ToString()
             ;
         }
