@@ -63,21 +63,21 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BaseShape = 11, // 기본 구조물(+기호)
         [ProtoBuf.ProtoEnum()]
-        ANI = 12,
+        ANI = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        ANIMATED = 13,
+        ANIMATED = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        ANIMATION = 14,
+        ANIMATION = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        AnimationFilm = 15,
+        AnimationFilm = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        AnimationGIF = 16,
+        AnimationGIF = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        BASEFORM = 17,
+        BASEFORM = BaseShape,
         [ProtoBuf.ProtoEnum()]
         BackgroundFillImage = 18,
         [ProtoBuf.ProtoEnum()]
-        Bitmap = 19,
+        Bitmap = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
         Blink = 20,
         [ProtoBuf.ProtoEnum()]
@@ -89,59 +89,59 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         DATABIND = 24,
         [ProtoBuf.ProtoEnum()]
-        DEFALUTLIB = 25,
+        DEFALUTLIB = DefaultLibrary,
         [ProtoBuf.ProtoEnum()]
-        DEFAULTLIB = 26,
+        DEFAULTLIB = DefaultLibrary,
         [ProtoBuf.ProtoEnum()]
-        DefaultLibraryFiles = 27,
+        DefaultLibraryFiles = DefaultLibrary,
         [ProtoBuf.ProtoEnum()]
         Donut = 28,
         [ProtoBuf.ProtoEnum()]
         DoubleImage = 29,
         [ProtoBuf.ProtoEnum()]
-        Empty = 30,
+        Empty = None,
         [ProtoBuf.ProtoEnum()]
-        FILL_DEFAULT_LIBRARY = 31,
+        FILL_DEFAULT_LIBRARY = DefaultLibrary,
         [ProtoBuf.ProtoEnum()]
-        FILL_GRADIENT = 32,
+        FILL_GRADIENT = Gradient,
         [ProtoBuf.ProtoEnum()]
-        FILL_NONE = 33,
+        FILL_NONE = None,
         [ProtoBuf.ProtoEnum()]
-        FILL_PATTERN = 34,
+        FILL_PATTERN = Pattern,
         [ProtoBuf.ProtoEnum()]
-        FILL_SOLID = 35,
+        FILL_SOLID = SolidFill,
         [ProtoBuf.ProtoEnum()]
-        FillImage = 36,
+        FillImage = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
-        Film = 37,
+        Film = AnimationFile,
         [ProtoBuf.ProtoEnum()]
         FrameOnly = 38,
         [ProtoBuf.ProtoEnum()]
-        GIF = 39,
+        GIF = AnimationFile,
         [ProtoBuf.ProtoEnum()]
         GRABIMAGE_STRETCH = 40,
         [ProtoBuf.ProtoEnum()]
-        GradientColor = 41,
+        GradientColor = Gradient,
         [ProtoBuf.ProtoEnum()]
-        Hatch = 42,
+        Hatch = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
         HistoryBitmap = 43,
         [ProtoBuf.ProtoEnum()]
         HorizontalSplitUpDown = 44,
         [ProtoBuf.ProtoEnum()]
-        IMAGE = 45,
+        IMAGE = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
         IMAGE_FUNCTION = 46,
         [ProtoBuf.ProtoEnum()]
-        IMAGE_STRETCH = 47,
+        IMAGE_STRETCH = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
         IMAGE_TILE = 48,
         [ProtoBuf.ProtoEnum()]
-        Invisible = 49,
+        Invisible = None,
         [ProtoBuf.ProtoEnum()]
         KeepAspectRatioFitSize = 50,
         [ProtoBuf.ProtoEnum()]
-        LinearGradient = 51,
+        LinearGradient = Gradient,
         [ProtoBuf.ProtoEnum()]
         List = 52,
         [ProtoBuf.ProtoEnum()]
@@ -149,55 +149,55 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Meter_Foregrand = 54,
         [ProtoBuf.ProtoEnum()]
-        NOUSE = 55,
+        NOUSE = None,
         [ProtoBuf.ProtoEnum()]
-        NoFill = 56,
+        NoFill = None,
         [ProtoBuf.ProtoEnum()]
-        Normal = 57,
+        Normal = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
-        PART2 = 58,
+        PART2 = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        PARTS = 59,
+        PARTS = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        PART_LIBRARY = 60,
+        PART_LIBRARY = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        PNG = 61,
+        PNG = NormalImageFile,
         [ProtoBuf.ProtoEnum()]
         PNGCO = 62,
         [ProtoBuf.ProtoEnum()]
-        Part = 63,
+        Part = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        PartImage = 64,
+        PartImage = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        PatternColor = 65,
+        PatternColor = Pattern,
         [ProtoBuf.ProtoEnum()]
-        PatternFill = 66,
+        PatternFill = Pattern,
         [ProtoBuf.ProtoEnum()]
-        SOLID = 67,
+        SOLID = SolidFill,
         [ProtoBuf.ProtoEnum()]
         SelectBitmap = 68,
         [ProtoBuf.ProtoEnum()]
         SingleImage = 69,
         [ProtoBuf.ProtoEnum()]
-        SolidColor = 70,
+        SolidColor = SolidFill,
         [ProtoBuf.ProtoEnum()]
         Stretch = 71,
         [ProtoBuf.ProtoEnum()]
-        Transparent = 72,
+        Transparent = None,
         [ProtoBuf.ProtoEnum()]
         Trend = 73,
         [ProtoBuf.ProtoEnum()]
-        USEGIF = 74,
+        USEGIF = AnimationFile,
         [ProtoBuf.ProtoEnum()]
-        USEPART = 75,
+        USEPART = PartsLibrary,
         [ProtoBuf.ProtoEnum()]
-        USESOLIDFILL = 76,
+        USESOLIDFILL = SolidFill,
         [ProtoBuf.ProtoEnum()]
-        VECTOR = 77,
+        VECTOR = VectorImageFile,
         [ProtoBuf.ProtoEnum()]
-        VECTORIMAGE = 78,
+        VECTORIMAGE = VectorImageFile,
         [ProtoBuf.ProtoEnum()]
-        VectorImageStrech = 79
+        VectorImageStrech = VectorImageFile
     }
 
     // 그라데이션 방향    

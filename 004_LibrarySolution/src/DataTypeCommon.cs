@@ -21,65 +21,65 @@ namespace LibrarySolution
         [ProtoEnum]
         Real_number = 4,
         [ProtoEnum]
-        BCDSigned = 5,
+        BCDSigned = BCD,
         [ProtoEnum]
-        Base10 = 6,
+        Base10 = Decimal,
         [ProtoEnum]
         Base16 = 7,
         [ProtoEnum]
         Base2 = 8,
         [ProtoEnum]
-        BinaryCodeDecimal = 9,
+        BinaryCodeDecimal = BCD,
         [ProtoEnum]
         Bit = 10,
         [ProtoEnum]
-        DecimalSigned = 11,
+        DecimalSigned = Decimal,
         [ProtoEnum]
-        DecimalUnsigned = 12,
+        DecimalUnsigned = UnDecimal,
         [ProtoEnum]
         FIXEDPOINT = 13,
         [ProtoEnum]
-        Float = 14,
+        Float = Real_number,
         [ProtoEnum]
-        FloatingPoint32 = 15,
+        FloatingPoint32 = Real_number,
         [ProtoEnum]
-        INT = 16,
+        INT = Decimal,
         [ProtoEnum]
         INT16 = 17,
         [ProtoEnum]
         INT32 = 18,
         [ProtoEnum]
-        INTEGER_NO_MINUS = 19,
+        INTEGER_NO_MINUS = UnDecimal,
         [ProtoEnum]
-        Integer = 20,
+        Integer = Decimal,
         [ProtoEnum]
-        Long = 21,
+        Long = Decimal,
         [ProtoEnum]
-        Sign = 22,
+        Sign = Decimal,
         [ProtoEnum]
-        Signed = 23,
+        Signed = Decimal,
         [ProtoEnum]
         String = 24,
         [ProtoEnum]
         TwoByteFloat = 25,
         [ProtoEnum]
-        UINT = 26,
+        UINT = UnDecimal,
         [ProtoEnum]
         UINT16 = 27,
         [ProtoEnum]
-        UWORD = 28,
+        UWORD = UnDecimal,
         [ProtoEnum]
-        UnSign = 29,
+        UnSign = UnDecimal,
         [ProtoEnum]
-        Unsigned = 30,
+        Unsigned = UnDecimal,
         [ProtoEnum]
-        UnsignedLong = 31,
+        UnsignedLong = UnDecimal,
         [ProtoEnum]
-        WORD = 32,
+        WORD = Decimal,
         [ProtoEnum]
-        _Short = 33,
+        _Short = Decimal,
         [ProtoEnum]
-        _UShort = 34
+        _UShort = UnDecimal
     }
 
 
@@ -110,7 +110,7 @@ namespace LibrarySolution
         [ProtoEnum]
         BCD비트 = 8,
         [ProtoEnum]
-        BIN = 9,
+        BIN = Binary,
         [ProtoEnum]
         BIN_Sensor = 10,
         [ProtoEnum]
@@ -118,17 +118,17 @@ namespace LibrarySolution
         [ProtoEnum]
         DATETIME = 12,
         [ProtoEnum]
-        DEC = 13,
+        DEC = UnSignedDec,
         [ProtoEnum]
         DECIMAL_Sensor = 14,
         [ProtoEnum]
         DEC_Sensor = 15,
         [ProtoEnum]
-        Decimal = 16,
+        Decimal = UnSignedDec,
         [ProtoEnum]
-        DecimalSigned = 17,
+        DecimalSigned = SignedDec,
         [ProtoEnum]
-        Float = 18,
+        Float = Real_number,
         [ProtoEnum]
         Float_exp = 19,
         [ProtoEnum]
@@ -140,7 +140,7 @@ namespace LibrarySolution
         [ProtoEnum]
         HEX_Sensor = 23,
         [ProtoEnum]
-        Hexadecimal = 24,
+        Hexadecimal = Hex,
         [ProtoEnum]
         Hexadecimal32Bit = 25,
         [ProtoEnum]
@@ -148,7 +148,7 @@ namespace LibrarySolution
         [ProtoEnum]
         INT32 = 27,
         [ProtoEnum]
-        INTEGER = 28,
+        INTEGER = SignedDec,
         [ProtoEnum]
         NORMAL = 29,
         [ProtoEnum]
@@ -156,11 +156,11 @@ namespace LibrarySolution
         [ProtoEnum]
         REAL16 = 31,
         [ProtoEnum]
-        SignedDecimal = 32,
+        SignedDecimal = SignedDec,
         [ProtoEnum]
-        SignedDecimalDisplay = 33,
+        SignedDecimalDisplay = SignedDec,
         [ProtoEnum]
-        SignedIntegerDisplay = 34,
+        SignedIntegerDisplay = SignedDec,
         [ProtoEnum]
         TIME = 35,
         [ProtoEnum]
@@ -170,17 +170,17 @@ namespace LibrarySolution
         [ProtoEnum]
         UINT32 = 38,
         [ProtoEnum]
-        UnsignedBinaryDisplay = 39,
+        UnsignedBinaryDisplay = Binary,
         [ProtoEnum]
-        UnsignedDecimal = 40,
+        UnsignedDecimal = UnSignedDec,
         [ProtoEnum]
-        UnsignedDecimalDisplay = 41,
+        UnsignedDecimalDisplay = UnSignedDec,
         [ProtoEnum]
-        UnsignedHexadecimalDisplay = 42,
+        UnsignedHexadecimalDisplay = Hex,
         [ProtoEnum]
-        UnsignedIntegerDisplay = 43,
+        UnsignedIntegerDisplay = UnSignedDec,
         [ProtoEnum]
-        UnsignedOctalDisplay = 44,
+        UnsignedOctalDisplay = Octal,
         [ProtoEnum]
         소숫점비트 = 45,
         [ProtoEnum]
@@ -232,21 +232,21 @@ namespace LibrarySolution
         [ProtoEnum]
         Fixed = 2,
         [ProtoEnum]
-        ADR = 3,
+        ADR = Device,
         [ProtoEnum]
-        Address = 4,
+        Address = Device,
         [ProtoEnum]
-        Custor = 5,
+        Custor = Fixed,
         [ProtoEnum]
-        DATA_ADDRESS = 6,
+        DATA_ADDRESS = Device,
         [ProtoEnum]
         DATA_BIT = 7,
         [ProtoEnum]
-        DATA_STATICDATA = 8,
+        DATA_STATICDATA = Fixed,
         [ProtoEnum]
-        DECIMAL_ADDRESS = 9,
+        DECIMAL_ADDRESS = Device,
         [ProtoEnum]
-        DeviceAddress = 10,
+        DeviceAddress = Device,
         [ProtoEnum]
         DeviceLink = 11,
         [ProtoEnum]
@@ -266,7 +266,7 @@ namespace LibrarySolution
         [ProtoEnum]
         NONE = 19,
         [ProtoEnum]
-        Number = 20,
+        Number = Fixed,
         [ProtoEnum]
         NumberData = 21,
         [ProtoEnum]
@@ -274,23 +274,23 @@ namespace LibrarySolution
         [ProtoEnum]
         SdAddress = 23,
         [ProtoEnum]
-        SingleDeviceValue = 24,
+        SingleDeviceValue = Device,
         [ProtoEnum]
         SpecialValue = 25,
         [ProtoEnum]
         StandardValue = 26,
         [ProtoEnum]
-        Static = 27,
+        Static = Fixed,
         [ProtoEnum]
         StaticArea = 28,
         [ProtoEnum]
-        StaticNumber = 29,
+        StaticNumber = Fixed,
         [ProtoEnum]
-        StaticValue = 30,
+        StaticValue = Fixed,
         [ProtoEnum]
         String = 31,
         [ProtoEnum]
-        TYPE_VAR = 32,
+        TYPE_VAR = Device,
         [ProtoEnum]
         Value = 33,
         [ProtoEnum]
@@ -300,9 +300,9 @@ namespace LibrarySolution
         [ProtoEnum]
         WORD = 36,
         [ProtoEnum]
-        _DeviceValue = 37,
+        _DeviceValue = Device,
         [ProtoEnum]
-        constant = 38,
+        constant = Fixed,
         [ProtoEnum]
         값 = 39
     }

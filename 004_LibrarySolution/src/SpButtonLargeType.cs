@@ -34,78 +34,78 @@ namespace LibrarySolution
 		[ProtoEnum]
 		ControlKey = 176,
 		[ProtoEnum]
-		ALRAMEXPLORE = 177,
+		ALRAMEXPLORE = AlrarmExplore,
 		[ProtoEnum]
-		AlarmExplorer = 178,
+		AlarmExplorer = AlrarmExplore,
 		[ProtoEnum]
-		AlrarmExplorer = 179,
+		AlrarmExplorer = AlrarmExplore,
 		[ProtoEnum]
-		ControlKeyCommand = 180,
+		ControlKeyCommand = ControlKey,
 		[ProtoEnum]
-		GraphicAlarmExplorer = 181,
+		GraphicAlarmExplorer = AlrarmExplore,
 		[ProtoEnum]
-		GraphicFileList = 182,
+		GraphicFileList = FileList,
 		[ProtoEnum]
-		GraphicFileManager = 183,
+		GraphicFileManager = FileManager,
 		[ProtoEnum]
-		GraphicLogAlarm = 184,
+		GraphicLogAlarm = HistoryExplore,
 		[ProtoEnum]
-		GraphicLogTable = 185,
+		GraphicLogTable = LoggingTable,
 		[ProtoEnum]
-		GraphicLoggingTrend = 186,
+		GraphicLoggingTrend = LogginTrend,
 		[ProtoEnum]
-		GraphicMultimedia = 187,
+		GraphicMultimedia = Multimedia,
 		[ProtoEnum]
-		GraphicRecipeListEdit = 188,
+		GraphicRecipeListEdit = RecipeEditor,
 		[ProtoEnum]
-		GraphicSystemLoggingTable = 189,
+		GraphicSystemLoggingTable = SystemLoggingTable,
 		[ProtoEnum]
 		GraphicUserChangePassword = 190,
 		[ProtoEnum]
 		GraphicUserManage = 191,
 		[ProtoEnum]
-		HistoryAlarm = 192,
+		HistoryAlarm = HistoryExplore,
 		[ProtoEnum]
-		HistoryExplorer = 193,
+		HistoryExplorer = HistoryExplore,
 		[ProtoEnum]
 		LanguageChange = 194,
 		[ProtoEnum]
-		LoggingTrend = 195,
+		LoggingTrend = LogginTrend,
 		[ProtoEnum]
-		NetMultimediaGraphic = 196,
+		NetMultimediaGraphic = Multimedia,
 		[ProtoEnum]
-		NetProjectAlarmExplorerGraphic = 197,
+		NetProjectAlarmExplorerGraphic = AlrarmExplore,
 		[ProtoEnum]
-		NetProjectFileListGraphic = 198,
+		NetProjectFileListGraphic = FileList,
 		[ProtoEnum]
-		NetProjectFileManagerGraphic = 199,
+		NetProjectFileManagerGraphic = FileManager,
 		[ProtoEnum]
-		NetProjectLogAlarmGraphic = 200,
+		NetProjectLogAlarmGraphic = HistoryExplore,
 		[ProtoEnum]
-		NetProjectLogTableGraphic = 201,
+		NetProjectLogTableGraphic = LoggingTable,
 		[ProtoEnum]
-		NetProjectLoggingTrendGraphic = 202,
+		NetProjectLoggingTrendGraphic = LogginTrend,
 		[ProtoEnum]
-		NetProjectSystemLoggingTableGraphic = 203,
+		NetProjectSystemLoggingTableGraphic = SystemLoggingTable,
 		[ProtoEnum]
-		NetRecipeListEditGraphic = 204,
+		NetRecipeListEditGraphic = RecipeEditor,
 		[ProtoEnum]
-		Object = 205,
+		Object = SystemLoggingTable,
 		[ProtoEnum]
-		OutputLogtable = 206,
+		OutputLogtable = LoggingTable,
 		[ProtoEnum]
-		OutputSystemLogtable = 207,
+		OutputSystemLogtable = SystemLoggingTable,
 		[ProtoEnum]
-		Screen48 = 208,
+		Screen48 = RecipeEditor,
 		[ProtoEnum]
-		SpButtonLargeType33_80x150 = 209,
+		SpButtonLargeType33_80x150 = LoggingTable,
 		[ProtoEnum]
 		Special_002 = 210,
 		[ProtoEnum]
-		Std_Key_Ascii_04 = 211,
+		Std_Key_Ascii_04 = FileList,
 		[ProtoEnum]
-		Type_ControlSwitch = 212,
+		Type_ControlSwitch = LogginTrend,
 		[ProtoEnum]
-		xWindows = 213
+		xWindows = HistoryExplore
 	}
 }

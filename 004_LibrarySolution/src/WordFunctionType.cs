@@ -26,9 +26,9 @@ namespace LibrarySolution
         [ProtoEnum]
         AND = 6,
         [ProtoEnum]
-        Add = 7,
+        Add = AddNumber,
         [ProtoEnum]
-        Additional = 8,
+        Additional = AddNumber,
         [ProtoEnum]
         BCDTOBIN = 9,
         [ProtoEnum]
@@ -40,21 +40,21 @@ namespace LibrarySolution
         [ProtoEnum]
         CONTIGUOUS = 13,
         [ProtoEnum]
-        Copy = 14,
+        Copy = WriteNumber,
         [ProtoEnum]
         CurrentScriptStop = 15,
         [ProtoEnum]
-        DATA_MOVE = 16,
+        DATA_MOVE = WriteNumber,
         [ProtoEnum]
         DEC = 17,
         [ProtoEnum]
         DIV = 18,
         [ProtoEnum]
-        DigitAdd = 19,
+        DigitAdd = SPAdd,
         [ProtoEnum]
-        DigitSub = 20,
+        DigitSub = SPMinus,
         [ProtoEnum]
-        EXE_SCRIPT = 21,
+        EXE_SCRIPT = Script,
         [ProtoEnum]
         HTOI = 22,
         [ProtoEnum]
@@ -64,7 +64,7 @@ namespace LibrarySolution
         [ProtoEnum]
         LEFTSHIFT = 25,
         [ProtoEnum]
-        MINUS = 26,
+        MINUS = MinusNumber,
         [ProtoEnum]
         MULTI = 27,
         [ProtoEnum]
@@ -74,7 +74,7 @@ namespace LibrarySolution
         [ProtoEnum]
         OR = 30,
         [ProtoEnum]
-        PLUS = 31,
+        PLUS = AddNumber,
         [ProtoEnum]
         Previous_Number = 32,
         [ProtoEnum]
@@ -84,44 +84,44 @@ namespace LibrarySolution
         [ProtoEnum]
         REMAINDER = 35,
         [ProtoEnum]
-        REMOTE_SCRIPT = 36,
+        REMOTE_SCRIPT = Script,
         [ProtoEnum]
         RIGHSHIFT = 37,
         [ProtoEnum]
         Read_Only = 38,
         [ProtoEnum]
-        SAVE = 39,
+        SAVE = WriteNumber,
         [ProtoEnum]
         ScriptChange = 40,
         [ProtoEnum]
-        ScriptJump = 41,
+        ScriptJump = Script,
         [ProtoEnum]
-        ScriptRun = 42,
+        ScriptRun = Script,
         [ProtoEnum]
         Security = 43,
         [ProtoEnum]
-        Set = 44,
+        Set = WriteNumber,
         [ProtoEnum]
-        Sub = 45,
+        Sub = MinusNumber,
         [ProtoEnum]
-        Subtract = 46,
+        Subtract = MinusNumber,
         [ProtoEnum]
-        Subtractive = 47,
+        Subtractive = MinusNumber,
         [ProtoEnum]
-        Value_Dec = 48,
+        Value_Dec = MinusNumber,
         [ProtoEnum]
-        Value_Inc = 49,
+        Value_Inc = AddNumber,
         [ProtoEnum]
-        Value_Write = 50,
+        Value_Write = WriteNumber,
         [ProtoEnum]
-        WORDADD = 51,
+        WORDADD = AddNumber,
         [ProtoEnum]
-        WORDSUB = 52,
+        WORDSUB = MinusNumber,
         [ProtoEnum]
-        WORDWRITEVALUE = 53,
+        WORDWRITEVALUE = WriteNumber,
         [ProtoEnum]
-        Write = 54,
+        Write = WriteNumber,
         [ProtoEnum]
-        WriteWord = 55
+        WriteWord = WriteNumber
     }
 }

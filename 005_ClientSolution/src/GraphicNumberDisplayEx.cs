@@ -112,9 +112,9 @@ namespace ClientSolution
                     string Temp = "";
                     int ValueStringNumber = 0;
 
-                    // BCD puts a leading minus ahead of the digits. The minus counts toward
+                    // SignedDec puts a leading minus ahead of the digits. The minus counts toward
                     // Temp.Length in the decimal-point insert below.
-                    if (DrawData.NumberDisplay.DisplayType == NumberDisplayType.BCD_Sensor)
+                    if (DrawData.NumberDisplay.DisplayType == NumberDisplayType.SignedDec)
                         Temp += "-";
 
                     // Repeats the digit list to fill IntegerNumber places, starting over when it
@@ -305,7 +305,7 @@ namespace ClientSolution
                 string Temp = "";
                 int ValueStringNumber = 0;
 
-                if (DrawData.NumberDisplay.DisplayType == NumberDisplayType.BCD_Sensor)
+                if (DrawData.NumberDisplay.DisplayType == NumberDisplayType.SignedDec)
                     Temp += "-";
 
                 for (int i = 0; i < DrawData.NumberDisplay.IntegerNumber; i++)
@@ -353,25 +353,25 @@ namespace ClientSolution
 
             switch (Type)
             {
-                case NumberDisplayType.HEX_Sensor:
+                case NumberDisplayType.UnSignedDec:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
                     break;
-                case NumberDisplayType.BCD_Sensor:
+                case NumberDisplayType.SignedDec:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
                     break;
-                case NumberDisplayType.DEC_Sensor:
+                case NumberDisplayType.BCD:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" };
                     break;
-                case NumberDisplayType.BIN_Sensor:
+                case NumberDisplayType.Binary:
                     strList = new string[] { "0", "1" };
                     break;
-                case NumberDisplayType.OCT_Sensor:
+                case NumberDisplayType.Octal:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8" };
                     break;
-                case NumberDisplayType.HEXDEC_Sensor:
+                case NumberDisplayType.Hex:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "A", "B", "C", "D", "E", "F" };
                     break;
-                case NumberDisplayType.DECIMAL_Sensor:
+                case NumberDisplayType.Real_number:
                     strList = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
                     break;
             }

@@ -269,25 +269,25 @@ namespace ClientSolution
 			string[] texts = null;
 			switch (Type)
 			{
-				case NumberDisplayType.UnsignedIntegerDisplay:
+				case NumberDisplayType.UnSignedDec:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
 					break;
-				case NumberDisplayType.SignedIntegerDisplay:
+				case NumberDisplayType.SignedDec:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
 					break;
-				case NumberDisplayType.UnsignedDecimalDisplay:
+				case NumberDisplayType.BCD:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" };
 					break;
-				case NumberDisplayType.SignedDecimalDisplay:
+				case NumberDisplayType.Binary:
 					texts = new string[] { "0", "1" };
 					break;
-				case NumberDisplayType.UnsignedOctalDisplay:
+				case NumberDisplayType.Octal:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8" };
 					break;
-				case NumberDisplayType.UnsignedHexadecimalDisplay:
+				case NumberDisplayType.Hex:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "A", "B", "C", "D", "E", "F" };
 					break;
-				case NumberDisplayType.UnsignedBinaryDisplay:
+				case NumberDisplayType.Real_number:
 					texts = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
 					break;
 			}

@@ -438,8 +438,8 @@ namespace ClientSolution
                                 }
 
                                 break;
-                            case WordFunctionType.Write:
-                                // A Write function must reference a script ID that exists in the
+                            case WordFunctionType.Script:
+                                // A Script function must reference a script ID that exists in the
                                 // project's script list.
                                 if (Pdata.AllScript.Items.Exists(Check => Check.ScriptID == Data.Word.ScriptID) == false)
                                 {

@@ -370,7 +370,7 @@ namespace ClientSolution
                         string value = "";
                         bool Funcflag = false;
 
-                        // Only SAVE, ADD and PLUS carry a number value to search. For any other
+                        // Only SAVE, ADD and MinusNumber carry a number value to search. For any other
                         // function type, Funcflag stays false and NumberValue is skipped.
                         switch (wordFunc.FuntionType)
                         {
@@ -386,7 +386,7 @@ namespace ClientSolution
                                 value = FindHeader + header1;
                                 break;
 
-                            case WordFunctionType.PLUS:
+                            case WordFunctionType.MinusNumber:
                                 header1 = Module.GetAppResource("__SYS_0697");
                                 Funcflag = true;
                                 value = FindHeader + header1;
@@ -474,7 +474,7 @@ namespace ClientSolution
                                     case FunctionObjectType.Word:
                                         WordFunction wordFunction = function.Word;
                                         // A word function always contributes its number address.
-                                        // Its number value is searched only for SAVE, ADD or PLUS.
+                                        // Its number value is searched only for SAVE, ADD or MinusNumber.
                                         CoreAddressDataCheck(wordFunction.NumberAddress.Address, FindHeader + wordMode + " - " + Module.GetAppResource("__SYS_0201") + " - " + index.ToString() + Module.GetAppResource("__SYS_0552"), Pdata, Screen, mSwitchkey, ScreenInclude, mSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                                         bool wordFuncflag = false;
                                         string wordValue = "";
@@ -490,7 +490,7 @@ namespace ClientSolution
                                                 wordValue = FindHeader + wordMode + " - " + Module.GetAppResource("__SYS_0696");
                                                 break;
 
-                                            case WordFunctionType.PLUS:
+                                            case WordFunctionType.MinusNumber:
                                                 wordFuncflag = true;
                                                 wordValue = FindHeader + wordMode + " - " + Module.GetAppResource("__SYS_0697");
                                                 break;

@@ -457,7 +457,7 @@ namespace ClientSolution
 
             switch (Data.NumberDisplay.DisplayType)
             {
-                case NumberDisplayType.INTEGER:
+                case NumberDisplayType.UnSignedDec:
                 case NumberDisplayType.Octal:
                 case NumberDisplayType.Hexadecimal:
                 case NumberDisplayType.Binary:
@@ -481,7 +481,7 @@ namespace ClientSolution
                     }
                     numberdatatype = NumberDataType.INTEGER_NO_MINUS;
                     break;
-                case NumberDisplayType.Decimal:
+                case NumberDisplayType.SignedDec:
                 case NumberDisplayType.TOZERO:
                     switch (bitsize)
                     {

@@ -196,16 +196,16 @@ namespace ClientSolution
 			txtexFuntionType.EventTextChanged = (e) => {
 				WordFunctionType m_Type = (WordFunctionType)e.Text.ToInteger();
 				Data.FuntionType = m_Type;
-				// CurrentScriptStop shows only the script picker and locks the address. ScriptRun
-				// and ScriptChange show the split settings. Every other type edits a number value.
-				if (Data.FuntionType == WordFunctionType.CurrentScriptStop)
+				// Script shows only the script picker and locks the address. SPAdd
+				// and SPMinus show the split settings. Every other type edits a number value.
+				if (Data.FuntionType == WordFunctionType.Script)
 				{
 					txtexNumberValue.Visibility = Visibility.Collapsed;
 					txtexScriptID.Visibility = Visibility.Visible;
 					txtexsptotal.Visibility = Visibility.Collapsed;
 					txtexNumberAddress.IsEnabled = false;
 				}
-				else if (Data.FuntionType == WordFunctionType.ScriptRun || Data.FuntionType == WordFunctionType.ScriptChange)
+				else if (Data.FuntionType == WordFunctionType.SPAdd || Data.FuntionType == WordFunctionType.SPMinus)
 				{
 					txtexNumberValue.Visibility = Visibility.Collapsed;
 					txtexScriptID.Visibility = Visibility.Collapsed;
