@@ -130,9 +130,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         ASCII = 20,
         [ProtoEnum]
-        ADDRESS = 21,
+        ADDRESS = AddressData,
         [ProtoEnum]
-        AddressName = 22,
+        AddressName = AddressData,
         [ProtoEnum]
         BIT = 23,
         [ProtoEnum]
@@ -156,9 +156,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         Display = 33,
         [ProtoEnum]
-        DynamicData = 34,
+        DynamicData = AddressData,
         [ProtoEnum]
-        Fixed = 35,
+        Fixed = StaticData,
         [ProtoEnum]
         Font = 36,
         [ProtoEnum]
@@ -166,7 +166,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         GRAPHIC = 38,
         [ProtoEnum]
-        GraphicCharASCII = 39,
+        GraphicCharASCII = ASCII,
         [ProtoEnum]
         LTAsset = 40,
         [ProtoEnum]
@@ -184,11 +184,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         REFERENCE = 47,
         [ProtoEnum]
-        RESOURCE = 48,
+        RESOURCE = ResourseID,
         [ProtoEnum]
         Reserved = 49,
         [ProtoEnum]
-        ResourceTable = 50,
+        ResourceTable = ResourseID,
         [ProtoEnum]
         SCRIPT = 51,
         [ProtoEnum]
@@ -196,7 +196,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         Special = 53,
         [ProtoEnum]
-        Static = 54,
+        Static = StaticData,
         [ProtoEnum]
         StaticEx = 55,
         [ProtoEnum]
@@ -234,7 +234,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         language_text = 72,
         [ProtoEnum]
-        static_text = 73,
+        static_text = StaticData,
         [ProtoEnum]
         table = 74,
         [ProtoEnum]
@@ -602,243 +602,243 @@ namespace LibrarySolution {
         [ProtoEnum]
         TUlong,
         [ProtoEnum]
-        BINARY_INT16,
+        BINARY_INT16 = TShort,
         [ProtoEnum]
-        BINARY_INT32,
+        BINARY_INT32 = Tint,
         [ProtoEnum]
-        BINARY_UINT16,
+        BINARY_UINT16 = TUShort,
         [ProtoEnum]
-        BINARY_UINT32,
+        BINARY_UINT32 = Tuint,
         [ProtoEnum]
-        BYTE1_SIGNED,
+        BYTE1_SIGNED = Tbyte,
         [ProtoEnum]
-        BYTE1_UNSIGNED,
+        BYTE1_UNSIGNED = TUbyte,
         [ProtoEnum]
-        BYTE2_SIGNED,
+        BYTE2_SIGNED = TShort,
         [ProtoEnum]
-        BYTE2_UNSIGNED,
+        BYTE2_UNSIGNED = TUShort,
         [ProtoEnum]
-        BYTE4_SIGNED,
+        BYTE4_SIGNED = Tint,
         [ProtoEnum]
-        BYTE4_UNSIGNED,
+        BYTE4_UNSIGNED = Tuint,
         [ProtoEnum]
-        BYTE8_SIGNED,
+        BYTE8_SIGNED = TLong,
         [ProtoEnum]
-        BYTE8_UNSIGNED,
+        BYTE8_UNSIGNED = TUlong,
         [ProtoEnum]
-        Byte,
+        Byte = TUbyte,
         [ProtoEnum]
-        Byte16,
+        Byte16 = TShort,
         [ProtoEnum]
-        Byte32,
+        Byte32 = Tint,
         [ProtoEnum]
-        Byte64,
+        Byte64 = TLong,
         [ProtoEnum]
-        Byte8,
+        Byte8 = Tbyte,
         [ProtoEnum]
-        Byte_Signed,
+        Byte_Signed = Tbyte,
         [ProtoEnum]
-        Byte_Unsigned,
+        Byte_Unsigned = TUbyte,
         [ProtoEnum]
-        DEC_BYTE1_LSB,
+        DEC_BYTE1_LSB = 28,
         [ProtoEnum]
-        DEC_BYTE2_LSB,
+        DEC_BYTE2_LSB = 29,
         [ProtoEnum]
-        DEC_BYTE4_LSB,
+        DEC_BYTE4_LSB = 30,
         [ProtoEnum]
-        DEC_BYTE8_LSB,
+        DEC_BYTE8_LSB = 31,
         [ProtoEnum]
-        DEC_DWORD3_3LSB,
+        DEC_DWORD3_3LSB = 32,
         [ProtoEnum]
-        DEC_DWORD7_7LSB,
+        DEC_DWORD7_7LSB = 33,
         [ProtoEnum]
-        DEC_DWORD_LSB,
+        DEC_DWORD_LSB = 34,
         [ProtoEnum]
-        DEC_WORD_LSB,
+        DEC_WORD_LSB = 35,
         [ProtoEnum]
-        DINT,
+        DINT = Tint,
         [ProtoEnum]
-        DWord_Signed,
+        DWord_Signed = Tint,
         [ProtoEnum]
-        DWord_Unsigned,
+        DWord_Unsigned = Tuint,
         [ProtoEnum]
-        Double,
+        Double = 39,
         [ProtoEnum]
-        EighbByte,
+        EighbByte = TUlong,
         [ProtoEnum]
-        EighbByteFloat,
+        EighbByteFloat = 41,
         [ProtoEnum]
-        FLOAT,
+        FLOAT = 42,
         [ProtoEnum]
-        FourByte,
+        FourByte = Tuint,
         [ProtoEnum]
-        FourByteFloat,
+        FourByteFloat = 44,
         [ProtoEnum]
-        HexInt,
+        HexInt = 45,
         [ProtoEnum]
-        HexInt32,
+        HexInt32 = 46,
         [ProtoEnum]
-        HexInt63,
+        HexInt63 = 47,
         [ProtoEnum]
-        HexInt64,
+        HexInt64 = 48,
         [ProtoEnum]
-        HexNormal,
+        HexNormal = 49,
         [ProtoEnum]
-        HexShort,
+        HexShort = 50,
         [ProtoEnum]
-        HexUShort,
+        HexUShort = 51,
         [ProtoEnum]
-        HexUint,
+        HexUint = 52,
         [ProtoEnum]
-        INT,
+        INT = TShort,
         [ProtoEnum]
-        INT32,
+        INT32 = Tint,
         [ProtoEnum]
-        INT8,
+        INT8 = Tbyte,
         [ProtoEnum]
-        Int16,
+        Int16 = TShort,
         [ProtoEnum]
-        Int64,
+        Int64 = TLong,
         [ProtoEnum]
-        LINT,
+        LINT = TLong,
         [ProtoEnum]
-        LONG,
+        LONG = TLong,
         [ProtoEnum]
-        LWord_Signed,
+        LWord_Signed = TLong,
         [ProtoEnum]
-        LWord_Unsigned,
+        LWord_Unsigned = TUlong,
         [ProtoEnum]
-        Nothing,
+        Nothing = None,
         [ProtoEnum]
-        OneByte,
+        OneByte = TUbyte,
         [ProtoEnum]
-        OneByteFloat,
+        OneByteFloat = 64,
         [ProtoEnum]
-        PC_BYTE,
+        PC_BYTE = TUbyte,
         [ProtoEnum]
-        PC_DWORD,
+        PC_DWORD = Tuint,
         [ProtoEnum]
-        PC_LWORD,
+        PC_LWORD = TUlong,
         [ProtoEnum]
-        PC_WORD,
+        PC_WORD = TUShort,
         [ProtoEnum]
-        PS_BYTE,
+        PS_BYTE = Tbyte,
         [ProtoEnum]
-        PS_DWORD,
+        PS_DWORD = Tint,
         [ProtoEnum]
-        PS_LWORD,
+        PS_LWORD = TLong,
         [ProtoEnum]
-        PS_WORD,
+        PS_WORD = TShort,
         [ProtoEnum]
-        RESERVE1,
+        RESERVE1 = 73,
         [ProtoEnum]
-        SByte,
+        SByte = Tbyte,
         [ProtoEnum]
-        SHORT,
+        SHORT = TShort,
         [ProtoEnum]
-        SINT,
+        SINT = Tbyte,
         [ProtoEnum]
-        Signed16bits,
+        Signed16bits = TShort,
         [ProtoEnum]
-        Signed32bits,
+        Signed32bits = Tint,
         [ProtoEnum]
-        Signed64bits,
+        Signed64bits = TLong,
         [ProtoEnum]
-        Signed8bits,
+        Signed8bits = Tbyte,
         [ProtoEnum]
-        TwoByte,
+        TwoByte = TUShort,
         [ProtoEnum]
-        TwoByteFloat,
+        TwoByteFloat = 82,
         [ProtoEnum]
-        UDINT,
+        UDINT = Tuint,
         [ProtoEnum]
-        UINT,
+        UINT = TUShort,
         [ProtoEnum]
-        UINT8,
+        UINT8 = TUbyte,
         [ProtoEnum]
-        UInt64,
+        UInt64 = TUlong,
         [ProtoEnum]
-        UInteger32,
+        UInteger32 = Tuint,
         [ProtoEnum]
-        ULINT,
+        ULINT = TUlong,
         [ProtoEnum]
-        ULONG,
+        ULONG = TUlong,
         [ProtoEnum]
-        UNKWON,
+        UNKWON = None,
         [ProtoEnum]
-        USHORT,
+        USHORT = TUShort,
         [ProtoEnum]
-        USINT,
+        USINT = TUbyte,
         [ProtoEnum]
-        Unset,
+        Unset = None,
         [ProtoEnum]
-        Unsigned,
+        Unsigned = 94,
         [ProtoEnum]
-        Unsigned16bits,
+        Unsigned16bits = TUShort,
         [ProtoEnum]
-        Unsigned32bits,
+        Unsigned32bits = Tuint,
         [ProtoEnum]
-        Unsigned64bits,
+        Unsigned64bits = TUlong,
         [ProtoEnum]
-        Unsigned8bits,
+        Unsigned8bits = TUbyte,
         [ProtoEnum]
-        UnsignedByte,
+        UnsignedByte = TUbyte,
         [ProtoEnum]
-        UnsignedByte16,
+        UnsignedByte16 = TUShort,
         [ProtoEnum]
-        UnsignedByte32,
+        UnsignedByte32 = Tuint,
         [ProtoEnum]
-        UnsignedByte64,
+        UnsignedByte64 = TUlong,
         [ProtoEnum]
-        UnsignedByte8,
+        UnsignedByte8 = TUbyte,
         [ProtoEnum]
-        UnsignedInt,
+        UnsignedInt = Tuint,
         [ProtoEnum]
-        UnsignedLong,
+        UnsignedLong = TUlong,
         [ProtoEnum]
-        UnsignedWord,
+        UnsignedWord = TUShort,
         [ProtoEnum]
-        Word_Signed,
+        Word_Signed = TShort,
         [ProtoEnum]
-        Word_Unsigned,
+        Word_Unsigned = TUShort,
         [ProtoEnum]
-        _1Byte,
+        _1Byte = TUbyte,
         [ProtoEnum]
-        _1ByteSign,
+        _1ByteSign = Tbyte,
         [ProtoEnum]
-        _2Byte,
+        _2Byte = TUShort,
         [ProtoEnum]
-        _2ByteSign,
+        _2ByteSign = TShort,
         [ProtoEnum]
-        _4Byte,
+        _4Byte = Tuint,
         [ProtoEnum]
-        _4ByteSign,
+        _4ByteSign = Tint,
         [ProtoEnum]
-        _8Byte,
+        _8Byte = TUlong,
         [ProtoEnum]
-        _8ByteSign,
+        _8ByteSign = TLong,
         [ProtoEnum]
-        _UInt16,
+        _UInt16 = TUShort,
         [ProtoEnum]
-        _UInt32,
+        _UInt32 = Tuint,
         [ProtoEnum]
-        i16,
+        i16 = TShort,
         [ProtoEnum]
-        i32,
+        i32 = Tint,
         [ProtoEnum]
-        i64,
+        i64 = TLong,
         [ProtoEnum]
-        i8,
+        i8 = Tbyte,
         [ProtoEnum]
-        u16,
+        u16 = TUShort,
         [ProtoEnum]
-        u32,
+        u32 = Tuint,
         [ProtoEnum]
-        u64,
+        u64 = TUlong,
         [ProtoEnum]
-        u8,
+        u8 = TUbyte,
         [ProtoEnum]
-        word
+        word = TShort
     }
 
     /// <summary>
@@ -1480,15 +1480,15 @@ namespace LibrarySolution {
         BIT_MEM = 12,
         BOOL = 13,
         Binary = 14,
-        Bit = 15,
-        BitArea = 16,
+        Bit = Bit_1,
+        BitArea = Bit_1,
         BitArray = 17,
-        BitDevice = 18,
+        BitDevice = Bit_1,
         BitRead = 19,
         BitWordInDex = 20,
         BitWrite = 21,
         BlockWord = 22,
-        Byte = 23,
+        Byte = Bit_8,
         ByteDWord = 24,
         ByteLWord = 25,
         ByteWord = 26,
@@ -1498,17 +1498,17 @@ namespace LibrarySolution {
         Coil = 30,
         Constant = 31,
         D = 32,
-        DEVCODE_BITAREA = 33,
+        DEVCODE_BITAREA = Bit_1,
         DEVCODE_WORDAREA_DOUBLEWORD = 34,
         DEVCODE_WORDAREA_INTEGER = 35,
         DEVCODE_WORDAREA_REAL = 36,
-        DEVCODE_WORDAREA_WORD = 37,
+        DEVCODE_WORDAREA_WORD = Bit_16,
         DEVICE = 38,
-        DEVICE_CODE_BIT = 39,
+        DEVICE_CODE_BIT = Bit_1,
         DEVICE_CODE_DOUBLE = 40,
         DEVICE_CODE_REAL = 41,
         DEVICE_CODE_STRING = 42,
-        DEVICE_CODE_WORD = 43,
+        DEVICE_CODE_WORD = Bit_16,
         DEVICE_WORD_CURRENT_VALUE = 44,
         DEVICE_WORD_DATA = 45,
         DEVICE_WORD_INTERFACE = 46,
@@ -1516,18 +1516,18 @@ namespace LibrarySolution {
         DFloat = 48,
         DINT = 49,
         DW = 50,
-        DWord = 51,
+        DWord = Bit_32,
         DataCode = 52,
         DataW = 53,
         DataWord = 54,
         Decimal = 55,
-        DeviceBit = 56,
+        DeviceBit = Bit_1,
         DeviceData = 57,
         DeviceR = 58,
         DeviceZR = 59,
         Double = 60,
         DoubleFloatBit = 61,
-        DoubleWord = 62,
+        DoubleWord = Bit_32,
         DoubleWordBit = 63,
         EXTEND2 = 64,
         Etc = 65,
@@ -1555,7 +1555,7 @@ namespace LibrarySolution {
         Info = 87,
         Input = 88,
         InputRegister = 89,
-        Int32 = 90,
+        Int32 = Bit_32,
         Int_1bytes = 91,
         Int_2bytes = 92,
         Int_4bytes = 93,
@@ -1567,7 +1567,7 @@ namespace LibrarySolution {
         L = 99,
         LONG = 100,
         LW = 101,
-        LWord = 102,
+        LWord = Bit_64,
         Label = 103,
         Link_WORD = 104,
         Local = 105,
@@ -1620,10 +1620,10 @@ namespace LibrarySolution {
         WORD_WORD_MEM = 152,
         WW = 153,
         W_COMM = 154,
-        Word = 155,
-        Word16Area = 156,
-        Word32Area = 157,
-        Word64Area = 158,
+        Word = Bit_16,
+        Word16Area = Bit_16,
+        Word32Area = Bit_32,
+        Word64Area = Bit_64,
         WordAddress = 159,
         WordBit = 160,
         WordByte = 161,
@@ -1737,27 +1737,27 @@ namespace LibrarySolution {
         [ProtoEnum]
         ADDR_INDIRECT = 3,
         [ProtoEnum]
-        Address = 4,
+        Address = DeviceAddress,
         [ProtoEnum]
-        BIT_DEVICE = 5,
+        BIT_DEVICE = DeviceAddress,
         [ProtoEnum]
-        Bit = 6,
+        Bit = DeviceAddress,
         [ProtoEnum]
         COMM_WORD = 7,
         [ProtoEnum]
         DATA = 8,
         [ProtoEnum]
-        DB = 9,
+        DB = DBAddress,
         [ProtoEnum]
         DEFINITION = 10,
         [ProtoEnum]
-        DEVC = 11,
+        DEVC = DeviceAddress,
         [ProtoEnum]
-        Device = 12,
+        Device = DeviceAddress,
         [ProtoEnum]
-        DeviceMemoryAddr = 13,
+        DeviceMemoryAddr = DeviceAddress,
         [ProtoEnum]
-        DeviceXY = 14,
+        DeviceXY = DeviceAddress,
         [ProtoEnum]
         Ineffective = 15,
         [ProtoEnum]
@@ -1767,9 +1767,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         None = 18,
         [ProtoEnum]
-        PLC = 19,
+        PLC = DeviceAddress,
         [ProtoEnum]
-        STRUCT = 20,
+        STRUCT = StructAddress,
         [ProtoEnum]
         System = 21,
         [ProtoEnum]
@@ -1783,15 +1783,15 @@ namespace LibrarySolution {
         [ProtoEnum]
         Unknown = 26,
         [ProtoEnum]
-        UseAddress = 27,
+        UseAddress = DeviceAddress,
         [ProtoEnum]
         UserVariable = 28,
         [ProtoEnum]
-        Word = 29,
+        Word = DeviceAddress,
         [ProtoEnum]
         X = 30,
         [ProtoEnum]
-        비트 = 31
+        비트 = DeviceAddress
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

@@ -23,15 +23,15 @@ namespace LibrarySolution
         [ProtoEnum]
         BIT = 5,
         [ProtoEnum]
-        BIT_MULTI = 6,
+        BIT_MULTI = MultiBit,
         [ProtoEnum]
         Bit2 = 7,
         [ProtoEnum]
         BitDevice = 8,
         [ProtoEnum]
-        BitFalse = 9,
+        BitFalse = BitOff,
         [ProtoEnum]
-        BitTrue = 10,
+        BitTrue = BitOn,
         [ProtoEnum]
         Coil = 11,
         [ProtoEnum]
@@ -39,23 +39,23 @@ namespace LibrarySolution
         [ProtoEnum]
         DtoB = 13,
         [ProtoEnum]
-        False = 14,
+        False = BitOff,
         [ProtoEnum]
-        Multi = 15,
+        Multi = MultiBit,
         [ProtoEnum]
         MultiBitOnCount = 16,
         [ProtoEnum]
         Multi_And_Or = 17,
         [ProtoEnum]
-        NOT = 18,
+        NOT = BitOff,
         [ProtoEnum]
-        NUMBER = 19,
+        NUMBER = Word,
         [ProtoEnum]
         None = 20,
         [ProtoEnum]
-        Not비트 = 21,
+        Not비트 = BitOff,
         [ProtoEnum]
-        NumberDevice = 22,
+        NumberDevice = Word,
         [ProtoEnum]
         OneButton = 23,
         [ProtoEnum]
@@ -67,21 +67,21 @@ namespace LibrarySolution
         [ProtoEnum]
         TYPE_ADDR_BOOL = 27,
         [ProtoEnum]
-        TYPE_ADDR_BOOL_MULTIBIT = 28,
+        TYPE_ADDR_BOOL_MULTIBIT = MultiBit,
         [ProtoEnum]
-        TYPE_ADDR_BOOL_OFF = 29,
+        TYPE_ADDR_BOOL_OFF = BitOff,
         [ProtoEnum]
-        TYPE_ADDR_BOOL_ON = 30,
+        TYPE_ADDR_BOOL_ON = BitOn,
         [ProtoEnum]
-        TYPE_DWORD_RANGE = 31,
+        TYPE_DWORD_RANGE = Word,
         [ProtoEnum]
-        True = 32,
+        True = BitOn,
         [ProtoEnum]
         Unknown = 33,
         [ProtoEnum]
-        WordCondition = 34,
+        WordCondition = Word,
         [ProtoEnum]
-        YES = 35,
+        YES = BitOn,
         [ProtoEnum]
         비트 = 36,
         [ProtoEnum]

@@ -445,14 +445,14 @@ namespace ClientSolution
         /// </summary>
         private void DeviceNumberArea()
         {
-            // Example: an address reporting 16 bits with AddressSize 2 gives bitsize 32. DECIMAL
-            // then picks LONG and INTEGER picks ULONG.
+            // Example: an address reporting 16 bits with AddressSize 2 gives bitsize 32. SignedDec
+            // then picks Tint and UnSignedDec picks Tuint.
             int bitsize = AddressFunc.DevCodeAddressBitSize(Data.Address) * 
                 Data.AddressSize;
 
             // These defaults stand when the display type or bitsize matches no case, for example a
             // bitsize of 24.
-            ByteDataType bytedatatype = ByteDataType.LONG;
+            ByteDataType bytedatatype = ByteDataType.Tint;
             NumberDataType numberdatatype = NumberDataType.Integer;
 
             switch (Data.NumberDisplay.DisplayType)
@@ -464,19 +464,19 @@ namespace ClientSolution
                     switch (bitsize)
                     {
                         case 8:
-                            bytedatatype = ByteDataType.USHORT;
+                            bytedatatype = ByteDataType.TUbyte;
                             break;
                         case 16:
-                            bytedatatype = ByteDataType.UINT;
+                            bytedatatype = ByteDataType.TUShort;
                             break;
                         case 32:
-                            bytedatatype = ByteDataType.ULONG;
+                            bytedatatype = ByteDataType.Tuint;
                             break;
-                        // A 64-bit unsigned layout maps to ByteDataType.FLOAT. ChangeNumberArea
+                        // A 64-bit unsigned layout maps to ByteDataType.TUlong. ChangeNumberArea
                         // pairs that with ulong parsing in the non-float branch. Keep the two
                         // mappings in step.
                         case 64:
-                            bytedatatype = ByteDataType.FLOAT;
+                            bytedatatype = ByteDataType.TUlong;
                             break;
                     }
                     numberdatatype = NumberDataType.INTEGER_NO_MINUS;
@@ -486,18 +486,18 @@ namespace ClientSolution
                     switch (bitsize)
                     {
                         case 8:
-                            bytedatatype = ByteDataType.SHORT;
+                            bytedatatype = ByteDataType.Tbyte;
                             break;
                         case 16:
-                            bytedatatype = ByteDataType.INT;
+                            bytedatatype = ByteDataType.TShort;
                             break;
                         case 32:
-                            bytedatatype = ByteDataType.LONG;
+                            bytedatatype = ByteDataType.Tint;
                             break;
                         case 64:
-                            // A signed 64-bit layout uses RESERVE1. ChangeNumberArea pairs it with
+                            // A signed 64-bit layout uses TLong. ChangeNumberArea pairs it with
                             // long parsing.
-                            bytedatatype = ByteDataType.RESERVE1;
+                            bytedatatype = ByteDataType.TLong;
                             break;
                     }
                     numberdatatype = NumberDataType.Integer;
@@ -506,24 +506,24 @@ namespace ClientSolution
                     switch (bitsize)
                     {
                         case 1:
-                            bytedatatype = ByteDataType.USHORT;
+                            bytedatatype = ByteDataType.TUbyte;
                             break;
                         case 8:
-                            bytedatatype = ByteDataType.USHORT;
+                            bytedatatype = ByteDataType.TUbyte;
                             break;
                         case 16:
-                            bytedatatype = ByteDataType.UINT;
+                            bytedatatype = ByteDataType.TUShort;
                             break;
                         case 32:
-                            bytedatatype = ByteDataType.ULONG;
+                            bytedatatype = ByteDataType.Tuint;
                             break;
                         case 64:
-                            bytedatatype = ByteDataType.FLOAT;
+                            bytedatatype = ByteDataType.TUlong;
                             break;
-                        // Float display with an unlisted bitsize falls back to ULONG, so a range
+                        // Float display with an unlisted bitsize falls back to Tuint, so a range
                         // is always set.
                         default:
-                            bytedatatype = ByteDataType.ULONG;
+                            bytedatatype = ByteDataType.Tuint;
                             break;
                     }
                     numberdatatype = NumberDataType.Float;
@@ -592,16 +592,16 @@ namespace ClientSolution
                 {
                     case ByteDataType.None:
                         break;
-                    case ByteDataType.USHORT:
+                    case ByteDataType.TUbyte:
                         Control.NumberArea = new double[] { 0, 99 };
                         break;
-                    case ByteDataType.UINT:
+                    case ByteDataType.TUShort:
                         Control.NumberArea = new double[] { 0, 9999 };
                         break;
-                    case ByteDataType.ULONG:
+                    case ByteDataType.Tuint:
                         Control.NumberArea = new double[] { 0, 99999999 };
                         break;
-                    case ByteDataType.FLOAT:
+                    case ByteDataType.TUlong:
                         Control.NumberArea = new double[] { 0, 9999999999999999 };
                         break;
                 }
@@ -619,7 +619,7 @@ namespace ClientSolution
                 {
                     case ByteDataType.None:
                         break;
-                    case ByteDataType.SHORT:
+                    case ByteDataType.Tbyte:
                         //NumberArea
                         Control.NumberArea = new double[] { -128, 127 };
                         //Text
@@ -629,47 +629,47 @@ namespace ClientSolution
                         if (!sbyte.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out sTmp))
                             result = "0";
                         break;
-                    case ByteDataType.USHORT:
+                    case ByteDataType.TUbyte:
                         Control.NumberArea = new double[] { 0, 255 };
 
                         byte busTmp = 0;
                         if (!byte.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out busTmp))
                             result = "0";
                         break;
-                    case ByteDataType.INT:
+                    case ByteDataType.TShort:
                         Control.NumberArea = new double[] { -32768, 32767 };
 
                         short iTmp = 0;
                         if (!short.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out iTmp))
                             result = "0";
                         break;
-                    case ByteDataType.UINT:
+                    case ByteDataType.TUShort:
                         Control.NumberArea = new double[] { 0, 65535 };
 
                         ushort usiTmp = 0;
                         if (!ushort.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out usiTmp))
                             result = "0";
                         break;
-                    case ByteDataType.LONG:
+                    case ByteDataType.Tint:
                         Control.NumberArea = new double[] { int.MinValue, int.MaxValue };
 
                         int liTmp = 0;
                         if (!int.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out liTmp))
                             result = "0";
                         break;
-                    case ByteDataType.ULONG:
+                    case ByteDataType.Tuint:
                         Control.NumberArea = new double[] { 0, uint.MaxValue };
                         uint ubiTmp = 0;
                         if (!uint.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out ubiTmp))
                             result = "0";
                         break;
-                    case ByteDataType.RESERVE1:
+                    case ByteDataType.TLong:
                         Control.NumberArea = new double[] { long.MinValue, long.MaxValue };
                         long luiTmp = 0;
                         if (!long.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out luiTmp))
                             result = "0";
                         break;
-                    case ByteDataType.FLOAT:
+                    case ByteDataType.TUlong:
                         Control.NumberArea = new double[] { 0, ulong.MaxValue };
                         ulong uluiTmp = 0;
                         if (!ulong.TryParse(Control.Text, System.Globalization.NumberStyles.Number, null, out uluiTmp))

@@ -215,9 +215,9 @@ namespace ClientSolution
 
             switch (Type)
             {
-                // WORD sets no NumberArea and does no parse check, so whatever range the box had
+                // None sets no NumberArea and does no parse check, so whatever range the box had
                 // from an earlier type stays in effect.
-                case ByteDataType.word:
+                case ByteDataType.None:
                     break;
                 case ByteDataType.SINT:
                     txtstaticvalue.NumberArea = new double[] { -128, 127 };

@@ -328,7 +328,7 @@ namespace ClientSolution
                 // text for the new type.
                 case ByteDataType.None:
                     break;
-                case ByteDataType.Byte:
+                case ByteDataType.Tbyte:
                     txtstaticvalue.NumberArea = new double[] { -128, 127 };
                     sbyte _0;
                     // If the current text does not parse for the new width, for example "300" for
@@ -363,7 +363,7 @@ namespace ClientSolution
                         NoneDataText = "0";
                     }
                     break;
-                case ByteDataType.INT:
+                case ByteDataType.Tint:
                     txtstaticvalue.NumberArea = new double[] { -2147483648, 2147483647 };
                     int _4;
                     if (!int.TryParse(txtstaticvalue.Text, System.Globalization.NumberStyles.Number, null, out _4))
