@@ -1466,16 +1466,16 @@ namespace LibrarySolution
             System.Enum testem = (System.Enum)testobj;
             // Enum.GetValues returns the members sorted by the unsigned size of their values, not
             // in declaration order. The list therefore comes out in that order, and a negative
-            // member sorts after the positive ones. Members that share a value each appear, so the
-            // list can hold repeated values.
+            // member sorts after the positive ones. Members that share a value (another spelling
+            // of a member) stand next to each other and are listed once.
             var temp = System.Enum.GetValues(enumtp);
             for (int i = 0; i < temp.Length; i++)
             {
                 // Direct unbox to int. This holds only for int-based enums, as noted above.
                 var val = (int)temp.GetValue(i);
-                // The member is rebuilt from its integer value before it is passed on. Two members
-                // with the same value therefore give the same boxed value, and both entries get
-                // whatever name is derived from that value.
+                if (i > 0 && (int)temp.GetValue(i - 1) == val) continue;
+                // The member is rebuilt from its integer value before it is passed on, so a value
+                // gets the name derived from that value.
                 var name = GetCommCodeNameFromObject(System.Enum.ToObject(enumtp, val));
                 // The value is stored as text through int.ToString, which uses the current
                 // culture's number format. For an int this gives plain digits with an optional
@@ -1507,6 +1507,7 @@ namespace LibrarySolution
                 // Requires an int underlying type. Other enum bases throw InvalidCastException
                 // here.
                 var val = (int)temp.GetValue(i);
+                if (i > 0 && (int)temp.GetValue(i - 1) == val) continue;
                 // Name and description are read from two separately rebuilt boxed values of the
                 // same member. For members that share a value, both lookups see only that value.
                 var name = GetCommCodeNameFromObject(System.Enum.ToObject(enumtp, val));
@@ -1518,7 +1519,7 @@ namespace LibrarySolution
             }
 
             // The entries appear in the same order as the values from Enum.GetValues, one per
-            // member, repeated values included.
+            // value.
             return result;
         }
     }
