@@ -294,7 +294,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Value = 33,
         [ProtoEnum]
-        ValueStaticCustom = 34,
+        ValueStaticCustom = Fixed,
         [ProtoEnum]
         Variable = 35,
         [ProtoEnum]

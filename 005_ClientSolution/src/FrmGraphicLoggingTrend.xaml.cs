@@ -492,7 +492,7 @@ namespace ClientSolution
 
                     //범위
                     //최소 최대값
-                    if (DrawData.MinData.ValueType == NumberValueType.Variable && DrawData.MaxData.ValueType == NumberValueType.Variable)
+                    if (DrawData.MinData.ValueType == NumberValueType.Fixed && DrawData.MaxData.ValueType == NumberValueType.Fixed)
                     {
                         double checkMin = DisplayFunc.BytesToStringNumberData(DrawData.MinData).ToDouble();
                         double checkMax = DisplayFunc.BytesToStringNumberData(DrawData.MaxData).ToDouble();
@@ -508,8 +508,8 @@ namespace ClientSolution
                     {
                         // This check applies only when warnings are enabled. The lower limit must
                         // be strictly below the upper limit, and it is only checked when both use
-                        // the Variable value type.
-                        if (DrawData.WarningDown.ValueType == NumberValueType.Variable && DrawData.WarningUp.ValueType == NumberValueType.Variable)
+                        // the Fixed value type.
+                        if (DrawData.WarningDown.ValueType == NumberValueType.Fixed && DrawData.WarningUp.ValueType == NumberValueType.Fixed)
                         {
                             double checkMin = DisplayFunc.BytesToStringNumberData(DrawData.WarningDown).ToDouble();
                             double checkMax = DisplayFunc.BytesToStringNumberData(DrawData.WarningUp).ToDouble();
@@ -546,7 +546,7 @@ namespace ClientSolution
                         return;
                     }
 
-                    if (DrawData.DataDisplayCount.ValueType == NumberValueType.Variable)
+                    if (DrawData.DataDisplayCount.ValueType == NumberValueType.Fixed)
                     {
                         double checkMax = DisplayFunc.BytesToStringNumberData(DrawData.DataDisplayCount).ToDouble();
                         // The move unit may equal the display count but may not exceed it. For

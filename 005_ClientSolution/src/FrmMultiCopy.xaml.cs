@@ -785,7 +785,7 @@ namespace ClientSolution
                     AddressDataInvaildCheck(BitSwitchItem.FunctionSetting.Bit.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(BitSwitchItem) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     if (BitSwitchItem.FunctionSetting.Bit.UseLamp)
                     {
-                        if (BitSwitchItem.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BIT)
+                        if (BitSwitchItem.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOn || BitSwitchItem.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOff)
                         {
                             AddressDataInvaildCheck(BitSwitchItem.FunctionSetting.Bit.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트", "", "", ""));
                         }

@@ -729,7 +729,7 @@ namespace ClientSolution
 
                     if (BitSw.FunctionSetting.Bit.UseLamp == true)
                     {
-                        if (BitSw.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BIT)
+                        if (BitSw.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOn || BitSw.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOff)
                         {
                             AddressDataInvaildCheck(BitSw.FunctionSetting.Bit.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }
@@ -767,7 +767,7 @@ namespace ClientSolution
                     GraphicMultiSwitch MultiSw = (CopyAddress as GraphicMultiSwitch);
                     if (MultiSw.UseLamp == true)
                     {
-                        if (MultiSw.LampCondition.TransType == TranslateType.BIT)
+                        if (MultiSw.LampCondition.TransType == TranslateType.BitOn || MultiSw.LampCondition.TransType == TranslateType.BitOff)
                         {
                             AddressDataInvaildCheck(MultiSw.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }

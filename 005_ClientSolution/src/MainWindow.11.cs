@@ -272,7 +272,7 @@ namespace ClientSolution
                             {
                                 if (valueitem1.FunctionSetting.Bit.Address != null)
                                 {
-                                    if (valueitem1.FunctionSetting.Bit.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitDevice)
+                                    if (valueitem1.FunctionSetting.Bit.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitOn || valueitem1.FunctionSetting.Bit.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitOff)
                                     {
                                         bool taddress1check = ObjectAddressErrorCheck(Type, objtypestring, objid, project, checkscreen, objdata, valueitem1.FunctionSetting.Bit.LampCondition.BitAddress, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
                                         if (taddress1check) e.ValidateError = true;
@@ -725,7 +725,7 @@ namespace ClientSolution
                             // but there is no address null guard here.
                             if (valueitem3.UseLamp)
                             {
-                                if (valueitem3.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitDevice)
+                                if (valueitem3.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitOn || valueitem3.LampCondition.TransType == (LibrarySolution.TranslateType)LibrarySolution.TranslateType.BitOff)
                                 {
                                     bool taddress1check = ObjectAddressErrorCheck(Type, objtypestring, objid, project, checkscreen, objdata, valueitem3.LampCondition.BitAddress, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""));
                                     if (taddress1check) e.ValidateError = true;

@@ -141,7 +141,7 @@ namespace ClientSolution
                             // Bit, or the number condition's address and values for Number.
                             if (fS30.UseLamp)
                             {
-                                if (fS30.LampCondition.TransType == TranslateType.BIT)
+                                if (fS30.LampCondition.TransType == TranslateType.BitOn || fS30.LampCondition.TransType == TranslateType.BitOff)
                                 {
                                     InvalidCheckAddressAndStationNumber(Pdata, fS30.LampCondition.BitAddress);
                                 }

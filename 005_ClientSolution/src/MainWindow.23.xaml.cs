@@ -187,9 +187,9 @@ namespace ClientSolution
                         // All four image modes read ResourceKey. A key of 0 counts as "no image
                         // selected", so 0 must never be used as a real resource key.
                         case FillMode.IMAGE_STRETCH:
-                        case FillMode.IMAGE_TILE:
-                        case FillMode.GRABIMAGE_STRETCH:
-                        case FillMode.IMAGE_FUNCTION:
+                        case FillMode.VectorImageFile:
+                        case FillMode.AnimationFile:
+                        case FillMode.DefaultLibrary:
                             if (Check.ResourceKey == 0)
                             {
                                 var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1046", "채우기"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
@@ -229,9 +229,9 @@ namespace ClientSolution
                     switch (Check.FillMode)
                     {
                         case FillMode.IMAGE_STRETCH:
-                        case FillMode.IMAGE_TILE:
-                        case FillMode.GRABIMAGE_STRETCH:
-                        case FillMode.IMAGE_FUNCTION:
+                        case FillMode.VectorImageFile:
+                        case FillMode.AnimationFile:
+                        case FillMode.DefaultLibrary:
                             if (Check.ResourceKey == 0)
                             {
                                 var AddItem = AddErrorObject(LibrarySolution.ErrorType.Error, "", "", CreateErrorMeg(ObjectName, ObjectRealName, iasm.Module.GetAppResource("__SYS_1048", "배경"), iasm.Module.GetAppResource("__SYS_1047", "이미지를 선택하지 않았습니다."), null), "Validate", CheckData);
@@ -329,8 +329,8 @@ namespace ClientSolution
             {
                 if (Common.CMVisible.Condition != null)
                 {
-                    // BIT and TAG conditions both keep their single address in BitAddress.
-                    if (Common.CMVisible.Condition.TransType == TranslateType.BIT || Common.CMVisible.Condition.TransType == TranslateType.TAG)
+                    // Bit on/off and TAG conditions keep their single address in BitAddress.
+                    if (Common.CMVisible.Condition.TransType == TranslateType.BitOn || Common.CMVisible.Condition.TransType == TranslateType.BitOff || Common.CMVisible.Condition.TransType == TranslateType.TAG)
                     {
                         bool res = ObjectAddressErrorCheck(Type, ObjectName, ObjectRealName, project, CheckData, CheckItem, Common.CMVisible.Condition.BitAddress, "인터락");
                         if (res) Return = true;
@@ -372,7 +372,7 @@ namespace ClientSolution
             {
                 if (Common.CMEnable.Condition != null)
                 {
-                    if (Common.CMEnable.Condition.TransType == TranslateType.BIT || Common.CMEnable.Condition.TransType == TranslateType.TAG)
+                    if (Common.CMEnable.Condition.TransType == TranslateType.BitOn || Common.CMEnable.Condition.TransType == TranslateType.BitOff || Common.CMEnable.Condition.TransType == TranslateType.TAG)
                     {
                         bool res = ObjectAddressErrorCheck(Type, ObjectName, ObjectRealName, project, CheckData, CheckItem, Common.CMEnable.Condition.BitAddress, "인터락");
                         if (res) Return = true;

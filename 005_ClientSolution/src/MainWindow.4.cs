@@ -300,9 +300,9 @@ namespace ClientSolution
 
 
                             // Only the lamp condition that matches TransType is searched: the bit
-                            // address for BIT, the number condition for NUMBER. Any other type
+                            // address for BitOn and BitOff, the number condition for NUMBER. Any other type
                             // searches neither.
-                            if (bitFunc.LampCondition.TransType == TranslateType.BIT)
+                            if (bitFunc.LampCondition.TransType == TranslateType.BitOn || bitFunc.LampCondition.TransType == TranslateType.BitOff)
                             {
                                 CoreAddressDataCheck(bitFunc.LampCondition.BitAddress, FindHeader + header + " - " + cmode, Pdata, Screen, bSwitchkey, ScreenInclude, bSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                             }
@@ -443,7 +443,7 @@ namespace ClientSolution
                         // the condition type set in TransType.
                         if (mSwitch.UseLamp == true)
                         {
-                            if (mSwitch.LampCondition.TransType == TranslateType.BIT)
+                            if (mSwitch.LampCondition.TransType == TranslateType.BitOn || mSwitch.LampCondition.TransType == TranslateType.BitOff)
                             {
                                 CoreAddressDataCheck(mSwitch.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700"), Pdata, Screen, mSwitchkey, ScreenInclude, mSwitchName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
                             }

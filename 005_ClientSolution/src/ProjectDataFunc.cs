@@ -67,7 +67,7 @@ namespace ClientSolution
             // Only these fill modes reference an image resource or a part library, so other fills
             // are ignored when deciding which images stay.
             List<FillMode> FillModeCheck = new List<FillMode>
-            { FillMode.IMAGE, FillMode.FillImage, FillMode.BackgroundFillImage, FillMode.HorizontalSplitUpDown, FillMode.PartsLibrary };
+            { FillMode.NormalImageFile, FillMode.VectorImageFile, FillMode.AnimationFile, FillMode.DefaultLibrary, FillMode.PartsLibrary };
             bool isPartLibraryCheck = false;
             List<uint> PartIDKeyNo = new List<uint>();
             for (int i = 0; i < PData.AllScreens.Count; i++)

@@ -464,7 +464,7 @@ namespace ClientSolution
                             // The range check runs only when both limits are machine-type
                             // constants, since only then can both be read here as numbers; equal
                             // limits are refused as well as a reversed range.
-                            if(DrawData.Address.NumberArea.StartValue.ValueType == NumberValueType.MachineType && DrawData.Address.NumberArea.EndValue.ValueType == NumberValueType.MachineType)
+                            if(DrawData.Address.NumberArea.StartValue.ValueType == NumberValueType.Fixed && DrawData.Address.NumberArea.EndValue.ValueType == NumberValueType.Fixed)
                             {
                                 double mindata = ExtensionString.ToDouble(DisplayFunc.BytesToStringNumberData(DrawData.Address.NumberArea.StartValue));
                                 double maxdata = ExtensionString.ToDouble(DisplayFunc.BytesToStringNumberData(DrawData.Address.NumberArea.EndValue));
