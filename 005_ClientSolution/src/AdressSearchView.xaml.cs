@@ -501,7 +501,7 @@ namespace ClientSolution
 
                     if (dataBitSwitch.FunctionSetting.Bit.UseLamp)
                     {
-                        if (dataBitSwitch.FunctionSetting.Bit.LampCondition.TransType == TranslateType.TYPE_ADDR_BOOL)
+                        if (dataBitSwitch.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOn || dataBitSwitch.FunctionSetting.Bit.LampCondition.TransType == TranslateType.BitOff)
                         {
                             AddressDataInvaildCheck(dataBitSwitch.FunctionSetting.Bit.LampCondition.BitAddress, Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }
@@ -549,7 +549,7 @@ namespace ClientSolution
                     GraphicMultiSwitch dataMultiSwitch = CopyAddress as GraphicMultiSwitch;
                     if (dataMultiSwitch.UseLamp)
                     {
-                        if (dataMultiSwitch.LampCondition.TransType == TranslateType.TYPE_ADDR_BOOL)
+                        if (dataMultiSwitch.LampCondition.TransType == TranslateType.BitOn || dataMultiSwitch.LampCondition.TransType == TranslateType.BitOff)
                         {
                             AddressDataInvaildCheck(dataMultiSwitch.LampCondition.BitAddress, Module.GetAppResource("__SYS_0038", "기본") + " - " + Module.GetAppResource("__SYS_0700", "램프조건-비트"));
                         }

@@ -386,7 +386,7 @@ namespace ClientSolution
                 // Each numeric condition is checked at up to four places: the reference address,
                 // then operand B, then A, then C. Results are added in that order, and a null part
                 // is skipped.
-                case TranslateType.ComPareVaule:
+                case TranslateType.Word:
                     StrBuilder.Append(sydetro.iasm.Module.GetAppResource("__SYS_0594", "영역"));
                     if (Checkitem.NumberCondition.Count != 0)
                     {

@@ -85,12 +85,12 @@ namespace ClientSolution
                     Data.TransType = (TranslateType)e.Text.ToInteger();
                     switch (Data.TransType)
                     {
-                        case TranslateType.Unknown:
+                        case TranslateType.BitOn:
                             grbit.Visibility = System.Windows.Visibility.Visible;
                             grmultibit.Visibility = System.Windows.Visibility.Collapsed;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;
                             // The bit address editor is loaded once only, even if the user
-                            // switches between Unknown and Plc. If a type is never chosen, no
+                            // switches between BitOn and BitOff. If a type is never chosen, no
                             // empty BitAddress is created for it.
                             if (!isCreateBitUiAddress)
                             {
@@ -98,7 +98,7 @@ namespace ClientSolution
                                 isCreateBitUiAddress = true;
                             }
                             break;
-                        case TranslateType.Plc:
+                        case TranslateType.BitOff:
                             grbit.Visibility = System.Windows.Visibility.Visible;
                             grmultibit.Visibility = System.Windows.Visibility.Collapsed;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;
@@ -108,7 +108,7 @@ namespace ClientSolution
                                 isCreateBitUiAddress = true;
                             }
                             break;
-                        case TranslateType.MultiBitOnCount:
+                        case TranslateType.MultiBit:
                             grbit.Visibility = System.Windows.Visibility.Collapsed;
                             grmultibit.Visibility = System.Windows.Visibility.Visible;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;

@@ -82,13 +82,13 @@ namespace ClientSolution
                     Data.TransType = (TranslateType)e.Text.ToInteger();
                     switch (Data.TransType)
                     {
-                        case TranslateType.Unknown:
+                        case TranslateType.BitOn:
                             grbit.Visibility = System.Windows.Visibility.Visible;
                             grmultibit.Visibility = System.Windows.Visibility.Collapsed;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;
                             btnLampBaseCopy.IsEnabled = true;
                             // Unlike the list panel, the address editor is reloaded every time
-                            // Unknown or Plc is chosen. A missing BitAddress is created first,
+                            // BitOn or BitOff is chosen. A missing BitAddress is created first,
                             // with no target type.
                             if ( Data.BitAddress == null)
                             {
@@ -98,7 +98,7 @@ namespace ClientSolution
 
                             txtbitaddress.Load(Pdata, Data.BitAddress, new List<LibrarySolution.DeviceCodeArea>() { LibrarySolution.DeviceCodeArea.EtcBit }, false);
                             break;
-                        case TranslateType.Plc:
+                        case TranslateType.BitOff:
                             grbit.Visibility = System.Windows.Visibility.Visible;
                             grmultibit.Visibility = System.Windows.Visibility.Collapsed;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;
@@ -111,7 +111,7 @@ namespace ClientSolution
 
                             txtbitaddress.Load(Pdata, Data.BitAddress, new List<LibrarySolution.DeviceCodeArea>() { LibrarySolution.DeviceCodeArea.EtcBit }, false);
                             break;
-                        case TranslateType.MultiBitOnCount:
+                        case TranslateType.MultiBit:
                             grbit.Visibility = System.Windows.Visibility.Collapsed;
                             grmultibit.Visibility = System.Windows.Visibility.Visible;
                             grnumber.Visibility = System.Windows.Visibility.Collapsed;
@@ -252,7 +252,7 @@ namespace ClientSolution
         bool _isBaseCopy = false;
         /// <summary>
         /// Shows or collapses the copy button. Its enabled state is set separately: it is enabled
-        /// only for the Unknown and Plc types.
+        /// only for the BitOn and BitOff types.
         /// </summary>
         public bool isBaseCopy
         {
