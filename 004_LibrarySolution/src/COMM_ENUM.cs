@@ -152,7 +152,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         DIRECT_INPUT = 31,
         [ProtoEnum]
-        DataName = 32,
+        DataName = ResourseID,
         [ProtoEnum]
         Display = 33,
         [ProtoEnum]
@@ -170,9 +170,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         LTAsset = 40,
         [ProtoEnum]
-        Language = 41,
+        Language = ResourseID,
         [ProtoEnum]
-        LanguageTable = 42,
+        LanguageTable = ResourseID,
         [ProtoEnum]
         Localization = 43,
         [ProtoEnum]
@@ -200,7 +200,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         StaticEx = 55,
         [ProtoEnum]
-        StaticTextLible = 56,
+        StaticTextLible = StaticData,
         [ProtoEnum]
         String = 57,
         [ProtoEnum]
@@ -236,7 +236,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         static_text = StaticData,
         [ProtoEnum]
-        table = 74,
+        table = ResourseID,
         [ProtoEnum]
         time_year_month = 75,
         [ProtoEnum]
