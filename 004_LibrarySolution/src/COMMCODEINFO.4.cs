@@ -1466,17 +1466,16 @@ namespace LibrarySolution
             System.Enum testem = (System.Enum)testobj;
             // Enum.GetValues returns the members sorted by the unsigned size of their values, not
             // in declaration order. The list therefore comes out in that order, and a negative
-            // member sorts after the positive ones. Members that share a value (other spellings of
-            // one member) sort side by side and are listed once.
+            // member sorts after the positive ones. Members that share a value (another spelling
+            // of a member) stand next to each other and are listed once.
             var temp = System.Enum.GetValues(enumtp);
             for (int i = 0; i < temp.Length; i++)
             {
                 // Direct unbox to int. This holds only for int-based enums, as noted above.
                 var val = (int)temp.GetValue(i);
                 if (i > 0 && (int)temp.GetValue(i - 1) == val) continue;
-                // The member is rebuilt from its integer value before it is passed on. Two members
-                // with the same value therefore give the same boxed value, and both entries get
-                // whatever name is derived from that value.
+                // The member is rebuilt from its integer value before it is passed on, so a value
+                // gets the name derived from that value.
                 var name = GetCommCodeNameFromObject(System.Enum.ToObject(enumtp, val));
                 // The value is stored as text through int.ToString, which uses the current
                 // culture's number format. For an int this gives plain digits with an optional
