@@ -82,7 +82,7 @@ namespace sydetro.Win.DBControls
                 case DataListViewerMode.calander_cd:
                     btnttl = "달력(새줄코드)"; break;
 
-                case DataListViewerMode.List:
+                case DataListViewerMode.List_OneDataMode:
                     btnttl = "목록모드"; break;
                 case DataListViewerMode.List_multiline:
                     btnttl = "목록(멀티라인)"; break;
@@ -96,7 +96,7 @@ namespace sydetro.Win.DBControls
             bt1.DisplayStyle = ToolStripItemDisplayStyle.Text;
             bt1.ImageTransparentColor = System.Drawing.Color.Magenta;
             // The List button gets a wider left margin (8 instead of 3).
-            if (dmode == DataListViewerMode.List) bt1.Margin = new Padding(8, 3, 2, 2);
+            if (dmode == DataListViewerMode.List_OneDataMode) bt1.Margin = new Padding(8, 3, 2, 2);
             else bt1.Margin = new Padding(3, 3, 2, 2);
             bt1.Name = "DM_" + dmode.ToString();
             bt1.Text = btnttl;
