@@ -62,7 +62,7 @@ namespace sydetro.Type
         Center = 1,
         Right = 2,
         None = 3,
-        Null = 4,
+        Null = None,
         Remove = 5,
         X = 6
     }

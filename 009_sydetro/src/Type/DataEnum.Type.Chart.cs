@@ -7,7 +7,7 @@ namespace sydetro.Type
         Sampleing = 0,
         Index = 1,
         Time = 2,
-        Sample = 3
+        Sample = Sampleing
     }
 
     /// <summary>

@@ -99,9 +99,9 @@ namespace sydetro.Type {
         Board = 1,
         Calendar = 2,
         DataManage = 3,
-        DVS_BASIC = 4,
-        DVS_CAL = 5,
-        DVS_DBLIST = 6
+        DVS_BASIC = Board,
+        DVS_CAL = Calendar,
+        DVS_DBLIST = DataManage
     }
 
     /// <summary>
@@ -189,10 +189,10 @@ namespace sydetro.Type {
         CheckList = 5,
         CodeTransfer = 6,
         ComboBox = 7,
-        DATA_TRANS_CASE2 = 8,
-        DATA_TRANS_LSTRING = 9,
+        DATA_TRANS_CASE2 = Case2,
+        DATA_TRANS_LSTRING = StringListTransfer,
         DATA_TRANS_NEWTABLE = 10,
-        DATA_TRANS_PASSWORD = 11,
+        DATA_TRANS_PASSWORD = Password,
         DataTable = 12,
         Enum = 13,
         EnumTransfer = 14,

@@ -43,7 +43,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Time = 3,
-        TIM = 4
+        TIM = Time
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -116,9 +116,9 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Blackman = 7,
-        Hann = 8,
-        Rectangle = 9,
-        Triangle = 10
+        Hann = Hanning,
+        Rectangle = Rectangular,
+        Triangle = Triangular
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -169,8 +169,8 @@ namespace sydetro.Type
         Image,
         Color,
         FixedGradationFill,
-        Gradient,
-        LocalFile,
+        Gradient = Grident,
+        LocalFile = 8,
         NodeBackgroundImage,
         Solid,
         SolidFill,
@@ -212,7 +212,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Right = 3,
-        Align_Center = 4
+        Align_Center = Center
     }
     public enum BD_HEADERTYPE
     {
@@ -428,7 +428,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         History = 2,
-        HistoryType = 3,
+        HistoryType = History,
         RealTimeType = 4
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -517,7 +517,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Exponential = 2,
-        Exp = 3,
+        Exp = Exponential,
         ExpType = 4,
         NUMERIC = 5,
         ZeroComaEnd = 6
@@ -741,7 +741,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         WindowScreen = 2,
-        BASE = 3,
+        BASE = BaseScreen,
         Drawing = 4,
         None = 5,
         Screen = 6,
@@ -775,8 +775,8 @@ namespace sydetro.Type
         Bool,
         Double,
         FormulasAll,
-        JScript,
-        MathCalculator_CSharpNet,
+        JScript = Javascript,
+        MathCalculator_CSharpNet = 9,
         MathCalculator_Csharp_NLua,
         MathCalculator_Javascript,
         Null,
@@ -911,8 +911,8 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Bottom = 3,
-        Align_Center = 4,
-        Center = 5
+        Align_Center = Middle,
+        Center = Middle
     }
 
 
@@ -1077,12 +1077,12 @@ namespace sydetro.Type
    
     public enum Calculator_trigModes
     {
-        Standard, HYPERBOLIC, ARC, ArcFunctions, HypFunctions
+        Standard, HYPERBOLIC, ARC, ArcFunctions = ARC, HypFunctions = HYPERBOLIC
 
     }
     public enum Calculator_units
     {
-        RADIANS, DEGREES, GRADIANS, Degree, Grad, Radian
+        RADIANS, DEGREES, GRADIANS, Degree = DEGREES, Grad = GRADIANS, Radian = RADIANS
 
     }
 
@@ -1095,7 +1095,7 @@ namespace sydetro.Type
         OnlyChanged = 0,
         AllChangedAndHistory = 1,
         NoCheck =2,
-        None = 3
+        None = NoCheck
     }
     public enum ChartConfigGRAPH
     {
@@ -1145,8 +1145,8 @@ namespace sydetro.Type
     {
         Click = 1,
         DoubleClick = 2,
-        DblClick = 3,
-        SingleClick = 4
+        DblClick = DoubleClick,
+        SingleClick = Click
     }
 
     public enum ClientConnectMode
@@ -1161,8 +1161,8 @@ namespace sydetro.Type
         DEFAULT = 7,
         LocalClient = 8,
         LocalServer = 9,
-        Manual = 10,
-        Multi = 11,
+        Manual = ManualConnect,
+        Multi = MultiConnect,
         MultiClient = 12,
         Single = 13,
         User = 14
@@ -1336,7 +1336,7 @@ namespace sydetro.Type
     public enum DBAlphaMode { NoUse = 0, EnglishOnly = 1, KoreanOnly =2, HangulAndEnglish =3, Alphabet = 4, AlphabetKor = 5, Ini_Alphabet_Kor = 6, None = 7 }
 
 
-    public enum DBDataChanged { AddNew = 1 , Edit = 2, Delete = 3, Copy = 4, Add = 5, Modify = 6 };
+    public enum DBDataChanged { AddNew = 1 , Edit = 2, Delete = 3, Copy = 4, Add = AddNew, Modify = Edit};
 
     public enum DBWriteInit
     {
@@ -1351,11 +1351,11 @@ namespace sydetro.Type
         View =3,
         Delete=4 , 
         Copy =5,
-        Add = 6,
+        Add = AddNew,
         EditBulk = 7,
         Insert = 8,
-        MODIFY = 9,
-        NEW = 10,
+        MODIFY = Edit,
+        NEW = AddNew,
         PosInsert = 11,
         RECOPY = 12,
         Read = 13,
@@ -1363,10 +1363,10 @@ namespace sydetro.Type
         SELECT = 15,
         Update = 16,
         ViewOnly = 17,
-        md_DELETE = 18,
-        md_EDIT = 19,
-        md_NEW = 20,
-        md_VIEW = 21
+        md_DELETE = Delete,
+        md_EDIT = Edit,
+        md_NEW = AddNew,
+        md_VIEW = View
     }
     public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21, Db_usaMSSQL = 22, MariaMySql = 23, SQLLite3 = 24, TimeTen = 25, Undefined = 26, ePostgreSql = 27 }
 

@@ -4,7 +4,7 @@ namespace sydetro.Type {
     public enum EraseShapeType {
         Circle = 0,
         Rect = 1,
-        Ellipse = 2
+        Ellipse = Circle
     }
     /// <summary>
     /// Side1 to Side4 are 0 to 3, and the axis-specific sides follow from 4. None is 8, the last

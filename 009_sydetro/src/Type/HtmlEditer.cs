@@ -6,7 +6,7 @@ namespace sydetro.Type {
         Bold = 0,
         Regular = 1,
         Thin = 2,
-        Normal = 3
+        Normal = Regular
     }
     
     /// <summary>
@@ -24,7 +24,7 @@ namespace sydetro.Type {
         InputMode = 1,
         ViewMode = 2,
         Edit = 3,
-        ViewerOnly = 4,
+        ViewerOnly = ViewMode,
         WysiwygEditing = 5
     }
 

@@ -11,9 +11,9 @@ namespace sydetro.Type
         FileAdd = 3,
         Check = 4,
         Copy = 5,
-        FileRemove = 6,
-        FolderAdd = 7,
-        FolderDelete = 8,
+        FileRemove = FileDelete,
+        FolderAdd = DirectoryAdd,
+        FolderDelete = DirectoryDelete,
         Reload = 9
     }
 }

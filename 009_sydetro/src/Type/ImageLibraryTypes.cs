@@ -8,7 +8,7 @@ namespace sydetro.Type
         Base = 0,
         Custom = 1,
         Image = 2,
-        BaseImage = 3,
-        CustomImage = 4
+        BaseImage = Base,
+        CustomImage = Custom
     }
 }

@@ -11,6 +11,6 @@ namespace sydetro.Type
         INPUT_MOUSE = 0,
         INPUT_KEYBOARD = 1,
         INPUT_HARDWARE = 2,
-        Keyboard = 3
+        Keyboard = INPUT_KEYBOARD
     }
 }

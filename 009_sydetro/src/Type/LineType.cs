@@ -9,7 +9,7 @@ namespace sydetro.Type
         AntiAlising = 1,
         Bresenham = 2,
         DDA = 3,
-        Aa = 4,
+        Aa = AntiAlising,
         Normal = 5
     }
 }

@@ -13,7 +13,7 @@ namespace sydetro.Type
         MapCompany = 100,
         MapCompanyAuto = 101,
         MapCompanyHYUNDAI = 102,
-        MapCompanyNone = 103,
-        MapCompanyUser = 104
+        MapCompanyNone = NoUse,
+        MapCompanyUser = UserSelect
     }
 }

@@ -13,8 +13,8 @@ namespace sydetro.Type
         GpsPosOnly = 2,
         AddressAndGps = 3,
         View = 4,
-        Addess = 5,
-        GPSOnly = 6,
+        Addess = AddressOnly,
+        GPSOnly = GpsPosOnly,
         GPSView = 7
     }
 }

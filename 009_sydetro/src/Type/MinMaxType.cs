@@ -21,10 +21,10 @@ namespace sydetro.Type
         OnlyMin = 2,
         [ProtoEnum()]
         OnlyMax = 3,
-        MaxOnly = 4,
+        MaxOnly = OnlyMax,
         MinMax = 5,
         MinMax사용 = 6,
-        MinOnly = 7,
+        MinOnly = OnlyMin,
         NotUse = 8,
         로우 = 9,
         미사용 = 10,

@@ -149,16 +149,16 @@ namespace sydetro.Type
         [ProtoEnum()]
         dBytes = 10020,
         Array = 10021,
-        Bool = 10022,
-        Byte = 10023,
-        DateTime = 10024,
-        Double = 10025,
-        Float = 10026,
-        Int = 10027,
-        Long = 10028,
+        Bool = dBoolArray,
+        Byte = dSmallArray,
+        DateTime = dDateTimeArray,
+        Double = dDoubleArray,
+        Float = dFloatArray,
+        Int = dIntArray,
+        Long = dLongArray,
         NullData = 10029,
         Number = 10030,
-        Short = 10031,
+        Short = dShortArray,
         Unknown = 10032
     }
 }

@@ -10,7 +10,7 @@ namespace sydetro.Type
         EndFunction = 3,
         Called = 4,
         Complete = 5,
-        End = 6,
+        End = EndFunction,
         Info = 7,
         Init = 8,
         InitEnd = 9,
@@ -19,6 +19,6 @@ namespace sydetro.Type
         Process = 12,
         RESIZCONT = 13,
         RESIZEEND = 14,
-        Start = 15
+        Start = StartFunction
     }
 }

@@ -10,9 +10,9 @@ namespace sydetro.Type
         BottomLeft = 2,
         TopRight = 3,
         TopLeft = 4,
-        LeftBottom = 5,
-        LeftTop = 6,
-        RightBottom = 7,
-        RightTop = 8
+        LeftBottom = BottomLeft,
+        LeftTop = TopLeft,
+        RightBottom = BottomRight,
+        RightTop = TopRight
     }
 }

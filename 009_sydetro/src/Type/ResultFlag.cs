@@ -9,8 +9,8 @@ namespace sydetro.Type
         Error_HaveLineNo = 1,
         Error_NotLineNo = 2,
         Error_FullError = 3,
-        HaveCore = 4,
-        HaveLine = 5,
-        HaveSimple = 6
+        HaveCore = Error_NotLineNo,
+        HaveLine = Error_HaveLineNo,
+        HaveSimple = Error_FullError
     }
 }

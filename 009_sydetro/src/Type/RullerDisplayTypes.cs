@@ -16,7 +16,7 @@ namespace sydetro.Type
         NONE = 8,
         Other = 9,
         STRING = 10,
-        Texts = 11,
+        Texts = Text,
         Times = 12,
         Value = 13,
         Values = 14

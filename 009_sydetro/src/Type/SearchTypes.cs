@@ -34,6 +34,6 @@ namespace sydetro.Type
         Parent = 0,
         Folder = 1,
         File = 2,
-        ParentFolder = 3
+        ParentFolder = Parent
     }
 }

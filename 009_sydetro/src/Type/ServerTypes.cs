@@ -101,6 +101,6 @@ namespace sydetro.Type
         NoSign = 0,
         SelectSign = 1,
         OnlySign = 2,
-        NotUse = 3
+        NotUse = NoSign
     }
 }

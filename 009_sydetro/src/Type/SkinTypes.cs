@@ -36,8 +36,8 @@ namespace sydetro.Type
         ButtonTopMax = 5,
         ButtonTopClose = 6,
         ButtonTopSystem = 7,
-        Close = 8,
-        Maximize = 9
+        Close = ButtonTopClose,
+        Maximize = ButtonTopMax
     }
 
     /// <summary>

@@ -30,9 +30,9 @@ namespace sydetro.Type {
     public enum Graph3DClockWise {
         CW = 0,
         CCW = 1,
-        AntiClock = 2,
-        Clock = 3,
-        CloseWise = 4,
+        AntiClock = CCW,
+        Clock = CW,
+        CloseWise = CW,
         Reverse = 5
     }
 
