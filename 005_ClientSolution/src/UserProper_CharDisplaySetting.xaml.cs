@@ -719,7 +719,7 @@ namespace ClientSolution
             // Holds the colour from when the picker opened, so one picker session produces one
             // change report, however many intermediate colours were written.
             System.Drawing.Color BeforeForeColor = info.ForeColor;
-            if (Vector_ForeColor.TextInputMode == (InputMode.Calcator | InputMode.Combo))
+            if (Vector_ForeColor.TextInputMode == InputMode.ColorSelectorBlackWhite)
             {
                 Vector_ForeColor.Control_ColorPicker.EventOpen = (ex) =>
                 {
@@ -736,7 +736,7 @@ namespace ClientSolution
                     FireEventPropertyChanged(info_before);
                 };
             }
-            else if (Vector_ForeColor.TextInputMode == (InputMode.MultiColor | InputMode.Combo))
+            else if (Vector_ForeColor.TextInputMode == InputMode.ColorSelector)
             {
                 Vector_ForeColor.Control_ColorPicker.EventOpen = (ex) =>
                 {
@@ -767,7 +767,7 @@ namespace ClientSolution
             UIControlFunc.SETColorSelectedMode(Vector_BackColor, PData);
             // Same open/close pattern as the fore colour, for the background colour.
             System.Drawing.Color BeforeBackColor = info.BackColor;
-            if (Vector_BackColor.TextInputMode == (InputMode.Calcator | InputMode.Combo))
+            if (Vector_BackColor.TextInputMode == InputMode.ColorSelectorBlackWhite)
             {
                 Vector_BackColor.Control_ColorPicker.EventOpen = (ex) =>
                 {
@@ -781,7 +781,7 @@ namespace ClientSolution
                     FireEventPropertyChanged(info_before);
                 };
             }
-            else if (Vector_BackColor.TextInputMode == (InputMode.MultiColor | InputMode.Combo))
+            else if (Vector_BackColor.TextInputMode == InputMode.ColorSelector)
             {
                 Vector_BackColor.Control_ColorPicker.EventOpen = (ex) =>
                 {
@@ -1986,7 +1986,7 @@ namespace ClientSolution
                          // Saved here and again on each picker open. The close handler reports the
                          // state with this colour restored.
                          BeforeForeColor = info.ForeColor;
-                        if (Bitmap_ForeColor.TextInputMode == (InputMode.Calcator | InputMode.Combo))
+                        if (Bitmap_ForeColor.TextInputMode == InputMode.ColorSelectorBlackWhite)
                         {
                             Bitmap_ForeColor.Control_ColorPicker.EventOpen = (ex) =>
                             {
@@ -2003,7 +2003,7 @@ namespace ClientSolution
                                 FireEventPropertyChanged(info_before);
                             };
                         }
-                        else if (Bitmap_ForeColor.TextInputMode == (InputMode.MultiColor | InputMode.Combo))
+                        else if (Bitmap_ForeColor.TextInputMode == InputMode.ColorSelector)
                         {
                             Bitmap_ForeColor.Control_ColorPicker.EventOpen = (ex) =>
                             {
@@ -2031,7 +2031,7 @@ namespace ClientSolution
                         UIControlFunc.SETColorSelectedMode(Bitmap_BackColor, PData);
                          // Same open/close pattern as the fore colour, for the background colour.
                          BeforeBackColor = info.BackColor;
-                        if (Bitmap_BackColor.TextInputMode == (InputMode.Calcator | InputMode.Combo))
+                        if (Bitmap_BackColor.TextInputMode == InputMode.ColorSelectorBlackWhite)
                         {
                             Bitmap_BackColor.Control_ColorPicker.EventOpen = (ex) =>
                             {
@@ -2045,7 +2045,7 @@ namespace ClientSolution
                                 FireEventPropertyChanged(info_before);
                             };
                         }
-                        else if (Bitmap_BackColor.TextInputMode == (InputMode.MultiColor | InputMode.Combo))
+                        else if (Bitmap_BackColor.TextInputMode == InputMode.ColorSelector)
                         {
                             Bitmap_BackColor.Control_ColorPicker.EventOpen = (ex) =>
                             {

@@ -248,7 +248,7 @@ namespace sydetro.Type
         NUMBER_ALL_USE_INT = 244,
         NUMERIC_INTEGER = 245,
         NaturalNumber = 246,
-        NoColor_FontColor_BackColor_18Color = 247,
+        NoColor_FontColor_BackColor_18Color = ColorSelector,
         NoLRadioType = 248,
         None = 249,
         NormalTextbox = Normal,
