@@ -200,8 +200,8 @@ namespace sydetro.Type
     {
         Point_Data = 0,
         Point_Time = 1,
-        X_axisData = 2,
-        X_axisDateTime = 3
+        X_axisData = Point_Data,
+        X_axisDateTime = Point_Time
     }
 
     public enum ValueFieldType

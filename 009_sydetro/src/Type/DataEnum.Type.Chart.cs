@@ -38,8 +38,8 @@ namespace sydetro.Type
     {
         Number = 0,
         DateTime = 1,
-        Date = 2,
-        Value = 3
+        Date = DateTime,
+        Value = Number
     }
 
     [Serializable]

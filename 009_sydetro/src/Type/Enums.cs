@@ -429,7 +429,7 @@ namespace sydetro.Type
         [ProtoEnum]
         History = 2,
         HistoryType = History,
-        RealTimeType = 4
+        RealTimeType = Recent
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]

@@ -15,10 +15,10 @@ namespace sydetro.Type
         FundamentalFrequencyMode = 7,
         NONE = 8,
         Other = 9,
-        STRING = 10,
+        STRING = Text,
         Texts = Text,
-        Times = 12,
-        Value = 13,
-        Values = 14
+        Times = DateTime,
+        Value = Number,
+        Values = Number
     }
 }

@@ -9,12 +9,12 @@ namespace sydetro.Type {
         Top = 1,
         Bottom = 2,
         Custom = 3,
-        Down = 4,
+        Down = Bottom,
         In = 5,
-        Middle = 6,
+        Middle = Center,
         Out = 7,
-        Up = 8,
-        Upper = 9,
+        Up = Top,
+        Upper = Top,
         in_out = 10
     }
 
@@ -25,7 +25,7 @@ namespace sydetro.Type {
         Custom = 3,
         First = 4,
         Last = 5,
-        Middle = 6,
+        Middle = Center,
         cross = 7,
         in_out = 8,
         inside = 9,
@@ -78,11 +78,11 @@ namespace sydetro.Type {
         Both = 4,
         Inner = In,
         Inside = In,
-        Middle = 7,
-        OffScreen = 8,
+        Middle = Center,
+        OffScreen = Out,
         Outside = Out,
-        in_radial = 10,
-        out_radial = 11,
+        in_radial = In,
+        out_radial = Out,
         out_radialIn = 12
     }
 }
