@@ -100,8 +100,8 @@ namespace sydetro.Type
         Center = 0,
         Left = 1,
         Right = 2,
-        LeftOrTop = 3,
-        RightOrBottom = 4
+        LeftOrTop = Left,
+        RightOrBottom = Right
     }
 
     public enum TextDirection : short

@@ -88,7 +88,7 @@ namespace sydetro.Type {
     public enum DataListViewerPrintMode {
         ScreenPrint = 1,
         DataGridViewPrint = 2,
-        GRIDVIEW = 3,
+        GRIDVIEW = DataGridViewPrint,
         IMAGEFILE = 4,
         None = 5,
         Only_Page = 6

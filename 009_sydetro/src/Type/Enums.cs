@@ -518,7 +518,7 @@ namespace sydetro.Type
         [ProtoEnum]
         Exponential = 2,
         Exp = Exponential,
-        ExpType = 4,
+        ExpType = Exponential,
         NUMERIC = 5,
         ZeroComaEnd = 6
     }
@@ -694,9 +694,9 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Custom = 2,
-        Default = 3,
-        FirstValue = 4,
-        Manual = 5
+        Default = Auto,
+        FirstValue = Auto,
+        Manual = Custom
     }
 
     /// <summary>
@@ -719,7 +719,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         MultiPage = 2,
-        Non = 3,
+        Non = None,
         Single = 4,
         TopMenu = 5,
         Used = 6
@@ -815,12 +815,12 @@ namespace sydetro.Type
         [ProtoEnum]
         ImageSlider = 3,
         C_Wizard = 4,
-        CurrentScreencontrol = 5,
+        CurrentScreencontrol = MultiScreen,
         I_Key = 6,
-        ImageSliderKeycontrol = 7,
-        ImageSliderSwitch = 8,
-        MultiPageSwitch = 9,
-        ScreenMoveKeycontrol = 10
+        ImageSliderKeycontrol = ImageSlider,
+        ImageSliderSwitch = ImageSlider,
+        MultiPageSwitch = MultiScreen,
+        ScreenMoveKeycontrol = ScreenMove
     }
 
     public enum BD_SyncChangedItem
@@ -924,7 +924,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         ASyncData = 2,
-        Async = 3,
+        Async = ASyncData,
         FloatData = 4,
         Freq = 5,
         Linear = 6,
@@ -1333,7 +1333,7 @@ namespace sydetro.Type
         public int tCnt;
 
     }
-    public enum DBAlphaMode { NoUse = 0, EnglishOnly = 1, KoreanOnly =2, HangulAndEnglish =3, Alphabet = 4, AlphabetKor = 5, Ini_Alphabet_Kor = 6, None = 7 }
+    public enum DBAlphaMode { NoUse = 0, EnglishOnly = 1, KoreanOnly =2, HangulAndEnglish =3, Alphabet = 4, AlphabetKor = 5, Ini_Alphabet_Kor = 6, None = NoUse }
 
 
     public enum DBDataChanged { AddNew = 1 , Edit = 2, Delete = 3, Copy = 4, Add = AddNew, Modify = Edit};

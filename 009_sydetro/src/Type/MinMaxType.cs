@@ -22,10 +22,10 @@ namespace sydetro.Type
         [ProtoEnum()]
         OnlyMax = 3,
         MaxOnly = OnlyMax,
-        MinMax = 5,
+        MinMax = HaveMinMax,
         MinMax사용 = 6,
         MinOnly = OnlyMin,
-        NotUse = 8,
+        NotUse = NoMinMax,
         로우 = 9,
         미사용 = 10,
         하이 = 11

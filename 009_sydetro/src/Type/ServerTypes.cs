@@ -27,7 +27,7 @@ namespace sydetro.Type
         AddressMustInput = 2,
         AddressUserInput = 3,
         LocalUse = 4,
-        None = 5,
+        None = NotUse,
         ServerUse = 6
     }
 

@@ -8,8 +8,8 @@ namespace sydetro.Type
     {
         Horizontal = 1,
         Vertical = 2,
-        LeftAndRight = 3,
-        UpperAndLower = 4
+        LeftAndRight = Horizontal,
+        UpperAndLower = Vertical
     }
 
     public enum SkinBoxArea
