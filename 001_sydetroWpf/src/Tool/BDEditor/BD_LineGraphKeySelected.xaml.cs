@@ -98,7 +98,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineWidth.EventTextChanged = (e) => { DrawData.LineWidth = e.Text.ToDouble(); };
             LineWidth.Text = DrawData.LineWidth.ToString();
 
-            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.List, DrawEditorStyle.Style_SettingTextboxWidth);
+            DrawEditorStyle.TextBoxExStyle(LineDash, iasm.Module.GetAppResource(iasm.Langs.KEY.SYSTEM_DASH, "대시", "", ""), DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
             LineDash.IsComboxCustomMode = true;
             LineDash.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;
 

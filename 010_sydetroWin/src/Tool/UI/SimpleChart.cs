@@ -2847,7 +2847,7 @@ namespace sydetro.Win.Tool.UI
 
             TextBoxExStyle(XScaleCb, sydetro.iasm.Module.GetIasmResource("", "X축 스케일", "", "", ""), 100);
 
-            XScaleCb.TextInputMode = InputMode.List;
+            XScaleCb.TextInputMode = InputMode.ComboSelect;
             // The list is filled from the enum values. The chosen text is parsed back as the
             // integer value of SimpleChartScaleMode.
             XScaleCb.ListData = SimpleChartScaleMode.Automatic.ToListNameValue();
@@ -2972,7 +2972,7 @@ namespace sydetro.Win.Tool.UI
 
             TextBoxExStyle(YScaleCb, sydetro.iasm.Module.GetIasmResource("", "Y축 스케일", "", "", ""), 100);
 
-            YScaleCb.TextInputMode = InputMode.List;
+            YScaleCb.TextInputMode = InputMode.ComboSelect;
             YScaleCb.ListData = SimpleChartScaleMode.Automatic.ToListNameValue();
             YScaleCb.TextChange += (senderx, ex) =>
             {
