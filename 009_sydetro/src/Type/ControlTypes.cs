@@ -62,7 +62,7 @@ namespace sydetro.Type
         Center = 1,
         Right = 2,
         None = 3,
-        Null = 4,
+        Null = None,
         Remove = 5,
         X = 6
     }
@@ -100,8 +100,8 @@ namespace sydetro.Type
         Center = 0,
         Left = 1,
         Right = 2,
-        LeftOrTop = 3,
-        RightOrBottom = 4
+        LeftOrTop = Left,
+        RightOrBottom = Right
     }
 
     public enum TextDirection : short
@@ -200,8 +200,8 @@ namespace sydetro.Type
     {
         Point_Data = 0,
         Point_Time = 1,
-        X_axisData = 2,
-        X_axisDateTime = 3
+        X_axisData = Point_Data,
+        X_axisDateTime = Point_Time
     }
 
     public enum ValueFieldType

@@ -7,7 +7,7 @@ namespace sydetro.Type
         Sampleing = 0,
         Index = 1,
         Time = 2,
-        Sample = 3
+        Sample = Sampleing
     }
 
     /// <summary>
@@ -38,8 +38,8 @@ namespace sydetro.Type
     {
         Number = 0,
         DateTime = 1,
-        Date = 2,
-        Value = 3
+        Date = DateTime,
+        Value = Number
     }
 
     [Serializable]

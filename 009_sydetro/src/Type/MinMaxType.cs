@@ -21,11 +21,11 @@ namespace sydetro.Type
         OnlyMin = 2,
         [ProtoEnum()]
         OnlyMax = 3,
-        MaxOnly = 4,
-        MinMax = 5,
+        MaxOnly = OnlyMax,
+        MinMax = HaveMinMax,
         MinMax사용 = 6,
-        MinOnly = 7,
-        NotUse = 8,
+        MinOnly = OnlyMin,
+        NotUse = NoMinMax,
         로우 = 9,
         미사용 = 10,
         하이 = 11

@@ -8,8 +8,8 @@ namespace sydetro.Type
     {
         Horizontal = 1,
         Vertical = 2,
-        LeftAndRight = 3,
-        UpperAndLower = 4
+        LeftAndRight = Horizontal,
+        UpperAndLower = Vertical
     }
 
     public enum SkinBoxArea
@@ -36,8 +36,8 @@ namespace sydetro.Type
         ButtonTopMax = 5,
         ButtonTopClose = 6,
         ButtonTopSystem = 7,
-        Close = 8,
-        Maximize = 9
+        Close = ButtonTopClose,
+        Maximize = ButtonTopMax
     }
 
     /// <summary>
