@@ -1,6 +1,5 @@
 using LibrarySolution;
 using sydetro;
-using sydetro.Base.Extension;
 using sydetro.DB;
 using sydetro.Type;
 using Xunit;
@@ -22,15 +21,6 @@ namespace Program.Tests
             var lResult = lSerial.Send(10, new byte[] { 1, 2 }, 1, 100);
             Assert.False(lResult.isSuccess);
             Assert.NotEqual("", lResult.ErrorMessage);
-        }
-
-        [Fact]
-        public void AFailedScriptCarriesAFlagTheMessageIsBuiltFrom()
-        {
-            var lResult = new Lua().RunLuaScript("MiledorLua", "x = 1\nerror('boom')", l => { }, (l, s) => new ProcessResult { Success = true, ResultString = s });
-            Assert.False(lResult.Success);
-            // MainWindow_1 builds the message only for HaveLine, HaveCore and HaveSimple
-            Assert.Contains(lResult.Flag, new[] { ResultFlag.HaveLine, ResultFlag.HaveCore, ResultFlag.HaveSimple });
         }
 
         [Fact]

@@ -42,9 +42,20 @@ namespace Program.Tests
         {
             var lResult = Run("a = 1\r\n\r\nb = 2\r\nc = nil + a\r\nd = 4");
             Assert.False(lResult.Success);
-            Assert.Equal(ResultFlag.Error_HaveLineNo, lResult.Flag);
+            Assert.Equal(ResultFlag.HaveLine, lResult.Flag);   // the flag MainWindow_1 shows the line for
             Assert.Equal(4, lResult.HaveLineNo);
             Assert.Equal("c = nil + a", lResult.ErrorLineString);
+        }
+
+        // The address check before the run fails on line 2: flagged HaveLine with that line's text.
+        [Fact]
+        public void AFailedAddressCheckReportsItsScriptLine()
+        {
+            var lResult = new Lua().RunLuaScript("MiledorLua", "x = 1\nSetData('ZZ9', 1)", l => { },
+                (l, s) => new ProcessResult { Success = false, ErrorMessage = "unknown address", ErrorLine = 1, ResultString = s });
+            Assert.False(lResult.Success);
+            Assert.Equal(ResultFlag.HaveLine, lResult.Flag);
+            Assert.Equal("SetData('ZZ9', 1)", lResult.ErrorLineString);
         }
     }
 }
