@@ -632,11 +632,11 @@ namespace ClientSolution
         private void InitDefaultLibrary()
         {
 
-            LibraryCheckBase(LibrarySolution.LibraryTypes.Base);
-            LibraryCheckBase(LibrarySolution.LibraryTypes.IndicatorLamp);
-            LibraryCheckBase(LibrarySolution.LibraryTypes.PBButton);
-            LibraryCheckBase(LibrarySolution.LibraryTypes.Sample);
-            LibraryCheckBase(LibrarySolution.LibraryTypes.Switch);
+            LibraryCheckBase(LibrarySolution.LibraryTypes.Part);
+            LibraryCheckBase(LibrarySolution.LibraryTypes.Object);
+            LibraryCheckBase(LibrarySolution.LibraryTypes.KEY);
+            LibraryCheckBase(LibrarySolution.LibraryTypes.Screen);
+            LibraryCheckBase(LibrarySolution.LibraryTypes.Image);
         }
         private void KeyWindowsDefaultBase()
         {
