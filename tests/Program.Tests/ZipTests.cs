@@ -44,7 +44,7 @@ namespace Program.Tests
             var lRoot = NewFolder();
             Directory.CreateDirectory(lRoot + "src/sub");
             File.WriteAllText(lRoot + "src/sub/a.txt", "alpha");
-            new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(lRoot + "pack.zip", lRoot + "src", true, null);
+            Assert.True(iasm.Zip.CreateZip(lRoot + "pack.zip", lRoot + "src", 5));   // reports the archive it made
             var lResult = iasm.Zip.UnZip(lRoot + "pack.zip", lRoot + "out/", false);
             Assert.True(lResult.unZipSuccess, lResult.ErrorMessage);
             Assert.Equal("alpha", File.ReadAllText(lRoot + "out/sub/a.txt"));

@@ -76,6 +76,8 @@ namespace sydetro.Base.Functions
                 progressDialog.FinishFlag = true;
                 progressDialog.Close();
             }
+            zipStream.Finish();
+            zipStream.Close();
             string strMsg = "Create Zip File Error";
             bool bRet = false;
             if (iasm.File.FileExist(zipFileName, true))
@@ -87,8 +89,6 @@ namespace sydetro.Base.Functions
             {
                 DoProgress(MaxProgress, MaxProgress, strMsg, ProgressKey, MoreData);
             }
-            zipStream.Finish();
-            zipStream.Close();
             return bRet;
         }
 
