@@ -119,6 +119,10 @@ namespace sydetro.Wpf.Tool.UI
                     _ListData = null;
                 }
 
+                // A field that is handed a list and no mode of its own (the views set none) is a
+                // drop-down of that list, whose Text is the chosen item's Value.
+                if (value != null && _TextInputMode == InputMode.NotSelect) TextInputMode = InputMode.Donw;
+
                 switch (TextInputMode)
                 {
                     case InputMode.Donw:
