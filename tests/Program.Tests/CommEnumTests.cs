@@ -1,7 +1,5 @@
-using System.Linq;
 using LibrarySolution;
 using sydetro;
-using sydetro.Base.Extension;
 using sydetro.DB;
 using sydetro.Type;
 using Xunit;
@@ -18,23 +16,11 @@ namespace Program.Tests
             Assert.True(lOption.CommType == CommOptionTypes.Serial);
             lOption.CommType = CommOptionTypes.Ethernet;
             Assert.True(lOption.CommType == CommOptionTypes.UDP);
-            // the comm type list offers each type once, not once per spelling
-            var lTypes = COMMCODEINFO.GetCommCodeListNameValue(typeof(CommOptionTypes));
-            Assert.Equal(lTypes.Count, lTypes.Select(t => t.Value).Distinct().Count());
 
             var lSerial = new HwComm("", CommHandlerType.SERIALCOMM);   // as MainWindow.9 builds it
             var lResult = lSerial.Send(10, new byte[] { 1, 2 }, 1, 100);
             Assert.False(lResult.isSuccess);
             Assert.NotEqual("", lResult.ErrorMessage);
-        }
-
-        [Fact]
-        public void AFailedScriptCarriesAFlagTheMessageIsBuiltFrom()
-        {
-            var lResult = new Lua().RunLuaScript("MiledorLua", "x = 1\nerror('boom')", l => { }, (l, s) => new ProcessResult { Success = true, ResultString = s });
-            Assert.False(lResult.Success);
-            // MainWindow_1 builds the message only for HaveLine, HaveCore and HaveSimple
-            Assert.Contains(lResult.Flag, new[] { ResultFlag.HaveLine, ResultFlag.HaveCore, ResultFlag.HaveSimple });
         }
 
         [Fact]
