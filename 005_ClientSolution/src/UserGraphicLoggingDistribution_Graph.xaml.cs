@@ -88,7 +88,7 @@ namespace ClientSolution
 				Data.DataStartLocation = (TrendStartLocation)sydetro.ExtensionString.ToInteger(e.Text);
 				FireEventPropertyChanged();
 			};
-			txtexRullerAxis_Datalocation.Text = Data.DataStartLocation.ToString();
+			txtexRullerAxis_Datalocation.Text = Data.DataStartLocation.ToInteger().ToString();
 
 
 

@@ -158,7 +158,7 @@ namespace ClientSolution
                     this.FireEventPropertyChanged();
                 };
 
-            this.txtexRullerAxis_Datalocation.Text = Data.DataStartLocation.ToString();
+            this.txtexRullerAxis_Datalocation.Text = Data.DataStartLocation.ToInteger().ToString();
             #endregion
 
             #region [ DataDisplayCount ]
