@@ -1301,15 +1301,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Greater_than_or_Equal_to = 5,
         [ProtoEnum]
-        Greater = 6,
+        Greater = Greater_than,
         [ProtoEnum]
-        GreaterEquals = 7,
+        GreaterEquals = Greater_than_or_Equal_to,
         [ProtoEnum]
-        Less = 8,
+        Less = Less_than,
         [ProtoEnum]
-        LessEquals = 9,
+        LessEquals = Less_than_or_Equal_to,
         [ProtoEnum]
-        NonEqual = 10
+        NonEqual = IsNot
     }
 
 
@@ -1359,9 +1359,9 @@ namespace LibrarySolution
         [ProtoEnum]
         DropDownBox = 2,
         [ProtoEnum]
-        Dropdown = 3,
+        Dropdown = DropDownBox,
         [ProtoEnum]
-        Unfold = 4
+        Unfold = Listbox
     }
 
     /// <summary>
@@ -1539,7 +1539,8 @@ namespace LibrarySolution
         [ProtoEnum]
         BottomRight = 7,
         [ProtoEnum]
-        BOTTOM = 8,
+        Bottom = 8,
+        BOTTOM = Bottom,
         [ProtoEnum]
         BottomLeft = 9,
         [ProtoEnum]
@@ -1597,11 +1598,11 @@ namespace LibrarySolution
         [ProtoEnum]
         XY = 3,
         [ProtoEnum]
-        XPos = 4,
+        XPos = X,
         [ProtoEnum]
-        XYPos = 5,
+        XYPos = XY,
         [ProtoEnum]
-        YPos = 6
+        YPos = Y
     }
 
     [Flags]
@@ -1787,13 +1788,13 @@ namespace LibrarySolution
         [ProtoEnum]
         Size32 = 0x02,
         [ProtoEnum]
-        DWORD = 3,
+        DWORD = Size32,
         [ProtoEnum]
-        WORD = 4,
+        WORD = Size16,
         [ProtoEnum]
-        _16 = 5,
+        _16 = Size16,
         [ProtoEnum]
-        _32 = 6
+        _32 = Size32
     }
 
     /// <summary>
@@ -2074,15 +2075,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Ellipse = 3,
         [ProtoEnum]
-        Rectangle = 4,
+        Rectangle = Recttangle,
         [ProtoEnum]
-        RulerSquare = 5,
+        RulerSquare = Recttangle,
         [ProtoEnum]
-        RulerType180 = 6,
+        RulerType180 = HalfEllipse,
         [ProtoEnum]
-        RulerType360 = 7,
+        RulerType360 = Ellipse,
         [ProtoEnum]
-        SemiCircle = 8
+        SemiCircle = HalfEllipse
     }
 
     [Flags]
@@ -2160,15 +2161,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Bit = 7,
         [ProtoEnum]
-        BitFilp = 8,
+        BitFilp = Bitreverse,
         [ProtoEnum]
-        Bit_Toggle = 9,
+        Bit_Toggle = Bitreverse,
         [ProtoEnum]
         HexMask = 10,
         [ProtoEnum]
-        OFF = 11,
+        OFF = Bitoff,
         [ProtoEnum]
-        ON = 12,
+        ON = BitON,
         [ProtoEnum]
         OrMask = 13,
         [ProtoEnum]
@@ -2483,15 +2484,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Schedule = 0x04,
         [ProtoEnum]
-        Non = 5,
+        Non = None,
         [ProtoEnum]
-        ScriptBit = 6,
+        ScriptBit = Bit,
         [ProtoEnum]
-        ScriptSchedule = 7,
+        ScriptSchedule = Schedule,
         [ProtoEnum]
-        ScriptWordChanged = 8,
+        ScriptWordChanged = WordChanged,
         [ProtoEnum]
-        ScriptWordCompare = 9
+        ScriptWordCompare = WordValue
     }
 
 

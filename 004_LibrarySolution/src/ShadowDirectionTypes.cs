@@ -28,8 +28,8 @@ namespace LibrarySolution
 		[ProtoEnum]
 		TopLeft = 8,
 		[ProtoEnum]
-		LeftTop = 9,
+		LeftTop = TopLeft,
 		[ProtoEnum]
-		RightTop = 10
+		RightTop = TopRight
 	}
 }

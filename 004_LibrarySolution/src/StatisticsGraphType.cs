@@ -15,6 +15,6 @@ namespace LibrarySolution
 		[ProtoEnum]
 		Elipse = 2,
 		[ProtoEnum]
-		CIRCLE = 3
+		CIRCLE = Elipse
 	}
 }

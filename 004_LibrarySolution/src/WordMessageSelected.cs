@@ -15,20 +15,20 @@ namespace LibrarySolution
         [ProtoEnum]
         Condition = 2,
         [ProtoEnum]
-        CONDITIONS = 3,
+        CONDITIONS = Condition,
         [ProtoEnum]
-        DIVA = 4,
+        DIVA = Condition,
         [ProtoEnum]
-        NORMAL = 5,
+        NORMAL = Directness,
         [ProtoEnum]
-        NumberConditions = 6,
+        NumberConditions = Condition,
         [ProtoEnum]
-        PARAM = 7,
+        PARAM = Condition,
         [ProtoEnum]
-        State = 8,
+        State = Condition,
         [ProtoEnum]
-        VALUEMATCH = 9,
+        VALUEMATCH = Directness,
         [ProtoEnum]
-        Word = 10
+        Word = Condition
     }
 }
