@@ -17,11 +17,11 @@ namespace LibrarySolution
             Col = 1,
             Row = 2,
             None = 3,
-            ColumnAndRow = 4,
+            ColumnAndRow = RowCol,
             HeaderAndColumn = 5,
             HeaderAndRow = 6,
-            RowAndColumn = 7,
-            ColRow = 8,
+            RowAndColumn = RowCol,
+            ColRow = RowCol,
             ColRowHeader = 9,
             Head = 10
         }

@@ -15,18 +15,18 @@ namespace LibrarySolution
         [ProtoEnum]
         LangsTable = 2,
         [ProtoEnum]
-        Dynamic = 3,
+        Dynamic = LangsTable,
         [ProtoEnum]
-        Resource = 4,
+        Resource = LangsTable,
         [ProtoEnum]
-        Static = 5,
+        Static = StaticText,
         [ProtoEnum]
-        Text = 6,
+        Text = StaticText,
         [ProtoEnum]
-        UserText = 7,
+        UserText = StaticText,
         [ProtoEnum]
         tag = 8,
         [ProtoEnum]
-        vectorFont = 9
+        vectorFont = LangsTable
     }
 }

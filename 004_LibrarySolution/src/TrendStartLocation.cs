@@ -15,9 +15,9 @@ namespace LibrarySolution
         [ProtoEnum]
         LefttoRight = 2,
         [ProtoEnum]
-        Left = 3,
+        Left = LefttoRight,
         [ProtoEnum]
-        LeftBottom = 4,
+        LeftBottom = LefttoRight,
         [ProtoEnum]
         Reverse = 5,
         [ProtoEnum]

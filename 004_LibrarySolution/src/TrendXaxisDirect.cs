@@ -15,16 +15,16 @@ namespace LibrarySolution
         [ProtoEnum]
         BottomtoTop = 2,
         [ProtoEnum]
-        Bottom = 3,
+        Bottom = BottomtoTop,
         [ProtoEnum]
         Center = 4,
         [ProtoEnum]
         Reverse = 5,
         [ProtoEnum]
-        Top = 6,
+        Top = ToptoBottom,
         [ProtoEnum]
-        Up = 7,
+        Up = ToptoBottom,
         [ProtoEnum]
-        항상사용 = 8
+        항상사용 = ToptoBottom
     }
 }

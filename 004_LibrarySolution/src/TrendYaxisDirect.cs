@@ -17,14 +17,14 @@ namespace LibrarySolution
         [ProtoEnum]
         Center = 3,
         [ProtoEnum]
-        Left = 4,
+        Left = LeftToRight,
         [ProtoEnum]
-        LeftSide = 5,
+        LeftSide = LeftToRight,
         [ProtoEnum]
         Reverse = 6,
         [ProtoEnum]
-        Right = 7,
+        Right = RighttoLeft,
         [ProtoEnum]
-        항상사용 = 8
+        항상사용 = RighttoLeft
     }
 }

@@ -85,14 +85,13 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// Modes other than the four listed rebuild nothing.
+        /// Modes other than those listed rebuild nothing.
         /// </summary>
         public void ColumnCountinit(int newRowNumber, LibrarySolution.DrawClass.DataTableRowColumnMode Mode)
         {
             switch (Mode)
             {
                 case LibrarySolution.DrawClass.DataTableRowColumnMode.RowAndColumn:
-                case LibrarySolution.DrawClass.DataTableRowColumnMode.ColumnAndRow:
                     HeaderColumninit(newRowNumber, false);
                     break;
                 case LibrarySolution.DrawClass.DataTableRowColumnMode.HeaderAndRow:
@@ -206,7 +205,6 @@ namespace ClientSolution
                     switch (DataCalculate)
                     {
                         case LibrarySolution.DrawClass.DataTableRowColumnMode.RowAndColumn:
-                        case LibrarySolution.DrawClass.DataTableRowColumnMode.ColumnAndRow:
                             HeaderColumninit(Data.ColumnHeaderText.Count, false);
                             break;
                         case LibrarySolution.DrawClass.DataTableRowColumnMode.HeaderAndRow:
@@ -318,7 +316,6 @@ namespace ClientSolution
                     switch (DataCalculator)
                     {
                         case LibrarySolution.DrawClass.DataTableRowColumnMode.RowAndColumn:
-                        case LibrarySolution.DrawClass.DataTableRowColumnMode.ColumnAndRow:
                             HeaderColumninit(Data.ColumnHeaderText.Count, false);
                             break;
                         case LibrarySolution.DrawClass.DataTableRowColumnMode.HeaderAndRow:
