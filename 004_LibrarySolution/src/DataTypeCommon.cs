@@ -1260,23 +1260,23 @@ namespace LibrarySolution
         [ProtoEnum]
         EthernetMirrorMaster = 6,
         [ProtoEnum]
-        BypassMode = 7,
+        BypassMode = SerialBypass,
         [ProtoEnum]
-        Default = 8,
+        Default = Normal,
         [ProtoEnum]
-        EthernetMirror = 9,
+        EthernetMirror = EthernetMirrorMaster,
         [ProtoEnum]
-        EthernetSlave = 10,
+        EthernetSlave = EthernetMirrorSlave,
         [ProtoEnum]
-        Hmi = 11,
+        Hmi = Normal,
         [ProtoEnum]
-        Mirror = 12,
+        Mirror = SerialMirror,
         [ProtoEnum]
-        MirrorPing = 13,
+        MirrorPing = SerialMirror,
         [ProtoEnum]
-        None = 14,
+        None = Normal,
         [ProtoEnum]
-        Thrrough = 15
+        Thrrough = SerialBypass
     }
 
 
@@ -2132,7 +2132,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Network = 11,
         [ProtoEnum]
-        NotUse = 12,
+        NotUse = None,
         [ProtoEnum]
         PLC = 13,
         [ProtoEnum]

@@ -502,11 +502,11 @@ namespace LibrarySolution
         {
             TwoOper = 0,
             ThreeOper = 1,
-            COMPARE = 2,
-            Middle_temp = 3,
-            OUT_RANGE = 4,
-            범위 = 5,
-            일반 = 6
+            COMPARE = TwoOper,
+            Middle_temp = TwoOper,
+            OUT_RANGE = ThreeOper,
+            범위 = TwoOper,
+            일반 = ThreeOper
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace LibrarySolution
 		[ProtoEnum]
 		VerySlow = 4,
 		[ProtoEnum]
-		느림 = 5,
+		느림 = Slow,
 		[ProtoEnum]
-		보통 = 6,
+		보통 = Normal,
 		[ProtoEnum]
-		빠름 = 7
+		빠름 = Fast
 	}
 }

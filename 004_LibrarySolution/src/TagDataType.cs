@@ -17,11 +17,11 @@ namespace LibrarySolution
         [ProtoEnum]
         NewAdd = 3,
         [ProtoEnum]
-        Base = 4,
+        Base = Default,
         [ProtoEnum]
-        BaseTag = 5,
+        BaseTag = Default,
         [ProtoEnum]
-        CUSTUM = 6,
+        CUSTUM = NewAdd,
         [ProtoEnum]
         FixedTag = 7,
         [ProtoEnum]
@@ -29,10 +29,10 @@ namespace LibrarySolution
         [ProtoEnum]
         GROUPITEM = 9,
         [ProtoEnum]
-        STATIC = 10,
+        STATIC = System,
         [ProtoEnum]
         TAGITEM = 11,
         [ProtoEnum]
-        User = 12
+        User = NewAdd
     }
 }

@@ -1616,7 +1616,6 @@ namespace ClientSolution
                         // target's system-tag file when the dialog is confirmed.
                         case TagDataType.STATIC:
                             break;
-                        case TagDataType.User:
                         case TagDataType.CUSTUM:
                             for (int i = 0; i < mData.TagItem.Count; i++)
                                 AddressFunc.GETALLAddressDataTag(TransPData, mData.TagItem[i], ref TransAddressInfos);
