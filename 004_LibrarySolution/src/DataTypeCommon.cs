@@ -2278,41 +2278,41 @@ namespace LibrarySolution
         [ProtoEnum]
         Fixed = 4,
         [ProtoEnum]
-        ADDRESS = 5,
+        ADDRESS = Device,
         [ProtoEnum]
-        Base = 6,
+        Base = Fixed,
         [ProtoEnum]
-        Down = 7,
+        Down = MinusOne,
         [ProtoEnum]
-        DynamicScreen = 8,
+        DynamicScreen = Device,
         [ProtoEnum]
-        Fix = 9,
+        Fix = Device,
         [ProtoEnum]
-        FixdScreenChange = 10,
+        FixdScreenChange = Fixed,
         [ProtoEnum]
-        FixedScreenChange = 11,
+        FixedScreenChange = Fixed,
         [ProtoEnum]
-        LabelToScreen = 12,
+        LabelToScreen = Device,
         [ProtoEnum]
         MAINSCREEN = 13,
         [ProtoEnum]
         NearScreenChange = 14,
         [ProtoEnum]
-        NextScreen = 15,
+        NextScreen = Device,
         [ProtoEnum]
         PopUpScreen = 16,
         [ProtoEnum]
-        Popup = 17,
+        Popup = Device,
         [ProtoEnum]
-        SCREENDEVICECONTROL = 18,
+        SCREENDEVICECONTROL = Device,
         [ProtoEnum]
-        StaticScreen = 19,
+        StaticScreen = Fixed,
         [ProtoEnum]
-        TYPE_CONTROL_BASIC = 20,
+        TYPE_CONTROL_BASIC = Device,
         [ProtoEnum]
         TimeToScreen = 21,
         [ProtoEnum]
-        Up = 22
+        Up = AddOne
     }
 
 

@@ -474,7 +474,6 @@ namespace ClientSolution
                             break;
                         case ScreenFunctionType.Up:
                         case ScreenFunctionType.Down:
-                        case ScreenFunctionType.Popup:
                             break;
                         case ScreenFunctionType.Base:
                             // For Base, the fixed screen number must exist among the Base screens.

@@ -613,7 +613,6 @@ public partial class UserGraphicMultiSwitch : UserControl
 				text += AddressFunc.GetAddressDisplay(Pdata, item.ScreenChange.Address);
 				break;
 			case ScreenFunctionType.PrevScreen:
-			case ScreenFunctionType.NextScreen:
 			case ScreenFunctionType.MAINSCREEN:
 				break;
 			case ScreenFunctionType.Fixed:
