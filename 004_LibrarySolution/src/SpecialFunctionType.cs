@@ -19,24 +19,24 @@ namespace LibrarySolution
 		[ProtoEnum]
 		ASCIIInput = 3,
 		[ProtoEnum]
-		AsciiText = 4,
+		AsciiText = ASCII,
 		[ProtoEnum]
-		Base = 5,
+		Base = Special,
 		[ProtoEnum]
 		Data = 6,
 		[ProtoEnum]
-		FIXED = 7,
+		FIXED = Special,
 		[ProtoEnum]
-		GeneralTextInput = 8,
+		GeneralTextInput = Unicode,
 		[ProtoEnum]
-		KeyOperationInput = 9,
+		KeyOperationInput = ASCII,
 		[ProtoEnum]
 		ScreenLock = 10,
 		[ProtoEnum]
-		SpecialFunction = 11,
+		SpecialFunction = Special,
 		[ProtoEnum]
-		TargetLoad = 12,
+		TargetLoad = Special,
 		[ProtoEnum]
-		TouchPress = 13
+		TouchPress = Unicode
 	}
 }

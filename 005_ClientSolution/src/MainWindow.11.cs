@@ -434,7 +434,7 @@ namespace ClientSolution
                             ((e.GetErrorItemList) as System.Collections.Generic.List<LibrarySolution.ErrorItem>).RemoveAll(new System.Predicate<LibrarySolution.ErrorItem>(delegate (LibrarySolution.ErrorItem check) { return (check.GetTag("obejctdata") as LibrarySolution.GraphicsCommStruct) == objdata; }));
 
                             //스페셜버튼 기능 디바이스
-                            if (valueitem2.FunctionSetting.Special.FunctionType != LibrarySolution.SpecialFunctionType.SpecialFunction)
+                            if (valueitem2.FunctionSetting.Special.FunctionType == LibrarySolution.SpecialFunctionType.SpecialFunction)
                             {
                                 // Byte 0 of the special function ID is read as the large type and
                                 // byte 1 as the resource type. GETSpecialFunctionIDByte must
