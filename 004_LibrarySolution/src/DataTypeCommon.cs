@@ -1335,17 +1335,17 @@ namespace LibrarySolution
         [ProtoEnum]
         Input = 7,
         [ProtoEnum]
-        LogDisplay = 8,
+        LogDisplay = LoggingDate,
         [ProtoEnum]
         Sheet = 9,
         [ProtoEnum]
-        StaticList = 10,
+        StaticList = Static,
         [ProtoEnum]
-        Text = 11,
+        Text = Static,
         [ProtoEnum]
         recipe_index = 12,
         [ProtoEnum]
-        static_data = 13,
+        static_data = Static,
         [ProtoEnum]
         tag = 14
     }
@@ -1617,7 +1617,7 @@ namespace LibrarySolution
 
     
     /// <summary>
-    /// None is 0 and the rest count up from 1 to 15. Values such as 3 equal the bitwise OR of 1 and
+    /// None is 0 and the rest count up from 1 to 9. Values such as 3 equal the bitwise OR of 1 and
     /// 2 but name a separate style.
     /// </summary>
     [Flags]
@@ -1645,17 +1645,17 @@ namespace LibrarySolution
         [ProtoEnum]
         Arc = 9,
         [ProtoEnum]
-        Arrow = 10,
+        Arrow = OpenArrow,
         [ProtoEnum]
-        ArrowSolid = 11,
+        ArrowSolid = FillArrow,
         [ProtoEnum]
-        ERD = 12,
+        ERD = OpenArrow,
         [ProtoEnum]
-        InerZone = 13,
+        InerZone = FillArrow,
         [ProtoEnum]
-        OuterZone = 14,
+        OuterZone = SharpArrow,
         [ProtoEnum]
-        UserZone = 15
+        UserZone = OpenCircle
 
     }
 

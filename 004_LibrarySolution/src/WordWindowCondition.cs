@@ -15,18 +15,18 @@ namespace LibrarySolution
         [ProtoEnum]
         Direct = 2,
         [ProtoEnum]
-        Always = 3,
+        Always = StateCondition,
         [ProtoEnum]
-        DIVA = 4,
+        DIVA = StateCondition,
         [ProtoEnum]
-        DeviceValue = 5,
+        DeviceValue = StateCondition,
         [ProtoEnum]
-        MonitoringCondition = 6,
+        MonitoringCondition = Direct,
         [ProtoEnum]
-        Number = 7,
+        Number = StateCondition,
         [ProtoEnum]
-        ScreenIDLogic = 8,
+        ScreenIDLogic = StateCondition,
         [ProtoEnum]
-        Script = 9
+        Script = StateCondition
     }
 }
