@@ -16,15 +16,15 @@ namespace LibrarySolution
             Bit = 0,
             Word = 1,
             All = 2,
-            AllIgnoreBit = 3,
-            BitAndWord = 4,
-            BitChoice = 5,
-            BitWord = 6,
+            AllIgnoreBit = Word,
+            BitAndWord = All,
+            BitChoice = Bit,
+            BitWord = All,
             INTERRNAL = 7,
             NONE = 8,
-            PACN = 9,
-            PLC = 10,
-            RecipeDevice = 11,
+            PACN = All,
+            PLC = All,
+            RecipeDevice = Word,
             bitline = 12
         }
         public enum inputNumberTypes
@@ -40,12 +40,12 @@ namespace LibrarySolution
             Normal = 0,
             LinkDevice=1,
             Oper=2,
-            ChannelMode = 3,
-            DeviceAddressSpaceCheckMode = 4,
-            PLCCOMMSTRICT = 5,
-            PLCWORD = 6,
-            ProjectMode = 7,
-            WINDOWWORD = 8
+            ChannelMode = Normal,
+            DeviceAddressSpaceCheckMode = Oper,
+            PLCCOMMSTRICT = Oper,
+            PLCWORD = Normal,
+            ProjectMode = LinkDevice,
+            WINDOWWORD = LinkDevice
         }
         #endregion
 
