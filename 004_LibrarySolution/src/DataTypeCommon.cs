@@ -1927,25 +1927,25 @@ namespace LibrarySolution
         [ProtoEnum]
         Controller = 14,
         [ProtoEnum]
-        FlowAlarm = 15,
+        FlowAlarm = FlowAlarmSetting,
         [ProtoEnum]
         General = 16,
         [ProtoEnum]
-        HistoryAlarm = 17,
+        HistoryAlarm = HistoryAlarmSetting,
         [ProtoEnum]
-        LSETT = 18,
+        LSETT = LogSetting,
         [ProtoEnum]
-        Logging = 19,
+        Logging = LogSetting,
         [ProtoEnum]
         PLCSupportCommon = 20,
         [ProtoEnum]
         RESOURCESETTING = 21,
         [ProtoEnum]
-        RecipeUI = 22,
+        RecipeUI = RecipeSetting,
         [ProtoEnum]
-        SystemLogging = 23,
+        SystemLogging = SystemLoggiing,
         [ProtoEnum]
-        TAG = 24,
+        TAG = TagDataList,
         [ProtoEnum]
         VectorFontTables = 25,
         [ProtoEnum]
@@ -2325,7 +2325,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Print = 2,
         [ProtoEnum]
-        ScreenProjector = 3
+        ScreenProjector = Print
     }
 
     /// <summary>

@@ -4388,11 +4388,9 @@ namespace LibrarySolution
                     returnResult = LINKADDRESSSETTING;
                     break;
                 case RefCommSetting.FlowAlarmSetting:
-                case RefCommSetting.FlowAlarm:
                     returnResult = FLOWALARMSETTING;
                     break;
                 case RefCommSetting.HistoryAlarmSetting:
-                case RefCommSetting.HistoryAlarm:
                     returnResult = HISTORYALARMSETTING;
                     break;
                 case RefCommSetting.Scheduler:
@@ -4400,17 +4398,13 @@ namespace LibrarySolution
                     returnResult = SCHEDULER;
                     break;
                 case RefCommSetting.RecipeSetting:
-                case RefCommSetting.RecipeUI:
                 case RefCommSetting.Controller:
                     returnResult = RECIPESETTING;
                     break;
                 case RefCommSetting.LogSetting:
-                case RefCommSetting.LSETT:
-                case RefCommSetting.Logging:
                     returnResult = LOGSETTING;
                     break;
                 case RefCommSetting.TagDataList:
-                case RefCommSetting.TAG:
                     returnResult = TAGDATALIST;
                     break;
                 case RefCommSetting.SoundInfo:
@@ -4426,7 +4420,6 @@ namespace LibrarySolution
                     returnResult = TABLE;
                     break;
                 case RefCommSetting.SystemLoggiing:
-                case RefCommSetting.SystemLogging:
                     returnResult = SYSTEMLOGGIING;
                     break;
                 case RefCommSetting.Script:
