@@ -1260,23 +1260,23 @@ namespace LibrarySolution
         [ProtoEnum]
         EthernetMirrorMaster = 6,
         [ProtoEnum]
-        BypassMode = 7,
+        BypassMode = SerialBypass,
         [ProtoEnum]
-        Default = 8,
+        Default = Normal,
         [ProtoEnum]
-        EthernetMirror = 9,
+        EthernetMirror = EthernetMirrorMaster,
         [ProtoEnum]
-        EthernetSlave = 10,
+        EthernetSlave = EthernetMirrorSlave,
         [ProtoEnum]
-        Hmi = 11,
+        Hmi = Normal,
         [ProtoEnum]
-        Mirror = 12,
+        Mirror = SerialMirror,
         [ProtoEnum]
-        MirrorPing = 13,
+        MirrorPing = SerialMirror,
         [ProtoEnum]
-        None = 14,
+        None = Normal,
         [ProtoEnum]
-        Thrrough = 15
+        Thrrough = SerialBypass
     }
 
 
@@ -1301,15 +1301,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Greater_than_or_Equal_to = 5,
         [ProtoEnum]
-        Greater = 6,
+        Greater = Greater_than,
         [ProtoEnum]
-        GreaterEquals = 7,
+        GreaterEquals = Greater_than_or_Equal_to,
         [ProtoEnum]
-        Less = 8,
+        Less = Less_than,
         [ProtoEnum]
-        LessEquals = 9,
+        LessEquals = Less_than_or_Equal_to,
         [ProtoEnum]
-        NonEqual = 10
+        NonEqual = IsNot
     }
 
 
@@ -1335,17 +1335,17 @@ namespace LibrarySolution
         [ProtoEnum]
         Input = 7,
         [ProtoEnum]
-        LogDisplay = 8,
+        LogDisplay = LoggingDate,
         [ProtoEnum]
         Sheet = 9,
         [ProtoEnum]
-        StaticList = 10,
+        StaticList = Static,
         [ProtoEnum]
-        Text = 11,
+        Text = Static,
         [ProtoEnum]
         recipe_index = 12,
         [ProtoEnum]
-        static_data = 13,
+        static_data = Static,
         [ProtoEnum]
         tag = 14
     }
@@ -1359,9 +1359,9 @@ namespace LibrarySolution
         [ProtoEnum]
         DropDownBox = 2,
         [ProtoEnum]
-        Dropdown = 3,
+        Dropdown = DropDownBox,
         [ProtoEnum]
-        Unfold = 4
+        Unfold = Listbox
     }
 
     /// <summary>
@@ -1539,7 +1539,8 @@ namespace LibrarySolution
         [ProtoEnum]
         BottomRight = 7,
         [ProtoEnum]
-        BOTTOM = 8,
+        Bottom = 8,
+        BOTTOM = Bottom,
         [ProtoEnum]
         BottomLeft = 9,
         [ProtoEnum]
@@ -1597,11 +1598,11 @@ namespace LibrarySolution
         [ProtoEnum]
         XY = 3,
         [ProtoEnum]
-        XPos = 4,
+        XPos = X,
         [ProtoEnum]
-        XYPos = 5,
+        XYPos = XY,
         [ProtoEnum]
-        YPos = 6
+        YPos = Y
     }
 
     [Flags]
@@ -1616,7 +1617,7 @@ namespace LibrarySolution
 
     
     /// <summary>
-    /// None is 0 and the rest count up from 1 to 15. Values such as 3 equal the bitwise OR of 1 and
+    /// None is 0 and the rest count up from 1 to 9. Values such as 3 equal the bitwise OR of 1 and
     /// 2 but name a separate style.
     /// </summary>
     [Flags]
@@ -1644,17 +1645,17 @@ namespace LibrarySolution
         [ProtoEnum]
         Arc = 9,
         [ProtoEnum]
-        Arrow = 10,
+        Arrow = OpenArrow,
         [ProtoEnum]
-        ArrowSolid = 11,
+        ArrowSolid = FillArrow,
         [ProtoEnum]
-        ERD = 12,
+        ERD = OpenArrow,
         [ProtoEnum]
-        InerZone = 13,
+        InerZone = FillArrow,
         [ProtoEnum]
-        OuterZone = 14,
+        OuterZone = SharpArrow,
         [ProtoEnum]
-        UserZone = 15
+        UserZone = OpenCircle
 
     }
 
@@ -1787,13 +1788,13 @@ namespace LibrarySolution
         [ProtoEnum]
         Size32 = 0x02,
         [ProtoEnum]
-        DWORD = 3,
+        DWORD = Size32,
         [ProtoEnum]
-        WORD = 4,
+        WORD = Size16,
         [ProtoEnum]
-        _16 = 5,
+        _16 = Size16,
         [ProtoEnum]
-        _32 = 6
+        _32 = Size32
     }
 
     /// <summary>
@@ -1926,25 +1927,25 @@ namespace LibrarySolution
         [ProtoEnum]
         Controller = 14,
         [ProtoEnum]
-        FlowAlarm = 15,
+        FlowAlarm = FlowAlarmSetting,
         [ProtoEnum]
         General = 16,
         [ProtoEnum]
-        HistoryAlarm = 17,
+        HistoryAlarm = HistoryAlarmSetting,
         [ProtoEnum]
-        LSETT = 18,
+        LSETT = LogSetting,
         [ProtoEnum]
-        Logging = 19,
+        Logging = LogSetting,
         [ProtoEnum]
         PLCSupportCommon = 20,
         [ProtoEnum]
         RESOURCESETTING = 21,
         [ProtoEnum]
-        RecipeUI = 22,
+        RecipeUI = RecipeSetting,
         [ProtoEnum]
-        SystemLogging = 23,
+        SystemLogging = SystemLoggiing,
         [ProtoEnum]
-        TAG = 24,
+        TAG = TagDataList,
         [ProtoEnum]
         VectorFontTables = 25,
         [ProtoEnum]
@@ -2074,15 +2075,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Ellipse = 3,
         [ProtoEnum]
-        Rectangle = 4,
+        Rectangle = Recttangle,
         [ProtoEnum]
-        RulerSquare = 5,
+        RulerSquare = Recttangle,
         [ProtoEnum]
-        RulerType180 = 6,
+        RulerType180 = HalfEllipse,
         [ProtoEnum]
-        RulerType360 = 7,
+        RulerType360 = Ellipse,
         [ProtoEnum]
-        SemiCircle = 8
+        SemiCircle = HalfEllipse
     }
 
     [Flags]
@@ -2131,7 +2132,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Network = 11,
         [ProtoEnum]
-        NotUse = 12,
+        NotUse = None,
         [ProtoEnum]
         PLC = 13,
         [ProtoEnum]
@@ -2160,15 +2161,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Bit = 7,
         [ProtoEnum]
-        BitFilp = 8,
+        BitFilp = Bitreverse,
         [ProtoEnum]
-        Bit_Toggle = 9,
+        Bit_Toggle = Bitreverse,
         [ProtoEnum]
         HexMask = 10,
         [ProtoEnum]
-        OFF = 11,
+        OFF = Bitoff,
         [ProtoEnum]
-        ON = 12,
+        ON = BitON,
         [ProtoEnum]
         OrMask = 13,
         [ProtoEnum]
@@ -2277,41 +2278,41 @@ namespace LibrarySolution
         [ProtoEnum]
         Fixed = 4,
         [ProtoEnum]
-        ADDRESS = 5,
+        ADDRESS = Device,
         [ProtoEnum]
-        Base = 6,
+        Base = Fixed,
         [ProtoEnum]
-        Down = 7,
+        Down = MinusOne,
         [ProtoEnum]
-        DynamicScreen = 8,
+        DynamicScreen = Device,
         [ProtoEnum]
-        Fix = 9,
+        Fix = Device,
         [ProtoEnum]
-        FixdScreenChange = 10,
+        FixdScreenChange = Fixed,
         [ProtoEnum]
-        FixedScreenChange = 11,
+        FixedScreenChange = Fixed,
         [ProtoEnum]
-        LabelToScreen = 12,
+        LabelToScreen = Device,
         [ProtoEnum]
         MAINSCREEN = 13,
         [ProtoEnum]
         NearScreenChange = 14,
         [ProtoEnum]
-        NextScreen = 15,
+        NextScreen = Device,
         [ProtoEnum]
         PopUpScreen = 16,
         [ProtoEnum]
-        Popup = 17,
+        Popup = Device,
         [ProtoEnum]
-        SCREENDEVICECONTROL = 18,
+        SCREENDEVICECONTROL = Device,
         [ProtoEnum]
-        StaticScreen = 19,
+        StaticScreen = Fixed,
         [ProtoEnum]
-        TYPE_CONTROL_BASIC = 20,
+        TYPE_CONTROL_BASIC = Device,
         [ProtoEnum]
         TimeToScreen = 21,
         [ProtoEnum]
-        Up = 22
+        Up = AddOne
     }
 
 
@@ -2324,7 +2325,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Print = 2,
         [ProtoEnum]
-        ScreenProjector = 3
+        ScreenProjector = Print
     }
 
     /// <summary>
@@ -2483,15 +2484,15 @@ namespace LibrarySolution
         [ProtoEnum]
         Schedule = 0x04,
         [ProtoEnum]
-        Non = 5,
+        Non = None,
         [ProtoEnum]
-        ScriptBit = 6,
+        ScriptBit = Bit,
         [ProtoEnum]
-        ScriptSchedule = 7,
+        ScriptSchedule = Schedule,
         [ProtoEnum]
-        ScriptWordChanged = 8,
+        ScriptWordChanged = WordChanged,
         [ProtoEnum]
-        ScriptWordCompare = 9
+        ScriptWordCompare = WordValue
     }
 
 
