@@ -305,18 +305,18 @@ namespace LibrarySolution {
         CopyPoint,
         LocalPoint,
         CustomPoint,
-        AreaStart,
-        Center,
-        MouseEqqual,
-        Multi,
-        OldMouseEqqual,
-        Original,
-        OrignalPoint,
-        PlusOffset,
-        PointChange,
-        SelfPoint,
-        Shape,
-        TopLeft
+        AreaStart = CustomPoint,
+        Center = 4,
+        MouseEqqual = CopyPoint,
+        Multi = CustomPoint,
+        OldMouseEqqual = LocalPoint,
+        Original = CustomPoint,
+        OrignalPoint = 9,
+        PlusOffset = CopyPoint,
+        PointChange = CustomPoint,
+        SelfPoint = LocalPoint,
+        Shape = 13,
+        TopLeft = 14
     }
 
 

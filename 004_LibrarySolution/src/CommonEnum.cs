@@ -310,49 +310,49 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         TwoLineT = 4,       // 두께가 굵은 2중선
         [ProtoBuf.ProtoEnum()]
-        DOUBLE = 5,
+        DOUBLE = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        FAT = 6,
+        FAT = TwoLineB,
         [ProtoBuf.ProtoEnum()]
         FiveLine = 7,
         [ProtoBuf.ProtoEnum()]
         FourLine = 8,
         [ProtoBuf.ProtoEnum()]
-        Group = 9,
+        Group = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        InnerFrame = 10,
+        InnerFrame = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        Mixture = 11,
+        Mixture = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        NONE = 12,
+        NONE = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        Normal = 13,
+        Normal = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        OuterFrame = 14,
+        OuterFrame = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        SINGLE = 15,
+        SINGLE = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        Solid = 16,
+        Solid = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        THICKBETWEENTHIN = 17,
+        THICKBETWEENTHIN = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        THICKTHIN = 18,
+        THICKTHIN = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        TRIPLE = 19,
+        TRIPLE = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        TRIPPLE = 20,
+        TRIPPLE = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        WIDENONE = 21,
+        WIDENONE = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        두줄 = 22,
+        두줄 = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        두줄두꺼운굵은얇은 = 23,
+        두줄두꺼운굵은얇은 = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        두줄얇은두꺼운두꺼운얇은 = 24,
+        두줄얇은두꺼운두꺼운얇은 = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        세줄 = 25,
+        세줄 = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        한줄 = 26
+        한줄 = SingleLine
     }
 
 
@@ -696,29 +696,29 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Condition = 3,
         [ProtoBuf.ProtoEnum()]
-        CyclicTrigger = 4,
+        CyclicTrigger = Condition,
         [ProtoBuf.ProtoEnum()]
-        Default = 5,
+        Default = Time,
         [ProtoBuf.ProtoEnum()]
-        DeviceOnce = 6,
+        DeviceOnce = Device,
         [ProtoBuf.ProtoEnum()]
-        DeviceTrigger = 7,
+        DeviceTrigger = Device,
         [ProtoBuf.ProtoEnum()]
         Inspection = 8,
         [ProtoBuf.ProtoEnum()]
-        LOGIC_DEVICESCAN = 9,
+        LOGIC_DEVICESCAN = Device,
         [ProtoBuf.ProtoEnum()]
         LOGIC_TIMER = 10,
         [ProtoBuf.ProtoEnum()]
-        LOGIC_TIMMER = 11,
+        LOGIC_TIMMER = Time,
         [ProtoBuf.ProtoEnum()]
         MANUAL = 12,
         [ProtoBuf.ProtoEnum()]
-        Period = 13,
+        Period = Device,
         [ProtoBuf.ProtoEnum()]
-        TimeTrigger = 14,
+        TimeTrigger = Time,
         [ProtoBuf.ProtoEnum()]
-        Timer = 15,
+        Timer = Time,
         [ProtoBuf.ProtoEnum()]
         Word = 16
     }
@@ -740,11 +740,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         WordWindowSetting = 5,
         [ProtoBuf.ProtoEnum()]
-        BITMemory = 6,
+        BITMemory = BitAction,
         [ProtoBuf.ProtoEnum()]
-        Bit = 7,
+        Bit = BitAction,
         [ProtoBuf.ProtoEnum()]
-        BitWindow = 8,
+        BitWindow = BitWindowSetting,
         [ProtoBuf.ProtoEnum()]
         ConstantTextScrool = 9,
         [ProtoBuf.ProtoEnum()]
@@ -754,19 +754,19 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         LinkFunction = 12,
         [ProtoBuf.ProtoEnum()]
-        PushUpDelay_Functions_FuctionType_ScreenChangeSw = 13,
+        PushUpDelay_Functions_FuctionType_ScreenChangeSw = ScreenMove,
         [ProtoBuf.ProtoEnum()]
-        SPEACIL = 14,
+        SPEACIL = SpecialAction,
         [ProtoBuf.ProtoEnum()]
-        ScreenChange = 15,
+        ScreenChange = ScreenMove,
         [ProtoBuf.ProtoEnum()]
-        Special = 16,
+        Special = SpecialAction,
         [ProtoBuf.ProtoEnum()]
-        Word = 17,
+        Word = WordAction,
         [ProtoBuf.ProtoEnum()]
-        WordMemory = 18,
+        WordMemory = WordAction,
         [ProtoBuf.ProtoEnum()]
-        WordWindow = 19
+        WordWindow = WordWindowSetting
     }
 
     // 디바이스 타입

@@ -394,7 +394,7 @@ namespace ClientSolution
                     {
                         case LoggingConditionType.MANUAL:
                             break;
-                        case LoggingConditionType.Timer:
+                        case LoggingConditionType.Device:
                             #region 타이머
                             CheckDeivce = AddressFunc.InvaildCheckAddressDataString(project, item.ConditionSetting.Device.Device, ref errorResult);
                             if (errorResult)
@@ -422,7 +422,7 @@ namespace ClientSolution
                             }
                             #endregion
                             break;
-                        case LoggingConditionType.Device:
+                        case LoggingConditionType.Condition:
                             #region 디바이스
                             switch (item.ConditionSetting.Condition.ConditionType)
                             {
