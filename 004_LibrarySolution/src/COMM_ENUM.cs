@@ -875,21 +875,21 @@ namespace LibrarySolution {
         [ProtoEnum]
         RightLeft = 4,
         [ProtoEnum]
-        BOTTOM = 5,
+        BOTTOM = DownUp,
         [ProtoEnum]
-        BottomToTop = 6,
+        BottomToTop = DownUp,
         [ProtoEnum]
-        BottomTop = 7,
+        BottomTop = DownUp,
         [ProtoEnum]
-        LeftToRight = 8,
+        LeftToRight = LeftRight,
         [ProtoEnum]
-        RighttoLeft = 9,
+        RighttoLeft = RightLeft,
         [ProtoEnum]
-        TOP = 10,
+        TOP = UpDown,
         [ProtoEnum]
-        TopBottom = 11,
+        TopBottom = UpDown,
         [ProtoEnum]
-        TopToBottom = 12
+        TopToBottom = UpDown
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1318,23 +1318,23 @@ namespace LibrarySolution {
         [ProtoEnum]
         Bit,
         [ProtoEnum]
-        DWord,
+        DWord = BIT32,
         [ProtoEnum]
-        DoubleWord,
+        DoubleWord = BIT32,
         [ProtoEnum]
-        Float,
+        Float = 7,
         [ProtoEnum]
-        FourWord,
+        FourWord = BIT64,
         [ProtoEnum]
-        LWord,
+        LWord = BIT64,
         [ProtoEnum]
-        Pcwtr,
+        Pcwtr = 10,
         [ProtoEnum]
-        Pin,
+        Pin = 11,
         [ProtoEnum]
-        Pout,
+        Pout = 12,
         [ProtoEnum]
-        Word
+        Word = BIT16
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

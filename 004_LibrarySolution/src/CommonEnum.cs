@@ -423,25 +423,25 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Bitmap = 2,
         [ProtoBuf.ProtoEnum()]
-        BitmapFont = 3,
+        BitmapFont = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        BitmapFontData = 4,
+        BitmapFontData = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        Bmp = 5,
+        Bmp = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        PF_Bitmap = 6,
+        PF_Bitmap = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        PF_Vector = 7,
+        PF_Vector = Vector,
         [ProtoBuf.ProtoEnum()]
-        SystemFont = 8,
+        SystemFont = Vector,
         [ProtoBuf.ProtoEnum()]
-        TEXT = 9,
+        TEXT = Vector,
         [ProtoBuf.ProtoEnum()]
-        TTFVector = 10,
+        TTFVector = Vector,
         [ProtoBuf.ProtoEnum()]
-        VectorFont = 11,
+        VectorFont = Vector,
         [ProtoBuf.ProtoEnum()]
-        VectorFontData = 12
+        VectorFontData = Vector
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -474,25 +474,25 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BitmapFont = 3,
         [ProtoBuf.ProtoEnum()]
-        Bitmap = 4,
+        Bitmap = BitmapFont,
         [ProtoBuf.ProtoEnum()]
-        BitmapOnly = 5,
+        BitmapOnly = BitmapFont,
         [ProtoBuf.ProtoEnum()]
         FontScale_측정값 = 6,
         [ProtoBuf.ProtoEnum()]
-        IMEWithVectorFont = 7,
+        IMEWithVectorFont = ALL,
         [ProtoBuf.ProtoEnum()]
         UnKnown = 8,
         [ProtoBuf.ProtoEnum()]
         Value = 9,
         [ProtoBuf.ProtoEnum()]
-        Vector = 10,
+        Vector = VectorFont,
         [ProtoBuf.ProtoEnum()]
-        VectorAndBitmap = 11,
+        VectorAndBitmap = ALL,
         [ProtoBuf.ProtoEnum()]
-        VectorOnly = 12,
+        VectorOnly = VectorFont,
         [ProtoBuf.ProtoEnum()]
-        Vector_Bitmap = 13,
+        Vector_Bitmap = ALL,
         [ProtoBuf.ProtoEnum()]
         Vector_GothicETCE = 14
     }
@@ -657,27 +657,27 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         One = 6,
         [ProtoBuf.ProtoEnum()]
-        DayHour = 7,
+        DayHour = Day,
         [ProtoBuf.ProtoEnum()]
-        Minute = 8,
+        Minute = Min,
         [ProtoBuf.ProtoEnum()]
-        MonthHour = 9,
+        MonthHour = Month,
         [ProtoBuf.ProtoEnum()]
-        Monthly = 10,
+        Monthly = Month,
         [ProtoBuf.ProtoEnum()]
         Sec = 11,
         [ProtoBuf.ProtoEnum()]
-        Second = 12,
+        Second = Sec,
         [ProtoBuf.ProtoEnum()]
-        WeekCycle = 13,
+        WeekCycle = Week,
         [ProtoBuf.ProtoEnum()]
-        WeekHour = 14,
+        WeekHour = Week,
         [ProtoBuf.ProtoEnum()]
-        Wek = 15,
+        Wek = Week,
         [ProtoBuf.ProtoEnum()]
-        YearHour = 16,
+        YearHour = Year,
         [ProtoBuf.ProtoEnum()]
-        Yearly = 17
+        Yearly = Year
     }
 
     // 로깅 조건

@@ -778,9 +778,9 @@ namespace ClientSolution
                         AlarmDeviceType CurValue = (AlarmDeviceType)e.Text.ToInteger();
                         switch (CurValue)
                         {
-                            case AlarmDeviceType.Bit:
+                            case AlarmDeviceType.BIT16:
                                 // A size is accepted only when the project has devices of 16, 32
-                                // or 64 bits for Bit, Word or DWord in turn. Otherwise the choice
+                                // or 64 bits for BIT16, BIT32 or BIT64 in turn. Otherwise the choice
                                 // is rolled back.
                                 if (!AddressFunc.isDeviceSizeArea(Pdata, 16))
                                 {
@@ -790,7 +790,7 @@ namespace ClientSolution
                                     return;
                                 }
                                 break;
-                            case AlarmDeviceType.Word:
+                            case AlarmDeviceType.BIT32:
                                 if (!AddressFunc.isDeviceSizeArea(Pdata, 32))
                                 {
                                     MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0541", "해당 영역에 주소 정보가 존재 하지 않습니다.", "", "", ""));
@@ -799,7 +799,7 @@ namespace ClientSolution
                                     return;
                                 }
                                 break;
-                            case AlarmDeviceType.DWord:
+                            case AlarmDeviceType.BIT64:
                                 if (!AddressFunc.isDeviceSizeArea(Pdata, 64))
                                 {
                                     MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0541", "해당 영역에 주소 정보가 존재 하지 않습니다.", "", "", ""));
@@ -1080,25 +1080,25 @@ namespace ClientSolution
                 case DeviceCodeArea.Int_2bytes:
                     switch (Data.WordArea)
                     {
-                        case AlarmDeviceType.Bit:
+                        case AlarmDeviceType.BIT16:
                             DataByte = 1;
                             break;
-                        case AlarmDeviceType.Word:
+                        case AlarmDeviceType.BIT32:
                             DataByte = 2;
                             break;
-                        case AlarmDeviceType.DWord:
+                        case AlarmDeviceType.BIT64:
                             break;
                     }
                     break;
                 case DeviceCodeArea.Int_4bytes:
                     switch (Data.WordArea)
                     {
-                        case AlarmDeviceType.Bit:
+                        case AlarmDeviceType.BIT16:
                             break;
-                        case AlarmDeviceType.Word:
+                        case AlarmDeviceType.BIT32:
                             DataByte = 1;
                             break;
-                        case AlarmDeviceType.DWord:
+                        case AlarmDeviceType.BIT64:
                             DataByte = 2;
                             break;
                     }
@@ -1198,13 +1198,13 @@ namespace ClientSolution
                     byte Size = 0;
                     switch (Curitem)
                     {
-                        case AlarmDeviceType.Bit:
+                        case AlarmDeviceType.BIT16:
                             Size = 16;
                             break;
-                        case AlarmDeviceType.Word:
+                        case AlarmDeviceType.BIT32:
                             Size = 32;
                             break;
-                        case AlarmDeviceType.DWord:
+                        case AlarmDeviceType.BIT64:
                             Size = 64;
                             break;
                     }
@@ -1243,7 +1243,7 @@ namespace ClientSolution
                             }
                             // Only bit-to-word and word-to-bit are re-stepped here. Changes that
                             // involve DWord keep the current addresses unchanged.
-                            if (Beforeitem == AlarmDeviceType.Bit && Curitem == AlarmDeviceType.Word)
+                            if (Beforeitem == AlarmDeviceType.BIT16 && Curitem == AlarmDeviceType.BIT32)
                             {
                                 if (AddressFunc.DeviceSizeContainCheck(Pdata, Obj.Tag.AlarmItemAddress, 32))
                                 {
@@ -1255,7 +1255,7 @@ namespace ClientSolution
                                     return;
                                 }
                             }
-                            else if (Beforeitem == AlarmDeviceType.Word && Curitem == AlarmDeviceType.Bit)
+                            else if (Beforeitem == AlarmDeviceType.BIT32 && Curitem == AlarmDeviceType.BIT16)
                             {
                                 if (AddressFunc.DeviceSizeContainCheck(Pdata, Obj.Tag.AlarmItemAddress, 16))
                                 {
@@ -1372,13 +1372,13 @@ namespace ClientSolution
                 case AlarmDataType.Word:
                     switch (Data.WordArea)
                     {
-                        case AlarmDeviceType.Bit:
+                        case AlarmDeviceType.BIT16:
                             dCode = (byte)(80 + (FirstItem.AlarmItemAddress.Device.DevCode - 16));
                             break;
-                        case AlarmDeviceType.Word:
+                        case AlarmDeviceType.BIT32:
                             dCode = (byte)(112 + (FirstItem.AlarmItemAddress.Device.DevCode - 16));
                             break;
-                        case AlarmDeviceType.DWord:
+                        case AlarmDeviceType.BIT64:
                             dCode = (byte)(144 + (FirstItem.AlarmItemAddress.Device.DevCode - 16));
                             break;
                     }
@@ -2168,13 +2168,13 @@ namespace ClientSolution
                                     byte Size = 0;
                                     switch (Data.WordArea)
                                     {
-                                        case AlarmDeviceType.Bit:
+                                        case AlarmDeviceType.BIT16:
                                             Size = 16;
                                             break;
-                                        case AlarmDeviceType.Word:
+                                        case AlarmDeviceType.BIT32:
                                             Size = 32;
                                             break;
-                                        case AlarmDeviceType.DWord:
+                                        case AlarmDeviceType.BIT64:
                                             Size = 64;
                                             break;
                                     }
