@@ -37,19 +37,19 @@ namespace LibrarySolution {
         [ProtoEnum]
         Usb,
         [ProtoEnum]
-        COMM_1,
+        COMM_1 = Serial_422_485,
         [ProtoEnum]
-        RS232,
+        RS232 = Serial_232C,
         [ProtoEnum]
-        RS232c,
+        RS232c = Serial_232C,
         [ProtoEnum]
-        RS485,
+        RS485 = Serial_422_485,
         [ProtoEnum]
-        RS485_2W,
+        RS485_2W = Serial_422_485,
         [ProtoEnum]
-        Serial,
+        Serial = Serial_232C,
         [ProtoEnum]
-        TCPIP
+        TCPIP = Ethernet
     }
 
     //Ethernet 종류
@@ -1364,17 +1364,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Custom = 3,
         [ProtoEnum]
-        ALARMTYPE = 4,
+        ALARMTYPE = Custom,
         [ProtoEnum]
         File = 5,
         [ProtoEnum]
-        Index = 6,
+        Index = Custom,
         [ProtoEnum]
-        OFF = 7,
+        OFF = None,
         [ProtoEnum]
-        ON = 8,
+        ON = Beep,
         [ProtoEnum]
-        OnlyOneSound = 9,
+        OnlyOneSound = Custom,
         [ProtoEnum]
         OnlySound = 10,
         [ProtoEnum]
@@ -1389,11 +1389,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Device = 2,
         [ProtoEnum]
-        DeviceSound = 3,
+        DeviceSound = Device,
         [ProtoEnum]
-        InDirect = 4,
+        InDirect = Device,
         [ProtoEnum]
-        SingleSound = 5
+        SingleSound = Direct
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1457,8 +1457,8 @@ namespace LibrarySolution {
         Warning = 1,
         Error,
         LibraryError,
-        Warring,
-        검증오류
+        Warring = Warning,
+        검증오류 = Error
     }
 
     public enum DeviceCodeArea {
@@ -1676,21 +1676,21 @@ namespace LibrarySolution {
         [ProtoEnum]
         Continue = 2,
         [ProtoEnum]
-        Continue2 = 3,
+        Continue2 = Continue,
         [ProtoEnum]
-        Continuous = 4,
+        Continuous = Continue,
         [ProtoEnum]
         Exit = 5,
         [ProtoEnum]
-        Individual = 6,
+        Individual = Others,
         [ProtoEnum]
-        No = 7,
+        No = Others,
         [ProtoEnum]
-        True = 8,
+        True = Continue,
         [ProtoEnum]
-        UnuseContinue = 9,
+        UnuseContinue = Others,
         [ProtoEnum]
-        UseContinue = 10
+        UseContinue = Continue
     }
 
 

@@ -249,15 +249,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         And = 2,
         [ProtoBuf.ProtoEnum()]
-        INSIDE = 3,
+        INSIDE = And,
         [ProtoBuf.ProtoEnum()]
-        OUTSIDE = 4,
+        OUTSIDE = Xor,
         [ProtoBuf.ProtoEnum()]
-        반전 = 5,
+        반전 = Xor,
         [ProtoBuf.ProtoEnum()]
-        자동 = 6,
+        자동 = None,
         [ProtoBuf.ProtoEnum()]
-        패턴 = 7
+        패턴 = And
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -567,11 +567,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         DotLine = 2,
         [ProtoBuf.ProtoEnum()]
-        Dot = 3,
+        Dot = DotLine,
         [ProtoBuf.ProtoEnum()]
-        SECOND = 4,
+        SECOND = Line,
         [ProtoBuf.ProtoEnum()]
-        실선 = 5
+        실선 = Line
     }   
 
     /// <summary>
@@ -864,15 +864,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Down = 5,
         [ProtoBuf.ProtoEnum()]
-        LEFT_BOTTOM = 6,
+        LEFT_BOTTOM = BottomLeft,
         [ProtoBuf.ProtoEnum()]
-        LEFT_TOP = 7,
+        LEFT_TOP = TopLeft,
         [ProtoBuf.ProtoEnum()]
         Left = 8,
         [ProtoBuf.ProtoEnum()]
-        RIGHT_BOTTOM = 9,
+        RIGHT_BOTTOM = BottomRight,
         [ProtoBuf.ProtoEnum()]
-        RIGHT_TOP = 10,
+        RIGHT_TOP = TopRight,
         [ProtoBuf.ProtoEnum()]
         Right = 11,
         [ProtoBuf.ProtoEnum()]
@@ -1220,37 +1220,37 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Delete = 8,
         [ProtoBuf.ProtoEnum()]
-        Copy = 9,
+        Copy = CopyLeftRight,
         [ProtoBuf.ProtoEnum()]
-        Down = 10,
+        Down = PageDown,
         [ProtoBuf.ProtoEnum()]
-        DownFile = 11,
+        DownFile = LineDown,
         [ProtoBuf.ProtoEnum()]
         NewDir = 12,
         [ProtoBuf.ProtoEnum()]
-        Paste = 13,
+        Paste = CopyRightLeft,
         [ProtoBuf.ProtoEnum()]
         Refresh = 14,
         [ProtoBuf.ProtoEnum()]
-        Up = 15,
+        Up = PageUp,
         [ProtoBuf.ProtoEnum()]
-        UpFile = 16,
+        UpFile = LineUp,
         [ProtoBuf.ProtoEnum()]
-        삭제 = 17,
+        삭제 = Delete,
         [ProtoBuf.ProtoEnum()]
-        설치 = 18,
+        설치 = Install,
         [ProtoBuf.ProtoEnum()]
-        파일복사_오른쪽_왼쪽 = 19,
+        파일복사_오른쪽_왼쪽 = CopyRightLeft,
         [ProtoBuf.ProtoEnum()]
-        파일복사_왼쪽_오른쪽 = 20,
+        파일복사_왼쪽_오른쪽 = CopyLeftRight,
         [ProtoBuf.ProtoEnum()]
-        페이지_아래로 = 21,
+        페이지_아래로 = PageDown,
         [ProtoBuf.ProtoEnum()]
-        페이지_위로 = 22,
+        페이지_위로 = PageUp,
         [ProtoBuf.ProtoEnum()]
-        한줄_아래로 = 23,
+        한줄_아래로 = LineDown,
         [ProtoBuf.ProtoEnum()]
-        한줄_위로 = 24
+        한줄_위로 = LineUp
     }
 
     #endregion
