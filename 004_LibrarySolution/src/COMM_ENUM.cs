@@ -276,11 +276,11 @@ namespace LibrarySolution {
         /// Without ProtoContract this enum is kept as a plain integer.
         /// </summary>
         Internal = 0, PlcDevice = 1, TargetDevice = 2,
-        CONNECTED_CHANNEL = 3,
-        Extend = 4,
-        External = 5,
-        INITERNAL_CHANNEL = 6,
-        Normal = 7
+        CONNECTED_CHANNEL = PlcDevice,
+        Extend = PlcDevice,
+        External = TargetDevice,
+        INITERNAL_CHANNEL = Internal,
+        Normal = Internal
     };
 
 
@@ -466,17 +466,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Reverse = 4,
         [ProtoEnum]
-        BIT_FALLING = 5,
+        BIT_FALLING = Down,
         [ProtoEnum]
-        BIT_ON = 6,
+        BIT_ON = On,
         [ProtoEnum]
-        BIT_RISING = 7,
+        BIT_RISING = Up,
         [ProtoEnum]
-        EdgeCondition = 8,
+        EdgeCondition = Reverse,
         [ProtoEnum]
-        OFFCondition = 9,
+        OFFCondition = Off,
         [ProtoEnum]
-        ONCondition = 10
+        ONCondition = On
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -528,17 +528,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         InDirect = 2,
         [ProtoEnum]
-        DirectAddress = 3,
+        DirectAddress = Direct,
         [ProtoEnum]
         EqualTo = 4,
         [ProtoEnum]
         EqualTo_Or_LessThan = 5,
         [ProtoEnum]
-        InDirectAddress = 6,
+        InDirectAddress = InDirect,
         [ProtoEnum]
         WORD_LINK = 7,
         [ProtoEnum]
-        Word_InDirect = 8
+        Word_InDirect = InDirect
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
     public enum AnimationConditionAddressType
@@ -548,15 +548,15 @@ namespace LibrarySolution {
         [ProtoEnum]
         Word = 2,
         [ProtoEnum]
-        BitAddress = 3,
+        BitAddress = Bit,
         [ProtoEnum]
-        BitDevice = 4,
+        BitDevice = Bit,
         [ProtoEnum]
         Use_User = 5,
         [ProtoEnum]
-        WordAddress = 6,
+        WordAddress = Word,
         [ProtoEnum]
-        WordDevice = 7
+        WordDevice = Word
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -906,7 +906,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         Chart = 5,
         [ProtoEnum]
-        ChartType1 = 6,
+        ChartType1 = XY,
         [ProtoEnum]
         DiagonalDistribution = 7,
         [ProtoEnum]
@@ -916,17 +916,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Progress = 10,
         [ProtoEnum]
-        RealTimeDistribute = 11,
+        RealTimeDistribute = XY,
         [ProtoEnum]
         SeveralTrand = 12,
         [ProtoEnum]
-        SnapShot = 13,
+        SnapShot = OnlyY,
         [ProtoEnum]
         Standard_GraphData = 14,
         [ProtoEnum]
         Standard_Setting = 15,
         [ProtoEnum]
-        XYType2 = 16
+        XYType2 = OnlyY
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -937,11 +937,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         DotLine = 2,
         [ProtoEnum]
-        Dot = 3,
+        Dot = DotLine,
         [ProtoEnum]
-        Polyline = 4,
+        Polyline = Line,
         [ProtoEnum]
-        Straight = 5
+        Straight = Line
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -960,17 +960,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         FillTriangle = 6,
         [ProtoEnum]
-        Circle_Fill = 7,
+        Circle_Fill = FillEllipse,
         [ProtoEnum]
-        Circle_Line = 8,
+        Circle_Line = Ellipse,
         [ProtoEnum]
-        Rectangle_Fill = 9,
+        Rectangle_Fill = FillRectangle,
         [ProtoEnum]
-        Rectangle_Line = 10,
+        Rectangle_Line = Rectangle,
         [ProtoEnum]
-        Triangle_Fill = 11,
+        Triangle_Fill = FillTriangle,
         [ProtoEnum]
-        Triangle_Line = 12
+        Triangle_Line = Triangle
     }
 
 
@@ -1100,13 +1100,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         BitLow = 4,
         [ProtoEnum]
-        FALLING_EDGE = 5,
+        FALLING_EDGE = Down,
         [ProtoEnum]
         Off = 6,
         [ProtoEnum]
         On = 7,
         [ProtoEnum]
-        RISING_EDGE = 8
+        RISING_EDGE = Up
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
