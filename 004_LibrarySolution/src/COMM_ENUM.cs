@@ -1033,13 +1033,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         Descending = 2,
         [ProtoEnum]
-        Asc = 3,
+        Asc = Ascending,
         [ProtoEnum]
-        Decrease = 4,
+        Decrease = Descending,
         [ProtoEnum]
-        Desc = 5,
+        Desc = Descending,
         [ProtoEnum]
-        Increase = 6
+        Increase = Ascending
     }
 
 
@@ -1204,15 +1204,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Sign = 1,
         [ProtoEnum]
-        Unsign,
+        UnSign,
         [ProtoEnum]
         BCD,
         [ProtoEnum]
         Float,
         [ProtoEnum]
-        Signed,
+        Signed = Sign,
         [ProtoEnum]
-        UnSigned
+        UnSigned = UnSign,
+        [ProtoEnum]
+        Unsign = UnSign
     }
     
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1242,7 +1244,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         M2WEnabled = 3,
         [ProtoEnum]
-        None = 4,
+        None = NoUse,
         [ProtoEnum]
         W2MEnabled = 5
     }
@@ -1296,11 +1298,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Word,
         [ProtoEnum]
-        Bool,
+        Bool = Bit,
         [ProtoEnum]
-        Device,
+        Device = Bit,
         [ProtoEnum]
-        Number
+        Number = Word
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]

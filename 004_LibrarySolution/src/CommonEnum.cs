@@ -230,13 +230,13 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         UniformToFill = 3,
         [ProtoBuf.ProtoEnum()]
-        Actual = 4,
+        Actual = None,
         [ProtoBuf.ProtoEnum()]
-        CenterResizes = 5,
+        CenterResizes = Uniform,
         [ProtoBuf.ProtoEnum()]
-        FitToObject = 6,
+        FitToObject = Fill,
         [ProtoBuf.ProtoEnum()]
-        FitToShape = 7
+        FitToShape = UniformToFill
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -778,11 +778,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Word = 2,
         [ProtoBuf.ProtoEnum()]
-        BitDevice = 3,
+        BitDevice = Bit,
         [ProtoBuf.ProtoEnum()]
         Device = 4,
         [ProtoBuf.ProtoEnum()]
-        WordDevice = 5
+        WordDevice = Word
     }
 
     // 로깅 데이터 백업 위치
@@ -824,15 +824,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Condition = 2,
         [ProtoBuf.ProtoEnum()]
-        DEVICE_MODE = 3,
+        DEVICE_MODE = Condition,
         [ProtoBuf.ProtoEnum()]
-        DayTrigger = 4,
+        DayTrigger = Condition,
         [ProtoBuf.ProtoEnum()]
-        Device = 5,
+        Device = OnlyDiplay,
         [ProtoBuf.ProtoEnum()]
-        Time = 6,
+        Time = Condition,
         [ProtoBuf.ProtoEnum()]
-        TimeTrigger = 7
+        TimeTrigger = Condition
     }
 
     // 미디어 플레이어 표시 크기 타입
@@ -959,15 +959,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Cycling = 2,
         [ProtoBuf.ProtoEnum()]
-        BITLINK = 3,
+        BITLINK = Bit,
         [ProtoBuf.ProtoEnum()]
-        BitCondition = 4,
+        BitCondition = Bit,
         [ProtoBuf.ProtoEnum()]
-        TIMELINK = 5,
+        TIMELINK = Cycling,
         [ProtoBuf.ProtoEnum()]
-        Time = 6,
+        Time = Cycling,
         [ProtoBuf.ProtoEnum()]
-        Triggered = 7
+        Triggered = Bit
     }
 
     #region 스타일 관련 이넘
@@ -1539,11 +1539,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Channel1 = 5,
         [ProtoBuf.ProtoEnum()]
-        RS232Mirror = 6,
+        RS232Mirror = Serial,
         [ProtoBuf.ProtoEnum()]
         RS485Mirror = 7,
         [ProtoBuf.ProtoEnum()]
-        TCPMirror = 8
+        TCPMirror = Ethernet
     }
     #endregion    
     
