@@ -859,7 +859,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         DCBA,
         [ProtoEnum]
-        None
+        None = ABCD
     }
 
 
@@ -1138,9 +1138,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         CounterClockwise = 1,
         [ProtoEnum]
-        Forward = 2,
+        Forward = Clockwise,
         [ProtoEnum]
-        Reverse = 3
+        Reverse = CounterClockwise
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1449,9 +1449,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         ChangeKeyWindow = 4,
         [ProtoEnum]
-        LangSelect = 5,
+        LangSelect = VectorLangChange,
         [ProtoEnum]
-        LangSelectBitmap = 6
+        LangSelectBitmap = BitmapLangChange
     }
 
     public enum ErrorType

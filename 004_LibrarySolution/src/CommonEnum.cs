@@ -552,9 +552,9 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Counter_Clockwise = 2,
         [ProtoBuf.ProtoEnum()]
-        Default = 3,
+        Default = Clockwise,
         [ProtoBuf.ProtoEnum()]
-        Reverse = 4
+        Reverse = Counter_Clockwise
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -920,9 +920,9 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Write = 2,
         [ProtoBuf.ProtoEnum()]
-        MemoryToDeviceAsBit = 3,
+        MemoryToDeviceAsBit = Write,
         [ProtoBuf.ProtoEnum()]
-        MemoryToDeviceAsWord = 4
+        MemoryToDeviceAsWord = Write
     }
 
     /// <summary>
@@ -1408,7 +1408,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Video = 2,
         [ProtoBuf.ProtoEnum()]
-        Moive = 3,
+        Moive = Movie,
         [ProtoBuf.ProtoEnum()]
         PDF = 4
     }
@@ -1562,7 +1562,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         SMTP = 2,
         [ProtoBuf.ProtoEnum()]
-        ADDRESS = 3
+        ADDRESS = IP
     }
     #endregion
         

@@ -10,6 +10,6 @@ namespace GraphicDrawingPannelLibrary
         Plus,
         Minus,
         Snap,
-        MouseMove,
+        MouseMove = Minus,
     }
 }

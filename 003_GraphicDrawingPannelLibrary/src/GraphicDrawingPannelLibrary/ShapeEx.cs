@@ -3456,8 +3456,8 @@ namespace GraphicDrawingPannelLibrary
 
                 Single,
                 Multi,
-                Cycle,
-                ScanModeClockwiseMovingTop
+                Cycle = Single,
+                ScanModeClockwiseMovingTop = Single
                    
             }
 
