@@ -1183,9 +1183,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         STRINGREPEATING,
         [ProtoEnum]
-        WordDevice,
+        WordDevice = Device,
         [ProtoEnum]
-        asc_mode
+        asc_mode = 13
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1330,11 +1330,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         LWord = BIT64,
         [ProtoEnum]
-        Pcwtr = 10,
+        Pcwtr = BIT64,
         [ProtoEnum]
-        Pin = 11,
+        Pin = BIT16,
         [ProtoEnum]
-        Pout = 12,
+        Pout = BIT32,
         [ProtoEnum]
         Word = BIT16
     }

@@ -720,7 +720,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Timer = Time,
         [ProtoBuf.ProtoEnum()]
-        Word = 16
+        Word = Condition
     }
 
     // 함수 타입
@@ -780,7 +780,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BitDevice = Bit,
         [ProtoBuf.ProtoEnum()]
-        Device = 4,
+        Device = Word,
         [ProtoBuf.ProtoEnum()]
         WordDevice = Word
     }
@@ -1366,7 +1366,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         LineUp = 13,
         [ProtoBuf.ProtoEnum()]
-        Alarm = 14,
+        Alarm = HistoryAlramFilter,
         [ProtoBuf.ProtoEnum()]
         AlarmDown = 15,
         [ProtoBuf.ProtoEnum()]
