@@ -1324,7 +1324,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         DoubleWord = BIT32,
         [ProtoEnum]
-        Float = 7,
+        Float = BIT64,
         [ProtoEnum]
         FourWord = BIT64,
         [ProtoEnum]

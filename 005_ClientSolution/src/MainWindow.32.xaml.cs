@@ -393,10 +393,10 @@ namespace ClientSolution
                 case ModelFontKinds.VectorAndBitmap:
                     //노드 상태 변경 없음 모두 보여 줌
                     break;
-                case ModelFontKinds.BitmapOnly:
+                case ModelFontKinds.VectorFont:
                     tProjectBitmapTable.Visibility = Visibility.Collapsed;
                     break;
-                case ModelFontKinds.VectorOnly:
+                case ModelFontKinds.BitmapFont:
                     tProjectResourceVector.Visibility = Visibility.Collapsed;
                     break;
             }
