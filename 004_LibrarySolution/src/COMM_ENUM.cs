@@ -900,21 +900,21 @@ namespace LibrarySolution {
         [ProtoEnum]
         OnlyY = 2,
         [ProtoEnum]
-        Alarm = 3,
+        Alarm = OnlyY,
         [ProtoEnum]
-        Bar = 4,
+        Bar = OnlyY,
         [ProtoEnum]
-        Chart = 5,
+        Chart = OnlyY,
         [ProtoEnum]
         ChartType1 = XY,
         [ProtoEnum]
-        DiagonalDistribution = 7,
+        DiagonalDistribution = XY,
         [ProtoEnum]
-        Graph = 8,
+        Graph = XY,
         [ProtoEnum]
         Input = 9,
         [ProtoEnum]
-        Progress = 10,
+        Progress = XY,
         [ProtoEnum]
         RealTimeDistribute = XY,
         [ProtoEnum]
@@ -922,9 +922,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         SnapShot = OnlyY,
         [ProtoEnum]
-        Standard_GraphData = 14,
+        Standard_GraphData = XY,
         [ProtoEnum]
-        Standard_Setting = 15,
+        Standard_Setting = OnlyY,
         [ProtoEnum]
         XYType2 = OnlyY
     }
