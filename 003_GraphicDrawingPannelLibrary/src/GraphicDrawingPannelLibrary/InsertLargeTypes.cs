@@ -13,7 +13,7 @@ namespace GraphicDrawingPannelLibrary
         Arithmetic = 3,
         Basecis = Shape,
         CoreShape = Shape,
-        Device = 6,
+        Device = Object,
         One = Object,
         Parts = Object,
         Point = Shape,
