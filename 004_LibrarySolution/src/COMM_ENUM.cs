@@ -37,19 +37,19 @@ namespace LibrarySolution {
         [ProtoEnum]
         Usb,
         [ProtoEnum]
-        COMM_1,
+        COMM_1 = Serial_422_485,
         [ProtoEnum]
-        RS232,
+        RS232 = Serial_232C,
         [ProtoEnum]
-        RS232c,
+        RS232c = Serial_232C,
         [ProtoEnum]
-        RS485,
+        RS485 = Serial_422_485,
         [ProtoEnum]
-        RS485_2W,
+        RS485_2W = Serial_422_485,
         [ProtoEnum]
-        Serial,
+        Serial = Serial_232C,
         [ProtoEnum]
-        TCPIP
+        TCPIP = Ethernet
     }
 
     //Ethernet 종류
@@ -276,11 +276,11 @@ namespace LibrarySolution {
         /// Without ProtoContract this enum is kept as a plain integer.
         /// </summary>
         Internal = 0, PlcDevice = 1, TargetDevice = 2,
-        CONNECTED_CHANNEL = 3,
-        Extend = 4,
-        External = 5,
-        INITERNAL_CHANNEL = 6,
-        Normal = 7
+        CONNECTED_CHANNEL = PlcDevice,
+        Extend = PlcDevice,
+        External = TargetDevice,
+        INITERNAL_CHANNEL = Internal,
+        Normal = Internal
     };
 
 
@@ -305,18 +305,18 @@ namespace LibrarySolution {
         CopyPoint,
         LocalPoint,
         CustomPoint,
-        AreaStart,
-        Center,
-        MouseEqqual,
-        Multi,
-        OldMouseEqqual,
-        Original,
-        OrignalPoint,
-        PlusOffset,
-        PointChange,
-        SelfPoint,
-        Shape,
-        TopLeft
+        AreaStart = CustomPoint,
+        Center = 4,
+        MouseEqqual = CopyPoint,
+        Multi = CustomPoint,
+        OldMouseEqqual = LocalPoint,
+        Original = CustomPoint,
+        OrignalPoint = 9,
+        PlusOffset = CopyPoint,
+        PointChange = CustomPoint,
+        SelfPoint = LocalPoint,
+        Shape = 13,
+        TopLeft = 14
     }
 
 
@@ -466,17 +466,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Reverse = 4,
         [ProtoEnum]
-        BIT_FALLING = 5,
+        BIT_FALLING = Down,
         [ProtoEnum]
-        BIT_ON = 6,
+        BIT_ON = On,
         [ProtoEnum]
-        BIT_RISING = 7,
+        BIT_RISING = Up,
         [ProtoEnum]
-        EdgeCondition = 8,
+        EdgeCondition = Reverse,
         [ProtoEnum]
-        OFFCondition = 9,
+        OFFCondition = Off,
         [ProtoEnum]
-        ONCondition = 10
+        ONCondition = On
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -528,17 +528,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         InDirect = 2,
         [ProtoEnum]
-        DirectAddress = 3,
+        DirectAddress = Direct,
         [ProtoEnum]
         EqualTo = 4,
         [ProtoEnum]
         EqualTo_Or_LessThan = 5,
         [ProtoEnum]
-        InDirectAddress = 6,
+        InDirectAddress = InDirect,
         [ProtoEnum]
         WORD_LINK = 7,
         [ProtoEnum]
-        Word_InDirect = 8
+        Word_InDirect = InDirect
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
     public enum AnimationConditionAddressType
@@ -548,15 +548,15 @@ namespace LibrarySolution {
         [ProtoEnum]
         Word = 2,
         [ProtoEnum]
-        BitAddress = 3,
+        BitAddress = Bit,
         [ProtoEnum]
-        BitDevice = 4,
+        BitDevice = Bit,
         [ProtoEnum]
         Use_User = 5,
         [ProtoEnum]
-        WordAddress = 6,
+        WordAddress = Word,
         [ProtoEnum]
-        WordDevice = 7
+        WordDevice = Word
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -859,7 +859,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         DCBA,
         [ProtoEnum]
-        None
+        None = ABCD
     }
 
 
@@ -875,21 +875,21 @@ namespace LibrarySolution {
         [ProtoEnum]
         RightLeft = 4,
         [ProtoEnum]
-        BOTTOM = 5,
+        BOTTOM = DownUp,
         [ProtoEnum]
-        BottomToTop = 6,
+        BottomToTop = DownUp,
         [ProtoEnum]
-        BottomTop = 7,
+        BottomTop = DownUp,
         [ProtoEnum]
-        LeftToRight = 8,
+        LeftToRight = LeftRight,
         [ProtoEnum]
-        RighttoLeft = 9,
+        RighttoLeft = RightLeft,
         [ProtoEnum]
-        TOP = 10,
+        TOP = UpDown,
         [ProtoEnum]
-        TopBottom = 11,
+        TopBottom = UpDown,
         [ProtoEnum]
-        TopToBottom = 12
+        TopToBottom = UpDown
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -900,33 +900,33 @@ namespace LibrarySolution {
         [ProtoEnum]
         OnlyY = 2,
         [ProtoEnum]
-        Alarm = 3,
+        Alarm = OnlyY,
         [ProtoEnum]
-        Bar = 4,
+        Bar = OnlyY,
         [ProtoEnum]
-        Chart = 5,
+        Chart = OnlyY,
         [ProtoEnum]
-        ChartType1 = 6,
+        ChartType1 = XY,
         [ProtoEnum]
-        DiagonalDistribution = 7,
+        DiagonalDistribution = XY,
         [ProtoEnum]
-        Graph = 8,
+        Graph = XY,
         [ProtoEnum]
         Input = 9,
         [ProtoEnum]
-        Progress = 10,
+        Progress = XY,
         [ProtoEnum]
-        RealTimeDistribute = 11,
+        RealTimeDistribute = XY,
         [ProtoEnum]
         SeveralTrand = 12,
         [ProtoEnum]
-        SnapShot = 13,
+        SnapShot = OnlyY,
         [ProtoEnum]
-        Standard_GraphData = 14,
+        Standard_GraphData = XY,
         [ProtoEnum]
-        Standard_Setting = 15,
+        Standard_Setting = OnlyY,
         [ProtoEnum]
-        XYType2 = 16
+        XYType2 = OnlyY
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -937,11 +937,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         DotLine = 2,
         [ProtoEnum]
-        Dot = 3,
+        Dot = DotLine,
         [ProtoEnum]
-        Polyline = 4,
+        Polyline = Line,
         [ProtoEnum]
-        Straight = 5
+        Straight = Line
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -960,17 +960,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         FillTriangle = 6,
         [ProtoEnum]
-        Circle_Fill = 7,
+        Circle_Fill = FillEllipse,
         [ProtoEnum]
-        Circle_Line = 8,
+        Circle_Line = Ellipse,
         [ProtoEnum]
-        Rectangle_Fill = 9,
+        Rectangle_Fill = FillRectangle,
         [ProtoEnum]
-        Rectangle_Line = 10,
+        Rectangle_Line = Rectangle,
         [ProtoEnum]
-        Triangle_Fill = 11,
+        Triangle_Fill = FillTriangle,
         [ProtoEnum]
-        Triangle_Line = 12
+        Triangle_Line = Triangle
     }
 
 
@@ -1033,13 +1033,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         Descending = 2,
         [ProtoEnum]
-        Asc = 3,
+        Asc = Ascending,
         [ProtoEnum]
-        Decrease = 4,
+        Decrease = Descending,
         [ProtoEnum]
-        Desc = 5,
+        Desc = Descending,
         [ProtoEnum]
-        Increase = 6
+        Increase = Ascending
     }
 
 
@@ -1100,13 +1100,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         BitLow = 4,
         [ProtoEnum]
-        FALLING_EDGE = 5,
+        FALLING_EDGE = Down,
         [ProtoEnum]
         Off = 6,
         [ProtoEnum]
         On = 7,
         [ProtoEnum]
-        RISING_EDGE = 8
+        RISING_EDGE = Up
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1138,9 +1138,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         CounterClockwise = 1,
         [ProtoEnum]
-        Forward = 2,
+        Forward = Clockwise,
         [ProtoEnum]
-        Reverse = 3
+        Reverse = CounterClockwise
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1183,9 +1183,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         STRINGREPEATING,
         [ProtoEnum]
-        WordDevice,
+        WordDevice = Device,
         [ProtoEnum]
-        asc_mode
+        asc_mode = 13
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1204,15 +1204,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Sign = 1,
         [ProtoEnum]
-        Unsign,
+        UnSign,
         [ProtoEnum]
         BCD,
         [ProtoEnum]
         Float,
         [ProtoEnum]
-        Signed,
+        Signed = Sign,
         [ProtoEnum]
-        UnSigned
+        UnSigned = UnSign,
+        [ProtoEnum]
+        Unsign = UnSign
     }
     
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1242,7 +1244,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         M2WEnabled = 3,
         [ProtoEnum]
-        None = 4,
+        None = NoUse,
         [ProtoEnum]
         W2MEnabled = 5
     }
@@ -1296,11 +1298,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Word,
         [ProtoEnum]
-        Bool,
+        Bool = Bit,
         [ProtoEnum]
-        Device,
+        Device = Bit,
         [ProtoEnum]
-        Number
+        Number = Word
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1318,23 +1320,23 @@ namespace LibrarySolution {
         [ProtoEnum]
         Bit,
         [ProtoEnum]
-        DWord,
+        DWord = BIT32,
         [ProtoEnum]
-        DoubleWord,
+        DoubleWord = BIT32,
         [ProtoEnum]
-        Float,
+        Float = BIT64,
         [ProtoEnum]
-        FourWord,
+        FourWord = BIT64,
         [ProtoEnum]
-        LWord,
+        LWord = BIT64,
         [ProtoEnum]
-        Pcwtr,
+        Pcwtr = BIT64,
         [ProtoEnum]
-        Pin,
+        Pin = BIT16,
         [ProtoEnum]
-        Pout,
+        Pout = BIT32,
         [ProtoEnum]
-        Word
+        Word = BIT16
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1364,17 +1366,17 @@ namespace LibrarySolution {
         [ProtoEnum]
         Custom = 3,
         [ProtoEnum]
-        ALARMTYPE = 4,
+        ALARMTYPE = Custom,
         [ProtoEnum]
         File = 5,
         [ProtoEnum]
-        Index = 6,
+        Index = Custom,
         [ProtoEnum]
-        OFF = 7,
+        OFF = None,
         [ProtoEnum]
-        ON = 8,
+        ON = Beep,
         [ProtoEnum]
-        OnlyOneSound = 9,
+        OnlyOneSound = Custom,
         [ProtoEnum]
         OnlySound = 10,
         [ProtoEnum]
@@ -1389,11 +1391,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Device = 2,
         [ProtoEnum]
-        DeviceSound = 3,
+        DeviceSound = Device,
         [ProtoEnum]
-        InDirect = 4,
+        InDirect = Device,
         [ProtoEnum]
-        SingleSound = 5
+        SingleSound = Direct
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
@@ -1447,9 +1449,9 @@ namespace LibrarySolution {
         [ProtoEnum]
         ChangeKeyWindow = 4,
         [ProtoEnum]
-        LangSelect = 5,
+        LangSelect = VectorLangChange,
         [ProtoEnum]
-        LangSelectBitmap = 6
+        LangSelectBitmap = BitmapLangChange
     }
 
     public enum ErrorType
@@ -1457,8 +1459,8 @@ namespace LibrarySolution {
         Warning = 1,
         Error,
         LibraryError,
-        Warring,
-        검증오류
+        Warring = Warning,
+        검증오류 = Error
     }
 
     public enum DeviceCodeArea {
@@ -1676,21 +1678,21 @@ namespace LibrarySolution {
         [ProtoEnum]
         Continue = 2,
         [ProtoEnum]
-        Continue2 = 3,
+        Continue2 = Continue,
         [ProtoEnum]
-        Continuous = 4,
+        Continuous = Continue,
         [ProtoEnum]
         Exit = 5,
         [ProtoEnum]
-        Individual = 6,
+        Individual = Others,
         [ProtoEnum]
-        No = 7,
+        No = Others,
         [ProtoEnum]
-        True = 8,
+        True = Continue,
         [ProtoEnum]
-        UnuseContinue = 9,
+        UnuseContinue = Others,
         [ProtoEnum]
-        UseContinue = 10
+        UseContinue = Continue
     }
 
 
