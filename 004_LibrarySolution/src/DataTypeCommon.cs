@@ -1492,15 +1492,15 @@ namespace LibrarySolution
         [ProtoEnum]
         QuarterThree = 4,
         [ProtoEnum]
-        Circle = 5,
+        Circle = Ellipse,
         [ProtoEnum]
-        Full = 6,
+        Full = Ellipse,
         [ProtoEnum]
-        FullCircle = 7,
+        FullCircle = Ellipse,
         [ProtoEnum]
-        HALF_ELLIPSE = 8,
+        HALF_ELLIPSE = Half,
         [ProtoEnum]
-        Halfshaped = 9,
+        Halfshaped = Half,
         [ProtoEnum]
         Horizontal = 10,
         [ProtoEnum]
@@ -1546,15 +1546,15 @@ namespace LibrarySolution
         [ProtoEnum]
         CENTER = 10,
         [ProtoEnum]
-        Down = 11,
+        Down = Bottom,
         [ProtoEnum]
         LeftBottom = 12,
         [ProtoEnum]
-        LeftDown = 13,
+        LeftDown = BottomLeft,
         [ProtoEnum]
         LeftTop = 14,
         [ProtoEnum]
-        LeftUp = 15,
+        LeftUp = TopLeft,
         [ProtoEnum]
         Loaction_2 = 16,
         [ProtoEnum]
@@ -1574,13 +1574,13 @@ namespace LibrarySolution
         [ProtoEnum]
         RightBottom = 24,
         [ProtoEnum]
-        RightDown = 25,
+        RightDown = BottomRight,
         [ProtoEnum]
         RightTop = 26,
         [ProtoEnum]
-        RightUp = 27,
+        RightUp = TopRight,
         [ProtoEnum]
-        Up = 28
+        Up = Top
     }
 
 
@@ -1892,7 +1892,7 @@ namespace LibrarySolution
     }
 
     /// <summary>
-    /// Numbered 1 to 27 with no gaps. No member is 0.
+    /// Numbered from 1. No member is 0.
     /// </summary>
     [Flags]
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
