@@ -15,19 +15,19 @@ namespace LibrarySolution
         [ProtoEnum]
         unicode = 2,
         [ProtoEnum]
-        ASCiiMode = 3,
+        ASCiiMode = unicode,
         [ProtoEnum]
-        BitmapFont = 4,
+        BitmapFont = ascii,
         [ProtoEnum]
-        COMMAND = 5,
+        COMMAND = unicode,
         [ProtoEnum]
         Character = 6,
         [ProtoEnum]
-        DIRECT = 7,
+        DIRECT = ascii,
         [ProtoEnum]
         Graphic = 8,
         [ProtoEnum]
-        KeyInput = 9,
+        KeyInput = ascii,
         [ProtoEnum]
         NonASCIIOrASCII = 10,
         [ProtoEnum]
@@ -37,14 +37,14 @@ namespace LibrarySolution
         [ProtoEnum]
         Text = 13,
         [ProtoEnum]
-        TouchInput = 14,
+        TouchInput = unicode,
         [ProtoEnum]
-        Either = 15,
+        Either = unicode,
         [ProtoEnum]
         None = 16,
         [ProtoEnum]
-        All = 17,
+        All = ascii,
         [ProtoEnum]
-        Alphabet = 18
+        Alphabet = unicode
     }
 }
