@@ -172,7 +172,9 @@ namespace ClientSolution
             string display = "";
             switch (item.RunType)
             {
-                case SchedulerRunType.Bit:
+                case SchedulerRunType.BitON:
+                case SchedulerRunType.Bitoff:
+                case SchedulerRunType.Bitreverse:
                     display = AddressFunc.GetAddressDisplay(PData, item.BitAddress, true, "");
                     break;
                 case SchedulerRunType.Recipe_Write:
