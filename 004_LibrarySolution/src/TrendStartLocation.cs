@@ -19,8 +19,8 @@ namespace LibrarySolution
         [ProtoEnum]
         LeftBottom = LefttoRight,
         [ProtoEnum]
-        Reverse = 5,
+        Reverse = LefttoRight,
         [ProtoEnum]
-        로그기준 = 6
+        로그기준 = LefttoRight
     }
 }

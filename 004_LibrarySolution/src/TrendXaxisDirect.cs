@@ -17,9 +17,9 @@ namespace LibrarySolution
         [ProtoEnum]
         Bottom = BottomtoTop,
         [ProtoEnum]
-        Center = 4,
+        Center = ToptoBottom,
         [ProtoEnum]
-        Reverse = 5,
+        Reverse = ToptoBottom,
         [ProtoEnum]
         Top = ToptoBottom,
         [ProtoEnum]

@@ -15,16 +15,16 @@ namespace LibrarySolution
         [ProtoEnum]
         RighttoLeft = 2,
         [ProtoEnum]
-        Center = 3,
+        Center = LeftToRight,
         [ProtoEnum]
         Left = LeftToRight,
         [ProtoEnum]
         LeftSide = LeftToRight,
         [ProtoEnum]
-        Reverse = 6,
+        Reverse = LeftToRight,
         [ProtoEnum]
         Right = RighttoLeft,
         [ProtoEnum]
-        항상사용 = RighttoLeft
+        항상사용 = LeftToRight
     }
 }

@@ -123,8 +123,7 @@ namespace ClientSolution
                     UseTopXaxis = false;
 
                 bool UseRightYaxis = false;
-                // The right-hand Y axis flag is taken from the AxisLeft setting, so "always use"
-                // on that setting turns the right axis on.
+                // The flag is passed as Draw_DistributeGraph's AxisLeft (true: Y axis on the left).
                 if (DrawData.AxisLeft == TrendYaxisDirect.항상사용)
                     UseRightYaxis = true;
                 else

@@ -141,8 +141,8 @@ namespace ClientSolution
                 else AxticTop = false;
 
                 bool LyticLeft = false;
-                // The flag is true when the Y axis is set to Right, despite its name.
-                if (DrawData.AxisLeft == TrendYaxisDirect.Right)
+                // The flag is true when the Y axis is set to the left.
+                if (DrawData.AxisLeft == TrendYaxisDirect.LeftToRight)
                     LyticLeft = true;
                 else LyticLeft = false;
 
@@ -193,7 +193,7 @@ namespace ClientSolution
                 else AxticTop = false;
 
                 bool LyticLeft = false;
-                if (DrawData.AxisLeft == TrendYaxisDirect.Right)
+                if (DrawData.AxisLeft == TrendYaxisDirect.LeftToRight)
                     LyticLeft = true;
                 else LyticLeft = false;
 
@@ -279,7 +279,7 @@ namespace ClientSolution
                 else AxticTop = false;
 
                 bool LyticLeft = false;
-                if (DrawData.AxisLeft == TrendYaxisDirect.Right)
+                if (DrawData.AxisLeft == TrendYaxisDirect.LeftToRight)
                     LyticLeft = true;
                 else LyticLeft = false;
 
