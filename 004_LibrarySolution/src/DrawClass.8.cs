@@ -18,12 +18,12 @@ namespace LibrarySolution
             Row = 2,
             None = 3,
             ColumnAndRow = RowCol,
-            HeaderAndColumn = 5,
-            HeaderAndRow = 6,
+            HeaderAndColumn = Col,
+            HeaderAndRow = Row,
             RowAndColumn = RowCol,
             ColRow = RowCol,
-            ColRowHeader = 9,
-            Head = 10
+            ColRowHeader = Row,
+            Head = None
         }
 
         public enum HatchMode
