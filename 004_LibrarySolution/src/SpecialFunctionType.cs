@@ -17,7 +17,7 @@ namespace LibrarySolution
 		[ProtoEnum]
 		Unicode = 2,
 		[ProtoEnum]
-		ASCIIInput = 3,
+		ASCIIInput = ASCII,
 		[ProtoEnum]
 		AsciiText = ASCII,
 		[ProtoEnum]
