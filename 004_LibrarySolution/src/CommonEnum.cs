@@ -230,13 +230,13 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         UniformToFill = 3,
         [ProtoBuf.ProtoEnum()]
-        Actual = 4,
+        Actual = None,
         [ProtoBuf.ProtoEnum()]
-        CenterResizes = 5,
+        CenterResizes = Uniform,
         [ProtoBuf.ProtoEnum()]
-        FitToObject = 6,
+        FitToObject = Fill,
         [ProtoBuf.ProtoEnum()]
-        FitToShape = 7
+        FitToShape = UniformToFill
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -249,15 +249,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         And = 2,
         [ProtoBuf.ProtoEnum()]
-        INSIDE = 3,
+        INSIDE = And,
         [ProtoBuf.ProtoEnum()]
-        OUTSIDE = 4,
+        OUTSIDE = Xor,
         [ProtoBuf.ProtoEnum()]
-        반전 = 5,
+        반전 = Xor,
         [ProtoBuf.ProtoEnum()]
-        자동 = 6,
+        자동 = None,
         [ProtoBuf.ProtoEnum()]
-        패턴 = 7
+        패턴 = And
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -310,49 +310,49 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         TwoLineT = 4,       // 두께가 굵은 2중선
         [ProtoBuf.ProtoEnum()]
-        DOUBLE = 5,
+        DOUBLE = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        FAT = 6,
+        FAT = TwoLineB,
         [ProtoBuf.ProtoEnum()]
         FiveLine = 7,
         [ProtoBuf.ProtoEnum()]
         FourLine = 8,
         [ProtoBuf.ProtoEnum()]
-        Group = 9,
+        Group = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        InnerFrame = 10,
+        InnerFrame = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        Mixture = 11,
+        Mixture = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        NONE = 12,
+        NONE = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        Normal = 13,
+        Normal = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        OuterFrame = 14,
+        OuterFrame = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        SINGLE = 15,
+        SINGLE = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        Solid = 16,
+        Solid = SingleLine,
         [ProtoBuf.ProtoEnum()]
-        THICKBETWEENTHIN = 17,
+        THICKBETWEENTHIN = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        THICKTHIN = 18,
+        THICKTHIN = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        TRIPLE = 19,
+        TRIPLE = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        TRIPPLE = 20,
+        TRIPPLE = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        WIDENONE = 21,
+        WIDENONE = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        두줄 = 22,
+        두줄 = TwoLine,
         [ProtoBuf.ProtoEnum()]
-        두줄두꺼운굵은얇은 = 23,
+        두줄두꺼운굵은얇은 = TwoLineT,
         [ProtoBuf.ProtoEnum()]
-        두줄얇은두꺼운두꺼운얇은 = 24,
+        두줄얇은두꺼운두꺼운얇은 = TwoLineB,
         [ProtoBuf.ProtoEnum()]
-        세줄 = 25,
+        세줄 = ThreeLine,
         [ProtoBuf.ProtoEnum()]
-        한줄 = 26
+        한줄 = SingleLine
     }
 
 
@@ -423,25 +423,25 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Bitmap = 2,
         [ProtoBuf.ProtoEnum()]
-        BitmapFont = 3,
+        BitmapFont = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        BitmapFontData = 4,
+        BitmapFontData = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        Bmp = 5,
+        Bmp = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        PF_Bitmap = 6,
+        PF_Bitmap = Bitmap,
         [ProtoBuf.ProtoEnum()]
-        PF_Vector = 7,
+        PF_Vector = Vector,
         [ProtoBuf.ProtoEnum()]
-        SystemFont = 8,
+        SystemFont = Vector,
         [ProtoBuf.ProtoEnum()]
-        TEXT = 9,
+        TEXT = Vector,
         [ProtoBuf.ProtoEnum()]
-        TTFVector = 10,
+        TTFVector = Vector,
         [ProtoBuf.ProtoEnum()]
-        VectorFont = 11,
+        VectorFont = Vector,
         [ProtoBuf.ProtoEnum()]
-        VectorFontData = 12
+        VectorFontData = Vector
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -474,25 +474,25 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         BitmapFont = 3,
         [ProtoBuf.ProtoEnum()]
-        Bitmap = 4,
+        Bitmap = BitmapFont,
         [ProtoBuf.ProtoEnum()]
-        BitmapOnly = 5,
+        BitmapOnly = BitmapFont,
         [ProtoBuf.ProtoEnum()]
         FontScale_측정값 = 6,
         [ProtoBuf.ProtoEnum()]
-        IMEWithVectorFont = 7,
+        IMEWithVectorFont = ALL,
         [ProtoBuf.ProtoEnum()]
         UnKnown = 8,
         [ProtoBuf.ProtoEnum()]
         Value = 9,
         [ProtoBuf.ProtoEnum()]
-        Vector = 10,
+        Vector = VectorFont,
         [ProtoBuf.ProtoEnum()]
-        VectorAndBitmap = 11,
+        VectorAndBitmap = ALL,
         [ProtoBuf.ProtoEnum()]
-        VectorOnly = 12,
+        VectorOnly = VectorFont,
         [ProtoBuf.ProtoEnum()]
-        Vector_Bitmap = 13,
+        Vector_Bitmap = ALL,
         [ProtoBuf.ProtoEnum()]
         Vector_GothicETCE = 14
     }
@@ -552,9 +552,9 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Counter_Clockwise = 2,
         [ProtoBuf.ProtoEnum()]
-        Default = 3,
+        Default = Clockwise,
         [ProtoBuf.ProtoEnum()]
-        Reverse = 4
+        Reverse = Counter_Clockwise
     }
 
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
@@ -567,11 +567,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         DotLine = 2,
         [ProtoBuf.ProtoEnum()]
-        Dot = 3,
+        Dot = DotLine,
         [ProtoBuf.ProtoEnum()]
-        SECOND = 4,
+        SECOND = Line,
         [ProtoBuf.ProtoEnum()]
-        실선 = 5
+        실선 = Line
     }   
 
     /// <summary>
@@ -657,27 +657,27 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         One = 6,
         [ProtoBuf.ProtoEnum()]
-        DayHour = 7,
+        DayHour = Day,
         [ProtoBuf.ProtoEnum()]
-        Minute = 8,
+        Minute = Min,
         [ProtoBuf.ProtoEnum()]
-        MonthHour = 9,
+        MonthHour = Month,
         [ProtoBuf.ProtoEnum()]
-        Monthly = 10,
+        Monthly = Month,
         [ProtoBuf.ProtoEnum()]
         Sec = 11,
         [ProtoBuf.ProtoEnum()]
-        Second = 12,
+        Second = Sec,
         [ProtoBuf.ProtoEnum()]
-        WeekCycle = 13,
+        WeekCycle = Week,
         [ProtoBuf.ProtoEnum()]
-        WeekHour = 14,
+        WeekHour = Week,
         [ProtoBuf.ProtoEnum()]
-        Wek = 15,
+        Wek = Week,
         [ProtoBuf.ProtoEnum()]
-        YearHour = 16,
+        YearHour = Year,
         [ProtoBuf.ProtoEnum()]
-        Yearly = 17
+        Yearly = Year
     }
 
     // 로깅 조건
@@ -696,31 +696,31 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Condition = 3,
         [ProtoBuf.ProtoEnum()]
-        CyclicTrigger = 4,
+        CyclicTrigger = Condition,
         [ProtoBuf.ProtoEnum()]
-        Default = 5,
+        Default = Time,
         [ProtoBuf.ProtoEnum()]
-        DeviceOnce = 6,
+        DeviceOnce = Device,
         [ProtoBuf.ProtoEnum()]
-        DeviceTrigger = 7,
+        DeviceTrigger = Device,
         [ProtoBuf.ProtoEnum()]
         Inspection = 8,
         [ProtoBuf.ProtoEnum()]
-        LOGIC_DEVICESCAN = 9,
+        LOGIC_DEVICESCAN = Device,
         [ProtoBuf.ProtoEnum()]
         LOGIC_TIMER = 10,
         [ProtoBuf.ProtoEnum()]
-        LOGIC_TIMMER = 11,
+        LOGIC_TIMMER = Time,
         [ProtoBuf.ProtoEnum()]
         MANUAL = 12,
         [ProtoBuf.ProtoEnum()]
-        Period = 13,
+        Period = Device,
         [ProtoBuf.ProtoEnum()]
-        TimeTrigger = 14,
+        TimeTrigger = Time,
         [ProtoBuf.ProtoEnum()]
-        Timer = 15,
+        Timer = Time,
         [ProtoBuf.ProtoEnum()]
-        Word = 16
+        Word = Condition
     }
 
     // 함수 타입
@@ -740,11 +740,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         WordWindowSetting = 5,
         [ProtoBuf.ProtoEnum()]
-        BITMemory = 6,
+        BITMemory = BitAction,
         [ProtoBuf.ProtoEnum()]
-        Bit = 7,
+        Bit = BitAction,
         [ProtoBuf.ProtoEnum()]
-        BitWindow = 8,
+        BitWindow = BitWindowSetting,
         [ProtoBuf.ProtoEnum()]
         ConstantTextScrool = 9,
         [ProtoBuf.ProtoEnum()]
@@ -754,19 +754,19 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         LinkFunction = 12,
         [ProtoBuf.ProtoEnum()]
-        PushUpDelay_Functions_FuctionType_ScreenChangeSw = 13,
+        PushUpDelay_Functions_FuctionType_ScreenChangeSw = ScreenMove,
         [ProtoBuf.ProtoEnum()]
-        SPEACIL = 14,
+        SPEACIL = SpecialAction,
         [ProtoBuf.ProtoEnum()]
-        ScreenChange = 15,
+        ScreenChange = ScreenMove,
         [ProtoBuf.ProtoEnum()]
-        Special = 16,
+        Special = SpecialAction,
         [ProtoBuf.ProtoEnum()]
-        Word = 17,
+        Word = WordAction,
         [ProtoBuf.ProtoEnum()]
-        WordMemory = 18,
+        WordMemory = WordAction,
         [ProtoBuf.ProtoEnum()]
-        WordWindow = 19
+        WordWindow = WordWindowSetting
     }
 
     // 디바이스 타입
@@ -778,11 +778,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Word = 2,
         [ProtoBuf.ProtoEnum()]
-        BitDevice = 3,
+        BitDevice = Bit,
         [ProtoBuf.ProtoEnum()]
-        Device = 4,
+        Device = Word,
         [ProtoBuf.ProtoEnum()]
-        WordDevice = 5
+        WordDevice = Word
     }
 
     // 로깅 데이터 백업 위치
@@ -824,15 +824,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Condition = 2,
         [ProtoBuf.ProtoEnum()]
-        DEVICE_MODE = 3,
+        DEVICE_MODE = Condition,
         [ProtoBuf.ProtoEnum()]
-        DayTrigger = 4,
+        DayTrigger = Condition,
         [ProtoBuf.ProtoEnum()]
-        Device = 5,
+        Device = OnlyDiplay,
         [ProtoBuf.ProtoEnum()]
-        Time = 6,
+        Time = Condition,
         [ProtoBuf.ProtoEnum()]
-        TimeTrigger = 7
+        TimeTrigger = Condition
     }
 
     // 미디어 플레이어 표시 크기 타입
@@ -864,15 +864,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Down = 5,
         [ProtoBuf.ProtoEnum()]
-        LEFT_BOTTOM = 6,
+        LEFT_BOTTOM = BottomLeft,
         [ProtoBuf.ProtoEnum()]
-        LEFT_TOP = 7,
+        LEFT_TOP = TopLeft,
         [ProtoBuf.ProtoEnum()]
         Left = 8,
         [ProtoBuf.ProtoEnum()]
-        RIGHT_BOTTOM = 9,
+        RIGHT_BOTTOM = BottomRight,
         [ProtoBuf.ProtoEnum()]
-        RIGHT_TOP = 10,
+        RIGHT_TOP = TopRight,
         [ProtoBuf.ProtoEnum()]
         Right = 11,
         [ProtoBuf.ProtoEnum()]
@@ -920,9 +920,9 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Write = 2,
         [ProtoBuf.ProtoEnum()]
-        MemoryToDeviceAsBit = 3,
+        MemoryToDeviceAsBit = Write,
         [ProtoBuf.ProtoEnum()]
-        MemoryToDeviceAsWord = 4
+        MemoryToDeviceAsWord = Write
     }
 
     /// <summary>
@@ -959,15 +959,15 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Cycling = 2,
         [ProtoBuf.ProtoEnum()]
-        BITLINK = 3,
+        BITLINK = Bit,
         [ProtoBuf.ProtoEnum()]
-        BitCondition = 4,
+        BitCondition = Bit,
         [ProtoBuf.ProtoEnum()]
-        TIMELINK = 5,
+        TIMELINK = Cycling,
         [ProtoBuf.ProtoEnum()]
-        Time = 6,
+        Time = Cycling,
         [ProtoBuf.ProtoEnum()]
-        Triggered = 7
+        Triggered = Bit
     }
 
     #region 스타일 관련 이넘
@@ -1220,37 +1220,37 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Delete = 8,
         [ProtoBuf.ProtoEnum()]
-        Copy = 9,
+        Copy = CopyLeftRight,
         [ProtoBuf.ProtoEnum()]
-        Down = 10,
+        Down = PageDown,
         [ProtoBuf.ProtoEnum()]
-        DownFile = 11,
+        DownFile = LineDown,
         [ProtoBuf.ProtoEnum()]
         NewDir = 12,
         [ProtoBuf.ProtoEnum()]
-        Paste = 13,
+        Paste = CopyRightLeft,
         [ProtoBuf.ProtoEnum()]
         Refresh = 14,
         [ProtoBuf.ProtoEnum()]
-        Up = 15,
+        Up = PageUp,
         [ProtoBuf.ProtoEnum()]
-        UpFile = 16,
+        UpFile = LineUp,
         [ProtoBuf.ProtoEnum()]
-        삭제 = 17,
+        삭제 = Delete,
         [ProtoBuf.ProtoEnum()]
-        설치 = 18,
+        설치 = Install,
         [ProtoBuf.ProtoEnum()]
-        파일복사_오른쪽_왼쪽 = 19,
+        파일복사_오른쪽_왼쪽 = CopyRightLeft,
         [ProtoBuf.ProtoEnum()]
-        파일복사_왼쪽_오른쪽 = 20,
+        파일복사_왼쪽_오른쪽 = CopyLeftRight,
         [ProtoBuf.ProtoEnum()]
-        페이지_아래로 = 21,
+        페이지_아래로 = PageDown,
         [ProtoBuf.ProtoEnum()]
-        페이지_위로 = 22,
+        페이지_위로 = PageUp,
         [ProtoBuf.ProtoEnum()]
-        한줄_아래로 = 23,
+        한줄_아래로 = LineDown,
         [ProtoBuf.ProtoEnum()]
-        한줄_위로 = 24
+        한줄_위로 = LineUp
     }
 
     #endregion
@@ -1366,7 +1366,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         LineUp = 13,
         [ProtoBuf.ProtoEnum()]
-        Alarm = 14,
+        Alarm = HistoryAlramFilter,
         [ProtoBuf.ProtoEnum()]
         AlarmDown = 15,
         [ProtoBuf.ProtoEnum()]
@@ -1408,7 +1408,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Video = 2,
         [ProtoBuf.ProtoEnum()]
-        Moive = 3,
+        Moive = Movie,
         [ProtoBuf.ProtoEnum()]
         PDF = 4
     }
@@ -1539,11 +1539,11 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Channel1 = 5,
         [ProtoBuf.ProtoEnum()]
-        RS232Mirror = 6,
+        RS232Mirror = Serial,
         [ProtoBuf.ProtoEnum()]
         RS485Mirror = 7,
         [ProtoBuf.ProtoEnum()]
-        TCPMirror = 8
+        TCPMirror = Ethernet
     }
     #endregion    
     
@@ -1562,7 +1562,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         SMTP = 2,
         [ProtoBuf.ProtoEnum()]
-        ADDRESS = 3
+        ADDRESS = IP
     }
     #endregion
         

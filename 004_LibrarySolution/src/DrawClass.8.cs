@@ -17,13 +17,13 @@ namespace LibrarySolution
             Col = 1,
             Row = 2,
             None = 3,
-            ColumnAndRow = 4,
-            HeaderAndColumn = 5,
-            HeaderAndRow = 6,
-            RowAndColumn = 7,
-            ColRow = 8,
-            ColRowHeader = 9,
-            Head = 10
+            ColumnAndRow = RowCol,
+            HeaderAndColumn = Col,
+            HeaderAndRow = Row,
+            RowAndColumn = RowCol,
+            ColRow = RowCol,
+            ColRowHeader = Row,
+            Head = None
         }
 
         public enum HatchMode

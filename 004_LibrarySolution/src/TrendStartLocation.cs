@@ -15,12 +15,12 @@ namespace LibrarySolution
         [ProtoEnum]
         LefttoRight = 2,
         [ProtoEnum]
-        Left = 3,
+        Left = LefttoRight,
         [ProtoEnum]
-        LeftBottom = 4,
+        LeftBottom = LefttoRight,
         [ProtoEnum]
-        Reverse = 5,
+        Reverse = LefttoRight,
         [ProtoEnum]
-        로그기준 = 6
+        로그기준 = LefttoRight
     }
 }

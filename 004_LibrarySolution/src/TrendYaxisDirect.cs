@@ -15,16 +15,16 @@ namespace LibrarySolution
         [ProtoEnum]
         RighttoLeft = 2,
         [ProtoEnum]
-        Center = 3,
+        Center = LeftToRight,
         [ProtoEnum]
-        Left = 4,
+        Left = LeftToRight,
         [ProtoEnum]
-        LeftSide = 5,
+        LeftSide = LeftToRight,
         [ProtoEnum]
-        Reverse = 6,
+        Reverse = LeftToRight,
         [ProtoEnum]
-        Right = 7,
+        Right = RighttoLeft,
         [ProtoEnum]
-        항상사용 = 8
+        항상사용 = LeftToRight
     }
 }
