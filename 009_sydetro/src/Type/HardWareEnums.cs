@@ -31,10 +31,10 @@ namespace sydetro.Type {
         Schduler = 5,
         C1 = 6,
         DivideMulti = 7,
-        SW_COMMAND_ACKNAK = 8,
+        SW_COMMAND_ACKNAK = DivideMulti,
         SendOnly = 9,
         SingleResponse = 10,
-        StepResponse = 11
+        StepResponse = Command
     }
     /// <summary>
     /// None is 0, so automation is off by default.

@@ -20,11 +20,11 @@ namespace sydetro.Type {
         Pitch = 0,
         Yaw = 1,
         Roll = 2,
-        Phi = 3,
-        Psi = 4,
-        Theta = 5,
-        X = 6,
-        Z = 7
+        Phi = Yaw,
+        Psi = Roll,
+        Theta = Pitch,
+        X = Pitch,
+        Z = Roll
     }
 
     public enum Graph3DClockWise {
@@ -46,38 +46,38 @@ namespace sydetro.Type {
         MTZ = 3,
         MTM = 4,
         InvalidRange = 5,
-        AllLargeNumber = 6,
-        AllNegative = 7,
-        Large = 8,
-        MinErr = 9,
-        MinToZero = 10,
-        MinusPlusBoth = 11,
-        Mix = 12,
-        Mixed = 13,
-        NegativLarge = 14,
-        NegativSmall = 15,
-        Negative = 16,
-        NegativeMixed = 17,
-        NegativeOnly = 18,
-        NegativeZero = 19,
-        None = 20,
-        Original = 21,
-        Positive = 22,
-        PositiveAndNegative = 23,
-        PositiveOnly = 24,
-        Small = 25,
-        Unknown = 26,
-        ZeroAndNegative = 27,
-        ZeroAndPositive = 28,
-        ZeroToMax = 29
+        AllLargeNumber = PTP,
+        AllNegative = MTM,
+        Large = PTP,
+        MinErr = InvalidRange,
+        MinToZero = MTZ,
+        MinusPlusBoth = MTP,
+        Mix = MTP,
+        Mixed = MTP,
+        NegativLarge = MTZ,
+        NegativSmall = MTM,
+        Negative = MTM,
+        NegativeMixed = MTZ,
+        NegativeOnly = MTM,
+        NegativeZero = ZTP,
+        None = InvalidRange,
+        Original = InvalidRange,
+        Positive = PTP,
+        PositiveAndNegative = MTP,
+        PositiveOnly = PTP,
+        Small = ZTP,
+        Unknown = InvalidRange,
+        ZeroAndNegative = MTZ,
+        ZeroAndPositive = ZTP,
+        ZeroToMax = ZTP
     }
     public enum Graph3DPlaneDirect {
         X = 0,
         Y = 1,
         Z = 2,
-        XtY = 3,
-        YtZ = 4,
-        ZtX = 5
+        XtY = X,
+        YtZ = Y,
+        ZtX = Z
     }
     /// <summary>
     /// None is 0, so a default direction means no ruler.
@@ -87,9 +87,9 @@ namespace sydetro.Type {
         PLUS = 1,
         CENTER = 2,
         MINUS = 3,
-        Both = 4,
-        Left = 5,
-        Right = 6
+        Both = CENTER,
+        Left = MINUS,
+        Right = PLUS
     }
     public enum Graph3DRullerTypes {
         XtY = 0,
@@ -116,12 +116,12 @@ namespace sydetro.Type {
         XZPlane = 3,//X과 Z를 가지는 면
         XYPlane = 4,//X과 Y를 가지는 면
         YXPlane = 5, //Y과 X를 가지는 면
-        X = 6,
-        Xr = 7,
-        Y = 8,
-        Yr = 9,
-        Z = 10,
-        Zr = 11
+        X = YZPlane,
+        Xr = ZYPlane,
+        Y = ZXPlane,
+        Yr = XZPlane,
+        Z = XYPlane,
+        Zr = YXPlane
     }
 
     /// <summary>

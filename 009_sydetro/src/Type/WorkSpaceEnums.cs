@@ -59,15 +59,15 @@ namespace sydetro.Type {
         TopRight = 1,
         BottomLeft = 2,
         BottomRight = 3,
-        E = 4,
-        Left = 5,
-        Lower = 6,
-        Right = 7,
-        RightMinus1 = 8,
-        SE = 9,
-        SW = 10,
-        Upper = 11,
-        W = 12
+        E = TopLeft,
+        Left = TopLeft,
+        Lower = BottomLeft,
+        Right = TopRight,
+        RightMinus1 = BottomLeft,
+        SE = BottomLeft,
+        SW = BottomRight,
+        Upper = BottomRight,
+        W = TopRight
     }
 
     public enum GraphEllipseAlignments {
