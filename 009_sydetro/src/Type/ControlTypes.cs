@@ -52,8 +52,8 @@ namespace sydetro.Type
         Scale = 1,
         Angle = 2,
         MouseOver = 3,
-        ScaleClick = 4,
-        ScaleMouseOver = 5
+        ScaleClick = Scale,
+        ScaleMouseOver = MouseOver
     }
 
     public enum TabClickPos

@@ -58,7 +58,7 @@ namespace sydetro.Type
         /// </summary>
         [ProtoBuf.ProtoEnum]
         NumberKeyValue = 14,
-        None = 15,
-        ValueChange = 16
+        None = SaveAll,
+        ValueChange = SaveAll
     }
 }

@@ -45,7 +45,7 @@ namespace sydetro.Type {
         SingleDB = 1,
         KeyPropertyDB = 2,
         OnlyHistory = 3,
-        UseKeyField = 4,
+        UseKeyField = KeyPropertyDB,
         UseOccurTable = 5
     }
 

@@ -8,7 +8,7 @@ namespace sydetro.Type
         NormalData = 0,
         EnumData = 1,
         ClassData = 2,
-        IntagerX = 3,
-        Structure = 4
+        IntagerX = EnumData,
+        Structure = ClassData
     }
 }

@@ -8,8 +8,8 @@ namespace sydetro.Type
         None = 0,
         InitLocation = 1,
         CopyCamera = 2,
-        LoadCameraOption = 3,
-        NotReloadCamera = 4,
-        ReloadCamera = 5
+        LoadCameraOption = CopyCamera,
+        NotReloadCamera = None,
+        ReloadCamera = InitLocation
     }
 }

@@ -7,9 +7,9 @@ namespace sydetro.Type
     {
         Ruler = 0,
         Line = 1,
-        Full = 2,
-        Half = 3,
-        Length = 4,
-        Per100 = 5
+        Full = Line,
+        Half = Ruler,
+        Length = Ruler,
+        Per100 = Line
     }
 }

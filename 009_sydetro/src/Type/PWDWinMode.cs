@@ -9,7 +9,7 @@ namespace sydetro.Type
         PwdNew = 2,
         PwdModify = 3,
         Login = 4,
-        PWDChange = 5,
-        PWDChange3 = 6
+        PWDChange = PwdNew,
+        PWDChange3 = PwdModify
     }
 }

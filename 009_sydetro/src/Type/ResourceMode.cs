@@ -7,6 +7,6 @@ namespace sydetro.Type
         /// </summary>
         WinForm = 0,
         WpfForm = 1,
-        Normal = 2
+        Normal = WinForm
     }
 }

@@ -13,7 +13,7 @@ namespace sydetro.Type
         PK_DUP = 2,
         IX_DUP = 3,
         ALREADY_EXIST = 4,
-        General01 = 5,
-        General02 = 6
+        General01 = PK_DUP,
+        General02 = IX_DUP
     }
 }

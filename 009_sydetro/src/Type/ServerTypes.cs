@@ -73,14 +73,14 @@ namespace sydetro.Type
         NoneExpress = 1,
         ExpressOnly = 2,
         SelectExpress = 3,
-        Express = 4,
-        ExpressLocal = 5,
-        LocalExpress = 6,
-        Server = 7,
-        User = 8,
-        미사용 = 9,
-        사용 = 10,
-        선택사용 = 11
+        Express = ExpressOnly,
+        ExpressLocal = ExpressOnly,
+        LocalExpress = ExpressOnly,
+        Server = NoneExpress,
+        User = SelectExpress,
+        미사용 = NoneExpress,
+        사용 = ExpressOnly,
+        선택사용 = SelectExpress
     }
 
     /// <summary>
