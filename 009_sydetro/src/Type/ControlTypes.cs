@@ -88,7 +88,7 @@ namespace sydetro.Type
         Single = 1,
         Inset = 2,
         List = 3,
-        Table = 4
+        Table = Inset
     }
 
     /// <summary>

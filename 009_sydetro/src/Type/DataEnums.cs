@@ -117,21 +117,21 @@ namespace sydetro.Type {
         분기별 = 5,
         반기별 = 6,
         년별 = 7,
-        CellBase = 8,
-        Day = 9,
-        GlobalSingle = 10,
-        HalfYear = 11,
-        Month = 12,
-        NONE = 13,
-        Quarter = 14,
-        Week = 15,
-        WithData = 16,
-        Year = 17
+        CellBase = 단일항목,
+        Day = 일별,
+        GlobalSingle = 단일항목,
+        HalfYear = 반기별,
+        Month = 월별,
+        NONE = 일자무관,
+        Quarter = 분기별,
+        Week = 주별,
+        WithData = 일자무관,
+        Year = 년별
     }
     public enum DataManage_SetMode {
         세트불가 = 0,
         세트가능 = 1,
-        MergeAvailable = 2
+        MergeAvailable = 세트불가
     }
     public enum DataPMode_ELCMS {
         전체 = 0,

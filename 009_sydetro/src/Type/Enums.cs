@@ -130,7 +130,7 @@ namespace sydetro.Type
 
         [ProtoEnum]
         Degree = 2,
-        Freq = 3,
+        Freq = HZ,
         RPM = 4
     }
     /// <summary>
@@ -560,13 +560,13 @@ namespace sydetro.Type
         [ProtoEnum]
         Editor,
         Develop,
-        LineServer,
-        Postmang,
-        Prepack,
-        Publich,
-        Regular,
-        Remote,
-        WatchPgm
+        LineServer = LocalServer,
+        Postmang = 8,
+        Prepack = 9,
+        Publich = 10,
+        Regular = 11,
+        Remote = 12,
+        WatchPgm = 13
 
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -1087,7 +1087,7 @@ namespace sydetro.Type
     }
 
     public enum CalendarGridDataMode { OneDay = 1, OneMonthManual =2, OneMonthAuto =3, DB = 4, DayRecordMode = 5, MonthMode = 6 };
-    public enum CalendarItemMoreMode {Normal = 1, UpdateDate = 2, DataChange = 3, Edit = 4, EditOnly = 5 };
+    public enum CalendarItemMoreMode {Normal = 1, UpdateDate = 2, DataChange = UpdateDate, Edit = Normal, EditOnly = UpdateDate };
     public enum CalendarShowMode { BoardListMode = 1, CalGridViewMode =2};
     public enum CameraZoomTypes {Top,Center, FixMinSizeZoom, Width, WidthHeight }
     public enum ChangedCheckLevel

@@ -10,6 +10,6 @@ namespace sydetro.Type
         Yahoo = 2,
         Kakao = 3,
         Naver = 4,
-        UnDefined = 5
+        UnDefined = None
     }
 }

@@ -12,11 +12,11 @@ namespace sydetro.Type
         NewCommander = 4,
         Conn = 5,
         EDITOR = 6,
-        FillDataRow = 7,
-        FillDataSet = 8,
-        FillDr = 9,
-        FillDt = 10,
-        SELECT = 11,
-        UPDATE = 12
+        FillDataRow = FillRow,
+        FillDataSet = Fill,
+        FillDr = FillRow,
+        FillDt = Fill,
+        SELECT = ExecuteScalar,
+        UPDATE = ExecuteNoneQuery
     }
 }

@@ -29,11 +29,11 @@ namespace sydetro.Type
         FileSave = 35,
         BigDataSend = 36,
         DataTransfer = 37,
-        LinkProgram = 38,
-        PoolingServerSend = 39,
-        ProductSend = 40,
-        SEND = 41,
-        STClient = 42,
+        LinkProgram = TCP_Server,
+        PoolingServerSend = TCP_Client,
+        ProductSend = TCP_Server,
+        SEND = TCP_Client,
+        STClient = TCP_Client,
         STLocalSR = 43,
         XMLFolderUp = 44
     }   
