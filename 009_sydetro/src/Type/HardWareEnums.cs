@@ -15,7 +15,7 @@ namespace sydetro.Type {
         SwReadOnly = 3,
         SwManageOnly = 4,
         Never = 5,
-        ReadOnly = 6
+        ReadOnly = SwReadOnly
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ namespace sydetro.Type {
     {
         FullStep = 1,
         SimpleStep = 2,
-        ReceiveFirst = 3,
+        ReceiveFirst = FullStep,
         ReceiveFirst_SendFail = 4
     }
 
