@@ -9,6 +9,6 @@ namespace sydetro.Type
         Points = 1,
         Polygon = 2,
         Circle = 3,
-        Line = 4
+        Line = Points
     }
 }
