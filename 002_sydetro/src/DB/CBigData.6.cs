@@ -877,11 +877,11 @@ namespace sydetro.DB
                             string QueryDelOnly_Sub1 = "";
 
                             #region "데이터 블럭, 입력할지 갱신할지 확인합니다"
-                            if (StoreDataType.RealTimeSave == tmpSaveType)
+                            if (StoreDataType.History == tmpSaveType)
                             {
                                 isInsert = true;
                             }
-                            else if (StoreDataType.RealTimeCheck == tmpSaveType)
+                            else if (StoreDataType.Real == tmpSaveType)
                             {
                                 #region "실시간 체크"
                                 Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.InProcess);
@@ -935,7 +935,7 @@ namespace sydetro.DB
                                 Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
-                            else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
+                            else if (StoreDataType.Recent == tmpSaveType)
                             {
                                 isInsert = true;
                                 isInsertOne = true;
@@ -1020,7 +1020,7 @@ namespace sydetro.DB
                                     eachResult.SQL = SQL_Insert_One;
                                     eachResult.SQL = eachResult.SQL.Replace(BableNameApp, sTableName);
 
-                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.RealTimeCheck || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
+                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.Real || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
                                     {
                                         if (cTextMerge != null) cTextMerge.AddQuery(sTableName, eachResult.SQL);
                                     }
@@ -1053,7 +1053,7 @@ namespace sydetro.DB
 
                                             if (saveMode == BDDataSaveMode.BulkInsert)
                                             {
-                                                if (tmpSaveType == StoreDataType.RealTimeCheck)
+                                                if (tmpSaveType == StoreDataType.Real)
                                                 {
                                                     ExecuteResult iresult = CMD_One.ExecuteEx(true);
                                                     eachResult.SQL = iresult.SQL;
@@ -1214,7 +1214,7 @@ namespace sydetro.DB
                                 {
                                     eachResult.SQL = SQL_Insert_Re;
                                     eachResult.SQL = eachResult.SQL.Replace(BableNameApp, sTableNameCompressor);
-                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.RealTimeCheck || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
+                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.Real || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
                                     {
                                         if (cTextMerge != null) cTextMerge.AddQuery(sTableNameCompressor, eachResult.SQL);
                                     }
@@ -1247,7 +1247,7 @@ namespace sydetro.DB
 
                                             if (saveMode == BDDataSaveMode.BulkInsert)
                                             {
-                                                if (tmpSaveType == StoreDataType.RealTimeCheck)
+                                                if (tmpSaveType == StoreDataType.Real)
                                                 {
                                                     ExecuteResult iresult = CMD_Re.ExecuteEx(true);
                                                     eachResult.SQL = iresult.SQL;
@@ -1995,11 +1995,11 @@ namespace sydetro.DB
                             string QueryDelOnly = "";
 
                             #region "신규 또는 업데이트를 확인함"
-                            if (StoreDataType.RealTimeSave == tmpSaveType)
+                            if (StoreDataType.History == tmpSaveType)
                             {
                                 isInsert = true;
                             }
-                            else if (StoreDataType.RealTimeCheck == tmpSaveType)
+                            else if (StoreDataType.Real == tmpSaveType)
                             {
                                 #region "실시간 체크"
                                 Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 시작", ProcessTypeFlag.InProcess);
@@ -2031,7 +2031,7 @@ namespace sydetro.DB
                                 Debug.AddProcess("ixlaVel.BD", "SaveBDData", LOG_Body + " " + SaveTargetType.ToString() + " Real 체크 완료", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
-                            else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
+                            else if (StoreDataType.Recent == tmpSaveType)
                             {
                                 isInsert = true;
                                 if (Header_Mode == BD_HEADERTYPE.SimSTEP)
@@ -2087,7 +2087,7 @@ namespace sydetro.DB
                                 {
                                     eachResult.SQL = SQL_Insert_One;
                                     eachResult.SQL = eachResult.SQL.Replace(BableNameApp, sTableName);
-                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.RealTimeCheck || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
+                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.Real || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
                                     {
                                         if (cTextMerge != null) cTextMerge.AddQuery(sTableName, eachResult.SQL);
                                     }
@@ -2119,7 +2119,7 @@ namespace sydetro.DB
 
                                             if (saveMode == BDDataSaveMode.BulkInsert)
                                             {
-                                                if (tmpSaveType == StoreDataType.RealTimeCheck)
+                                                if (tmpSaveType == StoreDataType.Real)
                                                 {
                                                     ExecuteResult iresult = CMD_One.ExecuteEx(true);
                                                     eachResult.SQL = iresult.SQL;
@@ -2693,13 +2693,13 @@ namespace sydetro.DB
                             string QueryDelOnly = "";
 
                             #region "신규 또는 업데이트를 확인함"
-                            if (StoreDataType.RealTimeSave == tmpSaveType)
+                            if (StoreDataType.History == tmpSaveType)
                             {
                                 #region "무조건 추가로 실시간 저장!"
                                 isInsert = true;
                                 #endregion
                             }
-                            else if (StoreDataType.RealTimeCheck == tmpSaveType)
+                            else if (StoreDataType.Real == tmpSaveType)
                             {
                                 #region "실시간 체크"
                                 string HintKey = LOG_Key + "_DA";
@@ -2730,7 +2730,7 @@ namespace sydetro.DB
                                 Debug.AddProcess("ixlaVel.BD", "SaveBDData", tmpSaveType.ToString() + " Real Check 마무리", ProcessTypeFlag.InProcess);
                                 #endregion
                             }
-                            else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
+                            else if (StoreDataType.Recent == tmpSaveType)
                             {
                                 isInsert = true;
 
@@ -2787,7 +2787,7 @@ namespace sydetro.DB
                                 {
                                     eachResult.SQL = SQL_Insert_One;
                                     eachResult.SQL = eachResult.SQL.Replace(BableNameApp, sTableName);
-                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.RealTimeCheck || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
+                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.Real || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
                                     {
                                         if (cTextMerge != null) cTextMerge.AddQuery(sTableName, eachResult.SQL);
                                     }
@@ -2820,7 +2820,7 @@ namespace sydetro.DB
 
                                             if (saveMode == BDDataSaveMode.BulkInsert)
                                             {
-                                                if (tmpSaveType == StoreDataType.RealTimeCheck)
+                                                if (tmpSaveType == StoreDataType.Real)
                                                 {
                                                     ExecuteResult iresult = CMD.ExecuteEx(true);
                                                     eachResult.SQL = iresult.SQL;
@@ -3270,11 +3270,11 @@ namespace sydetro.DB
                             string QueryDelOnly = "";
 
                             #region "신규 또는 업데이트를 확인함"
-                            if (StoreDataType.RealTimeSave == tmpSaveType)
+                            if (StoreDataType.History == tmpSaveType)
                             {
                                 isInsert = true;
                             }
-                            else if (StoreDataType.RealTimeCheck == tmpSaveType)
+                            else if (StoreDataType.Real == tmpSaveType)
                             {
                                 #region "실시간 체크"
                                 string HintKey = LOG_Key + "_DA_Compress";
@@ -3304,7 +3304,7 @@ namespace sydetro.DB
                                 }
                                 #endregion
                             }
-                            else if (StoreDataType.RealTimeNoneCheckSave == tmpSaveType)
+                            else if (StoreDataType.Recent == tmpSaveType)
                             {
                                 isInsert = true;
                                 #region "삭제 확인?"
@@ -3360,7 +3360,7 @@ namespace sydetro.DB
                                 {
                                     eachResult.SQL = SQL_Insert_One;
                                     eachResult.SQL = eachResult.SQL.Replace(BableNameApp, sTableName);
-                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.RealTimeCheck || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
+                                    if (saveMode == BDDataSaveMode.QueryCreateNoneExecute & isMakeCommand && tmpSaveType != StoreDataType.Real || (!isMakeCommand && saveMode == BDDataSaveMode.QueryCreateNoneExecute))
                                     {
                                         if (cTextMerge != null) cTextMerge.AddQuery(sTableName, eachResult.SQL);
                                     }

@@ -24,12 +24,12 @@ namespace sydetro.Type
 
         [ProtoEnum]
         RealTimeMax = 3,
-        CreateTime = 4,
-        Cursor = 5,
+        CreateTime = Pc,
+        Cursor = Key,
         DateTime = 6,
         PLC쓰기 = 7,
         PLC읽기 = 8,
-        ScreenKey = 9,
+        ScreenKey = RealTimeMax,
         현재시간 = 10
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -1229,7 +1229,7 @@ namespace sydetro.Type
     [Serializable]
     public enum CommanderType
     {
-        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6, IUD = 7, None = 8
+        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6, IUD = AutoInsertUpdate, None = 8
 
     }
 
