@@ -187,19 +187,19 @@ namespace sydetro.Type {
         Password = 3,
         StringListTransferDB = 4,
         CheckList = 5,
-        CodeTransfer = 6,
+        CodeTransfer = StringListTransferDB,
         ComboBox = 7,
         DATA_TRANS_CASE2 = Case2,
         DATA_TRANS_LSTRING = StringListTransfer,
-        DATA_TRANS_NEWTABLE = 10,
+        DATA_TRANS_NEWTABLE = StringListTransferDB,
         DATA_TRANS_PASSWORD = Password,
         DataTable = 12,
         Enum = 13,
-        EnumTransfer = 14,
+        EnumTransfer = StringListTransfer,
         NullReplace = 15,
         StringArray = 16,
-        StringList = 17,
-        StringListTable = 18,
-        VaildTransfer = 19
+        StringList = StringListTransfer,
+        StringListTable = StringListTransferDB,
+        VaildTransfer = Password
     }
 }
