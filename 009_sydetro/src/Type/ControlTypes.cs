@@ -52,8 +52,8 @@ namespace sydetro.Type
         Scale = 1,
         Angle = 2,
         MouseOver = 3,
-        ScaleClick = 4,
-        ScaleMouseOver = 5
+        ScaleClick = Scale,
+        ScaleMouseOver = MouseOver
     }
 
     public enum TabClickPos
@@ -88,7 +88,7 @@ namespace sydetro.Type
         Single = 1,
         Inset = 2,
         List = 3,
-        Table = 4
+        Table = Inset
     }
 
     /// <summary>

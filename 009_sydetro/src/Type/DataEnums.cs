@@ -117,21 +117,21 @@ namespace sydetro.Type {
         분기별 = 5,
         반기별 = 6,
         년별 = 7,
-        CellBase = 8,
-        Day = 9,
-        GlobalSingle = 10,
-        HalfYear = 11,
-        Month = 12,
-        NONE = 13,
-        Quarter = 14,
-        Week = 15,
-        WithData = 16,
-        Year = 17
+        CellBase = 단일항목,
+        Day = 일별,
+        GlobalSingle = 단일항목,
+        HalfYear = 반기별,
+        Month = 월별,
+        NONE = 일자무관,
+        Quarter = 분기별,
+        Week = 주별,
+        WithData = 일자무관,
+        Year = 년별
     }
     public enum DataManage_SetMode {
         세트불가 = 0,
         세트가능 = 1,
-        MergeAvailable = 2
+        MergeAvailable = 세트불가
     }
     public enum DataPMode_ELCMS {
         전체 = 0,
@@ -187,19 +187,19 @@ namespace sydetro.Type {
         Password = 3,
         StringListTransferDB = 4,
         CheckList = 5,
-        CodeTransfer = 6,
+        CodeTransfer = StringListTransferDB,
         ComboBox = 7,
         DATA_TRANS_CASE2 = Case2,
         DATA_TRANS_LSTRING = StringListTransfer,
-        DATA_TRANS_NEWTABLE = 10,
+        DATA_TRANS_NEWTABLE = StringListTransferDB,
         DATA_TRANS_PASSWORD = Password,
         DataTable = 12,
         Enum = 13,
-        EnumTransfer = 14,
+        EnumTransfer = StringListTransfer,
         NullReplace = 15,
         StringArray = 16,
-        StringList = 17,
-        StringListTable = 18,
-        VaildTransfer = 19
+        StringList = StringListTransfer,
+        StringListTable = StringListTransferDB,
+        VaildTransfer = Password
     }
 }

@@ -15,7 +15,7 @@ namespace sydetro.Type {
         SwReadOnly = 3,
         SwManageOnly = 4,
         Never = 5,
-        ReadOnly = 6
+        ReadOnly = SwReadOnly
     }
 
     /// <summary>
@@ -31,10 +31,10 @@ namespace sydetro.Type {
         Schduler = 5,
         C1 = 6,
         DivideMulti = 7,
-        SW_COMMAND_ACKNAK = 8,
+        SW_COMMAND_ACKNAK = DivideMulti,
         SendOnly = 9,
         SingleResponse = 10,
-        StepResponse = 11
+        StepResponse = Command
     }
     /// <summary>
     /// None is 0, so automation is off by default.
@@ -45,7 +45,7 @@ namespace sydetro.Type {
         SingleDB = 1,
         KeyPropertyDB = 2,
         OnlyHistory = 3,
-        UseKeyField = 4,
+        UseKeyField = KeyPropertyDB,
         UseOccurTable = 5
     }
 
@@ -72,7 +72,7 @@ namespace sydetro.Type {
     {
         FullStep = 1,
         SimpleStep = 2,
-        ReceiveFirst = 3,
+        ReceiveFirst = FullStep,
         ReceiveFirst_SendFail = 4
     }
 
