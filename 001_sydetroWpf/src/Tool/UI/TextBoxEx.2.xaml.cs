@@ -1004,7 +1004,9 @@ public partial class TextBoxEx
 
         set
         {
-            _TextInputMode = value;
+            // Label, Language, Calcator, MultiColor, DEC, Eng and Removable only qualify the mode
+            // they are combined with (Combo | Language): the input built and read is that mode's.
+            _TextInputMode = value & ~(Type.InputMode.Label | Type.InputMode.Language | Type.InputMode.Calcator | Type.InputMode.MultiColor | Type.InputMode.DEC | Type.InputMode.Eng | Type.InputMode.Removable);
             // The setter always runs TextInputModeData, even when the mode is unchanged, so
             // reassigning the same mode rebuilds the input.
             TextInputModeData(_TextInputMode);
