@@ -1080,7 +1080,7 @@ namespace LibrarySolution
     #region 라인,선 관련 이넘    
    
     /// <summary>
-    /// The values run 0 to 19 in member order.
+    /// Line1 to Arrow6 (0 to 7) are stored; the names the meter draws (Arch ... Arrow) are other spellings of them.
     /// </summary>
     [ProtoBuf.ProtoContractAttribute(ImplicitFields = ProtoBuf.ImplicitFields.AllFields), Flags]
     public enum NiddleShape
@@ -1102,17 +1102,17 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Arrow6 = 7,
         [ProtoBuf.ProtoEnum()]
-        Arch = 8,
+        Arch = Line2,
         [ProtoBuf.ProtoEnum()]
-        Arrow = 9,
+        Arrow = Arrow6,
         [ProtoBuf.ProtoEnum()]
-        Clock = 10,
+        Clock = Arrow3,
         [ProtoBuf.ProtoEnum()]
-        Clock2 = 11,
+        Clock2 = Arrow4,
         [ProtoBuf.ProtoEnum()]
-        Dart = 12,
+        Dart = Arrow2,
         [ProtoBuf.ProtoEnum()]
-        Fatigue = 13,
+        Fatigue = Arrow1,
         [ProtoBuf.ProtoEnum()]
         ReverseTriangle = 14,
         [ProtoBuf.ProtoEnum()]
@@ -1122,7 +1122,7 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         Square = 17,
         [ProtoBuf.ProtoEnum()]
-        Sword = 18,
+        Sword = Arrow5,
         [ProtoBuf.ProtoEnum()]
         Triangle = 19
     }

@@ -1502,7 +1502,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Halfshaped = Half,
         [ProtoEnum]
-        Horizontal = 10,
+        Horizontal = Half,
         [ProtoEnum]
         OctaGon = 11,
         [ProtoEnum]
@@ -1510,13 +1510,13 @@ namespace LibrarySolution
         [ProtoEnum]
         Rect = 13,
         [ProtoEnum]
-        Round = 14,
+        Round = QuarterThree,
         [ProtoEnum]
         Selectshaped = 15,
         [ProtoEnum]
         Square = 16,
         [ProtoEnum]
-        Vertical = 17
+        Vertical = Quarter
     }
 
     /// <summary>

@@ -936,7 +936,7 @@ namespace GarphicDrawingPannelLibrary
                 PinPen.LineJoin = PenLineJoin.Bevel;
                 switch (ShapeStyle)
                 {
-                    case NiddleShape.Triangle:
+                    case NiddleShape.Line1:
                         // Triangle: a base of width 2 * thickness across the centre, narrowing
                         // back out past the tip. The list is closed by repeating the first point.
                         pointMark.Add(POINT.Move((POINT)center, NiddleThickness, POINT.Angle((POINT)center, (POINT)transPoint) - 90).ToPointD());
