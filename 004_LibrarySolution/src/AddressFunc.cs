@@ -21,7 +21,7 @@ namespace LibrarySolution
             BitChoice = Bit,
             BitWord = All,
             INTERRNAL = 7,
-            NONE = 8,
+            NONE = All,
             PACN = All,
             PLC = All,
             RecipeDevice = Word,

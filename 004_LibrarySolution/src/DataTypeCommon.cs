@@ -558,7 +558,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Display_Note = 212,
         [ProtoEnum]
-        Display_Number = 213,
+        Display_Number = GraphicNumberDisplay,
         [ProtoEnum]
         Display_SINT = 214,
         [ProtoEnum]
@@ -822,7 +822,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Input_LINT = 344,
         [ProtoEnum]
-        Input_Number = 345,
+        Input_Number = GraphicNumberInput,
         [ProtoEnum]
         Input_Radio = 346,
         [ProtoEnum]

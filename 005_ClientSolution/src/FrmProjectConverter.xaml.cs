@@ -3064,8 +3064,8 @@ namespace ClientSolution
                         break;
                 }
 
-                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern}, screenData.AllObjects, LibrarySolution.LibraryFunc.LibModes.B);
-                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern}, screenData.Fill, LibrarySolution.LibraryFunc.LibModes.B);
+                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern, LibrarySolution.FillMode.VectorImageFile, LibrarySolution.FillMode.DefaultLibrary}, screenData.AllObjects, LibrarySolution.LibraryFunc.LibModes.B);
+                LibrarySolution.LibraryFunc.LibraryCheckIMGFile(project, projectPath, project_screen_directory, new List<LibrarySolution.FillMode>{LibrarySolution.FillMode.Bitmap, LibrarySolution.FillMode.Film, LibrarySolution.FillMode.IMAGE, LibrarySolution.FillMode.Pattern, LibrarySolution.FillMode.VectorImageFile, LibrarySolution.FillMode.DefaultLibrary}, screenData.Fill, LibrarySolution.LibraryFunc.LibModes.B);
 
                 project.AllScreens.Add(screenData);                
             }

@@ -134,7 +134,8 @@ namespace ClientSolution
                             case LibrarySolution.ObjectList.Graphic_Keypad:
                             case LibrarySolution.ObjectList.Graphic_StaticText:
                             case LibrarySolution.ObjectList.Graphic_StatusMessage:
-                            case LibrarySolution.ObjectList.Graphic_Numeric:
+                            case LibrarySolution.ObjectList.GraphicNumberInput:
+                            case LibrarySolution.ObjectList.GraphicNumberDisplay:
                             case LibrarySolution.ObjectList.Graphic_RtcEditor:
                             case LibrarySolution.ObjectList.Graphic_RtcCalendar: 
                             case LibrarySolution.ObjectList.Graphic_OptionListDisplay:

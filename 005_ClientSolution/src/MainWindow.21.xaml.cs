@@ -219,8 +219,8 @@ namespace ClientSolution
                     // Image files are installed from the template folder for both the objects and
                     // the screen fill. This must happen before NewScreen so the new screen finds
                     // its images.
-                    LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.List, FillMode.Trend, FillMode.Donut }, tsc.AllObjects, LibraryFunc.LibModes.Install);
-                    LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.List, FillMode.Trend, FillMode.Donut }, tsc.Fill, LibraryFunc.LibModes.Install);
+                    LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.VectorImageFile, FillMode.AnimationFile, FillMode.DefaultLibrary }, tsc.AllObjects, LibraryFunc.LibModes.Install);
+                    LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.VectorImageFile, FillMode.AnimationFile, FillMode.DefaultLibrary }, tsc.Fill, LibraryFunc.LibModes.Install);
                     #region Screen에 추가
                     NewScreen(project, ScreenType.Base, tsc);
                     #endregion
@@ -272,8 +272,8 @@ namespace ClientSolution
                 ProjectPathData PPdata = project.GetProjectPath(); //인스톨 경로
                 // Image files go through Uninstall mode, which is the opposite direction to the
                 // Install mode used by LoadScreenFile.
-                LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.List, FillMode.Trend, FillMode.Donut }, sc.AllObjects, LibraryFunc.LibModes.Uninstall);
-                LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.List, FillMode.Trend, FillMode.Donut }, sc.Fill, LibraryFunc.LibModes.Uninstall);
+                LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.VectorImageFile, FillMode.AnimationFile, FillMode.DefaultLibrary }, sc.AllObjects, LibraryFunc.LibModes.Uninstall);
+                LibraryFunc.LibraryCheckIMGFile(project, PPdata, filepath, new List<FillMode> { FillMode.IMAGE, FillMode.VectorImageFile, FillMode.AnimationFile, FillMode.DefaultLibrary }, sc.Fill, LibraryFunc.LibModes.Uninstall);
                 // The screen is added to the project only when every earlier step succeeds. On
                 // failure the method can return null or a half-read screen that was not added.
                 project.AllScreens.Add(sc);
