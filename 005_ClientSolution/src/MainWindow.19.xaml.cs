@@ -180,6 +180,15 @@ namespace ClientSolution
             }
             else
             {
+                // A packet the panel sends unasked (the upload's file blocks and its end sign) is
+                // passed on to whichever upload or machine-setting dialog is open. Each field is
+                // non-null only while its modal dialog is showing.
+                if (e.CommandType == HwCommType.SW_COMMAND_ACKNAK)
+                {
+                    if (UploadFrm != null) UploadFrm.COMMDEFINE_CommCommandEvent(sender, e);
+                    if (MachineSettingFrm != null) MachineSettingFrm.COMMDEFINE_CommCommandEvent(sender, e);
+                }
+
                 // Only send-only, step-response, single-response and divide-multi commands are
                 // handled here; any other command type returns without sending and leaves e
                 // untouched.
@@ -317,15 +326,6 @@ namespace ClientSolution
                 #endregion
 
 
-                // After a divide-multi exchange, the event is passed on to whichever upload or
-                // machine-setting dialog is open. Each field is non-null only while its modal
-                // dialog is showing.
-                if (e.CommandType == HwCommType.DivideMulti)
-                {
-                    if (UploadFrm != null) UploadFrm.COMMDEFINE_CommCommandEvent(sender, e);
-                    if (MachineSettingFrm != null) MachineSettingFrm.COMMDEFINE_CommCommandEvent(sender, e);
-                }
-
             }
         }
         #endregion
@@ -365,7 +365,7 @@ namespace ClientSolution
         {
             ProjectData project = null;
 
-            // The form is kept in UploadFrm while ShowDialog blocks, so divide-multi events can
+            // The form is kept in UploadFrm while ShowDialog blocks, so received packets can
             // reach it. Clearing it afterwards stops later events from going to a closed form.
             UploadFrm = new FrmUpload(OnlyProject);
             UploadFrm.Owner = this;

@@ -31,7 +31,7 @@ namespace sydetro.Type {
         Schduler = 5,
         C1 = 6,
         DivideMulti = 7,
-        SW_COMMAND_ACKNAK = DivideMulti,
+        SW_COMMAND_ACKNAK = ReceiveComm,
         SendOnly = 9,
         SingleResponse = 10,
         StepResponse = Command
