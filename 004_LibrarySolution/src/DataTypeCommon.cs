@@ -1260,7 +1260,7 @@ namespace LibrarySolution
         [ProtoEnum]
         EthernetMirrorMaster = 6,
         [ProtoEnum]
-        BypassMode = SerialBypass,
+        BypassMode = EthernetMirrorSlave,
         [ProtoEnum]
         Default = Normal,
         [ProtoEnum]
@@ -1272,7 +1272,7 @@ namespace LibrarySolution
         [ProtoEnum]
         Mirror = SerialMirror,
         [ProtoEnum]
-        MirrorPing = SerialMirror,
+        MirrorPing = EthernetMirrorMaster,
         [ProtoEnum]
         None = Normal,
         [ProtoEnum]
