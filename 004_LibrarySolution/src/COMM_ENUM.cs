@@ -1242,11 +1242,11 @@ namespace LibrarySolution {
         [ProtoEnum]
         Slave = 2,
         [ProtoEnum]
-        M2WEnabled = 3,
+        M2WEnabled = Master,
         [ProtoEnum]
         None = NoUse,
         [ProtoEnum]
-        W2MEnabled = 5
+        W2MEnabled = Slave
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
