@@ -1180,6 +1180,42 @@ namespace GarphicDrawingPannelLibrary
         }
         #endregion
         /// <summary>
+        /// 원 방향
+        /// </summary>
+        public enum AngleCourse
+        {
+            /// <summary>
+            /// 시계방향
+            /// </summary>
+            Clockwise,
+            /// <summary>
+            /// 반시계방향
+            /// </summary>
+            CounterClockwise
+        }
+        /// <summary>
+        /// 각도의 시작점 계산
+        /// </summary>
+        public enum AngleStart
+        {
+            /// <summary>
+            /// 왼쪽
+            /// </summary>
+            Left,
+            /// <summary>
+            /// 위
+            /// </summary>
+            Top,
+            /// <summary>
+            /// 오른쪽
+            /// </summary>
+            Right,
+            /// <summary>
+            /// 아래
+            /// </summary>
+            Bottom
+        }
+        /// <summary>
         /// 사각형 내부의 점의 위치 표현
         /// </summary>
         public enum RectanglePosition
