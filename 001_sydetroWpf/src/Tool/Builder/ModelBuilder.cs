@@ -37,7 +37,7 @@ namespace sydetro.Wpf.Tool.Builder
             mesh.TriangleIndices.Add(0);
             mesh.TriangleIndices.Add(1);
             mesh.TriangleIndices.Add(2);
-            Vector3D normal = Vector3D.CrossProduct(p1 - p0, p2 - p0);
+            Vector3D normal = VectorHelper.CalcNormal(p0, p1, p2);
             mesh.Normals.Add(normal);
             mesh.Normals.Add(normal);
             mesh.Normals.Add(normal);
