@@ -212,28 +212,13 @@ namespace LibrarySolution
         }
 
         /// <summary>
-        /// A sample of the format's widest text, for sizing: IntegerNumber digits (at least one)
-        /// of the kind's highest digit, a minus sign for signed decimals, and DecimalPointNumber
-        /// digits after the point for the decimal kinds. For example signed, 3 and 2 give
-        /// "-999.99".
+        /// The sample the recipe table sizes its columns by (RecipeListEditFunc.NumberSampleData);
+        /// "0" without a format.
         /// </summary>
         public static string NumberSampleData(NumberExpressionType Info)
         {
             if (Info == null) return "0";
-
-            char Digit = '9';
-            bool isDecimal = true;
-            switch (Info.DisplayType)
-            {
-                case NumberDisplayType.Binary: Digit = '1'; isDecimal = false; break;
-                case NumberDisplayType.Octal: Digit = '7'; isDecimal = false; break;
-                case NumberDisplayType.Hex: Digit = 'F'; isDecimal = false; break;
-            }
-
-            string str = new string(Digit, (int)Math.Max(1, Info.IntegerNumber));
-            if (isDecimal && Info.DecimalPointNumber > 0) str += "." + new string(Digit, (int)Info.DecimalPointNumber);
-            if (Info.DisplayType == NumberDisplayType.SignedDec) str = "-" + str;
-            return str;
+            return RecipeListEditFunc.NumberSampleData(Info);
         }
     }
 }
