@@ -9,11 +9,11 @@ namespace LibrarySolution
     public enum LibraryTypes
     {
         //테이블에 데이터 및 서브 테이블에 생성
-        Object = 0,        // 오브젝트(구 파트 라이브러리)
-        Part = 1,          // 컴포넌트(구 기본 구조물 라이브러리)
+        OBJECT = 0,        // 오브젝트(구 파트 라이브러리)
+        PART = 1,          // 컴포넌트(구 기본 구조물 라이브러리)
         KEY = 2,           // 키(구 버튼 라이브러리)
         WINDOWS = 3,       // 윈도우
-        Image = 4,          // 이미지(구 참조그림 라이브러리)
+        IMAGE = 4,          // 이미지(구 참조그림 라이브러리)
         BASEIMAGE = 5,
         Base = 6,
         BaseScreen = WINDOWS,
@@ -35,7 +35,10 @@ namespace LibrarySolution
         ScreenLibrary = WINDOWS,
         Shape = Object,
         Switch = 25,
-        Window = WINDOWS
+        Window = WINDOWS,
+        Object = OBJECT,
+        Part = PART,
+        Image = IMAGE
     }        
 
     // 기본도형 그리기 옵션

@@ -225,7 +225,7 @@ namespace LibrarySolution
             // here write nothing.
             switch(ObjType)
             {
-                case LibraryTypes.Object:
+                case LibraryTypes.OBJECT:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppObjectLibraryRoot + PROJECTDEFINE.ObjectLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.ObjectLibraryInfos));
@@ -235,7 +235,7 @@ namespace LibrarySolution
                         MessageBoxEx.Show(ee.StackTrace, MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
                     break;
-                case LibraryTypes.Part:
+                case LibraryTypes.PART:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppPartLibraryRoot + PROJECTDEFINE.PartLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.PartLibraryInfos));
@@ -265,7 +265,7 @@ namespace LibrarySolution
                         MessageBoxEx.Show(ee.StackTrace, MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
                     break;
-                case LibraryTypes.Image:
+                case LibraryTypes.IMAGE:
                     try
                     {
                         iasm.File.SaveBinary(PROJECTDEFINE.AppImageLibraryRoot + PROJECTDEFINE.ImageLibraryFileListName, HwCommStruct.ToByteSW<ObjectLibraryTreeview>(PROJECTDEFINE.ImageLibraryInfos));
