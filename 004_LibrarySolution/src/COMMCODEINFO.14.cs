@@ -341,7 +341,7 @@ namespace LibrarySolution
             {
                 case CommOptionTypes.RS232C: results = ""; break;
                 case CommOptionTypes.Ethernet: results = ""; break;
-                case CommOptionTypes.USB: results = ""; break;
+                case CommOptionTypes.Usb: results = ""; break;
             }
             return results;
         }

@@ -193,7 +193,7 @@ namespace LibrarySolution
                 case CommOptionTypes.Ethernet:
                     Ret = "Ethernet";
                     break;
-                case CommOptionTypes.USB:
+                case CommOptionTypes.Usb:
                     // This gives "USB" in upper case, while the CommInterfaceType overload returns
                     // "Usb" for its own Usb member. Callers comparing these strings must use the
                     // spelling from the matching overload.

@@ -1225,11 +1225,13 @@ namespace LibrarySolution {
         [ProtoEnum]
         Ethernet,
         [ProtoEnum]
-        USB,
+        Usb,
         [ProtoEnum]
         Serial = RS232C,
         [ProtoEnum]
-        UDP = Ethernet
+        UDP = Ethernet,
+        [ProtoEnum]
+        USB = Usb
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields), Flags]
