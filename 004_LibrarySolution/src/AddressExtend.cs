@@ -106,7 +106,7 @@ namespace LibrarySolution
             StructName = "주소 확장형";
             StructDescription = "디바이스 주소, 디바이스 크기, 데이터 타입";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
             TableName = "";
             UseHistory = false;
         }

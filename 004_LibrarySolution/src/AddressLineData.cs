@@ -23,7 +23,7 @@ namespace LibrarySolution
         	this.StructName = "주소데이터 해석기(숫자Only) - 주소라인데이터";
         	this.StructDescription = "";
         	this.Version = 1;
-        	this.UseDBAutomation = HwDBAutomation.None;
+        	this.UseDBAutomation = HwDBAutomation.NotDecide;
         	this.TableName = "";
         	this.UseHistory = false;
         }

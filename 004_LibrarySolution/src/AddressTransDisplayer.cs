@@ -23,7 +23,7 @@ namespace LibrarySolution
         	this.StructName = "주소데이터 해석 및 표시기 Block - 주소해석표시기";
         	this.StructDescription = "";
         	this.Version = 1;
-        	this.UseDBAutomation = HwDBAutomation.None;
+        	this.UseDBAutomation = HwDBAutomation.NotDecide;
         	this.TableName = "";
         	this.UseHistory = false;
         }

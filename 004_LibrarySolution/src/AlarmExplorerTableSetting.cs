@@ -45,7 +45,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 알람 탐색기 - 표서식";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Old;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

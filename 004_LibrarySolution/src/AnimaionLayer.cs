@@ -167,7 +167,7 @@ namespace LibrarySolution
             StructName = "공용 구조체 애니메이션 - 이동 애니메이션"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = ""; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }
@@ -286,7 +286,7 @@ namespace LibrarySolution
             StructName = "공용 구조체 애니메이션 - 이동 애니메이션 - 위치 정보"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = ""; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }
@@ -374,7 +374,7 @@ namespace LibrarySolution
             StructName = "공용 구조체 애니메이션 - 회전 애니메이션"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = ""; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }
@@ -590,7 +590,7 @@ namespace LibrarySolution
             StructName = "공용 구조체 애니메이션 - 조건 정보"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = ""; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }
@@ -789,7 +789,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 수치입력- 조건별 표시 설정"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = "수치입력/표시, 문자(아스키) 입력/표시 오브젝트의 [조건별  표시 탭]"; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }
@@ -948,7 +948,7 @@ namespace LibrarySolution
             StructName = "실시간(로깅) 트렌드 그래프 눈금 정보"; // 해당 구조체가 어떤 설정을 가지는지 보여줄 이름
             StructDescription = "실시간 트렌드 및 로깅 트렌드의 축정보"; // 해당 구조체의 하는 역활 설명
             Version = 1; // 최대 버전은 127 까지 가능
-            UseDBAutomation = HwDBAutomation.None; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
+            UseDBAutomation = HwDBAutomation.FieldAll; // 해당 공용구조체의 자동 DB 기능 활성화에 대한 설정 NotUse, FieldAll
             TableName = ""; // DB 기능 활성화에 되었을 경우 사용할 테이블 명칭, 반드시 설정해야 함. ( SYSTEM 하위에 반드시 SKIN 명칭으로 만들어져야만한다.)
             UseHistory = false; // 해당 공용구조체의 자동 DB 기능 활성화가 되어 있는 정보가 변경되었을 경우 History 저장 유무, true / false 
         }

@@ -35,7 +35,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [프로젝트 속성] - [보조설정]";
             StructDescription = "[공통설정]-[프로젝트 속성]-[보조설정]";
             Version = 2;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Support_Use;
             TableName = "";
             UseHistory = false;
         }

@@ -33,7 +33,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - [프로젝트 속성] - [특수기기 설정]";
             this.StructDescription = "[공통설정]-[프로젝트 속성]-[특수기기설정]";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.AutoI_AutoU;
             this.TableName = "";
             this.UseHistory = false;
         }

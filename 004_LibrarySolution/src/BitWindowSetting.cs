@@ -25,7 +25,7 @@ namespace LibrarySolution
             this.StructDescription = "비트 윈도우호출 오브젝트의 [기본탭] 설정 정보";
 
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.NONE;
             this.TableName = "";
             this.UseHistory = false;
         }

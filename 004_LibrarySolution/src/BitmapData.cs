@@ -283,7 +283,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 이미지 데이터";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
             TableName = "";
             UseHistory = false;
         }

@@ -376,7 +376,7 @@ namespace LibrarySolution
             StructName = "비트맵 폰트 정보 - 표시 정보";
             StructDescription = "";
             Version = 2;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
             TableName = "";
             UseHistory = false;
         }

@@ -39,7 +39,7 @@ namespace LibrarySolution
             this.StructName = "비트맵 폰트 정보 - 파일 정보";
             this.StructDescription = "국가명, 국가코드, 폰트명, 폰트코드 등..";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -36,7 +36,7 @@ public class TableLogging : sydetro.Type.HwCommStruct
 		StructName = "주요 공통 블록 - 로깅헤더정보";
 		StructDescription = "";
 		this.Version = (int)1;
-		this.UseDBAutomation = HwDBAutomation.None;
+		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
 	}
@@ -320,7 +320,7 @@ public class TableSetting : sydetro.Type.HwCommStruct
 		StructName = "주요 공통 블록 - 표서식";
 		StructDescription = "[표서식 탭] 설정 정보";
 		this.Version = (int)1;
-		this.UseDBAutomation = HwDBAutomation.None;
+		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
 	}
@@ -832,7 +832,7 @@ public class TimeDataTableList : sydetro.Type.HwCommStruct
 		StructName = "주요 공통 블록- 시간테이블정보";
 		StructDescription = "";
 		this.Version = (int)1;
-		this.UseDBAutomation = HwDBAutomation.None;
+		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
 

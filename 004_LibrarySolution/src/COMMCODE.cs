@@ -25,7 +25,7 @@ namespace LibrarySolution
             StructName = "TestData";
             StructDescription = "테스트용";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }
@@ -189,7 +189,7 @@ namespace LibrarySolution
             StructName = "Comm_Sw_UploadStart";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }
@@ -291,7 +291,7 @@ namespace LibrarySolution
             StructName = "Comm_HW_UploadStartResponse";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }
@@ -521,7 +521,7 @@ namespace LibrarySolution
             StructName = "Comm_Sw_RequestFile";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }
@@ -612,7 +612,7 @@ namespace LibrarySolution
             StructName = "Comm_Sw_ReadDeviceInfo";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }
@@ -681,7 +681,7 @@ namespace LibrarySolution
             StructName = "Comm_HW_ReadDeviceInfoResponse";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.Auto;
             TableName = "";
             UseHistory = false;
         }

@@ -27,7 +27,7 @@ namespace LibrarySolution
 			StructDescription = "시리얼/이더넷 통신설정 정보(타임아웃,전송대기시간, 재전송, IP주소 등";
 			
 			Version = 1;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.NONE;
 			TableName = "";
 			UseHistory = false;
 		}

@@ -32,7 +32,7 @@ namespace LibrarySolution
             StructName = "Comm_FileReceiveComplte";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NOT_USE;
             TableName = "";
             UseHistory = false;
 

@@ -26,7 +26,7 @@ namespace LibrarySolution
             this.StructName = "Comm_FileSendComplte";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.SELECT;
             this.TableName = "";
             this.UseHistory = false;
         }

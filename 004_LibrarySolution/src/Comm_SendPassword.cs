@@ -20,7 +20,7 @@ namespace LibrarySolution
             this.StructName = "Comm_SendPassword";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.SELECT;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -23,7 +23,7 @@ namespace LibrarySolution
             this.StructName = "CommandResult 구조체";
             this.StructDescription = "일반적인 명령에 대한 결과값";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.SELECT;
             this.TableName = "";
             this.UseHistory = false;
         }

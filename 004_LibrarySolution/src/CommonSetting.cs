@@ -25,7 +25,7 @@ namespace LibrarySolution
             this.StructName = "주요 공통 블록 - 확장설정 - 보안,인터락,옵셋,스크립트";
             this.StructDescription = "주요 공통 블록 - 확장설정 - 보안,인터락,옵셋,스크립트";
             this.Version = 0x00000001;
-            this.UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            this.UseDBAutomation = sydetro.Type.HwDBAutomation.Global;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -21,7 +21,7 @@ namespace LibrarySolution
             StructName = "날짜 및 시간 표시 클래스";
             StructDescription = "시계, 알람표시기 오브젝트 사용";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.TableAndHistoryTable;
             TableName = "";
             UseHistory = false;
         }

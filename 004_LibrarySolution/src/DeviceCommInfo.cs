@@ -24,7 +24,7 @@ namespace LibrarySolution
             this.StructName = "Project.inf파일 - 화면 정보, 접속기기 정보";
             this.StructDescription = "Project.inf파일 - 화면 정보(화면번호, 화면타이틀, 접속기기 정보(접속기기명, 코드)";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.ManualCreate;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -20,7 +20,7 @@ namespace LibrarySolution
             this.StructName = "접속기기 정보";
             this.StructDescription = "설정된 접속기기 정보";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.ManualCreate;
             this.TableName = "";
             this.UseHistory = false;
         }

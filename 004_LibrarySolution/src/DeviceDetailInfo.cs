@@ -21,7 +21,7 @@ namespace LibrarySolution
             this.StructName = "접속기기의 사용자가 설정한 정보";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.ManualCreate;
             this.TableName = "";
             this.UseHistory = false;
         }

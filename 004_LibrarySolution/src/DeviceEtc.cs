@@ -482,7 +482,7 @@ namespace LibrarySolution
             Version = 1;
             // Table name and automation mode are set together. The table name must match
             // StructVariable for this type to keep its current mapping.
-            UseDBAutomation=HwDBAutomation.None ;
+            UseDBAutomation=HwDBAutomation.UseNotKeyTable ;
             TableName = "AuthSetting";
             UseHistory = false;
         }
@@ -782,7 +782,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [보안설정] - 등급설명";
             StructDescription = "ProjectData - [보안설정] - 등급설명";
             Version = 1;
-            UseDBAutomation=HwDBAutomation.None ;
+            UseDBAutomation=HwDBAutomation.UseNotKeyTable ;
             TableName = "AuthDatas";
             UseHistory = false;
         }

@@ -24,7 +24,7 @@ namespace LibrarySolution
 			StructName = "접속기기 설정 - 통신 상세설정 - 이더넷 설정 - 이더넷 미러 설정";
 			StructDescription = "SlavePort번호, 타임아웃,전송대기시간, 재전송횟수, IP주소, Port번호, 이더넷방식";
 			Version = 1;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.Private;
 			TableName = "";
 			UseHistory = false;
 		}

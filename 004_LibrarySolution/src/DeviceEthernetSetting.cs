@@ -22,7 +22,7 @@ namespace LibrarySolution
 			StructName = "접속기기 설정 - 통신 상세설정 - 이더넷 설정";
 			StructDescription = "타임아웃,전송대기시간, 재전송횟수, IP주소, Port번호, 이더넷방식";
 			Version = 3;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.Private;
 			TableName = "";
 			UseHistory = false;
 		}

@@ -22,7 +22,7 @@ namespace LibrarySolution
 			StructName = "접속기기 설정 - 통신 상세설정 - 시리얼";
 			StructDescription = "타임아웃, 전송대기시간, 재전송 횟수 정보";
 			Version = 2;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.Private;
 			TableName = "";
 			UseHistory = false;
 		}

@@ -29,7 +29,7 @@ namespace LibrarySolution
 			StructDescription = "채널에 설정된 실제 접속기기 정보";
 			
 			Version = 17;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.NONE;
 			TableName = "";
 			UseHistory = false;
 		}

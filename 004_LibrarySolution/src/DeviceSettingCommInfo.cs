@@ -29,7 +29,7 @@ namespace LibrarySolution
 			StructDescription = "통신 상세 설정, 실제 프로토콜 정보";
 			
 			Version = 16;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.NONE;
 			TableName = "";
 			UseHistory = false;
 		}

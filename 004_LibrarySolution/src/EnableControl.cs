@@ -22,7 +22,7 @@ namespace LibrarySolution
             this.StructName = "주요 공통 블록 - 인터락 - 제어 설정";
             this.StructDescription = "";
             this.Version = 0x00000001;
-            this.UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            this.UseDBAutomation = sydetro.Type.HwDBAutomation.Global;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -37,7 +37,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - [프로젝트 속성] -[기타설정] - FTP 설정";
             this.StructDescription = "[공통설정]-[프로젝트 속성]-[기타설정]";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.AutoI_AutoU;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -27,7 +27,7 @@ namespace LibrarySolution
             StructName = "흐름 알람 함목";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUse;
             TableName = "";
             UseHistory = false;
         }

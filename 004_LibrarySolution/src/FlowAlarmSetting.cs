@@ -598,7 +598,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - [공통설정]-[흐름알람]";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.XMLType;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -24,7 +24,7 @@ namespace LibrarySolution
             StructName = "흐름 알람 항목 - 소리 설정 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUse;
             TableName = "";
             UseHistory = false;
         }

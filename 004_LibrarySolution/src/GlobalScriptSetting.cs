@@ -37,7 +37,7 @@ namespace LibrarySolution
             // Version 2 marks a layout change against stored data; raise it again if the
             // ProtoMember set changes.
             this.Version = 2;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.AutoI_AutoU;
             this.TableName = "";
             this.UseHistory = false;
 

@@ -34,7 +34,7 @@ namespace LibrarySolution
 			this.StructDescription = "";
 			// The version here is 8, while the other structs in these files use 1.
 			this.Version = 8;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Old;
 			this.TableName = "";
 			this.UseHistory = false;
 			this.Mode = GraphicsCommMode.Editing_WPFMode;

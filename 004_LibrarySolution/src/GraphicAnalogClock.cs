@@ -78,7 +78,7 @@ namespace LibrarySolution
       StructName = "오브젝트 - 아날로그 시계";
       StructDescription = "";
       Version = 1;
-      UseDBAutomation = HwDBAutomation.None;
+      UseDBAutomation = HwDBAutomation.Able;
       TableName = "";
 		  UseHistory = false;
       Mode = GraphicsCommMode.Editing_WPFMode;

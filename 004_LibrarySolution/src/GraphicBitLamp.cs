@@ -48,7 +48,7 @@ namespace LibrarySolution
             Version = 1;
             // The lamp is registered as a view object, with an empty table name and history turned
             // off.
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.ViewObject;
             TableName = @"";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

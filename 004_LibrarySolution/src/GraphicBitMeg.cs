@@ -20,7 +20,7 @@ namespace LibrarySolution
             this.StructName = "오브젝트 - 비트 메세지";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            this.UseDBAutomation = sydetro.Type.HwDBAutomation.Table;
             this.TableName = "";
 			this.UseHistory = false;
 			this.Mode = GraphicsCommMode.Editing_WPFMode;

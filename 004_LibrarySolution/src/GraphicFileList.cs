@@ -45,7 +45,7 @@ namespace LibrarySolution
             // This class is at Version 8, while the table editor is at Version 1.
             Version = 8;
 
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.H_DBAutomation;
             TableName = "";
             UseHistory = false;
 

@@ -43,7 +43,7 @@ namespace LibrarySolution
             StructDescription = "";
             Version = 8;
 
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.H_DBAutomation;
             TableName = "";
             UseHistory = false;
 

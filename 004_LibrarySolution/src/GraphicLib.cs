@@ -29,7 +29,7 @@ namespace LibrarySolution
             this.StructDescription = "";
             // Version is 3 here while the statistics types use 1.
             this.Version = 3;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Select;
             this.TableName = "";
             this.UseHistory = false;
 
@@ -680,7 +680,7 @@ namespace LibrarySolution
             this.StructName = "오브젝트  - 그래프 - 통계";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Select;
             this.TableName = "";
             this.UseHistory = false;
 
@@ -915,7 +915,7 @@ namespace LibrarySolution
             this.StructName = "통계  그래프 - 분할 그래프 정보";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Select;
             this.TableName = "";
             this.UseHistory = false;
 

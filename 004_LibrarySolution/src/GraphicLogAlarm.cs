@@ -145,7 +145,7 @@ namespace LibrarySolution
             this.StructName = "오브젝트 - 알람표시기";
             this.StructDescription = "오브젝트 - 이력알람기";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Always;
             this.TableName = "";
             this.UseHistory = false;
             this.Mode = GraphicsCommMode.Editing_WPFMode;

@@ -176,7 +176,7 @@ namespace LibrarySolution
       StructName = "오브젝트 - 로깅 테이블";
       StructDescription = "";
       Version = 1;
-      UseDBAutomation = HwDBAutomation.None;
+      UseDBAutomation = HwDBAutomation.Able;
       TableName = "";
 		  UseHistory = false;
       Mode = GraphicsCommMode.Editing_WPFMode;

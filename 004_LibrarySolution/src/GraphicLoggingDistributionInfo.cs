@@ -518,7 +518,7 @@ namespace LibrarySolution
             StructName = "로깅 분포도 - 대상 디바이스 및 그리기 정보";
             StructDescription = "로깅번호(디바이스), 크기, 표시형태, 선/점설정, 최대/최소값. 경고값";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None; //테이블 자동화 속성. 안쓰기 = 0, 자동으로 테이블 쓰기 = 1, 자동으로 로그 쓰기 = 2
+            UseDBAutomation = HwDBAutomation.AutoLog; //테이블 자동화 속성. 안쓰기 = 0, 자동으로 테이블 쓰기 = 1, 자동으로 로그 쓰기 = 2
             TableName = ""; // 수동으로 테이블 쓸때 테이블 스키마. UseDBAutomation = HwDBAutomation.None 인경우 사용되지 않음.
             UseHistory = false; //히스토리 로그 테이블에 수정한 로그를 남던지 여부.
   }

@@ -25,7 +25,7 @@ namespace LibrarySolution
             // Version is 18 here, while GraphicLoggingAddressInfo uses 1. Each class keeps its own
             // version number.
             Version = 18;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.CreateUpdate;
             TableName = "";
             UseHistory = false;
 
@@ -965,7 +965,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 로깅 트렌드 - 대상 디바이스 정보";
             StructDescription = "조깅 번호, 선모양, 선색상";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.CreateUpdate;
             TableName = "";
             UseHistory = false;
         }

@@ -35,7 +35,7 @@ namespace LibrarySolution
 			StructName = "오브젝트 - 스위치 - 다중";
 			StructDescription = "";
 			Version = 3;
-       		        UseDBAutomation = HwDBAutomation.None;
+       		        UseDBAutomation = HwDBAutomation.Use;
 		        TableName = "";
 			UseHistory = false;
 			Mode = GraphicsCommMode.Editing_WPFMode;

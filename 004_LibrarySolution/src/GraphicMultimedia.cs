@@ -30,7 +30,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 멀티미디어";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Common;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;
@@ -306,7 +306,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 멀티미디어 - 동영상 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Common;
             TableName = "";
             UseHistory = false;
         }
@@ -939,7 +939,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 멀티미디어 - 재생 그룹 정보";
             StructDescription = "그룹에 포함된 재생목록(배열) 정보";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Common;
             TableName = "";
             UseHistory = false;
         }
@@ -1049,7 +1049,7 @@ namespace LibrarySolution
             StructName = "그래픽 기타 구조체 - 재생목록";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Common;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

@@ -52,7 +52,7 @@ namespace LibrarySolution
 			StructName = "오브젝트 - 수치표시";
 			StructDescription = "";
 			Version = 2;
-       		        UseDBAutomation = HwDBAutomation.None;
+       		        UseDBAutomation = HwDBAutomation.Use;
 		        TableName = "";
 			UseHistory = false;
 			Mode = GraphicsCommMode.Editing_WPFMode;

@@ -50,7 +50,7 @@ namespace LibrarySolution
 			StructName = "오브젝트 - 수치입력";
 			StructDescription = "";
 			Version = 2;
-       		        UseDBAutomation = HwDBAutomation.None;
+       		        UseDBAutomation = HwDBAutomation.Use;
 		        TableName = "";
 			UseHistory = false;
 			Mode = GraphicsCommMode.Editing_WPFMode;

@@ -536,7 +536,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 그래프 - 막대";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Uninsert;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

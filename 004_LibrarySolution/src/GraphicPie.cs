@@ -51,7 +51,7 @@ namespace LibrarySolution
             StructDescription = "";
             Version = 3;
 
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.DB저장;
             TableName = "";
 
             UseHistory = false;

@@ -66,7 +66,7 @@ namespace LibrarySolution{
             StructDescription = "";
             // Bump this only together with a change to the serialized layout below.
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Manual;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

@@ -59,7 +59,7 @@ namespace LibrarySolution
             Version = 4;
             // There is no database table for this structure and no history, so TableName stays
             // empty.
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NoDatabase;
             TableName = "";
             UseHistory = false;
             

@@ -51,7 +51,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 그래프 - 실시간 트렌드";
             StructDescription = "";
             Version = 6;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.OnlyLog;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

@@ -34,7 +34,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 그래프 - 실시간 트렌드 - 대상 디바이스 정보";
             StructDescription = "디바이스 주소, 크기, 표시형태, 선모양, 선색상, 상한색, 하한색";
             Version = 6;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.OnlyLog;
             TableName = "";
             UseHistory = false;
         }

@@ -30,7 +30,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 그래프 - 실시간 트렌드 - 참조선 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.OnlyLog;
             TableName = "";
             UseHistory = false;
         }

@@ -204,7 +204,7 @@ namespace LibrarySolution
       StructName = "오브젝트 - 레시피 편집기";
       StructDescription = "";
       Version = 1;
-      UseDBAutomation = HwDBAutomation.None;
+      UseDBAutomation = HwDBAutomation.Able;
       TableName = "";
 		  UseHistory = false;
       Mode = GraphicsCommMode.Editing_WPFMode;

@@ -22,7 +22,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 눈금자";
             StructDescription = "";
 			Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.TableAndHistoryTable;
             TableName = "";
             UseHistory = false;
             // Sets the graphic object's mode to WPF editing at construction.

@@ -33,7 +33,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 시스템 로깅 테이블";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Old;
 			this.TableName = "";
 			this.UseHistory = false;
 			// This object runs in editing WPF mode, as GraphicAlarmExplorer does.

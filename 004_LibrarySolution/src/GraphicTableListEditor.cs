@@ -37,7 +37,7 @@ namespace LibrarySolution
 
             // Table-related settings are set in the constructor. InitProperty does not reset them
             // and only touches the fields below.
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.H_DBAutomation;
             TableName = "";
             UseHistory = false;
 

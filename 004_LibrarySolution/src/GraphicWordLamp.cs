@@ -51,7 +51,7 @@ namespace LibrarySolution
             StructName = @"오브젝트 - 램프 - 워드";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.ViewObject;
             TableName = @"";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;

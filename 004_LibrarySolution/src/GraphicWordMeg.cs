@@ -200,7 +200,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 워드 메세지";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Uninsert;
             TableName = "";
             UseHistory = false;
             Mode = GraphicsCommMode.Editing_WPFMode;
@@ -368,7 +368,7 @@ namespace LibrarySolution
             StructName = "오브젝트 - 워드메시지 - 표시 조건 목록";
             StructDescription = "워드 메세지 오브젝트 - [상태 탭] 정보";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Uninsert;
             TableName = "";
             UseHistory = false;
         }

@@ -404,7 +404,7 @@ namespace LibrarySolution
             // Version identifies this record layout. Keep it in step with changes to the
             // ProtoMember set.
             Version = 11;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUsed;
             TableName = "";
             UseHistory = false;
         }

@@ -22,7 +22,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 이력알람 그룹 항목";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUse;
             TableName = "";
             UseHistory = false;
         }

@@ -23,7 +23,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 이력알람목록 - 알람항목(item)";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUse;
             TableName = "";
             UseHistory = false;
         }

@@ -30,7 +30,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - [프로젝트 속성] - [기타설정] - WebServer, VNC 설정정보";
             this.StructDescription = "[공통설정] - [프로젝트 속성] - [기타설정] - WebServer, VNC 설정정보";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.AutoI_AutoU;
             this.TableName = "";
             this.UseHistory = false;
         }

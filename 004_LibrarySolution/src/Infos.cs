@@ -34,7 +34,7 @@ namespace LibrarySolution
             StructName = "스크린 정보";
             StructDescription = "PROJECT.inf에 들어가는 정보입니다.";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
             TableName = "";
             UseHistory = false;
         }
@@ -136,7 +136,7 @@ namespace LibrarySolution
             StructName = "스크린 번호 및 이름 정보입니다.";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
             TableName = "";
             UseHistory = false;
         }
@@ -216,7 +216,7 @@ namespace LibrarySolution
             StructName = "펌웨어 정보헤더";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
             TableName = "";
             UseHistory = false;
         }
@@ -351,7 +351,7 @@ namespace LibrarySolution
             StructName = "장비 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
             TableName = "";
             UseHistory = false;
         }
@@ -662,7 +662,7 @@ namespace LibrarySolution
             StructName = "참조파일 공통정보";
             StructDescription = "사용자레벨, 보이기, 활성화, 기본값 등..";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DB_AUTO_NONE;
             TableName = "";
             UseHistory = false;
         }

@@ -213,7 +213,7 @@ namespace LibrarySolution
             StructName = @"주요 공통 블록 - 키패드 설정";
             StructDescription = @"[키패트 탭] 설정 정보 (수치입력, 문자입력 오브젝트)";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NotUsed;
             TableName = "";
             UseHistory = false;
         }

@@ -23,7 +23,7 @@ namespace LibrarySolution
 			// Bump Version whenever the serialized layout of this record changes, so stored data
 			// can be told apart by layout.
 			base.Version = 2;
-			base.UseDBAutomation = HwDBAutomation.None;
+			base.UseDBAutomation = HwDBAutomation.CONFIRM;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -19,7 +19,7 @@ namespace LibrarySolution
 			StructName = "ProjectData - [공통설정] - [ 링크 디바이스 ]";
 			StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Private;
 			TableName = "";
 			UseHistory = false;
 		}

@@ -313,7 +313,7 @@ namespace LibrarySolution
 			this.StructName = "ProrjectData - [링크디바이스] - 링크디바이스 항목";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.XMLType;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

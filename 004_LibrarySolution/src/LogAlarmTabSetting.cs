@@ -730,7 +730,7 @@ namespace LibrarySolution
             // Version 2 differs from the version of the owning GraphicLogAlarm, so the two are
             // versioned separately.
             this.Version = 2;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Always;
             this.TableName = "";
             this.UseHistory = false;
 

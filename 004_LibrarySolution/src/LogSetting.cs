@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - [공통설정]-[로깅]";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -31,7 +31,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 로깅 테이블 - 표시형태 정보";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Old;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

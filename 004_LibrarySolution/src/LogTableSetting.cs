@@ -376,7 +376,7 @@ namespace LibrarySolution
       StructName = "오브젝트 - 로깅 테이블 - 표서식";
       StructDescription = "오브젝트 - 로깅 테이블 - 표그리기 정보"; 
 	    Version = 1;
-      UseDBAutomation = HwDBAutomation.None;
+      UseDBAutomation = HwDBAutomation.Able;
       TableName = "";
       UseHistory = false;
     }

@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - 로깅 - 공통설정 - 백업 설정 정보";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

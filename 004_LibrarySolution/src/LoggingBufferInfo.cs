@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - 로깅 - 공통설정 - 로깅 버퍼 크기 정보(1개)";
 			this.StructDescription = "1개의 로깅을 저장하기 위한 버퍼 크기";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

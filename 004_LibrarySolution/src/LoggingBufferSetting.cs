@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - 로깅 - 공통설정 - 로깅 버퍼 정보.";
 			this.StructDescription = "로깅 버퍼 정보 (로깅버퍼 배열)";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -29,7 +29,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - 조건 설정 (로깅 / 스케줄러 / 화면 스크립트 )";
             this.StructDescription = "로깅 / 스케줄러 / 화면 스크립트의 조건 설정에 공용으로 사용.";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.TrueRecordWatching;
             this.TableName = "";
             this.UseHistory = false;
         }

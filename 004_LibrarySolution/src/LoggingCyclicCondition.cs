@@ -36,7 +36,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - 조건 설정 - 디바이스";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.TrueRecordWatching;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -24,7 +24,7 @@ namespace LibrarySolution
         	this.StructName = "ProjectData - 조건 설정 - 주기(시간)";
         	this.StructDescription = "";
         	this.Version = 1;
-        	this.UseDBAutomation = HwDBAutomation.None;
+        	this.UseDBAutomation = HwDBAutomation.NotDecide;
         	this.TableName = "";
         	this.UseHistory = false;
         }

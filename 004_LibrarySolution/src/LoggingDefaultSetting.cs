@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - 로깅 - 로깅항목 - 기본설정";
 			this.StructDescription = "로깅 항목의 [기본탭] 설정 정보";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

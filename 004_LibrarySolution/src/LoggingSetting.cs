@@ -19,7 +19,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - [로깅] - 공통 설정";
 			this.StructDescription = "백업, 버퍼 설정";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

@@ -227,7 +227,7 @@ namespace LibrarySolution
             this.StructName = "Comm_Sw_WriteDeviceInfo";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -341,7 +341,7 @@ namespace LibrarySolution
             this.StructName = "Comm_HW_WriteDeviceInfoResponse";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -439,7 +439,7 @@ namespace LibrarySolution
             this.StructName = "PLC 데이터 구조체";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -528,7 +528,7 @@ namespace LibrarySolution
             this.StructName = "VersionRoot";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -587,7 +587,7 @@ namespace LibrarySolution
             this.StructName = "VersionParent";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -658,7 +658,7 @@ namespace LibrarySolution
             this.StructName = "VersionTest";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }
@@ -1101,7 +1101,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - 프로젝트 데이터";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.UseNotForeignKeys;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -22,7 +22,7 @@ namespace LibrarySolution
             this.StructDescription = "주요 공통 블록 - 인터락 - 다중비트 정보 (비트 디바이스, 비트 상태값)";
 
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.NONE;
             this.TableName = "";
             this.UseHistory = false;
         }

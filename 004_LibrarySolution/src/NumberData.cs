@@ -38,7 +38,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석기(숫자Only) -  숫자데이터";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
             TableName = @"";
             UseHistory = false;
         }

@@ -42,7 +42,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석 및 표시기 Block - 숫자표시기";
             StructDescription = @"";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
             TableName = @"";
             UseHistory = false;
         }

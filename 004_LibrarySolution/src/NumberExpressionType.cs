@@ -33,7 +33,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석 및 표시기 Block - 숫자표시형태";
             StructDescription = @"숫자형태, 숫자개수, 소수점이하 개수, 0으로 채우기";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
             TableName = @"";
             UseHistory = false;
         }

@@ -30,7 +30,7 @@ namespace LibrarySolution
             StructName = @"주소데이터 해석기(숫자Only) - 숫자해석기";
             StructDescription = @"워드 조건(2항/3항), 그래프 디바이스 정보";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
             TableName = @"";
             UseHistory = false;
         }

@@ -18,7 +18,7 @@ namespace LibrarySolution
             StructName = "ProjectData - Offset 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NOT_USE;
             TableName = "";
             UseHistory = false;
         }

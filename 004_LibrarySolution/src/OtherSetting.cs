@@ -18,7 +18,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 기타설정";
             StructDescription = "[공통설정]-[프로젝트 설정]-[기타설정]";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NOT_USE;
             TableName = "";
             UseHistory = false;
         }

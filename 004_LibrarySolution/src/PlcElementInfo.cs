@@ -239,7 +239,7 @@ namespace LibrarySolution
             StructName = "접속기기 엘리먼트 정보 구조체";
             StructDescription = "진수, 증가치, 자릿수, 표시옵션, 엘리먼트 범위(최대/최소)";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.UseRealSystemDataDBAutomation;
             TableName = "";
             UseHistory = false;
         }

@@ -23,7 +23,7 @@ namespace LibrarySolution
 			// Version tracks the serialized layout of this aggregate. Adding, removing or
 			// retagging a member is a layout change.
 			base.Version = 11;
-			base.UseDBAutomation = HwDBAutomation.None;
+			base.UseDBAutomation = HwDBAutomation.CONFIRM;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

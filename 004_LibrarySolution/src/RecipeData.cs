@@ -211,7 +211,7 @@ namespace LibrarySolution
       StructName = "그래픽 기타 구조체 - 레시피 설정";
       StructDescription = "";
       Version = 1;
-      UseDBAutomation = HwDBAutomation.None;
+      UseDBAutomation = HwDBAutomation.Able;
       TableName = "";
 		  UseHistory = false;
       Mode = GraphicsCommMode.Editing_WPFMode;

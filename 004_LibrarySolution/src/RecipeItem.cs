@@ -21,7 +21,7 @@ namespace LibrarySolution
 			this.StructName = "ProjectData - [레시피] - 레시피 항목";
 			this.StructDescription = "";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Insert;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

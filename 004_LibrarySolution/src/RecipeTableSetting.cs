@@ -24,7 +24,7 @@ namespace LibrarySolution
             StructName = "주요 공통 블록 - 레시피 편집기 - 표서식";
             StructDescription = "";
 			Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.TableAndHistoryTable;
             TableName = "";
             UseHistory = false;
         }

@@ -31,7 +31,7 @@ namespace LibrarySolution
             this.StructName = "PLC 참조 파일 정보 입니다.";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -26,7 +26,7 @@ namespace LibrarySolution
             StructName = "HMI 참조파일정보";
             StructDescription = "모델에 따라서 최대값  / 최소값 / 제약 등 조건 정보를 가지고 있는 클래스 입니다.";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DataType5;
             TableName = "";
             UseHistory = false;
         }
@@ -489,7 +489,7 @@ namespace LibrarySolution
             StructName = "HMI 참조파일관련정보";
             StructDescription = "오브젝트 종류 및 제한 개수 정보";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DataType5;
             TableName = "";
             UseHistory = false;
         }
@@ -564,7 +564,7 @@ namespace LibrarySolution
             StructName = "화면 정보(참조파일)";
             StructDescription = "참조파일 생성 툴에서 만든 화면 정보(참조파일)";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DataType5;
             TableName = "";
             UseHistory = false;
         }
@@ -676,7 +676,7 @@ namespace LibrarySolution
             StructName = "비트맵 폰트 정보 (참조파일)";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.DataType5;
             TableName = "";
             UseHistory = false;
         }

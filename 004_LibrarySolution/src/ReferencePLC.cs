@@ -25,7 +25,7 @@ namespace LibrarySolution
             this.StructName = "PLC 참조파일 관련";
             this.StructDescription = "PLC 참조 정보 입니다.";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

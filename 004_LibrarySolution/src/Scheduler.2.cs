@@ -37,7 +37,7 @@ namespace LibrarySolution
             StructName = "스케줄러 - 항목(아이템) 정보";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NoTable;
             TableName = "";
             UseHistory = false;
         }
@@ -112,7 +112,7 @@ namespace LibrarySolution
             StructName = "스케줄러 - 동작 정보";
             StructDescription = "스케줄러 - [동작탭] 항목";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NoTable;
             TableName = "";
             UseHistory = false;
         }
@@ -222,7 +222,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [공통설정] - [레시피]";
             StructDescription = "";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.NoTable;
             TableName = "";
             UseHistory = false;
         }

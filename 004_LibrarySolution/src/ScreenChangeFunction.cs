@@ -26,7 +26,7 @@ namespace LibrarySolution
             this.StructDescription = "화면전환 스위치 (기본탭 설정정보)";
 
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.NONE;
             this.TableName = "";
             this.UseHistory = false;
         }

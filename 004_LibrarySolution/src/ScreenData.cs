@@ -276,7 +276,7 @@ namespace LibrarySolution {
         		StructDescription = "베이스 화면 / 윈도우 화면 / 오버랩 화면 / 키윈도우 화면";
         		Version = 1;
 
-        		UseDBAutomation = HwDBAutomation.None;
+        		UseDBAutomation = HwDBAutomation.InsertUpdateDeleteOnly;
         		TableName = "";
         		UseHistory = false;
         }

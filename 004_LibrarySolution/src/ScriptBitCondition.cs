@@ -27,7 +27,7 @@ namespace LibrarySolution
             this.StructName = "전역스크립트 비트 동작조건";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -27,7 +27,7 @@ namespace LibrarySolution
 			StructDescription = "";
 			
 			Version = 1;
-			UseDBAutomation = HwDBAutomation.None;
+			UseDBAutomation = HwDBAutomation.NONE;
 			TableName = "";
 			UseHistory = false;
 		}

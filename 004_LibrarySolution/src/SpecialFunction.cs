@@ -28,7 +28,7 @@ namespace LibrarySolution
             StructName = @"Function Block - 특수스위치작업";
             StructDescription = @"특수 스위치 (기본탭 설정정보)";
             Version = 1;
-            UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            UseDBAutomation = sydetro.Type.HwDBAutomation.NoAutomation;
             TableName = @"";
             UseHistory = false;
         }

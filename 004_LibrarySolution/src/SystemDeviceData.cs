@@ -28,7 +28,7 @@ namespace LibrarySolution
             this.StructName = "시스템 - 시스템에서 사용 될 디바이스 정보";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -40,7 +40,7 @@ namespace LibrarySolution
             this.StructName = "ProjectData - 시스템 디바이스 항목";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.Duplex;
             this.TableName = "";
             this.UseHistory = false;
         }

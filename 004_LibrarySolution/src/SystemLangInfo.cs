@@ -32,7 +32,7 @@ namespace LibrarySolution
             StructName = "ProjectData - 프로젝트 속성 - 시스템 언어 설정";
             StructDescription = "";
             Version = 10;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Support_Use;
             TableName = "";
             UseHistory = false;
         }

@@ -48,7 +48,7 @@ namespace LibrarySolution
 			this.StructName = "오브젝트 - 시스템로깅 테이블 - 표서식";
 			this.StructDescription = "오브젝트 - 로깅 테이블 - 표그리기 정보";
 			this.Version = 1;
-			this.UseDBAutomation = HwDBAutomation.None;
+			this.UseDBAutomation = HwDBAutomation.Old;
 			this.TableName = "";
 			this.UseHistory = false;
 		}

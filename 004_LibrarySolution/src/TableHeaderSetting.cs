@@ -26,7 +26,7 @@ namespace LibrarySolution
             StructDescription = "";
 			// Version is 2 here while the other records use 1.
 			Version = 2;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.TableAndHistoryTable;
             TableName = "";
             UseHistory = false;
         }

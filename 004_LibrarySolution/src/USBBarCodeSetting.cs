@@ -36,7 +36,7 @@ namespace LibrarySolution
             StructName = "ProjectData - [특수기기 설정] - USB바코드";
             StructDescription = "[공통설정]-[프로젝트 속성]-[특수기기설정]";
             Version = 1;
-            UseDBAutomation = HwDBAutomation.None;
+            UseDBAutomation = HwDBAutomation.Support_Use;
             TableName = "";
             UseHistory = false;
         }

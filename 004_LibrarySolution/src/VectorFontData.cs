@@ -33,7 +33,7 @@ namespace LibrarySolution
             this.StructName = "벡터 폰트 정보 - 문자 정보 (문자 데이터 종류, 문자열)";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.TrueRecordWatching;
             this.TableName = "";
             this.UseHistory = false;
         }

@@ -42,7 +42,7 @@ namespace LibrarySolution
             this.StructName = "벡터 폰트 정보 - 표시 정보";
             this.StructDescription = "";
             this.Version = 3;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.TrueRecordWatching;
             this.TableName = "";
             this.UseHistory = false;
         }

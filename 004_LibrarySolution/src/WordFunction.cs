@@ -26,7 +26,7 @@ namespace LibrarySolution
             this.StructDescription = "";
 
             this.Version = 1;
-            this.UseDBAutomation = HwDBAutomation.None;
+            this.UseDBAutomation = HwDBAutomation.NONE;
             this.TableName = "";
             this.UseHistory = false;
         }

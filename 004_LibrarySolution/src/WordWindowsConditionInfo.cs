@@ -20,7 +20,7 @@ namespace LibrarySolution
             this.StructName = "워드 윈도우 조건에 대한 창 조건";
             this.StructDescription = "";
             this.Version = 1;
-            this.UseDBAutomation = sydetro.Type.HwDBAutomation.None;
+            this.UseDBAutomation = sydetro.Type.HwDBAutomation.Table;
             this.TableName = "";
 			this.UseHistory = false;
     	}		
