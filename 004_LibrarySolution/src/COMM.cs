@@ -46,7 +46,7 @@ namespace LibrarySolution
             // The reply object is created before the event fires and goes into the event args, so
             // the handler may read or fill it.
             result.Result = new Comm_ReadyToSend();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)202, SendPacketData, new ushort[] { 106 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)202, SendPacketData, new ushort[] { 106 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             // Simulation counts as success without decoding or the database step, so Result stays
             // a fresh, undecoded instance.
@@ -97,7 +97,7 @@ namespace LibrarySolution
             }
             // The database step runs only after a full decode, so a partly decoded reply is never
             // recorded.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)202, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)202, 0);
             result.isSuccess = true;
             return result;
         }
@@ -126,7 +126,7 @@ namespace LibrarySolution
                 if (re != null) SendPacketData = re;
             }
             result.Result = new Comm_HW_ReadDeviceInfoResponse();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)300, SendPacketData, new ushort[] { 301 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)300, SendPacketData, new ushort[] { 301 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             if (e.isSimulation)
             {
@@ -168,7 +168,7 @@ namespace LibrarySolution
                 return result;
             }
             // The code passed here must match the request code given to the event args.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)300, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)300, 0);
             result.isSuccess = true;
             return result;
         }
@@ -197,7 +197,7 @@ namespace LibrarySolution
                 if (re != null) SendPacketData = re;
             }
             result.Result = new Comm_HW_WriteDeviceInfoResponse();
-            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.Command, (ushort)302, SendPacketData, new ushort[] { 303 }, result.Result, m_MoreData, data);
+            COMMDEFINE.CommCommandEventArgs e = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, Tcommon.HwCommType.command, (ushort)302, SendPacketData, new ushort[] { 303 }, result.Result, m_MoreData, data);
             Cdef.OnCommCommandEvent(e);
             if (e.isSimulation)
             {
@@ -239,7 +239,7 @@ namespace LibrarySolution
                 return result;
             }
             // The code passed here must match the request code given to the event args.
-            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.Command, (ushort)302, 0);
+            Cdef.DoDBWork(result.Result, Tcommon.HwCommType.command, (ushort)302, 0);
             result.isSuccess = true;
             return result;
         }

@@ -426,7 +426,7 @@ namespace LibrarySolution
             // The request goes out as code 100 and only code 101 is accepted as its reply. The
             // expected reply object is passed in so the handler can fill the response packet.
             // Changing either number here also needs the matching DoDBWork code below to change.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 100, resultBytes, new ushort[] { 101 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 100, resultBytes, new ushort[] { 101 }, result.Result, m_MoreData, data);
             // OnCommCommandEvent does the actual send and receive and reports back through res.
             // Everything after this line reads only what the handler set on res.
             OnCommCommandEvent(res);
@@ -495,7 +495,7 @@ namespace LibrarySolution
             }
             // DoDBWork runs only after a successful parse. It is never reached on simulation or on
             // any error path, so nothing is recorded for failed steps.
-            DoDBWork(result.Result, HwCommType.Command, 100, 0);
+            DoDBWork(result.Result, HwCommType.e_Request, 100, 0);
             result.isSuccess = true;
             return result;
         }
@@ -528,7 +528,7 @@ namespace LibrarySolution
             result.Result = new Comm_Hw_RequestPassword();
             // Request 102 is paired with reply 103. The same code, 102, is passed to DoDBWork
             // below.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 102, resultBytes, new ushort[] { 103 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 102, resultBytes, new ushort[] { 103 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -568,7 +568,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.Command, 102, 0);
+            DoDBWork(result.Result, HwCommType.e_Request, 102, 0);
             result.isSuccess = true;
             return result;
         }
@@ -600,7 +600,7 @@ namespace LibrarySolution
             }
             result.Result = new Comm_PasswordValid();
             // Request 104 is paired with reply 105, and DoDBWork below uses 104 as well.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 104, resultBytes, new ushort[] { 105 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 104, resultBytes, new ushort[] { 105 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -640,7 +640,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.Command, 104, 0);
+            DoDBWork(result.Result, HwCommType.e_Request, 104, 0);
             result.isSuccess = true;
             return result;
         }
@@ -672,7 +672,7 @@ namespace LibrarySolution
             }
             result.Result = new Comm_Hw_ReadyToReceive();
             // Request 106 is paired with reply 107, and DoDBWork below uses 106 as well.
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 106, resultBytes, new ushort[] { 107 }, result.Result, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 106, resultBytes, new ushort[] { 107 }, result.Result, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {
@@ -712,7 +712,7 @@ namespace LibrarySolution
                 }
                 return result;
             }
-            DoDBWork(result.Result, HwCommType.Command, 106, 0);
+            DoDBWork(result.Result, HwCommType.e_Request, 106, 0);
             result.isSuccess = true;
             return result;
         }
@@ -746,7 +746,7 @@ namespace LibrarySolution
             // The final outgoing bytes, after any change by the hook, are kept so the caller can
             // see exactly what was sent.
             result.SendByte = resultBytes;
-            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 107, resultBytes, null, null, m_MoreData, data);
+            CommCommandEventArgs res = new CommCommandEventArgs("SmartDesigner", data, HwCommType.e_Request, 107, resultBytes, null, null, m_MoreData, data);
             OnCommCommandEvent(res);
             if (res.isSimulation)
             {

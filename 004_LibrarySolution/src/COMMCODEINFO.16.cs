@@ -62,7 +62,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				107,
 				sendByte, 
 				new ushort[] { 117 }, 
@@ -139,7 +139,7 @@ namespace LibrarySolution
 			// request code 107, not the reply code.
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.Command,
+				HwCommType.COM_CMD,
 				107);
 			
 			result.isSuccess = true;
@@ -184,7 +184,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				108,
 				sendByte,
 				null,
@@ -253,7 +253,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				108,
 				sendByte, 
 				new ushort[] { 109 }, 
@@ -318,7 +318,7 @@ namespace LibrarySolution
 			// This is recorded under 108 and not 109.
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.Command,
+				HwCommType.COM_CMD,
 				108);
 			
 			result.isSuccess = true;
@@ -361,7 +361,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				109,
 				sendByte,
 				null,
@@ -427,7 +427,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				110,
 				sendByte, 
 				new ushort[] { 111 }, 
@@ -491,7 +491,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.Command,
+				HwCommType.COM_CMD,
 				110);
 			
 			result.isSuccess = true;
@@ -534,7 +534,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				111,
 				sendByte,
 				null,
@@ -600,7 +600,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				112,
 				sendByte, 
 				new ushort[] { 113 }, 
@@ -664,7 +664,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.Command,
+				HwCommType.COM_CMD,
 				112);
 			
 			result.isSuccess = true;
@@ -708,7 +708,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				117,
 				sendByte,
 				null,
@@ -776,7 +776,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				200,
 				sendByte, 
 				new ushort[] { 201 }, 
@@ -840,7 +840,7 @@ namespace LibrarySolution
 
 			COMMDEFINE.DoDBWork(
 				result.Result,
-				HwCommType.Command,
+				HwCommType.COM_CMD,
 				200);
 			
 			result.isSuccess = true;
@@ -884,7 +884,7 @@ namespace LibrarySolution
 			var sendBytePacket = new COMMDEFINE.CommCommandEventArgs(
 				"SmartDesigner",
 				data, 
-				HwCommType.Command, 
+				HwCommType.COM_CMD, 
 				201,
 				sendByte,
 				null,

@@ -1377,7 +1377,7 @@ namespace LibrarySolution
                     byte[] EditData = EditByteFunction(true, SendByte);
                     if (EditData != null) SendByte = EditData;
                 }
-                COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, HwCommType.Command, 108, SendByte, new ushort[] { 109 }, null, m_MoreData, data);
+                COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", data, HwCommType.Client, 108, SendByte, new ushort[] { 109 }, null, m_MoreData, data);
                 COMMDEFINE.OnCommCommandEvent(ae);
                 if (ae.isSimulation) // 시뮬레이션 모드일 경우 종료
                 {
@@ -1401,7 +1401,7 @@ namespace LibrarySolution
             byte[] SendByte = null;
             rt.SendByte = SendByte;
 
-            COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", null, HwCommType.Command, Ack, SendByte, null, null, PacketID, null);
+            COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", null, HwCommType.Client, Ack, SendByte, null, null, PacketID, null);
             COMMDEFINE.OnCommCommandEvent(ae);
             // Simulation mode counts as success without any real transfer.
             if (ae.isSimulation) // 시뮬레이션 모드일 경우 종료
@@ -1428,7 +1428,7 @@ namespace LibrarySolution
             HwSendCommResult rt = new HwSendCommResult(); //결과
             byte[] SendByte = null;
             rt.SendByte = SendByte;
-            COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", null, HwCommType.Command, Ack, SendByte, null, null, PacketID, null);
+            COMMDEFINE.CommCommandEventArgs ae = new COMMDEFINE.CommCommandEventArgs("SmartDesigner", null, HwCommType.Client, Ack, SendByte, null, null, PacketID, null);
             COMMDEFINE.OnCommCommandEvent(ae);
             // Simulation mode counts as success here as in the acknowledge step. On failure, the
             // event's error message is passed back in the result.

@@ -34,7 +34,11 @@ namespace sydetro.Type {
         SW_COMMAND_ACKNAK = ReceiveComm,
         SendOnly = 9,
         SingleResponse = 10,
-        StepResponse = Command
+        StepResponse = Command,
+        COM_CMD = Command,
+        Client = Command,
+        command = Command,
+        e_Request = Command
     }
     /// <summary>
     /// None is 0, so automation is off by default.
