@@ -400,7 +400,7 @@ namespace LibrarySolution
         {
             LibrarySolution.Result_SW_DownloadStart result = new Result_SW_DownloadStart();
             // The bytes are built in Real mode with offset 0.
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
             // Serialization errors stop the step before anything is sent. Only the numbered list
             // of field errors is returned, and isSuccess stays false.
             if (resultB.ErrorData.Count > 0)
@@ -471,7 +471,7 @@ namespace LibrarySolution
             }
             // The payload is parsed into the same object that was handed to the event. As a
             // result, Result can hold partly filled fields even when parsing fails.
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
             if (resultB1.isSuccess == false)
             {
                 // Per-field errors take priority over the general message. Each one becomes a
@@ -507,7 +507,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_FileSendStart Do_Sw_FileSendStart(Comm_Sw_FileSendStart data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_FileSendStart result = new Result_Sw_FileSendStart();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -549,7 +549,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -580,7 +580,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_SendPassword Do_Sw_SendPassword(Comm_SendPassword data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_SendPassword result = new Result_Sw_SendPassword();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -621,7 +621,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -652,7 +652,7 @@ namespace LibrarySolution
         static public LibrarySolution.Result_Sw_ReadyToSend Do_Sw_ReadyToSend(Comm_ReadyToSend data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             LibrarySolution.Result_Sw_ReadyToSend result = new Result_Sw_ReadyToSend();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();
@@ -693,7 +693,7 @@ namespace LibrarySolution
                 byte[] resBEditByteFunction = EditByteFunction(false, resB);
                 if (resBEditByteFunction != null) resB = resBEditByteFunction;
             }
-            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.HW_to_SW, resB);
+            FromByteResultALL resultB1 = result.Result.FromBytes(CommWorkMode.Receive, resB);
             if (resultB1.isSuccess == false)
             {
                 if (resultB1.ErrorData.Count > 0)
@@ -725,7 +725,7 @@ namespace LibrarySolution
         static public HwSendCommResult Do_Hw_ReadyToReceive_ForcedSend(Comm_Hw_ReadyToReceive data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
             HwSendCommResult result = new HwSendCommResult();
-            ToByteResultALL resultB = data.ToBytes(CommWorkMode.SW_to_HW, 0);
+            ToByteResultALL resultB = data.ToBytes(CommWorkMode.Real, 0);
             if (resultB.ErrorData.Count > 0)
             {
                 var sw = new System.IO.StringWriter();

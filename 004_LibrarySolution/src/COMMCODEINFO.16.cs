@@ -23,7 +23,7 @@ namespace LibrarySolution
 			// The request is encoded in BigData mode, but the reply is decoded in MiddleData mode
 			// further down. The two modes are chosen separately, so changing one does not change
 			// the other.
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			// Validation errors stop the call before anything is sent. In that case no event is
 			// raised, nothing is recorded, and only ErrorMessage is set on the result.
 			if(sendData.ErrorData.Count > 0)
@@ -110,7 +110,7 @@ namespace LibrarySolution
 			// Decode failures are reported in the same numbered format as encode errors. If the
 			// decoder gave no per-field errors, its single ErrorMessage is used instead.
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.HW_to_SW, 
+				CommWorkMode.MiddleData, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -154,7 +154,7 @@ namespace LibrarySolution
 			// Forced sends raise the event with no reply codes and no reply object, so nothing is
 			// waited for or decoded. Success here means only that the send was accepted.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -223,7 +223,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_SW_SendFilePacket result = new Result_SW_SendFilePacket();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -290,7 +290,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.HW_to_SW, 
+				CommWorkMode.MiddleData, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -333,7 +333,7 @@ namespace LibrarySolution
 			// Sends code 109, which is the reply code Do_SW_SendFilePacket waits for. No reply is
 			// expected.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -398,7 +398,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_SW_OneFileSendComplete result = new Result_SW_OneFileSendComplete();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -464,7 +464,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.HW_to_SW, 
+				CommWorkMode.MiddleData, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -506,7 +506,7 @@ namespace LibrarySolution
 			// Sends code 111, which is the reply code Do_SW_OneFileSendComplete waits for. No
 			// reply is expected.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -571,7 +571,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_Sw_FileSendComplte result = new Result_Sw_FileSendComplte();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -637,7 +637,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.HW_to_SW, 
+				CommWorkMode.MiddleData, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -680,7 +680,7 @@ namespace LibrarySolution
 			// reply expected. Unlike most other forced methods, its name has no _ForcedSend
 			// suffix.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -745,7 +745,7 @@ namespace LibrarySolution
 		{ 
 
 			Result_Sw_UploadStart result = new Result_Sw_UploadStart();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();
@@ -813,7 +813,7 @@ namespace LibrarySolution
 			}
 
 			var resultByte = result.Result.FromBytes(
-				CommWorkMode.HW_to_SW, 
+				CommWorkMode.MiddleData, 
 				responsedData);
 
 			if(!resultByte.isSuccess)
@@ -855,7 +855,7 @@ namespace LibrarySolution
 			// Sends code 201 without waiting, although the name has no _ForcedSend suffix. It
 			// carries the reply code that Do_Sw_UploadStart waits for.
 			HwSendCommResult result = new HwSendCommResult();
-			var sendData = data.ToBytes(CommWorkMode.SW_to_HW);
+			var sendData = data.ToBytes(CommWorkMode.BigData);
 			if(sendData.ErrorData.Count > 0)
 			{
 				System.IO.StringWriter stringWriter = new System.IO.StringWriter();

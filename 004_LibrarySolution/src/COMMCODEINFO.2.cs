@@ -49,7 +49,7 @@ namespace LibrarySolution
 				}
 				else
 				{
-					int num = e.Target.GetLength(CommWorkMode.SW_to_HW, e.targetVersion);
+					int num = e.Target.GetLength(CommWorkMode.Return0TypeModeCount, e.targetVersion);
 					e.bb.Add(num);
 				}
 				e.bb.Add((short)e.StructID);

@@ -273,7 +273,7 @@ namespace LibrarySolution
                     else
                     {
                         // 기존 방식                       
-                        var rltReadFile = readdata.FromBytes(CommWorkMode.FullMode, OpenData);
+                        var rltReadFile = readdata.FromBytes(CommWorkMode.Client, OpenData);
                         isSuccess = rltReadFile.isSuccess;
                         if (rltReadFile.isSuccess == false)
                         {

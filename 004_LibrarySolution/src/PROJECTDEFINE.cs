@@ -1356,7 +1356,7 @@ namespace LibrarySolution
         /// <param name="m_MoreData"></param>
         public static void Do_SW_SendFilePacket(Comm_SW_SendFilePacket data, Func<bool, byte[], byte[]> EditByteFunction = null, object m_MoreData = null)
         {
-            ToByteResultALL resbyte = data.ToBytes(CommWorkMode.SW_to_HW); //변환된 데이타
+            ToByteResultALL resbyte = data.ToBytes(CommWorkMode.Client_SendBox); //변환된 데이타
             // When the conversion reports errors, nothing is sent.
             if (resbyte.ErrorData.Count > 0) //오류 데이타 토해낸다
             {

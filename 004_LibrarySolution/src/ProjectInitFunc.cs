@@ -162,7 +162,7 @@ namespace LibrarySolution
                     // in the object is what gets saved, and the default categories are not added
                     // here.
                     info = new ObjectLibraryTreeview();//새로 생성
-                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.FullMode, Datas);
+                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.Normal, Datas);
                     // The old file is deleted first, so the file on disk is replaced by the
                     // converted data. If SaveBinary then throws, no catalog file remains, and that
                     // exception is not caught here.
@@ -213,7 +213,7 @@ namespace LibrarySolution
                 catch (Exception)
                 {
                     info = new ObjectLibraryTreeview();
-                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.FullMode, Datas);
+                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.Normal, Datas);
                     sydetro.iasm.File.DeleteFile(PartFilePath);
                     sydetro.iasm.File.SaveBinary(PartFilePath, sydetro.Type.HwCommStruct.ToByteSW(info));
                 }
@@ -261,7 +261,7 @@ namespace LibrarySolution
                 catch (Exception)
                 {
                     info = new ObjectLibraryTreeview();//새로 생성
-                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.FullMode, Datas);
+                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.Normal, Datas);
                     sydetro.iasm.File.DeleteFile(KeyFilePath);
                     sydetro.iasm.File.SaveBinary(KeyFilePath, sydetro.Type.HwCommStruct.ToByteSW(info));
                 }
@@ -309,7 +309,7 @@ namespace LibrarySolution
                 catch (Exception)
                 {
                     info = new ObjectLibraryTreeview();//새로 생성
-                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.FullMode, Datas);
+                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.Normal, Datas);
                     sydetro.iasm.File.DeleteFile(BaseScreenFilePath);
                     sydetro.iasm.File.SaveBinary(BaseScreenFilePath, sydetro.Type.HwCommStruct.ToByteSW(info));
                 }
@@ -357,7 +357,7 @@ namespace LibrarySolution
                 catch (Exception)
                 {
                     info = new ObjectLibraryTreeview();
-                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.FullMode, Datas);
+                    var ret = info.FromBytes(sydetro.Type.CommWorkMode.Normal, Datas);
                     sydetro.iasm.File.DeleteFile(ImageFilePath);
                     sydetro.iasm.File.SaveBinary(ImageFilePath, sydetro.Type.HwCommStruct.ToByteSW(info));
                 }

@@ -1223,7 +1223,15 @@ namespace sydetro.Type
         SW = 5,
         Send = 6,
         Single = 7,
-        ToFile = 8
+        ToFile = 8,
+        BigData = SW_to_HW,
+        Real = SW_to_HW,
+        Client_SendBox = SW_to_HW,
+        Return0TypeModeCount = SW_to_HW,
+        MiddleData = HW_to_SW,
+        Receive = HW_to_SW,
+        Normal = FullMode,
+        Client = FullMode
     }
 
     [Serializable]
