@@ -163,13 +163,13 @@ namespace GarphicDrawingPannelLibrary
             // larger one is the arc end. The sweep flags below depend on this ordering.
             if (angle_Start <= angle_end)
             {
-                Point_start = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_Start, sydetro.Type.AngleStart.Top);
-                Point_end = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_end, sydetro.Type.AngleStart.Top);
+                Point_start = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_Start, sydetro.Type.AngleStart.Clockwise_Up);
+                Point_end = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_end, sydetro.Type.AngleStart.Clockwise_Up);
             }
             else
             {
-                Point_start = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_end, sydetro.Type.AngleStart.Top);
-                Point_end = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_Start, sydetro.Type.AngleStart.Top);
+                Point_start = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_end, sydetro.Type.AngleStart.Clockwise_Up);
+                Point_end = sydetro.iasm.MathEx.Ellipse_PointCircum(DrawRect, angle_Start, sydetro.Type.AngleStart.Clockwise_Up);
             }
 
             LineSegment lineSidePoint = new LineSegment(Point_start, true);

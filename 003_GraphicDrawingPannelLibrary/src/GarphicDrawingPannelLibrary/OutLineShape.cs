@@ -95,13 +95,13 @@ namespace GarphicDrawingPannelLibrary
                         // measured from the right.
                         Point pt1 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                         data0.ShapeExRenderSize.Width,
-                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.Right);
+                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusStart.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.Center = new Point(pt1.X, pt1.Y);
                         Point pt2 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                             data0.ShapeExRenderSize.Width,
-                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.Right);
+                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusEnd.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.Center = new Point(pt2.X, pt2.Y);
@@ -111,13 +111,13 @@ namespace GarphicDrawingPannelLibrary
                         DrawChord data1 = data0.ObjectData as DrawChord;
                         Point pt1 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                         data0.ShapeExRenderSize.Width,
-                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.Right);
+                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusStart.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.Center = new Point(pt1.X, pt1.Y);
                         Point pt2 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                             data0.ShapeExRenderSize.Width,
-                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.Right);
+                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusEnd.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.Center = new Point(pt2.X, pt2.Y);
@@ -127,13 +127,13 @@ namespace GarphicDrawingPannelLibrary
                         DrawFan data1 = data0.ObjectData as DrawFan;
                         Point pt1 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                         data0.ShapeExRenderSize.Width,
-                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.Right);
+                        data0.ShapeExRenderSize.Height), 360 - data1.StartAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusStart.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusStart.Center = new Point(pt1.X, pt1.Y);
                         Point pt2 = MathEx.Ellipse_PointCircum(new Rect(data0.ShapeExRenderSize.X, data0.ShapeExRenderSize.Y,
                             data0.ShapeExRenderSize.Width,
-                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.Right);
+                            data0.ShapeExRenderSize.Height), 360 - data1.EndAngle, sydetro.Type.AngleStart.inRight);
                         main.ArcRadiusEnd.MinSize = main.MinSize / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.PenThickness = 1 / main.Frmmain.CurrentZoom;
                         main.ArcRadiusEnd.Center = new Point(pt2.X, pt2.Y);
@@ -311,7 +311,7 @@ namespace GarphicDrawingPannelLibrary
                             Point pt1 = new Point(shape.Points[0].X, shape.Points[0].Y);
                             Point pt2 = new Point(shape.Points[1].X, shape.Points[1].Y);
                             Rect rr = new Rect(pt1, pt2);
-                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawFanShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise,0);
+                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawFanShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise,0);
                             dc.DrawGeometry(null, Selecteditem, gp);
                             if (isImagePreview)
                             {
@@ -320,7 +320,7 @@ namespace GarphicDrawingPannelLibrary
                                     pt1 = TransPoint(new Point(shape.Points[0].X, shape.Points[0].Y));
                                     pt2 = TransPoint(new Point(shape.Points[1].X, shape.Points[1].Y));
                                     rr = new Rect(pt1, pt2);
-                                    gp = sydetro.ixsaFen.Geometry.DrawFanShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise, 0);
+                                    gp = sydetro.ixsaFen.Geometry.DrawFanShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise, 0);
                                     dc.DrawGeometry(null, PenSizeChange, gp);
                                 }
                             }
@@ -331,7 +331,7 @@ namespace GarphicDrawingPannelLibrary
                             Point pt1 = new Point(shape.Points[0].X, shape.Points[0].Y);
                             Point pt2 = new Point(shape.Points[1].X, shape.Points[1].Y);
                             Rect rr = new Rect(pt1, pt2);
-                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawArcShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise);
+                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawArcShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise);
                             dc.DrawGeometry(null, Selecteditem, gp);
                             if (isImagePreview)
                             {
@@ -340,7 +340,7 @@ namespace GarphicDrawingPannelLibrary
                                     pt1 = TransPoint(new Point(shape.Points[0].X, shape.Points[0].Y));
                                     pt2 = TransPoint(new Point(shape.Points[1].X, shape.Points[1].Y));
                                     rr = new Rect(pt1, pt2);
-                                    gp = sydetro.ixsaFen.Geometry.DrawArcShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise);
+                                    gp = sydetro.ixsaFen.Geometry.DrawArcShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise);
                                     dc.DrawGeometry(null, PenSizeChange, gp);
                                 }
                             }
@@ -351,7 +351,7 @@ namespace GarphicDrawingPannelLibrary
                             Point pt1 = new Point(shape.Points[0].X, shape.Points[0].Y);
                             Point pt2 = new Point(shape.Points[1].X, shape.Points[1].Y);
                             Rect rr = new Rect(pt1, pt2);
-                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawChordShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise);
+                            GeometryGroup gp = sydetro.ixsaFen.Geometry.DrawChordShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise);
                             dc.DrawGeometry(null, Selecteditem, gp);
                             if (isImagePreview)
                             {
@@ -360,7 +360,7 @@ namespace GarphicDrawingPannelLibrary
                                     pt1 = TransPoint(new Point(shape.Points[0].X, shape.Points[0].Y));
                                     pt2 = TransPoint(new Point(shape.Points[1].X, shape.Points[1].Y));
                                     rr = new Rect(pt1, pt2);
-                                    gp = sydetro.ixsaFen.Geometry.DrawChordShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.Clockwise);
+                                    gp = sydetro.ixsaFen.Geometry.DrawChordShape(rr, data1.StartAngle, data1.EndAngle, sydetro.Type.EllipseDirection.ClockWise);
                                     dc.DrawGeometry(null, PenSizeChange, gp);
                                 }
                             }

@@ -395,7 +395,7 @@ namespace GraphicDrawingPannelLibrary
                                         Point center = MathEx.Point_CenterPoint(item.ShapeExRenderSize);
                                         // The angle is measured from the rect's centre, starting
                                         // at the right and running clockwise.
-                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.Clockwise);
+                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.ClockWise);
 
                                         // NaN is passed for the angle that is not being dragged.
                                         // The start handle goes first argument, the end handle
@@ -417,7 +417,7 @@ namespace GraphicDrawingPannelLibrary
                                         ShapeEx item = SelectedObjectaLayerResizeAdorner.items[0];
                                         Point po = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
                                         Point center = MathEx.Point_CenterPoint(item.ShapeExRenderSize);
-                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.Clockwise);
+                                        double grade = MathEx.Point_GradeAngle(center, po, AngleStart.Right, AngleCourse.ClockWise);
 
                                         if (item.EventArcAnglChange != null)
                                             item.EventArcAnglChange(Double.NaN, grade);

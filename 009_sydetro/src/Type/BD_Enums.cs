@@ -34,8 +34,7 @@ namespace sydetro.Type
         Right,
         Bottom,
         AbsoluteAngle,
-        Clockwise_Up,
-        E,
+        E = 6,
         Horizon_Engineering,
         In_bottom,
         In_leftMiddle,
@@ -52,7 +51,8 @@ namespace sydetro.Type
         ThreeOClock_0,
         W,
         Zero,
-        inRight
+        Clockwise_Up = Top,
+        inRight = Right
     }
 
     public enum AngleCourse
@@ -62,7 +62,8 @@ namespace sydetro.Type
         Clock,
         Clockwise_1,
         Left,
-        Right
+        Right,
+        ClockWise = Clockwise
     }
 
     public enum BD_AxisScaleTypes

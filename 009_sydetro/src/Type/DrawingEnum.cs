@@ -70,6 +70,7 @@ namespace sydetro.Type {
         In = 7,
         Out = 8,
         Up = 9,
-        시계방향 = 10
+        시계방향 = 10,
+        ClockWise = Clockwise
     }
 }
