@@ -747,7 +747,8 @@ namespace sydetro.Type
         Screen = 6,
         SelectCategory = 7,
         Windows = 8,
-        normalWindow = 9
+        normalWindow = 9,
+        baseScreen = BaseScreen
     }
 
     /// <summary>
@@ -1267,7 +1268,8 @@ namespace sydetro.Type
         Or,
 
         [ProtoEnum]
-        And
+        And,
+        AND = And
     }
 
     public enum ContentStyle { Default = 0, Mix = 1, Html = 2, Source =3 }

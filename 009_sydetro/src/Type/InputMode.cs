@@ -340,6 +340,8 @@ namespace sydetro.Type
         컬러Only = ColorSelector,
         콤보박스만 = ComboSelect,
         표준TextBox = 338,
-        표준UnsafeTextBox = 339
+        표준UnsafeTextBox = 339,
+        COMBO = ComboSelect,
+        Combo_Select = ComboSelect
     }
 }

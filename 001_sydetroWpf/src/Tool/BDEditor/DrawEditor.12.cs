@@ -282,7 +282,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
                 });
 
 
@@ -358,7 +358,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
                 });
 
                 value.KeyInfo = new BD_Keyinfo();
@@ -2008,7 +2008,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
                 });
 
                 value.KeyInfo = new BD_Keyinfo();
@@ -2067,7 +2067,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.JScript,
                     ScriptInfo = Script_SB.ToString(),
-                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
+                    RuleInfo = new RuleEngineGroup { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
                 });
 
                 value.Keyinfo = new BD_Keyinfo();

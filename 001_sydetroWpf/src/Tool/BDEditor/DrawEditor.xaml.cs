@@ -553,7 +553,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             projectreechild_sub.TreeDebug = TreeDebug;
 
             projectreechild_sub.SetTag("type", "screen1");
-            projectreechild_sub.SetTag("screentype", BD_ScreenTypes.BaseScreen);
+            projectreechild_sub.SetTag("screentype", BD_ScreenTypes.baseScreen);
             projectreechild_sub.SetTag("project", project);
             projectreechild.Items.Add(projectreechild_sub);
 
@@ -584,9 +584,9 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (!haveStart) // 어떠한 이유로 시작프로젝트가 없을 경우
             {
-                BD_ScreenData scData = BD_ScreenDataNewCreate(BD_ScreenTypes.BaseScreen);
+                BD_ScreenData scData = BD_ScreenDataNewCreate(BD_ScreenTypes.baseScreen);
                 scData.isStartScreen = true;
-                NewScreen(project, scData, BD_ScreenTypes.BaseScreen);
+                NewScreen(project, scData, BD_ScreenTypes.baseScreen);
 
                 foreach (BD_ScreenData data in project.ALLScreens)
                 {
@@ -612,7 +612,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                 // After opening, the first base screen flagged as start, in ScreenNo order, is
                 // applied as the start screen.
-                BD_ScreenData Sdata = ScreenTypeGetData(project, BD_ScreenTypes.BaseScreen).Find(data => data.isStartScreen);
+                BD_ScreenData Sdata = ScreenTypeGetData(project, BD_ScreenTypes.baseScreen).Find(data => data.isStartScreen);
 
                 if (Sdata != null)
                     SetStartScreen(project, Sdata);
@@ -812,7 +812,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public BD_ScreenData FindStartScreen(BD_Project Pdata)
         {
             BD_ScreenData Data = null;
-            List<BD_ScreenData> Sdata = ScreenTypeGetData(Pdata, BD_ScreenTypes.BaseScreen);
+            List<BD_ScreenData> Sdata = ScreenTypeGetData(Pdata, BD_ScreenTypes.baseScreen);
 
             foreach (var sData in Sdata)
             {

@@ -46,7 +46,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Type = BD_ScriptLanguage.CodeDOM,
                     ScriptInfo = sbTest.ToString(),
-                    RuleInfo = new RuleEngineGroup() { DisplayName = "root", ConditionAndOr = ConditionOperation.And }
+                    RuleInfo = new RuleEngineGroup() { DisplayName = "root", ConditionAndOr = ConditionOperation.AND }
                 });
             }
 

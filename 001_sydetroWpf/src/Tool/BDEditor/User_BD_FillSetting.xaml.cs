@@ -232,7 +232,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             DrawEditorStyle.TextBoxExStyle(txtfillnumber, Module.GetAppResource("GUI_DESIGN", "종류")
                                                , DrawEditorStyle.Style_SettingTextboxHeadWidth
-                                               , InputMode.Combo,
+                                               , InputMode.COMBO,
                                                DrawEditorStyle.Style_SettingTextboxWidth);
             txtfillnumber.ListData = fillnumverck;
             // The combo text holds the entry index; -1 and an index equal to Data.Count are
@@ -280,7 +280,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             //--------------------------------------------
             DrawEditorStyle.TextBoxExStyle(txtexfillmode, Module.GetAppResource("GUI_DESIGN", "형식")
                                                         , DrawEditorStyle.Style_SettingTextboxHeadWidth
-                                                        , InputMode.Combo,
+                                                        , InputMode.COMBO,
                                                         DrawEditorStyle.Style_SettingTextboxWidth);
             List<NameValue> fillmoedata = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FillMode));
             // The callback may edit the mode list in place to restrict which modes can be chosen.
@@ -508,7 +508,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                             DrawEditorStyle.TextBoxExStyle(txtexImageLayout, Module.GetAppResource("GUI_DESIGN", "이미지배치")
                                                                             , DrawEditorStyle.Style_SettingTextboxHeadWidth
-                                                                            , InputMode.Combo,
+                                                                            , InputMode.COMBO,
                                                                             DrawEditorStyle.Style_SettingTextboxWidth);
                             txtexImageLayout.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_ImageLayoutMode));
                             txtexImageLayout.EventTextChanged = (TextBoxEx ex) =>
@@ -579,7 +579,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             //---------------------------------------------------------------------------
             DrawEditorStyle.TextBoxExStyle(txtexgpStyleSelected, "", 0
-                                                        , InputMode.Combo,
+                                                        , InputMode.COMBO,
                                                        DrawEditorStyle.Style_SettingTextboxWidth);
             txtexgpStyleSelected.IsComboxCustomMode = true;
             txtexgpStyleSelected.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;

@@ -415,7 +415,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 /// DashStyle
                 DrawEditorStyle.TextBoxExStyle(RulerDashStyle, iasm.Module.GetAppResource("", "대시"),
-                    DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
+                    DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 // Custom mode lets the combo hold the preview images added below instead of a
                 // name/value list.
                 RulerDashStyle.IsComboxCustomMode = true;
@@ -491,7 +491,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     //X
                     /// Align
                     DrawEditorStyle.TextBoxExStyle(RulerXAlign, iasm.Module.GetAppResource("", "정렬"),
-                        DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                     // X rulers take vertical alignment values.
                     RulerXAlign.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_VAlign));
                     RulerXAlign.EventTextChanged = (TextBoxEx e) =>
@@ -510,7 +510,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     //Y
                     DrawEditorStyle.TextBoxExStyle(RulerYAlign, iasm.Module.GetAppResource("", "정렬"),
-                        DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                     // Y rulers take horizontal alignment values.
                     RulerYAlign.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_HAlign));
                     RulerYAlign.EventTextChanged = (TextBoxEx e) =>
@@ -568,7 +568,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 //Number Format
                 DrawEditorStyle.TextBoxExStyle(DisplayType, iasm.Module.GetAppResource("", "데이터 종류"),
-                           120, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
+                           120, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 DisplayType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_NumberFormatTypes));
                 DisplayType.EventTextChanged = (TextBoxEx e) =>
                 {
@@ -723,7 +723,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 
 
                 DrawEditorStyle.TextBoxExStyle(RulerSnapDashStyle, iasm.Module.GetAppResource("", "대시"),
-                    DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.ComboSelect, DrawEditorStyle.Style_SettingTextboxWidth);
+                    DrawEditorStyle.Style_SettingTextboxHeadWidth, InputMode.Combo_Select, DrawEditorStyle.Style_SettingTextboxWidth);
                 RulerSnapDashStyle.IsComboxCustomMode = true;
                 RulerSnapDashStyle.Control_ComboBox.ItemContainerStyle = this.TryFindResource("ComboBoxItemStyle1") as Style;
 
