@@ -1508,7 +1508,7 @@ namespace LibrarySolution
                 case PiePannelShapeLoaction.BottomRight:
                     retStr = "";
                     break;
-                case PiePannelShapeLoaction.BOTTOM:
+                case PiePannelShapeLoaction.Bottom:
                     retStr = "";
                     break;
                 case PiePannelShapeLoaction.BottomLeft:
@@ -1543,7 +1543,7 @@ namespace LibrarySolution
                 case DeviceSignType.Sign:
                     retStr = "";
                     break;
-                case DeviceSignType.Unsign:
+                case DeviceSignType.UnSign:
                     retStr = "";
                     break;
                 case DeviceSignType.BCD:

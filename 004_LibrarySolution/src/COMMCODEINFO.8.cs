@@ -830,7 +830,7 @@ namespace LibrarySolution
                             its_Value = sydetro.iasm.Module.GetAppResource("__SYS_0340", "우하", "", "", ""); break;
                     }
                     break;
-                case PiePannelShapeLoaction.BOTTOM:
+                case PiePannelShapeLoaction.Bottom:
                     switch (s_Langs)
                     {
                         case "en-US":
@@ -924,7 +924,7 @@ namespace LibrarySolution
                             its_Value = sydetro.iasm.Module.GetAppResource("__SYS_0345", "부호", "", "", ""); break;
                     }
                     break;
-                case DeviceSignType.Unsign:
+                case DeviceSignType.UnSign:
                     switch (s_Langs)
                     {
                         case "en-US":

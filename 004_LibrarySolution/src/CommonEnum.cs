@@ -200,7 +200,8 @@ namespace LibrarySolution
         [ProtoBuf.ProtoEnum()]
         VECTORIMAGE = VectorImageFile,
         [ProtoBuf.ProtoEnum()]
-        VectorImageStrech = VectorImageFile
+        VectorImageStrech = VectorImageFile,
+        PartLibrary = PartsLibrary
     }
 
     // 그라데이션 방향    

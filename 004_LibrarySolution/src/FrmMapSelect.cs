@@ -21,7 +21,7 @@ namespace LibrarySolution
 
 		public string SelectedLanguage = "";
 
-		public MapCompany Selected = MapCompany.None;
+		public MapCompany Selected = MapCompany.NONE;
 
 		private bool ForecedExit = false;
 
@@ -96,7 +96,7 @@ namespace LibrarySolution
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			// Cancel sets NONE explicitly so the caller can tell it apart from a provider choice.
-			Selected = MapCompany.None;
+			Selected = MapCompany.NONE;
 			ForecedExit = true;
 			Close();
 		}

@@ -210,7 +210,9 @@ namespace LibrarySolution
             BOTTOM,
             None,
             MouseDragMove,
-            Total
+            Total,
+            Right = RIGHT,
+            Bottom = BOTTOM
         }
 
         /// <summary>

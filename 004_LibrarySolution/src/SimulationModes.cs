@@ -66,6 +66,7 @@ namespace LibrarySolution
 		Simulation = SWMode,
 		SimulationMode = EditMode,
 		Simulator_View = SWMode,
-		Stop = EditMode
+		Stop = EditMode,
+		None = NONE
 	}
 }

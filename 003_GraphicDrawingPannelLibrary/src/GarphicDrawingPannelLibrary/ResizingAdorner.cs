@@ -2758,7 +2758,7 @@ namespace GarphicDrawingPannelLibrary
                 bool isSuccess = false;
                 if (e.Key == Key.Right)     //방향키 오른쪽
                 {
-                    var rightpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.RIGHT);
+                    var rightpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Right);
                     if (!isSuccess)
                     {
                         e.Handled = true;
@@ -2823,7 +2823,7 @@ namespace GarphicDrawingPannelLibrary
                 }
                 else if (e.Key == Key.Down)
                 {
-                    var downpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.BOTTOM);
+                    var downpointdata = Frmmain.MoveShapeCore(AdornedElement, RealRectData.Location, RealRectData, PointCalcultypes.Snap, ref isSuccess, PointFunc.SizeChangeTypes.Bottom);
                     if (!isSuccess)
                     {
                         e.Handled = true;

@@ -53,7 +53,7 @@ namespace GraphicDrawingPannelLibrary
         /// <param name="pt"></param>
         /// <param name="Type"></param>
         /// <returns></returns>
-        public Point MoveShapeCore(UIElement item, Point pt, Rect TotalSize, PointCalcultypes Type, ref bool isSuccess, SizeChangeTypes SizeDirect = SizeChangeTypes.RIGHT)
+        public Point MoveShapeCore(UIElement item, Point pt, Rect TotalSize, PointCalcultypes Type, ref bool isSuccess, SizeChangeTypes SizeDirect = SizeChangeTypes.Right)
         {
             // Works out a target point from the calculation mode. isSuccess is set to false only
             // when the snap calculation fails, and then the point returned is (0, 0).

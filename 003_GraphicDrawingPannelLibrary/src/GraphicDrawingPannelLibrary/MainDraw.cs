@@ -32,7 +32,7 @@ namespace GraphicDrawingPannelLibrary
             // Only the view and preview modes resize and recentre the border. The select and judge
             // modes leave the border size as it was and change only backgrounds, opacity and hit
             // testing.
-            if (SimulationMode == SimulationModes.NONE ||
+            if (SimulationMode == SimulationModes.None ||
                 SimulationMode == SimulationModes.Simulator_View||
                 SimulationMode== SimulationModes.Designer_Preview)
             {
@@ -462,7 +462,7 @@ namespace GraphicDrawingPannelLibrary
 
             // Original positions are recorded before anything is removed, and only in None mode.
             // They are stored as tags under "UIBeforeIndex" and "DataBeforeIndex".
-            if(SimulationMode== SimulationModes.NONE)
+            if(SimulationMode== SimulationModes.None)
             {
                 var UIBeforeIndex = new List<int>();
                 SetTag("UIBeforeIndex", UIBeforeIndex);

@@ -381,7 +381,7 @@ namespace GraphicDrawingPannelLibrary
 
             // A part-library fill replaces the normal fill object with a drawing built from the
             // stored part shapes. It is looked up through project tags keyed by the image key.
-            if (Back.FillMode == FillMode.PartsLibrary)
+            if (Back.FillMode == FillMode.PartLibrary)
             {
                 FillObject = null;
                 // Pattern library 의 파일명에 대한 KEY값 꺼내오기
@@ -442,7 +442,7 @@ namespace GraphicDrawingPannelLibrary
 
             DrawingGroup DG = null;
 
-            if (Back.FillMode == FillMode.PartsLibrary)
+            if (Back.FillMode == FillMode.PartLibrary)
             {
                 FillObject = null;
                 // Pattern library 의 파일명에 대한 KEY값 꺼내오기
@@ -2420,14 +2420,14 @@ namespace GraphicDrawingPannelLibrary
                             this.Height = TotalSize.Height - pt;
                     }
                     break;
-                case LibrarySolution.PointFunc.SizeChangeTypes.BOTTOM:
+                case LibrarySolution.PointFunc.SizeChangeTypes.Bottom:
                     {
                         double Data = TotalSize.Bottom + pt;
                         if (Data <= Frmmain.ScreenSize.Height)
                             this.Height = TotalSize.Height + pt;
                     }
                     break;
-                case LibrarySolution.PointFunc.SizeChangeTypes.RIGHT:
+                case LibrarySolution.PointFunc.SizeChangeTypes.Right:
                     {
                         double Data = TotalSize.Right + pt;
                         if (Data <= Frmmain.ScreenSize.Width)

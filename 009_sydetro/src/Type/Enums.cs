@@ -62,7 +62,9 @@ namespace sydetro.Type
         MMDDYY = 4,
 
         [ProtoEnum]
-        MMDD = 5
+        MMDD = 5,
+        MM_DD_YYYY = MMDDYYYY,
+        YYYY_MM_DD = YYYYMMDD
     }
 
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
@@ -75,7 +77,8 @@ namespace sydetro.Type
         HHMMSS = 2,
 
         [ProtoEnum]
-        HHMMSSFFF = 3
+        HHMMSSFFF = 3,
+        HH_MM_SS = HHMMSS
     }
     /// <summary>
     /// Members have explicit numbers, so Unknown at 0 is also what a new field or a missing value
@@ -448,7 +451,8 @@ namespace sydetro.Type
         SUBGROUP = 8,
         SubKey = 9,
         Word = 10,
-        target = 11
+        target = 11,
+        KEY = Key
     }
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     [Flags]

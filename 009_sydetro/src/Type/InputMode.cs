@@ -342,6 +342,8 @@ namespace sydetro.Type
         표준TextBox = 338,
         표준UnsafeTextBox = 339,
         COMBO = ComboSelect,
-        Combo_Select = ComboSelect
+        Combo_Select = ComboSelect,
+        TEXT = Text,
+        COMBOBOX = ComboBox
     }
 }

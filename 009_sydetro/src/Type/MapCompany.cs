@@ -10,6 +10,7 @@ namespace sydetro.Type
         Yahoo = 2,
         Kakao = 3,
         Naver = 4,
-        UnDefined = None
+        UnDefined = None,
+        NONE = None
     }
 }

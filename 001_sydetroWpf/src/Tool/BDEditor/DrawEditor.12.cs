@@ -1116,8 +1116,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay = new BD_DateTimeDisplayInfo();
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.YYYYMMDD;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.YYYY_MM_DD;
 
 
                 // For the trend graph, Yaxis is a whole BD_AxisInfo whose X rulers stand on the
@@ -2408,8 +2408,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
                 value.DateTimeDisplay.isDay = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MMDDYYYY;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MM_DD_YYYY;
 
                 value.Xaxis = new BD_AxisInfo();
                 // XScale is set to null on purpose, so this time axis has no X scale object. Code
@@ -2638,8 +2638,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 value.DateTimeDisplay.DateTimeType = BD_DisplayDateTimeType.TIM;
                 value.DateTimeDisplay.isZeroFill = true;
                 value.DateTimeDisplay.isDay = true;
-                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HHMMSS;
-                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MMDDYYYY;
+                value.DateTimeDisplay.DisplayTimeType = BD_DisplayTimeType.HH_MM_SS;
+                value.DateTimeDisplay.DisplayDateType = BD_DisplayDateType.MM_DD_YYYY;
 
                 value.Xaxis = new BD_AxisInfo();
                 value.Xaxis.XScale = null;

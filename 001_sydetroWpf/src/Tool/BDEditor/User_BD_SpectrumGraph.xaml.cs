@@ -118,7 +118,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
             DrawEditorStyle.TextBoxExStyle(DataTypes, Module.GetAppResource("", "필터", ""),
-                         DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                         DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             DataTypes.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_WaveFFTDataType));
             // The combo box carries each enum's integer value as its text, so the value is cast
             // back to the enum and the dimming is recomputed whenever the type changes.
@@ -139,7 +139,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             
             DrawEditorStyle.TextBoxExStyle(FFTWindowType, Module.GetAppResource("", "변환 종류"), 
-                DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             FFTWindowType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTWindowType));
             FFTWindowType.EventTextChanged = (e) => { DrawData.FFTWindowType = (BD_FFTWindowType)e.Text.ToInteger(); };
             FFTWindowType.Text = ((int)DrawData.FFTWindowType).ToString();
@@ -192,7 +192,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             MaxFreq.Text =  DrawData.MaxFreq.ToString();
 
             DrawEditorStyle.TextBoxExStyle(FFType, Module.GetAppResource("", "표시"),
-                        DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.ComboBox, DrawEditorStyle.Style_SettingTextboxWidth);
+                        DrawEditorStyle.Style_SettingTextboxHeadWidth, sydetro.Type.InputMode.COMBOBOX, DrawEditorStyle.Style_SettingTextboxWidth);
             FFType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(BD_FFTXType));
             FFType.EventTextChanged = (e) => { DrawData.FFType = (BD_FFTXType)e.Text.ToInteger(); };
             // FFType is the display axis type, stored as the integer value of BD_FFTXType.

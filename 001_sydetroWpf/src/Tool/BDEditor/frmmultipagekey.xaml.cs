@@ -211,7 +211,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                            DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                           InputMode.Text,
+                                           InputMode.TEXT,
                                            DrawEditorStyle.Style_SettingTextboxWidth);
 
             // Writes straight into Info.Name on every keystroke, so the rename takes effect
@@ -234,7 +234,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                           DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                          InputMode.Text,
+                                          InputMode.TEXT,
                                           DrawEditorStyle.Style_SettingTextboxWidth);
 
             TargetKeyName.EventTextChanged = (e) =>
@@ -251,7 +251,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 AppResource.App2,
                 AppResource.App3),
                                            DrawEditorStyle.Style_SettingTextboxHeadWidth,
-                                           InputMode.Text,
+                                           InputMode.TEXT,
                                            DrawEditorStyle.Style_SettingTextboxWidth);
 
             MappingKeyName.EventTextChanged = (e) =>
@@ -410,7 +410,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // Works on a clone so the replace does not change the original key. The type
                     // is forced to KEY so the setting lookup goes by key name alone.
                     BD_Keyinfo ReplaceKey = TargetKey.CloneUseProtobuf<BD_Keyinfo>();
-                    ReplaceKey.KeyType = BD_KeyTypes.Key;
+                    ReplaceKey.KeyType = BD_KeyTypes.KEY;
                     ReplaceKey.Key = TargetKey.Key.ReplaceEx(ChaneName, ReplaceName);
 
                     var finddata = BD_DEFINE.GetKeySetting(ReplaceKey);
@@ -426,7 +426,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // is still refreshed and counted even though nothing changed.
                     switch (MultiPage.MappingKey.KeyType)
                     {
-                        case sydetro.Type.BD_KeyTypes.Key:
+                        case sydetro.Type.BD_KeyTypes.KEY:
                             MultiPage.MappingKey.Key = finddata.UKey;
                             MultiPage.MappingKey.Version = finddata.Version;
                             break;
@@ -530,7 +530,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                         MultiPage.MappingKey.GroupSubName = Findsite.ColumnName;
 
                         if (MultiPage.MappingKey.GroupSubName.IsNullOrEmpty())
-                            MultiPage.MappingKey.KeyType = BD_KeyTypes.Key;
+                            MultiPage.MappingKey.KeyType = BD_KeyTypes.KEY;
                         else
                             MultiPage.MappingKey.KeyType = BD_KeyTypes.SUBGROUP;
 
@@ -806,7 +806,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                     MultiPage.MappingKey.Key = "";
                     MultiPage.MappingKey.GroupSubName = "";
-                    MultiPage.MappingKey.KeyType = BD_KeyTypes.Key;
+                    MultiPage.MappingKey.KeyType = BD_KeyTypes.KEY;
                     MultiPage.MappingKey.Version = 0;
 
                     RefreshDatagridViewInfo(info);
