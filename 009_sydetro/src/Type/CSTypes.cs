@@ -862,7 +862,7 @@ namespace sydetro.Type
         /// <summary>
         /// ✅ 날짜정렬방식
         /// </summary>
-        public OrderDirection DateOrder = OrderDirection.Asc;
+        public OrderDirection DateOrder = OrderDirection.ASC;
 
         /// <summary>
         /// ✅ 자동 넓이 늘임

@@ -5,7 +5,9 @@ namespace sydetro.Type
         /// <summary>
         /// Starts at 1, so a default 0 matches neither order.
         /// </summary>
-        Asc = 1,
-        Desc = 2
+        ASC = 1,
+        DESC = 2,
+        Asc = ASC,
+        Desc = DESC
     }
 }

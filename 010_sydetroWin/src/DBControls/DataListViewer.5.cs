@@ -496,8 +496,8 @@ namespace sydetro.Win.DBControls
 					DataManageSettinged = true;
 					//정렬필드
 					Orders.Clear();
-					AddOrder("Code", "코드", OrderDirection.Asc);
-					AddOrder("DataSet", "등록순번", OrderDirection.Asc);
+					AddOrder("Code", "코드", OrderDirection.ASC);
+					AddOrder("DataSet", "등록순번", OrderDirection.ASC);
 					//컬럼설정
 					GridView.Columns.Clear();
 					GridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -926,13 +926,13 @@ namespace sydetro.Win.DBControls
 							// are added afterwards from the collected list in reverse.
 							while (dmstatus.maxDate.Subtract(dt).TotalSeconds > 0)
 							{
-								if (dmconfig.DateOrder == OrderDirection.Asc)
+								if (dmconfig.DateOrder == OrderDirection.ASC)
 									MakeDateHeader(dt, dmstatus.dtBoard, dmstatus.nvMonth.Count == 1);
 								qwe.Add(dt);
 								colsCnt++;
 								dt = dt.AddDays(1);
 							}
-							if (dmconfig.DateOrder == OrderDirection.Desc)
+							if (dmconfig.DateOrder == OrderDirection.DESC)
 							{
 								for (int i = qwe.Count - 1; i >= 0; i--)
 								{
@@ -1442,7 +1442,7 @@ namespace sydetro.Win.DBControls
 					if (isDataManageModeList)
 					{
 
-						if (dmconfig.DateOrder == OrderDirection.Asc)
+						if (dmconfig.DateOrder == OrderDirection.ASC)
 						{
 							dvData.Sort = dmstatus.dvDataInfo.Sort = "regdate, dataseq";
 						}
