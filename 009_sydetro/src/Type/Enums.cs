@@ -1077,7 +1077,7 @@ namespace sydetro.Type
    
     public enum Calculator_trigModes
     {
-        Standard, HYPERBOLIC, ARC, ArcFunctions = ARC, HypFunctions = HYPERBOLIC
+        STANDARD, HYPERBOLIC, ARC, Standard = STANDARD, ArcFunctions = ARC, HypFunctions = HYPERBOLIC
 
     }
     public enum Calculator_units
