@@ -6,7 +6,7 @@ namespace sydetro.Type
         /// ExecuteNoneQuery (0) is the default execution type.
         /// </summary>
         ExecuteNoneQuery = 0,
-        ExecuteScalar = 1,
+        ExecuteSclar = 1,
         Fill = 2,
         FillRow = 3,
         NewCommander = 4,
@@ -17,6 +17,7 @@ namespace sydetro.Type
         FillDr = FillRow,
         FillDt = Fill,
         SELECT = ExecuteScalar,
-        UPDATE = ExecuteNoneQuery
+        UPDATE = ExecuteNoneQuery,
+        ExecuteScalar = ExecuteSclar
     }
 }
