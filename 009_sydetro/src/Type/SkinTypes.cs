@@ -143,8 +143,9 @@ namespace sydetro.Type
 
     public enum SkinTabDirection
     {
-        horizental = 1,
-        Vertical = 2
+        Horizontal = 1,
+        Vertical = 2,
+        horizental = Horizontal
     }
 
     /// <summary>
