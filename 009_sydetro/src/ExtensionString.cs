@@ -553,10 +553,10 @@ namespace sydetro {
         }
 
         /// <summary>
-        ///   메뉴 제목 변환 (iasm.Convert.TransMenuTitle)
+        ///   메뉴 제목 변환 (RemoveShortCutText)
         /// </summary>
         public static string TransMenuTitle(this string source) {
-            return iasm.Convert.TransMenuTitle(source);
+            return source.RemoveShortCutText();
         }
 
         /// <summary>
