@@ -7,8 +7,10 @@ namespace sydetro.Type
     /// </summary>
     public enum SimpleChartScaleMode
     {
-        Automatic = 1,
-        FixedValue = 2
+        Auto = 1,
+        Manual = 2,
+        Automatic = Auto,
+        FixedValue = Manual
     }
     public enum SimpleChartLableLocations
     {

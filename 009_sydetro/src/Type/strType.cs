@@ -601,12 +601,12 @@ namespace sydetro.Type
         /// <summary>
         /// X축 스켈을 자동으로 할것인지 고정모드로 할지 지정 , 디폴트는 자동 Manual을 설정하면 Min,Max 가 적용됩니다.
         /// </summary>
-        public SimpleChartScaleMode XMode = SimpleChartScaleMode.Automatic;
+        public SimpleChartScaleMode XMode = SimpleChartScaleMode.Auto;
 
         /// <summary>
         /// Y축 스켈을 자동으로 할것인지 고정모드로 할지 지정 , 디폴트는 자동 Manual을 설정하면 Min,Max 가 적용됩니다.
         /// </summary>
-        public SimpleChartScaleMode YMode = SimpleChartScaleMode.Automatic;
+        public SimpleChartScaleMode YMode = SimpleChartScaleMode.Auto;
         /// <summary>
         /// X축 최소값 Mode가 Manual일때만 적용
         /// </summary>
