@@ -795,7 +795,7 @@ namespace sydetro.DB
             // without its marker can be treated as still being written.
             iasm.File.SaveBinary(savefile, savebytes);
 
-            iasm.File.SaveText(iscomplete, ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.None));
+            iasm.File.SaveText(iscomplete, ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.AIS));
 
         }
 

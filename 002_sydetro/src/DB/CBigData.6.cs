@@ -300,7 +300,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -336,7 +336,7 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_1.DeltaTime);
                                             sw.Write(", '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -349,9 +349,9 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_2.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -364,15 +364,15 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_3.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -391,7 +391,7 @@ namespace sydetro.DB
                                             sw.WriteLine("Step = " + Header_1.NStep + ",");
                                             sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                             sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
@@ -401,8 +401,8 @@ namespace sydetro.DB
                                             sw.WriteLine("Version =  " + endSetting.Version + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_2.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
@@ -414,11 +414,11 @@ namespace sydetro.DB
                                             sw.WriteLine("Version =  " + endSetting.Version + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_3.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                         }
@@ -448,7 +448,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -516,7 +516,7 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_1.DeltaTime);
                                             sw.Write(", '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -551,9 +551,9 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_2.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -592,15 +592,15 @@ namespace sydetro.DB
                                             sw.Write(", ");
                                             sw.Write(Header_3.Step);
                                             sw.Write(", '");
-                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("','");
-                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
-                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                            sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                             sw.Write("', '");
                                             sw.Write(GetData(DefaultData, "RegUserID", ""));
                                             sw.Write("', '");
@@ -631,7 +631,7 @@ namespace sydetro.DB
                                             sw.WriteLine("Step = " + Header_1.NStep + ",");
                                             sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                             sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
@@ -653,8 +653,8 @@ namespace sydetro.DB
                                             sw.WriteLine("DataNumbers = " + "0" + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_2.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
@@ -678,11 +678,11 @@ namespace sydetro.DB
                                             sw.WriteLine("DataNumbers =  " + "0" + ",");
                                             sw.WriteLine("Alarm = " + myAlarm + ",");
                                             sw.WriteLine("Step = " + Header_3.Step + ",");
-                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                            sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                            sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                             sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                             sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                             sw.WriteLine("where PointKey='" + endSettingGroup.UKey + "'");
@@ -970,7 +970,7 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                             }
                                         }
 
@@ -996,15 +996,15 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                                QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
-                                        QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
+                                        QueryDelOnly_Sub1 = "delete from " + sTableNameCompressor + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                     }
                                 }
                             }
@@ -1598,18 +1598,18 @@ namespace sydetro.DB
                                                 DateTime tdt = (DateTime)dd.Value;
                                                 if (agg is null)
                                                 {
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
-                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
                                                 }
                                                 else
                                                 {
                                                     DateTime t1 = ((long)agg.Min).FromUnixTimeMil();
                                                     DateTime t2 = ((long)agg.Max).FromUnixTimeMil();
                                                     DateTime t3 = ((long)agg.AVG).FromUnixTimeMil();
-                                                    sw.Write("'" + t1.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
-                                                    sw.Write("'" + t2.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
-                                                    sw.Write("'" + t3.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', ");
+                                                    sw.Write("'" + t1.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + t2.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
+                                                    sw.Write("'" + t3.ToStringDBMIL(true, DataBaseType.Dalderex) + "', ");
                                                 }
                                             }
                                             else
@@ -1643,7 +1643,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                sw.Write("'" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -1671,20 +1671,20 @@ namespace sydetro.DB
 
                                     if (Header_Mode == BD_HEADERTYPE.SimSTEP)
                                     {
-                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", " + Header_1.DeltaTime + ", '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", " + Header_1.DeltaTime + ", '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
-                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                        sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
                                         sw.Write(tegg.Alarm + ", " + tegg.AlarmCount + ", " + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     SQL_Insert_One = sw.ToString();
                                     sw = new StringWriter();
@@ -1700,7 +1700,7 @@ namespace sydetro.DB
                                         sw.WriteLine("FromCurrentTime = " + tegg.MinDate.CurrentTime + ",");
                                         sw.WriteLine("CurrentTime = " + tegg.MaxDate.CurrentTime + ",");
                                         sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
@@ -1713,9 +1713,9 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
@@ -1728,15 +1728,15 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "', ");
                                     }
@@ -1763,18 +1763,18 @@ namespace sydetro.DB
                                                 DateTime tdt = (DateTime)dd.Value;
                                                 if (agg is null)
                                                 {
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG " + kind2 + "= '" + tdt.ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG " + kind2 + "= '" + tdt.ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                                 }
                                                 else
                                                 {
                                                     DateTime t1 = ((long)agg.Min).FromUnixTimeMil();
                                                     DateTime t2 = ((long)agg.Max).FromUnixTimeMil();
                                                     DateTime t3 = ((long)agg.AVG).FromUnixTimeMil();
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + t1.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + t2.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG" + kind2 + " = '" + t3.ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Min" + kind2 + " = '" + t1.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_Max" + kind2 + " = '" + t2.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                                    sw.WriteLine(kind1 + dd.ColumnName + "_AVG" + kind2 + " = '" + t3.ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                                 }
                                             }
                                             else
@@ -1808,7 +1808,7 @@ namespace sydetro.DB
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.Time)
                                             {
-                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.DaldeRex) + "'");
+                                                sw.WriteLine(kind1 + dd.ColumnName + kind2 + " = '" + dd.Value.ToDateTime().ToStringDBMIL(true, DataBaseType.Dalderex) + "'");
                                             }
                                             else if (dbtypeResult.DBFieldTypeMode == BDDBFieldType.String)
                                             {
@@ -2065,14 +2065,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                     }
                                 }
                             }
@@ -2438,7 +2438,7 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_1.DeltaTime);
                                         sw.Write(", '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
@@ -2472,9 +2472,9 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_2.Step);
                                         sw.Write(", '");
-                                        sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("', '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
@@ -2512,15 +2512,15 @@ namespace sydetro.DB
                                         sw.Write(", ");
                                         sw.Write(Header_3.Step);
                                         sw.Write(", '");
-                                        sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("','");
-                                        sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("', '");
-                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex));
+                                        sw.Write(DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex));
                                         sw.Write("', '");
                                         sw.Write(GetData(DefaultData, "RegUserID", ""));
                                         sw.Write("', '");
@@ -2550,7 +2550,7 @@ namespace sydetro.DB
                                         sw.WriteLine("Step = " + Header_1.NStep + ",");
                                         sw.WriteLine("CurrentTime = " + Header_1.CurrentTime + ",");
                                         sw.WriteLine("DeltaTime = " + Header_1.DeltaTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -2572,8 +2572,8 @@ namespace sydetro.DB
                                         sw.WriteLine("DataNumbers = " + nNumber + ",");
                                         sw.WriteLine("Alarm = " + myAlarm + ",");
                                         sw.WriteLine("Step = " + Header_2.Step + ",");
-                                        sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + Header_2.Time.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -2597,11 +2597,11 @@ namespace sydetro.DB
                                         sw.WriteLine("DataNumbers =  " + nNumber + ",");
                                         sw.WriteLine("Alarm = " + myAlarm + ",");
                                         sw.WriteLine("Step = " + Header_3.Step + ",");
-                                        sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + Header_3.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + Header_3.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeServer = '" + Header_3.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + Header_3.TimeBD.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -2766,14 +2766,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinute).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                     }
                                 }
                                 #endregion
@@ -3078,7 +3078,7 @@ namespace sydetro.DB
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", " + tegg.MinDate.CurrentTime + ", " + tegg.MaxDate.CurrentTime + ", '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     else if (Header_Mode == BD_HEADERTYPE.Time)
                                     {
@@ -3086,8 +3086,8 @@ namespace sydetro.DB
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     else if (Header_Mode == BD_HEADERTYPE.BD)
                                     {
@@ -3095,11 +3095,11 @@ namespace sydetro.DB
                                         sw.WriteLine("values('" + GetData(DefaultData, "SiteKey", "") + "', '" + GetData(DefaultData, "ServiceKey", "") + "', '" + endSetting.UKey + "', " + endSetting.Version + ", "
                                             + tegg.DataCount + ", " + tegg.Min + ", " + tegg.Max + ", " + tegg.AVG + "," + tegg.Alarm + "," + tegg.AlarmCount + ","
                                             + tegg.MinDate.Step + ", " + tegg.MaxDate.Step + ", '"
-                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '"
-                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
+                                            + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '"
+                                            + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "', '" + GetData(DefaultData, "RegUserID", "") + "', '" + GetData(DefaultData, "RegUserName", "") + "')");
                                     }
                                     SQL_Insert_One = sw.ToString();
                                     sw = new StringWriter();
@@ -3117,7 +3117,7 @@ namespace sydetro.DB
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
                                         sw.WriteLine("FromCurrentTime = " + tegg.MinDate.CurrentTime + ",");
                                         sw.WriteLine("CurrentTime = " + tegg.MaxDate.CurrentTime + ",");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName = '" + GetData(DefaultData, "RegUserName", "") + "' ");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -3134,9 +3134,9 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -3153,15 +3153,15 @@ namespace sydetro.DB
                                         sw.WriteLine("AlarmCount = " + tegg.AlarmCount + ",");
                                         sw.WriteLine("StepStart = " + tegg.MinDate.Step + ",");
                                         sw.WriteLine("StepEnd = " + tegg.MaxDate.Step + ",");
-                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
-                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.DaldeRex) + "',");
+                                        sw.WriteLine("FromTimeCreate = '" + tegg.MinDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeCreate = '" + tegg.MaxDate.TimeCreate.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeRemote = '" + tegg.MinDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeRemote = '" + tegg.MaxDate.TimeRemote.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeServer = '" + tegg.MinDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeServer = '" + tegg.MaxDate.TimeServer.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("FromTimeReceive = '" + tegg.MinDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("TimeReceive = '" + tegg.MaxDate.TimeReceive.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
+                                        sw.WriteLine("UpdateDate = '" + DBCurrentTime.ToStringDBMIL(true, DataBaseType.Dalderex) + "',");
                                         sw.WriteLine("UpdateUserID = '" + GetData(DefaultData, "RegUserID", "") + "',");
                                         sw.WriteLine("UpdateUserName =  '" + GetData(DefaultData, "RegUserName", "") + "'");
                                         sw.WriteLine("where PointKey='" + endSetting.UKey + "'");
@@ -3339,14 +3339,14 @@ namespace sydetro.DB
                                             if (DateTime.Now.Subtract(appData.LastTime).TotalMinutes >= DelManageCheck)
                                             {
                                                 appData.LastTime = DateTime.Now;
-                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                                QueryDelOnly = "delete from " + sTableName + " where TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                             }
                                         }
                                         #endregion
                                     }
                                     else
                                     {
-                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.DaldeRex) + "'";
+                                        QueryDelOnly = "delete from " + sTableName + " where PointKey='" + LOG_Key + "' and TimeCreate <= '" + BDRecvTime.AddMinutes(-RecentMaxMinuteCompress).ToStringDBMIL(true, DataBaseType.Dalderex) + "'";
                                     }
                                 }
                                 #endregion

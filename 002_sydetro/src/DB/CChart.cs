@@ -697,7 +697,7 @@ namespace sydetro.DB
             }
             if (chart.DateField != "" && DateValue != null && check)
             {
-                string WhereDate = ixlaVel.Base.GetDateWhereSql(DataBaseType.MsSql, PeriodType == DatePeriodType.DateRange ? chart.PoolField : chart.DateField, DateFieldType, PeriodType, DateValue);
+                string WhereDate = ixlaVel.Base.GetDateWhereSql(DataBaseType.Sqlserver, PeriodType == DatePeriodType.DateRange ? chart.PoolField : chart.DateField, DateFieldType, PeriodType, DateValue);
                 if (WhereDate != "") wsx.WriteLine(WhereDate + " and ");
             }
             if (moreWhere != "")

@@ -60,7 +60,7 @@ namespace sydetro.DB
                 DBConn = new OdbcConnection(ConnectionString);
                 DBConn.Open();
                 if (UseGlobal)
-                    ixlaVel.DBType = DataBaseType.Csv;
+                    ixlaVel.DBType = DataBaseType.CSV;
                 result = true;
             }
             catch ( Exception ex)

@@ -553,7 +553,7 @@ namespace sydetro.DB
 
             result.SQL = sqlQuere;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
 
             if (DBConn == null)
             {
@@ -625,7 +625,7 @@ namespace sydetro.DB
                     CntSQLITE.CntNoneQuery++;
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -931,7 +931,7 @@ namespace sydetro.DB
 
             // The type is fixed to CSV here, unlike the ODBC scalar and non-query overloads, which
             // take the type as a parameter.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere));
 
             if (DBConn == null)
             {
@@ -1023,7 +1023,7 @@ namespace sydetro.DB
 #pragma warning restore CA1031 // Do not catch general exception types
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
 
                 result.EndTime = DateTime.Now;
                 return result;

@@ -85,7 +85,7 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(MySqlConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MYSQL, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -104,7 +104,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MYSQL, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -119,7 +119,7 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(SqlConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MSSQL, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -138,7 +138,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MSSQL, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -150,7 +150,7 @@ namespace sydetro.DB
         }
         public DataRow FillRow(SQLiteConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -169,7 +169,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -181,7 +181,7 @@ namespace sydetro.DB
         }
         public DataRow FillRow(DalderexConnection DBConn, string sqlQuere, bool showError = false, bool fillSchema = false, int MaxTimeOut = 0)
         {
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillRow, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DALDEREX, SqlExecuteType.FillRow, sqlQuere));
 
             if (DBConn is null || DBConn.State != ConnectionState.Open)
                 return null;
@@ -200,7 +200,7 @@ namespace sydetro.DB
                 int kk = 0;
                 if (!fr.Error && fr.Result != null && fr.Result.Rows.Count > 0)
                     kk = fr.Result.Rows.Count;
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DALDEREX, SqlExecuteType.FillRow, sqlQuere, kk.ToString(),
                     !fr.Error, fr.SqlException));
                 if (!fr.Error && fr.Result.Rows.Count > 0)
                 {
@@ -402,7 +402,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.Fill,
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MYSQL, SqlExecuteType.Fill,
                 sqlQuere));
 
             if (DBConn is null)
@@ -470,7 +470,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MYSQL, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 return fr;
             }
@@ -483,7 +483,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MSSQL, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -557,7 +557,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MSSQL, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 // The adapter is disposed after the result is built. The filled DataTable does not
                 // depend on the adapter and stays valid.
@@ -578,7 +578,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -648,7 +648,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 try
                 {
@@ -667,7 +667,7 @@ namespace sydetro.DB
             fr.SqlError = false;
             fr.SqlException = "";
             fr.Error = true;
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.Fill, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DALDEREX, SqlExecuteType.Fill, sqlQuere));
 
             if (DBConn is null)
             {
@@ -745,7 +745,7 @@ namespace sydetro.DB
                     }
                     int kk = 0;
                     if (fr.Result != null) kk = fr.Result.Rows.Count;
-                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
+                    ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DALDEREX, SqlExecuteType.Fill, sqlQuere, kk.ToString(), !fr.Error, fr.SqlException));
                 }
                 try
                 {

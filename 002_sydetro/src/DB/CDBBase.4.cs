@@ -172,7 +172,7 @@ namespace sydetro.DB
 				if (SearchText != null) SearchText = SearchText.Replace("'", "''");
 			}
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Mssql, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -364,7 +364,7 @@ namespace sydetro.DB
 				}
 				int rowCount = 0;
 				if (Res.Result != null) rowCount =  Res.Result.Rows.Count;
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Mssql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -397,7 +397,7 @@ namespace sydetro.DB
 			Res.TotalCount = 0;
 
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Mysql, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -510,7 +510,7 @@ namespace sydetro.DB
 				int rowCount = 0;
 				if (Res.Result != null) rowCount =  Res.Result.Rows.Count;
 
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Mysql, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -542,7 +542,7 @@ namespace sydetro.DB
 			Res.TotalCount = 0;
 
 
-			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.FillPaging, Res.Sql));
+			ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillPaging, Res.Sql));
 			if (DBConn == null)
 			{
 				Res.SqlError = true;
@@ -653,7 +653,7 @@ namespace sydetro.DB
 				if (Res.Result != null)
 					rowCount = Res.Result.Rows.Count;
 
-				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+				ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
 				return Res;
 
 			}//lock
@@ -679,7 +679,7 @@ namespace sydetro.DB
             Res.EndRow = Res.StartRow + Res.PageSize - 1;
             Res.TotalCount = 0;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillPaging, Res.Sql));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Dalderex, SqlExecuteType.FillPaging, Res.Sql));
             if (DBConn == null)
             {
                 Res.SqlError = true;
@@ -783,7 +783,7 @@ namespace sydetro.DB
                 int rowCount = 0;
                 if (Res.Result != null) rowCount = Res.Result.Rows.Count;
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.DaldeRex, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Dalderex, SqlExecuteType.FillPaging, Res.Sql, rowCount.ToString(), (Res.Error == false), Res.SqlException, false, false));
                 return Res;
             }
         }

@@ -62,19 +62,19 @@ namespace sydetro.DB
             // instead of an uninitialised one.
             Result.Error = true;
 
-            if (dbtype == DataBaseType.MsSql) {
+            if (dbtype == DataBaseType.MS_SQL) {
                 Result = ExecuteScalar(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.MySql) {
+            } else if (dbtype == DataBaseType.MY_SQL) {
                 Result = ExecuteScalar(ixlaVel.MySql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.SQLite) {
+            } else if (dbtype == DataBaseType.SQLITE) {
                 Result = ExecuteScalar(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.DaldeRex) {
+            } else if (dbtype == DataBaseType.DALDEREX) {
                 Result = ExecuteScalar(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Access) {
+            } else if (dbtype == DataBaseType.ACCESS) {
                 Result = ExecuteScalar(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Excel) {
+            } else if (dbtype == DataBaseType.EXCEL) {
                 Result = ExecuteScalar(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Csv) {
+            } else if (dbtype == DataBaseType.CSV) {
                 Result = ExecuteScalar(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
@@ -95,19 +95,19 @@ namespace sydetro.DB
             // Defaults to failure for any database type not handled below.
             Result.Error = true;
 
-            if (dbtype == DataBaseType.MsSql) {
+            if (dbtype == DataBaseType.MS_SQL) {
                 Result = ExecuteNoneQuery(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.MySql) {
+            } else if (dbtype == DataBaseType.MY_SQL) {
                 Result = ExecuteNoneQuery(ixlaVel.MySql.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.SQLite) {
+            } else if (dbtype == DataBaseType.SQLITE) {
                 Result = ExecuteNoneQuery(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.DaldeRex) {
+            } else if (dbtype == DataBaseType.DALDEREX) {
                 Result = ExecuteNoneQuery(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Access) {
+            } else if (dbtype == DataBaseType.ACCESS) {
                 Result = ExecuteNoneQuery(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Excel) {
+            } else if (dbtype == DataBaseType.EXCEL) {
                 Result = ExecuteNoneQuery(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
-            } else if (dbtype == DataBaseType.Csv) {
+            } else if (dbtype == DataBaseType.CSV) {
                 Result = ExecuteNoneQuery(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
@@ -127,31 +127,31 @@ namespace sydetro.DB
             // Stays null when the database type matches none of the branches.
             DataRow dr = null;
 
-            if (dbtype == DataBaseType.MsSql)
+            if (dbtype == DataBaseType.MS_SQL)
             {
                 dr = FillRow(ixlaVel.MsSql.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.MySql) // MySql
+            else if (dbtype == DataBaseType.MY_SQL) // MySql
             {
                 dr = FillRow(ixlaVel.MySql.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.SQLite)
+            else if (dbtype == DataBaseType.SQLITE)
             {
                 dr = FillRow(ixlaVel.SQLite.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.DaldeRex)
+            else if (dbtype == DataBaseType.DALDEREX)
             {
                 dr = FillRow(ixlaVel.DaldeRex.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.Access)
+            else if (dbtype == DataBaseType.ACCESS)
             {
                 dr = FillRow(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.Excel)
+            else if (dbtype == DataBaseType.EXCEL)
             {
                 dr = FillRow(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showError, fillSchema);
             }
-            else if (dbtype == DataBaseType.Csv)
+            else if (dbtype == DataBaseType.CSV)
             {
                 dr = FillRow(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showError, fillSchema);
             }
@@ -173,31 +173,31 @@ namespace sydetro.DB
             // Defaults to failure for unmatched database types.
             recordset.Error = true;
 
-            if (dbtype == DataBaseType.MsSql)
+            if (dbtype == DataBaseType.MS_SQL)
             {
                 recordset = Fill(ixlaVel.MsSql.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.MySql) // MySql
+            else if (dbtype == DataBaseType.MY_SQL) // MySql
             {
                 recordset = Fill(ixlaVel.MySql.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.SQLite)
+            else if (dbtype == DataBaseType.SQLITE)
             {
                 recordset = Fill(ixlaVel.SQLite.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.DaldeRex)
+            else if (dbtype == DataBaseType.DALDEREX)
             {
                 recordset = Fill(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.Access)
+            else if (dbtype == DataBaseType.ACCESS)
             {
                 recordset = Fill(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.Excel)
+            else if (dbtype == DataBaseType.EXCEL)
             {
                 recordset = Fill(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.Csv)
+            else if (dbtype == DataBaseType.CSV)
             {
                 recordset = Fill(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError, FillSchema);
             }
@@ -280,34 +280,34 @@ namespace sydetro.DB
             // Only the MS SQL path receives the full-text search arguments. The MySQL, SQLite,
             // Dalderex and Access paths page by sqlWhere and sqlOrderby alone, and SearchText is
             // ignored there.
-            if (dbtype == DataBaseType.MsSql)
+            if (dbtype == DataBaseType.MS_SQL)
             {
                 recordset = FillPaging(ixlaVel.MsSql.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError,
                     FillSchema, SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch);
             }
-            else if (dbtype == DataBaseType.MySql) // MySql
+            else if (dbtype == DataBaseType.MY_SQL) // MySql
             {
                 recordset = FillPaging(ixlaVel.MySql.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.SQLite)
+            else if (dbtype == DataBaseType.SQLITE)
             {
                 recordset = FillPaging(ixlaVel.SQLite.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.DaldeRex)
+            else if (dbtype == DataBaseType.DALDEREX)
             {
                 recordset = FillPaging(ixlaVel.DaldeRex.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.Access)
+            else if (dbtype == DataBaseType.ACCESS)
             {
                 recordset = FillPaging(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
-            else if (dbtype == DataBaseType.Excel)
+            else if (dbtype == DataBaseType.EXCEL)
             {
                 // Excel and CSV paging only show a warning. The result keeps Error set to true and
                 // carries no data.
                 MessageBox.Show("FillPaging- " + dbtype.ToString() + " 기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (dbtype == DataBaseType.Csv)
+            else if (dbtype == DataBaseType.CSV)
             {
                 MessageBox.Show("FillPaging- " + dbtype.ToString() + " 기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -511,7 +511,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MySql, SqlExecuteType.ExecuteSclar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MY_SQL, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -596,7 +596,7 @@ namespace sydetro.DB
                             CntMYSQL.CntSclar++;
                         }
 
-                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MySql, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                        ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MY_SQL, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
 
                         return result;
                     }
@@ -620,7 +620,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MsSql, SqlExecuteType.ExecuteSclar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.MS_SQL, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -753,7 +753,7 @@ namespace sydetro.DB
                         // the caller.
                         try
                         {
-                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MsSql, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.MS_SQL, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
                         }
                         catch
                         {
@@ -782,7 +782,7 @@ namespace sydetro.DB
             result.DBConnection = false;
             result.Error = true;
 
-            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteSclar, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new sydetro.Events.SqlConnectionCheckEventArgs(DataBaseType.SQLITE, SqlExecuteType.ExecuteSclar, sqlQuere));
 
             if (DBConn == null)
             {
@@ -888,7 +888,7 @@ namespace sydetro.DB
                         // completed query into an exception.
                         try
                         {
-                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
+                            ixlaVel.OnSqlExecuted(new sydetro.Events.SqlExecutedEventArgs(DataBaseType.SQLITE, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException));
                         }
                         catch
                         {

@@ -105,7 +105,7 @@ namespace sydetro.DB
                 }
 
                 DBConn.Open();
-                if (UseGlobal) sydetro.ixlaVel.DBType = DataBaseType.DaldeRex;
+                if (UseGlobal) sydetro.ixlaVel.DBType = DataBaseType.AltiDB;
                 ret = true;
 
                 OpenCount++;

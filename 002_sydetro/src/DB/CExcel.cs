@@ -64,7 +64,7 @@ namespace sydetro.DB
                 DBConn = new OleDbConnection(ConnectionString);
                 DBConn.Open();
                 if (UseGlobal) 
-                    ixlaVel.DBType = DataBaseType.Excel;
+                    ixlaVel.DBType = DataBaseType.EXCEL;
                 result = true;
             }
             catch (Exception ex)

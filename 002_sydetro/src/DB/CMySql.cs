@@ -116,7 +116,7 @@ namespace sydetro.DB
                 // Only the instance that owns the global setting switches the shared DBType, so a
                 // second helper with UseGlobal false can open without changing it.
                 if (UseGlobal)
-                    ixlaVel.DBType = DataBaseType.MySql;
+                    ixlaVel.DBType = DataBaseType.MYSQL;
 
                 result = true;
             }

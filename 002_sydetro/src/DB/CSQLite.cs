@@ -161,7 +161,7 @@ namespace sydetro.DB
 
             DBConn.Open();
              
-            ixlaVel.DBType = sydetro.Type.DataBaseType.SQLite;
+            ixlaVel.DBType = sydetro.Type.DataBaseType.DBSQLite;
 
             result = true;
 

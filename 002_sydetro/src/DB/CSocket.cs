@@ -36,12 +36,12 @@ namespace sydetro.DB
                     Sql = RdRow[1];
                     DataRow taDr = null;
                     if (dbType == DataBaseType.Access) taDr = ixlaVel.Access.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.Csv) taDr = ixlaVel.Csv.FillRow(RdRow[1], false, false);
+                    else if (dbType == DataBaseType.TextCSV) taDr = ixlaVel.Csv.FillRow(RdRow[1], false, false);
                     else if (dbType == DataBaseType.Excel) taDr = ixlaVel.Excel.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.MsSql) taDr = ixlaVel.MsSql.FillRow(RdRow[1]);
-                    else if (dbType == DataBaseType.MySql) taDr = ixlaVel.MySql.FillRow(RdRow[1]);
+                    else if (dbType == DataBaseType.MsSQL) taDr = ixlaVel.MsSql.FillRow(RdRow[1]);
+                    else if (dbType == DataBaseType.MySQL) taDr = ixlaVel.MySql.FillRow(RdRow[1]);
                     else if (dbType == DataBaseType.SQLite) taDr = ixlaVel.SQLite.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.DaldeRex) taDr = ixlaVel.DaldeRex.FillRow(RdRow[1], false, false);
+                    else if (dbType == DataBaseType.Dalderex) taDr = ixlaVel.DaldeRex.FillRow(RdRow[1], false, false);
 
                     if (taDr != null) taDt = taDr.Table;
                 }
@@ -65,12 +65,12 @@ namespace sydetro.DB
                     resultJS.Sql = Sql;
                     DataRow taDr = null;
                     if (dbType == DataBaseType.Access) taDr = ixlaVel.Access.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.Csv) taDr = ixlaVel.Csv.FillRow(RdRow[1], false, false);
+                    else if (dbType == DataBaseType.TextCSV) taDr = ixlaVel.Csv.FillRow(RdRow[1], false, false);
                     else if (dbType == DataBaseType.Excel) taDr = ixlaVel.Excel.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.MsSql) taDr = ixlaVel.MsSql.FillRow(RdRow[1]);
-                    else if (dbType == DataBaseType.MySql) taDr = ixlaVel.MySql.FillRow(RdRow[1]);
+                    else if (dbType == DataBaseType.MsSQL) taDr = ixlaVel.MsSql.FillRow(RdRow[1]);
+                    else if (dbType == DataBaseType.MySQL) taDr = ixlaVel.MySql.FillRow(RdRow[1]);
                     else if (dbType == DataBaseType.SQLite) taDr = ixlaVel.SQLite.FillRow(RdRow[1], false, false);
-                    else if (dbType == DataBaseType.DaldeRex) taDr = ixlaVel.DaldeRex.FillRow(RdRow[1], false, false);
+                    else if (dbType == DataBaseType.Dalderex) taDr = ixlaVel.DaldeRex.FillRow(RdRow[1], false, false);
                     if (taDr != null) taDt = taDr.Table;
 
                     if (taDt == null)
@@ -102,12 +102,12 @@ namespace sydetro.DB
                     Sql = RdData[1];
                     Boolean FillSchema = RdData[2].ToBool();
                     if (dbType == DataBaseType.Access) pResult = ixlaVel.Access.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.Csv) pResult = ixlaVel.Csv.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.TextCSV) pResult = ixlaVel.Csv.Fill(RdData[1], false, FillSchema);
                     else if (dbType == DataBaseType.Excel) pResult = ixlaVel.Excel.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.MsSql) pResult = ixlaVel.MsSql.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.MySql) pResult = ixlaVel.MySql.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.MsSQL) pResult = ixlaVel.MsSql.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.MySQL) pResult = ixlaVel.MySql.Fill(RdData[1], false, FillSchema);
                     else if (dbType == DataBaseType.SQLite) pResult = ixlaVel.SQLite.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.DaldeRex) pResult = ixlaVel.DaldeRex.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.Dalderex) pResult = ixlaVel.DaldeRex.Fill(RdData[1], false, FillSchema);
                 }
                 else
                 {
@@ -133,12 +133,12 @@ namespace sydetro.DB
                     Sql = RdData[1];
                     Boolean FillSchema = RdData[2].ToBool();
                     if (dbType == DataBaseType.Access) pResult = ixlaVel.Access.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.Csv) pResult = ixlaVel.Csv.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.TextCSV) pResult = ixlaVel.Csv.Fill(RdData[1], false, FillSchema);
                     else if (dbType == DataBaseType.Excel) pResult = ixlaVel.Excel.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.MsSql) pResult = ixlaVel.MsSql.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.MySql) pResult = ixlaVel.MySql.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.MsSQL) pResult = ixlaVel.MsSql.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.MySQL) pResult = ixlaVel.MySql.Fill(RdData[1], false, FillSchema);
                     else if (dbType == DataBaseType.SQLite) pResult = ixlaVel.SQLite.Fill(RdData[1], false, FillSchema);
-                    else if (dbType == DataBaseType.DaldeRex) pResult = ixlaVel.DaldeRex.Fill(RdData[1], false, FillSchema);
+                    else if (dbType == DataBaseType.Dalderex) pResult = ixlaVel.DaldeRex.Fill(RdData[1], false, FillSchema);
 
                     resultJS.DBConnection = pResult.DBConnection;
                     resultJS.Error = pResult.Error;
@@ -193,17 +193,17 @@ namespace sydetro.DB
                     if (dbType == DataBaseType.Access)
                     {
                     }
-                    else if (dbType == DataBaseType.Csv)
+                    else if (dbType == DataBaseType.TextCSV)
                     {
                     }
                     else if (dbType == DataBaseType.Excel)
                     {
                     }
-                    else if (dbType == DataBaseType.MsSql)
+                    else if (dbType == DataBaseType.MsSQL)
                     {
                         pageResult = ixlaVel.MsSql.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema, SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch, timeout);
                     }
-                    else if (dbType == DataBaseType.MySql)
+                    else if (dbType == DataBaseType.MySQL)
                     {
                         pageResult = ixlaVel.MySql.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
@@ -211,7 +211,7 @@ namespace sydetro.DB
                     {
                         pageResult = ixlaVel.SQLite.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
-                    else if (dbType == DataBaseType.DaldeRex)
+                    else if (dbType == DataBaseType.Dalderex)
                     {
                         pageResult = ixlaVel.DaldeRex.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
@@ -258,17 +258,17 @@ namespace sydetro.DB
                     if (dbType == DataBaseType.Access)
                     {
                     }
-                    else if (dbType == DataBaseType.Csv)
+                    else if (dbType == DataBaseType.TextCSV)
                     {
                     }
                     else if (dbType == DataBaseType.Excel)
                     {
                     }
-                    else if (dbType == DataBaseType.MsSql)
+                    else if (dbType == DataBaseType.MsSQL)
                     {
                         page = ixlaVel.MsSql.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema, SearchText, SearchColumn, keyField, SearchOrderBy, isContains, isAndSearch, 0);
                     }
-                    else if (dbType == DataBaseType.MySql)
+                    else if (dbType == DataBaseType.MySQL)
                     {
                         page = ixlaVel.MySql.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
@@ -276,7 +276,7 @@ namespace sydetro.DB
                     {
                         page = ixlaVel.SQLite.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
-                    else if (dbType == DataBaseType.DaldeRex)
+                    else if (dbType == DataBaseType.Dalderex)
                     {
                         page = ixlaVel.DaldeRex.FillPaging(sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, false, FillSchema);
                     }
@@ -314,12 +314,12 @@ namespace sydetro.DB
                     DataBaseType dbType = (DataBaseType)RdData[0].ToInteger();
                     Sql = RdData[1];
                     if (dbType == DataBaseType.Access) ExecuteNoneQueryResult = ixlaVel.Access.ExecuteNoneQuery(RdData[1]);
-                    else if (dbType == DataBaseType.Csv) ExecuteNoneQueryResult = ixlaVel.Csv.ExecuteNoneQuery(RdData[1]);
+                    else if (dbType == DataBaseType.TextCSV) ExecuteNoneQueryResult = ixlaVel.Csv.ExecuteNoneQuery(RdData[1]);
                     else if (dbType == DataBaseType.Excel) ExecuteNoneQueryResult = ixlaVel.Excel.ExecuteNoneQuery(RdData[1]);
-                    else if (dbType == DataBaseType.MsSql) ExecuteNoneQueryResult = ixlaVel.MsSql.ExecuteNoneQuery(RdData[1], false);
-                    else if (dbType == DataBaseType.MySql) ExecuteNoneQueryResult = ixlaVel.MySql.ExecuteNoneQuery(RdData[1]);
+                    else if (dbType == DataBaseType.MsSQL) ExecuteNoneQueryResult = ixlaVel.MsSql.ExecuteNoneQuery(RdData[1], false);
+                    else if (dbType == DataBaseType.MySQL) ExecuteNoneQueryResult = ixlaVel.MySql.ExecuteNoneQuery(RdData[1]);
                     else if (dbType == DataBaseType.SQLite) ExecuteNoneQueryResult = ixlaVel.SQLite.ExecuteNoneQuery(RdData[1]);
-                    else if (dbType == DataBaseType.DaldeRex) ExecuteNoneQueryResult = ixlaVel.DaldeRex.ExecuteNoneQuery(RdData[1]);
+                    else if (dbType == DataBaseType.Dalderex) ExecuteNoneQueryResult = ixlaVel.DaldeRex.ExecuteNoneQuery(RdData[1]);
                 }
                 Result = m_sock_hand.Send(PakNumber, ExecuteNoneQueryResult.ToXMLBytes(), packet.TypeData, packet.OperationNo);
                 Result.Packet.SQL = Sql;
@@ -368,12 +368,12 @@ namespace sydetro.DB
                     DataBaseType dbType = (DataBaseType)RdData[0].ToInteger();
                     Sql = RdData[1];
                     if (dbType == DataBaseType.Access) ExecuteScalarResult = ixlaVel.Access.ExecuteScalar(RdData[1]);
-                    else if (dbType == DataBaseType.Csv) ExecuteScalarResult = ixlaVel.Csv.ExecuteScalar(RdData[1]);
+                    else if (dbType == DataBaseType.TextCSV) ExecuteScalarResult = ixlaVel.Csv.ExecuteScalar(RdData[1]);
                     else if (dbType == DataBaseType.Excel) ExecuteScalarResult = ixlaVel.Excel.ExecuteScalar(RdData[1]);
-                    else if (dbType == DataBaseType.MsSql) ExecuteScalarResult = ixlaVel.MsSql.ExecuteScalar(RdData[1]);
-                    else if (dbType == DataBaseType.MySql) ExecuteScalarResult = ixlaVel.MySql.ExecuteScalar(RdData[1]);
+                    else if (dbType == DataBaseType.MsSQL) ExecuteScalarResult = ixlaVel.MsSql.ExecuteScalar(RdData[1]);
+                    else if (dbType == DataBaseType.MySQL) ExecuteScalarResult = ixlaVel.MySql.ExecuteScalar(RdData[1]);
                     else if (dbType == DataBaseType.SQLite) ExecuteScalarResult = ixlaVel.SQLite.ExecuteScalar(RdData[1]);
-                    else if (dbType == DataBaseType.DaldeRex) ExecuteScalarResult = ixlaVel.DaldeRex.ExecuteScalar(RdData[1]);
+                    else if (dbType == DataBaseType.Dalderex) ExecuteScalarResult = ixlaVel.DaldeRex.ExecuteScalar(RdData[1]);
                 }
                 if (ExecuteScalarResult.Result != null && ExecuteScalarResult.Result.GetType() == typeof(System.DBNull)) ExecuteScalarResult.Result = null;
                 Result = m_sock_hand.Send(PakNumber, ExecuteScalarResult.ToXMLBytes(), packet.TypeData, packet.OperationNo);

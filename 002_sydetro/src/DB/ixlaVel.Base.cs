@@ -18,7 +18,7 @@ namespace sydetro.DB
         PageSize = 1;
       DataBaseType dbType1 = DataBaseType.Access;
       if (dbType == OLEDB_Type.Excel)
-        dbType1 = DataBaseType.Excel;
+        dbType1 = DataBaseType.EXCEL;
       FillPagingResult fillPagingResult;
       fillPagingResult = default(FillPagingResult);
       fillPagingResult.DBConnection = false;
@@ -190,9 +190,9 @@ namespace sydetro.DB
     /// <param name="dbType">기본값 : ixlaVel.DBType</param>
     /// <param name="DataBaseName">데이타베이스 이름, 기본값 : "" </param>
     /// <param name="UseIdent">기본값 : false</param>
-    public string GetInsertSQLfromRow(string Table, DataRow sourceRow, DataBaseType dbType = DataBaseType.None, string DataBaseName = "", bool UseIdent = false)
+    public string GetInsertSQLfromRow(string Table, DataRow sourceRow, DataBaseType dbType = DataBaseType.Default, string DataBaseName = "", bool UseIdent = false)
     {
-      if (dbType == DataBaseType.None)
+      if (dbType == DataBaseType.Default)
         dbType = ixlaVel.DBType;
       StringWriter output1 = new StringWriter();
       StringWriter output2 = new StringWriter();
@@ -250,7 +250,7 @@ namespace sydetro.DB
       string[] strArray = (string[]) null;
       switch (dbType)
       {
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           strArray = ixlaVel.MsSql.GetAllListTableArray(IncludeViewList, false);
           break;
         case DataBaseType.SQLite:
@@ -263,7 +263,7 @@ namespace sydetro.DB
           strArray = ixlaVel.MySql.GetAllListTableArray(IncludeViewList);
           break;
         case DataBaseType.Access:
-        case DataBaseType.Excel:
+        case DataBaseType.EXCEL:
         case DataBaseType.MariaMySql:
           MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
           break;
@@ -278,7 +278,7 @@ namespace sydetro.DB
       string ls = "";
       switch (dbType)
       {
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           ls = ixlaVel.MsSql.ListTableSQL(true, IncludeViewList, dbH);
           break;
         case DataBaseType.SQLite:
@@ -291,7 +291,7 @@ namespace sydetro.DB
           ls = ixlaVel.MySql.ListTableSQL(true, IncludeViewList);
           break;
         case DataBaseType.Access:
-        case DataBaseType.Excel:
+        case DataBaseType.EXCEL:
         case DataBaseType.MariaMySql:
           MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
           break;
@@ -312,7 +312,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           strArray = ixlaVel.SQLite.GetAllListTableArray(IncludeViewList);
           break;
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           strArray = ixlaVel.MsSql.GetAllListTableArray(IncludeViewList, includePROCEDURE);
           break;
         case DataBaseType.DaldeRex:
@@ -341,7 +341,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           flag = ixlaVel.SQLite.DropTable(TableName);
           break;
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           flag = ixlaVel.MsSql.DropTable(TableName);
           break;
         case DataBaseType.DaldeRex:
@@ -370,7 +370,7 @@ namespace sydetro.DB
         case DataBaseType.SQLite:
           num = ixlaVel.SQLite.CountData(TableName, Where);
           break;
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           num = ixlaVel.MsSql.CountData(TableName, Where);
           break;
         case DataBaseType.DaldeRex:
@@ -391,7 +391,7 @@ namespace sydetro.DB
     public bool ExistTable(DataBaseType dbType, string TableName)
     {
       bool flag = false;
-      if (dbType == DataBaseType.MsSql)
+      if (dbType == DataBaseType.SqlServer)
       {
         flag = ixlaVel.MsSql.ExistTable(TableName);
       }
@@ -411,7 +411,7 @@ namespace sydetro.DB
       {
         flag = ixlaVel.Access.ExistTable(TableName);
       }
-      else if (dbType == DataBaseType.Excel || dbType == DataBaseType.MariaMySql)
+      else if (dbType == DataBaseType.EXCEL || dbType == DataBaseType.MariaMySql)
         MessageBox.Show("ixlaVel.Base.GetTableList() - " + dbType.ToString() + " 개발 필요");
       return flag;
     }
@@ -421,7 +421,7 @@ namespace sydetro.DB
     public string ExistTableSQL(DataBaseType dbType, string TableName, string DBName = "")
     {
       string s = "";
-      if (dbType == DataBaseType.MsSql)
+      if (dbType == DataBaseType.SqlServer)
       {
         s = ixlaVel.MsSql.ExistTableSQL(TableName, DBName);
       }
@@ -437,7 +437,7 @@ namespace sydetro.DB
       {
         s = ixlaVel.MySql.ExistTableSQL(TableName);
       }
-      else if (dbType == DataBaseType.Access || dbType == DataBaseType.Excel || dbType == DataBaseType.MariaMySql)
+      else if (dbType == DataBaseType.Access || dbType == DataBaseType.EXCEL || dbType == DataBaseType.MariaMySql)
       {
         MessageBox.Show("ixlaVel.Base.ExistTableSQL() - " + dbType.ToString() + " 개발 필요");
       }
@@ -451,7 +451,7 @@ namespace sydetro.DB
       bool flag = false;
       switch (dbtype)
       {
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           flag = ixlaVel.MsSql.CreateTable(SqlText, tableName, DBName);
           break;
         case DataBaseType.MySql:
@@ -466,7 +466,7 @@ namespace sydetro.DB
         case DataBaseType.Access:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
-        case DataBaseType.Excel:
+        case DataBaseType.EXCEL:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
         case DataBaseType.MariaMySql:
@@ -483,7 +483,7 @@ namespace sydetro.DB
       string s = "";
       switch (dbtype)
       {
-        case DataBaseType.MsSql:
+        case DataBaseType.SqlServer:
           s = ixlaVel.MsSql.CreateTableSQL(SqlText, tableName, DBName);
           break;
         case DataBaseType.MySql:
@@ -498,7 +498,7 @@ namespace sydetro.DB
         case DataBaseType.Access:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
-        case DataBaseType.Excel:
+        case DataBaseType.EXCEL:
           MessageBox.Show("CreateTable- " + dbtype.ToString() + "기능이 구현되어 있지 않습니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
         case DataBaseType.MariaMySql:
@@ -524,7 +524,7 @@ namespace sydetro.DB
       {
         string index2 = TablesName[index1];
         string str1 = "select top 0 * from " + dbH + index2;
-        DataTable result = ixlaVel.Fill(str1, false, true, DataBaseType.None).Result;
+        DataTable result = ixlaVel.Fill(str1, false, true, DataBaseType.Default).Result;
         bool flag = false;
         if (result != null)
         {
@@ -579,7 +579,7 @@ namespace sydetro.DB
           if (TargetTable == null || !TargetTable.Contains(trimLower))
           {
             string str2 = "select top 0 * from " + str1;
-            DataTable result = ixlaVel.Fill(str2, false, true, DataBaseType.None).Result;
+            DataTable result = ixlaVel.Fill(str2, false, true, DataBaseType.Default).Result;
             bool flag = false;
             if (result != null)
             {
@@ -625,7 +625,7 @@ namespace sydetro.DB
       else if (type == typeof (DateTime))
       {
         str2 = "'";
-        str3 = Value.ToDateTime().ToStringDB(false, DataBaseType.MsSql);
+        str3 = Value.ToDateTime().ToStringDB(false, DataBaseType.SqlServer);
       }
       else if (type == typeof (byte[]))
       {

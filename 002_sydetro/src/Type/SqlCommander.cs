@@ -143,7 +143,7 @@ namespace sydetro.Type
             New(false);
             DBTable = Dbtable;
             DBType = dbType;
-            if (DBType == DataBaseType.Access)
+            if (DBType == DataBaseType.MsAccess)
             {
                 DBConn_Access = ixlaVel.Access.DBConn;
             }
@@ -155,11 +155,11 @@ namespace sydetro.Type
             {
                 DBConn_MsSql = ixlaVel.MsSql.DBConn;
             }
-            else if (DBType == DataBaseType.Csv)
+            else if (DBType == DataBaseType.CSVFile)
             {
                 DBConn_Csv = ixlaVel.Csv.DBConn;
             }
-            else if (DBType == DataBaseType.Excel)
+            else if (DBType == DataBaseType.MsExcel)
             {
                 DBConn_Excel = ixlaVel.Excel.DBConn;
             }
@@ -881,7 +881,7 @@ namespace sydetro.Type
         private string ToDateString(DateTime Data, DateTimeType type, System.Type datatype)
         {
             string strData = "";
-            if (DBType == DataBaseType.Access)
+            if (DBType == DataBaseType.MsAccess)
             {
                 if (datatype == typeof(string))
                 {
@@ -934,11 +934,11 @@ namespace sydetro.Type
                     strData = "TO_DATE('" + ExtensionDateTime.ToStringDB(Data, false, DataBaseType.MsSql) + "','YYYY-MM-DD HH24:MI:SS')";
                 }
             }
-            else if (DBType == DataBaseType.Csv)
+            else if (DBType == DataBaseType.CSVFile)
             {
                 MessageBoxEx.Show("CSV 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
-            else if (DBType == DataBaseType.Excel)
+            else if (DBType == DataBaseType.MsExcel)
             {
                 MessageBoxEx.Show("Excel 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
@@ -966,7 +966,7 @@ namespace sydetro.Type
                 if (ExtensionNumber.isNumberField(colSch.GetType())) isSQLite_BoolNumField = true;
             }
 
-            if (dType == DataBaseType.Access)
+            if (dType == DataBaseType.MsAccess)
             {
                 if (fType == FieldType.String)
                 {
@@ -1235,7 +1235,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.Csv)
+            else if (dType == DataBaseType.CSVFile)
             {
                 if (fType == FieldType.String)
                 {
@@ -1285,7 +1285,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.Excel)
+            else if (dType == DataBaseType.MsExcel)
             {
                 if (fType == FieldType.String)
                 {
@@ -1606,7 +1606,7 @@ namespace sydetro.Type
             {
                 switch (DBType)
                 {
-                    case DataBaseType.Access:
+                    case DataBaseType.MsAccess:
                         string Sql1 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1639,7 +1639,7 @@ namespace sydetro.Type
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql3, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.Csv:
+                    case DataBaseType.CSVFile:
                         string Sql4 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1650,7 +1650,7 @@ namespace sydetro.Type
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql4, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.Excel:
+                    case DataBaseType.MsExcel:
                         string Sql5 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1933,7 +1933,7 @@ namespace sydetro.Type
             FillResult retDataTable = null;
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Access, DBConn_Access, fillSQL, false, true, false);
                 }
@@ -1945,11 +1945,11 @@ namespace sydetro.Type
                 {
                     retDataTable = ixlaVel.Base.Fill(DBConn_MsSql, fillSQL, false, true, false, 0);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
                     retDataTable = ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn_Csv, fillSQL, false, true, false);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Excel, DBConn_Excel, fillSQL, false, true, false);
                 }
@@ -1979,7 +1979,7 @@ namespace sydetro.Type
             result = new ExecuteScalarResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -1991,11 +1991,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteScalar(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
                     result = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2023,7 +2023,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult result = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -2035,11 +2035,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2284,7 +2284,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult cnt = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, SQL, showSqlError);
                 }
@@ -2296,11 +2296,11 @@ namespace sydetro.Type
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Excel, SQL, showSqlError);
                 }

@@ -779,7 +779,7 @@ namespace sydetro.Security
                     string vSetupDate = iasm.Registry.GetGlobalValue(iSetupDate);
                     if (vSetupDate == "")
                     {
-                        vSetupDate = dt.ToStringDB(false, sydetro.Type.DataBaseType.MsSql);
+                        vSetupDate = dt.ToStringDB(false, sydetro.Type.DataBaseType.MS_SQL_Server);
                         iasm.Registry.SetGlobalValue(iSetupDate, vSetupDate);
                     }
 
@@ -795,7 +795,7 @@ namespace sydetro.Security
 
                             vSetupDate = tmp_spl[2] + "-" + tmp_spl[0] + "-" + tmp_spl[1] + " " + tmp_m;
                             DateTime cdt = vSetupDate.ToDateTime();
-                            iasm.Registry.SetGlobalValue(iSetupDate, cdt.ToStringDB(false, sydetro.Type.DataBaseType.MsSql));
+                            iasm.Registry.SetGlobalValue(iSetupDate, cdt.ToStringDB(false, sydetro.Type.DataBaseType.MS_SQL_Server));
                         }
                         // 구버전 변환 끝.. 01.14
 

@@ -246,7 +246,7 @@ namespace sydetro.Win.DBControls
         public bool isInitalized = false;
         public bool isLoadComplete = false;
         public DataListViewerMode _ViewerMode = DataListViewerMode.List;
-        public DataBaseType m_DBType = DataBaseType.MsSql;
+        public DataBaseType m_DBType = DataBaseType.MSSQL;
         /// <summary>
         /// Default application id, used until the host assigns one.
         /// </summary>

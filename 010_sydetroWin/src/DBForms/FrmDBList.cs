@@ -163,7 +163,7 @@ namespace sydetro.Win.DBForms
 
         CommHandler sock_hand = null;
         public string DataBaseName = "";
-        public DataBaseType DBType = DataBaseType.None;
+        public DataBaseType DBType = DataBaseType.NONE;
         public int SQLTimeOut = 30;
         public bool ShowDBError = true;
         public string TableName;

@@ -168,7 +168,7 @@ namespace sydetro.Base.BigData
                 }
             }
 
-            string timetxt = "[" + ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.None) + "] ";
+            string timetxt = "[" + ExtensionDateTime.ToStringDBMIL(DateTime.Now, true, DataBaseType.Unknown) + "] ";
             string errortxt = "";
             if (isError) errortxt = " *ERROR!! ";
             richTextBoxEx1.InvokeEx(() =>

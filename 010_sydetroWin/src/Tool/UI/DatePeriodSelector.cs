@@ -327,19 +327,19 @@ namespace sydetro.Win.Tool.UI
         public void SaveValueToRegistry(string AppID, string CtlName)
         {
             iasm.Registry.SetValue(AppID, CtlName + "_DateType", ExtensionObject.ToInteger(this.DateType).ToString());
-            iasm.Registry.SetValue(AppID, CtlName + "_dtOneHourSelect", ExtensionDateTime.ToStringDB(this.dtOneHourSelect.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtOneDaySelect", ExtensionDateTime.ToStringDB(this.dtOneDaySelect.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtOneWeekSelect", ExtensionDateTime.ToStringDB(this.dtOneWeekSelect.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtOneMonthSelect", ExtensionDateTime.ToStringDB(this.dtOneMonthSelect.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtOneYearSelect", ExtensionDateTime.ToStringDB(this.dtOneYearSelect.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiHourSelect1", ExtensionDateTime.ToStringDB(this.dtMultiHourSelect1.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiHourSelect2", ExtensionDateTime.ToStringDB(this.dtMultiHourSelect2.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiDaySelect1", ExtensionDateTime.ToStringDB(this.dtMultiDaySelect1.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiDaySelect2", ExtensionDateTime.ToStringDB(this.dtMultiDaySelect2.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiMonthSelect1", ExtensionDateTime.ToStringDB(this.dtMultiMonthSelect1.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiMonthSelect2", ExtensionDateTime.ToStringDB(this.dtMultiMonthSelect2.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiYearSelect1", ExtensionDateTime.ToStringDB(this.dtMultiYearSelect1.Value, false, DataBaseType.MsSql));
-            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiYearSelect2", ExtensionDateTime.ToStringDB(this.dtMultiYearSelect2.Value, false, DataBaseType.MsSql));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtOneHourSelect", ExtensionDateTime.ToStringDB(this.dtOneHourSelect.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtOneDaySelect", ExtensionDateTime.ToStringDB(this.dtOneDaySelect.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtOneWeekSelect", ExtensionDateTime.ToStringDB(this.dtOneWeekSelect.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtOneMonthSelect", ExtensionDateTime.ToStringDB(this.dtOneMonthSelect.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtOneYearSelect", ExtensionDateTime.ToStringDB(this.dtOneYearSelect.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiHourSelect1", ExtensionDateTime.ToStringDB(this.dtMultiHourSelect1.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiHourSelect2", ExtensionDateTime.ToStringDB(this.dtMultiHourSelect2.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiDaySelect1", ExtensionDateTime.ToStringDB(this.dtMultiDaySelect1.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiDaySelect2", ExtensionDateTime.ToStringDB(this.dtMultiDaySelect2.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiMonthSelect1", ExtensionDateTime.ToStringDB(this.dtMultiMonthSelect1.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiMonthSelect2", ExtensionDateTime.ToStringDB(this.dtMultiMonthSelect2.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiYearSelect1", ExtensionDateTime.ToStringDB(this.dtMultiYearSelect1.Value, false, DataBaseType.MSSQL));
+            iasm.Registry.SetValue(AppID, CtlName + "_dtMultiYearSelect2", ExtensionDateTime.ToStringDB(this.dtMultiYearSelect2.Value, false, DataBaseType.MSSQL));
             iasm.Registry.SetValue(AppID, CtlName + "_txtLast", this.txtLast.Text);
         }
         /// <summary>
@@ -591,7 +591,7 @@ namespace sydetro.Win.Tool.UI
         public string GetSql(string FieldName, System.Type FieldType)
         {
             var flt = GetData();
-            return ixlaVel.Base.GetDateWhereSql(DataBaseType.MsSql, FieldName, FieldType, DateType, flt);
+            return ixlaVel.Base.GetDateWhereSql(DataBaseType.MSSQL, FieldName, FieldType, DateType, flt);
         }
         /// <summary>
         /// Same as GetSql, but builds the filter with MySQL date syntax.
@@ -599,7 +599,7 @@ namespace sydetro.Win.Tool.UI
         public string GetMYSQLSql(string FieldName, System.Type FieldType)
         {
             var flt = GetData();
-            return ixlaVel.Base.GetDateWhereSql(DataBaseType.MySql, FieldName, FieldType, DateType, flt);
+            return ixlaVel.Base.GetDateWhereSql(DataBaseType.MYSQL, FieldName, FieldType, DateType, flt);
         }
         
         /// <summary>
