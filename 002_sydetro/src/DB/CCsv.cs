@@ -102,19 +102,19 @@ namespace sydetro.DB
         /// </summary>
         public DataRow FillRow(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.FillRow(ODBC_Type.Csv, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(ODBC_Type.CSV, DBConn, sqlQuere, showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere), showError, FillSchema);
+            return ixlaVel.Base.Fill(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere), showError, FillSchema);
         }
         public ExecuteNoneQueryResult ExecuteNoneQuery(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere));
+            return ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere));
         }
         public ExecuteScalarResult ExecuteScalar(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn, CheckQuery(sqlQuere));
+            return ixlaVel.Base.ExecuteScalar(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere));
         }
     }
 }

@@ -260,11 +260,11 @@ namespace sydetro.DB
                 // Counters are kept only for CSV; other ODBC types pass through uncounted.
                 if (result.Error)
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntSclar++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntSclar++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.CntSclar++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.CntSclar++;
                 }
 
                 ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
@@ -336,22 +336,22 @@ namespace sydetro.DB
 
                 if (result.Error)
                 {
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.ErrCntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.ErrCntNoneQuery++;
                     }
                 }
                 else
                 {
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.CntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.CntNoneQuery++;
                     }
@@ -770,11 +770,11 @@ namespace sydetro.DB
                 if (result.Error)
                 {
                     // Non-CSV ODBC types leave all counters unchanged.
-                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntNoneQuery++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntNoneQuery++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.CntNoneQuery++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.CntNoneQuery++;
                 }
 
                 ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));

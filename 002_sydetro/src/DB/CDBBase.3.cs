@@ -38,22 +38,22 @@ namespace sydetro.DB
                 {
                     // Only ACCESS and EXCEL have counters here. Any other OLEDB_Type is executed
                     // and reported but not counted.
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.ErrCntFillRow++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.ErrCntFillRow++;
                     }
                 }
                 else
                 {
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.CntFillRow++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.CntFillRow++;
                     }
@@ -224,12 +224,12 @@ namespace sydetro.DB
                 {
                     // Only CSV has counters on the ODBC path. Other ODBC types still raise the
                     // event but change no counts.
-                    if (DbType == ODBC_Type.Csv)
+                    if (DbType == ODBC_Type.CSV)
                         CntCSV.ErrCntFillRow++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.Csv)
+                    if (DbType == ODBC_Type.CSV)
                         CntCSV.CntFillRow++;
                 }
 
@@ -303,7 +303,7 @@ namespace sydetro.DB
                 // Access has no true "top 0". The query is run as "top 1" instead, and FSNeed
                 // clears the rows after the fill, so the caller gets the column layout with no
                 // data rows.
-                if (DbType == OLEDB_Type.Access && sqlQuere.indexOfEx("top 0 *") >= 0)
+                if (DbType == OLEDB_Type.ACCESS && sqlQuere.indexOfEx("top 0 *") >= 0)
                 {
                     sqlQuere = sqlQuere.ReplaceEx("top 0 *", "top 1 *");
                     FSNeed = true;
@@ -360,22 +360,22 @@ namespace sydetro.DB
                     // point set to opposite values, so they agree.
                     if (fr.SqlError)
                     {
-                        if (DbType == OLEDB_Type.Access)
+                        if (DbType == OLEDB_Type.ACCESS)
                         {
                             CntACCESS.ErrCntFill++;
                         }
-                        else if (DbType == OLEDB_Type.Excel)
+                        else if (DbType == OLEDB_Type.EXCEL)
                         {
                             CntEXCEL.ErrCntFill++;
                         }
                     }
                     else
                     {
-                        if (DbType == OLEDB_Type.Access)
+                        if (DbType == OLEDB_Type.ACCESS)
                         {
                             CntACCESS.CntFill++;
                         }
-                        else if (DbType == OLEDB_Type.Excel)
+                        else if (DbType == OLEDB_Type.EXCEL)
                         {
                             CntEXCEL.CntFill++;
                         }

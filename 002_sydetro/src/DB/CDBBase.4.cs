@@ -97,11 +97,11 @@ namespace sydetro.DB
 				{
 					if (Res.SqlError)
 					{
-						if (DbType == ODBC_Type.Csv) CntCSV.ErrCntFill++;
+						if (DbType == ODBC_Type.CSV) CntCSV.ErrCntFill++;
 					}
 					else
 					{
-						if (DbType == ODBC_Type.Csv) CntCSV.CntFill++;
+						if (DbType == ODBC_Type.CSV) CntCSV.CntFill++;
 					}
 					int rowCount = 0;
 					if (Res.Result != null) rowCount = Res.Result.Rows.Count;

@@ -71,11 +71,11 @@ namespace sydetro.DB
             } else if (dbtype == DataBaseType.DALDEREX) {
                 Result = ExecuteScalar(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.ACCESS) {
-                Result = ExecuteScalar(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteScalar(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.EXCEL) {
-                Result = ExecuteScalar(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteScalar(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.CSV) {
-                Result = ExecuteScalar(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteScalar(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
             return Result;
@@ -104,11 +104,11 @@ namespace sydetro.DB
             } else if (dbtype == DataBaseType.DALDEREX) {
                 Result = ExecuteNoneQuery(ixlaVel.DaldeRex.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.ACCESS) {
-                Result = ExecuteNoneQuery(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteNoneQuery(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.EXCEL) {
-                Result = ExecuteNoneQuery(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteNoneQuery(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError);
             } else if (dbtype == DataBaseType.CSV) {
-                Result = ExecuteNoneQuery(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
+                Result = ExecuteNoneQuery(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError);
             }
 
             return Result;
@@ -145,15 +145,15 @@ namespace sydetro.DB
             }
             else if (dbtype == DataBaseType.ACCESS)
             {
-                dr = FillRow(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showError, fillSchema);
             }
             else if (dbtype == DataBaseType.EXCEL)
             {
-                dr = FillRow(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showError, fillSchema);
             }
             else if (dbtype == DataBaseType.CSV)
             {
-                dr = FillRow(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showError, fillSchema);
+                dr = FillRow(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showError, fillSchema);
             }
 
             return dr;
@@ -191,15 +191,15 @@ namespace sydetro.DB
             }
             else if (dbtype == DataBaseType.ACCESS)
             {
-                recordset = Fill(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlQuere, showSqlError, FillSchema);
             }
             else if (dbtype == DataBaseType.EXCEL)
             {
-                recordset = Fill(OLEDB_Type.Excel, ixlaVel.Excel.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(OLEDB_Type.EXCEL, ixlaVel.Excel.DBConn, sqlQuere, showSqlError, FillSchema);
             }
             else if (dbtype == DataBaseType.CSV)
             {
-                recordset = Fill(ODBC_Type.Csv, ixlaVel.Csv.DBConn, sqlQuere, showSqlError, FillSchema);
+                recordset = Fill(ODBC_Type.CSV, ixlaVel.Csv.DBConn, sqlQuere, showSqlError, FillSchema);
             }
 
             return recordset;
@@ -299,7 +299,7 @@ namespace sydetro.DB
             }
             else if (dbtype == DataBaseType.ACCESS)
             {
-                recordset = FillPaging(OLEDB_Type.Access, ixlaVel.Access.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
+                recordset = FillPaging(OLEDB_Type.ACCESS, ixlaVel.Access.DBConn, sqlField, sqlTable, sqlWhere, sqlOrderby, PageSize, CurPage, showSqlError, FillSchema);
             }
             else if (dbtype == DataBaseType.EXCEL)
             {
@@ -474,13 +474,13 @@ namespace sydetro.DB
                         {
                             // An OLE DB type other than Access or Excel falls through both tests
                             // and is not counted.
-                            if (DbType == OLEDB_Type.Access) CntACCESS.ErrCntSclar++;
-                            else if (DbType == OLEDB_Type.Excel) CntEXCEL.ErrCntSclar++;
+                            if (DbType == OLEDB_Type.ACCESS) CntACCESS.ErrCntSclar++;
+                            else if (DbType == OLEDB_Type.EXCEL) CntEXCEL.ErrCntSclar++;
                         }
                         else
                         {
-                            if (DbType == OLEDB_Type.Access) CntACCESS.CntSclar++;
-                            else if (DbType == OLEDB_Type.Excel) CntEXCEL.CntSclar++;
+                            if (DbType == OLEDB_Type.ACCESS) CntACCESS.CntSclar++;
+                            else if (DbType == OLEDB_Type.EXCEL) CntEXCEL.CntSclar++;
                         }
 
                         // On failure Result was set to an empty string above. On success it holds

@@ -241,19 +241,19 @@ namespace sydetro.DB
         }
         public DataRow FillRow(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.FillRow(OLEDB_Type.Excel, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(OLEDB_Type.EXCEL, DBConn, sqlQuere, showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.Fill(OLEDB_Type.Excel, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.Fill(OLEDB_Type.EXCEL, DBConn, sqlQuere, showError, FillSchema);
         }
         public ExecuteNoneQueryResult ExecuteNoneQuery(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Excel, DBConn, sqlQuere);
+            return ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.EXCEL, DBConn, sqlQuere);
         }
         public ExecuteScalarResult ExecuteScalar(string sqlQuere)
         {
-            return ixlaVel.Base.ExecuteScalar(OLEDB_Type.Excel, DBConn, sqlQuere);
+            return ixlaVel.Base.ExecuteScalar(OLEDB_Type.EXCEL, DBConn, sqlQuere);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace sydetro.DB
       if (PageSize == 0)
         PageSize = 1;
       DataBaseType dbType1 = DataBaseType.Access;
-      if (dbType == OLEDB_Type.Excel)
+      if (dbType == OLEDB_Type.EXCEL)
         dbType1 = DataBaseType.EXCEL;
       FillPagingResult fillPagingResult;
       fillPagingResult = default(FillPagingResult);
@@ -154,7 +154,7 @@ namespace sydetro.DB
         }
         if (fillPagingResult.SqlError)
         {
-          if (dbType == OLEDB_Type.Access)
+          if (dbType == OLEDB_Type.ACCESS)
           {
             ++CntACCESS.ErrCntFillPaging;
           }
@@ -165,7 +165,7 @@ namespace sydetro.DB
         }
         else
         {
-          if (dbType == OLEDB_Type.Access)
+          if (dbType == OLEDB_Type.ACCESS)
           {
             ++CntACCESS.CntFillPaging;
           }

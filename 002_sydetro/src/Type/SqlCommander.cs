@@ -1643,7 +1643,7 @@ namespace sydetro.Type
                         string Sql4 = selectSql.ToString();
                         if (Manager == null)
                         {
-                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, Sql4, false);
+                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, Sql4, false);
                         }
                         else
                         {
@@ -1947,7 +1947,7 @@ namespace sydetro.Type
                 }
                 else if (DBType == DataBaseType.CSVFile)
                 {
-                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn_Csv, fillSQL, false, true, false);
+                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.CSVFile, DBConn_Csv, fillSQL, false, true, false);
                 }
                 else if (DBType == DataBaseType.MsExcel)
                 {
@@ -1993,7 +1993,7 @@ namespace sydetro.Type
                 }
                 else if (DBType == DataBaseType.CSVFile)
                 {
-                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
                 }
                 else if (DBType == DataBaseType.MsExcel)
                 {
@@ -2037,7 +2037,7 @@ namespace sydetro.Type
                 }
                 else if (DBType == DataBaseType.CSVFile)
                 {
-                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
                 }
                 else if (DBType == DataBaseType.MsExcel)
                 {
@@ -2298,7 +2298,7 @@ namespace sydetro.Type
                 }
                 else if (DBType == DataBaseType.CSVFile)
                 {
-                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, SQL, showSqlError);
+                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, SQL, showSqlError);
                 }
                 else if (DBType == DataBaseType.MsExcel)
                 {

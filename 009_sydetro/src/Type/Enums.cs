@@ -1366,7 +1366,9 @@ namespace sydetro.Type
         md_DELETE = Delete,
         md_EDIT = Edit,
         md_NEW = AddNew,
-        md_VIEW = View
+        md_VIEW = View,
+        Modify = Edit,
+        VIEW = View
     }
     public enum DataBaseType {None =0, Access =1, Excel =2, Csv =3, Odbc=3 , MySql = 10, MsSql = 11, DaldeRex =20, SQLite = 21, Db_usaMSSQL = MsSql, MariaMySql = 23, SQLLite3 = SQLite, TimeTen = 25, Undefined = 26, ePostgreSql = 27, Dalderex = DaldeRex, DALDEREX = DaldeRex, AltiDB = DaldeRex, MSSQL = MsSql, MsSQL = MsSql, Mssql = MsSql, MS_SQL = MsSql, MS_SQL_Server = MsSql, SqlServer = MsSql, Sqlserver = MsSql, MySQL = MySql, MYSQL = MySql, Mysql = MySql, MY_SQL = MySql, SQLITE = SQLite, Sqlite = SQLite, DBSQLite = SQLite, CSV = Csv, TextCSV = Csv, CSVFile = Csv, EXCEL = Excel, MsExcel = Excel, ACCESS = Access, MsAccess = Access, NONE = None, Default = None, Unknown = None, AIS = None }
 

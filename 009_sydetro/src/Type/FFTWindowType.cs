@@ -13,7 +13,8 @@ namespace sydetro.Type {
         FlatTop = 3,
         Triangular = 4,
         Bartlett = 5,
-        Blackman = 6
+        Blackman = 6,
+        _Hanning = Hanning, _Hamming = Hamming, _Rectangular = Rectangular, _FlatTop = FlatTop, _Triangular = Triangular, _Bartlett = Bartlett, _Blackman = Blackman
 
     }
 }

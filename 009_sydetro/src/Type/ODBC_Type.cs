@@ -7,6 +7,8 @@ namespace sydetro.Type
         /// one name.
         /// </summary>
         Csv = 0x3,
-        Odbc = 0x3
+        Odbc = 0x3,
+        CSV = Csv,
+        CSVFile = Csv
     }
 }

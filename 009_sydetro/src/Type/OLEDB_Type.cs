@@ -6,6 +6,8 @@ namespace sydetro.Type
         /// Starts at 1, so a default 0 matches no member.
         /// </summary>
         Access = 1,
-        Excel = 2
+        Excel = 2,
+        ACCESS = Access,
+        EXCEL = Excel
     }
 }

@@ -19,6 +19,9 @@ namespace sydetro.Type
         Texts = Text,
         Times = DateTime,
         Value = Number,
-        Values = Number
+        Values = Number,
+        DATETIME = DateTime,
+        TEXT = Text,
+        VALUE = Value
     }
 }

@@ -15,7 +15,10 @@ namespace sydetro.Type {
         Out = 7,
         Up = Top,
         Upper = Top,
-        in_out = 10
+        in_out = 10,
+        CENTER = Center,
+        TOP = Top,
+        BOTTOM = Bottom
     }
 
     public enum GraphRullerYAlignments {

@@ -1346,9 +1346,9 @@ namespace sydetro.Win.DBControls
                         ctl.Mode = DBWriteMode.MODIFY;
                         ctl.LoadData(0, "");
                     }
-                    else if (Mode == DBWriteMode.View)
+                    else if (Mode == DBWriteMode.VIEW)
                     {
-                        ctl.Mode = DBWriteMode.View;
+                        ctl.Mode = DBWriteMode.VIEW;
                         ctl.LoadData(0, "");
                     }
                 }
@@ -1558,7 +1558,7 @@ namespace sydetro.Win.DBControls
                     if (ctlTitle != null && ctlTitle.GetType() == typeof(LabelEx))
                     {
                         titleVirtualEx = (LabelEx)ctlTitle;
-                        if (Mode == DBWriteMode.View)
+                        if (Mode == DBWriteMode.VIEW)
                         {
                             if (titleVirtualEx.Mode != _ItemTitleViewMode) titleVirtualEx.Mode = _ItemTitleViewMode;
                         }
@@ -1815,7 +1815,7 @@ namespace sydetro.Win.DBControls
                             if (validatehand != null) td.Validating += new CancelEventHandler(validatehand);
                         }
 
-                        if (Mode == DBWriteMode.View)
+                        if (Mode == DBWriteMode.VIEW)
                         {
                             td.ReadOnly = ReadOnlyMode.ReadOnly;
                         }
@@ -1958,7 +1958,7 @@ namespace sydetro.Win.DBControls
                     else if (xt == typeof(HtmlComponent))
                     {
                         HtmlComponent td = (HtmlComponent)ctl;
-                        if (Mode == DBWriteMode.View)
+                        if (Mode == DBWriteMode.VIEW)
                         {
                             td.InputMode = HtmlEditMode.ViewerOnly;
                         }
@@ -2601,7 +2601,7 @@ namespace sydetro.Win.DBControls
                     #endregion
 
                     // 읽기 전용이면 Label 컨트롤로 변경
-                    if (Mode == DBWriteMode.View)
+                    if (Mode == DBWriteMode.VIEW)
                     {
                         if (isLabelContent)
                         {
@@ -2931,7 +2931,7 @@ namespace sydetro.Win.DBControls
                     btnOpen = returnValue.AllControls.GetControl("desc" + field);
                     if (btnOpen == null) btnOpen = returnValue.AllControls.GetControl("_desc" + field);
                     btnEditor = returnValue.AllControls.GetControl("btnE" + field);
-                    if (Mode == DBWriteMode.View)
+                    if (Mode == DBWriteMode.VIEW)
                     {
                         if (btnEditor != null) btnEditor.Visible = false;
                         if (btnOpen != null) btnOpen.Visible = false;
@@ -3142,7 +3142,7 @@ namespace sydetro.Win.DBControls
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
 
-            if (rData.Mode == DBWriteMode.View) return;
+            if (rData.Mode == DBWriteMode.VIEW) return;
             cur.BackColor = Var.EnterColor;
         }
 
@@ -3158,7 +3158,7 @@ namespace sydetro.Win.DBControls
 
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
-            if (rData.Mode == DBWriteMode.View) return;
+            if (rData.Mode == DBWriteMode.VIEW) return;
 
             // The colour is looked up under the lowercased name, while BackClrs was filled with
             // the names as written. Matching depends on how that collection compares keys.
@@ -3184,7 +3184,7 @@ namespace sydetro.Win.DBControls
 
             AutoLoadData rData = GetAutoLoadData(cur);
             if (rData == null || rData.TextLenLabel == null) return;
-            if (rData.Mode == DBWriteMode.View) return;
+            if (rData.Mode == DBWriteMode.VIEW) return;
 
             string curTitle = "";
             try

@@ -1403,7 +1403,7 @@ namespace sydetro.Win.DBControls
         {
             if (ListViewer != null) { if (!ListViewer.CanEdit) return; }
 
-            Mode = DBWriteMode.MODIFY;
+            Mode = DBWriteMode.Modify;
             LoadData();
         }
 
@@ -1415,7 +1415,7 @@ namespace sydetro.Win.DBControls
         public void btnSave_Click(object sender, EventArgs e)
         {
             if (
-                Mode != DBWriteMode.MODIFY &
+                Mode != DBWriteMode.Modify &
                 Mode != DBWriteMode.AddNew &
                 Mode != DBWriteMode.Copy) return;
 
@@ -1492,7 +1492,7 @@ namespace sydetro.Win.DBControls
 
                 bool _DEBUG = false;
                 DataRow _pSelRow = null;
-                if (Mode == DBWriteMode.MODIFY) _pSelRow = this.LoadedRow;
+                if (Mode == DBWriteMode.Modify) _pSelRow = this.LoadedRow;
                 // SiteKey is added only when set, and it overrides any SiteKey the editor
                 // supplied.
                 if (SiteKey != "") InputDataColection.Set("SiteKey", SiteKey);
@@ -1553,7 +1553,7 @@ namespace sydetro.Win.DBControls
                 //-- End 자동 입력
 
                 //-- Where Section
-                if (Mode == DBWriteMode.MODIFY)
+                if (Mode == DBWriteMode.Modify)
                 {   
                     //-- 수정시
                     cmd.Where = "RecordNo = " + RecordNo.ToString();
@@ -1655,7 +1655,7 @@ namespace sydetro.Win.DBControls
                         {
                             ul.TargetRecordNo = res.IDENTITY;
                         }
-                        else if (Mode == DBWriteMode.MODIFY)
+                        else if (Mode == DBWriteMode.Modify)
                         {
                             ul.TargetRecordNo = this.RecordNo;
                         }
@@ -1702,7 +1702,7 @@ namespace sydetro.Win.DBControls
                         MessageBox.Show(TableDisplayName + " " + strMsgAddnewData,
                             strMsgEndAdd, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    else if (Mode == DBWriteMode.MODIFY)
+                    else if (Mode == DBWriteMode.Modify)
                     {
                         //-- Edited Message 표시 여부인지
                         bool isShowSaveMessage = true;
@@ -1753,7 +1753,7 @@ namespace sydetro.Win.DBControls
                         }
                         else
                         {
-                            ChangeMode(DBWriteMode.MODIFY, RecordNo, false);
+                            ChangeMode(DBWriteMode.Modify, RecordNo, false);
                         }
 
                         return;
@@ -1862,7 +1862,7 @@ namespace sydetro.Win.DBControls
                     {
 
                     }
-                    else if (Mode == DBWriteMode.MODIFY)
+                    else if (Mode == DBWriteMode.Modify)
                     {
 
                     }
@@ -1961,7 +1961,7 @@ namespace sydetro.Win.DBControls
             string sql = "";
             this.Text = TableDisplayName + " " + strMsgData;
             AutoLoadData tagDataLoad = null;
-            if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy || Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.View)
+            if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy || Mode == DBWriteMode.Modify || Mode == DBWriteMode.View)
             {
                 //--추가하기.
                 if (Mode == DBWriteMode.AddNew)
@@ -1992,7 +1992,7 @@ namespace sydetro.Win.DBControls
                  ListViewer.DSubLinkField != "") || ListViewer.isDataManageMode)
                  && ListViewer.nvDSubCodeData.Count > 0)
                 {
-                    if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.View)
+                    if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Modify || Mode == DBWriteMode.View)
                     {
                         isDataManaged = true;
                         ListViewer.nvEditData = new NameValueCollection();
@@ -2449,7 +2449,7 @@ namespace sydetro.Win.DBControls
                     this.btnSave.Visible = !this.isPrintMode;
                     this.btnSave.Enabled = true;
                 }
-                else if (Mode == DBWriteMode.MODIFY)
+                else if (Mode == DBWriteMode.Modify)
                 {
                     this.Text = this.Text + strMsgModify;
                     lblModeTitle.Text = strMsgModifySrc;
@@ -2647,7 +2647,7 @@ namespace sydetro.Win.DBControls
                 // standalone form closes.
                 if (!((Mode != DBWriteMode.AddNew || LoadedTable != null) &&
                   (Mode != DBWriteMode.Copy || LoadedTable != null) &&
-                  ((Mode != DBWriteMode.MODIFY && Mode != DBWriteMode.View) || LoadedRow != null)) || Editor == null)
+                  ((Mode != DBWriteMode.Modify && Mode != DBWriteMode.View) || LoadedRow != null)) || Editor == null)
                 {
                     DBCompleteArg compArg = new DBCompleteArg();
                     compArg.Mode = Mode;
@@ -2722,12 +2722,12 @@ namespace sydetro.Win.DBControls
             } //-- end if 데이터 추가, 수정, 조회 모드
 
             //-- 포커스 옮기기
-            if (Mode == DBWriteMode.MODIFY || Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy)
+            if (Mode == DBWriteMode.Modify || Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy)
             {
                 // Same-page modify mode does not move the focus, which leaves it where it was in
                 // the surrounding viewer.
                 if (ListViewer != null && 
-                    ListViewer.PanWrite != null && Mode == DBWriteMode.MODIFY)
+                    ListViewer.PanWrite != null && Mode == DBWriteMode.Modify)
                 {
                 }
                 else

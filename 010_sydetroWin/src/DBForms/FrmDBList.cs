@@ -433,9 +433,9 @@ namespace sydetro.Win.DBForms
 
             // The selected row must have a RecordNo column; unlike in DeleteDataArgs, a failure to
             // read it is not caught here.
-            FrmDBEditor editor = new FrmDBEditor(this, DBWriteMode.MODIFY, ExtensionObject.ToInteger(LoadedRow["RecordNo"]));
+            FrmDBEditor editor = new FrmDBEditor(this, DBWriteMode.Modify, ExtensionObject.ToInteger(LoadedRow["RecordNo"]));
 
-            BeforeEditorArgs arg = new BeforeEditorArgs(editor, DBWriteMode.MODIFY);
+            BeforeEditorArgs arg = new BeforeEditorArgs(editor, DBWriteMode.Modify);
             OnBeforeEditor(arg);
             if (!arg.ProcessNext) return;
 

@@ -1373,14 +1373,14 @@ namespace sydetro.Win.Tool.Graph
             var TotalCount = LargeRulerCount + (LargeRulerCount - 1) * SmallRulerCount;
             switch(DataValue.RullerDisplayType)
             {
-                case RullerDisplayTypes.Value:
+                case RullerDisplayTypes.VALUE:
                     res = (DataValue.MAXVALUE - DataValue.MINVALUE) / (TotalCount - 1);
                     break;
                 case RullerDisplayTypes.DATE:
                     // Ticks are a long divided by an int, so the step is truncated to whole ticks.
                     res = DataValue.MAXDATETIME.Subtract(DataValue.MINDATETIME).Ticks / (TotalCount - 1);
                     break;
-                case RullerDisplayTypes.Text:
+                case RullerDisplayTypes.TEXT:
                     break;
             }
             return res;
@@ -1922,7 +1922,7 @@ namespace sydetro.Win.Tool.Graph
             DateTime Process = DateTime.Now;
             switch (DataValue.RullerDisplayType)
             {
-                case RullerDisplayTypes.Value:
+                case RullerDisplayTypes.VALUE:
                     break;
                 case RullerDisplayTypes.DATE:
                     // The date step is truncated to whole ticks, as in RullerOneUnit.
@@ -1942,13 +1942,13 @@ namespace sydetro.Win.Tool.Graph
                     Graph3DVector D = Datas[i];
                     switch (DataValue.RullerDisplayType)
                     {
-                        case RullerDisplayTypes.Value:
+                        case RullerDisplayTypes.VALUE:
                             TextView = (DataValue.MINVALUE + ((DataValue.MAXVALUE - DataValue.MINVALUE) / (TotalNumber - 1) * i)).ToString(DataValue.ValueFormat) + DataValue.Unit;
                             break;
                         case RullerDisplayTypes.DATE:
                             TextView = Process.ToString(DataValue.DateTimeFormat) + DataValue.Unit;
                             break;
-                        case RullerDisplayTypes.Text:
+                        case RullerDisplayTypes.TEXT:
                             // TEXT mode expects at least as many labels as points.
                             TextView = DataValue.TextValues[i];
                             break;
@@ -1980,7 +1980,7 @@ namespace sydetro.Win.Tool.Graph
                     {
                         switch (DataValue.RullerDisplayType)
                         {
-                            case RullerDisplayTypes.Value:
+                            case RullerDisplayTypes.VALUE:
                                 ExtCount = 0;
                                 TextView = (DataValue.MINVALUE + FixIndex * DataValue.RangeValue).ToString(DataValue.ValueFormat) + DataValue.Unit;
                                 FixIndex++;
@@ -1988,7 +1988,7 @@ namespace sydetro.Win.Tool.Graph
                             case RullerDisplayTypes.DATE:
                                 TextView = Process.ToString(DataValue.DateTimeFormat) + DataValue.Unit;
                                 break;
-                            case RullerDisplayTypes.Text:
+                            case RullerDisplayTypes.TEXT:
                                 TextView = DataValue.TextValues[i];
                                 break;
                         }

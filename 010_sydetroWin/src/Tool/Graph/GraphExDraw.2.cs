@@ -79,7 +79,7 @@ namespace sydetro.Win.Tool.Graph
             {
                 case RullerDisplayTypes.NONE:
                     break;
-                case RullerDisplayTypes.DateTime:
+                case RullerDisplayTypes.DATETIME:
                     // A MAXDATETIME of DateTime.MinValue or a MINDATETIME of DateTime.MaxValue
                     // means no date range has been set.
                     if (DataValue.MAXDATETIME == DateTime.MinValue || DataValue.MINDATETIME == DateTime.MaxValue)
@@ -106,7 +106,7 @@ namespace sydetro.Win.Tool.Graph
                 case RullerDisplayTypes.NONE:
                     if (ExtensionObject.isNaNOrInfinity(DataValue.MAXVALUE) || ExtensionObject.isNaNOrInfinity(DataValue.MINVALUE)) return RulerPoints;
                     break;
-                case RullerDisplayTypes.DateTime:
+                case RullerDisplayTypes.DATETIME:
                     if (DataValue.MINDATETIME == DateTime.MaxValue || DataValue.MAXDATETIME == DateTime.MinValue) return RulerPoints;
                     break;
                 case RullerDisplayTypes.STRING:
@@ -171,7 +171,7 @@ namespace sydetro.Win.Tool.Graph
                                                 qtxt = nv.ToString(DataValue.ValueFormat) + DataValue.Unit;
                                             }
                                             break;
-                                        case RullerDisplayTypes.DateTime:
+                                        case RullerDisplayTypes.DATETIME:
                                             if (isDatetimeCheck)
                                                 qtxt = chkdatetime.ToString(DataValue.DateTimeFormat) + DataValue.Unit;
                                             break;
@@ -199,15 +199,15 @@ namespace sydetro.Win.Tool.Graph
                             {
                                 switch (LargeRuler.RulerXAlign)
                                 {
-                                    case GraphRullerXAlignments.Center:
+                                    case GraphRullerXAlignments.CENTER:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd + Hrl);
                                         Large_Ruler_End = new PointF(sp, Xstanderd + Lrl);
                                         break;
-                                    case GraphRullerXAlignments.Top:
+                                    case GraphRullerXAlignments.TOP:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd + (Hrl * 2));
                                         Large_Ruler_End = new PointF(sp, Xstanderd);
                                         break;
-                                    case GraphRullerXAlignments.Bottom:
+                                    case GraphRullerXAlignments.BOTTOM:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd);
                                         Large_Ruler_End = new PointF(sp, Xstanderd + (Lrl * 2));
                                         break;
@@ -261,7 +261,7 @@ namespace sydetro.Win.Tool.Graph
                                                 qtxt = nv.ToString(DataValue.ValueFormat) + DataValue.Unit;
                                             }
                                             break;
-                                        case RullerDisplayTypes.DateTime:
+                                        case RullerDisplayTypes.DATETIME:
                                             if (isDatetimeCheck)
                                                 qtxt = chkdatetime.ToString(DataValue.DateTimeFormat) + DataValue.Unit;
                                             break;
@@ -284,15 +284,15 @@ namespace sydetro.Win.Tool.Graph
                             {
                                 switch (SmallRuler.RulerXAlign)
                                 {
-                                    case GraphRullerXAlignments.Center:
+                                    case GraphRullerXAlignments.CENTER:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd + Hsr);
                                         Large_Ruler_End = new PointF(sp, Xstanderd + Lsr);
                                         break;
-                                    case GraphRullerXAlignments.Top:
+                                    case GraphRullerXAlignments.TOP:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd + (Hsr * 2));
                                         Large_Ruler_End = new PointF(sp, Xstanderd);
                                         break;
-                                    case GraphRullerXAlignments.Bottom:
+                                    case GraphRullerXAlignments.BOTTOM:
                                         Large_Ruler_Start = new PointF(sp, Xstanderd);
                                         Large_Ruler_End = new PointF(sp, Xstanderd + (Lsr * 2));
                                         break;
@@ -331,7 +331,7 @@ namespace sydetro.Win.Tool.Graph
                         // DateTime range is swallowed, so drawing continues with the last date.
                         try
                         {
-                            if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && isDatetimeCheck)
+                            if (DataValue.RullerDisplayType == RullerDisplayTypes.DATETIME && isDatetimeCheck)
                                 chkdatetime = chkdatetime.AddTicks((long)incvalue); // datetimeadd
                         }
                         catch { }
@@ -398,15 +398,15 @@ namespace sydetro.Win.Tool.Graph
 
                             switch (LargeRuler.RulerXAlign)
                             {
-                                case GraphRullerXAlignments.Center:
+                                case GraphRullerXAlignments.CENTER:
                                     Large_Ruler_Start = new PointF(sp, refX + Hrl);
                                     Large_Ruler_End = new PointF(sp, refX + Lrl);
                                     break;
-                                case GraphRullerXAlignments.Top:
+                                case GraphRullerXAlignments.TOP:
                                     Large_Ruler_Start = new PointF(sp, refX + (Hrl * 2));
                                     Large_Ruler_End = new PointF(sp, refX);
                                     break;
-                                case GraphRullerXAlignments.Bottom:
+                                case GraphRullerXAlignments.BOTTOM:
                                     Large_Ruler_Start = new PointF(sp, refX);
                                     Large_Ruler_End = new PointF(sp, refX + (Lrl * 2));
                                     break;
@@ -459,15 +459,15 @@ namespace sydetro.Win.Tool.Graph
                                 float zsp = (float)TransXDataToPoint(zv, DataValue.MINVALUE, DataValue.MAXVALUE);
                                 switch (SmallRuler.RulerXAlign)
                                 {
-                                    case GraphRullerXAlignments.Center:
+                                    case GraphRullerXAlignments.CENTER:
                                         Large_Ruler_Start = new PointF(zsp, refX + Hsr);
                                         Large_Ruler_End = new PointF(zsp, refX + Lsr);
                                         break;
-                                    case GraphRullerXAlignments.Top:
+                                    case GraphRullerXAlignments.TOP:
                                         Large_Ruler_Start = new PointF(zsp, refX + (Hsr * 2));
                                         Large_Ruler_End = new PointF(zsp, refX);
                                         break;
-                                    case GraphRullerXAlignments.Bottom:
+                                    case GraphRullerXAlignments.BOTTOM:
                                         Large_Ruler_Start = new PointF(zsp, refX);
                                         Large_Ruler_End = new PointF(zsp, refX + (Lsr * 2));
                                         break;
@@ -501,7 +501,7 @@ namespace sydetro.Win.Tool.Graph
 
                         }
                         break;
-                    case RullerDisplayTypes.DateTime:
+                    case RullerDisplayTypes.DATETIME:
                         // The date span is measured in DateTime ticks, so RangeValue is read as a
                         // tick count in this mode.
                         valWidth = Math.Abs(DataValue.MINDATETIME.Ticks - DataValue.MAXDATETIME.Ticks);
@@ -546,15 +546,15 @@ namespace sydetro.Win.Tool.Graph
 
                             switch (LargeRuler.RulerXAlign)
                             {
-                                case GraphRullerXAlignments.Center:
+                                case GraphRullerXAlignments.CENTER:
                                     Large_Ruler_Start = new PointF(sp, refX + Hrl);
                                     Large_Ruler_End = new PointF(sp, refX + Lrl);
                                     break;
-                                case GraphRullerXAlignments.Top:
+                                case GraphRullerXAlignments.TOP:
                                     Large_Ruler_Start = new PointF(sp, refX + (Hrl * 2));
                                     Large_Ruler_End = new PointF(sp, refX);
                                     break;
-                                case GraphRullerXAlignments.Bottom:
+                                case GraphRullerXAlignments.BOTTOM:
                                     Large_Ruler_Start = new PointF(sp, refX);
                                     Large_Ruler_End = new PointF(sp, refX + (Lrl * 2));
                                     break;
@@ -605,15 +605,15 @@ namespace sydetro.Win.Tool.Graph
                                 float zsp = (float)TransXDataToPoint(zdv, DataValue.MINDATETIME, DataValue.MAXDATETIME);
                                 switch (SmallRuler.RulerXAlign)
                                 {
-                                    case GraphRullerXAlignments.Center:
+                                    case GraphRullerXAlignments.CENTER:
                                         Large_Ruler_Start = new PointF(zsp, refX + Hsr);
                                         Large_Ruler_End = new PointF(zsp, refX + Lsr);
                                         break;
-                                    case GraphRullerXAlignments.Top:
+                                    case GraphRullerXAlignments.TOP:
                                         Large_Ruler_Start = new PointF(zsp, refX + (Hsr * 2));
                                         Large_Ruler_End = new PointF(zsp, refX);
                                         break;
-                                    case GraphRullerXAlignments.Bottom:
+                                    case GraphRullerXAlignments.BOTTOM:
                                         Large_Ruler_Start = new PointF(zsp, refX);
                                         Large_Ruler_End = new PointF(zsp, refX + (Lsr * 2));
                                         break;
@@ -681,7 +681,7 @@ namespace sydetro.Win.Tool.Graph
                         beginpoint = (float)TransYDataToPoint(v, DataValue.MINVALUE, DataValue.MAXVALUE);
                     qtxt = v.ToString(DataValue.ValueFormat) + DataValue.Unit;
                     break;
-                case RullerDisplayTypes.DateTime:
+                case RullerDisplayTypes.DATETIME:
                     double dv = DataValue.MINDATETIME.Ticks + (0) * DataValue.RangeValue;
                     DateTime dtv = new DateTime((long)dv);
                     if (isWidth)
@@ -725,7 +725,7 @@ namespace sydetro.Win.Tool.Graph
                             qp = (float)TransYDataToPoint(v, DataValue.MINVALUE, DataValue.MAXVALUE);
 
                         break;
-                    case RullerDisplayTypes.DateTime:
+                    case RullerDisplayTypes.DATETIME:
                         double dv = DataValue.MINDATETIME.Ticks + (ovcnt) * DataValue.RangeValue;
                         DateTime dtv = new DateTime((long)dv);
                         if (isWidth)

@@ -2267,7 +2267,7 @@ namespace sydetro.Win.Tool.UI
                             if (day.Items.Count > 0)
                             {
 
-                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.View, data, day));
+                                OnCalendarGridWork(new CalendarGridWorkEventArgs(S, sydetro.Type.DBWriteMode.VIEW, data, day));
                             }
 
                         }

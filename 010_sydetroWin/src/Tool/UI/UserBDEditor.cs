@@ -1302,29 +1302,29 @@ namespace sydetro.Win.Tool.UI
                                          FFT _FFT = new FFT();
                                          double[] data = new double[0];
 
-                                         FFTWindowType m_Size = FFTWindowType.Hanning;
+                                         FFTWindowType m_Size = FFTWindowType._Hanning;
                                              switch(item.FFTWindowType)
                                              {
                                                  case BD_FFTWindowType.Hann:
-                                                     m_Size = FFTWindowType.Hanning;
+                                                     m_Size = FFTWindowType._Hanning;
                                                      break;
                                                  case BD_FFTWindowType.Hamming:
-                                                     m_Size = FFTWindowType.Hamming;
+                                                     m_Size = FFTWindowType._Hamming;
                                                      break;
                                                  case BD_FFTWindowType.Rectangle:
-                                                     m_Size = FFTWindowType.Rectangular;
+                                                     m_Size = FFTWindowType._Rectangular;
                                                      break;
                                                  case BD_FFTWindowType.FlatTop:
-                                                     m_Size = FFTWindowType.FlatTop;
+                                                     m_Size = FFTWindowType._FlatTop;
                                                      break;
                                                  case BD_FFTWindowType.Triangle:
-                                                     m_Size = FFTWindowType.Triangular;
+                                                     m_Size = FFTWindowType._Triangular;
                                                      break;
                                                  case BD_FFTWindowType.Bartlett:
-                                                     m_Size = FFTWindowType.Bartlett;
+                                                     m_Size = FFTWindowType._Bartlett;
                                                      break;
                                                  case BD_FFTWindowType.Blackman:
-                                                     m_Size = FFTWindowType.Blackman;
+                                                     m_Size = FFTWindowType._Blackman;
                                                      break;
                                              }
 
@@ -1362,38 +1362,38 @@ namespace sydetro.Win.Tool.UI
                                         Windowing win = null;
                                         switch (m_Size)
                                         {
-                                            case FFTWindowType.Hanning:
+                                            case FFTWindowType._Hanning:
                                                 if (!CFFT.Hanning.ContainsKey(data.Length))
                                                     CFFT.Hanning.Add(data.Length, new Hanning(data.Length));
                                                 win = CFFT.Hanning[data.Length];
 
                                                 break;
-                                            case FFTWindowType.Hamming:
+                                            case FFTWindowType._Hamming:
                                                 if (!CFFT.Hamming.ContainsKey(data.Length))
                                                     CFFT.Hamming.Add(data.Length, new Hamming(data.Length));
                                                 win = CFFT.Hamming[data.Length];
                                                 break;
-                                            case FFTWindowType.Rectangular:
+                                            case FFTWindowType._Rectangular:
                                                 if (!CFFT.Rectangular.ContainsKey(data.Length))
                                                     CFFT.Rectangular.Add(data.Length, new Rectangular(data.Length));
                                                 win = CFFT.Rectangular[data.Length];
                                                 break;
-                                            case FFTWindowType.FlatTop:
+                                            case FFTWindowType._FlatTop:
                                                 if (!CFFT.FlatTop.ContainsKey(data.Length))
                                                     CFFT.FlatTop.Add(data.Length, new FlatTop(data.Length));
                                                 win = CFFT.FlatTop[data.Length];
                                                 break;
-                                            case FFTWindowType.Triangular:
+                                            case FFTWindowType._Triangular:
                                                 if (!CFFT.Triangular.ContainsKey(data.Length))
                                                     CFFT.Triangular.Add(data.Length, new Triangular(data.Length));
                                                 win = CFFT.Triangular[data.Length];
                                                 break;
-                                            case FFTWindowType.Bartlett:
+                                            case FFTWindowType._Bartlett:
                                                 if (!CFFT.Bartlett.ContainsKey(data.Length))
                                                     CFFT.Bartlett.Add(data.Length, new Bartlett(data.Length));
                                                 win = CFFT.Bartlett[data.Length];
                                                 break;
-                                            case FFTWindowType.Blackman:
+                                            case FFTWindowType._Blackman:
                                                 if (!CFFT.Blackman.ContainsKey(data.Length))
                                                     CFFT.Blackman.Add(data.Length, new Blackman(data.Length));
                                                 win = CFFT.Blackman[data.Length];
@@ -2670,30 +2670,30 @@ namespace sydetro.Win.Tool.UI
             double[] data = new double[0];
             BDrArrayData itemArrData = BD_DEFINE.IAllArrayData(BData.Value);
             FFT _FFT = new FFT();
-            FFTWindowType m_Size = FFTWindowType.Hanning;
+            FFTWindowType m_Size = FFTWindowType._Hanning;
 
             switch (item.FFTWindowType)
             {
                 case BD_FFTWindowType.Hann:
-                    m_Size = FFTWindowType.Hanning;
+                    m_Size = FFTWindowType._Hanning;
                     break;
                 case BD_FFTWindowType.Hamming:
-                    m_Size = FFTWindowType.Hamming;
+                    m_Size = FFTWindowType._Hamming;
                     break;
                 case BD_FFTWindowType.Rectangle:
-                    m_Size = FFTWindowType.Rectangular;
+                    m_Size = FFTWindowType._Rectangular;
                     break;
                 case BD_FFTWindowType.FlatTop:
-                    m_Size = FFTWindowType.FlatTop;
+                    m_Size = FFTWindowType._FlatTop;
                     break;
                 case BD_FFTWindowType.Triangle:
-                    m_Size = FFTWindowType.Triangular;
+                    m_Size = FFTWindowType._Triangular;
                     break;
                 case BD_FFTWindowType.Bartlett:
-                    m_Size = FFTWindowType.Bartlett;
+                    m_Size = FFTWindowType._Bartlett;
                     break;
                 case BD_FFTWindowType.Blackman:
-                    m_Size = FFTWindowType.Blackman;
+                    m_Size = FFTWindowType._Blackman;
                     break;
             }
 
