@@ -196,7 +196,7 @@ namespace sydetro.DB
         /// MakeChartResult
         /// 차트설정 , DB연결정보
         /// </summary>
-        public ChartResult MakeChartResult(ChartConfig chart, bool doRealChart, CommHandler m_sock_hand, DataBaseType dbType, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.OneDaySelect, System.DateTime[] DateValue = null, int TopCount = 0, int SQLCommTimeOut=30, bool isServerPool = false)
+        public ChartResult MakeChartResult(ChartConfig chart, bool doRealChart, CommHandler m_sock_hand, DataBaseType dbType, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.Day, System.DateTime[] DateValue = null, int TopCount = 0, int SQLCommTimeOut=30, bool isServerPool = false)
         {
             ChartResult ret = new ChartResult();
 
@@ -304,7 +304,7 @@ namespace sydetro.DB
         /// <param name="chart"></param>
         /// <param name="doRealChart"></param>
         /// <returns></returns>
-        private ProcessSQLResult ProcessDataSQL(ChartConfig chart,bool doRealChart, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.OneDaySelect, System.DateTime[] DateValue = null, int TopCount = 0)
+        private ProcessSQLResult ProcessDataSQL(ChartConfig chart,bool doRealChart, System.Type DateFieldType = null, DatePeriodType PeriodType = DatePeriodType.Day, System.DateTime[] DateValue = null, int TopCount = 0)
         {
             // 외부로 SQL문을 알려줌
             ProcessSQLResult ret = new ProcessSQLResult();
@@ -324,7 +324,7 @@ namespace sydetro.DB
 
             if (chart.ChartType == ChartTypeEnum.HeatMap)
             {
-                if (chart.YType == ValueFieldType.ValueisField)
+                if (chart.YType == ValueFieldType.Field)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -359,7 +359,7 @@ namespace sydetro.DB
                     sql.WriteLine("Group by " + chart.XFieldName);
                     sql.WriteLine("order by " + chart.XFieldName);
                 }
-                else if (chart.YType == ValueFieldType.ValueIsRecord)
+                else if (chart.YType == ValueFieldType.Record)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -390,7 +390,7 @@ namespace sydetro.DB
 
             else if (chart.ChartType == ChartTypeEnum.CarlendarHeatmap)
             {
-                if (chart.YType == ValueFieldType.ValueisField)
+                if (chart.YType == ValueFieldType.Field)
                 {
                     if (chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null) {
                         ret.TableSchema.Add(new NameSystemType("lastdate", typeof(System.DateTime)));
@@ -472,7 +472,7 @@ namespace sydetro.DB
                         sql.WriteLine("order by x asc");
                     }
                 }
-                else if (chart.YType == ValueFieldType.ValueIsRecord)
+                else if (chart.YType == ValueFieldType.Record)
                 {
                     if (chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null) {
                         ret.TableSchema.Add(new NameSystemType("lastdate", typeof(System.DateTime)));
@@ -548,7 +548,7 @@ namespace sydetro.DB
                 DateGroupSQLField g = ixlaVel.Base.GetDateGroupField(chart.XMerge, chart.DateField);
                 YMergeType YMerge = chart.YMerge;
 
-                if (chart.YType == ValueFieldType.ValueisField)
+                if (chart.YType == ValueFieldType.Field)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -586,7 +586,7 @@ namespace sydetro.DB
                     if (g.GroupField != "") sql.WriteLine("Group by " + g.GroupField + (chart.YGroupField != "" ? "," + chart.YGroupField : ""));
                     if (g.OrderField != "") sql.WriteLine("order by " + g.OrderField + (chart.YGroupField != "" ? "," + chart.YGroupField : ""));
                 }
-                else if (chart.YType == ValueFieldType.ValueIsRecord)
+                else if (chart.YType == ValueFieldType.Record)
                 {
                     ret.TableSchema.Add(new NameSystemType("X", typeof(string)));
                     ret.TableSchema.Add(new NameSystemType("SourceX", typeof(string)));
@@ -628,7 +628,7 @@ namespace sydetro.DB
             ChartConfig chart,
             bool doRealChart,
             System.Type DateFieldType = null,
-            DatePeriodType PeriodType = DatePeriodType.OneDaySelect,
+            DatePeriodType PeriodType = DatePeriodType.Day,
             System.DateTime[] DateValue = null,
             string moreWhere = "")
         {
@@ -646,26 +646,26 @@ namespace sydetro.DB
                 {
                     PeriodType = chart.RealTimePeriod;
                     DateValue = new System.DateTime[2];
-                    if (PeriodType == DatePeriodType.OneHourSelect)
+                    if (PeriodType == DatePeriodType.Hour)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, System.DateTime.Now.Hour, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.OneDaySelect)
+                    else if (PeriodType == DatePeriodType.Day)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 0, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.OneWeekSelect)
+                    else if (PeriodType == DatePeriodType.Week)
                     {
                         //일요일로 강제 변환
                         var WeekStartEnd = iasm.Convert.GetMonthWeekSeq(System.DateTime.Now);
                         DateValue[0] = WeekStartEnd.WeekStart;
                         DateValue[1] = WeekStartEnd.WeekEnd;
                     }
-                    else if (PeriodType == DatePeriodType.OneMonthSelect)
+                    else if (PeriodType == DatePeriodType.Month)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1, 0, 0, 0);
                     }
-                    else if (PeriodType == DatePeriodType.OneYearSelect)
+                    else if (PeriodType == DatePeriodType.Year)
                     {
                         DateValue[0] = new System.DateTime(System.DateTime.Now.Year, 1, 1, 0, 0, 0);
                     }
@@ -708,13 +708,13 @@ namespace sydetro.DB
 
             if (chart.ChartType == ChartTypeEnum.HeatMap)
             {
-                if (chart.YType == ValueFieldType.ValueIsRecord)
+                if (chart.YType == ValueFieldType.Record)
                 {
                     isXYreport = true;
                 }
             }
             else if (chart.ChartType == ChartTypeEnum.CarlendarHeatmap) { 
-                if (chart.YType == ValueFieldType.ValueIsRecord)
+                if (chart.YType == ValueFieldType.Record)
                 {
                     if(chart.YMergeTop == YMergeType_Top.TopByDate && chart.XDataList != null)
                     {
@@ -728,7 +728,7 @@ namespace sydetro.DB
             }
             else if (chart.ChartType == ChartTypeEnum.Column || chart.ChartType == ChartTypeEnum.Area)
             {
-                if (chart.YType == ValueFieldType.ValueIsRecord)
+                if (chart.YType == ValueFieldType.Record)
                 {
                     isXYreport = true;
                 }
@@ -1320,7 +1320,7 @@ namespace sydetro.DB
                 #region 피봇변경(V=> H)
 
                 System.Data.DataTable FieldTB = null;
-                if (chart.YType == ValueFieldType.ValueisField)
+                if (chart.YType == ValueFieldType.Field)
                     FieldTB = dt.DefaultView.ToTable(true, new string[] { "grp" });
                 else
                 {
@@ -1347,7 +1347,7 @@ namespace sydetro.DB
                 List<string> YisFieldTitleResult = new List<string>();
 
 
-                if (chart.YGroupField != "" && chart.YisRecordField != "" && chart.YType == ValueFieldType.ValueIsRecord)
+                if (chart.YGroupField != "" && chart.YisRecordField != "" && chart.YType == ValueFieldType.Record)
                 {
                     if (chart.YGroupData != null)
                     {
@@ -1382,7 +1382,7 @@ namespace sydetro.DB
                 else
                 {
 
-                    if (chart.YType == ValueFieldType.ValueisField)
+                    if (chart.YType == ValueFieldType.Field)
                     {
                         if (chart.YGroupData != null)
                         {
@@ -1419,7 +1419,7 @@ namespace sydetro.DB
                             }
                         }
                     }
-                    else if (chart.YType == ValueFieldType.ValueIsRecord)
+                    else if (chart.YType == ValueFieldType.Record)
                     {
                         SeriesCount = chart.YisRecordData.Length;
                         for (int i = 0; i < chart.YisRecordData.Length; i++)
@@ -1463,7 +1463,7 @@ namespace sydetro.DB
                     List<object> Ys = new List<object>();
 
                     List<int> flist = new List<int>();
-                    if(chart.YType == ValueFieldType.ValueIsRecord)
+                    if(chart.YType == ValueFieldType.Record)
                     {
                         Ys.Add(DR["y"]);
 
@@ -2203,19 +2203,19 @@ namespace sydetro.DB
             System.Type dateType = typeof(DateTime);
             switch (DateType)
             {
-                case DatePeriodType.OneHourSelect:
+                case DatePeriodType.Hour:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.OneDaySelect:
+                case DatePeriodType.Day:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.OneWeekSelect:
+                case DatePeriodType.Week:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.OneMonthSelect:
+                case DatePeriodType.Month:
                     ret[0] = System.DateTime.Now;
                     break;
-                case DatePeriodType.OneYearSelect:
+                case DatePeriodType.Year:
                     ret[0] = System.DateTime.Now;
                     break;
                 case DatePeriodType.PrevHour:

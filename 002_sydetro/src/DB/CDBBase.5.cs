@@ -44,7 +44,7 @@ namespace sydetro.DB
                 {
                     switch (DateType)
                     {
-                        case DatePeriodType.OneHourSelect:
+                        case DatePeriodType.Hour:
                             {
                                 // DATE_FORMAT renders the column as 'yyyy-mm-dd HH'. The
                                 // right-hand text is assembled to the same layout, for example
@@ -53,7 +53,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneDaySelect:
+                        case DatePeriodType.Days:
                             {
                                 rn = "(DATE_FORMAT(" + FieldName + ",'%Y-%m-%d') = '" + DateValue[0].ToShortDateStringKR() + "')";
                                 break;
@@ -67,7 +67,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneMonthSelect:
+                        case DatePeriodType.Mounth:
                             {
                                 // The first seven characters of the date text are its year and
                                 // month, matching the '%Y-%m' format, so this depends on
@@ -76,13 +76,13 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneYearSelect:
+                        case DatePeriodType.Year:
                             {
                                 rn = "(DATE_FORMAT(" + FieldName + ",'%Y') = '" + DateValue[0].Year.ToString() + "')";
                                 break;
                             }
 
-                        case DatePeriodType.MultiHourSelect:
+                        case DatePeriodType.HourToHour:
                             {
                                 var from = DateValue[0];
                                 // One hour is added so that the whole last selected hour is
@@ -104,7 +104,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiDaySelect:
+                        case DatePeriodType.DaysToDays:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -122,7 +122,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiMonthSelect:
+                        case DatePeriodType.MounthToMounth:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -141,7 +141,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiYearSelect:
+                        case DatePeriodType.YearToYear:
                             {
                                 // Compared as full DateTimes, so two dates in the same year but in
                                 // order still pass, giving a one-year range.
@@ -168,7 +168,7 @@ namespace sydetro.DB
 
                         // These types add no date condition, and the caller is expected to handle
                         // them elsewhere or skip the filter.
-                        case DatePeriodType.AllPeriod:
+                        case DatePeriodType.Ignore:
                         case DatePeriodType.TimeAgo_85:
                         case DatePeriodType.TimeAgo_95:
                             {
@@ -184,7 +184,7 @@ namespace sydetro.DB
                 {
                     switch (DateType)
                     {
-                        case DatePeriodType.OneHourSelect:
+                        case DatePeriodType.Hour:
                             {
                                 // CONVERT style 20 yields 'yyyy-mm-dd hh:mi:ss', so the first 13
                                 // characters are the date plus hour, matching the text built on
@@ -193,7 +193,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneDaySelect:
+                        case DatePeriodType.Days:
                             {
                                 rn = "(SUBSTRING(CONVERT(Varchar, " + FieldName + ", 20), 1, 10) = '" + DateValue[0].ToShortDateStringKR() + "')";
                                 break;
@@ -208,7 +208,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneMonthSelect:
+                        case DatePeriodType.Mounth:
                             {
                                 // Characters 1–7 of style 20 give 'yyyy-mm', compared against the
                                 // first seven characters of the date text.
@@ -216,13 +216,13 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.OneYearSelect:
+                        case DatePeriodType.Year:
                             {
                                 rn = "(SUBSTRING(CONVERT(Varchar, " + FieldName + ", 20), 1, 4) = '" + DateValue[0].Year.ToString() + "')";
                                 break;
                             }
 
-                        case DatePeriodType.MultiHourSelect:
+                        case DatePeriodType.HourToHour:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1].AddHours(1);
@@ -238,7 +238,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiDaySelect:
+                        case DatePeriodType.DaysToDays:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -252,7 +252,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiMonthSelect:
+                        case DatePeriodType.MounthToMounth:
                             {
                                 var from = DateValue[0];
                                 var to = DateValue[1];
@@ -266,7 +266,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.MultiYearSelect:
+                        case DatePeriodType.YearToYear:
                             {
                                 if (DateValue[0] >= DateValue[1])
                                 {
@@ -286,7 +286,7 @@ namespace sydetro.DB
                                 break;
                             }
 
-                        case DatePeriodType.AllPeriod:
+                        case DatePeriodType.Ignore:
                         case DatePeriodType.TimeAgo_85:
                         case DatePeriodType.TimeAgo_95:
                             {

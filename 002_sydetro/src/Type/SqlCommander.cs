@@ -1587,7 +1587,7 @@ namespace sydetro.Type
 
             MakedSQLWhere = _whereReturn;
 
-            if (CMDType == CommanderType.ExistCheck)
+            if (CMDType == CommanderType.Exist)
             {
                 if (_whereReturn == "")
                 {
@@ -1602,7 +1602,7 @@ namespace sydetro.Type
                 }
             }
             ExecuteScalarResult cnt = new ExecuteScalarResult();
-            if (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.InsertIfNotExist)
+            if (CMDType == CommanderType.Save || CMDType == CommanderType.InsertIfNot)
             {
                 switch (DBType)
                 {
@@ -1686,7 +1686,7 @@ namespace sydetro.Type
                 }
             }
 
-            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNotExist)
+            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNot)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1696,7 +1696,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt <= 0)
+            else if (CMDType == CommanderType.Save && cnt.ResultInt <= 0)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1706,7 +1706,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt > 0))
+            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.Save && cnt.ResultInt > 0))
             {
                 Add("updatedate", DateTime.Now);
                 if (UserID != "") Add("UpdateUserID", UserID);
@@ -1802,18 +1802,18 @@ namespace sydetro.Type
                 deleteSql.Write(" where " + _whereReturn);
             }
 
-            if (tpPrefix != "" && CMDType == CommanderType.AutoInsertUpdate)
+            if (tpPrefix != "" && CMDType == CommanderType.Save)
             {
             }
             else
             {
-                if (_whereReturn == "" && CMDType == CommanderType.AutoInsertUpdate)
+                if (_whereReturn == "" && CMDType == CommanderType.Save)
                 {
                     //There's No Primary Key. Change Mode To Insert
                     CMDType = CommanderType.Insert;
                 }
 
-                if (_whereReturn == "" && (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
+                if (_whereReturn == "" && (CMDType == CommanderType.Save || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
                 {
                     SQL = "";
                     MessageBoxEx.Show(CMDType.ToString() + " Command에는 Where 절이 필요한데 없습니다. AddWhereField 또는 Where에 값을 입력한후 다시 호출하십시요.", "", "", "", "", "", "", "");
@@ -1846,7 +1846,7 @@ namespace sydetro.Type
                 }
                 catch { }
             }
-            else if (CMDType == CommanderType.AutoInsertUpdate)
+            else if (CMDType == CommanderType.Save)
             {
                 if (cnt.ResultInt > 0)
                 {
@@ -1870,7 +1870,7 @@ namespace sydetro.Type
                     ExeType = CommanderType.Insert;
                 }
             }
-            else if (CMDType == CommanderType.InsertIfNotExist)
+            else if (CMDType == CommanderType.InsertIfNot)
             {
                 try
                 {
@@ -2105,7 +2105,7 @@ namespace sydetro.Type
             }
             result.SQL = SQL;
             bool isScalar = false;
-            if (ExeType == CommanderType.ExistCheck) isScalar = true;
+            if (ExeType == CommanderType.Exist) isScalar = true;
 
             // @@IDENTITY
             if (useIDENTITY)
@@ -2151,7 +2151,7 @@ namespace sydetro.Type
             cnt1 = new ExecuteScalarResult();
 
             ExecuteNoneQueryResult cnt3 = null;
-            if (useIDENTITY || ExeType == CommanderType.ExistCheck)
+            if (useIDENTITY || ExeType == CommanderType.Exist)
             {
                 cnt1 = ExecuteScalar(SQL, showSqlError);
                 if (cnt1.Error || cnt1.SqlError)
@@ -2163,7 +2163,7 @@ namespace sydetro.Type
                 {
                     SQLERR = "";
                     result.isSuccess = true;
-                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.ExistCheck)
+                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.Exist)
                     {
                         result.IDENTITY = cnt1.ResultInt;
                     }
@@ -2188,7 +2188,7 @@ namespace sydetro.Type
                         }
                     }
                 }
-                if (ExeType == CommanderType.ExistCheck) return result;
+                if (ExeType == CommanderType.Exist) return result;
             }
             else
             {

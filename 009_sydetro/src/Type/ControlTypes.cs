@@ -207,7 +207,9 @@ namespace sydetro.Type
     public enum ValueFieldType
     {
         ValueIsRecord = 0,
-        ValueisField = 1
+        ValueisField = 1,
+        Record = ValueIsRecord,
+        Field = ValueisField
     }
 
     public enum View3DMode

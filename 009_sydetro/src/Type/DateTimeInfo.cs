@@ -57,7 +57,9 @@ namespace sydetro.Type {
         Range = 119,
         TimeAgo_85 = 120,
         TimeAgo_95 = 121,
-        TodayRange = 122
+        TodayRange = 122,
+        Day = OneDaySelect, Days = OneDaySelect, Hour = OneHourSelect, Week = OneWeekSelect, Month = OneMonthSelect, Mounth = OneMonthSelect, Year = OneYearSelect,
+        HourToHour = MultiHourSelect, DaysToDays = MultiDaySelect, MounthToMounth = MultiMonthSelect, YearToYear = MultiYearSelect, Ignore = AllPeriod
     }
     /// <summary>
     /// Result only holds a parsed date when isValid is true. A default instance has isValid false

@@ -1229,7 +1229,7 @@ namespace sydetro.Type
     [Serializable]
     public enum CommanderType
     {
-        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6, IUD = AutoInsertUpdate, None = 8
+        Insert = 1, Delete = 2, Update = 3, AutoInsertUpdate = 4, InsertIfNotExist =5, ExistCheck = 6, IUD = AutoInsertUpdate, None = 8, Save = AutoInsertUpdate, Exist = ExistCheck, InsertIfNot = InsertIfNotExist
 
     }
 
