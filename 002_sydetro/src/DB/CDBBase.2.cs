@@ -260,11 +260,11 @@ namespace sydetro.DB
                 // Counters are kept only for CSV; other ODBC types pass through uncounted.
                 if (result.Error)
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntSclar++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntSclar++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.CntSclar++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.CntSclar++;
                 }
 
                 ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteSclar, sqlQuere, result.Result.ToTrim(), !result.Error, result.SqlException, false, false));
@@ -336,22 +336,22 @@ namespace sydetro.DB
 
                 if (result.Error)
                 {
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.ErrCntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.ErrCntNoneQuery++;
                     }
                 }
                 else
                 {
-                    if (DbType == OLEDB_Type.Access)
+                    if (DbType == OLEDB_Type.ACCESS)
                     {
                         CntACCESS.CntNoneQuery++;
                     }
-                    else if (DbType == OLEDB_Type.Excel)
+                    else if (DbType == OLEDB_Type.EXCEL)
                     {
                         CntEXCEL.CntNoneQuery++;
                     }
@@ -553,7 +553,7 @@ namespace sydetro.DB
 
             result.SQL = sqlQuere;
 
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere));
 
             if (DBConn == null)
             {
@@ -625,7 +625,7 @@ namespace sydetro.DB
                     CntSQLITE.CntNoneQuery++;
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.SQLite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Sqlite, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
 
                 return result;
             }
@@ -770,11 +770,11 @@ namespace sydetro.DB
                 if (result.Error)
                 {
                     // Non-CSV ODBC types leave all counters unchanged.
-                    if (DbType == ODBC_Type.Csv) CntCSV.ErrCntNoneQuery++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.ErrCntNoneQuery++;
                 }
                 else
                 {
-                    if (DbType == ODBC_Type.Csv) CntCSV.CntNoneQuery++;
+                    if (DbType == ODBC_Type.CSV) CntCSV.CntNoneQuery++;
                 }
 
                 ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs((DataBaseType)DbType, SqlExecuteType.ExecuteNoneQuery, sqlQuere, result.RowEffected.ToString(), !result.Error, result.SqlException, false, false));
@@ -931,7 +931,7 @@ namespace sydetro.DB
 
             // The type is fixed to CSV here, unlike the ODBC scalar and non-query overloads, which
             // take the type as a parameter.
-            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere));
+            ixlaVel.OnSqlConnectionCheck(new SqlConnectionCheckEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere));
 
             if (DBConn == null)
             {
@@ -1023,7 +1023,7 @@ namespace sydetro.DB
 #pragma warning restore CA1031 // Do not catch general exception types
                 }
 
-                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.Csv, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
+                ixlaVel.OnSqlExecuted(new SqlExecutedEventArgs(DataBaseType.CSV, SqlExecuteType.ExecuteReader, sqlQuere, result.ReadCount.ToString(), !result.Error, result.SqlException, false, false));
 
                 result.EndTime = DateTime.Now;
                 return result;

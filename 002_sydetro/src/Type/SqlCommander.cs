@@ -143,7 +143,7 @@ namespace sydetro.Type
             New(false);
             DBTable = Dbtable;
             DBType = dbType;
-            if (DBType == DataBaseType.Access)
+            if (DBType == DataBaseType.MsAccess)
             {
                 DBConn_Access = ixlaVel.Access.DBConn;
             }
@@ -155,11 +155,11 @@ namespace sydetro.Type
             {
                 DBConn_MsSql = ixlaVel.MsSql.DBConn;
             }
-            else if (DBType == DataBaseType.Csv)
+            else if (DBType == DataBaseType.CSVFile)
             {
                 DBConn_Csv = ixlaVel.Csv.DBConn;
             }
-            else if (DBType == DataBaseType.Excel)
+            else if (DBType == DataBaseType.MsExcel)
             {
                 DBConn_Excel = ixlaVel.Excel.DBConn;
             }
@@ -881,7 +881,7 @@ namespace sydetro.Type
         private string ToDateString(DateTime Data, DateTimeType type, System.Type datatype)
         {
             string strData = "";
-            if (DBType == DataBaseType.Access)
+            if (DBType == DataBaseType.MsAccess)
             {
                 if (datatype == typeof(string))
                 {
@@ -934,11 +934,11 @@ namespace sydetro.Type
                     strData = "TO_DATE('" + ExtensionDateTime.ToStringDB(Data, false, DataBaseType.MsSql) + "','YYYY-MM-DD HH24:MI:SS')";
                 }
             }
-            else if (DBType == DataBaseType.Csv)
+            else if (DBType == DataBaseType.CSVFile)
             {
                 MessageBoxEx.Show("CSV 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
-            else if (DBType == DataBaseType.Excel)
+            else if (DBType == DataBaseType.MsExcel)
             {
                 MessageBoxEx.Show("Excel 일자형식 개발 필요", "", "", "", "", "", "", "");
             }
@@ -966,7 +966,7 @@ namespace sydetro.Type
                 if (ExtensionNumber.isNumberField(colSch.GetType())) isSQLite_BoolNumField = true;
             }
 
-            if (dType == DataBaseType.Access)
+            if (dType == DataBaseType.MsAccess)
             {
                 if (fType == FieldType.String)
                 {
@@ -1235,7 +1235,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.Csv)
+            else if (dType == DataBaseType.CSVFile)
             {
                 if (fType == FieldType.String)
                 {
@@ -1285,7 +1285,7 @@ namespace sydetro.Type
                     }
                 }
             }
-            else if (dType == DataBaseType.Excel)
+            else if (dType == DataBaseType.MsExcel)
             {
                 if (fType == FieldType.String)
                 {
@@ -1587,7 +1587,7 @@ namespace sydetro.Type
 
             MakedSQLWhere = _whereReturn;
 
-            if (CMDType == CommanderType.ExistCheck)
+            if (CMDType == CommanderType.Exist)
             {
                 if (_whereReturn == "")
                 {
@@ -1602,11 +1602,11 @@ namespace sydetro.Type
                 }
             }
             ExecuteScalarResult cnt = new ExecuteScalarResult();
-            if (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.InsertIfNotExist)
+            if (CMDType == CommanderType.Save || CMDType == CommanderType.InsertIfNot)
             {
                 switch (DBType)
                 {
-                    case DataBaseType.Access:
+                    case DataBaseType.MsAccess:
                         string Sql1 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1639,18 +1639,18 @@ namespace sydetro.Type
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql3, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.Csv:
+                    case DataBaseType.CSVFile:
                         string Sql4 = selectSql.ToString();
                         if (Manager == null)
                         {
-                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, Sql4, false);
+                            cnt = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, Sql4, false);
                         }
                         else
                         {
                             cnt = ixlaVel.Socket.ExecuteScalar(Manager, DBType, Sql4, SQLCommTimeOut, dispCtrl);
                         }
                         break;
-                    case DataBaseType.Excel:
+                    case DataBaseType.MsExcel:
                         string Sql5 = selectSql.ToString();
                         if (Manager == null)
                         {
@@ -1686,7 +1686,7 @@ namespace sydetro.Type
                 }
             }
 
-            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNotExist)
+            if (CMDType == CommanderType.Insert || CMDType == CommanderType.InsertIfNot)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1696,7 +1696,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt <= 0)
+            else if (CMDType == CommanderType.Save && cnt.ResultInt <= 0)
             {
                 if (!HaveField("RegDate") || ExtensionString.ToDateTime(Get("RegDate", "")).Year < 1000 || ExtensionString.Left(Get("RegDate", ""), 2) == "1-") Add("RegDate", DateTime.Now);
                 if (UserID != "") if (!HaveField("RegUserID") || ExtensionString.ToTrim(Get("RegUserID", "")) == "") Add("RegUserID", UserID);
@@ -1706,7 +1706,7 @@ namespace sydetro.Type
                 if (!HaveField("UpdateUserID")) Add("UpdateUserID", "");
                 if (!HaveField("UpdateUserName")) Add("UpdateUserName", "");
             }
-            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.AutoInsertUpdate && cnt.ResultInt > 0))
+            else if (CMDType == CommanderType.Update || (CMDType == CommanderType.Save && cnt.ResultInt > 0))
             {
                 Add("updatedate", DateTime.Now);
                 if (UserID != "") Add("UpdateUserID", UserID);
@@ -1802,18 +1802,18 @@ namespace sydetro.Type
                 deleteSql.Write(" where " + _whereReturn);
             }
 
-            if (tpPrefix != "" && CMDType == CommanderType.AutoInsertUpdate)
+            if (tpPrefix != "" && CMDType == CommanderType.Save)
             {
             }
             else
             {
-                if (_whereReturn == "" && CMDType == CommanderType.AutoInsertUpdate)
+                if (_whereReturn == "" && CMDType == CommanderType.Save)
                 {
                     //There's No Primary Key. Change Mode To Insert
                     CMDType = CommanderType.Insert;
                 }
 
-                if (_whereReturn == "" && (CMDType == CommanderType.AutoInsertUpdate || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
+                if (_whereReturn == "" && (CMDType == CommanderType.Save || CMDType == CommanderType.Update || CMDType == CommanderType.Delete))
                 {
                     SQL = "";
                     MessageBoxEx.Show(CMDType.ToString() + " Command에는 Where 절이 필요한데 없습니다. AddWhereField 또는 Where에 값을 입력한후 다시 호출하십시요.", "", "", "", "", "", "", "");
@@ -1846,7 +1846,7 @@ namespace sydetro.Type
                 }
                 catch { }
             }
-            else if (CMDType == CommanderType.AutoInsertUpdate)
+            else if (CMDType == CommanderType.Save)
             {
                 if (cnt.ResultInt > 0)
                 {
@@ -1870,7 +1870,7 @@ namespace sydetro.Type
                     ExeType = CommanderType.Insert;
                 }
             }
-            else if (CMDType == CommanderType.InsertIfNotExist)
+            else if (CMDType == CommanderType.InsertIfNot)
             {
                 try
                 {
@@ -1933,7 +1933,7 @@ namespace sydetro.Type
             FillResult retDataTable = null;
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Access, DBConn_Access, fillSQL, false, true, false);
                 }
@@ -1945,11 +1945,11 @@ namespace sydetro.Type
                 {
                     retDataTable = ixlaVel.Base.Fill(DBConn_MsSql, fillSQL, false, true, false, 0);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
-                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.Csv, DBConn_Csv, fillSQL, false, true, false);
+                    retDataTable = ixlaVel.Base.Fill(ODBC_Type.CSVFile, DBConn_Csv, fillSQL, false, true, false);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     retDataTable = ixlaVel.Base.Fill(OLEDB_Type.Excel, DBConn_Excel, fillSQL, false, true, false);
                 }
@@ -1979,7 +1979,7 @@ namespace sydetro.Type
             result = new ExecuteScalarResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -1991,11 +1991,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteScalar(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
-                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteScalar(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     result = ixlaVel.Base.ExecuteScalar(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2023,7 +2023,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult result = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, tSQL, showSqlError);
                 }
@@ -2035,11 +2035,11 @@ namespace sydetro.Type
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
-                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, tSQL, showSqlError);
+                    result = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, tSQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     result = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Excel, DBConn_Excel, tSQL, showSqlError);
                 }
@@ -2105,7 +2105,7 @@ namespace sydetro.Type
             }
             result.SQL = SQL;
             bool isScalar = false;
-            if (ExeType == CommanderType.ExistCheck) isScalar = true;
+            if (ExeType == CommanderType.Exist) isScalar = true;
 
             // @@IDENTITY
             if (useIDENTITY)
@@ -2151,7 +2151,7 @@ namespace sydetro.Type
             cnt1 = new ExecuteScalarResult();
 
             ExecuteNoneQueryResult cnt3 = null;
-            if (useIDENTITY || ExeType == CommanderType.ExistCheck)
+            if (useIDENTITY || ExeType == CommanderType.Exist)
             {
                 cnt1 = ExecuteScalar(SQL, showSqlError);
                 if (cnt1.Error || cnt1.SqlError)
@@ -2163,7 +2163,7 @@ namespace sydetro.Type
                 {
                     SQLERR = "";
                     result.isSuccess = true;
-                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.ExistCheck)
+                    if (ExeType == CommanderType.Insert || CMDType == CommanderType.Insert || CMDType == CommanderType.Exist)
                     {
                         result.IDENTITY = cnt1.ResultInt;
                     }
@@ -2188,7 +2188,7 @@ namespace sydetro.Type
                         }
                     }
                 }
-                if (ExeType == CommanderType.ExistCheck) return result;
+                if (ExeType == CommanderType.Exist) return result;
             }
             else
             {
@@ -2284,7 +2284,7 @@ namespace sydetro.Type
             ExecuteNoneQueryResult cnt = new ExecuteNoneQueryResult();
             if (Manager == null)
             {
-                if (DBType == DataBaseType.Access)
+                if (DBType == DataBaseType.MsAccess)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Access, SQL, showSqlError);
                 }
@@ -2296,11 +2296,11 @@ namespace sydetro.Type
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(DBConn_MsSql, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Csv)
+                else if (DBType == DataBaseType.CSVFile)
                 {
-                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.Csv, DBConn_Csv, SQL, showSqlError);
+                    cnt = ixlaVel.Base.ExecuteNoneQuery(ODBC_Type.CSVFile, DBConn_Csv, SQL, showSqlError);
                 }
-                else if (DBType == DataBaseType.Excel)
+                else if (DBType == DataBaseType.MsExcel)
                 {
                     cnt = ixlaVel.Base.ExecuteNoneQuery(OLEDB_Type.Access, DBConn_Excel, SQL, showSqlError);
                 }
