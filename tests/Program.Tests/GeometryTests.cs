@@ -22,6 +22,8 @@ namespace Program.Tests
         {
             var lAngle = iasm.MathEx.Point_GradeAngle(new PointF(0, 0), new PointF(10, -10), AngleStart.Right, AngleCourse.Clockwise, 0);
             Assert.Equal(315, lAngle, 6);
+            // as DrawLineEx turns a line's end arrow
+            Assert.Equal(lAngle, iasm.MathEx.Point_GradeAngle(new PointF(0, 0), new PointF(10, -10), AngleStart.AbsoluteAngle, AngleCourse.Clock, 0), 6);
         }
     }
 }

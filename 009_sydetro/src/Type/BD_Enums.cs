@@ -33,7 +33,7 @@ namespace sydetro.Type
         Top,
         Right,
         Bottom,
-        AbsoluteAngle,
+        AbsoluteAngle = Right,
         E = 6,
         Horizon_Engineering,
         In_bottom,
@@ -59,8 +59,8 @@ namespace sydetro.Type
     {
         Clockwise,
         CounterClockwise,
-        Clock,
-        Clockwise_1,
+        Clock = Clockwise,
+        Clockwise_1 = 3,
         Left,
         Right,
         ClockWise = Clockwise
