@@ -20,6 +20,14 @@ namespace Program.Tests
             return lCount;
         }
 
+        // SimpleChart's scale choice offers each mode once, under its declared name.
+        [Fact]
+        public void AnEnumChoiceListNamesEachValueOnce()
+        {
+            var lList = iasm.Convert.ToListNameValue(SimpleChartScaleMode.Automatic);   // as SimpleChart fills XScaleCb
+            Assert.Equal(new[] { "Auto", "Manual" }, lList.ConvertAll(n => n.Name));
+        }
+
         // A log axis of 1..1000 gets its decade ticks (the range is sorted as PositiveOnly, drawn as Large).
         [Fact]
         public void ALogRulerDrawsItsDecadeTicks()

@@ -1110,7 +1110,10 @@ namespace sydetro.Base.Functions
 
             for (int i = 0; i < names.Length; i++)
             {
-                nn.Add(new NameValue(names[i], ((int)av.GetValue(i)).ToString()));
+                // Another spelling of a member (same value) is no second entry; the entry takes
+                // the name the enum declares first.
+                if (i > 0 && av.GetValue(i).Equals(av.GetValue(i - 1))) continue;
+                nn.Add(new NameValue(((Enum)av.GetValue(i)).ToDeclaredName(), ((int)av.GetValue(i)).ToString()));
             }
 
             return nn;
@@ -1143,7 +1146,10 @@ namespace sydetro.Base.Functions
 
             for (int i = 0; i < names.Length; i++)
             {
-                nn.Add(new NameValue(names[i], ((int)av.GetValue(i)).ToString()));
+                // Another spelling of a member (same value) is no second entry; the entry takes
+                // the name the enum declares first.
+                if (i > 0 && av.GetValue(i).Equals(av.GetValue(i - 1))) continue;
+                nn.Add(new NameValue(((Enum)av.GetValue(i)).ToDeclaredName(), ((int)av.GetValue(i)).ToString()));
             }
 
             return nn;
