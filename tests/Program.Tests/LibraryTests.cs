@@ -2,6 +2,10 @@ using LibrarySolution;
 using sydetro.Type;
 using Xunit;
 
+// The classes under test keep static state (reference key lists, packet settings, free ports taken
+// by servers), as the program runs them from one thread: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Program.Tests
 {
     // SmartDesignerLibrary under Mono: only classes and methods that use no WPF type when they run.
