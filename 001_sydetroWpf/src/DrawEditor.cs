@@ -304,10 +304,10 @@ namespace sydetro.Wpf
                                     {
                                         if (InLists[k] == null) continue;
                                         BD_FillSetting Item = (BD_FillSetting)InLists[k].Target;
-                                        // A null target ends the whole method rather than skipping
-                                        // the entry, so the remaining screens and projects are not
-                                        // rewritten and the event at the end is never raised.
-                                        if (Item == null) return;
+                                        // A null target skips only that entry, so the remaining
+                                        // screens and projects are still rewritten and the event
+                                        // at the end is still raised.
+                                        if (Item == null) continue;
                                         if (Item.ResourcePath != null)
                                         {
                                             // This is a substring match, so a BeforeName that also
