@@ -16,9 +16,11 @@ namespace sydetro.Wpf.Functions
         public void PrimaryCenterAlign(Window Form)
         {
             Screen CS = Screen.PrimaryScreen;
+            double sx = SystemParameters.PrimaryScreenWidth / CS.Bounds.Width;
+            double sy = SystemParameters.PrimaryScreenHeight / CS.Bounds.Height;
 
-            Form.Left = (CS.WorkingArea.Left) + (CS.WorkingArea.Width / 2) - (Form.Width / 2);
-            Form.Top = (CS.WorkingArea.Top) + (CS.WorkingArea.Height / 2) - (Form.Height / 2);
+            Form.Left = (CS.WorkingArea.Left * sx) + (CS.WorkingArea.Width * sx / 2) - (Form.Width / 2);
+            Form.Top = (CS.WorkingArea.Top * sy) + (CS.WorkingArea.Height * sy / 2) - (Form.Height / 2);
         }
 
         /// <summary>
