@@ -618,7 +618,7 @@ namespace sydetro.Wpf.Graph
             {
                 if (e.LeftButton == MouseButtonState.Pressed)
                 {
-                    if ((e.OriginalSource.GetType().Name != "ScrollChrome" || e.OriginalSource.GetType().Name != "Rectangle") || e.OriginalSource.GetType().Name != "RepeatButton")
+                    if ((e.OriginalSource.GetType().Name != "ScrollChrome" && e.OriginalSource.GetType().Name != "Rectangle") && e.OriginalSource.GetType().Name != "RepeatButton")
                     {
                         System.Windows.Point Mousepos = e.GetPosition(BottomPannel);
                         // The offset moves against the mouse, so the content follows the cursor.
