@@ -50,7 +50,7 @@ namespace sydetro.Wpf.MarkupExtensions
                         try
                         {
                             // A null key or a failing lookup returns null. The stored resource
-                            // must be a BitmapImage, or the cast below throws.
+                            // must be a BitmapSource, or the cast below throws.
                             if (ResourceKey != null)
                             {
                                 if (iasm.RESOURCES.ContainsKey(ResourceKey)) resource = iasm.RESOURCES[ResourceKey];
@@ -65,7 +65,7 @@ namespace sydetro.Wpf.MarkupExtensions
                         if (resource == null) return null;
 
                         System.Windows.Media.Imaging.FormatConvertedBitmap fcb = new FormatConvertedBitmap(
-                        (System.Windows.Media.Imaging.BitmapSource)(System.Windows.Media.Imaging.BitmapImage)resource,
+                        (System.Windows.Media.Imaging.BitmapSource)resource,
                         System.Windows.Media.PixelFormats.Gray32Float,
                         null,
                         0);
@@ -81,7 +81,7 @@ namespace sydetro.Wpf.MarkupExtensions
                             {
                                 elements.Dispatcher.Invoke(() =>
                                 {
-                                    elements.OpacityMask = new ImageBrush((BitmapImage)resource);
+                                    elements.OpacityMask = new ImageBrush((BitmapSource)resource);
 
                                 });
                             }
