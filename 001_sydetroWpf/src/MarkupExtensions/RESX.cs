@@ -74,6 +74,13 @@ namespace sydetro.Wpf.MarkupExtensions
                     else
                     {
                         var propInfo = prop as PropertyInfo;
+                        if (propInfo != null)
+                        {
+                            object resource = null;
+                            try { if (ResourceKey != "" && iasm.RESOURCES != null && ResourceKey != null && iasm.RESOURCES.ContainsKey(ResourceKey)) resource = iasm.RESOURCES[ResourceKey]; } catch { }
+                            if (resource != null) return resource;
+                            return Description;
+                        }
                     }
                 }
 
