@@ -986,7 +986,7 @@ namespace sydetro.Wpf
                     case InputMode.HexInputMode:
                         if (!string.IsNullOrEmpty(Unit)) text = Text + " " + Unit;
                         else text = Text;
-                        ReadOnlyVisble(Control_Password, isReadOnly, text);
+                        ReadOnlyVisble(Control_HexTextBox, isReadOnly, text);
                         break;
                     case InputMode.SslCert:
                         // This mode has no child control, so null is passed. The text stays ""
