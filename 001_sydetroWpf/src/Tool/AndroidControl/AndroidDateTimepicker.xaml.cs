@@ -396,6 +396,8 @@ namespace sydetro.Wpf.Tool.AndroidControl
             if (_Mode == PickerMode.Date)
             {
                 int vlaue = txtYear.Text.ToInteger();
+                if (vlaue < 1) vlaue = 1;
+                else if (vlaue > 9999) vlaue = 9999;
                 Year = vlaue;
                 int DaysInMonth = DateTime.DaysInMonth(Year, Month);
 
