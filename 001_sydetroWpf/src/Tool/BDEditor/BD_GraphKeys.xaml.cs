@@ -115,8 +115,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         private void InitHeader()
         {
-            // Clears old rows so a repeated Load does not duplicate them.
+            // Clears old rows and columns so a repeated Load does not duplicate them.
             if (ALLDataInfos.Count > 0) { ALLDataInfos.Clear(); }
+            txtexaddresslist.Columns.Clear();
 
             var column1 = new DataGridTemplateColumn();
             column1.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("", "번호", "", "", ""));
@@ -185,6 +186,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             txtexaddresslist.SelectionUnit = DataGridSelectionUnit.FullRow;
             txtexaddresslist.HeadersVisibility = DataGridHeadersVisibility.Column;
             txtexaddresslist.ItemsSource = ALLDataInfos;
+            txtexaddresslist.SelectionChanged -= Txtexaddresslist_SelectionChanged;
+            txtexaddresslist.MouseDoubleClick -= Txtexaddresslist_MouseDoubleClick;
             txtexaddresslist.SelectionChanged += Txtexaddresslist_SelectionChanged;
             txtexaddresslist.MouseDoubleClick += Txtexaddresslist_MouseDoubleClick;
             txtexaddresslist.Focus();
@@ -200,6 +203,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (CheckHeaderClick(e, ref dep)) return;
 
             DatagridViewInfo item = txtexaddresslist.SelectedItem as DatagridViewInfo;
+            if (item == null) return;
 
             BD_LineGraphKeySelected wnd = new BD_LineGraphKeySelected();
             // The dialog is given the BD_GraphKeys held in the row's Tag. Only this row is re-read
