@@ -224,11 +224,12 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // An unreadable file returns silently, with no message shown.
                 if (bfile == null) return;
                 BD_Project dd = new BD_Project();
+                FrmProgressDialog PD = null;
 
                 try
                 {
                     int ProgressCount = 3;
-                    FrmProgressDialog PD =
+                    PD =
                         new FrmProgressDialog(false, "Loading.....", ProgressCount, 0, 0, false, null, null, 1000);
 
                     if (TopForm != null)
@@ -260,6 +261,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                      // Any failure while decoding or building the tree is shown to the user
                      // instead of propagating.
                      rlst.Message = ex.ToTrim();
+
+                    if (PD != null) PD.DoClose();
 
                     MessageBoxEx.Show(rlst.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
