@@ -544,11 +544,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                             Gitem.Add(Additem);
                             items.Add(Additem);
                         }
-                        else
+                        else if (Gitem.Count == 0)
                         {
                             this.Cursor = win.Cursors.Arrow;
-                            // If one single shape overlaps, the whole call returns null. Shapes
-                            // pasted earlier in this loop are left in place.
+                            // If a single shape overlaps before anything was pasted, the whole
+                            // call returns null. Otherwise the overlapping shape is skipped.
                             return null;
                         }
                     }
@@ -743,6 +743,8 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                         int DIA = LastDrawPanel.FinditemIndex(item);
                         int DIAInCount = LastDrawPanel.GetGroupDownCount(DIA);
+                        if (LastDrawPanel.ScData.AllObjects.Count < DIAInCount)
+                            DIAInCount = LastDrawPanel.ScData.AllObjects.Count;
 
                         // The reverse order plus inserting at one fixed index keeps the members in
                         // their original order, as in FuncActionGroupIndexChange.
