@@ -2,6 +2,7 @@ using static sydetro.iasm;
 namespace sydetro.Wpf.Tool.BDEditor
 {
     using System.Collections.Generic;
+    using System.ComponentModel;
     using sydetro.Type;
     using sydetro.Wpf.Tool.UI;
     using System.Windows;
@@ -198,6 +199,14 @@ namespace sydetro.Wpf.Tool.BDEditor
             Option.SaveTempRestore();
             this.DialogResult = false;
             this.Close();
+        }
+
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            // Closing through the window frame leaves DialogResult unset; treat it like Cancel.
+            if (DialogResult == null && Option != null)
+                Option.SaveTempRestore();
+            base.OnClosing(e);
         }
     }
 }
