@@ -36,13 +36,27 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             // Setting DialogResult on a window opened with ShowDialog closes it. Close is also
             // called for the case where the window was not shown modally.
-            this.DialogResult = true;
+            try
+            {
+                this.DialogResult = true;
+            }
+            catch (System.InvalidOperationException)
+            {
+                // Not shown with ShowDialog; DialogResult cannot be set.
+            }
             this.Close();
         }
 
         private void btncancel_Click(object sender, RoutedEventArgs e)
         {
-            this.DialogResult = false;
+            try
+            {
+                this.DialogResult = false;
+            }
+            catch (System.InvalidOperationException)
+            {
+                // Not shown with ShowDialog; DialogResult cannot be set.
+            }
             this.Close();
         }
     }
