@@ -200,19 +200,20 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // Seed values are assigned after the handlers are attached, so each
                         // assignment writes the offset back through CalculDateTime in the order H,
                         // M, S. This also moves the stored date to today.
-                        TimeH.Text = DrawData.Offset.Hour.ToString();
+                        DateTime storedOffset = DrawData.Offset;
+                        TimeH.Text = storedOffset.Hour.ToString();
 
                         TimeM.EventTextChanged = (ex) =>
                         {
                             CalculDateTime(TimeH.Text.ToInteger(), ex.Text.ToInteger(), TimeS.Text.ToInteger());
                         };
-                        TimeM.Text = DrawData.Offset.Minute.ToString();
+                        TimeM.Text = storedOffset.Minute.ToString();
 
                         TimeS.EventTextChanged = (ex) =>
                         {
                             CalculDateTime(TimeH.Text.ToInteger(), TimeM.Text.ToInteger(), ex.Text.ToInteger());
                         };
-                        TimeS.Text = DrawData.Offset.Second.ToString();
+                        TimeS.Text = storedOffset.Second.ToString();
 
 
                         #endregion
