@@ -523,8 +523,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 // Leaves half the margin on each side. For example, a 200x100 preview draws into a
                 // 190x90 box starting at (5,5). Below 10 pixels in either dimension, the width or
-                // height goes negative.
-                DrawDataExPreview.OnRenderDrawing(e.gr, new Rect(PreviewMargin / 2, PreviewMargin / 2, IMGPreview.ActualWidth - PreviewMargin, IMGPreview.ActualHeight - PreviewMargin), BDEditorViewTypes.Preview);
+                // height is held at zero.
+                DrawDataExPreview.OnRenderDrawing(e.gr, new Rect(PreviewMargin / 2, PreviewMargin / 2, Math.Max(0, IMGPreview.ActualWidth - PreviewMargin), Math.Max(0, IMGPreview.ActualHeight - PreviewMargin)), BDEditorViewTypes.Preview);
             };
 
             //미리보기 갱신
