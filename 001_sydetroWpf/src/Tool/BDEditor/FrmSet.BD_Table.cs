@@ -24,6 +24,8 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             List<TabTreeItem> treeItems = new List<TabTreeItem>();
             treeItems.Add(CreateTabTreeItem(drawEditor.Tab_BASE, "기본".GetAppResource(), default(bool) == false));
+            if (!isScript)
+                treeItems.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, "공통설정".GetAppResource(), false));
 
             // If Data is not a BD_Table, DrawData is null and opening a tab throws.
             BD_Table DrawData = Data as BD_Table;
