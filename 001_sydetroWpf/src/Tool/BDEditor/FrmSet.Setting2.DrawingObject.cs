@@ -36,6 +36,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             // rebuilt.
             TabTreeItems.TabItemSelectEvent = (pos) =>
             {
+                if (pos == drawEditor.Tab_BASE)
+                {
                 Border Menu = Menu1;
                 IsShowUserControl(Menu, ref ShowUserControl, Visibility.Hidden);
                 // The Child check makes construction happen once. The setting controls keep
@@ -68,6 +70,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     
 
                     Menu.Child = CreateScrollViwer(Panel);
+                }
                 }
                 else if (pos == drawEditor.Tab_COMMOM)
                 {
