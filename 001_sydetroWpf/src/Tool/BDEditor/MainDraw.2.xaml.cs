@@ -588,7 +588,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                         else
                                         {
                                             var RelativelyoutPt = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
-                                            if (SelectedObjectaLayerResizeAdorner.RoundRectRadius.FillContains(RelativelyoutPt))
+                                            if (SelectedObjectaLayerResizeAdorner.RoundRectRadius != null && SelectedObjectaLayerResizeAdorner.RoundRectRadius.FillContains(RelativelyoutPt))
                                             {
                                                 Cursor = Cursors.Pen;
                                             }
@@ -653,9 +653,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                                         else
                                         {
                                             var RelativelyoutPt = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
-                                            // This hover test reads both arc handles without a
-                                            // null check, unlike the pressed branch above.
-                                            if (SelectedObjectaLayerResizeAdorner.ArcRadiusStart.FillContains(RelativelyoutPt) || SelectedObjectaLayerResizeAdorner.ArcRadiusEnd.FillContains(RelativelyoutPt))
+                                            // This hover test reads each arc handle only when it
+                                            // is set, like the pressed branch above.
+                                            if ((SelectedObjectaLayerResizeAdorner.ArcRadiusStart != null && SelectedObjectaLayerResizeAdorner.ArcRadiusStart.FillContains(RelativelyoutPt)) || (SelectedObjectaLayerResizeAdorner.ArcRadiusEnd != null && SelectedObjectaLayerResizeAdorner.ArcRadiusEnd.FillContains(RelativelyoutPt)))
                                             {
                                                 Cursor = Cursors.Pen;
                                             }
@@ -783,7 +783,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     {
                         // A copy with zero offset would stack the copy on the original, so nothing
                         // is raised.
-                        if (_PreviewObjectMove.MoveMargin.X == 0 && _PreviewObjectMove.MoveMargin.Y == 0) { }
+                        if (_PreviewObjectMove == null || (_PreviewObjectMove.MoveMargin.X == 0 && _PreviewObjectMove.MoveMargin.Y == 0)) { }
                         else
                         {
                             if (EventControlKeyCopObjectDragDrop != null) EventControlKeyCopObjectDragDrop(this, SelectedItem, _PreviewObjectMove.MoveMargin);
