@@ -173,11 +173,12 @@ namespace sydetro.Wpf.Tool.BDEditor
                         // because that never change.
                         Point pt = e.GetPosition(main);
                         // The content moves opposite to the drag, so the board follows the cursor.
-                        // lastDragPoint is not updated here, so the delta always runs from the
-                        // press point.
+                        // lastDragPoint is updated here, so each delta runs from the previous
+                        // move.
                         Vector diff = pt - lastDragPoint;
                         zoomAndPanControl1.ContentOffsetX -= diff.X;
                         zoomAndPanControl1.ContentOffsetY -= diff.Y;
+                        lastDragPoint = pt;
                     }
                 }
             }
