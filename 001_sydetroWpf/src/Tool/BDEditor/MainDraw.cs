@@ -33,6 +33,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
 			// Drag mode must be reset before insert mode begins, because the mouse-down handler
 			// otherwise treats clicks as a select drag and repeats input rapidly.
 			this._MouseDragMode = MouseDragModes.Normal; //먼저 해줌. maindraw_mousedown에서 _mousedragmodes가 selectdrag면 n번 아주 빠르게 입력됨
+			PreviewitemReset();
 			InsertType = m_InsertType;
 			// Any previous insert item is dropped and replaced, so only one pending shape exists
 			// at a time.
@@ -98,7 +99,7 @@ namespace sydetro.Wpf.Tool.BDEditor {
 				if (AddIndex == -1) {
 					DrawPannel.Children.Add(items[a]);
 				} else {
-					DrawPannel.Children.Insert(AddIndex,items[a]);
+					DrawPannel.Children.Insert(AddIndex++,items[a]);
 				}
 				
 			}
