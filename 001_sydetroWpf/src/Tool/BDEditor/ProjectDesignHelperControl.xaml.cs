@@ -343,33 +343,40 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (Key == Menu_Show_zoom_in)
             {
-                // The zoom commands call LastDrawPanel without a null check. They rely on
-                // MenuCanExec disabling the view tabs when no screen is selected.
-                LastDrawPanel.ZoomIn();
+                // The zoom commands do nothing when no drawing panel is open, since a screen can
+                // be selected in the tree without being opened.
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomIn();
             }
             else if (Key == Menu_Show_zoom_out)
             {
-                LastDrawPanel.ZoomOut();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomOut();
             }
             else if (Key == Menu_Show_zoom_100)
             {
-                LastDrawPanel.ZoomOneHundrePercent();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomOneHundrePercent();
             }
             else if (Key == Menu_Show_zoom_size)
             {
-                LastDrawPanel.ZoomScreenSize();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomScreenSize();
             }
             else if (Key == Menu_Show_zoom_width)
             {
-                LastDrawPanel.ZoomScreenSizeWidth();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomScreenSizeWidth();
             }
             else if (Key == Menu_Show_zoom_height)
             {
-                LastDrawPanel.ZoomScreenSizeHeight();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomScreenSizeHeight();
             }
             else if (Key == Menu_Show_zoom_object)
             {
-                LastDrawPanel.ZoomObjectSelectRect();
+                if (LastDrawPanel != null)
+                    LastDrawPanel.ZoomObjectSelectRect();
             }
             else if (Key == Menu_Edit_RotateL)
             {
