@@ -291,8 +291,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 CoreLeftTopGet(item, ref itemGroupLeft, ref itemGroupTop);
                                 break;
                             case GroupTypes.Group:
-                                itemGroupLeft = Canvas.GetLeft(item.ParentGroup);
-                                itemGroupTop = Canvas.GetTop(item.ParentGroup);
+                                CoreLeftTopGet(item, ref itemGroupLeft, ref itemGroupTop);
                                 break;
                         }
 
@@ -359,6 +358,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // this layout cycle. Without it, the move offset would be applied to them a second
             // time.
             isMeasureOverride = true;
+            isLinesPointChangeBlock = false;
             
             return base.MeasureOverride(constraint);
         }
@@ -473,6 +473,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 }
             }
 
+            isLinesPointChangeBlock = false;
             // The render rectangle is refreshed after the points have moved, because the next
             // shift is measured against it.
             ShapeExRenderSizeRefresh();
