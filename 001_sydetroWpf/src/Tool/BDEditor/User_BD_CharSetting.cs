@@ -280,12 +280,12 @@ namespace sydetro.Wpf.Tool.BDEditor
             StaticText.Height = 40;
             StaticText.ControllPadding = new Thickness(3);
 
-            // This handler copies whatever the box shows into StaticText. When the table lookup
-            // above changes the box text, the resolved text can be written into StaticText as
-            // well.
+            // This handler copies the box text into StaticText except in multilingual mode. There
+            // the box shows the resolved table text, which is not stored in StaticText.
             StaticText.EventTextChanged = (TextBoxEx exx) =>
             {
-                DrawData.StaticText = exx.Text;
+                if (DrawData.DataType != BD_CharDataType.MultiLanguage)
+                    DrawData.StaticText = exx.Text;
                 FireEventPropertyChanged();
             };
 
