@@ -842,10 +842,10 @@ namespace sydetro.Wpf.Tool.BDEditor
             int row = (dg.SelectedCells.Min(data => (data.Item as Datainfo).Index));
             int col = (dg.SelectedCells.Min(data => (data.Column.DisplayIndex)));
             int irow = 0;
-            // The check is for UnicodeText, but the read uses TextDataFormat.Text.
+            // Both the check and the read use TextDataFormat.UnicodeText.
             if (Clipboard.ContainsText(TextDataFormat.UnicodeText))
             {
-                String[] ClipBoardTxt = ExtensionString.Split(Clipboard.GetText(TextDataFormat.Text), "\r\n");
+                String[] ClipBoardTxt = ExtensionString.Split(Clipboard.GetText(TextDataFormat.UnicodeText), "\r\n");
                 foreach (String rowstr in ClipBoardTxt)
                 {
                     String[] ColDatas = ExtensionString.Split(rowstr, "\t");
@@ -864,7 +864,10 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 // Empty clipboard fields are skipped, so they never clear an
                                 // existing cell.
                                 if (!items.IsNullOrEmpty())
-                                    DeleteItems.Add(DateAdd(Lang, BindingName, rowindex, items));
+                                {
+                                    CopyDataClass added = DateAdd(Lang, BindingName, rowindex, items);
+                                    if (added.Type != ActionType.None) DeleteItems.Add(added);
+                                }
                             }
                             else
                             {
@@ -1067,6 +1070,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     case ActionType.Update:
                         foreach (CopyDataClass Patse in e.Data.Items)
                         {
+                            if (Patse == null) continue;
                             foreach (sydetro.Type.BD_ResourceItem items in Rdata.Items)
                             {
                                 if (items.Lang == Patse.Lang)
@@ -1355,6 +1359,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         private Boolean FindInternalText(String comparedata, String txtexFindText, int Row, int Col, string ColBindingName)
         {
             EditTextLength = txtexFindText.Length;
+            // A previous match index at or past the end of this cell's text belongs to another
+            // cell, so the search starts again from the beginning.
+            if (comparedata.Length <= EditTextIndex) EditTextIndex = -1;
             // On the first search EditTextIndex is -1, so the length test always passes.
             if (comparedata.Length >= EditTextIndex)
             {
@@ -1368,8 +1375,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 SelectedCell(Row, Col);
 
             }
-            // Also returns true without selecting when the previous match index is past the end of
-            // this cell's text.
+            // Reached after a match has been selected.
             return true;
         }
 
@@ -1896,32 +1902,32 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             if (isCellEditMode == false)
             {
-                if (e.Key == Key.Delete)
+                if (e.Key == Key.Delete && dg.IsKeyboardFocusWithin)
                 {
                     // Delete works on every selected cell and is recorded as a single undo entry.
                     Func_Delete();
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                 {
-                    if (e.Key == Key.V)
+                    if (e.Key == Key.V && dg.IsKeyboardFocusWithin)
                     {
                         //=================V = 붙여놓기
                         Func_Paste();
                         dg.Focus();
                     }
-                    else if (e.Key == Key.X)
+                    else if (e.Key == Key.X && dg.IsKeyboardFocusWithin)
                     {
                         //=================X = 잘라내기
                         Func_Cut();
                         dg.Focus();
                     }
-                    else if (e.Key == Key.Z)
+                    else if (e.Key == Key.Z && dg.IsKeyboardFocusWithin)
                     {
                         //=================Z = Undo
                         UnDoRedoManager.Undo(1);
                         dg.Focus();
                     }
-                    else if (e.Key == Key.Y)
+                    else if (e.Key == Key.Y && dg.IsKeyboardFocusWithin)
                     {
                         //================Y = Redo
                         UnDoRedoManager.Redo(1);
