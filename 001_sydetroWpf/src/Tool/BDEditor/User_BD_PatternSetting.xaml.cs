@@ -51,6 +51,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
                 var Items_HatchType = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(Type.BD_HatchType));
+                txtexMaskPattern.Control_ComboBox.Items.Clear();
                 for (int i = 0; i < Items_HatchType.Count; i++)
                 {
                     Type.BD_HatchType __data = (Type.BD_HatchType)(Items_HatchType[i].Value).ToInteger();
