@@ -412,6 +412,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                     BD_Keyinfo ReplaceKey = TargetKey.CloneUseProtobuf<BD_Keyinfo>();
                     ReplaceKey.KeyType = BD_KeyTypes.KEY;
                     ReplaceKey.Key = TargetKey.Key.ReplaceEx(ChaneName, ReplaceName);
+                    if (ReplaceKey.Key == TargetKey.Key)
+                        continue;
 
                     var finddata = BD_DEFINE.GetKeySetting(ReplaceKey);
 
