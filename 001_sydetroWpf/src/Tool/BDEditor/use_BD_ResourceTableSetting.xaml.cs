@@ -51,6 +51,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 VectorInfos.Clear();
             for (int i = 0; i < Data.VectorFontTableLangInfos.Count; i++)
                 VectorInfos.Add(TransDatainfo(i, Data.VectorFontTableLangInfos[i]));
+            btndelete.IsEnabled = Data.VectorFontTableLangInfos.Count != 1;
 
             DrawEditorStyle.TextBoxExStyle(DefaultLanguage, Module.GetAppResource("sydetro.Wpf_Tool_BDEditor_ItemUserControlSet_Project_use_BD_ResourceTableSetting.DefaultLanguage", "다국어 테이블 기본 언어"), 150, InputMode.표준UnsafeTextBox, double.NaN);
             DefaultLanguage.ListData = LangDisplayListNameValue();
@@ -187,7 +188,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     DefaultLanguage.Text = Data.DefaultLanguageIndex.ToString();
                 }
                 // With only one language left the delete button is turned off, so the table always
-                // keeps at least one. This is checked only after an add or delete, not on Load.
+                // keeps at least one. This is checked on Load and after every add or delete.
                 if (Data.VectorFontTableLangInfos.Count == 1)
                     btndelete.IsEnabled = false;
                 else
@@ -232,7 +233,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         }
         private void dglangtableselect_PreviewKeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && btndelete.IsEnabled)
                 DatainfoDelete();
         }
         private void DatainfoDelete()
@@ -257,9 +258,14 @@ namespace sydetro.Wpf.Tool.BDEditor
                 DefaultLanguage.ListData = LangDisplayListNameValue();
                 // If the removed entry was the default, the default moves to index 0. Deleting an
                 // entry placed before the default shifts the later indexes down by one, and
-                // DefaultLanguageIndex is left as it was.
+                // DefaultLanguageIndex moves down with them.
                 if (isReset)
                     DefaultLanguage.Text = "0";
+                else if (Index < Data.DefaultLanguageIndex)
+                {
+                    Data.DefaultLanguageIndex--;
+                    DefaultLanguage.Text = Data.DefaultLanguageIndex.ToString();
+                }
 
                 if (Data.VectorFontTableLangInfos.Count == 1)
                     btndelete.IsEnabled = false;
