@@ -203,12 +203,12 @@ namespace sydetro.Wpf.Tool.Builder
             }
 
             //Set Point
-            m_xMin = x0 - Xwidth / 2;
-            m_xMax = x0 + Xwidth / 2;
-            m_yMin = y0 - Ywidth / 2;
-            m_yMax = y0 + Ywidth / 2;
-            m_zMin = z0 - Zwidth / 2;
-            m_zMax = z0 + Zwidth / 2;
+            m_xMin = Points_8.X;
+            m_xMax = Points_2.X;
+            m_yMin = Points_8.Y;
+            m_yMax = Points_2.Y;
+            m_zMin = Points_8.Z;
+            m_zMax = Points_2.Z;
 
 
 
