@@ -240,6 +240,7 @@ namespace sydetro.Wpf.Tool.DeepZoom {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FenbeMex DeepZoom Viewer";
             this.Load += new System.EventHandler(this.FrmDeepZoom_Load);
+            this.Resize += new System.EventHandler(this.FrmDeepZoom_Resize);
             this.ResumeLayout(false);
         }
     }
