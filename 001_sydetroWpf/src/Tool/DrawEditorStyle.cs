@@ -167,6 +167,7 @@ namespace sydetro.Wpf.Tool {
             tb.Margin = new System.Windows.Thickness(00,5, 0,5);
             tb.FontSize = TitleFontSize;
             tb.FontWeight = System.Windows.FontWeights.Bold;
+            tb.Foreground = TitleColor;
             CreateGrid.Children.Add(tb);
             Grid.SetRow(tb, 0);
 
