@@ -381,8 +381,9 @@ namespace sydetro.Wpf.Tool.UI
             FormatConvertedBitmap fcb = new FormatConvertedBitmap();
 
             fcb.BeginInit();
-            // RefeshDisable does not apply the IMGSize == 0 fallback. If it runs before an enabled
-            // refresh, the scale is 0.
+            // RefeshDisable applies the same IMGSize == 0 fallback as RefeshEnable.
+            if ( IMGSize == 0 )
+                IMGSize = IMG.Width;
             fcb.Source = new TransformedBitmap( IMG, new ScaleTransform( IMGSize / IMG.PixelWidth, IMGSize / IMG.PixelHeight, 0, 0 ) );
             // Gray32Float carries no alpha, so transparent areas would turn solid. The OpacityMask
             // set in IsEnableCheck restores the original shape.
