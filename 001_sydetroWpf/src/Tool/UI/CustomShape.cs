@@ -21,12 +21,11 @@ namespace sydetro.Wpf.Tool.UI
             if ( Fill == null )
                 return;
 
-            // Only solid-colour fills are expected here. Any other brush type makes sb null and
-            // the next line throws.
+            // Any other brush type makes sb null and is drawn as a plain fill.
             SolidColorBrush sb = Fill as SolidColorBrush;
             // Matches only the exact Transparent colour (#00FFFFFF). Other zero-alpha colours are
             // drawn as plain fills.
-            if ( sb.Color == Brushes.Transparent.Color ) {
+            if ( sb != null && sb.Color == Brushes.Transparent.Color ) {
                 DrawingBrush gB = new DrawingBrush();
 
                 GeometryDrawing geometryDrawingWhiteBrush = new GeometryDrawing(
@@ -61,7 +60,7 @@ namespace sydetro.Wpf.Tool.UI
             }
             else {
                 drawingContext.DrawRectangle(
-                        sb,
+                        Fill,
                         null,
                         new Rect( 0, 0, RenderSize.Width, RenderSize.Height ) );
             }
