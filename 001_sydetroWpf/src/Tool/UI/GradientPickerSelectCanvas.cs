@@ -136,6 +136,18 @@ namespace sydetro.Wpf.Tool.UI
             return base.MeasureOverride(constraint);
         }
 
+        protected override void OnRenderSizeChanged(System.Windows.SizeChangedInfo sizeInfo)
+        {
+            // Markers keep their fraction of the width when the bar is resized.
+            if (sizeInfo.WidthChanged && sizeInfo.PreviousSize.Width > 0)
+            {
+                double ratio = sizeInfo.NewSize.Width / sizeInfo.PreviousSize.Width;
+                foreach (System.Windows.UIElement child in this.Children)
+                    System.Windows.Controls.Canvas.SetLeft(child, System.Windows.Controls.Canvas.GetLeft(child) * ratio);
+            }
+            base.OnRenderSizeChanged(sizeInfo);
+        }
+
         /// <summary>
         /// Clamps the pointer x into 0..ActualWidth; the scale and unscale cancel out.
         /// </summary>
