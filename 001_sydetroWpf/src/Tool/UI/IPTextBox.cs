@@ -296,9 +296,8 @@ namespace sydetro.Wpf.Tool.UI
             private bool AreAllValidNumericChars(string str)
             {
                 bool ret = true;
-                // Single sign and percent symbols of the current culture pass the filter, so a
-                // field can hold non-digits such as "-"; the 255 cap and the address string take
-                // them as they are.
+                // Single sign and percent symbols of the current culture are rejected, so a
+                // field holds only digits.
                 if (str == System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol |
                     str == System.Globalization.NumberFormatInfo.CurrentInfo.NegativeSign |
                     str == System.Globalization.NumberFormatInfo.CurrentInfo.NegativeInfinitySymbol |
@@ -306,7 +305,7 @@ namespace sydetro.Wpf.Tool.UI
                     str == System.Globalization.NumberFormatInfo.CurrentInfo.PerMilleSymbol |
                     str == System.Globalization.NumberFormatInfo.CurrentInfo.PositiveInfinitySymbol |
                     str == System.Globalization.NumberFormatInfo.CurrentInfo.PositiveSign)
-                    return ret;
+                    return false;
 
                 int strLength = str.Length;
                 for (int i = 0; i < strLength; i++)
