@@ -137,6 +137,7 @@ namespace sydetro.Wpf.Tool.UI
 
         int CurrentFrame = 0;
         bool isPause = false;
+        volatile int playGeneration = 0;
 
         #region  직접 화면 출력
         int counter = 0;
@@ -261,6 +262,7 @@ namespace sydetro.Wpf.Tool.UI
             {
                 CurrentFrame = 0;
             }
+            int gen = ++playGeneration;
 
 
             LimitedConcurrencyLevelTaskScheduler LCLTS = new LimitedConcurrencyLevelTaskScheduler(4);
@@ -283,7 +285,7 @@ namespace sydetro.Wpf.Tool.UI
                         // drawn only while a FrameCount handler is attached.
                         this.Dispatcher.Invoke(() =>
                         {
-                            if (FrameCount != null)
+                            if (FrameCount != null && gen == playGeneration)
                             {
                                 FrameCount(null, new FrameState(i));
                                 DirectImg(files[i]);
@@ -293,9 +295,10 @@ namespace sydetro.Wpf.Tool.UI
                         });
                         // The stop flag is checked after frame i has been shown, and i is stored,
                         // so resuming shows that frame again.
-                        if (IamgeViewClose)
+                        if (IamgeViewClose || gen != playGeneration)
                         {
-                            CurrentFrame = i;
+                            if (gen == playGeneration)
+                                CurrentFrame = i;
                             break;
                         }
 
@@ -303,11 +306,11 @@ namespace sydetro.Wpf.Tool.UI
 
                     }
                     // Reaching the end of the list normally wraps playback back to frame 0.
-                    if (IamgeViewClose == false)
+                    if (IamgeViewClose == false && gen == playGeneration)
                     {
                         CurrentFrame = 0;
                     }
-                    if (IamgeViewClose)
+                    if (IamgeViewClose || gen != playGeneration)
                         break;
                 }
 
