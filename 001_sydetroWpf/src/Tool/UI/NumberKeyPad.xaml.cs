@@ -17,8 +17,11 @@ namespace sydetro.Wpf.Tool.UI
         public void SoundSet(bool _isSound , UnmanagedMemoryStream ms)
         {
             isSound = _isSound;
+            if (sp != null)
+            {
+                sp.Dispose();
+            }
             sp = new System.Media.SoundPlayer(ms);
-            sp.Dispose();
         }
         System.Media.SoundPlayer sp = null;
         bool isSound = false;
