@@ -135,8 +135,8 @@ namespace sydetro.Wpf.Tool.UI
             btn8.Click += Click;
             btn9.Click += Click;
 
-            // Touch is wired alongside Click, so one tap may produce both events and enter the
-            // digit twice; each handler counts as a separate keypress.
+            // Touch is wired alongside Click; the touch handler marks the event handled so the
+            // tap is not also promoted to a mouse click.
             btn0.TouchDown += TouchDown;
             btn1.TouchDown += TouchDown;
             btn2.TouchDown += TouchDown;
@@ -167,6 +167,7 @@ namespace sydetro.Wpf.Tool.UI
         private void TouchDown(object sender, TouchEventArgs e)
         {
             Button btn = (Button)sender;
+            e.Handled = true;
             switch (_PasswordMode)
             {
                 case Mode.PassWordCreate:
