@@ -175,9 +175,9 @@ namespace sydetro.Wpf.Tool.UI
             if (isStart)
             {
                 if (str != null) str.Stop();
-                // Once stopped the storyboard is dropped, so a later SplashStart adds no animation
-                // while str is null.
-                str = null;
+                // Once stopped the storyboard is replaced, so a later SplashStart builds the animation
+                // afresh.
+                str = new Storyboard();
             }
             isStart = false;
         }
@@ -192,7 +192,6 @@ namespace sydetro.Wpf.Tool.UI
                                     System.Drawing.ContentAlignment g_HorizontalAlignment)
         {
             var pt = new Point((double)g_pt.X, (double)g_pt.Y);
-            pt = new Point(0, 240);
             var size = new Size((double)g_TextSize.Width, (double)g_TextSize.Height);
             var vAlign = VerticalAlignment.Top;
             var hAlign = HorizontalAlignment.Center;
@@ -282,7 +281,6 @@ namespace sydetro.Wpf.Tool.UI
             System.Drawing.ContentAlignment g_HorizontalAlignment)
         {
             var pt = new Point((double)g_pt.X, (double)g_pt.Y);
-            pt = new Point(435, 20);
             var size = new Size((double)g_TextSize.Width, (double)g_TextSize.Height);
             var vAlign = ExtensionDrawing.ToVerticalAlignment(g_HorizontalAlignment);
             var hAlign = ExtensionDrawing.ToHorizontalAlignment(g_HorizontalAlignment);
