@@ -134,11 +134,12 @@ namespace sydetro.Wpf.Tool.UI
         }
 
         /// <summary>
-        /// Mouse and scroll handlers are attached on Loaded; a control that is loaded more than
-        /// once attaches them again.
+        /// Mouse and scroll handlers are attached on the first Loaded only; a control that is
+        /// loaded again keeps the handlers it already has.
         /// </summary>
         private void TabControl_Loaded(object sender, RoutedEventArgs e)
         {
+            this.Loaded -= new RoutedEventHandler(TabControl_Loaded);
             stackPanel1.PreviewMouseLeftButtonDown += new MouseButtonEventHandler(stackPanel1_PreviewMouseLeftButtonDown);
             this.MouseMove += new MouseEventHandler(TabControl_MouseMove);
             this.MouseLeave += new MouseEventHandler(TabControl_MouseLeave);
@@ -349,6 +350,7 @@ namespace sydetro.Wpf.Tool.UI
         {
             // isRemove is raised for the duration of the removal and lowered before LineCal runs.
             isRemove = true;
+            bool RemovedSelect = false;
             for (int i = 0; i < stackPanel1.Children.Count; i++)
             {
                 TabItemex temp = (TabItemex)stackPanel1.Children[i];
@@ -382,6 +384,7 @@ namespace sydetro.Wpf.Tool.UI
                             break;
                         }
                     }
+                    RemovedSelect = (sydetro.Type.TabMode)temp.DataContext == TabMode.Select;
                     // The remove event is raised before the tab leaves the panel, with the tab's
                     // mode as it stood at removal.
                     FireTabRemoveEvent(new ClickTabList(temp.Text, temp.Name, TabClickPos.Null, (sydetro.Type.TabMode)temp.DataContext));
@@ -390,9 +393,8 @@ namespace sydetro.Wpf.Tool.UI
                 }
             }
             // BeforeKey holds the tab that was selected before the last click or forced selection;
-            // it is selected again after a removal, which may reselect a tab other than the
-            // removed one.
-            if (BeforeKey != "")
+            // it is selected again only when the removed tab was the selected one.
+            if (RemovedSelect && BeforeKey != "")
             {
                 TabModeForceClick(BeforeKey, TabMode.Select);
                 BeforeKey = "";
@@ -504,6 +506,7 @@ namespace sydetro.Wpf.Tool.UI
                             break;
                         }
                     }
+                    _BlinkKey = value;
                 }
                 else
                 {
@@ -630,7 +633,7 @@ namespace sydetro.Wpf.Tool.UI
 
 
             // Each enabled tab is repainted from its state; disabled tabs fall to the final else
-            // below and are repainted as NonSelect.
+            // below and are repainted as Disable.
             for (int i = 0; i < stackPanel1.Children.Count; i++)
             {
                 TabItemex temp = (TabItemex)(stackPanel1).Children[i];
@@ -770,8 +773,7 @@ namespace sydetro.Wpf.Tool.UI
                 }
                 else
                 {
-                    // Disabled tabs end up as NonSelect here, so a pass through FindSelect resets
-                    // them and they lose the disabled state.
+                    // Disabled tabs keep the Disable state here across a pass through FindSelect.
                     if (ExtensionString.ToTrimLower(_BlinkKey) == ExtensionString.ToTrimLower(temp.Name))
                     {
                         if (temp.isBlink)
@@ -781,17 +783,17 @@ namespace sydetro.Wpf.Tool.UI
                             temp.Font = ixsaFen.Convert.WPFFontToFont(BlinkSet.Font);
 
                             temp.StartAni();
-                            temp.DataContext = TabMode.NonSelect;
+                            temp.DataContext = TabMode.Disable;
                             temp.isBlink = true;
                         }
                     }
                     else
                     {
-                        temp.Background = NonSelectSet.Bg;
-                        temp.FontColor = new SolidColorBrush(NonSelectSet.FontColor.HColor);
-                        temp.Font = ixsaFen.Convert.WPFFontToFont(NonSelectSet.Font);
+                        temp.Background = DisableSet.Bg;
+                        temp.FontColor = new SolidColorBrush(DisableSet.FontColor.HColor);
+                        temp.Font = ixsaFen.Convert.WPFFontToFont(DisableSet.Font);
 
-                        temp.DataContext = TabMode.NonSelect;
+                        temp.DataContext = TabMode.Disable;
                     }
                     (stackPanel1).Children[i] = temp;
                 }
