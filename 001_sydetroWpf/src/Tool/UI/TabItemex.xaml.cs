@@ -114,7 +114,7 @@ namespace sydetro.Wpf.Tool.UI
                             // maxWidth only grows, so switching to a smaller font keeps the widest
                             // caption measured so far.
                             if (maxWidth <= ss) maxWidth = ss;
-                            Center.Width = maxWidth;
+                            Center_Width = Center.Width = maxWidth;
                         }
 
                     }
