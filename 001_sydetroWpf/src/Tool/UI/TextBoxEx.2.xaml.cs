@@ -57,12 +57,12 @@ public partial class TextBoxEx
                 break;
             case HeaderLocations.Top:
                 // For Top and Bottom, the height is reduced by the header's height, but only the
-                // width was checked earlier. A header taller than the control would make this Size
-                // negative, and Size throws on negative values.
-                drawDiv = new Rect(new Point(0, HeaderControl.ActualHeight), new Size(ActualWidth, ActualHeight - HeaderControl.ActualHeight));
+                // width was checked earlier. The height is clamped at zero so a header taller than
+                // the control leaves an empty area.
+                drawDiv = new Rect(new Point(0, HeaderControl.ActualHeight), new Size(ActualWidth, Math.Max(0, ActualHeight - HeaderControl.ActualHeight)));
                 break;
             case HeaderLocations.Bottom:
-                drawDiv = new Rect(new Point(0, 0), new Size(ActualWidth, ActualHeight - HeaderControl.ActualHeight));
+                drawDiv = new Rect(new Point(0, 0), new Size(ActualWidth, Math.Max(0, ActualHeight - HeaderControl.ActualHeight)));
                 break;
         }
 
