@@ -167,12 +167,11 @@ namespace sydetro.Wpf.Tool.UI
 
                     case InputMode.MultiCheckDown:
                         if (Control_MultiCheckComboBox is null) return;
-                        // Here Items.Clear() runs before ItemsSource is reset, the opposite order
-                        // from the drop-down branch; WPF throws from Clear() while an ItemsSource
-                        // is bound, so a second assignment would fail here unless that order is
-                        // changed.
-                        if (Control_MultiCheckComboBox.Items.Count != 0) Control_MultiCheckComboBox.Items.Clear();
+                        // ItemsSource is reset before Items.Clear() runs, the same order as the
+                        // drop-down branch, because WPF throws from Clear() while an ItemsSource
+                        // is bound.
                         if (Control_MultiCheckComboBox.ItemsSource != null) Control_MultiCheckComboBox.ItemsSource = null;
+                        if (Control_MultiCheckComboBox.Items.Count != 0) Control_MultiCheckComboBox.Items.Clear();
 
                         if (_ListData != null)
                         {
@@ -190,11 +189,11 @@ namespace sydetro.Wpf.Tool.UI
 
                     case InputMode.MultiList:
                         if (Control_MultiCheckList is null) return;
-                        // The same order as the multi-check drop-down: Items is cleared while the
-                        // previous ItemsSource may still be bound.
-                        if (Control_MultiCheckList.Items.Count != 0) Control_MultiCheckList.Items.Clear();
-
+                        // The same order as the multi-check drop-down: the previous ItemsSource is
+                        // reset before Items is cleared.
                         if (Control_MultiCheckList.ItemsSource != null) Control_MultiCheckList.ItemsSource = null;
+
+                        if (Control_MultiCheckList.Items.Count != 0) Control_MultiCheckList.Items.Clear();
 
                         if (_ListData != null)
                         {
@@ -207,11 +206,11 @@ namespace sydetro.Wpf.Tool.UI
 
                     case InputMode.MultiRadioList:
                         if (Control_RadioList is null) return;
-                        // The same order as the multi-check list: Items is cleared while the
-                        // previous ItemsSource may still be bound.
-                        if (Control_RadioList.Items.Count != 0) Control_RadioList.Items.Clear();
-
+                        // The same order as the multi-check list: the previous ItemsSource is
+                        // reset before Items is cleared.
                         if (Control_RadioList.ItemsSource != null) Control_RadioList.ItemsSource = null;
+
+                        if (Control_RadioList.Items.Count != 0) Control_RadioList.Items.Clear();
 
                         if (_ListData != null)
                         {
@@ -644,10 +643,10 @@ namespace sydetro.Wpf.Tool.UI
             if (e.NewValue == e.OldValue) return;
 
             // Padding is applied only when the hosted child is a Control; the cast yields null for
-            // other UIElements such as panels, and then the next line throws.
+            // other UIElements such as panels, and then padding is not applied.
             if (user.InputControl.Child == null) return;
             var UC = user.InputControl.Child as System.Windows.Controls.Control;
-            UC.Padding = (Thickness)e.NewValue;
+            if (UC != null) UC.Padding = (Thickness)e.NewValue;
         }
 
 
