@@ -186,10 +186,10 @@ namespace sydetro.Wpf.Tool.UI
             }
             else if (TextInputMode == sydetro.Type.InputMode.Masking_Length)
             {
-                // The length check counts every remaining character, including literals and prompt
-                // characters, and compares it with the length of the mask string. Only spaces are
+                // The length check counts every remaining character, including literals, and
+                // compares it with the length of the mask string. Spaces and prompt characters are
                 // removed first.
-                int len = ((TextBox)this.Control_MaskTextbox).Text.Replace(" ", "").Length;
+                int len = ((TextBox)this.Control_MaskTextbox).Text.Replace(" ", "").ReplaceEx(this.Control_MaskTextbox.PromptChar.ToString(), "", false).Length;
                 if (this.Control_MaskTextbox.Mask.Length != len)
                 {
                     result.isValid = false;
@@ -286,9 +286,9 @@ namespace sydetro.Wpf.Tool.UI
             }
             else if (TextInputMode == sydetro.Type.InputMode.Time_MM_SS)
             {
-                // This is built the same way as the HH_MM branch, with the "시" and "분" suffixes
-                // and ":00" appended.
-                string ttime = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString() + " " + this.Text.Replace("시", ":").Replace("분", "").Replace(" ", "") + ":00";
+                // The minutes and seconds are placed after a zero hour, with the "분" and "초"
+                // suffixes turned into separators.
+                string ttime = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString() + " 00:" + this.Text.Replace("분", ":").Replace("초", "").Replace(" ", "");
                 var ret = ttime.DateValidate();
                 if (ret.isValid == false)
                 {
@@ -638,7 +638,7 @@ namespace sydetro.Wpf.Tool.UI
 
             if (str == "")
             {
-                if (this.Default != "")
+                if (this.Default != "" && this.Control_TextBox != null)
                 {
                     // The default value is put back into an empty field unless Backspace is held
                     // down, so the user can still clear the field by deleting.
