@@ -136,10 +136,9 @@ namespace sydetro.Wpf.Tool.UI
                 case InputMode.DateTime_ampmSecond:
                     temp = "tt hh:mm";
                     break;
-                // "hh" is the 12-hour hour with no AM/PM designator, so 14:05:09 and 02:05:09 both
-                // render as "02:05:09".
+                // "HH" is the 24-hour hour, so 14:05:09 and 02:05:09 render differently.
                 case InputMode.DateTime_ss:
-                    temp = "hh:mm:ss";
+                    temp = "HH:mm:ss";
                     break;
             }
 
@@ -418,14 +417,14 @@ namespace sydetro.Wpf.Tool.UI
         }
 
         /// <summary>
-        /// Splitting keeps the empty parts at both ends, so ",1,2," yields five parts. Every part,
-        /// empty ones included, is passed to ToInteger and added.
+        /// Splitting keeps the empty parts at both ends, so ",1,2," yields four parts. Empty parts
+        /// at either end are skipped; every other part is passed to ToInteger and added.
         /// </summary>
         public List<int> TransintArrayToArray(string value)
         {
             List<int> items = new List<int>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item.ToInteger());
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i].ToInteger());
             return items;
         }
 
