@@ -37,7 +37,10 @@ namespace sydetro.Wpf.Tool.UI
 
         public Treelistview()
         {
-
+            InitializeComponent();
+            this.Loaded += Treelistview_Loaded;
+            Tree.SelectedItemChanged += Tree_SelectedItemChanged;
+            Tree.ContextMenuOpening += Tree_ContextMenuOpening;
         }
         /// <summary>
         /// Builds the columns and rows at once through SetData. The handlers are hooked before
@@ -329,7 +332,7 @@ namespace sydetro.Wpf.Tool.UI
             object data = e.OriginalSource;
             // The row is read from the clicked element's DataContext, which the cell template
             // inherits from the row.
-            TreeListViewItemInfo getdatas = (TreeListViewItemInfo)ExtensionObject.GetProperty(data, "DataContext");
+            TreeListViewItemInfo getdatas = ExtensionObject.GetProperty(data, "DataContext") as TreeListViewItemInfo;
             var item = new TreeViewItem();
             var parent = VisualTreeHelper.GetParent(e.OriginalSource as UIElement) as UIElement;
             if (parent != null)
@@ -760,14 +763,21 @@ namespace sydetro.Wpf.Tool.UI
             {
                 if (data.Key.ToTrimLower() == Key.ToTrimLower())
                 {
-                    isForceSelect = true;
                     if (data.Parent != null)
                     {
+                        isForceSelect = true;
                         data.Parent.Children.Remove(data);
                         ParentExpander(data.Parent);
                         data.Parent.IsSelect = true;
                     }
-                    else Children.Remove(data);
+                    else
+                    {
+                        // Only the selection change that removing a selected root row raises is
+                        // skipped; the flag does not outlive the removal.
+                        isForceSelect = true;
+                        Children.Remove(data);
+                        isForceSelect = false;
+                    }
                     break;
                 }
                 else
