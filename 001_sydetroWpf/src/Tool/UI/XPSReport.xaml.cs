@@ -120,7 +120,7 @@ namespace sydetro.Wpf.Tool.UI
                     // Page numbers given to the header callback are one-based. Its area is the
                     // page width without the left and right padding, by the header's percentage of
                     // the page height.
-                    var Header = HeadFootBlock(pageNumber + 1, true,
+                    var Header = HeadFootBlock((partPrint ? pageNumber + _startIndex : pageNumber) + 1, true,
                         new Rect(0, 0, (Document.PageWidth) - (Document.MainDocument.PagePadding.Left + Document.MainDocument.PagePadding.Right),
                         (Document.PageHeaderHeight / 100) * Document.PageHeight));
                     if (Header != null)
@@ -139,7 +139,7 @@ namespace sydetro.Wpf.Tool.UI
                 LastsmallerPage = smallerPage;
                 if (Document.IsWaterMark == true)
                 {
-                    var drawingVisualWaterMark = DrawingWaterMark(contentBox, pageNumber + 1);
+                    var drawingVisualWaterMark = DrawingWaterMark(contentBox, (partPrint ? pageNumber + _startIndex : pageNumber) + 1);
                     if (drawingVisualWaterMark != null)
                     {
                         ContainerVisual WaterMark = new ContainerVisual();
@@ -173,7 +173,7 @@ namespace sydetro.Wpf.Tool.UI
 
                 if (Document.PageFooterHeight != 0)
                 {
-                    var Footer = HeadFootBlock(pageNumber + 1, false, new Rect(0, 0, (Document.PageWidth) - (Document.MainDocument.PagePadding.Left + Document.MainDocument.PagePadding.Right),
+                    var Footer = HeadFootBlock((partPrint ? pageNumber + _startIndex : pageNumber) + 1, false, new Rect(0, 0, (Document.PageWidth) - (Document.MainDocument.PagePadding.Left + Document.MainDocument.PagePadding.Right),
                        (Document.PageFooterHeight / 100) * Document.PageHeight));
                     if (Footer != null)
                     {
@@ -218,12 +218,12 @@ namespace sydetro.Wpf.Tool.UI
                     if (isHeader)
                     {
                         if (Document.HeaderDrawing != null)
-                            isDraw = Document.HeaderDrawing.Invoke(dc, pageNumber, this.PageCount, Area);
+                            isDraw = Document.HeaderDrawing.Invoke(dc, pageNumber, partPrint ? paginator.PageCount : this.PageCount, Area);
                     }
                     else
                     {
                         if (Document.FooterDrawing != null)
-                            isDraw = Document.FooterDrawing.Invoke(dc, pageNumber, this.PageCount, Area);
+                            isDraw = Document.FooterDrawing.Invoke(dc, pageNumber, partPrint ? paginator.PageCount : this.PageCount, Area);
                     }
                     dc.Close();
                 }
@@ -248,7 +248,7 @@ namespace sydetro.Wpf.Tool.UI
                     dc.DrawRectangle(System.Windows.Media.Brushes.Transparent, new System.Windows.Media.Pen(),
                         contentBox);
                     if (Document.WaterMarkDrawing != null)
-                        isDraw = Document.WaterMarkDrawing.Invoke(dc, contentBox, pageNumber, this.PageCount);
+                        isDraw = Document.WaterMarkDrawing.Invoke(dc, contentBox, pageNumber, partPrint ? paginator.PageCount : this.PageCount);
                     dc.Close();
                 }
                 if (isDraw) return dwVisula;
