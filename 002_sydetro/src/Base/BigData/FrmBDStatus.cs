@@ -72,6 +72,7 @@ namespace sydetro.Base.BigData
             BD_DEFINE.KeySyncComplete += BD_DEFINE_KeySyncComplete;
             BD_DEFINE.BDLoadComplete += BD_DEFINE_BDLoadComplete;
             BD_DEFINE.KeySettingChanged += BD_DEFINE_KeySettingChanged;
+            this.Disposed += FrmBDStatus_Disposed;
 
             /// 디비 저장 방식을 추가하고 선택한다.
             chkSaveMode.Items.Add(new CCBoxStringItem("DB Direct", 1));
@@ -93,6 +94,13 @@ namespace sydetro.Base.BigData
             chkSaveDB_CheckedChanged(chkSaveDB, null);
             // LoadComplete is set last, after restore and state sync have finished.
             LoadComplete = true;
+        }
+
+        private void FrmBDStatus_Disposed(object sender, EventArgs e)
+        {
+            BD_DEFINE.KeySyncComplete -= BD_DEFINE_KeySyncComplete;
+            BD_DEFINE.BDLoadComplete -= BD_DEFINE_BDLoadComplete;
+            BD_DEFINE.KeySettingChanged -= BD_DEFINE_KeySettingChanged;
         }
 
         private void FrmBDStatus_Shown(object sender, EventArgs e)
