@@ -193,7 +193,9 @@ namespace sydetro.DB
                 //bulking 완료 대기 
                 while(GlobalMode && data.BulkTableCopying)
                 {
+                    System.Threading.Monitor.Exit(data.LockObject);
                     iasm.Process.Sleep(1.0, true);
+                    System.Threading.Monitor.Enter(data.LockObject);
                 }
                 data.table.Rows.Add(RowData);
                 if (do_bulk) data.BulkTableCopying = true;
@@ -279,17 +281,24 @@ namespace sydetro.DB
             table.TableName = data.TableName;
             copy.DestinationTableName = data.TableName;
             copy.BulkCopyTimeout = 300;                           
-            copy.WriteToServer(table);
+            try
+            {
+                copy.WriteToServer(table);
 
-            mils.Compute(dt);
+                mils.Compute(dt);
 
-            table.Clear();
-            table.Dispose();
-            table = null;
-            data.Bulking = false;
-            BulkExecCount++;
-            BulkDoingWork--;
-            data.BulkingCount--;
+                table.Clear();
+                table.Dispose();
+                table = null;
+                BulkExecCount++;
+            }
+            finally
+            {
+                copy.Close();
+                data.Bulking = false;
+                BulkDoingWork--;
+                data.BulkingCount--;
+            }
         }
 
         public void AllComplete(bool DoClear)
