@@ -94,7 +94,7 @@ namespace sydetro.DB
             m_FileName = fileName;
 
             DateTime begin = DateTime.Now;
-            while (this.DBConn != null)
+            while (this.DBConn != null && (this.DBConn.State & (ConnectionState.Connecting | ConnectionState.Executing | ConnectionState.Fetching)) != 0)
             {
                 iasm.DoEvents();
                 if (DateTime.Now.Subtract(begin).TotalSeconds >= 20)
