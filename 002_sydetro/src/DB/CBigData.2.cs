@@ -306,7 +306,7 @@ namespace sydetro.DB
             {
                 byte[] buffer5 = iasm.File.OpenBinary(fileName, false);
                 List<NameValue> nvc = ExtensionObject.FromProtobufBytes<List<NameValue>>(buffer5);
-                list2 = ExtensionNameValueCollection.ToSortedList_Name(nvc);
+                list2 = ExtensionNameValueCollection.ToSortedList_Name(BD_DEFINE.BDVarTemplate);
                 ExtensionNameValueCollection.AddWithSortedList_Name(BD_DEFINE.BDVarTemplate, list2, nvc);
             }
             // Defaults are added after the saved template, so the current machine and ID values
