@@ -68,13 +68,13 @@ namespace sydetro.DB
 
             for (int i = 0; i < m_Chart.Series.Count; i++)
             {
-                m_Chart.Series[0].Points.Clear();
-                m_Chart.Series[0].IsValueShownAsLabel = showPointValue;
+                m_Chart.Series[i].Points.Clear();
+                m_Chart.Series[i].IsValueShownAsLabel = showPointValue;
 
                 for (int j = 0; j < 100; j++)
                 {
                     DataPoint point = new DataPoint((double)(j + 1), 0);
-                    m_Chart.Series[0].Points.Add(point);
+                    m_Chart.Series[i].Points.Add(point);
                 }
             }
         }
@@ -297,6 +297,12 @@ namespace sydetro.DB
             return value == null ? null : value.Replace("'", "''");
         }
 
+        private static string JsQuote(string value)
+        {
+            if (value == null) return "";
+            return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("<", "\\x3C").Replace(">", "\\x3E");
+        }
+
         #region ProcessDataSQL
         /// <summary>
         /// ProcessDataSQL
@@ -409,7 +415,8 @@ namespace sydetro.DB
 
                             for (int j = 0; j < chart.YisFieldName.Length; j++) {
                                 sql.Write("(" + chart.YisFieldName[j] + ") as Y" + (j + 1).ToString());
-                                ret.TableSchema.Add(new NameSystemType("Y" + (j + 1).ToString(), typeof(double)));
+                                if (i == 0)
+                                    ret.TableSchema.Add(new NameSystemType("Y" + (j + 1).ToString(), typeof(double)));
 
                                 if (j != chart.YisFieldName.Length - 1)
                                     sql.Write(",");
@@ -1835,7 +1842,7 @@ namespace sydetro.DB
             for (int row = 0; row < dt.Rows.Count; row++)
             {
                 var DR = dt.Rows[row];
-                ret.cate.Write("'" + ExtensionObject.ToTrim(DR["x"]) + "',");
+                ret.cate.Write("'" + JsQuote(ExtensionObject.ToTrim(DR["x"])) + "',");
                 for (int i = 1; i <= ret.MaxY; i++)
                 {
                     if (ixlaVel.Chart.isChartNoneData(ret.m_YType, DR["Y" + i]))
@@ -1909,7 +1916,7 @@ namespace sydetro.DB
                         ret.data[i - 1].WriteLine("{");
                         if (ret.isAllPieType)
                         {
-                            ret.data[i - 1].WriteLine("x: '" + ExtensionObject.ToTrim(DR["x"]) + "',");
+                            ret.data[i - 1].WriteLine("x: '" + JsQuote(ExtensionObject.ToTrim(DR["x"])) + "',");
                             ret.data[i - 1].WriteLine("sliced: true,");
                         }
                         ret.data[i - 1].WriteLine("y: " + DR["Y" + i].ToString() + ",");
