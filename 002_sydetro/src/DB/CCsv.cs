@@ -97,12 +97,12 @@ namespace sydetro.DB
             return sqlQuere;
         }
         /// <summary>
-        /// FillRow does not run CheckQuery, so placeholders reach the driver unchanged here, unlike
-        /// Fill and the execute methods.
+        /// FillRow runs CheckQuery, so placeholders are replaced here, as in Fill and the execute
+        /// methods.
         /// </summary>
         public DataRow FillRow(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
-            return ixlaVel.Base.FillRow(ODBC_Type.CSV, DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(ODBC_Type.CSV, DBConn, CheckQuery(sqlQuere), showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError=false, bool FillSchema=false)
         {
