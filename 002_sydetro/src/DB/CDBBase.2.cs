@@ -839,8 +839,8 @@ namespace sydetro.DB
                 {
                     dbReader = dbCommandObj.ExecuteReader();
                     // Error is cleared as soon as the reader opens, and only a callback failure
-                    // can set it again. An exception thrown inside the callback is not caught
-                    // here.
+                    // can set it again. An exception thrown inside the callback is treated as a
+                    // failure for that row.
                     result.Error = false;
                 }
                 catch (Exception e)
@@ -860,6 +860,7 @@ namespace sydetro.DB
                     {
                         while (dbReader.Read())
                         {
+                            result.ReadCount++;
                             ActionResult ARD = new ActionResult();
                             ARD.isSuccess = true;
                             ARD.Message = "";
@@ -867,7 +868,15 @@ namespace sydetro.DB
                             // so the callback alone decides whether a row succeeded. A false
                             // isSuccess stops reading at that row and its Message becomes the
                             // SqlException text.
-                            ARD = ProcessRow(dbReader);
+                            try
+                            {
+                                ARD = ProcessRow(dbReader);
+                            }
+                            catch (Exception ex)
+                            {
+                                ARD.isSuccess = false;
+                                ARD.Message = ex.ToString();
+                            }
                             if (ARD.isSuccess == false)
                             {
                                 result.Error = true;
@@ -984,12 +993,21 @@ namespace sydetro.DB
                     {
                         while (dbReader.Read())
                         {
+                            result.ReadCount++;
                             ActionResult ARD = new ActionResult();
                             ARD.isSuccess = true;
                             ARD.Message = "";
                             // The callback's return value replaces the defaults; returning
                             // isSuccess false stops reading and copies Message into SqlException.
-                            ARD = ProcessRow(dbReader);
+                            try
+                            {
+                                ARD = ProcessRow(dbReader);
+                            }
+                            catch (Exception ex)
+                            {
+                                ARD.isSuccess = false;
+                                ARD.Message = ex.ToString();
+                            }
                             if (ARD.isSuccess == false)
                             {
                                 result.Error = true;
