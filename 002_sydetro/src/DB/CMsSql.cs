@@ -211,7 +211,7 @@ namespace sydetro.DB
             bool result = false;
             if (!ExistDataBase(DBName)) return result;
 
-            if (ExecuteScalar("DROP DATABASE [" + (DBName ?? "").Replace("]", "]]") + "]").ResultInt > 0)
+            if (!ExecuteNoneQuery("DROP DATABASE [" + (DBName ?? "").Replace("]", "]]") + "]").SqlError)
                 result = true;
 
             return result;
