@@ -87,7 +87,7 @@ namespace sydetro.DB
 
         public System.Data.DataRow FillRow(string sqlQuere, bool showError = false, bool FillSchema = false)
         {
-            return ixlaVel.Base.FillRow(ODBC_Type.Odbc, this.DBConn, sqlQuere, showError, FillSchema);
+            return ixlaVel.Base.FillRow(ODBC_Type.Odbc, this.DBConn, CheckQuery(sqlQuere), showError, FillSchema);
         }
         public FillResult Fill(string sqlQuere, bool showError = false, bool FillSchema = false)
         {
