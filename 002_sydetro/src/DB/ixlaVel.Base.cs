@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using sydetro.Events;
 using sydetro.Type;
@@ -89,15 +90,15 @@ namespace sydetro.DB
         if (sqlOrderby != "")
         {
           str2 = sqlOrderby;
-          if (str2.indexOfEx("desc") >= 0)
+          if (Regex.IsMatch(str2, @"\bdesc\b", RegexOptions.IgnoreCase))
           {
-            str3 = str2.ReplaceEx("desc", "asc");
+            str3 = Regex.Replace(str2, @"\bdesc\b", "asc", RegexOptions.IgnoreCase);
           }
           else
           {
-            if (str2.indexOfEx("asc") >= 0)
+            if (Regex.IsMatch(str2, @"\basc\b", RegexOptions.IgnoreCase))
             {
-              str3 = sqlOrderby.ReplaceEx("asc", "desc");
+              str3 = Regex.Replace(sqlOrderby, @"\basc\b", "desc", RegexOptions.IgnoreCase);
             }
             else
             {
@@ -109,7 +110,10 @@ namespace sydetro.DB
         output.WriteLine("FROM " + sqlTable);
         output.WriteLine("WHERE " + sqlTable + "." + str1 + " In ");
         output.WriteLine("      (");
-        output.WriteLine("        SELECT TOP " + fillPagingResult.PageSize.ToString() + " A." + str1);
+        int num2 = Math.Min(fillPagingResult.PageSize, fillPagingResult.TotalCount - fillPagingResult.StartRow + 1);
+        if (num2 <= 0)
+          num2 = fillPagingResult.PageSize;
+        output.WriteLine("        SELECT TOP " + num2.ToString() + " A." + str1);
         output.WriteLine("        FROM [");
         output.WriteLine("               SELECT TOP " + fillPagingResult.EndRow.ToString() + " " + sqlField);
         output.WriteLine("               FROM " + sqlTable);
@@ -556,6 +560,8 @@ namespace sydetro.DB
     {
       int num = 0;
       string[] tableList = this.GetTableList(dbType, false);
+      if (tableList == null)
+        return num;
       string str = this.DeleteRecordAllTableSQL(tableList, dbType, DataBaseName, TargetField, TargetValue, MatchDelete);
       num = ixlaVel.ExecuteNoneQuery(str).RowEffected;
       return num;
