@@ -963,7 +963,7 @@ namespace sydetro.Type
             if (SchemaTable != null)
             {
                 DataColumn colSch = GetSchemaField(fieldName);
-                if (ExtensionNumber.isNumberField(colSch.GetType())) isSQLite_BoolNumField = true;
+                if (colSch != null && ExtensionNumber.isNumberField(colSch.GetType())) isSQLite_BoolNumField = true;
             }
 
             if (dType == DataBaseType.MsAccess)
@@ -1349,9 +1349,11 @@ namespace sydetro.Type
                             byte[] btAry = System.Text.Encoding.UTF8.GetBytes(result.Data);
                             if (btAry.Length > col.MaxLength)
                             {
-                                byte[] btAryTrim = new byte[col.MaxLength];
-                                Array.Copy(btAry, btAryTrim, col.MaxLength);
-                                result.Data = System.Text.Encoding.UTF8.GetString(btAryTrim);
+                                int trimLen = col.MaxLength;
+                                while (trimLen > 0 && (btAry[trimLen] & 0xC0) == 0x80) trimLen--;
+                                string trimmed = System.Text.Encoding.UTF8.GetString(btAry, 0, trimLen);
+                                if (result.QuoteTxt == "'" && (trimmed.Length - trimmed.TrimEnd('\'').Length) % 2 == 1) trimmed = trimmed.Substring(0, trimmed.Length - 1);
+                                result.Data = trimmed;
                             }
                         }
                     }
@@ -1718,6 +1720,8 @@ namespace sydetro.Type
                 RemoveField("RegUserName");
             }
 
+            bool hasInsertField = false;
+            bool hasUpdateField = false;
             for (int i = 0; i < SqlWorkData.Count; i++)
             {
                 sqlData nvd = SqlWorkData.Values[i];
@@ -1752,13 +1756,19 @@ namespace sydetro.Type
 
                 if (!onlyUpdate)
                 {
+                    if (hasInsertField)
+                    {
+                        insertSql_col.Write(",");
+                        insertSql_val.Write(",");
+                    }
+                    hasInsertField = true;
                     insertSql_col.Write(QField);
-                    if (i != SqlWorkData.Count - 1) insertSql_col.Write(",");
                     insertSql_val.Write(checkData.N + checkData.QuoteTxt + checkData.Data + checkData.QuoteTxt);
-                    if (i != SqlWorkData.Count - 1) insertSql_val.Write(",");
                 }
                 if (!onlyInsert)
                 {
+                    if (hasUpdateField) updateSql.Write(",");
+                    hasUpdateField = true;
                     if (nvd.UpValue != 0)
                     {
                         if (nvd.UpValue > 0)
@@ -1774,8 +1784,6 @@ namespace sydetro.Type
                     {
                         updateSql.Write(QField + "=" + checkData.N + checkData.QuoteTxt + checkData.Data + checkData.QuoteTxt);
                     }
-
-                    if (i != SqlWorkData.Count - 1) updateSql.Write(",");
                 }
             }
             if (AutoUpdateFields.Count > 0)
