@@ -1127,18 +1127,17 @@ namespace GarphicDrawingPannelLibrary
         /// <param name="LeftStart">왼쪽에서 시작할 것인지</param>
         public static GeometryGroup Graph_Trend(Rect Area, double Value_Min, double Value_Max, double[] Value_Real, uint DataViewNumber, bool LeftStart = false)
         {
-            // A count of 0 returns null rather than an empty group, so callers must check for it.
-            if (DataViewNumber == 0)
+            // A count of 0 or an empty array returns null rather than an empty group, so callers
+            // must check for it.
+            if (DataViewNumber == 0 || Value_Real.Length == 0)
                 return null;
 
-            // The count is limited to the array length minus 1, so the last reading is never
-            // drawn. An empty array makes this -1, which wraps as a uint.
-            if (Value_Real.Length - 1 <= DataViewNumber)
-                DataViewNumber = (uint)(Value_Real.Length - 1);
+            // The count is limited to the array length, so every reading can be drawn.
+            if ((uint)Value_Real.Length <= DataViewNumber)
+                DataViewNumber = (uint)Value_Real.Length;
 
-            // DataViewNumber 1 divides the width by zero. Every point after the first then gets an
-            // infinite X.
-            double w_Point = Area.Width / (DataViewNumber - 1);
+            // With DataViewNumber 1 the single point sits at the start edge.
+            double w_Point = DataViewNumber > 1 ? Area.Width / (DataViewNumber - 1) : 0;
             double[] Value_Length = new double[DataViewNumber];
 
             for (int i = 0; i < DataViewNumber; i++)
