@@ -563,7 +563,8 @@ namespace GarphicDrawingPannelLibrary
                     }
                         
                     // The border encloses only the bar area, not the ruler strip.
-                    gr.DrawRectangle(null, penBar, new Rect(Area_Base[1].X, Area_Base[1].Y + offset, Area_Base[1].Width, Area_Base[1].Height - Thickness));
+                    if (Area_Base[1].Height - Thickness > 0)
+                        gr.DrawRectangle(null, penBar, new Rect(Area_Base[1].X, Area_Base[1].Y + offset, Area_Base[1].Width, Area_Base[1].Height - Thickness));
 
                     break;
                 case BarGraphFillDirection.TopBottom:
