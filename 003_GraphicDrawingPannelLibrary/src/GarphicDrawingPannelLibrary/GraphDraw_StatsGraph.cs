@@ -69,9 +69,9 @@ namespace GarphicDrawingPannelLibrary
 
             // Each slice starts where the one before it ends, measured in degrees. For values
             // {1,1,2}, ratio is {90,90,180} and Angle_Start is {0,90,180}. An empty Values list
-            // throws here, because index 0 does not exist.
+            // leaves the array empty and draws nothing.
             double[] Angle_Start = new double[Count];
-            Angle_Start[0] = 0;
+            if (Count > 0) Angle_Start[0] = 0;
             for (int i = 1; i < Count; i++)
                 Angle_Start[i] += Angle_Start[i - 1] + ratio[i - 1];
 
@@ -152,6 +152,11 @@ namespace GarphicDrawingPannelLibrary
                 angle_end = angle_Start + Value_Angle;
 
             GeometryGroup gr = new GeometryGroup();
+            if (System.Math.Abs(Value_Angle) >= 360)
+            {
+                gr.Children.Add(new EllipseGeometry(DrawRect));
+                return gr;
+            }
 
             #region 기하학 설정
             PathFigure myFigure;
