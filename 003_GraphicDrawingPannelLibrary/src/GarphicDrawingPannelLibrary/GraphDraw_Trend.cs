@@ -302,8 +302,7 @@ namespace GarphicDrawingPannelLibrary
             #region 크기 획득
             // These area calculations must match Draw_TrendGraph exactly, so the returned label
             // points line up with the drawn vertical marks. Any change to one must be made in the
-            // other. This method always uses the left-axis strip position and does not apply the
-            // right-axis shift that Draw_TrendGraph uses.
+            // other. This method also applies the right-axis shift that Draw_TrendGraph uses.
             Rect[] AreaMain = GraphComm.Area_Base(Main_Area, Rate_YArea, Rate_XArea);
             //0 = 세로축 영역
             //1 = 가로축 영역
@@ -331,6 +330,11 @@ namespace GarphicDrawingPannelLibrary
                     new Vector(AreaMain[2].Width - YMark.Thickness, AreaMain[2].Height - XMark.Thickness));
 
             Rect[] AreaScore_Vertical = GraphComm.Area_VerticalAxis(Area_Score[0], Rate_YAxis);
+            if (!AxisLeft)
+            {
+                AreaScore_Vertical[1] = new Rect(new Point(Area_Score[0].Right - AreaScore_Vertical[1].Width, Area_Score[0].Y),
+                    new Size(AreaScore_Vertical[1].Width, AreaScore_Vertical[1].Height));
+            }
 
             // Number_Y_Mark must be at least 2. A value of 0 throws at index 0, and a value of 1
             // divides by zero, which leaves distance_mark as infinity.
