@@ -488,7 +488,7 @@ namespace GraphicDrawingPannelLibrary
                                 item.Points[i] = new System.Windows.Point(DrawingArea.X + (item.Points[i].X * WidthRate), DrawingArea.Y + (item.Points[i].Y * HeightRate));
                             }
                         }
-                        item.OnRenderDrawing(dc, new Rect(DrawingArea.X + (tempRect.X * WidthRate), DrawingArea.Y + (tempRect.Y * HeightRate), item.ShapeExRenderSize.Width * WidthRate, item.ShapeExRenderSize.Height * HeightRate), true);
+                        item.OnRenderDrawing(dc, new Rect(DrawingArea.X + (tempRect.X * WidthRate), DrawingArea.Y + (tempRect.Y * HeightRate), tempRect.Width * WidthRate, tempRect.Height * HeightRate), true);
                         // Restoring must come after OnRenderDrawing, which reads the scaled
                         // points.
                         item.Points = tempPoints.ToHwCommList();
