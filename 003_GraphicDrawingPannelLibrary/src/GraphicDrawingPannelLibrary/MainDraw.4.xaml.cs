@@ -155,14 +155,14 @@ namespace GraphicDrawingPannelLibrary
                     }
                     else
                     {
-                        // Both axes must change by more than 1 unit before the move is committed.
-                        // A purely horizontal or purely vertical drag therefore never calls
+                        // Either axis must change by more than 1 unit before the move is committed.
+                        // A purely horizontal or purely vertical drag therefore also calls
                         // FinishMove.
                         double InsertEditItemmag_X = Math.Abs(_PreviewObjectMove.FirstClickPos.X - pos.X);
                         double InsertEditItemmag_Y = Math.Abs(_PreviewObjectMove.FirstClickPos.Y - pos.Y);
 
                         // 마우스를 움직였을때만 이벤트시켜라
-                        if (_PreviewObjectMove != null && InsertEditItemmag_X > 1 && InsertEditItemmag_Y > 1) _PreviewObjectMove.FinishMove();
+                        if (_PreviewObjectMove != null && (InsertEditItemmag_X > 1 || InsertEditItemmag_Y > 1)) _PreviewObjectMove.FinishMove();
                         
                     }
 
@@ -331,9 +331,9 @@ namespace GraphicDrawingPannelLibrary
                             // 이동량이 1px 이하이면
                             double offsetx = Math.Abs(_PreviewObjectMove.FirstClickPos.X - CurrentItemMove.X);
                             double offsety = Math.Abs(_PreviewObjectMove.FirstClickPos.Y - CurrentItemMove.Y);
-                            // As in the drop, both axes must move more than 1 unit from the first
+                            // As in the drop, either axis must move more than 1 unit from the first
                             // click before the preview is repositioned.
-                            if (isNotMove && offsetx > 1 && offsety > 1)
+                            if (isNotMove && (offsetx > 1 || offsety > 1))
                                 _PreviewObjectMove.SetPos(supportGenLinePoint);
                         }
 
