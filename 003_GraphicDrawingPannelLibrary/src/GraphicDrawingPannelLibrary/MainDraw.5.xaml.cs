@@ -334,7 +334,7 @@ namespace GraphicDrawingPannelLibrary
             else
             {
                 var SelectedItems = new List<ShapeEx>();
-                foreach (ShapeEx item in GroupItems)
+                foreach (ShapeEx item in GroupItems.OrderBy(sub => DrawPannel.Children.IndexOf(sub)).ToList())
                 {
                     switch (item.ItemType)
                     {
