@@ -609,10 +609,10 @@ namespace GraphicDrawingPannelLibrary
 
 
 
-            // This is the same Result flag the X passes set. Once any X dock was found, the
-            // trailing-edge Y pass is skipped. Unlike the other loops it does not skip entries
+            // The trailing-edge Y pass runs only when the leading-edge Y pass found no dock.
+            // Unlike the other loops it does not skip entries
             // owned by Curitem, though the list never holds them.
-            if (!Result)
+            if (!ResultY)
             {
                 foreach (var i in DockingPointYList)
                 {
@@ -777,6 +777,8 @@ namespace GraphicDrawingPannelLibrary
                 }
                 // Clearing runs on the old list before the reference is swapped. If items is
                 // already SelectedItem, this empties the very list being assigned.
+                foreach (ShapeEx i in SelectedItem)
+                    if (i != null && !items.Contains(i)) i.IsSelected = false;
                 if (SelectedItem.Count != 0) SelectedItem.Clear();
                 SelectedItem = items;
                 isSelectMode = isSelect;
@@ -891,7 +893,7 @@ namespace GraphicDrawingPannelLibrary
                                         break;
                                     }
                                 }
-                                if (!IsExistShape) shapeEx.IsSelected = true;
+                                if (IsExistShape && isSelectedShape) shapeEx.IsSelected = true;
                             }
                             if (!isSelectedShape)
                             {
@@ -904,7 +906,7 @@ namespace GraphicDrawingPannelLibrary
                                         break;
                                     }
                                 }
-                                if (!IsExistObject) shapeEx.IsSelected = true;
+                                if (IsExistObject && isSelectedObejct) shapeEx.IsSelected = true;
                             }
                         }
                     }
