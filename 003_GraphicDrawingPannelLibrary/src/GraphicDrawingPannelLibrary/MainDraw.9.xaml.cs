@@ -92,7 +92,7 @@ namespace GraphicDrawingPannelLibrary
             System.Drawing.Image bitmap = ixsaFen.Picture.FrameworkElementToBitmap(DrawPannel);
             System.Drawing.Image Backbitmap = ixsaFen.Picture.FrameworkElementToBitmap(BackPannel);
 
-            bitmap.Save("C:\\aa.bmp");
+            bitmap.Save(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), $"aa_{DateTime.Now:yyyyMMddHHmmssfff}.bmp"));
             bitmap.Dispose();
         }
         #region Tag Data Interface
