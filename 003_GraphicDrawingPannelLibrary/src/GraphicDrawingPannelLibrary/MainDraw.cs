@@ -274,6 +274,7 @@ namespace GraphicDrawingPannelLibrary
             if (currentPosition.X > MouseStartRectPoint.X)
             {
                 Rect.Width = Math.Abs(MouseStartRectPoint.X - currentPosition.X);
+                Canvas.SetLeft(Rect, MouseStartRectPoint.X);
             }
             else if (currentPosition.X == MouseStartRectPoint.X)
             {
@@ -289,6 +290,7 @@ namespace GraphicDrawingPannelLibrary
             if (currentPosition.Y > MouseStartRectPoint.Y)
             {
                 Rect.Height = Math.Abs(MouseStartRectPoint.Y - currentPosition.Y);
+                Canvas.SetTop(Rect, MouseStartRectPoint.Y);
             }
             else if (currentPosition.Y == MouseStartRectPoint.Y)
             {
@@ -345,7 +347,7 @@ namespace GraphicDrawingPannelLibrary
             double YScount = ScreenSize.Height / CurrentOption.SnapSizeHeight;
 
             double DrawCentterPosX = CurrentOption.SnapSizeWidth / 2;
-            for (int i = 0; i < XScount; i++)
+            for (int i = 0; i <= XScount; i++)
             {
                 double TargetPosX = CurrentOption.SnapSizeWidth * i;
                 // The rectangle starts at pt.Y, so the vertical test always passes and only the X
@@ -358,7 +360,7 @@ namespace GraphicDrawingPannelLibrary
                 }
             }
             double DrawCentterPosY = CurrentOption.SnapSizeHeight / 2;
-            for (int i = 0; i < YScount; i++)
+            for (int i = 0; i <= YScount; i++)
             {
                 double TargetPosY = CurrentOption.SnapSizeHeight * i;
                 Rect CalculRect = new Rect(pt.X, TargetPosY - DrawCentterPosY, CurrentOption.SnapSizeWidth, CurrentOption.SnapSizeHeight);
@@ -651,6 +653,7 @@ namespace GraphicDrawingPannelLibrary
             for (int i = 0; i < DrawPannel.Children.Count; i++)
             {
                 ShapeEx ObjectData = DrawPannel.Children[i] as ShapeEx;
+                if (ObjectData == null) continue;
                 if (ObjectData.ItemType == GroupTypes.Group)
                 {
                     if (ObjectData.GroupKey == GroupKey)
