@@ -579,8 +579,8 @@ namespace GraphicDrawingPannelLibrary
                         // isOnlyDrawing draws into the given context without touching the shape's
                         // own hit-test geometry.
                         copiedItem.OnRenderDrawing(gr, new Rect(DrawingArea.X + (OrigShapeExRenderSize.X * RectPartWidth), DrawingArea.Y +
-                            (OrigShapeExRenderSize.Y * RectPartHeight), copiedItem.ShapeExRenderSize.Width * RectPartWidth,
-                            copiedItem.ShapeExRenderSize.Height * RectPartHeight), true);
+                            (OrigShapeExRenderSize.Y * RectPartHeight), OrigShapeExRenderSize.Width * RectPartWidth,
+                            OrigShapeExRenderSize.Height * RectPartHeight), true);
 
                         copiedItem.Points = ExtensionCollections.ToHwCommList(OriginalPoints);
                         copiedItem.ShapeExRenderSize = OrigShapeExRenderSize;
@@ -3198,9 +3198,7 @@ namespace GraphicDrawingPannelLibrary
                         {
                             // The outline band is tested first, then the transparent fill, then
                             // the text geometry.
-                            if (OutlineGeoRectin.FillContains(pt))
-                                return true;
-                            if (OutlineGeoRectout.FillContains(pt))
+                            if (OutlineGeoRectout.FillContains(pt) && !OutlineGeoRectin.FillContains(pt))
                                 return true;
 
                         }
@@ -3279,7 +3277,7 @@ namespace GraphicDrawingPannelLibrary
                 return;
 
 
-            if (Frmmain.SimulationMode == SimulationModes.Run)
+            if (Frmmain.SimulationMode == SimulationModes.Run || Frmmain.SimulationMode == SimulationModes.Simulation)
             {
                 this.Cursor = Cursors.Hand;
             }
@@ -3383,14 +3381,14 @@ namespace GraphicDrawingPannelLibrary
             Point pt = new Point((double)f.GetValue(Canvas.LeftProperty) , (double)f.GetValue(Canvas.TopProperty));
             Rect r = new Rect(pt, f.DesiredSize);
 
-            // Moves to the render origin, applies RenderTransform, and translates again by the
-            // same offset.
-            TranslateTransform t = new TranslateTransform(f.RenderTransformOrigin.X * f.DesiredSize.Width, f.RenderTransformOrigin.Y * f.DesiredSize.Height);
+            // Moves the render origin (location plus origin offset) to 0, applies RenderTransform,
+            // and translates again by the same offset in the opposite direction.
+            TranslateTransform t = new TranslateTransform(-(pt.X + f.RenderTransformOrigin.X * f.DesiredSize.Width), -(pt.Y + f.RenderTransformOrigin.Y * f.DesiredSize.Height));
             r.Transform(t.Value); 
 
             Matrix m = f.RenderTransform.Value; r.Transform(m);
 
-            r.Transform(t.Value);
+            r.Transform(new TranslateTransform(-t.X, -t.Y).Value);
 
             return r;
         }
