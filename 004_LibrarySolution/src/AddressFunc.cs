@@ -734,6 +734,19 @@ namespace LibrarySolution
         public static Boolean AddressincreseCalCul(ProjectData Pdata, ref AddressData addr, int Increse = 1)
         {
             bool ReVal = false;
+            if (Increse > 1)
+            {
+                uint StartAddress = addr.Device.DevAddress;
+                for (int n = 0; n < Increse; n++)
+                {
+                    if (!AddressincreseCalCul(Pdata, ref addr, 1))
+                    {
+                        addr.Device.DevAddress = StartAddress;
+                        return ReVal;
+                    }
+                }
+                return true;
+            }
             if (!addr.Device.UseTag)
             {
                 List<PlcElementInfo> DevItem = DevAddressTransPlcElementInfos(Pdata, addr.Device.ChannelNo, addr.Device.DevCode, addr.Device.DevAddress);
@@ -782,8 +795,8 @@ namespace LibrarySolution
                         {
 
                             // After a wrap, the carried element advances by one increaseRate, not
-                            // increaseRate * Increse. So a large Increse that overflows
-                            // contributes only a single carry.
+                            // increaseRate * Increse. A larger Increse is split into single
+                            // steps above, so every carry is counted.
                             if (iszero == false)
                             {
                                 LowItem.Value = LowItem.Value + (LowItem.increaseRate * Increse);
@@ -812,6 +825,19 @@ namespace LibrarySolution
         public static Boolean AddressincreseCalCulFast(ProjectData Pdata, ref AddressData addr, List<PlcElementInfo> CopyItem, int Increse = 1)
         {
             bool ReVal = false;
+            if (Increse > 1)
+            {
+                uint StartAddress = addr.Device.DevAddress;
+                for (int n = 0; n < Increse; n++)
+                {
+                    if (!AddressincreseCalCulFast(Pdata, ref addr, CopyItem, 1))
+                    {
+                        addr.Device.DevAddress = StartAddress;
+                        return ReVal;
+                    }
+                }
+                return true;
+            }
             do
             {
                 int i = 1;
@@ -2809,15 +2835,16 @@ namespace LibrarySolution
         }
 
         /// <summary>
-        /// Tag entries are grouped by channel and address only. Tags with different codes or
-        /// stations at the same address share one entry.
+        /// Tag entries are grouped by channel, code, address and station.
         /// </summary>
         public static void GETALLAddressDataTag(ProjectData TransPData, TagDataSubItem TagSubitem, ref List<TransAddressInfo> TransAddressInfos)
         {
 
             if (TagSubitem.DevCode == 0) return;
             TransAddressInfo CheckList = TransAddressInfos.Find(data => data.CheckAddressData.Device.ChannelNo == TagSubitem.ChannelNo
-                                                                && data.CheckAddressData.Device.DevAddress == TagSubitem.DeviceAddress);
+                                                                && data.CheckAddressData.Device.DevCode == TagSubitem.DevCode
+                                                                && data.CheckAddressData.Device.DevAddress == TagSubitem.DeviceAddress
+                                                                && data.CheckAddressData.Device.StationNo == TagSubitem.StationNo);
             if (CheckList == null)
             {
                 CheckList = new TransAddressInfo();
