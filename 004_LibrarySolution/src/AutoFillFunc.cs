@@ -212,7 +212,9 @@ namespace LibrarySolution
             decimal decimalValue_start = newData_start.ToDecimal();
             decimal decimalValue_end = newData_end.ToDecimal();
             // Example: for Start "1" and End "3", between is 2. A downward fill continues 5, 7, 9.
-            decimal between = Math.Abs(decimalValue_end - decimalValue_start);
+            decimal between = decimalValue_end >= 0 ? decimalValue_end - decimalValue_start : decimalValue_start - decimalValue_end;
+            // ConvertDataCore steps the other way for an upward fill, where Start is the lower seed.
+            if (!isDown) between = -between;
 
             string Data = End;
 
@@ -293,6 +295,7 @@ namespace LibrarySolution
                 }
             }
 
+            if (Tag != null)
                 for (int i = 0; i < ret.Length; i++)
                 {
                 re:;
@@ -391,19 +394,19 @@ namespace LibrarySolution
                     if (isDown)
                     {
                         if (temp)
-                            newdecimalValue += 1;
+                            newdecimalValue += Between;
                         else
-                            newdecimalValue -= 1;
+                            newdecimalValue -= Between;
                     }
                     else
                     {
                         if (temp)
-                            newdecimalValue -= 1;
+                            newdecimalValue -= Between;
                         else
-                            newdecimalValue += 1;
+                            newdecimalValue += Between;
                     }
 
-                    // This branch steps by 1 and formats with group separators and no decimals.
+                    // This branch steps by Between and formats with group separators and no decimals.
                     ret[i] = newdecimalValue.ToString("#,##0");
                 }
             }
