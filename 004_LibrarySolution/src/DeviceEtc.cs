@@ -418,7 +418,7 @@ namespace LibrarySolution
             {
                 if (_RevertScreenID != value)
                 {
-                    if (ChangeObjectDetail( _RevertScreenID, value)) SetChanged("SaverReturnScreenID", _RevertScreenID, value);
+                    if (ChangeObjectDetail( _RevertScreenID, value)) SetChanged("RevertScreenID", _RevertScreenID, value);
                     _RevertScreenID = value;
                 }
             }
