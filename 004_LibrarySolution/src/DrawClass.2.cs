@@ -212,9 +212,9 @@ namespace LibrarySolution
                     yHatchMode = HatchMode.HT_LINE;
                     break;
                 case HatchType.PERCENT80:
-                    // This tile is 8 wide but only 7 high. The points at x=3 and x=7 have y values
-                    // up to 6, which still fit inside it.
-                    H = 7;
+                    // This tile is 8 wide and 8 high. The points at x=3 and x=7 have y values
+                    // up to 6, which fit inside it.
+                    H = 8;
                     W = 8;
                     group.Children.Add(mp_GPoint(3, 0));
                     group.Children.Add(mp_GPoint(3, 4));
