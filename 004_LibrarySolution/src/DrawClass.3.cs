@@ -220,8 +220,8 @@ namespace LibrarySolution
                             drawingContext.DrawRectangle(BaseShapeFlateColor, null, DrawRect);
                             //菱形
                             Point p1 = new Point(DrawRect.Left + DrawRect.Width / 2, DrawRect.Top);
-                            Point p2 = new Point(DrawRect.Left + DrawRect.Width / 5, DrawRect.Height / 2);
-                            Point p3 = new Point(DrawRect.Right - DrawRect.Width / 5, DrawRect.Height / 2);
+                            Point p2 = new Point(DrawRect.Left + DrawRect.Width / 5, DrawRect.Top + DrawRect.Height / 2);
+                            Point p3 = new Point(DrawRect.Right - DrawRect.Width / 5, DrawRect.Top + DrawRect.Height / 2);
                             Point p4 = new Point(DrawRect.Left + DrawRect.Width / 2, DrawRect.Bottom);
                             // The points are listed as left, top, right, bottom, so the path goes
                             // round the diamond in one direction. Listing them in another order
@@ -239,8 +239,8 @@ namespace LibrarySolution
                             drawingContext.DrawRectangle(BaseShapeFrameColor, null, DrawRect);
                             //菱形
                             Point p1 = new Point(DrawRect.Left + DrawRect.Width / 2, DrawRect.Top);
-                            Point p2 = new Point(DrawRect.Left + DrawRect.Width / 5, DrawRect.Height / 2);
-                            Point p3 = new Point(DrawRect.Right - DrawRect.Width / 5, DrawRect.Height / 2);
+                            Point p2 = new Point(DrawRect.Left + DrawRect.Width / 5, DrawRect.Top + DrawRect.Height / 2);
+                            Point p3 = new Point(DrawRect.Right - DrawRect.Width / 5, DrawRect.Top + DrawRect.Height / 2);
                             Point p4 = new Point(DrawRect.Left + DrawRect.Width / 2, DrawRect.Bottom);
                             var mypathfigure = sydetro.ixsaFen.Geometry.DrawPolygon(new List<Point>() { p2, p1, p3, p4 });
                             if (mypathfigure.CanFreeze) mypathfigure.Freeze();
@@ -274,14 +274,15 @@ namespace LibrarySolution
                             if (DrawRect.Width / 2 < DrawRect.Height)
                             {
                                 // The triangle points right: the tip is at a, and the flat side
-                                // runs from b to c at a quarter of (Left+Right). For DrawRect
+                                // runs from b to c at a quarter of (Left+Right), both taken
+                                // relative to DrawRect.Left. For DrawRect
                                 // (0,0,100,80), a_rect is (2,2,98,78). That gives b=(25.5,2),
                                 // c=(25.5,80) and a=(98-25.5, 41)=(72.5,41).
-                                a.X = rectwidth - (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + rectwidth - (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
-                                b.X = (a_rect.Left + a_rect.Right) / 4;
+                                b.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 b.Y = a_rect.Top;
-                                c.X = (a_rect.Left + a_rect.Right) / 4;
+                                c.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 c.Y = a_rect.Bottom;
                                 // This is true only when the inner rectangle has zero height,
                                 // which happens when DrawRect is exactly 2 high. Then all three
@@ -338,7 +339,7 @@ namespace LibrarySolution
                                 // the left, and the flat side is half the inner width to its
                                 // right. For DrawRect (0,0,100,80): a=(25.5,41), b=(74.5,2),
                                 // c=(74.5,80).
-                                a.X = (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
                                 b.X = a.X + rectwidth / 2;
                                 b.Y = a_rect.Top;
@@ -498,8 +499,8 @@ namespace LibrarySolution
                             Pen p = new Pen(BaseShapeFrameColor, 2);
                             if (p.CanFreeze) p.Freeze();
                             drawingContext.DrawRectangle(BaseShapeFlateColor, p, DrawRect);
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Height - 2), new Point(DrawRect.Right, DrawRect.Height - 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Right - 2, DrawRect.Top), new Point(DrawRect.Right - 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + DrawRect.Height - 2), new Point(DrawRect.Right, DrawRect.Top + DrawRect.Height - 2));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Right - 2, DrawRect.Top), new Point(DrawRect.Right - 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_007://对比底色矩形
@@ -515,8 +516,8 @@ namespace LibrarySolution
                             // border 20 wide.
                             int gap = 20;
                             drawingContext.DrawRectangle(BaseShapeFlateColor, null, new Rect(DrawRect.Left + gap, DrawRect.Top + gap, DrawRect.Width - gap * 2, DrawRect.Height - gap * 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + gap, DrawRect.Top + DrawRect.Height - 2 - gap), new Point(DrawRect.Left + DrawRect.Right - gap, DrawRect.Top + DrawRect.Height - 2 - gap));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + DrawRect.Right - 2 - gap, DrawRect.Top + gap), new Point(DrawRect.Left + DrawRect.Right - 2 - gap, DrawRect.Top + DrawRect.Height - gap));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + gap, DrawRect.Top + DrawRect.Height - 2 - gap), new Point(DrawRect.Right - gap, DrawRect.Top + DrawRect.Height - 2 - gap));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Right - 2 - gap, DrawRect.Top + gap), new Point(DrawRect.Right - 2 - gap, DrawRect.Top + DrawRect.Height - gap));
 
                         }
                         break;
@@ -532,11 +533,11 @@ namespace LibrarySolution
                             double rectheight = a_rect.Bottom - a_rect.Top;
                             if (DrawRect.Width / 2 < DrawRect.Height)
                             {
-                                a.X = rectwidth - (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + rectwidth - (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
-                                b.X = (a_rect.Left + a_rect.Right) / 4;
+                                b.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 b.Y = a_rect.Top;
-                                c.X = (a_rect.Left + a_rect.Right) / 4;
+                                c.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 c.Y = a_rect.Bottom;
                                 if (b.Y >= a_rect.Bottom)
                                 {
@@ -582,7 +583,7 @@ namespace LibrarySolution
                             double rectheight = a_rect.Bottom - a_rect.Top;
                             if (DrawRect.Width / 2 < DrawRect.Height)
                             {
-                                a.X = (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
                                 b.X = a.X + rectwidth / 2;
                                 b.Y = a_rect.Top;
@@ -804,7 +805,7 @@ namespace LibrarySolution
                             if (p.CanFreeze) p.Freeze();
                             drawingContext.DrawRectangle(BaseShapeFlateColor, p, DrawRect);
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + 2), new Point(DrawRect.Right, DrawRect.Top + 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_008://对比底色矩形
@@ -822,7 +823,7 @@ namespace LibrarySolution
                             int gap = 20;
                             drawingContext.DrawRectangle(BaseShapeFlateColor, p, new Rect(DrawRect.Left + gap, DrawRect.Top + gap, DrawRect.Width - gap * 2, DrawRect.Height - gap * 2));
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + gap, DrawRect.Top - 2 + gap), new Point(DrawRect.Right - gap, DrawRect.Top - 2 + gap));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left - 2 + gap, DrawRect.Top + gap), new Point(DrawRect.Left - 2 + gap, DrawRect.Height - gap));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left - 2 + gap, DrawRect.Top + gap), new Point(DrawRect.Left - 2 + gap, DrawRect.Top + DrawRect.Height - gap));
                         }
                         break;
                     case BaseShapes.SW_010://小头底色矩形
@@ -839,11 +840,11 @@ namespace LibrarySolution
                             double rectheight = a_rect.Bottom - a_rect.Top;
                             if (DrawRect.Width / 2 < DrawRect.Height)
                             {
-                                a.X = rectwidth - (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + rectwidth - (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
-                                b.X = (a_rect.Left + a_rect.Right) / 4;
+                                b.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 b.Y = a_rect.Top;
-                                c.X = (a_rect.Left + a_rect.Right) / 4;
+                                c.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 c.Y = a_rect.Bottom;
                                 if (b.Y >= a_rect.Bottom)
                                 {
@@ -873,7 +874,7 @@ namespace LibrarySolution
                             // left edges, where the matching shapes above draw it on the bottom
                             // and right.
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + 2), new Point(DrawRect.Right, DrawRect.Top + 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_012://大头底色矩形
@@ -890,7 +891,7 @@ namespace LibrarySolution
                             double rectheight = a_rect.Bottom - a_rect.Top;
                             if (DrawRect.Width / 2 < DrawRect.Height)
                             {
-                                a.X = (a_rect.Left + a_rect.Right) / 4;
+                                a.X = DrawRect.Left + (a_rect.Left + a_rect.Right - 2 * DrawRect.Left) / 4;
                                 a.Y = (a_rect.Top + a_rect.Bottom) / 2;
                                 b.X = a.X + rectwidth / 2;
                                 b.Y = a_rect.Top;
@@ -921,7 +922,7 @@ namespace LibrarySolution
                             if (p.CanFreeze) p.Freeze();
                             drawingContext.DrawRectangle(null, p, DrawRect);
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + 2), new Point(DrawRect.Right, DrawRect.Top + 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_014://耳伸底色矩形
@@ -970,7 +971,7 @@ namespace LibrarySolution
                             drawingContext.DrawRectangle(null, p, DrawRect);
 
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + 2), new Point(DrawRect.Right, DrawRect.Top + 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_016://耳缩底色矩形
@@ -1018,7 +1019,7 @@ namespace LibrarySolution
                             if (p.CanFreeze) p.Freeze();
                             drawingContext.DrawRectangle(null, p, DrawRect);
                             drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left, DrawRect.Top + 2), new Point(DrawRect.Right, DrawRect.Top + 2));
-                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Height));
+                            drawingContext.DrawLine(new Pen(BaseShapeFrameColor, 2), new Point(DrawRect.Left + 2, DrawRect.Top), new Point(DrawRect.Left + 2, DrawRect.Top + DrawRect.Height));
                         }
                         break;
                     case BaseShapes.SW_018://双层边框圆形
