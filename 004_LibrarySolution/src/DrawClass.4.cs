@@ -422,6 +422,12 @@ namespace LibrarySolution
 
                     gr.Pop();
                 }
+                else
+                {
+                    gr.PushClip(geoGroup);
+                    gr.DrawImage(Backbitmap, GeGroupinternatSize);
+                    gr.Pop();
+                }
             }
         }
 
@@ -490,6 +496,7 @@ namespace LibrarySolution
                         case FillMode.VectorImageFile:
                         case FillMode.AnimationFile:
                         case FillMode.DefaultLibrary:
+                        case FillMode.PartsLibrary:
 
                             if (BackIMG != null)
                             {
@@ -601,6 +608,7 @@ namespace LibrarySolution
                     case FillMode.VectorImageFile:
                     case FillMode.AnimationFile:
                     case FillMode.DefaultLibrary:
+                    case FillMode.PartsLibrary:
                         if (BackIMG != null)
                         {
                             ImageBrush brush = (BackIMG as ImageBrush);
