@@ -276,7 +276,7 @@ namespace LibrarySolution {
                         case TableSort.ToptoBottom:
                             // In column-by-column order, indices below row are the header column,
                             // and multiples of row are the column headers. Both are excluded.
-                            for (int i = col; i < cells.Count; i++) {
+                            for (int i = row; i < cells.Count; i++) {
                                 if ((i % row) != 0) {
                                     if (i < row) continue;
                                     TableTableSpace.Add(cells[i]);
