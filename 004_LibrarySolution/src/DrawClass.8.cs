@@ -292,9 +292,9 @@ namespace LibrarySolution
                 guidelineSet.GuidelinesX.Add((double)p_e.X + half);
                 guidelineSet.GuidelinesY.Add((double)p_e.Y + half);
             }
-            gr.DrawGeometry(null, pen, geo);
-
             gr.PushGuidelineSet(guidelineSet);
+            gr.DrawGeometry(null, pen, geo);
+            gr.Pop();
             if (isCliping) gr.Pop();
 
             // The returned group holds the same frozen lines that were just drawn.
@@ -338,6 +338,7 @@ namespace LibrarySolution
                 gr.DrawGeometry(null, new Pen(Brushes.Transparent, OutLineMargin), OutLine_GeoRectout);
                 gr.DrawGeometry(null, new Pen(Brushes.Transparent, OutLineMargin), OutLine_GeoRectin);
 
+                gr.Pop();
                 gr.Pop();
             } }
         #endregion
