@@ -162,7 +162,7 @@ namespace LibrarySolution
             }
 
             // The clip pushed here must be popped at the end. Both early "return null" statements
-            // below come after this push, so they return without popping.
+            // below come after this push, so they pop it before returning.
             if (isTextMasking)
             {
                 RectangleGeometry ClippingObj = null;
@@ -183,7 +183,12 @@ namespace LibrarySolution
             switch (DrawText.Display.FontType)
             {
                 case FontTypes.Vector:
-                    if (dtext == null) return null;
+                    if (dtext == null)
+                    {
+                        if (isTextMasking)
+                            drawingContext.Pop();
+                        return null;
+                    }
                     switch (DrawText.Data.Vector.DataType)
                     {
                         case CharDataType.ResourseID:
@@ -255,7 +260,12 @@ namespace LibrarySolution
 
                     break;
                 case FontTypes.Bitmap:
-                    if (bfont == null) return null;
+                    if (bfont == null)
+                    {
+                        if (isTextMasking)
+                            drawingContext.Pop();
+                        return null;
+                    }
                     switch (DrawText.Data.Bitmap.DataType)
                     {
                         case CharDataType.ResourseID:
@@ -672,16 +682,20 @@ namespace LibrarySolution
             else if (CharInfo.FontType == FontTypes.Bitmap)
             {
                 BitmapFontDisplay bfont = CharInfo.BitmapFont;
-                if (bfont == null) return;
+                if (bfont == null)
+                {
+                    drawingContext.Pop();
+                    return;
+                }
 
                 var bitmapInfo = FontFunc.GetBitmapFontSubItem(PROJECTDEFINE.BitmapFontInfo, bfont);
 
                 if (bitmapInfo != null)
                 {
                     // RenderTargetBitmap needs finite sizes. NaN or infinite sizes return early,
-                    // but the clip pushed at the start is still in place when they do.
-                    if (RealRect.Width.isNaNOrInfinity()) return;
-                    if (RealRect.Height.isNaNOrInfinity()) return;
+                    // and pop the clip pushed at the start before they do.
+                    if (RealRect.Width.isNaNOrInfinity()) { drawingContext.Pop(); return; }
+                    if (RealRect.Height.isNaNOrInfinity()) { drawingContext.Pop(); return; }
                     RenderTargetBitmap mFinalData = new RenderTargetBitmap((int)RealRect.Width, (int)RealRect.Height, 96, 96, PixelFormats.Pbgra32);
 
                     string fileName = FontFunc.GetFontFilePath(PROJECTDEFINE.BitmapFontInfo, bfont);
@@ -1059,7 +1073,7 @@ namespace LibrarySolution
                                             {
                                                 var temp = (mBitmapStartX - LineInfo[mLineIndex]) / 2;
                                                 if (mTextXCount == 1)
-                                                    mOffset += (mFontSizeWidth * mSizeX) * temp;
+                                                    mOffset += (mFontSizeWidth * 4) * temp;
 
                                                 if (mTextXCount == LineInfo[mLineIndex])
                                                     mLineSize = temp;
@@ -1070,12 +1084,12 @@ namespace LibrarySolution
                                             {
                                                 var temp = (mBitmapStartX - LineInfo[mLineIndex]) / 2;
                                                 if (mTextXCount == 1)
-                                                    mOffset += ((mFontSizeWidth * mSizeX) * temp) + (mFontSizeWidth / 2 * mSizeX);
+                                                    mOffset += ((mFontSizeWidth * 4) * temp) + (mFontSizeWidth / 2 * 4);
 
                                                 if (mTextXCount == LineInfo[mLineIndex])
                                                 {
                                                     mLineSize = temp;
-                                                    moffset = mFontSizeWidth / 2 * mSizeX;
+                                                    moffset = mFontSizeWidth / 2 * 4;
                                                 }
 
                                             }
@@ -1088,7 +1102,7 @@ namespace LibrarySolution
                                             // For Right alignment, the full shortfall is added
                                             // before the first character of each line, and then
                                             // alignment stops for the rest of that line.
-                                            mOffset += (mFontSizeWidth * mSizeX) * (mBitmapStartX - LineInfo[mLineIndex]);
+                                            mOffset += (mFontSizeWidth * 4) * (mBitmapStartX - LineInfo[mLineIndex]);
                                         }
                                         mCenterSetting = false;
                                         break;
@@ -1112,11 +1126,11 @@ namespace LibrarySolution
 
                                 for (int k2 = 0; k2 < mFontSizeWidth; k2 += 8)
                                 {
-                                    // BYTEPOSX is incremented inside this condition, so the first
-                                    // byte read is at base plus 1. Reading past the end of the
+                                    // BYTEPOSX is incremented after each read, so the first
+                                    // byte read is at base. Reading past the end of the
                                     // font data stops the row rather than throwing.
-                                    if (Drawinginfo.BitmapByte.Count() > (((mData * 16 * mSizeX * mSizeY))) + BYTEPOSX++)
-                                        mCharLow = Drawinginfo.BitmapByte[(mData * 16 * mSizeX * mSizeY) + BYTEPOSX];
+                                    if (Drawinginfo.BitmapByte.Count() > (((mData * 16 * mSizeX * mSizeY))) + BYTEPOSX)
+                                        mCharLow = Drawinginfo.BitmapByte[(mData * 16 * mSizeX * mSizeY) + BYTEPOSX++];
                                     else
                                         break;
 
@@ -1255,8 +1269,8 @@ namespace LibrarySolution
                             #endregion
                             for (int k3 = 0; k3 < 8; k3 += 1)
                             {
-                                if (Drawinginfo.BitmapByte.Count() > (((mData * 8))) + BYTEPOSX++)
-                                    mCharLow = Drawinginfo.BitmapByte[(mData * 8) + BYTEPOSX];
+                                if (Drawinginfo.BitmapByte.Count() > (((mData * 8))) + BYTEPOSX)
+                                    mCharLow = Drawinginfo.BitmapByte[(mData * 8) + BYTEPOSX++];
                                 else
                                     break;
 
@@ -1394,8 +1408,8 @@ namespace LibrarySolution
                             // of up to 8 dots. Each dot is drawn as a SizeX by SizeY block.
                             for (int k1 = 0; k1 < mFontSizeHeight; k1++)
                             {
-                                if (Drawinginfo.BitmapByte.Count() > (mData * mFontSizeHeight) + BYTEPOSX++)
-                                    mCharLow = Drawinginfo.BitmapByte[(mData * mFontSizeHeight) + BYTEPOSX];
+                                if (Drawinginfo.BitmapByte.Count() > (mData * mFontSizeHeight) + BYTEPOSX)
+                                    mCharLow = Drawinginfo.BitmapByte[(mData * mFontSizeHeight) + BYTEPOSX++];
                                 else
                                     break;
 
@@ -1634,13 +1648,12 @@ namespace LibrarySolution
                                     mCharValue = (ushort)((Char[k] - 0xD2) * 189);
                                     k += 2;
                                 }
-                                // This adds the trail byte after the lead byte has already moved k
-                                // forward by 2, so it reads the byte after the pair and moves k
-                                // forward by 2 again.
-                                if (Char.Count >= k + 1)
+                                // This adds the trail byte that follows the lead byte and leaves k
+                                // just past the pair.
+                                if (Char.Count > mStartIndex + 1)
                                 {
-                                    mCharValue += (ushort)(Char[k + 1] - 0x40);
-                                    k += 2;
+                                    mCharValue += (ushort)(Char[mStartIndex + 1] - 0x40);
+                                    k = mStartIndex + 2;
                                 }
                             }
                         }
@@ -1968,6 +1981,7 @@ namespace LibrarySolution
         {
             ushort[] ret = null;
             IntPtr hfont = IntPtr.Zero;
+            IntPtr oldFont = IntPtr.Zero;
             try
             {
                 using (System.Drawing.Font font = new System.Drawing.Font(fontName, 10))
@@ -1975,12 +1989,17 @@ namespace LibrarySolution
                     hfont = font.ToHfont();
                     // The font must be selected into the shared DC before GetGlyphIndices, because
                     // the glyph lookup uses whatever font is currently selected there.
-                    SelectObject(hdc, hfont); // 폰트 선택
+                    oldFont = SelectObject(hdc, hfont); // 폰트 선택
                     ret = new UInt16[text.Length]; // 글리프 코드
                     GetGlyphIndices(hdc, text, text.Length, ret, GGI_MARK_NONEXISTING_GLYPHS);
                 }
             }
-            finally { DeleteObject(hfont); }
+            finally
+            {
+                if (oldFont != IntPtr.Zero)
+                    SelectObject(hdc, oldFont);
+                DeleteObject(hfont);
+            }
             return ret;
         }
         [DllImport("gdi32.dll")]
