@@ -102,11 +102,12 @@ namespace LibrarySolution
         /// run for an external channel.
         /// </summary>
         DeviceSetting DevSetting = null;
+        int LinkChKey = -1;
         /// <summary>
         /// This is the Normal mode entry point. The title follows the allowed areas: the bit title
         /// when Bit_1 is allowed, the word title for any other filter, and the all-areas title when
-        /// no filter is passed. Reset calls this overload again with the current Data, whatever
-        /// overload opened the dialog.
+        /// no filter is passed. Reset calls this overload again with the current Data when the
+        /// dialog was opened in Normal mode.
         /// </summary>
         public void Load(ProjectData m_Pdata, DeviceAddress _Data, List<DeviceCodeArea> _Type = null)
         {
@@ -234,6 +235,7 @@ namespace LibrarySolution
             Pdata = m_Pdata;
 
             ChannelMode = Mode;
+            LinkChKey = ChKey;
             DeviceMode = AddressFunc.DeviceModes.LinkDevice;
             ALLTAG = Pdata.AllTag;
             Data.SaveTempData();
@@ -917,12 +919,16 @@ namespace LibrarySolution
         private void btnReset_Click(object sender, MouseButtonEventArgs e)
         {
             // Restores the snapshot and immediately takes a new one. Reload then goes through the
-            // Normal overload, which also resets DeviceMode to Normal even if the dialog was
-            // opened in Oper or LinkDevice mode.
+            // overload matching the mode the dialog was opened in.
             Data.SaveTempRestore();
             Data.SaveTempData();
 
-            Load(Pdata, Data);
+            if (DeviceMode == AddressFunc.DeviceModes.Oper)
+                Load(Pdata, Data, AddressSize);
+            else if (DeviceMode == AddressFunc.DeviceModes.LinkDevice)
+                Load(Pdata, Data, ChannelMode, Type, LinkChKey);
+            else
+                Load(Pdata, Data, Type);
         }
 
 
