@@ -189,7 +189,7 @@ namespace LibrarySolution
                         Leadtools.RasterImage targetRasterImage = null;
                         if (bCommand)
                         {
-                            targetRasterImage = cmd.DestinationImage;
+                            targetRasterImage = loadRasterImage;
                         }
                         else
                         {
