@@ -42,9 +42,7 @@ namespace LibrarySolution
 				{
 					if (ValueData.Table.Usearise == true)
 					{
-						// The full-width date-time form is measured here, while Minsize measures
-						// the normal form, so AutoWidth can give a wider column than Minsize
-						// counts.
+						// The full-width date-time form is measured here, as in Minsize.
 						string cndata = DisplayFunc.DisplayDateTimeFullWidth(DateTime.Now, ValueData.Table.AriseDateTimeDisplay);
 						double widthcn = TableFunc.CrateTextWidth(cndata, ValueData.CharDisplay) + margnX;
 						//제목
@@ -245,9 +243,8 @@ namespace LibrarySolution
 					if (ValueData.Table.Usearise == true)
 					{
 
-						// The normal date-time form is measured here, unlike the full-width form
-						// in AutoWidth.
-						string cndata = DisplayFunc.DisplayDateTime(DateTime.Now, ValueData.Table.AriseDateTimeDisplay);
+						// The full-width date-time form is measured here, as in AutoWidth.
+						string cndata = DisplayFunc.DisplayDateTimeFullWidth(DateTime.Now, ValueData.Table.AriseDateTimeDisplay);
 						double widthcn = TableFunc.CrateTextWidth(cndata, ValueData.CharDisplay) + margnX;
 						//제목
 						string cndatah = "";
@@ -306,7 +303,7 @@ namespace LibrarySolution
 
 					if (ValueData.Table.UseRepair == true)
 					{
-						string cndata = DisplayFunc.DisplayDateTime(DateTime.Now, ValueData.Table.RepairDateTimeDisplay);
+						string cndata = DisplayFunc.DisplayDateTimeFullWidth(DateTime.Now, ValueData.Table.RepairDateTimeDisplay);
 						double widthcn = TableFunc.CrateTextWidth(cndata, ValueData.CharDisplay) + margnX;
 						//제목
 						string cndatah = "";
@@ -336,7 +333,7 @@ namespace LibrarySolution
 					if (ValueData.Table.UseComfirm == true)
 					{
 
-						string cndata = DisplayFunc.DisplayDateTime(DateTime.Now, ValueData.Table.ComfirmDateTimeDisplay);
+						string cndata = DisplayFunc.DisplayDateTimeFullWidth(DateTime.Now, ValueData.Table.ComfirmDateTimeDisplay);
 						double widthcn = TableFunc.CrateTextWidth(cndata, ValueData.CharDisplay) + margnX;
 						//제목
 						string cndatah = "";
