@@ -75,13 +75,17 @@ namespace LibrarySolution.MarkupExtensions
             }
 
             // Nullable request: the array gets one extra slot at the front and values are copied
-            // from index 1. Slot 0 holds the enum's default, numeric zero. For Baud that is 0,
-            // which names no member.
+            // from index 1. Slot 0 is left out; an empty choice with a null value is listed first.
             Array tempArray = Array.CreateInstance(actualEnumType, enumValues.Length + 1);
             enumValues.CopyTo(tempArray, 1);
-            // This branch returns a bare enum array with no readable names, unlike the EnumItem
-            // list above.
-            return tempArray;
+            // Like the plain branch, this returns EnumItem entries with readable names.
+            returnItems.Add(new EnumItem { Text = string.Empty, Value = null });
+            for (int i = 1; i < tempArray.Length; i++)
+            {
+                object val = tempArray.GetValue(i);
+                returnItems.Add(new EnumItem { Text = COMMCODEINFO.GetCommCodeNameFromObject(val), Value = val });
+            }
+            return returnItems;
 
         }
         #endregion
