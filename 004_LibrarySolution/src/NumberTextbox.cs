@@ -194,6 +194,7 @@ namespace LibrarySolution
             }
             ForceUpDown = true;
             Text = AddressFunc.ValueDisplay(NumberType, Value, item.bUseZeroFill, item.bUseSimple, MaxLength);
+            ForceUpDown = false;
         }
 
         /// <summary>
@@ -242,6 +243,7 @@ namespace LibrarySolution
             }
             ForceUpDown = true;
             Text = AddressFunc.ValueDisplay(NumberType, Value, item.bUseZeroFill, item.bUseSimple, MaxLength);
+            ForceUpDown = false;
         }
 
         private class Range
@@ -302,6 +304,8 @@ namespace LibrarySolution
                 string zz = sydetro.ExtensionString.ToTrim(sydetro.ExtensionString.ReplaceEx(Text, "_", "", false));
                 if (sydetro.ExtensionString.IsNullOrEmpty(zz))
                     return;
+                try
+                {
                 switch (NumberType)
                 {
                     case AddressFunc.inputNumberTypes.T_binary:
@@ -318,6 +322,17 @@ namespace LibrarySolution
                     case AddressFunc.inputNumberTypes.T_Hex:
                         xx = Convert.ToUInt32(zz, 16);
                         break;
+                }
+                }
+                catch (FormatException)
+                {
+                    ShowToolTip(sydetro.iasm.Module.GetAppResource("__SYS_0025", "값이 범위에 존재하지 않습니다."));
+                    return;
+                }
+                catch (OverflowException)
+                {
+                    ShowToolTip(sydetro.iasm.Module.GetAppResource("__SYS_0025", "값이 범위에 존재하지 않습니다."));
+                    return;
                 }
 
 
