@@ -359,7 +359,7 @@ namespace LibrarySolution
                     if (ObjectFunc.CheckFullObjectData(PData, ScData, ScData.AllObjects[i], false))
                     {
                         ScData.AllObjects.RemoveAt(i);
-                        i -= i;
+                        i--;
                     }
                 }
             }
@@ -380,7 +380,7 @@ namespace LibrarySolution
                     if (ObjectFunc.CheckFullObjectData_NoAddObject(PData, ScData, ScData.AllObjects[i], false))
                     {
                         ScData.AllObjects.RemoveAt(i);
-                        i -= i;
+                        i--;
                     }
                 }
             }
