@@ -283,7 +283,10 @@ namespace LibrarySolution
                             if (Fdata.GetTagString("CheckKeyPart") == "1")
                                 continue;
 
-                            Fdata.PartLibraryKey = ChangeKey;
+                            if (ImageType == FillMode.PartsLibrary)
+                                Fdata.PartLibraryKey = ChangeKey;
+                            else
+                                Fdata.ResourceKey = ChangeKey;
                             // The fill mode is overwritten with ImageType, so one swap can also
                             // move a fill from one image source to another.
                             Fdata.FillMode = ImageType;
@@ -323,8 +326,8 @@ namespace LibrarySolution
             {
                 if (CheckFillMode.Contains(Fdata.FillMode))
                 {
-                    // Duplicates are judged by ResourceKey together with the fill mode.
-                    if (!Keys.Exists(Check => Check.Key == Fdata.ResourceKey && Check.ImageFillMode == Fdata.FillMode))
+                    // Duplicates are judged by the fill's stored key together with the fill mode.
+                    if (!Keys.Exists(Check => Check.Key == (Fdata.FillMode == FillMode.PartsLibrary ? Fdata.PartLibraryKey : Fdata.ResourceKey) && Check.ImageFillMode == Fdata.FillMode))
                     {
                         LibiraryKeyInfo addKey = new LibiraryKeyInfo();
                         if (Fdata.FillMode == FillMode.PartsLibrary)
