@@ -481,7 +481,7 @@ namespace LibrarySolution {
                                        GRAPHICWORDSWITCH_SCRIPT_INPUT_GROUPBOX,
                                        GRAPHICWORDSWITCH_SCRIPT_INPUT_USE);
                 // 指令輸出設定
-                TransFunc_Script_Input(DrawDataRefs,
+                TransFunc_Script_Output(DrawDataRefs,
                                        DrawData.Common,
                                        GRAPHICWORDSWITCH_SCRIPT_OUTPUT_GROUPBOX,
                                        GRAPHICWORDSWITCH_SCRIPT_OUTPUT_USE);
