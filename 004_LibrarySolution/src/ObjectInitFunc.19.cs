@@ -195,9 +195,9 @@ namespace LibrarySolution
                     }
                     if (DrawData.InputArea.EndValue != null)
                     {
-                        // The conversion type here is taken from InputArea.StartValue, so this end
-                        // is encoded in the start value's type.
-                        DrawData.InputArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERINPUT_SCALE_INPUTMAX, DrawDataRefs, DrawData.InputArea.EndValue.StaticValue, DrawData.InputArea.StartValue.StaticValueType);
+                        // The conversion type here is taken from InputArea.EndValue, so this end
+                        // is encoded in its own type.
+                        DrawData.InputArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERINPUT_SCALE_INPUTMAX, DrawDataRefs, DrawData.InputArea.EndValue.StaticValue, DrawData.InputArea.EndValue.StaticValueType);
                     }
                 }
             }
@@ -402,7 +402,7 @@ namespace LibrarySolution
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_COLOR,
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_THICKNESS,
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_DASH,
-                        ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_USELINE,
+                        ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_LINESTYLE,
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_BLINK_GROUPBOX,
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_BLINK_USEED,
                         ReferenceFileFunc.GRAPHICNUMBERINPUT_BACK_FREAME_BLINK_SPEED);
