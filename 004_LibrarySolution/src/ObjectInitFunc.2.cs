@@ -223,10 +223,9 @@ namespace LibrarySolution
             // is left exactly as it is.
             SortedList<String, ReferenceStruct> flist = ReferenceFileFunc.Get_CommonSetting_KeyList(Pdata.TargetMachine, RefCommSetting.RecipeSetting);
             if (flist.Count == 0) return;
-            // The USEWRITESTART key is written into UseReadStart here and then read again for
-            // USEREADSTART below. As a result, the read-start value that is checked later comes
-            // from the second lookup.
-            DrawData.UseReadStart = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEWRITESTART, flist, DrawData.UseReadStart);
+            // The USEWRITESTART key sets UseWriteStart here, and USEREADSTART sets UseReadStart
+            // below.
+            DrawData.UseWriteStart = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEWRITESTART, flist, DrawData.UseWriteStart);
             if (DrawData.UseReadStart)
             {
                 // A new device address replaces any existing ReadStartAddress every time the flag
@@ -375,17 +374,17 @@ namespace LibrarySolution
 
             RecipeSetting DrawData = Pdata.Recipe;
 
-            // This is the same key order as init_Recipe: the USEWRITESTART result lands in
-            // UseReadStart before USEREADSTART is applied.
-            DrawData.UseReadStart = PropertySetFunc.TransFunc_BoolCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEWRITESTART, flist, DrawData.UseReadStart);
-            if (DrawData.UseReadStart)
+            // This is the same key order as init_Recipe: USEWRITESTART is applied before
+            // USEREADSTART.
+            DrawData.UseWriteStart = PropertySetFunc.TransFunc_BoolCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEWRITESTART, flist, DrawData.UseWriteStart);
+            if (DrawData.UseReadStart && DrawData.ReadStartAddress == null)
             {
                 DrawData.ReadStartAddress = new AddressData();
                 DrawData.ReadStartAddress.AddressType = AddressTargetType.DeviceAddress;
             }
             DrawData.WriteStartEdge = (EdgeTrigger)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_WRITESTARTEDGE, flist, DrawData.WriteStartEdge.ToInteger());
             DrawData.UseReadStart = PropertySetFunc.TransFunc_BoolCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEREADSTART, flist, DrawData.UseReadStart);
-            if (DrawData.UseReadStart)
+            if (DrawData.UseReadStart && DrawData.ReadStartAddress == null)
             {
                 DrawData.ReadStartAddress = new AddressData();
                 DrawData.ReadStartAddress.AddressType = AddressTargetType.DeviceAddress;
@@ -514,11 +513,11 @@ namespace LibrarySolution
             }
 
             // When this flag is false, the error address is kept and not cleared. When it is true,
-            // any existing address is replaced with a new one.
+            // a new address is created only when none is set.
             data = ReferenceFileFunc.GetRefDefalut(flist, ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTERRORADDRESS);
             if (!String.IsNullOrEmpty(data))
             {
-                if (data.ToBool())
+                if (data.ToBool() && DrawData.PrintErrorAddress == null)
                 {
                     DrawData.PrintErrorAddress = new AddressData();
                     DrawData.PrintErrorAddress.AddressType = AddressTargetType.DeviceAddress;
@@ -527,13 +526,16 @@ namespace LibrarySolution
             
             ///데이터를 백업위치에 작성을 시작하는 위치
             data = ReferenceFileFunc.GetRefDefalut(flist, ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTBACKUPSTARTADDRESS);
-            // When this flag is true, the backup-start address is always replaced. When it is
-            // false, the address is cleared.
+            // When this flag is true, the backup-start address is created only when none is set.
+            // When it is false, the address is cleared.
             if (!String.IsNullOrEmpty(data))
                 if (data.ToBool())
                 {
-                    DrawData.PrintBackupStartAddress = new AddressData();
-                    DrawData.PrintBackupStartAddress.AddressType = AddressTargetType.DeviceAddress;
+                    if (DrawData.PrintBackupStartAddress == null)
+                    {
+                        DrawData.PrintBackupStartAddress = new AddressData();
+                        DrawData.PrintBackupStartAddress.AddressType = AddressTargetType.DeviceAddress;
+                    }
                 }
                 else
                 {
@@ -542,14 +544,17 @@ namespace LibrarySolution
             ///데이터를 백업위치에 작성 Edge 
             DrawData.WriteStartEdge = (EdgeTrigger)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.COMMON_RECIPE_SETTING_WRITEBACKUPSTARTEDGE, flist, DrawData.WriteStartEdge.ToInteger());
             
-            // The backup-complete address follows the same rule: true replaces it, and false
-            // clears it.
+            // The backup-complete address follows the same rule: true keeps it or creates one when
+            // none is set, and false clears it.
             data = ReferenceFileFunc.GetRefDefalut(flist, ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTBACKUPCOMPLETEADDRESS);
             if (!String.IsNullOrEmpty(data))
                 if (data.ToBool())
                 {
-                    DrawData.PrintBackupCompleteAddress = new AddressData();
-                    DrawData.PrintBackupCompleteAddress.AddressType = AddressTargetType.DeviceAddress;
+                    if (DrawData.PrintBackupCompleteAddress == null)
+                    {
+                        DrawData.PrintBackupCompleteAddress = new AddressData();
+                        DrawData.PrintBackupCompleteAddress.AddressType = AddressTargetType.DeviceAddress;
+                    }
                 }
                 else
                 {
