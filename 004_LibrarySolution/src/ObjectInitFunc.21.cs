@@ -119,7 +119,7 @@ namespace LibrarySolution
                             DrawData.DeviceArea.StartValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_DEVICEMIN, DrawDataRefs, DrawData.DeviceArea.StartValue.StaticValue, DrawData.DeviceArea.StartValue.StaticValueType);
                         }
                         if (DrawData.DeviceArea.EndValue != null) {
-                            DrawData.DeviceArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_DEVICEMAX, DrawDataRefs, DrawData.DeviceArea.EndValue.StaticValue, DrawData.DeviceArea.StartValue.StaticValueType);
+                            DrawData.DeviceArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_DEVICEMAX, DrawDataRefs, DrawData.DeviceArea.EndValue.StaticValue, DrawData.DeviceArea.EndValue.StaticValueType);
                         }
                     }
                 }
@@ -159,7 +159,7 @@ namespace LibrarySolution
                             DrawData.OutputArea.StartValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_INPUTMIN, DrawDataRefs, DrawData.OutputArea.StartValue.StaticValue, DrawData.OutputArea.StartValue.StaticValueType);
                         }
                         if (DrawData.OutputArea.EndValue != null) {
-                            DrawData.OutputArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_INPUTMAX, DrawDataRefs, DrawData.OutputArea.EndValue.StaticValue, DrawData.OutputArea.StartValue.StaticValueType);
+                            DrawData.OutputArea.EndValue.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICNUMBERDISPLAY_SCALE_INPUTMAX, DrawDataRefs, DrawData.OutputArea.EndValue.StaticValue, DrawData.OutputArea.EndValue.StaticValueType);
                         }
                     }
                 }
