@@ -58,7 +58,7 @@ namespace LibrarySolution
                 // keeps only its first n items, and empty rows are skipped.
                 if (Pdata.AllResource.VectorFontTables.Count != 0)
                 {
-                    string counter_Item = ReferenceFileFunc.GetRefDefalut(ReferenceFileFunc.Get_CommonSetting_KeyList(Pdata.TargetMachine, RefCommSetting.Table), ReferenceFileFunc.COMMON_VECTORFONTTABLES_TABLECOUNTER);
+                    string counter_Item = ReferenceFileFunc.GetRefDefalut(ReferenceFileFunc.Get_CommonSetting_KeyList(Pdata.TargetMachine, RefCommSetting.Table), ReferenceFileFunc.COMMON_VECTORFONTTABLES_ROWCOUNTER);
                     if (counter_Item.isNumber())
                     {
                         int n = counter_Item.ToInteger();
