@@ -145,12 +145,14 @@ namespace LibrarySolution
                         for (int i = 0; i < Math.Abs(Counter); i++)
                         {
                             // Each pass drops the last entry of all three lists together, so
-                            // styles stay paired by index with state numbers. This assumes Char
-                            // and OutLine hold at least as many entries as the surplus. RemoveAt
-                            // on an empty list throws ArgumentOutOfRangeException.
+                            // styles stay paired by index with state numbers. Char and OutLine
+                            // are only trimmed while they still hold entries; an empty list is
+                            // refilled further below.
                             DrawData.GraphicLayer.Background.RemoveAt(DrawData.GraphicLayer.Background.Count - 1);
-                            DrawData.GraphicLayer.Char.RemoveAt(DrawData.GraphicLayer.Char.Count - 1);
-                            DrawData.GraphicLayer.OutLine.RemoveAt(DrawData.GraphicLayer.OutLine.Count - 1);
+                            if (DrawData.GraphicLayer.Char.Count > 0)
+                                DrawData.GraphicLayer.Char.RemoveAt(DrawData.GraphicLayer.Char.Count - 1);
+                            if (DrawData.GraphicLayer.OutLine.Count > 0)
+                                DrawData.GraphicLayer.OutLine.RemoveAt(DrawData.GraphicLayer.OutLine.Count - 1);
                         }
                     }
                 }
