@@ -17,8 +17,8 @@ namespace LibrarySolution
         /// <summary>
         /// Only parts that are null or empty are rebuilt from the reference data, with a few
         /// exceptions. GraphType, AreaCount, AreaUseBorder and AreaBorderColor are recomputed on
-        /// every call, with the current value passed in. Per-area fills are also appended on every
-        /// call.
+        /// every call, with the current value passed in. Per-area fills are only appended for
+        /// areas that have no entry yet.
         /// </summary>
         public static void init_GraphicStatisticsGraph(ProjectData Pdata, SortedList<string, ReferenceStruct> DrawDataRefs, ref GraphicStatisticsGraph DrawData)
         {
@@ -65,10 +65,10 @@ namespace LibrarySolution
                 PropertySetFunc.Init_ColorCheck(Pdata, DrawDataRefs, ReferenceFileFunc.GRAPHICSTATISTICSGRAPH_AREABORDERCOLOR,
                     DrawData.AreaBorderColor);
 
-            // Adds one fill entry per area to Valueinfo. New entries go after any that already
-            // exist, so the list is not cleared first. An AreaCount of zero adds nothing.
-            // Valueinfo must already be non-null.
-            for (int i = 0; i < DrawData.AreaCount; i++)
+            // Adds one fill entry to Valueinfo for each area that has none yet. New entries go
+            // after any that already exist, so the list is not cleared first. An AreaCount of zero
+            // adds nothing. Valueinfo must already be non-null.
+            for (int i = DrawData.Valueinfo.Count; i < DrawData.AreaCount; i++)
             {
                 // Each area gets its own FillSetting instance, so later edits to one area's fill
                 // do not affect another.
