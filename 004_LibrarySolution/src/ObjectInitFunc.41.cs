@@ -124,13 +124,13 @@ namespace LibrarySolution
                         // null.
                         if (distributionInfo.WarningDown != null)
                         {
-                            distributionInfo.WarningDown.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, distributionInfo.WarningDown.ValueType.ToInteger());
-                            distributionInfo.WarningDown.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, distributionInfo.WarningDown.StaticValue, distributionInfo.WarningDown.StaticValueType);
+                            distributionInfo.WarningDown.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, distributionInfo.WarningDown.ValueType.ToInteger());
+                            distributionInfo.WarningDown.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, distributionInfo.WarningDown.StaticValue, distributionInfo.WarningDown.StaticValueType);
                         }
                         if (distributionInfo.WarningUP != null)
                         {
-                            distributionInfo.WarningUP.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, distributionInfo.WarningUP.ValueType.ToInteger());
-                            distributionInfo.WarningUP.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, distributionInfo.WarningUP.StaticValue, distributionInfo.WarningUP.StaticValueType);
+                            distributionInfo.WarningUP.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, distributionInfo.WarningUP.ValueType.ToInteger());
+                            distributionInfo.WarningUP.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, distributionInfo.WarningUP.StaticValue, distributionInfo.WarningUP.StaticValueType);
                         }
 
                         // The axis limits are checked one by one, so a missing X or Y limit does
