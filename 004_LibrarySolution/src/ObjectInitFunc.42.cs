@@ -117,16 +117,16 @@ namespace LibrarySolution
                         {
                             // The value type is checked before the static value in each limit
                             // block. Keep that order when adding limits.
-                            currentInfo.WarningDown.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, currentInfo.WarningDown.ValueType.ToInteger());
+                            currentInfo.WarningDown.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, currentInfo.WarningDown.ValueType.ToInteger());
                             // The static value is checked against the limit's own StaticValueType,
                             // so the byte layout of the value follows the type already stored on
                             // that limit.
-                            currentInfo.WarningDown.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, currentInfo.WarningDown.StaticValue, currentInfo.WarningDown.StaticValueType);
+                            currentInfo.WarningDown.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, currentInfo.WarningDown.StaticValue, currentInfo.WarningDown.StaticValueType);
                         }
                         if(currentInfo.WarningUP != null)
                         {
-                            currentInfo.WarningUP.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, currentInfo.WarningUP.ValueType.ToInteger());
-                            currentInfo.WarningUP.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, currentInfo.WarningUP.StaticValue, currentInfo.WarningUP.StaticValueType); ;
+                            currentInfo.WarningUP.ValueType = (NumberValueType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, currentInfo.WarningUP.ValueType.ToInteger());
+                            currentInfo.WarningUP.StaticValue = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, currentInfo.WarningUP.StaticValue, currentInfo.WarningUP.StaticValueType); ;
                         }
                         // The X and Y range limits follow the same null-guarded pattern, each with
                         // its own pair of reference keys.
