@@ -568,13 +568,15 @@ namespace LibrarySolution
                         var Address = DrawData.RefLineinfos[i];
                         // A reference line with no Address gets a new one, so the value checks
                         // below always have an object to work on.
-                        if (Address.Address == null) Address.Address = new NumberData();
-                        // These three settings are forced on every reference line, including
-                        // existing ones. As a result, any StaticValueType previously stored on an
-                        // Address is replaced with Tint before its static value is checked against
-                        // that type.
+                        if (Address.Address == null)
+                        {
+                            Address.Address = new NumberData();
+                            Address.Address.StaticValueType = ByteDataType.Tint;
+                        }
+                        // These two settings are forced on every reference line, including
+                        // existing ones. A StaticValueType already stored on an Address is kept,
+                        // so its static value is checked against the type it was saved with.
                         Address.Address.UseValue = true;
-                        Address.Address.StaticValueType = ByteDataType.Tint;
                         Address.Address.NumberDataType = NumberDataType.Decimal;
 
                         // ValueType is corrected before the Fixed test, so the static-value check
