@@ -44,10 +44,10 @@ namespace LibrarySolution
             /*　データリスト　*/
             if (DrawData.ListCounter != 0)
             {
-                // Appends one blank entry per counted item without clearing StaticDataList first,
-                // so each call adds ListCounter more entries. With ListCounter 3 and a list
-                // already holding 3, the list ends with 6.
-                for (int i = 0; i < DrawData.ListCounter; i++)
+                // Appends blank entries only until StaticDataList holds ListCounter items, so
+                // entries already present are kept. With ListCounter 3 and a list
+                // already holding 3, nothing is added.
+                for (int i = DrawData.StaticDataList.Count; i < DrawData.ListCounter; i++)
                 {
                     // DataSw starts as an empty string instead of null, so each new entry carries
                     // a string value from the moment it is added.
