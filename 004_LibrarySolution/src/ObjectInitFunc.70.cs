@@ -163,7 +163,7 @@ namespace LibrarySolution
                                         {
                                             break;
                                         }
-                                        Pdata.CommonSetting.AssistanceSetting.MenuKeyLocation.RemoveAt(i);
+                                        Pdata.CommonSetting.AssistanceSetting.MenuKeyLocation.RemoveAt(0);
                                     }
                                 }
                                 else
