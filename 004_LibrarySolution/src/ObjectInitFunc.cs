@@ -62,11 +62,10 @@ namespace LibrarySolution
             if (Pdata.TargetDevices.Count == 0)
             {
                 //接続ﾃﾞﾊﾞｲｽ設定
-                if (Pdata.LinkDevice.Items.Count != 0) Pdata.LinkDevice.Items.Clear();
+                if (Pdata.LinkDevice != null && Pdata.LinkDevice.Items.Count != 0) Pdata.LinkDevice.Items.Clear();
             }
 
-            // Pdata.LinkDevice.Items is already read above, so this null check does not cover that
-            // earlier access.
+            // Pdata.LinkDevice is also checked for null above, before its items are read there.
             if (Pdata.LinkDevice != null)
             {
 
