@@ -207,8 +207,9 @@ namespace LibrarySolution
                 }
                 else
                 {
-                    // TextInfo is null in this branch, so the Init_ helper gets a null display
-                    // object, unlike the missing-section branch below, which creates one first.
+                    // TextInfo is null in this branch, so the display is built from the project's
+                    // core font setting first, as in the missing-section branch below.
+                    DrawData.TitleBarInfo.TextInfo = PropertySetFunc.CoreCharSettingFontType(Pdata, false, ModelFontKinds.ALL).Display;
                     PropertySetFunc.Init_CharDisplay(Pdata, DrawData.TitleBarInfo.TextInfo, DrawDataRefs,
                         ReferenceFileFunc.GRAPHICMULTIMEDIA_CHAR_BASE_FONTTYPE,
                         ReferenceFileFunc.GRAPHICMULTIMEDIA_CHAR_BASE_VETOR_FONTNAME,
