@@ -150,12 +150,14 @@ namespace LibrarySolution
 
         void ToggleButton_Unchecked(object sender, RoutedEventArgs e)
         {
+            _isExpander = false;
             spMain.Visibility = Visibility.Collapsed;
             FireEventExpander(false);
         }
 
         void ToggleButton_Checked(object sender, RoutedEventArgs e)
         {
+            _isExpander = true;
             spMain.Visibility = Visibility.Visible;
             FireEventExpander(true);
         }
