@@ -399,11 +399,9 @@ namespace LibrarySolution
                             int temmax = sydetro.ExtensionObject.ToInteger(Refinfo.RangeOrList[1]);
                             int min = Math.Min(temmin, temmax);
                             int max = Math.Max(temmin, temmax);
-                            // This check is strict, so a value equal to min or max counts as out
-                            // of range and is reset. TransFunc_NumberCheck uses <= and >=, so the
-                            // two checks disagree at the bounds. For example, with range 0..100
-                            // and a current value of 100, this resets it and the other keeps it.
-                            if (min < CurrentIntValue && max > CurrentIntValue)
+                            // The bounds are inclusive, as in TransFunc_NumberCheck, so a value
+                            // equal to min or max is kept.
+                            if (min <= CurrentIntValue && max >= CurrentIntValue)
                             {
                             }
                             else
@@ -1254,10 +1252,10 @@ namespace LibrarySolution
                 {
                     if(sydetro.ExtensionString.IsNullOrEmpty(VectorFont.FontName))
                     {
-                        // When FontName is empty this takes index 1, the second entry, and not
-                        // index 0. It throws when VectorFonts holds fewer than two names, and the
-                        // Count guard below does not cover this branch.
-                        VectorFont.FontName =  PData.TargetMachine.ReferenceComm.VectorFonts[1];
+                        // When FontName is empty this takes index 0, the first entry. It throws
+                        // when VectorFonts is empty, and the Count guard below does not cover
+                        // this branch.
+                        VectorFont.FontName =  PData.TargetMachine.ReferenceComm.VectorFonts[0];
                     }
                     else // Default 폰트 정보가 없으면 강제로 15번 폰트 전체가 아니고 , 첫번째 폰트 이다.
                     {
