@@ -63,7 +63,7 @@ namespace LibrarySolution
             AddressData resAddress = new AddressData();
             resAddress.Device = new DeviceAddress ();
             resAddress.AddressType = AddressTargetType.DeviceAddress;
-            // "b" is checked as a bit address and "w"/"uw" as a word address. "ud", "d" and "f"
+            // "b" is checked as a bit address and "w"/"uw"/"wu" as a word address. "ud", "du", "d" and "f"
             // are also checked for room for 32 bits from the start address. Any other type fails.
             if (sDataType == "b")
             {
@@ -72,14 +72,14 @@ namespace LibrarySolution
                     ret = false;
                 }
             }
-            else if (sDataType == "w" || sDataType == "uw")
+            else if (sDataType == "w" || sDataType == "uw" || sDataType == "wu")
             {
                 if (!AddressFunc.GetStringAddress(Pdata, strTemp, AddressFunc.AddressRange.Word, ref resAddress))
                 {
                     ret = false;
                 }
             }
-            else if (sDataType == "ud" || sDataType == "d" || sDataType == "f")
+            else if (sDataType == "ud" || sDataType == "du" || sDataType == "d" || sDataType == "f")
             {
                 if (!AddressFunc.GetStringAddress(Pdata, strTemp, AddressFunc.AddressRange.Word, ref resAddress))
                 {
