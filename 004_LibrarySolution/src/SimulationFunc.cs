@@ -99,7 +99,7 @@ namespace LibrarySolution
                     tp = ReadDeviceNumberType.BCD;
                     break;
             }
-            return ReadDevice(Value.Address, (int)Value.DeviceCount);
+            return ReadDevice(Value.Address, (int)Value.DeviceCount, tp);
         }
         public string ReadDevice(DeviceRWinfo Value)
         {
