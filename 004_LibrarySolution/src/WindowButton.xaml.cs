@@ -381,12 +381,13 @@ namespace LibrarySolution
         }
         /// <summary>
         /// Uses the same scale as the enabled image, then converts to Gray32Float so the disabled
-        /// image shows in grey. IMGSize is assumed to be non-zero here. If the control starts
-        /// disabled with IMGSize 0, the scale becomes 0.
+        /// image shows in grey. With no size set, the image width is taken as the size, as in
+        /// RefeshEnable.
         /// </summary>
         private FormatConvertedBitmap RefeshDisable()
         {
             FormatConvertedBitmap disable = new FormatConvertedBitmap();
+            if (IMGSize == 0) IMGSize = IMG.Width;
             disable.BeginInit();
             disable.Source = new TransformedBitmap(IMG, new ScaleTransform(IMGSize / IMG.PixelWidth, IMGSize / IMG.PixelHeight, 0, 0));
             disable.DestinationFormat = PixelFormats.Gray32Float;
