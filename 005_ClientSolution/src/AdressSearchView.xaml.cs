@@ -213,6 +213,7 @@ namespace ClientSolution
             if (TabDrawPanel == null) return;
 
             Pdata = TabDrawPanel.SelectProjectData;
+            drawpanel = TabDrawPanel;
 
             if (Pdata == null) return;
 
@@ -266,6 +267,7 @@ namespace ClientSolution
             if (TabDrawPanel == null) return;
 
             Pdata = TabDrawPanel.SelectProjectData;
+            drawpanel = TabDrawPanel;
 
             if (Pdata == null) return;
 
@@ -1043,6 +1045,7 @@ namespace ClientSolution
 
             if (PROJECTDEFINE.ClientMain == null) return;
             MainDraw TabDrawPanel = ((PROJECTDEFINE.ClientMain as MainWindow).TabLastDrawPanel as MainDraw);
+            if (TabDrawPanel == null) return;
 
             (PROJECTDEFINE.ClientMain as MainWindow).Move_ScreenObjectSelected(Pdata, TabDrawPanel.Screen, item.Key);
         }
