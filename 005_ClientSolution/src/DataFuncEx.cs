@@ -86,6 +86,14 @@ namespace ClientSolution
             Data = item;
             // Snapshot so cancel can undo the live RecipeID edits.
             Data.SaveTempData();
+            Closing += (s, ce) =>
+            {
+                // Closing without OK or Cancel (e.g. window close button) also undoes the edits.
+                if (DialogResult == null)
+                {
+                    Data.SaveTempRestore();
+                }
+            };
             txtexnumber.NumberArea = new double[] { 0, int.MaxValue };
             txtexnumber.EventTextChanged = (e) =>
             {
@@ -98,6 +106,12 @@ namespace ClientSolution
 
         private void btnokay_Click(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            if (Data.RecipeID == 0)
+            {
+                string Notice = sydetro.iasm.Module.GetAppResource("__SYS_2227", "번호가 올바르지 않습니다.");
+                MessageBoxEx.Show(Notice, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+                return;
+            }
             if (PData.Recipe.DefaultRecipes.Count != 00)
             {
                 foreach (var item in PData.Recipe.DefaultRecipes)
