@@ -162,15 +162,9 @@ namespace ClientSolution
             var ReturnValue = new DataTemplate();
             var ContentGrid = new FrameworkElementFactory(typeof(Grid));
 
-            var TextDef = new FrameworkElementFactory(typeof(ColumnDefinition));
             // The text column takes all remaining width (star) and the button column only what the
-            // "..." button needs (Auto).
-            TextDef.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Star));
-            ContentGrid.AppendChild(TextDef);
-
-            var ButtonDef = new FrameworkElementFactory(typeof(ColumnDefinition));
-            ButtonDef.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Auto));
-            ContentGrid.AppendChild(ButtonDef);
+            // "..." button needs (Auto). The columns are added when each generated Grid loads.
+            ContentGrid.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
 
             var TextField = new FrameworkElementFactory(typeof(TextBox));
 
@@ -312,15 +306,9 @@ namespace ClientSolution
             var ReturnValue = new DataTemplate();
             var ContentGrid = new FrameworkElementFactory(typeof(Grid));
 
-            var TextDef = new FrameworkElementFactory(typeof(ColumnDefinition));
             // This uses the same layout as CreateAddressBox, but the text is a read-only
             // TextBlock, so the value changes only through the button.
-            TextDef.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Star));
-            ContentGrid.AppendChild(TextDef);
-
-            var ButtonDef = new FrameworkElementFactory(typeof(ColumnDefinition));
-            ButtonDef.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Auto));
-            ContentGrid.AppendChild(ButtonDef);
+            ContentGrid.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
 
             var TextField = new FrameworkElementFactory(typeof(TextBlock));
 
@@ -343,6 +331,14 @@ namespace ClientSolution
 
             ReturnValue.VisualTree = ContentGrid;
             return ReturnValue;
+        }
+
+        private static void AddTwoColumns(object sender, RoutedEventArgs e)
+        {
+            var grid = sender as Grid;
+            if (grid == null || grid.ColumnDefinitions.Count > 0) return;
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
         }
         #endregion
 
