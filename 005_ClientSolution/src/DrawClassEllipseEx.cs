@@ -148,9 +148,9 @@ namespace ClientSolution
             //값이 있는 경우 처리
             DrawingText(ChangeChar, gr, PData, RenderSize, PROJECTDEFINE.BitmapFontInfo, null);
 
-            // BackGound is dereferenced here even though the earlier null check guarded SETBACK,
-            // so a null first background entry fails at this point.
-            if (BackGound.FillMode == LibrarySolution.FillMode.None)
+            // A null first background entry counts as no fill, matching the earlier null check
+            // that guards SETBACK.
+            if (BackGound == null || BackGound.FillMode == LibrarySolution.FillMode.None)
                 IsFillIsNotSelected(true);
             else
                 IsFillIsNotSelected(false);
@@ -369,7 +369,7 @@ namespace ClientSolution
             //값이 있는 경우 처리
             DrawingText(ChangeChar, gr, PData, RenderSize, PROJECTDEFINE.BitmapFontInfo, null);
 
-            if (BackGound.FillMode == LibrarySolution.FillMode.None)
+            if (BackGound == null || BackGound.FillMode == LibrarySolution.FillMode.None)
                 IsFillIsNotSelected(true);
             else
                 IsFillIsNotSelected(false);
@@ -636,12 +636,12 @@ namespace ClientSolution
 
         /// <summary>
         /// Only the tick strokes are hit-tested, using the ruler line thickness. The space between
-        /// ticks and the circle interior never count as a hit. RulerSetting must be non-null here,
-        /// although rendering tolerates null.
+        /// ticks and the circle interior never count as a hit. A null RulerSetting gives no tick
+        /// hit, as rendering also tolerates null.
         /// </summary>
         public override bool isMouseOverCheck(Point pt)
         {
-            if (MouseCheckGeo.StrokeContains(new System.Windows.Media.Pen(System.Windows.Media.Brushes.Blue, DrawData.RulerSetting.LineThickness), pt))
+            if (DrawData.RulerSetting != null && MouseCheckGeo.StrokeContains(new System.Windows.Media.Pen(System.Windows.Media.Brushes.Blue, DrawData.RulerSetting.LineThickness), pt))
                 return true;
 
             return base.isMouseOverCheck(pt);
