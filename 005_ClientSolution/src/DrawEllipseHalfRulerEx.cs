@@ -178,7 +178,7 @@ namespace ClientSolution
 			// Only points on the stroke of the last on-screen scale geometry, at the ruler's line
 			// thickness, count as a hit. Before the first on-screen render, this geometry is the
 			// empty group set at construction.
-			if (MouseCheckGeo.StrokeContains(new Pen(Brushes.Blue, (double)DrawData.RulerSetting.LineThickness), pt)) return true;
+			if (DrawData != null && DrawData.RulerSetting != null && MouseCheckGeo.StrokeContains(new Pen(Brushes.Blue, (double)DrawData.RulerSetting.LineThickness), pt)) return true;
 
 			return base.isMouseOverCheck(pt);
 		}
