@@ -73,14 +73,14 @@ namespace ClientSolution
             if (!isOnlyDrawing)
                 ShowRect = new Rect(0, 0, ShapeExRenderSize.Width, ShapeExRenderSize.Height);
             else ShowRect = ShapeExRenderSize;
-            // Assumes Background, Char and OutLine each hold at least one entry; only index 0 is
-            // drawn.
+            // Assumes Background and OutLine each hold at least one entry; a null or empty Char
+            // list draws no text. Only index 0 is drawn.
             FillSetting PartBACK = DrawData.GraphicLayer.Background[0];
-            CharSetting TXT = DrawData.GraphicLayer.Char[0];
+            CharSetting TXT = (DrawData.GraphicLayer.Char != null && DrawData.GraphicLayer.Char.Count > 0) ? DrawData.GraphicLayer.Char[0] : null;
             OUTLINE = DrawData.GraphicLayer.OutLine[0];
             // Background first, then text, so the text paints over the fill.
             if (PartBACK != null) SETBACK(PartBACK, gr, PData, ShowRect, BlinkCnt);
-            DrawingText(TXT, gr, PData, ShowRect, PROJECTDEFINE.BitmapFontInfo);
+            if (TXT != null) DrawingText(TXT, gr, PData, ShowRect, PROJECTDEFINE.BitmapFontInfo);
             FillNoneModeSelected(PartBACK, OUTLINE);
             base.OnRenderDrawing(gr, ShapeExRenderSize, isOnlyDrawing);
         }
