@@ -835,6 +835,7 @@ namespace ClientSolution
             pLine.Points.Add(rets[0]);
 
             PathFigure mask_fig2 = new PathFigure();
+            mask_fig2.StartPoint = rets[0];
             mask_fig2.Segments.Add(pLine);
 
             PathGeometry mask_lg2 = new PathGeometry();
