@@ -186,9 +186,8 @@ namespace ClientSolution
 
             DrawingText(ChartData, gr, PData, DrawSize, PROJECTDEFINE.BitmapFontInfo);
 
-            // This reads Back.FillMode without the null check used above, so a null background
-            // throws here.
-            if (Back.FillMode == FillMode.NoFill) IsFillIsNotSelected(true);
+            // A null background is treated the same as NoFill.
+            if (Back == null || Back.FillMode == FillMode.NoFill) IsFillIsNotSelected(true);
             else IsFillIsNotSelected(false);
 
             // The base draw comes last, so its output lies on top of the fill and text.
@@ -296,7 +295,7 @@ namespace ClientSolution
 
             DrawingText(ChartData, gr, PData, DrawSize, PROJECTDEFINE.BitmapFontInfo);
 
-            if (Back.FillMode == FillMode.NoFill) IsFillIsNotSelected(true);
+            if (Back == null || Back.FillMode == FillMode.NoFill) IsFillIsNotSelected(true);
             else IsFillIsNotSelected(false);
 
             base.OnRenderDrawing(gr, ShapeExSize, isOnlyDrawing);
