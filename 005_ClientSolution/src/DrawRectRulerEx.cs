@@ -181,7 +181,7 @@ namespace ClientSolution
 		{
 			// Hit testing uses the stroke of the saved scale at the ruler's line thickness, so
 			// only points on the drawn lines count. Other points fall through to the base check.
-			if (MouseCheckGeo.StrokeContains(new Pen(Brushes.Blue, (double)DrawData.RulerSetting.LineThickness), pt)) return true;
+			if (DrawData.RulerSetting != null && MouseCheckGeo.StrokeContains(new Pen(Brushes.Blue, (double)DrawData.RulerSetting.LineThickness), pt)) return true;
 
 			return base.isMouseOverCheck(pt);
 		}
