@@ -510,12 +510,12 @@ namespace ClientSolution
         public static bool FixedSize(MainDraw DrawPannel, ShapeEx CurData)
         {
             bool BackResult = false;
-            // The check uses the render size, while the side length is taken from the element's
-            // Width and Height.
+            // The check uses the render size, and the side length is taken from the same render
+            // size.
             if (CurData.ShapeExRenderSize.Width != CurData.ShapeExRenderSize.Height)//如果長寬不相同
             {
                 // The side is narrowed to float before it becomes the Size.
-                float Value = (float)(Math.Min(CurData.Width, CurData.Height));
+                float Value = (float)(Math.Min(CurData.ShapeExRenderSize.Width, CurData.ShapeExRenderSize.Height));
                 Rect OutRect = new Rect(CurData.ShapeExRenderSize.Location, new Size(Value, Value));
                 CurData.TransMoveSize(new HwCommList<Point> { OutRect.TopLeft, OutRect.BottomRight }, CurData.isParentGroup, GroupTypes.None, true);
                 BackResult = true;
