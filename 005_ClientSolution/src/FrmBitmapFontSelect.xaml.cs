@@ -129,6 +129,7 @@ namespace ClientSolution
                     }
                     else
                     {
+                        BmFontList.Clear();
                         txtfont.ListData = null;
                     }
 
@@ -148,9 +149,10 @@ namespace ClientSolution
                 //기존 설정 된 언어는 그 언어에 맞게 폰트명을 다시 설정해준다.
                 if (LanguageName == null)
                 {
-                    // Assumes at least one font exists for the language; ListData is null when
-                    // none match.
-                    txtfont.Text = txtfont.ListData[0].Value;
+                    // The first font is selected when one exists for the language; ListData is
+                    // null when none match.
+                    if (txtfont.ListData != null)
+                        txtfont.Text = txtfont.ListData[0].Value;
                 }
                 else
                 {
@@ -167,7 +169,7 @@ namespace ClientSolution
                         }
                     }
 
-                    if (isExecell == false)
+                    if (isExecell == false && txtfont.ListData != null)
                         txtfont.Text = txtfont.ListData[0].Value;
                 }
             };
