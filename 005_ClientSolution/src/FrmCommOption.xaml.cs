@@ -729,7 +729,7 @@ namespace ClientSolution
                                 this.main.USBCOMM.ClearBuffer();
                                 this.main.USBCOMM.ClearErroredBuffer();
 
-                                SearchData(Items, text);
+                                SearchData(Items, text, data.SymbolicName);
 
                                 this.main.USBCOMM.CloseUSB();
 
