@@ -55,6 +55,8 @@ namespace ClientSolution
 
             // Channels are looked up again on each click rather than cached from Loaded.
             FindChannelDeviceSetting(ref channelItem1, ref channelItem2);
+            if (channelItem1 == null || channelItem2 == null)
+                return;
 
             // CH2로 검색(mirror가 CH1에 해당해야 함)
             if (channelItem2.SelectedDeviceInfo.IFSetting.Serial.MirrorFeatureSupported == LibrarySolution.MirrorCommOptionTypes.Channel1 ||
@@ -83,6 +85,9 @@ namespace ClientSolution
             LibrarySolution.DeviceSetting channelItem2 = null;
 
             FindChannelDeviceSetting(ref channelItem1, ref channelItem2);
+
+            if (channelItem1 == null || channelItem2 == null)
+                return;
 
             // CH1로 검색(mirror가 CH2에 해당해야 함)
             if (channelItem1.SelectedDeviceInfo.IFSetting.Serial.MirrorFeatureSupported == LibrarySolution.MirrorCommOptionTypes.Channel1 ||
