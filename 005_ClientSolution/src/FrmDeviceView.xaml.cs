@@ -1006,6 +1006,11 @@ namespace ClientSolution
         private void Thread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Exit();
+            if (e.Error != null)
+            {
+                MessageBoxEx.Show(e.Error.Message, MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
             // The saved file is opened once the progress window is closed.
             Process.RunFile(tempRealFilePath, false);
         }
@@ -1031,6 +1036,10 @@ namespace ClientSolution
                 fstrm = currFileInfo.Open(System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
             }
             catch (System.IO.IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
             {
                 return true;
             }
