@@ -401,6 +401,12 @@ namespace ClientSolution
                         //프로토콜이 변경되었음에도 펌웨어가 업데이트 되지 않은 경우에는 Download 되지 않는 증상 발생
                         //해당 증상시 프로토콜 버전을 낮춰서 펌웨어 다운로드가 되도록 조치
                         result_1 = COMMCODEINFO.Do_SW_DownloadStart(new Comm_SW_DownloadStart(_HWNO: 0, _AllDataDelFlag: ExtensionString.ToBool(cb_alldelete.Text)));
+                        if (!result_1.isSuccess)
+                        {
+                            CancleWork();
+                            BarErrorMessageBox(result_1.ErrorMessage);
+                            return;
+                        }
                         IsProtocolCheck = true;
                     }
                     else
@@ -569,6 +575,7 @@ namespace ClientSolution
 
                         byte[] fileBuffer = new byte[g_TransDataUnit];
                         FileStream _file = null;
+                        retryopen:
                         try
                         {
                             _file = new FileStream(g_TransFilePath,
@@ -583,7 +590,7 @@ namespace ClientSolution
                                 Module.GetAppResource("__SYS_1852", "파일 오픈중 오류가 발생 하였습니다.") + Module.GetAppResource("__SYS_1864", "재시도 하시겠습니까") + "?\r\n" +
                                 ex.ToTrim(), "Error", MessageBoxButton.YesNo, MessageBoxImage.Error) ==
                                 MessageBoxResult.Yes)
-                                continue;
+                                goto retryopen;
                             resultCode = errCode.ECODE_FILE_OPEN_FAIL;
                             break;
                         }
@@ -698,7 +705,11 @@ namespace ClientSolution
                                     goto endtrans;
                                 }
                                 else
+                                {
                                     isTimeResend = true;
+                                    for (int k = 0; k < packetwin.count; k++)
+                                        packetwin.blocks[k].sended = false;
+                                }
 
                                 lastTime = DateTime.Now;
                             }
@@ -708,8 +719,8 @@ namespace ClientSolution
                                 // Sen Packets 
                                 int sentBlocks = 0;
                                 // Sending starts at the first block not yet sent. Blocks marked
-                                // sent are not repeated unless a request or slide has reset their
-                                // flag.
+                                // sent are not repeated unless a request, slide or timeout has
+                                // reset their flag.
                                 for (; sentBlocks < packetwin.count; sentBlocks++)
                                 {
                                     if (!packetwin.blocks[sentBlocks].sended)
@@ -863,6 +874,13 @@ namespace ClientSolution
             catch (Exception ex)
             {
                 Console.WriteLine($"An unexpected error occurred: {ex.Message}");
+                if (DownloadBar != null)
+                {
+                    DownloadBar.Close();
+                    DownloadBar = null;
+                }
+                CancleWork();
+                BarErrorMessageBox(ex.Message);
             }
             finally
             {
