@@ -272,6 +272,8 @@ namespace ClientSolution
         /// </summary>
         private void btnreplace_Click(object sender, MouseButtonEventArgs e)
         {
+            txtexFindDevice.ForeFocusChange();
+            txtexReplaceDevice.ForeFocusChange();
             if (isErrorCheck(true)) return;
 
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
