@@ -31,6 +31,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             treeItems.Add(CreateTabTreeItem(drawEditor.Tab_BACK, "배경".GetAppResource(), default(bool) == false));
             treeItems.Add(CreateTabTreeItem(drawEditor.Tab_OUTLINE, "테두리".GetAppResource(), default(bool) == false));
             treeItems.Add(CreateTabTreeItem(drawEditor.Tab_CHAR, "문자".GetAppResource(), default(bool) == false));
+            if (!isScript)
+                treeItems.Add(CreateTabTreeItem(drawEditor.Tab_COMMOM, "공통설정".GetAppResource(), false));
 
             // DrawData is captured by every handler below. If Data is not a BD_ScreenSwitch, this
             // is null and the first handler that touches it throws.
@@ -39,8 +41,6 @@ namespace sydetro.Wpf.Tool.BDEditor
             //탭 클릭시
             TabTreeItems.TabItemSelectEvent = (pos) =>
             {
-                // Tab_COMMOM is handled below even though it is not added to treeItems here. It
-                // can only be reached if CreateTabTreeItem or TabTreeItems.Load supply it.
                 if (pos == drawEditor.Tab_BASE)
                 {
                     var Border_Open = Menu1;
