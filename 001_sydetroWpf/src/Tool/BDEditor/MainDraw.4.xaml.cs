@@ -163,11 +163,10 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 if (e.LeftButton == MouseButtonState.Pressed)
                 {
-                    // Each name fails at least one of the three inequality tests, so this
-                    // condition holds for every source.
+                    // Drags that start on a scroll bar part are left to the scroll bar.
                     if (e.OriginalSource.GetType().Name != "ScrollChrome"
-                        || e.OriginalSource.GetType().Name != "Rectangle"
-                        || e.OriginalSource.GetType().Name != "RepeatButton")
+                        && e.OriginalSource.GetType().Name != "Rectangle"
+                        && e.OriginalSource.GetType().Name != "RepeatButton")
                     {
                         // We need to have the position about the main scrollview control
                         // because that never change.
