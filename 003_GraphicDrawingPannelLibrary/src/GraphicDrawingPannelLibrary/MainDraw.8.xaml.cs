@@ -502,7 +502,7 @@ namespace GraphicDrawingPannelLibrary
             {
                 if (e.RightButton == MouseButtonState.Pressed)
                 {
-                    if (!(e.OriginalSource.GetType().Name == "ScrollChrome" && e.OriginalSource.GetType().Name == "Rectangle") ||
+                    if (!(e.OriginalSource.GetType().Name == "ScrollChrome" || e.OriginalSource.GetType().Name == "Rectangle") &&
                         e.OriginalSource.GetType().Name != "RepeatButton")
                     {
                         Point currentPosition = e.GetPosition(this.main);
@@ -511,6 +511,7 @@ namespace GraphicDrawingPannelLibrary
                         Vector dragOffset = currentPosition - this.lastDragPoint;
                         zoomAndPanControl1.ContentOffsetX -= dragOffset.X;
                         zoomAndPanControl1.ContentOffsetY -= dragOffset.Y;
+                        this.lastDragPoint = currentPosition;
                     }
                 }
 
