@@ -361,7 +361,7 @@ namespace GraphicDrawingPannelLibrary
                                 {
                                     Point po = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
 
-                                    if (SelectedObjectaLayerResizeAdorner.RoundRectRadius.FillContains(po))
+                                    if (SelectedObjectaLayerResizeAdorner.RoundRectRadius != null && SelectedObjectaLayerResizeAdorner.RoundRectRadius.FillContains(po))
                                     {
                                         Cursor = Cursors.Pen;
                                     }
@@ -430,9 +430,9 @@ namespace GraphicDrawingPannelLibrary
                                 {
                                     Point po = e.GetPosition(SelectedObjectaLayerResizeAdorner.AdornedElement);
 
-                                    // Assumes both arc handles exist while in Arc mode; only the
-                                    // pressed branch checks them for null.
-                                    if (SelectedObjectaLayerResizeAdorner.ArcRadiusStart.FillContains(po) || SelectedObjectaLayerResizeAdorner.ArcRadiusEnd.FillContains(po))
+                                    // Each arc handle is read only when it is set, like the
+                                    // pressed branch.
+                                    if ((SelectedObjectaLayerResizeAdorner.ArcRadiusStart != null && SelectedObjectaLayerResizeAdorner.ArcRadiusStart.FillContains(po)) || (SelectedObjectaLayerResizeAdorner.ArcRadiusEnd != null && SelectedObjectaLayerResizeAdorner.ArcRadiusEnd.FillContains(po)))
                                     {
                                         Cursor = Cursors.Pen;
                                     }
