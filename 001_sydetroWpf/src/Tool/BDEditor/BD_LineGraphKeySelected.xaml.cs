@@ -228,6 +228,14 @@ namespace sydetro.Wpf.Tool.BDEditor
       DialogResult = false;
       Close();
     }
+
+    protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+    {
+      // Closing through the window frame leaves DialogResult unset; treat it like Cancel.
+      if (DialogResult == null && this.DrawData != null)
+        this.DrawData.SaveTempRestore();
+      base.OnClosing(e);
+    }
     #endregion
   }
 }
