@@ -216,6 +216,11 @@ namespace sydetro.Wpf.MarkupExtensions
                     else
                     {
                         var propInfo = prop as PropertyInfo;
+                        if (propInfo != null)
+                        {
+                            if (Size == null || Size == "") return IMGME.GetBitmapImage(ResourceKey);
+                            return IMGME.GetTransformedBitmap(ResourceKey, Size.ToDouble());
+                        }
                     }
                 }
             }
