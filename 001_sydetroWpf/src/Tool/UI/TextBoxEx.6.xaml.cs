@@ -432,19 +432,19 @@ namespace sydetro.Wpf.Tool.UI
         {
             HwCommList<int> items = new HwCommList<int>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item.ToInteger());
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i].ToInteger());
             return items;
         }
 
         /// <summary>
-        /// Empty parts from the leading and trailing delimiter are converted and added like any
-        /// other part.
+        /// Empty parts from the leading and trailing delimiter are skipped; every other part is
+        /// converted and added.
         /// </summary>
         public List<uint> TransuintArrayToArray(string value)
         {
             List<uint> items = new List<uint>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item.ToUInteger());
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i].ToUInteger());
             return items;
         }
 
@@ -452,19 +452,19 @@ namespace sydetro.Wpf.Tool.UI
         {
             HwCommList<uint> items = new HwCommList<uint>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item.ToUInteger());
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i].ToUInteger());
             return items;
         }
 
         /// <summary>
-        /// The empty strings from the outer delimiters stay in the list, e.g. ";a;b;" gives ["",
-        /// "a", "b", ""].
+        /// The empty strings from the outer delimiters are dropped, e.g. ";a;b;" gives ["a",
+        /// "b"].
         /// </summary>
         public List<string> TransStringArrayToArray(string value)
         {
             List<string> items = new List<string>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item);
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i]);
             return items;
         }
 
@@ -472,7 +472,7 @@ namespace sydetro.Wpf.Tool.UI
         {
             HwCommList<string> items = new HwCommList<string>();
             string[] strings = value.Split(Delimiter);
-            foreach (string item in strings) items.Add(item);
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != "" || (i > 0 && i < strings.Length - 1)) items.Add(strings[i]);
             return items;
         }
         #endregion
