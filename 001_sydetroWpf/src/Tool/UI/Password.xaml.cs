@@ -717,6 +717,7 @@ namespace sydetro.Wpf.Tool.UI
 
         private void btncancel_TouchDown(object sender, TouchEventArgs e)
         {
+            e.Handled = true;
             isCancel = true;
 
             FirePasswordInfo(true, "");
@@ -728,6 +729,7 @@ namespace sydetro.Wpf.Tool.UI
         private void btnback_TouchDown(object sender, TouchEventArgs e)
         {
 
+            e.Handled = true;
             NumberRemove();
         }
 
