@@ -123,7 +123,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             #region 가로 선 구하기
 
-            for (int i = 0; i < widthCount; i++)
+            for (int i = 0; i <= widthCount; i++)
             {
                 double StartPos = SnapSizeWidth * i;
                 // Each test cell is shifted left by half a snap so a point within half a cell of
@@ -140,7 +140,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             #region 세로 선 구하기
             double HeightMargin = SnapSizeHeight / 2;
-            for (int i = 0; i < HeightCount; i++)
+            for (int i = 0; i <= HeightCount; i++)
             {
                 double StartPos = SnapSizeHeight * i;
                 // Same half-cell shift as the horizontal pass, applied on Y; the X of the test
@@ -867,8 +867,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             bool isCDFindY = false;
             ShapeEx CDFindYData = null;
 
-            // Y pass repeats the X logic with SnapSize.Height windows; it also starts only after
-            // X, so a successful X dock sets Result and suppresses the Y fallback pass below.
+            // Y pass repeats the X logic with SnapSize.Height windows; it starts after X, and the
+            // Y fallback pass below runs only when this pass found no Y dock.
             foreach (DockingValueInfo item in MargineYList)
             {
                 if (Curitem.Equals(item.Item)) continue;         // 자기 자신은 체크안함
@@ -927,7 +927,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
 
             // 체크 못햇을경우 오른쪽 도킹 처리
-            if (!Result)
+            if (!isCDFindY)
             {
                 foreach (DockingValueInfo item in MargineYList)
                 {
@@ -1262,6 +1262,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else
             {
+                foreach (ShapeEx item in SelectedItem)
+                    if (item != null && !items.Contains(item)) item.IsSelected = false;
                 if (SelectedItem.Count != 0) SelectedItem.Clear();
                 foreach (ShapeEx item in items)
                 {
@@ -1277,7 +1279,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     }
                 }
                 // When the check rejects every item the method returns with SelectedItem empty but
-                // without clearing flags or adorners of the earlier selection.
+                // without clearing the adorners of the earlier selection.
                 if (SelectedItem.Count == 0) return;
 
 
