@@ -633,6 +633,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (CurrentPosition.X > MouseStartRectPoint.X)
             {
                 Rect.Width = Math.Abs(MouseStartRectPoint.X - CurrentPosition.X);
+                Canvas.SetLeft(Rect, MouseStartRectPoint.X);
             }
             else if (CurrentPosition.X == MouseStartRectPoint.X)
             {
@@ -648,6 +649,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             if (CurrentPosition.Y > MouseStartRectPoint.Y)
             {
                 Rect.Height = Math.Abs(MouseStartRectPoint.Y - CurrentPosition.Y);
+                Canvas.SetTop(Rect, MouseStartRectPoint.Y);
             }
             else if (CurrentPosition.Y == MouseStartRectPoint.Y)
             {
