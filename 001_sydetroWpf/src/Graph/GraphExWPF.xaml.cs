@@ -111,6 +111,7 @@ namespace sydetro.Wpf.Graph
             if (CurrentPosition.X > MouseStartRectPoint.X)
             {
                 Rect.Width = Math.Abs(MouseStartRectPoint.X - CurrentPosition.X);                
+                Canvas.SetLeft(Rect, MouseStartRectPoint.X);
             }
             else if (CurrentPosition.X == MouseStartRectPoint.X)
             {
@@ -125,6 +126,7 @@ namespace sydetro.Wpf.Graph
             if (CurrentPosition.Y > MouseStartRectPoint.Y)
             {
                 Rect.Height = Math.Abs(MouseStartRectPoint.Y - CurrentPosition.Y);
+                Canvas.SetTop(Rect, MouseStartRectPoint.Y);
             }
             else if (CurrentPosition.Y == MouseStartRectPoint.Y)
             {
