@@ -2107,10 +2107,10 @@ namespace sydetro.Wpf.Tool.BDEditor
         {
             Point location = new Point((double)f.GetValue(Canvas.LeftProperty), (double)f.GetValue(Canvas.TopProperty));
             Rect bounds = new Rect(location, f.DesiredSize);
-            TranslateTransform trans = new TranslateTransform(f.RenderTransformOrigin.X * f.DesiredSize.Width, f.RenderTransformOrigin.Y * f.DesiredSize.Height);
+            TranslateTransform trans = new TranslateTransform(-(location.X + f.RenderTransformOrigin.X * f.DesiredSize.Width), -(location.Y + f.RenderTransformOrigin.Y * f.DesiredSize.Height));
             bounds.Transform(trans.Value);
             bounds.Transform(f.RenderTransform.Value);
-            bounds.Transform(trans.Value);
+            bounds.Transform(new TranslateTransform(-trans.X, -trans.Y).Value);
 
             return bounds;
         }
