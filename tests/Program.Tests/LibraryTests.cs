@@ -117,6 +117,76 @@ namespace Program.Tests
             Assert.Equal(0, lDevice.pElementInfo[0].Value);
             Assert.Equal(1000u, AddressFunc.PlcElementInfoToReverse(lElements));
         }
+
+        // 0:1,14 on a device of elements 0..99 and 0..15, three steps on: 0:2,1, with the surplus of
+        // the wrap counted, both from the project's device list and from a decoded element list.
+        [Fact]
+        public void AddressAdvancedByMoreStepsThanItsLastElementHoldsCarriesTheSurplus()
+        {
+            var lDevice = new PLCDeviceInfo { devCode = 1, pElementInfo = new HwCommList<PlcElementInfo> { Element(99), Element(15) } };
+            var lProject = new ProjectData { TargetMachine = new ModelSetting { AddressSetting = new HwCommList<PLCDeviceInfo> { lDevice } }, TargetDevices = new HwCommList<DeviceSetting>(null) };
+            var lAddress = new AddressData { AddressType = AddressTargetType.DeviceAddress, Device = new DeviceAddress { ChannelNo = 0, DevCode = 1, DevAddress = 30 } };
+            Assert.True(AddressFunc.AddressincreseCalCul(lProject, ref lAddress, 3));
+            Assert.Equal(33u, lAddress.Device.DevAddress);
+
+            var lFast = new AddressData { AddressType = AddressTargetType.DeviceAddress, Device = new DeviceAddress { ChannelNo = 0, DevCode = 1, DevAddress = 30 } };
+            var lElements = AddressFunc.DevAddressTransPlcElementInfos(lDevice, 0, 1, 30);
+            Assert.True(AddressFunc.AddressincreseCalCulFast(lProject, ref lFast, lElements, 3));
+            Assert.Equal(33u, lFast.Device.DevAddress);
+        }
+    }
+
+    public class AutoFillTests
+    {
+        // Two seeds give the step of the series: it goes on in their direction, down the list or up it
+        // (an upward fill passes the lower seed first).
+        [Theory]
+        [InlineData("10", "8", true, new[] { "6", "4" })]
+        [InlineData("3", "1", false, new[] { "-1", "-3" })]
+        [InlineData("8", "10", false, new[] { "12", "14" })]
+        public void TwoSeedsGoOnInTheirOwnDirection(string aStart, string aEnd, bool aDown, string[] aExpected)
+        {
+            Assert.Equal(aExpected, AutoFillFunc.CoreAutoFillDouble(new TagDataList { AllTagList = new HwCommList<TagData>() }, 0, 2, aStart, aEnd, aDown));
+        }
+
+        [Fact]
+        public void TwoSeedsFillWithoutATagList()
+        {
+            Assert.Equal(new[] { "Tag5", "Tag7" }, AutoFillFunc.CoreAutoFillDouble(null, 0, 2, "Tag1", "Tag3", true));
+        }
+    }
+
+    public class RecipeConversionTests
+    {
+        static ReferenceStruct On(NameValue aKey)
+        {
+            return new ReferenceStruct { Key = aKey.Value, Default = "1", IsEnable = true };
+        }
+
+        // Converting a project to a model whose recipe flags are on keeps the addresses the user set.
+        [Fact]
+        public void ConversionKeepsTheRecipeAddressesTheUserSet()
+        {
+            var lRefs = new RefComSetting
+            {
+                ShapeReference = new HwCommList<ReferenceStruct>(),
+                ObjectReference = new HwCommList<ReferenceStruct>(),
+                CommomReference = new HwCommList<ReferenceStruct> { On(ReferenceFileFunc.COMMON_RECIPE_SETTING_USEREADSTART), On(ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTERRORADDRESS), On(ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTBACKUPSTARTADDRESS), On(ReferenceFileFunc.COMMON_RECIPE_SETTING_PRINTBACKUPCOMPLETEADDRESS) },
+                ProjectReference = new HwCommList<ReferenceStruct>(),
+                OtherReference = new HwCommList<ReferenceStruct>()
+            };
+            var lModel = new ModelSetting { ReferenceComm = lRefs };
+            ReferenceFileFunc.Init();
+            ReferenceFileFunc.AllRefDatasSet(lModel);
+            var lRecipe = new RecipeSetting { UseReadStart = true, ReadStartAddress = new AddressData(), PrintErrorAddress = new AddressData(), PrintBackupStartAddress = new AddressData(), PrintBackupCompleteAddress = new AddressData() };
+            var lKept = new[] { lRecipe.ReadStartAddress, lRecipe.PrintErrorAddress, lRecipe.PrintBackupStartAddress, lRecipe.PrintBackupCompleteAddress };
+            var lProject = new ProjectData { TargetMachine = lModel, TargetDevices = new HwCommList<DeviceSetting>(null), Recipe = lRecipe };
+
+            ObjectInitFunc.Trans_Recipe(lProject);
+
+            var lAfter = new[] { lRecipe.ReadStartAddress, lRecipe.PrintErrorAddress, lRecipe.PrintBackupStartAddress, lRecipe.PrintBackupCompleteAddress };
+            for (int i = 0; i < lKept.Length; i++) Assert.Same(lKept[i], lAfter[i]);
+        }
     }
 
     public class SpecialButtonTests
