@@ -23,8 +23,8 @@ namespace LibrarySolution
             DrawData.StateCount = (byte)PropertySetFunc.TransFunc_NumberCheck(ReferenceFileFunc.GRAPHICNLAMP_STATECOUNTER, DrawDataRefs, DrawData.StateCount);
             // Only Background's length is checked here. Char and OutLine are assumed to be the
             // same length, because the resize below adds to and removes from all three by the same
-            // amount. If either of them is shorter than Background, the tail removal below runs
-            // past its start and throws.
+            // amount. If either of them is shorter than Background, the tail removal below only
+            // trims it while it still holds entries; an empty list is refilled further below.
             if (!(DrawData.StateCount + 1 == DrawData.GraphicLayer.Background.Count))
             {
                 // The difference between the wanted and the actual number of entries, for example
@@ -140,8 +140,10 @@ namespace LibrarySolution
                         for (int i = 0; i < t; i++)
                         {
                             DrawData.GraphicLayer.Background.RemoveAt(DrawData.GraphicLayer.Background.Count - 1);
-                            DrawData.GraphicLayer.Char.RemoveAt(DrawData.GraphicLayer.Char.Count - 1);
-                            DrawData.GraphicLayer.OutLine.RemoveAt(DrawData.GraphicLayer.OutLine.Count - 1);
+                            if (DrawData.GraphicLayer.Char.Count > 0)
+                                DrawData.GraphicLayer.Char.RemoveAt(DrawData.GraphicLayer.Char.Count - 1);
+                            if (DrawData.GraphicLayer.OutLine.Count > 0)
+                                DrawData.GraphicLayer.OutLine.RemoveAt(DrawData.GraphicLayer.OutLine.Count - 1);
                         }
                         break;
                 }
