@@ -592,16 +592,16 @@ namespace ClientSolution
             if (addData.WarningDown == null)
             {
                 addData.WarningDown = new NumberData() { StaticValueType = BYTEDATATYPE };
-                // WarningDown is initialised from the WARNINGUP reference keys and WarningUP from
-                // the WARNINGDOWN keys. Keep this crossing in mind before changing either block.
-                addData.WarningDown.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, addData.WarningDown.ValueType.ToInteger());
-                addData.WarningDown.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, addData.WarningDown.StaticValue, addData.WarningDown.StaticValueType);
+                // WarningDown is initialised from the WARNINGDOWN reference keys and WarningUP from
+                // the WARNINGUP keys.
+                addData.WarningDown.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, addData.WarningDown.ValueType.ToInteger());
+                addData.WarningDown.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, addData.WarningDown.StaticValue, addData.WarningDown.StaticValueType);
             }
             if (addData.WarningUP == null)
             {
                 addData.WarningUP = new NumberData() { StaticValueType = BYTEDATATYPE };
-                addData.WarningUP.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, addData.WarningUP.ValueType.ToInteger());
-                addData.WarningUP.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, addData.WarningUP.StaticValue, addData.WarningUP.StaticValueType);
+                addData.WarningUP.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, addData.WarningUP.ValueType.ToInteger());
+                addData.WarningUP.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICLOGGINGDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, addData.WarningUP.StaticValue, addData.WarningUP.StaticValueType);
             }
             // Each range or limit value is created only when the constructor left it null, so an
             // existing value is never overwritten.
