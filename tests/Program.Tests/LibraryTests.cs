@@ -189,6 +189,109 @@ namespace Program.Tests
         }
     }
 
+    // A project brought to a target model (the Trans_ steps of ObjectInitFunc and their checks
+    // against the model's reference entries).
+    public class ModelConversionTests
+    {
+        static ProjectData Project(HwCommList<ReferenceStruct> aCommon, HwCommList<ReferenceStruct> aProject)
+        {
+            var lModel = new ModelSetting
+            {
+                ReferenceComm = new RefComSetting
+                {
+                    ShapeReference = new HwCommList<ReferenceStruct>(),
+                    ObjectReference = new HwCommList<ReferenceStruct>(),
+                    CommomReference = aCommon,
+                    ProjectReference = aProject,
+                    OtherReference = new HwCommList<ReferenceStruct>()
+                }
+            };
+            ReferenceFileFunc.Init();
+            ReferenceFileFunc.AllRefDatasSet(lModel);
+            return new ProjectData { TargetMachine = lModel, TargetDevices = new HwCommList<DeviceSetting>(null) };
+        }
+
+        [Fact]
+        public void AValueOnTheBoundOfItsRangeIsKept()
+        {
+            var lRefs = new System.Collections.Generic.SortedList<string, ReferenceStruct>
+            {
+                { ReferenceFileFunc.GRAPHICREALDISTRIBUTION_DATAGETDELAY_VALUETYPE_STATICVALUE.Value, new ReferenceStruct { Key = ReferenceFileFunc.GRAPHICREALDISTRIBUTION_DATAGETDELAY_VALUETYPE_STATICVALUE.Value, IsEnable = true, RangeOrList = new HwCommList<int> { 0, 100 }, Default = "50" } }
+            };
+            var lMax = PropertySetFunc.TransFunc_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_DATAGETDELAY_VALUETYPE_STATICVALUE, lRefs, DisplayFunc.StringNumberDataToBytes(ByteDataType.Tint, "100"), ByteDataType.Tint);
+            Assert.Equal("100", DisplayFunc.BytesToStringNumberData(ByteDataType.Tint, lMax));
+        }
+
+        [Fact]
+        public void SurplusStatesAreDroppedWhenAWordMessageHasNoTextStyles()
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>(), new HwCommList<ReferenceStruct>());
+            lProject.TargetMachine.ReferenceComm.VectorFonts = new HwCommList<string> { "Gulim" };
+            var lMessage = new GraphicWordMeg { StateCounter = 1 };
+            for (int i = 0; i < 3; i++)
+            {
+                lMessage.GraphicLayer.Background.Add(new FillSetting());
+                lMessage.GraphicLayer.OutLine.Add(new LineSetting());
+            }
+
+            ObjectInitFunc.Trans_GraphicWordMeg(lProject, new System.Collections.Generic.SortedList<string, ReferenceStruct>(), ref lMessage);
+
+            Assert.Equal(2, lMessage.GraphicLayer.Background.Count);
+            Assert.Equal(2, lMessage.GraphicLayer.OutLine.Count);
+            Assert.Equal(2, lMessage.GraphicLayer.Char.Count);
+        }
+
+        [Fact]
+        public void FontTableRowsAreCutToTheRowLimitNotTheTableLimit()
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>
+            {
+                new ReferenceStruct { Key = "COMMON_VECTORFONTTABLES_TABLECOUNTER", Default = "1" },
+                new ReferenceStruct { Key = "COMMON_VECTORFONTTABLES_ROWCOUNTER", Default = "1000" }
+            }, new HwCommList<ReferenceStruct>());
+            var lLanguage = new ResourceItem { Lang = "en" };
+            for (int i = 0; i < 3; i++) lLanguage.Items.Add(new ResourceItemSub { RowIndex = i, VectorValue = "row" + i });
+            var lTable = new ResouceTable();
+            lTable.Items.Add(lLanguage);
+            lProject.AllResource = new ResourceSetting();
+            lProject.AllResource.VectorFontTables.Add(lTable);
+
+            ObjectInitFunc.Trans_Table(lProject);
+
+            Assert.Single(lProject.AllResource.VectorFontTables);
+            Assert.Equal(3, lProject.AllResource.VectorFontTables[0].Items[0].Items.Count);
+        }
+
+        [Fact]
+        public void MenuKeysOverTheAllowedCountAreCutToIt()
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>(), new HwCommList<ReferenceStruct>
+            {
+                new ReferenceStruct { Key = "PROJECT_AUXILIARY_MENUKEYLOCATION", RangeOrList = new HwCommList<int> { 1, 2, 3, 4 }, ValueArray1 = new HwCommList<string> { "1" } }
+            });
+            lProject.CommonSetting = new ProjectDataComm { AssistanceSetting = new AuxiliarySetting() };
+            lProject.CommonSetting.AssistanceSetting.MenuKeyLocation.AddRange(new[] { MenuKeyLocation.TopLeft, MenuKeyLocation.TopRight, MenuKeyLocation.BottomLeft, MenuKeyLocation.BottomRight });
+
+            ObjectInitFunc.Trans_AuxiliarySetting(lProject);
+
+            Assert.Single(lProject.CommonSetting.AssistanceSetting.MenuKeyLocation);
+        }
+
+        [Fact]
+        public void AProjectWithNoDevicesAndNoLinkSettingIsConverted()
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>
+            {
+                new ReferenceStruct { Key = "COMMON_LINKDEVICE_MAXCOUNTER", Default = "8" }
+            }, new HwCommList<ReferenceStruct>());
+            lProject.LinkDevice = null;
+
+            ObjectInitFunc.Trans_LineDeivce(lProject);
+
+            Assert.Null(lProject.LinkDevice);
+        }
+    }
+
     public class SpecialButtonTests
     {
         [Fact]
