@@ -277,19 +277,21 @@ namespace ClientSolution
             Template.VisualTree = TemplateFactory;
             return Template;
         }
+        void AddTwoColumns(object sender, RoutedEventArgs e)
+        {
+            Grid grid = sender as Grid;
+            if (grid == null || grid.ColumnDefinitions.Count > 0) return;
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
+        }
         DataTemplate CreateAddressBox(string BindingName)
         {
             DataTemplate Template = new DataTemplate();
 
             FrameworkElementFactory TemplateFactory = new FrameworkElementFactory(typeof(Grid));
 
-            FrameworkElementFactory TemplateFactoryCol1 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            TemplateFactoryCol1.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Star));
-            TemplateFactory.AppendChild(TemplateFactoryCol1);
-
-            FrameworkElementFactory TemplateFactoryCol2 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            TemplateFactoryCol2.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Auto));
-            TemplateFactory.AppendChild(TemplateFactoryCol2);
+            // Column definitions are not UI elements, so they are added when each generated Grid loads.
+            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
 
             FrameworkElementFactory TemplateFactoryText = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBox));
             TemplateFactoryText.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(BindingName));
@@ -318,13 +320,8 @@ namespace ClientSolution
 
             FrameworkElementFactory TemplateFactory = new FrameworkElementFactory(typeof(Grid));
 
-            FrameworkElementFactory TemplateFactoryCol1 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            TemplateFactoryCol1.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Star));
-            TemplateFactory.AppendChild(TemplateFactoryCol1);
-
-            FrameworkElementFactory TemplateFactoryCol2 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            TemplateFactoryCol2.SetValue(ColumnDefinition.WidthProperty, new GridLength(1, GridUnitType.Auto));
-            TemplateFactory.AppendChild(TemplateFactoryCol2);
+            // Column definitions are not UI elements, so they are added when each generated Grid loads.
+            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
 
             FrameworkElementFactory TemplateFactoryText = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBox));
             TemplateFactoryText.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(BindingName));
