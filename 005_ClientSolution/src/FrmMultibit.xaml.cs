@@ -108,19 +108,22 @@ namespace ClientSolution
             txtexdevicelist.CellEditEnding += txtexdevicelist_CellEditEnding;
         }
        
+        private void AddTwoColumns(object sender, RoutedEventArgs e)
+        {
+            Grid grid = sender as Grid;
+            if (grid == null || grid.ColumnDefinitions.Count > 0) return;
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
+        }
+
         private DataTemplate CreateAddressBox(string BindingName)
         {
             DataTemplate template = new DataTemplate();
 
             FrameworkElementFactory fecGrid = new FrameworkElementFactory(typeof(Grid));
             
-            FrameworkElementFactory fecr0 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            fecr0.SetValue(ColumnDefinition.WidthProperty,new GridLength(1,GridUnitType.Star));
-            fecGrid.AppendChild(fecr0);
-
-            FrameworkElementFactory fecr1 = new FrameworkElementFactory(typeof(ColumnDefinition));
-            fecr1.SetValue(ColumnDefinition.WidthProperty, new GridLength(1,GridUnitType.Auto));
-            fecGrid.AppendChild(fecr1);
+            // Column definitions are not UI elements, so they are added when each generated Grid loads.
+            fecGrid.AddHandler(LoadedEvent, new RoutedEventHandler(AddTwoColumns));
 
             FrameworkElementFactory fecrText = new FrameworkElementFactory(typeof(TextBox));
             fecrText.SetBinding(TextBox.TextProperty, new Binding(BindingName));
