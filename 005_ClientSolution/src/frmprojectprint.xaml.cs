@@ -1132,14 +1132,19 @@ namespace ClientSolution
 
         /// <summary>
         /// Runs on the UI thread after the worker finishes, whether or not it threw. It closes the
-        /// progress bar, opens the result and closes the dialog.
+        /// progress bar; after a worker error it shows the error, otherwise it opens the result and
+        /// closes the dialog.
         /// </summary>
         private void Thread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Exit();
+            if (e.Error != null)
+            {
+                MessageBoxEx.Show(e.Error.Message, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+                return;
+            }
 
-            // Opens the file recorded in tempRealFilePath. If the worker failed before setting it,
-            // the run target stays whatever it was before.
+            // Opens the file recorded in tempRealFilePath.
             iasm.Process.RunFile(tempRealFilePath);
 
             this.Close();
@@ -1331,6 +1336,10 @@ namespace ClientSolution
                 FStream = FInfo.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             }
             catch (IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
             {
                 return true;
             }
