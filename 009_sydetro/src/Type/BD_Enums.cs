@@ -116,11 +116,11 @@ namespace sydetro.Type
     {
         StaticData,
         ResourseID,
-        MultiLanguage,
-        Static,
-        Type,
-        User,
-        VectorFont
+        Type = 4,
+        MultiLanguage = ResourseID,
+        Static = StaticData,
+        User = StaticData,
+        VectorFont = ResourseID
     }
 
     public enum BD_Chart3DTypes
