@@ -4170,7 +4170,7 @@ namespace ClientSolution
                 {
                     // One clipboard line per row and tab-separated fields per column. Blank lines
                     // are skipped without moving to the next row.
-                    var paste = ExtensionString.Split(Clipboard.GetText(TextDataFormat.Text), "\r\n");
+                    var paste = ExtensionString.Split(Clipboard.GetText(TextDataFormat.UnicodeText), "\r\n");
 
                     foreach (var itemrow in paste)
                     {
