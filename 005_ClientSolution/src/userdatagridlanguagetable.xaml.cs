@@ -721,7 +721,10 @@ namespace ClientSolution
                         // An empty copied cell leaves the target cell as it is instead of clearing
                         // it.
                         if (!string.IsNullOrEmpty(CopyValueList[bb][cc]))
-                            Datas.Add(DateAdd(Lang, BindingName, j, CopyValueList[bb][cc++]));
+                        {
+                            CopyDataClass added = DateAdd(Lang, BindingName, j, CopyValueList[bb][cc++]);
+                            if (added.Type != ActionType.None) Datas.Add(added);
+                        }
                         else
                             cc++;//빈 값은 넘어간다. 
                     }
@@ -1079,6 +1082,9 @@ namespace ClientSolution
         private bool FindInternalText(string comparedata, string txtexFindText, int Row, int Col, string ColBindingName)
         {
             EditTextLength = txtexFindText.Length;
+            // A previous match index at or past the end of this cell's text belongs to another
+            // cell, so the search starts again from the beginning.
+            if (comparedata.Length <= EditTextIndex) EditTextIndex = -1;
             // EditTextIndex is -1 at the start, so this comparison always passes the first time.
             if (comparedata.Length >= EditTextIndex)
             {
@@ -1647,7 +1653,7 @@ namespace ClientSolution
             // outside edit mode.
             if (!isCellEditMode)
             {
-                if (e.Key == Key.Delete)
+                if (e.Key == Key.Delete && dg.IsKeyboardFocusWithin)
                 {
                     Func_Delete();
                 }
@@ -1661,23 +1667,23 @@ namespace ClientSolution
 
                     // A plain if rather than else if; Ctrl+C does not match any later branch, so
                     // the behaviour is the same.
-                    if (e.Key == Key.V)
+                    if (e.Key == Key.V && dg.IsKeyboardFocusWithin)
                     {
                         Func_Paste();
                         dg.Focus();
                     }
-                    else if (e.Key == Key.X)
+                    else if (e.Key == Key.X && dg.IsKeyboardFocusWithin)
                     {
                         Func_Cut();
                         dg.Focus();
                     }
-                    else if (e.Key == Key.Z)
+                    else if (e.Key == Key.Z && dg.IsKeyboardFocusWithin)
                     {
                         // One level per key press; Ctrl+Y redoes what the last undo popped.
                         UnDoRedoManager.Undo(1);
                         dg.Focus();
                     }
-                    else if (e.Key == Key.Y)
+                    else if (e.Key == Key.Y && dg.IsKeyboardFocusWithin)
                     {
                         UnDoRedoManager.Redo(1);
                         dg.Focus();
