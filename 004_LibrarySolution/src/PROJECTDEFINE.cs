@@ -1366,7 +1366,7 @@ namespace LibrarySolution
                     ToByteResult rpr = resbyte.ErrorData[i];
                     sw.WriteLine((i + 1) + ". " + rpr.PropertyData.Field + "(" + rpr.PropertyData.DisplayText + ") = " + rpr.ErrorMessage);
                 }
-                MessageBox.Show(sw.ToString());
+                MessageBoxEx.Show(sw.ToString());
             }
             else
             {

@@ -333,7 +333,7 @@ namespace ClientSolution
             return ReturnValue;
         }
 
-        private static void AddTwoColumns(object sender, RoutedEventArgs e)
+        internal static void AddTwoColumns(object sender, RoutedEventArgs e)
         {
             var grid = sender as Grid;
             if (grid == null || grid.ColumnDefinitions.Count > 0) return;

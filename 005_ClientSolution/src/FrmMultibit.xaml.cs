@@ -108,14 +108,6 @@ namespace ClientSolution
             txtexdevicelist.CellEditEnding += txtexdevicelist_CellEditEnding;
         }
        
-        private void AddTwoColumns(object sender, RoutedEventArgs e)
-        {
-            Grid grid = sender as Grid;
-            if (grid == null || grid.ColumnDefinitions.Count > 0) return;
-            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
-            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
-        }
-
         private DataTemplate CreateAddressBox(string BindingName)
         {
             DataTemplate template = new DataTemplate();
@@ -123,7 +115,7 @@ namespace ClientSolution
             FrameworkElementFactory fecGrid = new FrameworkElementFactory(typeof(Grid));
             
             // Column definitions are not UI elements, so they are added when each generated Grid loads.
-            fecGrid.AddHandler(LoadedEvent, new RoutedEventHandler(AddTwoColumns));
+            fecGrid.AddHandler(LoadedEvent, new RoutedEventHandler(DataGridFunc.AddTwoColumns));
 
             FrameworkElementFactory fecrText = new FrameworkElementFactory(typeof(TextBox));
             fecrText.SetBinding(TextBox.TextProperty, new Binding(BindingName));

@@ -277,13 +277,6 @@ namespace ClientSolution
             Template.VisualTree = TemplateFactory;
             return Template;
         }
-        void AddTwoColumns(object sender, RoutedEventArgs e)
-        {
-            Grid grid = sender as Grid;
-            if (grid == null || grid.ColumnDefinitions.Count > 0) return;
-            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
-            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
-        }
         DataTemplate CreateAddressBox(string BindingName)
         {
             DataTemplate Template = new DataTemplate();
@@ -291,7 +284,7 @@ namespace ClientSolution
             FrameworkElementFactory TemplateFactory = new FrameworkElementFactory(typeof(Grid));
 
             // Column definitions are not UI elements, so they are added when each generated Grid loads.
-            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
+            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(DataGridFunc.AddTwoColumns));
 
             FrameworkElementFactory TemplateFactoryText = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBox));
             TemplateFactoryText.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(BindingName));
@@ -321,7 +314,7 @@ namespace ClientSolution
             FrameworkElementFactory TemplateFactory = new FrameworkElementFactory(typeof(Grid));
 
             // Column definitions are not UI elements, so they are added when each generated Grid loads.
-            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(AddTwoColumns));
+            TemplateFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(DataGridFunc.AddTwoColumns));
 
             FrameworkElementFactory TemplateFactoryText = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBox));
             TemplateFactoryText.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(BindingName));
