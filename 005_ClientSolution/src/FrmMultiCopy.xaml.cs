@@ -979,8 +979,7 @@ namespace ClientSolution
                 case ObjectList.TableListEditor:
                     GraphicTableListEditor TBtnNo = new GraphicTableListEditor();
                     TBtnNo = (CopyAddress as GraphicTableListEditor).CopyHwCommStruct<GraphicTableListEditor>();
-                    // This case does not store a template in the "object" tag, so SETAddress reads
-                    // no template for this type.
+                    Datainfos.SetTag("object", TBtnNo);
                     AddressDataInvaildCheck(TBtnNo.Address, Module.GetAppResource("", ObjectFunc.GetObjectType(TBtnNo) + Module.GetAppResource("", "주소", "", "", ""), "", "", ""));
                     break;
                 case ObjectList.PointMove:
