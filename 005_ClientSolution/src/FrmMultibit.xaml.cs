@@ -202,9 +202,9 @@ namespace ClientSolution
 
         private void txtexdevicelist_PreparingCellForEdit(object sender, DataGridPreparingCellForEditEventArgs e)
         {
-            // Display index 1 is the address column. The column order set in DataGridInit must
-            // stay the same for this check to work.
-            if (e.Column.DisplayIndex ==1)
+            // Columns[1] is the address column as added in DataGridInit, whatever its display
+            // position is.
+            if (e.Column == txtexdevicelist.Columns[1])
             {
                 ContentPresenter cp = e.EditingElement as ContentPresenter;
                 DataTemplate template = cp.ContentTemplate;
@@ -218,7 +218,9 @@ namespace ClientSolution
         private void txtexdevicelist_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
         {
             var changeData = e.Row.Item as MultiDeviceinfo; 
-            if (e.Column.DisplayIndex == 1)
+            if (e.EditAction == DataGridEditAction.Cancel)
+                return;
+            if (e.Column == txtexdevicelist.Columns[1])
             {
                 ContentPresenter cp = e.EditingElement as ContentPresenter;
                 DataTemplate template = cp.ContentTemplate;
