@@ -377,7 +377,7 @@ namespace ClientSolution
                 string strValue = "";
                 byte[] getName = new byte[nameLen];
                 for (int i = 0; i < nameLen; i++)
-                    getName[i] = bytes[iIndex + i];
+                    getName[i] = bytes[iStartIndex + iIndex + i];
 
                 // Same mixed ASCII and EUC-KR decoding as the recipe names. The name is capped by
                 // a one-byte length, so it is at most 255 bytes.
@@ -413,7 +413,7 @@ namespace ClientSolution
                 string strValue = "";
                 byte[] strDescript = new byte[strDescriptLen];
                 for (int i = 0; i < strDescriptLen; i++)
-                    strDescript[i] = bytes[iIndex + i];
+                    strDescript[i] = bytes[iStartIndex + iIndex + i];
 
                 for (int charStringPoint = 0; charStringPoint < strDescriptLen;)
                 {
@@ -443,7 +443,7 @@ namespace ClientSolution
                 string strValue = "";
                 byte[] getAuthor = new byte[strAuthorLen];
                 for (int i = 0; i < strAuthorLen; i++)
-                    getAuthor[i] = bytes[iIndex + i];
+                    getAuthor[i] = bytes[iStartIndex + iIndex + i];
 
                 for (int charStringPoint = 0; charStringPoint < strAuthorLen;)
                 {
@@ -1613,10 +1613,11 @@ namespace ClientSolution
                         clockAddress.Device.StationNo = -1;
                     else
                         clockAddress.Device.StationNo = (short)stationNum_1;
-                    clockAddress.Device.DevCode = GetDeviceCode(plcComType1, ref plcAdd1);
-                    // Slot i drives the bit address plcAdd1 + i. GetDeviceCode runs again each
-                    // pass on the same plcAdd1 variable.
-                    clockAddress.Device.DevAddress = (uint)(plcAdd1 + i);
+                    int slotAdd1 = plcAdd1;
+                    clockAddress.Device.DevCode = GetDeviceCode(plcComType1, ref slotAdd1);
+                    // Slot i drives the bit address slotAdd1 + i. GetDeviceCode runs each pass on
+                    // a fresh copy of plcAdd1.
+                    clockAddress.Device.DevAddress = (uint)(slotAdd1 + i);
 
                     LibrarySolution.SchedulerItem item = new LibrarySolution.SchedulerItem();
                     LoggingCondition logCondition = new LoggingCondition();
@@ -2074,10 +2075,10 @@ namespace ClientSolution
                     v16 = fontOption >> 1;
                     if ((v16 & 1) == 1)
                         projectData.FlowAlarm.VectorFontItalic = true;//2;
-                    v16 = fontOption >> 1;
+                    v16 = fontOption >> 2;
                     if ((v16 & 1) == 1)
                         projectData.FlowAlarm.VectorFontUnderLine = true;//4;
-                    v16 = fontOption >> 1;
+                    v16 = fontOption >> 3;
                     if ((v16 & 1) == 1)
                         projectData.FlowAlarm.VectorFontStrikeThought = true;//8;
 
@@ -2095,8 +2096,9 @@ namespace ClientSolution
                             alarmItemAddress.Device.StationNo = -1;
                         else
                             alarmItemAddress.Device.StationNo = (short)stationNum_1;
-                        alarmItemAddress.Device.DevCode = GetDeviceCode(plcComType1, ref plcAdd1);
-                        alarmItemAddress.Device.DevAddress = (uint)(plcAdd1 + i);
+                        int itemAdd1 = plcAdd1;
+                        alarmItemAddress.Device.DevCode = GetDeviceCode(plcComType1, ref itemAdd1);
+                        alarmItemAddress.Device.DevAddress = (uint)(itemAdd1 + i);
 
                         alarmItem.Device = alarmItemAddress;
                         alarmItem.TextBackColor = System.Drawing.Color.FromArgb(0);
@@ -2471,7 +2473,7 @@ namespace ClientSolution
                             recipe.ALLDataSW.Add(strTmp);
                         }
 
-                        tmp_iCount = tmp_iCount + 10 + recipeCount * 2;
+                        tmp_iCount = tmp_iCount + 8 + recipeCount * 2;
 
                         AddressData aTypeRecipe = new AddressData();
                         aTypeRecipe.AddressType = AddressTargetType.DeviceMemoryAddr;
@@ -2695,6 +2697,8 @@ namespace ClientSolution
             {
                 ClearBlock();
                 readSize1 = fstream.Read(m_block, 0, 512);
+                if (readSize1 <= 0)
+                    break;
                 if (remainSize < readSize1)
                     readSize1 = remainSize;
                 remainSize -= readSize1;
