@@ -405,9 +405,9 @@ namespace ClientSolution
             stackeyFactory.AppendChild(imageeyFactory);
             StackPanel header = new StackPanel();
             header.Orientation = Orientation.Horizontal;
-            // The select-all check box is added only when the header text is neither "Select" nor
-            // "선택". With the default resource text "선택", this column gets no select-all box.
-            if (Headinfo.Name != "Select" && Headinfo.Name != "선택")
+            // The select-all check box is added only when the header text is "Select" or
+            // "선택". With the default resource text "선택", this column gets a select-all box.
+            if (Headinfo.Name == "Select" || Headinfo.Name == "선택")
             {
                 CheckBox cboximg = new CheckBox();
                 cboximg.Name = "cbAllSelected";
