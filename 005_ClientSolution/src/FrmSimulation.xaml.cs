@@ -70,6 +70,7 @@ namespace ClientSolution
 
         #region "USER DEVICE"
         bool isCellEditMode = false;
+        UserDeviceData editOriginalInfo = null;
 
         /// <summary>
         /// This is one row of the user device grid. ConnectType and Type hold combo ids, and Device
@@ -561,6 +562,7 @@ namespace ClientSolution
             FindAddressFunc.FindObjectData(new FindDataInfo(PData, DeviceFindTypes.ForceFind, new List<byte>(), new AddressData(), true),
                 new List<ScreenData>() { ScData }, ref CurScreenAddressData, 0);
 
+            dgLeftAddress.ItemsSource = null;
             dgLeftAddress.ItemsSource = CurScreenAddressData;
             dgLeftAddress.EndInit();
         }
@@ -884,6 +886,7 @@ namespace ClientSolution
             if (e.Cancel) return;
             isCellEditMode = true;
             UserDeviceData info = e.Row.Item as UserDeviceData;
+            editOriginalInfo = info.CloneObject() as UserDeviceData;
             // Branching on DisplayIndex relies on the column order set in InitUserDevice: 0 is
             // connection, 1 is type, 2 is address. This is safe only because every column sets
             // CanUserReorder to false.
@@ -945,8 +948,8 @@ namespace ClientSolution
             // or deleting. Because of that, Index can be used directly as the position in
             // DataGridTagInfos.
             UserDeviceData OldItem = DataGridTagInfos[(e.Row.Item as UserDeviceData).Index];
-            // This snapshot is taken before any of the column branches below change the row.
-            UserDeviceData originalInfo = OldItem.CloneObject() as UserDeviceData;    
+            // This snapshot is taken when editing began, before the binding changed the row.
+            UserDeviceData originalInfo = editOriginalInfo ?? OldItem.CloneObject() as UserDeviceData;    
             if (e.EditAction == DataGridEditAction.Commit)
             {
 
