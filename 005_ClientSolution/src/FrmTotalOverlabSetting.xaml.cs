@@ -468,12 +468,13 @@ namespace ClientSolution
         private void TxtexChangeBeforeNumber_PreviewKeyDown(object sender, KeyEventArgs e)
         {
             // A Ctrl+V paste is let through only when the clipboard text is all digits. The
-            // clipboard is cleared after either outcome.
+            // clipboard is cleared only when the paste is refused.
             if(e.Key == Key.V && Keyboard.Modifiers == ModifierKeys.Control)
             {
                 string data = Clipboard.GetText();
                 e.Handled = !IsNumeric(data);
-                Clipboard.Clear();
+                if (e.Handled)
+                    Clipboard.Clear();
             }
         }
 
@@ -483,7 +484,8 @@ namespace ClientSolution
             {
                 string data = Clipboard.GetText();
                 e.Handled = !IsNumeric(data);
-                Clipboard.Clear();
+                if (e.Handled)
+                    Clipboard.Clear();
             }
         }
 
@@ -493,7 +495,8 @@ namespace ClientSolution
             {
                 string data = Clipboard.GetText();
                 e.Handled = !IsNumeric(data);
-                Clipboard.Clear();
+                if (e.Handled)
+                    Clipboard.Clear();
             }
         }
 
@@ -503,7 +506,8 @@ namespace ClientSolution
             {
                 string data = Clipboard.GetText();
                 e.Handled = !IsNumeric(data);
-                Clipboard.Clear();
+                if (e.Handled)
+                    Clipboard.Clear();
             }
         }
         #endregion
