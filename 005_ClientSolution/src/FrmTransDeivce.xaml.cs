@@ -734,6 +734,7 @@ namespace ClientSolution
                                         if ((mInfo.pElementRangeMin.Count - 1) != CofidxMin)
                                         {
                                             mInfo.Value = (int)mInfo.pElementRangeMin[CofidxMin + 1];
+                                            CofidxMin++;
                                         }
                                         else
                                         {
@@ -973,6 +974,7 @@ namespace ClientSolution
                                         if ((mInfo.pElementRangeMin.Count - 1) != CofidxMin)
                                         {
                                             mInfo.Value = (int)mInfo.pElementRangeMin[CofidxMin + 1];
+                                            CofidxMin++;
                                         }
                                         else
                                         {
