@@ -110,7 +110,9 @@ namespace ClientSolution
         private void btndownload_Click(object sender, MouseButtonEventArgs e)
         {
             this.IsEnabled = false;
+            var commTimeout = COMMDEFINE.CommTimeout;
             Upload();
+            COMMDEFINE.CommTimeout = commTimeout;
             this.IsEnabled = true;
         }
         /// <summary>
@@ -414,6 +416,11 @@ namespace ClientSolution
             //Project장치 정보 얻기.
             tempFolder = File.CreateTempDirectory("UploadProject", true);
             AllFiles = StartRet.Result.AllFiles;
+            if (UpLoadType == UpLoadTypes.BackUpDataPart)
+            {
+                List<string> selected = SelectedFile();
+                AllFiles = AllFiles.Where(x => selected.Contains(x.Substring(1))).ToList();
+            }
 
             // 파일 전송
             if (AllFiles.Count == 0)
@@ -658,7 +665,7 @@ namespace ClientSolution
         {
             Dispatcher.BeginInvoke(new Action(() =>
             {
-                BarError("파일 저장 완료 : " + (file_index + 1).ToString() + "/" + total_filenum.ToString());
+                System.Diagnostics.Debug.WriteLine("파일 저장 완료 : " + (file_index + 1).ToString() + "/" + total_filenum.ToString());
             }));
         }
 
