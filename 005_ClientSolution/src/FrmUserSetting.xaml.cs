@@ -112,7 +112,7 @@ namespace ClientSolution
             {
                 // The sort is by string, so "10" comes before "2". The stored rank list is rebuilt
                 // from scratch on every edit.
-                var Datas = e.Text.Split(RankList.Delimiter).OrderBy(q => q);
+                var Datas = e.Text.Split(RankList.Delimiter).Where(q => !string.IsNullOrEmpty(q)).OrderBy(q => q);
 
                 if (Data.RankList.Count != 0)
                     Data.RankList.Clear();
