@@ -426,6 +426,10 @@ namespace LibrarySolution
             {
                 btnNext.Enabled = true;
             }
+            else
+            {
+                btnNext.Enabled = false;
+            }
         }
         #endregion
 
