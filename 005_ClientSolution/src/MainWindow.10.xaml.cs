@@ -148,6 +148,7 @@ namespace ClientSolution
                                 };
 
                                 IEnumerable<Csv.ICsvLine> lines = Csv.CsvReader.ReadFromText(sr.ReadToEnd(), csvoption);
+                                List<int> fileRows = new List<int>();
 
                                 foreach (Csv.ICsvLine csvLine in lines)
                                 {
@@ -183,6 +184,8 @@ namespace ClientSolution
                                                     }
                                                 }
                                                 currentLang.Items.Add(data);
+                                                if (!fileRows.Contains(index))
+                                                    fileRows.Add(index);
                                             }
 
                                             #endregion 중복로드 방지
@@ -247,10 +250,13 @@ namespace ClientSolution
                                                 // Find returns null when the current table lacks one
                                                 // of the chosen languages.
                                                 var currentitem = LastResouceTableData.Items.Find(data => data.Lang == itemadd.Lang);
+                                                if (currentitem == null)
+                                                    continue;
                                                 int index = startIndex;
 
                                                 foreach (ResourceItemSub data in itemadd.Items)
                                                 {
+                                                    index = startIndex + fileRows.IndexOf(data.RowIndex);
                                                     // Rows stop at the configured limit. For example,
                                                     // with a limit of 1000 and a start of 998, only two
                                                     // rows per language are added.
@@ -258,7 +264,6 @@ namespace ClientSolution
                                                         break;
                                                     data.RowIndex = index;
                                                     currentitem.Items.Add(data);
-                                                    index++;
                                                 }
                                             }
                                         }
@@ -282,6 +287,8 @@ namespace ClientSolution
                                             foreach (var itemadd in newdata.Items)
                                             {
                                                 var currentitem = LastResouceTableData.Items.Find(data => data.Lang == itemadd.Lang);
+                                                if (currentitem == null)
+                                                    continue;
                                                 int index = startIndex;
 
                                                 foreach (ResourceItemSub data in itemadd.Items)
