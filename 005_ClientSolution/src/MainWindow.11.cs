@@ -464,7 +464,7 @@ namespace ClientSolution
                             {
                                 string s = System.Text.Encoding.ASCII.GetString(new byte[] { valueitem2.FunctionSetting.Special.Button.Asciicode });
 
-                                if (s == null || s.Length == 0)
+                                if (s == null || s.Length == 0 || valueitem2.FunctionSetting.Special.Button.Asciicode == 0)
                                 {
                                     e.ValidateError = true;
                                     LibrarySolution.ErrorItem item = AddErrorObject(LibrarySolution.ErrorType.Warring,"","", CreateErrorMeg(objtypestring, objid, sydetro.iasm.Module.GetAppResource("__SYS_0038", "기본", "", "", ""), sydetro.iasm.Module.GetAppResource("__SYS_1066", "아스키 코드 문자를 입력해야합니다.", "", "", ""), null), "Validate", checkscreen);
