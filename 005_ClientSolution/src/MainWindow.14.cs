@@ -408,6 +408,24 @@ namespace ClientSolution
                     // 1 = 3, shown as "3" plus the counter suffix.
                     int index = Tag.GlobalScript.IndexOf(GlobalScript) + 1;
                     AlertString = AddressFunc.InvaildCheckAddressDataString(Pdata, GlobalScript.Device, ref CheckAddressBox);
+                    if (CheckAddressBox)
+                    {
+                        e.ValidateError = true;
+                        StringBuilder errorString = new StringBuilder();
+                        errorString.Append("[");
+                        errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0670", "프로젝트 속성", "", "", ""));
+                        errorString.Append("]");
+                        errorString.Append(" - ");
+                        errorString.Append(sydetro.iasm.Module.GetAppResource("__SYS_0987", "전역 스크립트 설정", "", "", ""));
+                        errorString.Append(" ");
+                        errorString.Append(index.ToString() + sydetro.iasm.Module.GetAppResource("__SYS_0552", "번", "", "", ""));
+                        errorString.Append(" : ");
+                        errorString.Append(AlertString);
+                        ErrorItem error = AddError(ErrorType.Error, "", "", errorString.ToString(), "Validate");
+                        error.SetTag("Type", TypeTag);
+                        error.SetTag("project", Pdata);
+                        error.SetTag("tab", "8");
+                    }
                     // When the project has no scripts at all, every global script entry is
                     // reported as missing. Each entry gets its own error carrying its own number.
                     if (Pdata.AllScript.Items.Count != 0)
