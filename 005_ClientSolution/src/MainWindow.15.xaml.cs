@@ -359,6 +359,7 @@ namespace ClientSolution
                                 // width the input uses. Its state conditions and the visible and
                                 // enable conditions all compare against this expression.
                                 string sNbInput = WordAddressType(PData, numberInput.Address, numberInput.AddressSize);
+                                if (numberInput.UserConditionScriptKey.Count != 0) numberInput.UserConditionScriptKey.Clear();
                                 foreach (GraphicNumberDisplayConditions con in numberInput.StateConditions)
                                 {
                                     // Each state condition gets one key, added in the same order
