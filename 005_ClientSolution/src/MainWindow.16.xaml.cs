@@ -470,7 +470,7 @@ namespace ClientSolution
                                     //그룹이 다른 경우
                                     if (_INPUT_TAGDATA[0].ToTrimLower() == TagDataType.TAGITEM.ToTrimLower())
                                         _NEWGROUPITEM.TagType = TagDataType.TAGITEM;
-                                    else if (_INPUT_TAGDATA[0] == TagDataType.GROUP.ToTrimLower())
+                                    else if (_INPUT_TAGDATA[0].ToTrimLower() == TagDataType.GROUP.ToTrimLower())
                                         _NEWGROUPITEM.TagType = TagDataType.GROUP;
 
                                     _NEWGROUPITEM.GroupName = _INPUT_TAGDATA[1];
