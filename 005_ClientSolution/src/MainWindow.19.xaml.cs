@@ -674,9 +674,9 @@ namespace ClientSolution
             FirmwareInfoData result = new FirmwareInfoData();
             ByteControl bc = new ByteControl(firmwareInfoBytes, COMMDEFINE.HwBigEndian, true);
 
-            // ReadString(4) expects the version without its "V"; "1.00" becomes "V1.00". Note that
-            // CompressFirmware writes the version string as given.
-            result.Version = "V" + bc.ReadString(4);
+            // A version stored without its "V" is read as 4 characters, so "1.00" becomes "V1.00".
+            // CompressFirmware writes the version string as given, so a stored "V1.00" is read whole.
+            result.Version = (firmwareInfoBytes.Length > 0 && firmwareInfoBytes[0] == (byte)'V') ? bc.ReadString(5) : "V" + bc.ReadString(4);
             result.GP = bc.ReadString(2);
             result.InfoCode = bc.ReadUShort();
             result.ModelID = bc.ReadUShort();
