@@ -53,8 +53,8 @@ namespace ClientSolution
         {
             //여기에 화면 띄우고 메세지 보냄.
             TreeViewWithIcons item = (TreeViewWithIcons)ScData.GetTag("treeitem");
-            // Stays null when the screen counts as open but has no "maindocument" tag; the
-            // deferred block below then dereferences it.
+            // Stays null when the screen counts as open but has no "maindocument" tag; nothing
+            // is selected or edited then.
             MainDraw drawpanel = null;
             if (main.HaveScreenItemBase(ScData))
             {
@@ -70,6 +70,8 @@ namespace ClientSolution
                 main.OpenDocument_Screen(PData, ScData);
                 drawpanel = item.GetTag("maindraw") as MainDraw;
             }
+
+            if (drawpanel == null) return;
 
             //정렬 우선순위를 내림..화면그려지고 나서 실행되라.
             this.BeginInvokeEx(() =>
