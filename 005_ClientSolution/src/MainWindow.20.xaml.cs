@@ -393,14 +393,14 @@ namespace ClientSolution
                         // Picks the smallest ScreenNo among the remaining base screens. For base
                         // screens numbered 3, 7 and 12, screen 3 becomes the start screen.
                         int oldestScreenNo = project.AllScreens.FindAll(data => data.Type == screen.Type).Min(data => data.ScreenNo);
-                        // The loop matches on ScreenNo alone, not on Type, so the first screen in
+                        // The loop matches on ScreenNo and Type, so the first base screen in
                         // list order with that number is passed to SetStartScreen.
                         for (int i = 0; i < project.AllScreens.Count; i++)
                         {
                             ScreenData Tempscreen = project.AllScreens[i];
                             TreeViewWithIcons Temp_screennode = (TreeViewWithIcons)Tempscreen.GetTag("treeitem");
 
-                            if (oldestScreenNo == Tempscreen.ScreenNo)
+                            if (oldestScreenNo == Tempscreen.ScreenNo && Tempscreen.Type == screen.Type)
                             {
                                 SetStartScreen(project, Tempscreen, false);
                                 break;
