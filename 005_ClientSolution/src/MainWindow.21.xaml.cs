@@ -194,11 +194,9 @@ namespace ClientSolution
                                             {
 
                                                 var Cpoint = PointFunc.PointTrans(data_i.Point);
-                                                // Objects are scaled to the unswapped width and
-                                                // height, while the screen size below is set
-                                                // swapped. Keep this pairing in mind before making
-                                                // this branch match the others.
-                                                PointFunc.ScreenSizeChangeTransPoint(new Size(tsc.ScreenWidth, tsc.ScreenHeight), new Size(project.TargetMachine.ResolutionsWidth, project.TargetMachine.ResolutionsHeight), ref Cpoint);
+                                                // Objects are scaled to the swapped width and
+                                                // height, matching the screen size set below.
+                                                PointFunc.ScreenSizeChangeTransPoint(new Size(tsc.ScreenWidth, tsc.ScreenHeight), new Size(project.TargetMachine.ResolutionsHeight, project.TargetMachine.ResolutionsWidth), ref Cpoint);
                                                 data_i.Point = PointFunc.PointTrans(Cpoint);
                                             }
                                         }
