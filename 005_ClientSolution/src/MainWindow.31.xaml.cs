@@ -252,7 +252,6 @@ namespace ClientSolution
                 {
                     Pdata.CommonSetting.Information.ProjectName = "newProject_1";
                 }
-                else
                 {
                     bool ischange = false;
                     //이름 있는지 확인
@@ -339,12 +338,12 @@ namespace ClientSolution
                                 }
                             }
                         }
-                        // Returning here skips the remaining devices, the model-name refresh and
-                        // the part shape load, so the project is left only partly initialised.
+                        // A device with no selected device info is skipped; the remaining devices,
+                        // the model-name refresh and the part shape load still run.
                         if (CurrentDeviceSET.SelectedDeviceInfo == null)
                         {
                             MessageBoxEx.Show("Can't search PLC Info", "", "", "", "", "", "", "");
-                            return;
+                            continue;
                         }
                         foreach (var item in CurrentDeviceSET.DeviceCommList)
                         {
