@@ -357,10 +357,9 @@ namespace ClientSolution
         public static string VectorCaseAlphabetsUpper = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
         public static string VectorCaseAlphabetsLower = "abcdefghijklmnopqrstuvwxyz";
         /// <summary>
-        /// The backslash and double quote are escaped. The string literally holds \ and ", with '#'
-        /// listed twice.
+        /// The backslash and double quote are escaped. The string literally holds \ and ".
         /// </summary>
-        public static string VectorCaseSpceial = " !#\"#%&'()*+,-./:;<=>?@[\\]^_`{|}~";
+        public static string VectorCaseSpceial = " !#\"$%&'()*+,-./:;<=>?@[\\]^_`{|}~";
         /// <summary>
         /// Every character here also appears in VectorCaseSpceial.
         /// </summary>
