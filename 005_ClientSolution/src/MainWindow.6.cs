@@ -273,7 +273,7 @@ namespace ClientSolution
 
             newitem.RecipeName = Module.GetAppResource("__SYS_0375", "레시피") + "_" + newitem.RecipeID.ToString();
 
-            AddRecipeTree(CopyProjectData, newitem, true);
+            AddRecipeTree(project, newitem, true);
         }
 
 
