@@ -380,10 +380,9 @@ namespace ClientSolution
 
       pDeviceInfo = new LibrarySolution.PLCDeviceInfo();
       pDeviceInfo.devCode = 0x63;
-      // This area is named "3" rather than a letter; it is kept as written, and its upper limit of
-      // 4999 is the largest range in the table, which fits in the four-digit elementLength set
-      // below.
-      pDeviceInfo.devName = "3";
+      // Its upper limit of 4999 is the largest range in the table, which fits in the four-digit
+      // elementLength set below.
+      pDeviceInfo.devName = "D";
       pDeviceInfo.devCount = 3;
       pDeviceInfo.bUseEdit = true;
       pDeviceInfo.bUseBody = false;
