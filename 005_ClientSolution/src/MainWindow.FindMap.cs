@@ -104,7 +104,7 @@ namespace ClientSolution
                         {
                             FillMode CheckImageType = NewImgeData.ImageType;
                             {
-                                if (OldImageKey != NewImgeData.ImageKey)
+                                if (OldImageKey != ExitImgData.ImageKey)
                                 {
                                     switch (CheckDataObject.DataType)
                                     {
@@ -184,7 +184,7 @@ namespace ClientSolution
                             // that entry.
                             FillMode CheckImageType = ExitImgData.ImageType;
                             {
-                                if (OldImageKey != NewImgeData.ImageKey)
+                                if (OldImageKey != ExitImgData.ImageKey)
                                 {
                                     switch (CheckDataObject.DataType)
                                     {
