@@ -415,7 +415,6 @@ namespace ClientSolution
 
                         PropertySetting.Table = CopyObject_BaseObject.Table;
                         PropertySetting.CharDisplay = CopyObject_BaseObject.CharDisplay;
-                        PropertySetting.GraphicLayer = CopyObject_BaseObject.GraphicLayer;
 
                         ObjectCopyCoreShape(PropertySetting.GraphicLayer, CopyObject_BaseObject.GraphicLayer);
                         isPasted = true;
