@@ -76,6 +76,10 @@ namespace ClientSolution
                                     item_values.Add("");
                                 }
                             }
+                            else
+                            {
+                                item_values.Add("");
+                            }
                         });
 
                         Values.Add(item_values.ToArray());
@@ -275,6 +279,14 @@ namespace ClientSolution
                                         if (this.LastBitmapTableData == null) return;
 
                                         int select_pos = TableAdd.Pos - 1;
+                                        int shift = Math.Max(0, Math.Min(newtable.Items.Max(data => data.Items.Count), MaxRowLine - select_pos));
+                                        foreach (var lang in LastBitmapTableData.Items)
+                                        {
+                                            foreach (var sub in lang.Items)
+                                            {
+                                                if (sub.RowIndex >= select_pos) sub.RowIndex += shift;
+                                            }
+                                        }
                                         foreach (var itemadd in newtable.Items)
                                         {
                                             var target = LastBitmapTableData.Items.Find(data => data.Lang == itemadd.Lang);
