@@ -495,7 +495,7 @@ namespace ClientSolution
 
 
                                     //새로 만들어진 프로젝트로 저장
-                                    projdata.SetChanged("NewCreate", "1", "1");
+                                    projdata?.SetChanged("NewCreate", "1", "1");
                                 }
                             }
 
