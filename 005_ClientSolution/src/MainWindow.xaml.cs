@@ -328,9 +328,11 @@ namespace ClientSolution
             sydetro.Wpf.Extension.TreeViewWithIcons root = (sydetro.Wpf.Extension.TreeViewWithIcons)project.GetTag("treeitem");
             sydetro.Wpf.Extension.TreeViewWithIcons Parentroot = UIControlFunc.SearchTreeNode(root, "projectbitmapfonttable", "");
 
-            // A new KeyDown handler is added to the parent node on every call, so with N tables
-            // the parent has N handlers. Ctrl+V may then paste more than once; each paste is still
-            // limited by CheckBitmapTableMaxCounter.
+            // The KeyDown handler is added to the parent node only once; the tag marks that it is
+            // already attached. Each paste is limited by CheckBitmapTableMaxCounter.
+            if (Parentroot.GetTag("pastekeydown") == null)
+            {
+            Parentroot.SetTag("pastekeydown", true);
             Parentroot.KeyDown += (s, e) =>
             {
                 // Only react when the key event comes from this node itself, not when it bubbles
@@ -352,6 +354,7 @@ namespace ClientSolution
                 }
 
             };
+            }
 
             sydetro.Wpf.Extension.TreeViewWithIcons Newitem = new sydetro.Wpf.Extension.TreeViewWithIcons()
             {
