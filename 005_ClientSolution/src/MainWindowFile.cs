@@ -526,11 +526,10 @@ namespace ClientSolution
             string tempResultFilename = @"tempresult.ttf";
             string tempResultTravelpath = LibrarySolution.PROJECTDEFINE.FontForgePath + @"\" + tempResultFilename;
 
-            // The source is copied into the tool folder under a fixed name, and the original is
-            // then deleted. The only copy of the font is temp.ttf until the result is copied back.
+            // The source is copied into the tool folder under a fixed name. The original is kept
+            // until the tool has produced its result.
             FontFileCopy(ttfFilePath, tempTravelpath);
 
-            sydetro.iasm.File.DeleteFile(ttfFilePath);
             ProcessStartInfo info = new ProcessStartInfo();
             Process p = new Process();
 
@@ -572,16 +571,25 @@ namespace ClientSolution
             // script and font names resolve there.
             p.StandardInput.WriteLine($@"fontforge -script scriptfile.pe ""{tempFilename}""");
 
-            // The empty line makes cmd print its prompt again once the tool has returned. That
-            // prompt is the signal pp_OutputDataReceived waits for.
+            // The empty line makes cmd print its prompt again once the tool has returned, and exit
+            // then ends cmd, which WaitForExit waits for.
             p.StandardInput.WriteLine(@"");
+            p.StandardInput.WriteLine(@"exit");
 
 
 
             //명령 완료 대기
-            autoEvent.WaitOne();
+            p.WaitForExit();
             p.StandardInput.Close();
             p.Close();
+
+            if (!sydetro.iasm.File.FileExist(tempResultTravelpath))
+            {
+                sydetro.iasm.File.DeleteFile(tempTravelpath);
+                sydetro.iasm.File.DeleteFile(scriptFilePath);
+                autoEvent = null;
+                return;
+            }
 
             // This polls until the tool has written its output file. The next step must not start
             // before this file exists.
@@ -651,7 +659,7 @@ namespace ClientSolution
 
         /// <summary>
         /// The event is released only when a line exactly equals the cmd prompt for the tool
-        /// folder. A change in prompt text or folder path would keep CoreFontStringConvert waiting.
+        /// folder. A change in prompt text or folder path means the event is never set.
         /// </summary>
         private void pp_OutputDataReceived(object sender, DataReceivedEventArgs e)
         {
