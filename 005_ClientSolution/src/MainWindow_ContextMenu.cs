@@ -557,6 +557,8 @@ namespace ClientSolution
 									// Away from any guide line, only adding new lines is offered.
 									// The fix, fix-cancel and delete items are hidden.
 									SupportLineDelete.Visibility = Visibility.Collapsed;
+									SupportLineFix.Visibility = Visibility.Collapsed;
+									SupportLineFixCancel.Visibility = Visibility.Collapsed;
 								}
 
 
