@@ -84,6 +84,7 @@ namespace Miledor
             }
 
             Directory.CreateDirectory(tgtFolder);
+            bool bRet = true;
             while (true)
             {
                 head = ReadHeadBlock(fstream);
@@ -92,18 +93,39 @@ namespace Miledor
                 else if (head == GP_TAR_FILE_TYPE_FOLDER)
                 {
                     string strFolder = strUntiedFolder + GetFileName();
-                    Directory.CreateDirectory(strFolder);
+                    if (!IsInsideFolder(strFolder, strUntiedFolder))
+                        bRet = false;
+                    else
+                        Directory.CreateDirectory(strFolder);
                 }
                 else if (head == GP_TAR_FILE_TYPE_FILE)
                 {
                     string strFile = strUntiedFolder + GetFileName();
                     int size = GetFileSize();
 
-                    UntieFile(fstream, strFile, size);
+                    if (!IsInsideFolder(strFile, strUntiedFolder))
+                    {
+                        SkipData(fstream, size);
+                        bRet = false;
+                    }
+                    else if (!UntieFile(fstream, strFile, size))
+                        bRet = false;
                 }
             }
             fstream.Close();
-            return true;
+            return bRet;
+        }
+
+        private bool IsInsideFolder(string strPath, string strFolder)
+        {
+            string strRoot = Path.GetFullPath(strFolder);
+            return Path.GetFullPath(strPath).StartsWith(strRoot, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private void SkipData(FileStream fstream, int fileSize)
+        {
+            if (fileSize > 0)
+                fstream.Seek(((long)fileSize + 511) / 512 * 512, SeekOrigin.Current);
         }
 
         bool UntieFile(FileStream fstream, string strFileName, int fileSize)
@@ -116,6 +138,7 @@ namespace Miledor
             }
             catch (Exception e)
             {
+                SkipData(fstream, fileSize);
                 return false;
             }
             int iBytesLeft = fileSize;
@@ -282,11 +305,12 @@ namespace Miledor
         int SetStringToByte(int iIndex, string strData)
         {
             var buf = System.Text.Encoding.UTF8.GetBytes(strData);
-            for (int i = 0; i < buf.Length; i++)
+            int iLen = (iIndex == TAR_POS_FILENAME) ? Math.Min(buf.Length, TAR_POS_TYPEFLAG - TAR_POS_FILENAME) : buf.Length;
+            for (int i = 0; i < iLen; i++)
             {
                 m_block[iIndex + i] = buf[i];
             }
-            return buf.Length;
+            return iLen;
         }
 
         void SetIntToByte(int iIndex, int iData, int iCount)
