@@ -154,6 +154,7 @@ namespace ClientSolution
                     if (DrawTextData_item.GraphicLayer.OutLine.Count != 0)
                         DrawTextData_item.GraphicLayer.OutLine[0].LineUse = false;
 
+                    DrawText_item.Frmmain = DrawPannel;
                     DrawText_item.Load(DrawTextData_item, Pdata);
                     Result.Add(DrawText_item);
                 }
