@@ -96,6 +96,7 @@ namespace ClientSolution
             // (10,20) and (30,40) add 10, 20, 0, 30, 40, 0.
             if (m_DrawData != null)
             { 
+               DrawData.GraphicLayer.Point.Clear();
                foreach (Point p in m_DrawData.Points)
                {
                     DrawData.GraphicLayer.Point.Add(p.X);
