@@ -217,6 +217,7 @@ namespace ClientSolution
                     if (MessageBoxEx.Show(Title + Module.GetAppResource("__SYS_0950", "을 삭제 하시겠습니까?", "", "", ""),
                     MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
+                        if (IsStartSoundPlay) Stop();
                         if (selectitem.TAG.SoundType == SoundTypes.File)
                             SoundFunc.SoundFIledelete(selectitem.TAG, Pdata);
 
