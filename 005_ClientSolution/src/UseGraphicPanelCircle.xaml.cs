@@ -222,18 +222,19 @@ namespace ClientSolution
                     Remove.Add(LibrarySolution.NiddleShape.ReverseTriangle);
                     Remove.Add(LibrarySolution.NiddleShape.RightTriangle);
 
-                    for (int i = 0; i < ShapeList.Count; i++)
+                    List<sydetro.Type.NameValue> shapes = new List<sydetro.Type.NameValue>(ShapeList);
+                    for (int i = 0; i < shapes.Count; i++)
                     {
                         // Entries are matched by the integer value of their NameValue against the
                         // enum value.
-                        if (Remove.Exists(data => (int)data == ShapeList[i].Value.ToInteger()))
+                        if (Remove.Exists(data => (int)data == shapes[i].Value.ToInteger()))
                         {
-                            ShapeList.RemoveAt(i);
+                            shapes.RemoveAt(i);
                             i--;
                         }
                     }
 
-                    NiddleShapeType.ListData = ShapeList;
+                    NiddleShapeType.ListData = shapes;
                     NiddleShapeType.EventTextChanged = (ex) =>
                     {
                         Data.NiddleShapeType = (LibrarySolution.NiddleShape)ex.Text.ToInteger();
@@ -807,8 +808,8 @@ namespace ClientSolution
 
         #region NiddleShape
         /// <summary>
-        /// Shared source list for the needle shape box. The reference filter and the
-        /// shape-dependent removal in Load both work on this field.
+        /// Shared source list for the needle shape box. The reference filter works on this field,
+        /// and the shape-dependent removal in Load works on a copy of it.
         /// </summary>
         List<sydetro.Type.NameValue> ShapeList = LibrarySolution.COMMCODEINFO.GetCommCodeListNameValue(typeof(LibrarySolution.NiddleShape));
         public void SET_GRAPHICPANELCIRCLE_NIDDLESHAPETYPE(LibrarySolution.ReferenceStruct data)
