@@ -568,9 +568,10 @@ namespace ClientSolution
             if (sender is TextBox textBox && textBox.DataContext is MultiLanguageTableinfo dataContext)
             {
                 string currentText = textBox.Text;
-                // With a selection, the typed text replaces the whole box rather than only the
-                // selected part. Otherwise it is appended at the end, wherever the caret is.
-                string input = textBox.SelectedText.Length > 0 ? e.Text : textBox.Text + e.Text;
+                // With a selection, the typed text replaces only the selected part. Otherwise it is
+                // inserted at the caret.
+                int selectionStart = textBox.SelectionStart;
+                string input = textBox.Text.Remove(selectionStart, textBox.SelectionLength).Insert(selectionStart, e.Text);
 
                 var selectedFontTypeIndex = dataContext.MultiLanguageFontTypeListData.FindIndex(item => item.Name == dataContext.SelectedFontType?.Name);
                 if (selectedFontTypeIndex != -1)
@@ -595,6 +596,7 @@ namespace ClientSolution
 
                 // The input is marked handled because the text reaches the box through the binding
                 // to MultiLanguageStaticText, not through the normal text input.
+                textBox.CaretIndex = selectionStart + e.Text.Length;
                 e.Handled = true;
             }
         }
@@ -606,7 +608,7 @@ namespace ClientSolution
                 if (sender is TextBox textBox && textBox.DataContext is MultiLanguageTableinfo dataContext)
                 {
                     string currentText = textBox.Text;
-                    // The candidate number is built the same way as in the text handler: a
+                    // The candidate number is built as follows: a
                     // selection is replaced by the new digit, otherwise the digit is appended.
                     // Example: "1" + "2" gives 12.
                     string input = textBox.SelectedText.Length > 0 ? e.Text : textBox.Text + e.Text;
@@ -788,7 +790,8 @@ namespace ClientSolution
                     return false;
                 }
 
-                // Unlike the vector branch, the bitmap DataType is left unchanged here.
+                // As in the vector branch, the bitmap DataType is switched to the table string.
+                bitmapFontData.DataType = CharDataType.LTAsset;
                 dataContext.MultiLanguageStaticText = LanguageFunc.FindBitmapResourceData(PData, key, dataContext.MultiLanguageTableIndex);
                 return true;
             }
@@ -804,7 +807,7 @@ namespace ClientSolution
             if (sender is CheckBox checkBox && checkBox.DataContext is MultiLanguageTableinfo dataContext)
             {
                 dataContext.UseChar = checkBox.IsChecked == true;
-                cbUsechar.Text = dataContext.UseChar.ToString();
+                if (dataContext.CharSetting == CharData) cbUsechar.Text = dataContext.UseChar.ToString();
             }
         }
         private void SelectAll_CheckedUnchecked(object sender, RoutedEventArgs e)
@@ -838,7 +841,7 @@ namespace ClientSolution
         /// <summary>
         /// While the grid scrolls, the combo box handlers are detached and isScrolling is set. This
         /// keeps recycled rows, which get a new DataContext, from treating the rebinding as a user
-        /// change. A scroll event with no change attaches them again.
+        /// change. They are attached again once the scroll has been processed.
         /// </summary>
         private void txtexContinuousTableList_ScrollChanged(object sender, ScrollChangedEventArgs e)
         {
@@ -846,6 +849,12 @@ namespace ClientSolution
             {
                 UnregisterComboBoxSelectionChanged();
                 isScrolling = true;
+                this.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    UnregisterComboBoxSelectionChanged();
+                    RegisterComboBoxSelectionChanged();
+                    isScrolling = false;
+                }), DispatcherPriority.Background);
             }
             else
             {
