@@ -191,9 +191,8 @@ namespace ClientSolution
                 if (EventPropertyChanged != null)
                     EventPropertyChanged(this.Data);
             };
-            // The list comes straight from the full SetBlinkSpeed code list and not from the
-            // BlinkSpeeds field.
-            txtexblinkspeeds.ListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(SetBlinkSpeed));
+            // The list comes from the BlinkSpeeds field, which SETBLINK_SPEED may have narrowed.
+            txtexblinkspeeds.ListData = BlinkSpeeds;
             txtexblinkspeeds.Text = ((int)Data.Blink.BlinkSpeed).ToString();
 
 
