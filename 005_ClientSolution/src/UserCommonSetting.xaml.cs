@@ -254,6 +254,7 @@ namespace ClientSolution
 
                     foreach (string Data2 in Data1)
                     {
+                        if (string.IsNullOrEmpty(Data2)) continue;
                         Data.CMAuth.Rank.Add((RankList)Data2.ToInteger());
                     }
                 };
