@@ -73,6 +73,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
 
@@ -89,6 +90,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
     }
