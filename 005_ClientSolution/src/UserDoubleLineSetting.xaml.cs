@@ -75,6 +75,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
 
@@ -91,6 +92,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
     }
