@@ -1528,7 +1528,7 @@ namespace ClientSolution
 
             MultiLanguageTableIndex.ListData = langtables;
 
-            if (LanguageFunc.ExistVectorFontResourceTable(Pdata, Data.MultiLanguageTableIndex) == false)
+            if ((Data.FontType == FontTypes.Bitmap ? LanguageFunc.ExistBitmapFontResourceTable(Pdata, Data.MultiLanguageTableIndex) : LanguageFunc.ExistVectorFontResourceTable(Pdata, Data.MultiLanguageTableIndex)) == false)
             {
                 if (langtables.Count > 0)
                 {
@@ -1622,7 +1622,7 @@ namespace ClientSolution
 
             if (DataGridInfos.Count > 0)
             {
-                DataGridInfos[0].LangTableText = LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, start);
+                DataGridInfos[0].LangTableText = Data.FontType == FontTypes.Bitmap ? LanguageFunc.FindBitmapResourceData(Pdata, Data.MultiLanguageTableIndex, start) : LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, start);
 
                 for (int i = 1; i < DataGridInfos.Count; i++)
                 {
@@ -1632,7 +1632,7 @@ namespace ClientSolution
                     // through its setter.
                     DataGridInfos[i].LangTableNameIndex = start;
 
-                    DataGridInfos[i].LangTableText = LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, start);
+                    DataGridInfos[i].LangTableText = Data.FontType == FontTypes.Bitmap ? LanguageFunc.FindBitmapResourceData(Pdata, Data.MultiLanguageTableIndex, start) : LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, start);
                 }
             }
 
@@ -2755,7 +2755,7 @@ namespace ClientSolution
                 if (Data.isLangTableContinue == ContinueTypes.Continue)
                     CalCulStringNumber();
                 else
-                    item.LangTableText = LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, item.LangTableNameIndex);
+                    item.LangTableText = Data.FontType == FontTypes.Bitmap ? LanguageFunc.FindBitmapResourceData(Pdata, Data.MultiLanguageTableIndex, item.LangTableNameIndex) : LanguageFunc.FindResourceData(Pdata, Data.MultiLanguageTableIndex, item.LangTableNameIndex);
             }
         }
         #endregion
