@@ -125,7 +125,7 @@ namespace ClientSolution
                         txtexUseSwap.Text = "false";
                         break;
                     case DisplayType.STRING:
-                        txtexUseSwap.IsEnabled = true;
+                        txtexUseSwap.IsEnabled = Data.inputType != TextInputType.COMMAND;
                         txtexTextLength.IsEnabled = true;
                         txtexAddress.IsEnabled = true;
                         break;
