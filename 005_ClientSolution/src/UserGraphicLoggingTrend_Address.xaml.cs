@@ -1073,6 +1073,12 @@ namespace ClientSolution
         {
             ByteDataType StaticValueType = ByteDataType.None;
 
+            // Each value must exist before Func_Fixed and Func_Device read its type and address.
+            if (Data.MinData == null) Data.MinData = new NumberData();
+            if (Data.MaxData == null) Data.MaxData = new NumberData();
+            if (Data.WarningUp == null) Data.WarningUp = new NumberData();
+            if (Data.WarningDown == null) Data.WarningDown = new NumberData();
+
             LoggingItem SourceLogging = Pdata.Logging.LogItems.Find(Check => Check.LoggingIndex == Data.LoggingIndex);
             if (SourceLogging != null)
             {
@@ -1125,12 +1131,6 @@ namespace ClientSolution
                     }
                     break;
             }
-
-            // Each value must exist before Func_Fixed and Func_Device read its type and address.
-            if (Data.MinData == null) Data.MinData = new NumberData();
-            if (Data.MaxData == null) Data.MaxData = new NumberData();
-            if (Data.WarningUp == null) Data.WarningUp = new NumberData();
-            if (Data.WarningDown == null) Data.WarningDown = new NumberData();
 
             Func_Fixed(Data.MinData, DeviceSize, txtexMin);
             Func_Fixed(Data.MaxData, DeviceSize, txtexMax);
