@@ -296,8 +296,8 @@ public partial class UserGraphicMultiSwitch : UserControl
 		}
 		if (functionObjectSetting.Special.FunctionType == SpecialFunctionType.FIXED)
 		{
-			// The sub-item lookups below read Default without checking refInfo for null. Only the
-			// large-type lookup is checked.
+			// The sub-item lookups below check refInfo for null before reading Default, as the
+			// large-type lookup does.
 			ReferenceStruct refInfo2 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_LARGETYPEITEMS);
 			if (refInfo2 != null && !refInfo2.Default.IsNullOrEmpty() && refInfo2.Default.isNumber())
 			{
@@ -307,7 +307,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.HistoryExplore:
 				{
 					ReferenceStruct refInfo5 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_HISTORYEXPLORE);
-					if (!refInfo5.Default.IsNullOrEmpty() && refInfo5.Default.isNumber())
+					if (refInfo5 != null && !refInfo5.Default.IsNullOrEmpty() && refInfo5.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo5.Default.ToInteger(), 0, 0);
 					}
@@ -316,7 +316,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.AlrarmExplore:
 				{
 					ReferenceStruct refInfo15 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_ALRARMEXPLORE_SUB);
-					if (!refInfo15.Default.IsNullOrEmpty() && refInfo15.Default.isNumber())
+					if (refInfo15 != null && !refInfo15.Default.IsNullOrEmpty() && refInfo15.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo15.Default.ToInteger(), 0, 0);
 					}
@@ -325,7 +325,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.LoggingTable:
 				{
 					ReferenceStruct refInfo13 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_LOGGINGTABLE_SUB);
-					if (!refInfo13.Default.IsNullOrEmpty() && refInfo13.Default.isNumber())
+					if (refInfo13 != null && !refInfo13.Default.IsNullOrEmpty() && refInfo13.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo13.Default.ToInteger(), 0, 0);
 					}
@@ -334,7 +334,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.LoggingTrend:
 				{
 					ReferenceStruct refInfo12 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_LOGGINGTREND_SUB);
-					if (!refInfo12.Default.IsNullOrEmpty() && refInfo12.Default.isNumber())
+					if (refInfo12 != null && !refInfo12.Default.IsNullOrEmpty() && refInfo12.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo12.Default.ToInteger(), 0, 0);
 					}
@@ -343,7 +343,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.SystemLoggingTable:
 				{
 					ReferenceStruct refInfo14 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_SYSTEMLOGGINGTABLE_SUB);
-					if (!refInfo14.Default.IsNullOrEmpty() && refInfo14.Default.isNumber())
+					if (refInfo14 != null && !refInfo14.Default.IsNullOrEmpty() && refInfo14.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo14.Default.ToInteger(), 0, 0);
 					}
@@ -352,7 +352,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.RecipeEditor:
 				{
 					ReferenceStruct refInfo11 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_RECIPEEDITOR_SUB);
-					if (!refInfo11.Default.IsNullOrEmpty() && refInfo11.Default.isNumber())
+					if (refInfo11 != null && !refInfo11.Default.IsNullOrEmpty() && refInfo11.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo11.Default.ToInteger(), 0, 0);
 					}
@@ -361,7 +361,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.FileManager:
 				{
 					ReferenceStruct refInfo8 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_FILEMANAGER_SUB);
-					if (!refInfo8.Default.IsNullOrEmpty() && refInfo8.Default.isNumber())
+					if (refInfo8 != null && !refInfo8.Default.IsNullOrEmpty() && refInfo8.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo8.Default.ToInteger(), 0, 0);
 					}
@@ -370,7 +370,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.FileList:
 				{
 					ReferenceStruct refInfo7 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_FILELIST_SUB);
-					if (!refInfo7.Default.IsNullOrEmpty() && refInfo7.Default.isNumber())
+					if (refInfo7 != null && !refInfo7.Default.IsNullOrEmpty() && refInfo7.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo7.Default.ToInteger(), 0, 0);
 					}
@@ -379,7 +379,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.Multimedia:
 				{
 					ReferenceStruct refInfo6 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_MULTIMEDIA_SUB);
-					if (!refInfo6.Default.IsNullOrEmpty() && refInfo6.Default.isNumber())
+					if (refInfo6 != null && !refInfo6.Default.IsNullOrEmpty() && refInfo6.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo6.Default.ToInteger(), 0, 0);
 					}
@@ -388,7 +388,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.Another:
 				{
 					ReferenceStruct refInfo4 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_ANOTHER_SUB);
-					if (!refInfo4.Default.IsNullOrEmpty() && refInfo4.Default.isNumber())
+					if (refInfo4 != null && !refInfo4.Default.IsNullOrEmpty() && refInfo4.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo4.Default.ToInteger(), 0, 0);
 					}
@@ -397,7 +397,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 				case SpButtonLargeType.ControlKey:
 				{
 					ReferenceStruct refInfo3 = ReferenceFileFunc.GetRefInfo(keyList, ReferenceFileFunc.GRAPHICSPECIAL_BASE_FUNCTIONTYPE_SMALLITEM_CONTROLKEY_SUB);
-					if (!refInfo3.Default.IsNullOrEmpty() && refInfo3.Default.isNumber())
+					if (refInfo3 != null && !refInfo3.Default.IsNullOrEmpty() && refInfo3.Default.isNumber())
 					{
 						functionObjectSetting.Special.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)largeType, (byte)refInfo3.Default.ToInteger(), 0, 0);
 					}
