@@ -122,6 +122,7 @@ namespace ClientSolution
                     Infos.Add(ConvertInfo(ConvertItem));
 
                 IndexNumberRefresh();
+                MaxAdditemCheck();
             }
         }
         private void HeaderVisibility_Device(Visibility vis)
@@ -635,8 +636,8 @@ namespace ClientSolution
                 Temp.WarningDown.UseValue = true;
                 Temp.WarningDown.StaticValueType = ByteDataType.INT32;
                 Temp.WarningDown.NumberDataType = NumberDataType.Signed;
-                Temp.WarningDown.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, Temp.WarningDown.ValueType.ToInteger());
-                Temp.WarningDown.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, Temp.WarningDown.StaticValue, ByteDataType.INT32);
+                Temp.WarningDown.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, Temp.WarningDown.ValueType.ToInteger());
+                Temp.WarningDown.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, Temp.WarningDown.StaticValue, ByteDataType.INT32);
             }
 
             if (Temp.WarningUP == null)
@@ -645,8 +646,8 @@ namespace ClientSolution
                 Temp.WarningUP.UseValue = true;
                 Temp.WarningUP.StaticValueType = ByteDataType.INT32;
                 Temp.WarningUP.NumberDataType = NumberDataType.Signed;
-                Temp.WarningUP.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE, DrawDataRefs, Temp.WarningUP.ValueType.ToInteger());
-                Temp.WarningUP.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGDOWN_VALUETYPE_STATICVALUE, DrawDataRefs, Temp.WarningUP.StaticValue, ByteDataType.INT32);
+                Temp.WarningUP.ValueType = (NumberValueType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE, DrawDataRefs, Temp.WarningUP.ValueType.ToInteger());
+                Temp.WarningUP.StaticValue = PropertySetFunc.Init_NumberCheckBytes(ReferenceFileFunc.GRAPHICREALDISTRIBUTION_WARNING_MAXMIN_WARNINGUP_VALUETYPE_STATICVALUE, DrawDataRefs, Temp.WarningUP.StaticValue, ByteDataType.INT32);
             }
 
             if (Temp.XMin == null)
@@ -1144,7 +1145,7 @@ namespace ClientSolution
 
         /// <summary>
         /// The add limit comes from the reference default when that default is numeric. Otherwise
-        /// MaxCounter stays at 8. MaxAdditemCheck reads it only on Refresh.
+        /// MaxCounter stays at 8. MaxAdditemCheck reads it on Load and on Refresh.
         /// </summary>
         public void SET_GRAPHICREALDISTRIBUTION_DEVICEMAXCOUNTER(ReferenceStruct data)
         {
