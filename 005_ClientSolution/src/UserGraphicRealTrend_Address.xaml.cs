@@ -197,6 +197,7 @@ namespace ClientSolution
             };
             txtexUseWarring.Title = Data.UseWarring.ToString();
             RefreshDeviceAddress();
+            MaxAdditemCheck();
         }
         void ValueNumberArea()
         {
@@ -206,8 +207,12 @@ namespace ClientSolution
             ByteDataType m_ByteDataType = ByteDataType.None;
             byte m_NumberSize = 0;
 
-            // This chained assignment reads MinData, MaxData, WarningUp and WarningDown before the
-            // null checks further down, so all four must already exist when this method is called.
+            // This chained assignment reads MinData, MaxData, WarningUp and WarningDown, so any of
+            // the four that is missing is created just before it.
+            if (Data.MinData == null) Data.MinData = new NumberData();
+            if (Data.MaxData == null) Data.MaxData = new NumberData();
+            if (Data.WarningUp == null) Data.WarningUp = new NumberData();
+            if (Data.WarningDown == null) Data.WarningDown = new NumberData();
             Data.MinData.NumberDataType = Data.MaxData.NumberDataType = Data.WarningUp.NumberDataType = Data.WarningDown.NumberDataType = Data.AddressDataType;
            
             switch (Data.AddressDataType)
@@ -254,11 +259,6 @@ namespace ClientSolution
                 default:
                     break;
             }
-
-            if (Data.MinData == null) Data.MinData = new NumberData();
-            if (Data.MaxData == null) Data.MaxData = new NumberData();
-            if (Data.WarningUp == null) Data.WarningUp = new NumberData();
-            if (Data.WarningDown == null) Data.WarningDown = new NumberData();
 
             // Each limit's static type is set first, and only then is its device address checked
             // against the width, so the box is in its new mode before Func_Device loads it.
