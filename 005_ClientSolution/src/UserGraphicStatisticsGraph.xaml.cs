@@ -160,8 +160,9 @@ namespace ClientSolution
 					}
 
 					// Digits-only text can still be larger than a byte. For example "300" passes
-					// the pattern, but Convert.ToByte throws OverflowException.
-					byte value = System.Convert.ToByte(txt);
+					// the pattern, so such text also falls back to 3 areas.
+					byte value;
+					if (!byte.TryParse(txt, out value)) value = 3;
 					if (value != Data.AreaCount)
 					{
 						Data.AreaCount = value;
