@@ -51,9 +51,8 @@ namespace ClientSolution
                     // Cast to byte, so a parsed value above 255 wraps around.
                     Data.AddressSize = (byte)ExtensionString.ToInteger(e.Text);
                     // The width comes from the selected item's name with "Bit" stripped, so
-                    // "32Bit" gives 32. Data.NumberDefault is only created further down in Load,
-                    // so this handler relies on it firing after that point or on NumberDefault
-                    // already being set.
+                    // "32Bit" gives 32. Data.NumberDefault is created in Load before the address
+                    // load, so it is already set whenever this handler fires.
                     int iType = ExtensionString.ToInteger(((sydetro.Type.NameValue)e.Control_ComboBox.SelectedItem).Name.ReplaceEx("Bit", "", false));
                     // Widths of 32 bits and up offer every NumberDisplayType. Narrower widths drop
                     // NORMAL.
@@ -104,13 +103,13 @@ namespace ClientSolution
                 }
             };
 
+            if (Data.NumberDefault == null) Data.NumberDefault = new NumberExpressionType();
             txtexaddr.Load(Pdata, Data.Address, new List<DeviceCodeArea>() { DeviceCodeArea.WordOut, DeviceCodeArea.WordIn, DeviceCodeArea.glDataReg, DeviceCodeArea.glSpecialReg }, false);
 
             #endregion
 
             //오브젝트 표현 방식
             #region Object Data NumberExpressionTypeSetting
-            if (Data.NumberDefault == null) Data.NumberDefault = new NumberExpressionType();
             txtexnumberdisplay.Load(Data.NumberDefault);
             #endregion
         }
@@ -210,11 +209,11 @@ namespace ClientSolution
 
             // The address picker is limited to word-out, word-in, data-register and
             // special-register areas.
+            if (Data.NumberDefault == null) Data.NumberDefault = new NumberExpressionType();
             txtexaddr.Load(Pdata, Data.Address, new List<DeviceCodeArea>() { DeviceCodeArea.WordOut, DeviceCodeArea.WordIn, DeviceCodeArea.glDataReg, DeviceCodeArea.glSpecialReg}, false);
 
             //오브젝트 표현 방식
             #region Object Data NumberExpressionTypeSetting
-            if (Data.NumberDefault == null) Data.NumberDefault = new NumberExpressionType();
             txtexnumberdisplay.Load(Data.NumberDefault);
             #endregion
         }
