@@ -115,7 +115,9 @@ namespace ClientSolution
 
             public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
             {
-                return value;
+                int val = value.ToInteger();
+                if (val <= 0) val = 1;
+                return val;
             }
         }
         /// <summary>
@@ -1231,8 +1233,8 @@ namespace ClientSolution
                                 FlowAndHistoryAlarmFunc.ClearALLAddress(Data.DeviceType, DataGridInfos, Data.DeviceSigntype);
                                 return;
                             }
-                            // Only bit-to-word and word-to-bit are re-stepped here. Changes that
-                            // involve DWord keep the current addresses unchanged.
+                            // BIT16 to BIT32 and back are checked first. Every other size
+                            // change is re-stepped or cleared the same way using the new size.
                             if (Beforeitem == AlarmDeviceType.BIT16 && Curitem == AlarmDeviceType.BIT32)
                             {
                                 if (AddressFunc.DeviceSizeContainCheck(Pdata, Obj.Tag.AlarmItemAddress, 32))
@@ -1248,6 +1250,21 @@ namespace ClientSolution
                             else if (Beforeitem == AlarmDeviceType.BIT32 && Curitem == AlarmDeviceType.BIT16)
                             {
                                 if (AddressFunc.DeviceSizeContainCheck(Pdata, Obj.Tag.AlarmItemAddress, 16))
+                                {
+                                    CalCulAlarmItemAddress();
+                                }
+                                else
+                                {
+                                    FlowAndHistoryAlarmFunc.ClearALLAddress(Data.DeviceType, DataGridInfos, Data.DeviceSigntype);
+                                    return;
+                                }
+                            }
+                            else if (Beforeitem != Curitem)
+                            {
+                                byte ContinueSize = 16;
+                                if (Curitem == AlarmDeviceType.BIT32) ContinueSize = 32;
+                                else if (Curitem == AlarmDeviceType.BIT64) ContinueSize = 64;
+                                if (AddressFunc.DeviceSizeContainCheck(Pdata, Obj.Tag.AlarmItemAddress, ContinueSize))
                                 {
                                     CalCulAlarmItemAddress();
                                 }
@@ -1691,6 +1708,7 @@ namespace ClientSolution
             //엔터키, Tab키 입력 후 이벤트 종료.
             if (e.Key == System.Windows.Input.Key.Return || e.Key == System.Windows.Input.Key.Return ||  e.Key == System.Windows.Input.Key.Tab)
             {
+                if (datagridview.CurrentCell.Column == null) return;
                 //Device
                 if (datagridview.CurrentCell.Column.DisplayIndex == 1)
                 {
