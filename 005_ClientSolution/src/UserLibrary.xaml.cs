@@ -307,14 +307,21 @@ namespace ClientSolution
                 if (ObjectFolderParent == DeletePath) this.lstIMG.Datainfos.Clear();
             };
 
-            // Writes the new name into the captured folder data and saves the whole data back, so
-            // a rename is stored right away.
+            // Writes the new name into the folder data as currently stored and saves the whole
+            // data back, so a rename is stored right away.
             lstIMG.NameChangeEvent = (item) =>
             {
                 LibrarySolution.ObjTreeviewitem Keyitem = item.GetTag("item") as LibrarySolution.ObjTreeviewitem;
                 if (Keyitem == null) return;
                 Keyitem.Name = item.Name;
-                LibrarySolution.LibraryFunc.LibraryManageSetData(ObjectFolderParent, Objectss);
+                var CurrentObjects = LibrarySolution.LibraryFunc.LibraryManageGetData(ObjectFolderParent);
+                if (CurrentObjects == null) return;
+                string RenameKey = item.GetTagString("Key");
+                foreach (var info in CurrentObjects.Info)
+                {
+                    if (info.Key == RenameKey) info.Name = item.Name;
+                }
+                LibrarySolution.LibraryFunc.LibraryManageSetData(ObjectFolderParent, CurrentObjects);
             };
 
             if (lstKeyDownHandler != null) this.lstIMG.KeyDown -= lstKeyDownHandler;
