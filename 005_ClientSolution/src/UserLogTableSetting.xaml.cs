@@ -142,7 +142,7 @@ namespace ClientSolution
                         if (saveColumnWidth.Length > i) width = (int)saveColumnWidth[i];
                         else
                         {
-                            if (i >= 2)
+                            if (i >= 2 && saveColumnWidth.Length > 2)
                                 width = (int)saveColumnWidth[2];
                         }
 
@@ -361,9 +361,9 @@ namespace ClientSolution
                         }
                     }
 
-                    if (newEnumCheck.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource))
+                    if (!newEnumCheck.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource))
                         rbresource.Visibility = Visibility.Collapsed;
-                    if (newEnumCheck.Exists(Cdata => Cdata == TableHeaderTitleTypes.Text))
+                    if (!newEnumCheck.Exists(Cdata => Cdata == TableHeaderTitleTypes.Text))
                         rbtext.Visibility = Visibility.Collapsed;
 
                     // The group box is hidden when both options are hidden.
