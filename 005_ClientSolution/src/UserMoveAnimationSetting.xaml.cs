@@ -65,6 +65,7 @@ namespace ClientSolution
                 }
             }
             Info.Load(Pdata, Data.ConditionInfo);
+            MaxAdditemCheck();
             // SpeedRange must be set before Text so the initial value is checked against the range
             // already in force.
             this.txtexMoveSpeed.NumberArea = SpeedRange;
