@@ -549,6 +549,8 @@ namespace ClientSolution
                 // The grid numbers are 1-based positions within the group.
                 for (int i = 0; i < multimediaItems.PlayInfo.Count; i++)
                     MultiInfos.Add(this.TransPlayListToMultiInfo(multimediaItems.PlayInfo[i], i + 1));
+
+                this.MaxAdditemCheck();
             }
         }
 
