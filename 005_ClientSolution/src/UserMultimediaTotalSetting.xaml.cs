@@ -69,19 +69,19 @@ namespace ClientSolution
                 // saved as Video may not have one.
                 if (Data.MovieInfo == null) Data.MovieInfo = new LibrarySolution.MultimediaMovieInfo();
                 userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USESTOP(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEPAUSE(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAYLIST(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAYLIST(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEMUTE(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEPLAYLISTNUMBER(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEERRORSTATEDISPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT_GROUPBOX(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_PLAYLISTREPEATKIND(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
-                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEAUTOPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAY));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USESTOP(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USESTOP));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEPAUSE(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPAUSE));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAY));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAY));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAYLIST(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USENEXTPLAYLIST));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAYLIST(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEBEFOREPLAYLIST));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEMUTE(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEMUTE));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEPLAYLISTNUMBER(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEPLAYLISTNUMBER));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEERRORSTATEDISPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEERRORSTATEDISPLAY));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT_GROUPBOX(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USECURRENTMOVIEREPEAT));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_PLAYLISTREPEATKIND(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_PLAYLISTREPEATKIND));
+                userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_USEAUTOPLAY(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_USEAUTOPLAY));
                 userMedia.SET_GRAPHICMULTIMEDIA_MOVIE_PLAYLISTMAXCOUNTER(LibrarySolution.ReferenceFileFunc.GetRefInfo(DrawDataRefs, LibrarySolution.ReferenceFileFunc.GRAPHICMULTIMEDIA_MOVIE_PLAYLISTMAXCOUNTER));
                 // The limits are passed to the page before Load fills it from Data.
                 userMedia.Load(Pdata, Data);
