@@ -152,6 +152,7 @@ namespace ClientSolution
                         {
                             txtexCenterNumberType.Text = txtexCenterNumberType.ListData[0].Value;
                         }
+                        isCenterAddrEvent = false;
 
                         // Before the control is loaded, a zero count is seeded from the selected
                         // entry so saved data never keeps a count of 0.
