@@ -104,6 +104,7 @@ namespace ClientSolution
                     MultiDeviceinfos.Add(info);
                     Number++;
                 }
+                MaxAdditemCheck();
             }
 
         }
