@@ -148,7 +148,7 @@ namespace ClientSolution
                     // is last in both.
                     lstoverlablist.Items.Add(CreateBaseScreen(sc));
                     Data.OverLabScreenNo.Add(sc.ScreenNo);
-                    
+                    Data.SetChanged("OverLabScreenNo");
                     CheckEnableMaxCounter();
                     // Selecting the new last item raises SelectionChanged, which updates the
                     // preview before the button states below are set.
