@@ -441,8 +441,9 @@ namespace ClientSolution
                                 ErrString = "0";
                             break;
                         case Modes.BCD:
-                            // Eight BCD digits fit in 32 bits, so the limit is 0 to 99999999.
-                            Control.NumberArea = new double[2] { 0, 99999999 };
+                            // Each BCD digit takes four bits of the device width in BCDBitSize, up to
+                            // the eight digits that fit in 32 bits.
+                            Control.NumberArea = new double[2] { 0, Math.Pow(10, Math.Min(BCDBitSize / 4, 8)) - 1 };
                             uint uin = 0;
                             if (uint.TryParse(ValueData, System.Globalization.NumberStyles.Number, null, out uin) == false)
                             {
