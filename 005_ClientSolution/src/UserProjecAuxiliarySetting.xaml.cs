@@ -145,13 +145,13 @@ namespace ClientSolution
 
             int select = 0;
             // Every child of grcheckbox is cast to CheckBox, so any other element placed in that
-            // grid would throw here. The count already includes the box just checked, so 3 means
-            // the user tried a third corner.
+            // grid would throw here. The count already includes the box just checked, so a count
+            // above MenuSelectMax means the user tried one corner too many.
             foreach (CheckBox checkbox in grcheckbox.Children)
             {
                 if (checkbox.IsChecked == true) select++;
             }
-            if (select > 2)
+            if (select > MenuSelectMax)
             {
                 e.Handled = true;
                 // This returns before the Add below. The rejected corner therefore never enters
