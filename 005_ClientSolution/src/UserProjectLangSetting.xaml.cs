@@ -84,6 +84,10 @@ namespace ClientSolution
             for (int i = 0; i < Data.LangDisplayInputFont.Count; i++) DatainfoDisplays.Add(TransDatainfoDisplay(i, Data.LangDisplayInputFont[i]));
             for (int i = 0; i < Data.BitmapFontTableLangs.Count; i++) Data_BitmapFontTable.Add(TransDatainfo(i, Data.BitmapFontTableLangs[i], TableTypes.BitmapFontTable));
             for (int i = 0; i < Data.BitmapFontList.Count; i++) Data_BitmapFontList.Add(TransDatainfo(i, Data.BitmapFontList[i], TableTypes.BitmapFontTable));
+            MaxAdditemCheck_VectorTable();
+            MaxAdditemCheck_Display();
+            MaxAdditemCheck_BitmapfontTable();
+            MaxAdditemCheck_BitmapfontList();
 
             DefaultLanguage.ListData = LangDisplayListNameValue(TableTypes.VectorTable);
             DefaultLanguage.EventTextChanged = (e) =>
@@ -348,8 +352,7 @@ namespace ClientSolution
                 var index = Data.VectorFontTableLangInfos.IndexOf(ret.Tag);
                 // The default is tracked by position, so the comparison must be made before
                 // removal while IndexOf still finds the entry. Removing an earlier row shifts
-                // later rows down but leaves DefaultLanguageIndex unchanged, e.g. default 2 with
-                // row 0 deleted now points at what was row 3.
+                // later rows down, so DefaultLanguageIndex is shifted down with them.
                 bool IsChangeDefaultLanguage = Data.DefaultLanguageIndex == index;
                 Data.VectorFontTableLangInfos.Remove(ret.Tag);
                 VectorInfos.Remove(ret);
@@ -359,6 +362,11 @@ namespace ClientSolution
                 // Only a deleted default is reset to the first entry; isForceDefaultRefresh is not
                 // set here, so this change is stored and RefreshLanguageDefault runs.
                 if (IsChangeDefaultLanguage) DefaultLanguage.Text = "0";
+                else if (index >= 0 && index < Data.DefaultLanguageIndex)
+                {
+                    Data.DefaultLanguageIndex--;
+                    DefaultLanguage.Text = Data.DefaultLanguageIndex.ToString();
+                }
             }
 
         }
@@ -653,6 +661,11 @@ namespace ClientSolution
                 MaxAdditemCheck_BitmapfontTable();
                 BitmapfontTableDefaultlanguge.ListData = LangDisplayListNameValue(TableTypes.BitmapFontTable);
                 if (IsChangeDefaultLanguage) BitmapfontTableDefaultlanguge.Text = "0";
+                else if (index >= 0 && index < Data.BitmapFontDefaultLanguageIndex)
+                {
+                    Data.BitmapFontDefaultLanguageIndex--;
+                    BitmapfontTableDefaultlanguge.Text = Data.BitmapFontDefaultLanguageIndex.ToString();
+                }
             }
 
         }
@@ -794,13 +807,13 @@ namespace ClientSolution
                     languageInfo.FontName = dlg.FontName;
                     languageInfo.Lang = dlg.Lang;
                     languageInfo.LangCode = dlg.LangCode;
+                    var oldTag = ret.Tag;
                     RefreshDatainfo_BitmapFontTable(ret, languageInfo);
                     for (int i = 0; i < Data.BitmapFontList.Count; i++)
                     {
                         var lang = Data.BitmapFontList[i];
-                        // Exact, case-sensitive match on Lang; the first entry with that language
-                        // is replaced.
-                        if (lang.Lang == languageInfo.Lang)
+                        // The entry that the edited row refers to is replaced.
+                        if (lang == oldTag)
                         {
                             {
                                 Data.BitmapFontList[i] = ret.Tag = languageInfo;
