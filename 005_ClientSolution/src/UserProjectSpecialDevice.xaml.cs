@@ -40,6 +40,7 @@ namespace ClientSolution
         /// the reference-file setters below may replace these fields.
         /// </summary>
         List<NameValue> SDataSaveLocationListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(BarCodeSaveLocation));
+        List<NameValue> UDataSaveLocationListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(BarCodeSaveLocation));
        
         List<NameValue> BitrateListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(Baud));
         List<NameValue> DataBitListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(DataBit));
@@ -199,9 +200,9 @@ namespace ClientSolution
             }; ReadByteCount.Text = Data.UsbBarcodeSetting.ReadByteCount.ToString();
 
             // 데이터 저장영역
-            UDataSaveLocation.ListData = COMMCODEINFO.GetCommCodeListNameValue(typeof(BarCodeSaveLocation));
-            // This builds a fresh list here instead of using a field, so nothing outside Load
-            // holds this list.
+            UDataSaveLocation.ListData = UDataSaveLocationListData;
+            // The list comes from a field, as on the serial side, so the reference file can
+            // restrict it.
             UDataSaveLocation.EventTextChanged = (e) => {
                 Data.UsbBarcodeSetting.DataSaveLocation
                 = (BarCodeSaveLocation)e.Text.ToInteger();
@@ -430,6 +431,7 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;                
+                ReferenceFileFunc.RefTrans_Enum(data, ref UDataSaveLocationListData);
                 ReferenceFileFunc.LayoutControl(UDataSaveLocation, data);
             }
             catch { }
