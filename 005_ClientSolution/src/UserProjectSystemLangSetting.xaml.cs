@@ -355,8 +355,13 @@ namespace ClientSolution
 				DefaultLanguage.ListData = LangDisplayListNameValue(TableTypes.VectorTable);
 				// Only a deleted default is reset, to the first entry. The flag is not set here,
 				// so once the control is loaded this write stores index 0 and refreshes. Positions
-				// after the removed entry shift down while the stored index keeps its value.
+				// after the removed entry shift down, and the stored index moves down with them.
 				if (bDefaultDelFlag) DefaultLanguage.Text = "0";
+				else if (ps < Data.VectorFontDefaultIndex)
+				{
+					Data.VectorFontDefaultIndex--;
+					DefaultLanguage.Text = Data.VectorFontDefaultIndex.ToString();
+				}
 			}
 		}
 
@@ -480,6 +485,11 @@ namespace ClientSolution
 				MaxAdditemCheck_BitmapfontTable();
 				BitmapfontTableDefaultlanguge.ListData = LangDisplayListNameValue(TableTypes.BitmapFontTable);
 				if (bDefaultDelFlag) BitmapfontTableDefaultlanguge.Text = "0";
+				else if (ps < Data.BitmapFontDefaultIndex)
+				{
+					Data.BitmapFontDefaultIndex--;
+					BitmapfontTableDefaultlanguge.Text = Data.BitmapFontDefaultIndex.ToString();
+				}
 			}
 		}
 
