@@ -400,10 +400,10 @@ namespace ClientSolution
                 {
 
                     string[] texts = ExtensionString.Split(e.Text, Cauth_ranklist.Delimiter);
-                    // A change is detected only when the number of selected ranks differs. A
-                    // selection of the same size with different ranks is not written to Data and
-                    // fires no event.
-                    if (texts.Length != Data.CMAuth.Rank.Count)
+                    // A change is detected when the number of selected ranks or any selected rank
+                    // differs from Data.
+                    if (texts.Length != Data.CMAuth.Rank.Count
+                        || texts.Select(t => (RankList)(t.ToInteger())).SequenceEqual(Data.CMAuth.Rank) == false)
                     {
                         if (IsLoaded == false) return;
                         CommonSetting BeforeData = new CommonSetting();
