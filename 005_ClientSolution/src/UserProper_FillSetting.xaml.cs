@@ -1085,7 +1085,7 @@ namespace ClientSolution
                     if (iasm.File.FileExist(SOurceFilePath, true))
                     {
                         String ThumbFile = TargetPath + "thumb.png";
-                        Image.ImageKey = FILLData.PartLibraryKey = ProjectDataFuncEx.AlignPartNo(PData);
+                        Image.ImageKey = ProjectDataFuncEx.AlignPartNo(PData);
 
                         LibrarySolution.FillSetting Before = new LibrarySolution.FillSetting();
                         Before = iasm.Convert.CopyHwCommStruct<LibrarySolution.FillSetting>(this.FILLData);
