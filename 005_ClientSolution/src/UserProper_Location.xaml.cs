@@ -207,8 +207,8 @@ namespace ClientSolution
         {
             double x = ExtensionString.ToDouble(NumberBoxX.Value);
             double y = ExtensionString.ToDouble(NumberBoxY.Value);
-            double width = ExtensionString.ToDouble(NumberBoxWidth.Value);
-            double height = ExtensionString.ToDouble(NumberBoxHeight.Value);
+            double width = Math.Max(0, ExtensionString.ToDouble(NumberBoxWidth.Value));
+            double height = Math.Max(0, ExtensionString.ToDouble(NumberBoxHeight.Value));
 
             return new Rect(x, y, width, height);
         }
