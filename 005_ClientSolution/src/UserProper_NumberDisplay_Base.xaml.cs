@@ -185,7 +185,7 @@ namespace ClientSolution
             // value matches Data.
             this.txtexAddressType.Text = this.Data.AddressSize.ToString();
 
-            this.txtexAddressType.EventTextChanged = (e) =>
+            this.txtexDisplayType.EventTextChanged = (e) =>
             {
                 LibrarySolution.NumberDisplayType Value = (LibrarySolution.NumberDisplayType)sydetro.ExtensionString.ToInteger(e.Text);
                 if (Value != this.Data.NumberDisplay.DisplayType)
