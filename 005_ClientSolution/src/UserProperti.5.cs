@@ -400,7 +400,7 @@ namespace ClientSolution
 
                         //공통효과 - 그림자
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UserControls,
-                            ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED,
+                            ReferenceFileFunc.GRAPHICLOGTABLE_COMMEFFECT_SHADOW_USED,
                             ReferenceFileFunc.GRAPHICLOGTABLE_COMMEFFECT_SHADOW_GROUPBOX,
                             ReferenceFileFunc.GRAPHICLOGTABLE_COMMEFFECT_SHADOW_COLOR,
                             ReferenceFileFunc.GRAPHICLOGTABLE_COMMEFFECT_SHADOW_DISTANCE,
