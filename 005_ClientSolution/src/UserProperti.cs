@@ -41,7 +41,7 @@ namespace ClientSolution
 
                         // The reference settings for the target machine are applied before Load
                         // fills in the effect values.
-                        RefControlSetting.CommonEffectSetting(DrawDataRefs, this.PData.TargetMachine, CommEffectSet, ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_SPEED);
+                        RefControlSetting.CommonEffectSetting(DrawDataRefs, this.PData.TargetMachine, CommEffectSet, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICNLAMP_COMMEFFECT_BLINK_SPEED);
 
                         CommEffectSet.Load(item, DrawData.GraphicLayer.FigureEffects, this.PData);
 
@@ -456,7 +456,7 @@ namespace ClientSolution
 
                         GroupBoxControl.AddUIElement(CommEffectSet);
 
-                        RefControlSetting.CommonEffectSetting(DrawDataRefs, this.PData.TargetMachine, CommEffectSet, ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_SPEED);
+                        RefControlSetting.CommonEffectSetting(DrawDataRefs, this.PData.TargetMachine, CommEffectSet, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICWORDLAMP_COMMEFFECT_BLINK_SPEED);
 
                         // The reference settings above must run before this Load.
                         CommEffectSet.Load(item, DrawData.GraphicLayer.FigureEffects, this.PData);
