@@ -155,7 +155,7 @@ namespace ClientSolution
         /// </summary>
         protected override void OnPreviewKeyUp(KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (PointsList.SelectedItem != null)
                 {
