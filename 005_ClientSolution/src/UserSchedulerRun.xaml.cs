@@ -230,7 +230,7 @@ namespace ClientSolution
                             // display number.
                             Refresh(item.Number, item, frm.Data);
                         }
-                        else item.Tag = old;
+                        else RestoreRun(item, old);
                     }
                     else if (item.Tag.RunType == SchedulerRunType.Script)
                     {
@@ -250,7 +250,7 @@ namespace ClientSolution
                             }
                             Refresh(item.Number, item, frm.Data);
                         }
-                        else item.Tag = old;
+                        else RestoreRun(item, old);
                     }
                     else if (item.Tag.RunType == SchedulerRunType.Word)
                     {
@@ -278,11 +278,20 @@ namespace ClientSolution
                                 }
                                 Refresh(item.Number, item, frm.Data);
                             }
-                            else item.Tag = old;
+                            else RestoreRun(item, old);
                         }
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Puts the saved copy back in place of the row's action, both in Runinfos and in the row.
+        /// </summary>
+        private void RestoreRun(Datainfo item, SchedulerRun old)
+        {
+            int idx = Data.Runinfos.IndexOf(item.Tag);
+            if (idx >= 0) Data.Runinfos[idx] = old;
+            item.Tag = old;
         }
         /// <summary>
         /// Copies an object graph by a round trip through BinaryFormatter; every type reachable
@@ -339,7 +348,7 @@ namespace ClientSolution
                             }
                             Refresh(item.Number, item, frm.Data);
                         }
-                        else item.Tag = old;
+                        else RestoreRun(item, old);
                     }
                     else if (item.Tag.RunType == SchedulerRunType.Script)
                     {
@@ -359,7 +368,7 @@ namespace ClientSolution
                             }
                             Refresh(item.Number, item, frm.Data);
                         }
-                        else item.Tag = old;
+                        else RestoreRun(item, old);
                     }
                     else if (item.Tag.RunType == SchedulerRunType.Word)
                     {
@@ -387,7 +396,7 @@ namespace ClientSolution
                                 }
                                 Refresh(item.Number, item, frm.Data);
                             }
-                            else item.Tag = old;
+                            else RestoreRun(item, old);
                         }
                     }
                 }
