@@ -2039,8 +2039,8 @@ namespace ClientSolution
                                     StringBuilder.Append("GetMAKEWORD( " + cH + " , " + cL + " );");
                                     break;
                                 case Func_Memory.Memcpy:
-                                    string szDst = ((TextBoxEx)spSetting.Children[1]).Text;
-                                    string szSrc = ((TextBoxEx)spSetting.Children[2]).Text;
+                                    string szDst = ((TextBoxEx)spSetting.Children[2]).Text;
+                                    string szSrc = ((TextBoxEx)spSetting.Children[1]).Text;
                                     string iCount = ((TextBoxEx)spSetting.Children[3]).Text;
                                     StringBuilder.Append("Memcpy( " + szDst + " , " + szSrc + " , " + iCount + " );");
                                     break;
