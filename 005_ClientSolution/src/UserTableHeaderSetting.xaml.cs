@@ -251,12 +251,12 @@ namespace ClientSolution
             switch (Type)
             {
                 case TableTypes.Row:
-                    rbtext.IsChecked = true;
-                    rbresource.IsChecked = false;
+                    rbtext.IsChecked = Data.RowHeaderType != TableHeaderTitleTypes.Resource;
+                    rbresource.IsChecked = Data.RowHeaderType == TableHeaderTitleTypes.Resource;
                     break;
                 case TableTypes.Column:
-                    rbtext.IsChecked = true;
-                    rbresource.IsChecked = false;
+                    rbtext.IsChecked = Data.ColHeaderType != TableHeaderTitleTypes.Resource;
+                    rbresource.IsChecked = Data.ColHeaderType == TableHeaderTitleTypes.Resource;
                     break;
             }
 
