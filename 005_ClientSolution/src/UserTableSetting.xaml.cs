@@ -291,8 +291,9 @@ namespace ClientSolution
             double[] BeforeWidth = Data.ColumnWidth.ToArray();
             if (Data.ColumnWidth.Count != 0) Data.ColumnWidth.Clear();
 
-            // Widths branch on BeforeType, not the new mode. For Col/Head, entry 0 is recomputed
-            // from DataTableFunc.RowHeaderWidth, and the rest reuse old widths by index. In all
+            // Widths branch on BeforeType, not the new mode. For Col/Head moving to a mode with a
+            // header slot, entry 0 is recomputed from DataTableFunc.RowHeaderWidth, and the rest
+            // reuse old widths by index. A dropped header slot drops the old leading width. In all
             // cases, old widths are truncated to whole numbers and new columns default to 50.
             switch (BeforeType)
             {
@@ -300,9 +301,10 @@ namespace ClientSolution
                 case DataTableRowColumnMode.ColRowHeader:
                     {
                         double width = 0.0;
+                        int offset = (m_TableType == DataTableRowColumnMode.Col || m_TableType == DataTableRowColumnMode.Head) ? 1 : 0;
                         for (int i = 0; i < count; i++)
                         {
-                            if (BeforeWidth.Length > i) width = (int)BeforeWidth[i]; else width = 50;
+                            if (BeforeWidth.Length > i + offset) width = (int)BeforeWidth[i + offset]; else width = 50;
                             Data.ColumnWidth.Add(width);
                         }
                     }
@@ -313,7 +315,7 @@ namespace ClientSolution
                         double width = 0.0;
                         for (int i = 0; i < count; i++)
                         {
-                            if (i == 0)
+                            if (i == 0 && (m_TableType == DataTableRowColumnMode.ColRow || m_TableType == DataTableRowColumnMode.ColRowHeader))
                             {
                                 width = DataTableFunc.RowHeaderWidth(Pdata, NumberData, Data, CharDisply);
                             }
