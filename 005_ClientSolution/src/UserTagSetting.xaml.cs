@@ -153,7 +153,7 @@ namespace ClientSolution
 
                                 var addressdatas = DeviceAddressDatas();
                                 foreach (var refitem in GetReferDataCount(TAgSubitem.GroupKey, addressdatas))
-                                    DataGridTagInfos[refitem.IndexKey].RefCount += refitem.ReferCount;
+                                    if (refitem.IndexKey >= 0 && refitem.IndexKey < DataGridTagInfos.Count) DataGridTagInfos[refitem.IndexKey].RefCount += refitem.ReferCount;
 
                                 MainLoading.IsSplashScreenShown = false;
                             }), DispatcherPriority.ContextIdle, AggregateExceptionHandle.Ignore);
@@ -664,7 +664,7 @@ namespace ClientSolution
 
                     var addressdatas = DeviceAddressDatas();
                     foreach (var refitem in GetReferDataCount(TAgSubitem.GroupKey, addressdatas))
-                        DataGridTagInfos[refitem.IndexKey].RefCount += refitem.ReferCount;
+                        if (refitem.IndexKey >= 0 && refitem.IndexKey < DataGridTagInfos.Count) DataGridTagInfos[refitem.IndexKey].RefCount += refitem.ReferCount;
 
                     // Setting null first makes the grid rebind even though the collection object
                     // is the same.
@@ -692,7 +692,7 @@ namespace ClientSolution
                     // Every adorner is removed, and the old autofill adorner is disposed, because
                     // a new one is built for each group and brings a new undo history.
                     AdornerLayer layer = AdornerLayer.GetAdornerLayer(this);
-                    Adorner[] adorners = layer.GetAdorners(this);
+                    Adorner[] adorners = layer != null ? layer.GetAdorners(this) : null;
                     if (adorners != null)
                     {
                         for (int i = 0; i < adorners.Length; i++) layer.Remove(adorners[i]);
@@ -789,8 +789,10 @@ namespace ClientSolution
 
                 this.Cursor = Cursors.Arrow;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.Cursor = Cursors.Arrow;
+                MessageBoxEx.Show(ex.Message, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 
@@ -2004,7 +2006,7 @@ namespace ClientSolution
                             // stored list.
                             if (Item.Name.IsNullOrEmpty())
                             {
-                                FirePropertyChangeEvent(new RedoUndoClass() { Type = ActionType.Delete, Item = new CopyDataClass() { CurrentItem = new List<DataGridTagInfo>() { Item.CloneObject() as DataGridTagInfo } } }, true);
+                                FirePropertyChangeEvent(new RedoUndoClass() { Type = ActionType.Delete, Item = new CopyDataClass() { CurrentItem = new List<DataGridTagInfo>() { Item.CloneObject() as DataGridTagInfo }, BeforeItem = new List<DataGridTagInfo>() { CopyItem } } }, true);
                             }
                             else
                             {
@@ -2832,6 +2834,7 @@ namespace ClientSolution
                                         if (!(findata.pElementRangeMin.Count - 1 == minmaxindex))
                                         {
                                             findata.Value = (int)findata.pElementRangeMin[minmaxindex + 1];
+                                            minmaxindex = 0;
                                         }
                                         else
                                         {
@@ -3141,6 +3144,7 @@ namespace ClientSolution
                                         if (!(findata.pElementRangeMin.Count - 1 == minmaxindex))
                                         {
                                             findata.Value = (int)findata.pElementRangeMin[minmaxindex + 1];
+                                            minmaxindex = 0;
                                         }
                                         else
                                         {
@@ -3991,7 +3995,9 @@ namespace ClientSolution
                                     if (!undodata.Keys.Contains(existitem.Index))
                                     {
                                         existitem.ActionTypes = ActionType.Update;
-                                        undodata.Add(existitem.Index, existitem.CloneObject() as DataGridTagInfo);
+                                        var updateclone = existitem.CloneObject() as DataGridTagInfo;
+                                        updateclone.ActionTypes = ActionType.Update;
+                                        undodata.Add(existitem.Index, updateclone);
                                     }
                                 }
                             }
@@ -4134,7 +4140,9 @@ namespace ClientSolution
                                         if (!undodata.Keys.Contains(existitem.Index))
                                         {
                                             existitem.ActionTypes = ActionType.Update;
-                                            undodata.Add(existitem.Index, existitem.CloneObject() as DataGridTagInfo);
+                                            var updateclone = existitem.CloneObject() as DataGridTagInfo;
+                                            updateclone.ActionTypes = ActionType.Update;
+                                            undodata.Add(existitem.Index, updateclone);
                                         }
                                     }
                                 }
