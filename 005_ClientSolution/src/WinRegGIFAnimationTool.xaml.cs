@@ -198,6 +198,7 @@ namespace ClientSolution
         List<int> PreviewDelay = new List<int>();
         ImageSource PreviewCurrent = null;
         bool isPrewviewExit = false;
+        volatile int previewRun = 0;
         private void btnstart_Click(object sender, MouseButtonEventArgs e)
         {
             // With no frames there is nothing to play, so the buttons keep their state.
@@ -218,6 +219,7 @@ namespace ClientSolution
             }
 
             isPrewviewExit = false;
+            int run = ++this.previewRun;
             bool isRepeat = this.txtexrepeat.Text.ToBool();
             iasm.TaskEx(() =>
             {
@@ -244,6 +246,7 @@ namespace ClientSolution
                     }));
 
                     System.Threading.Thread.Sleep(ms);
+                    if (run != this.previewRun) return;
 
                     i++;
                     // At the end of the list, the repeat text decides whether play wraps to frame
@@ -255,7 +258,7 @@ namespace ClientSolution
                         {
                             this.InvokeEx(new Action(() =>
                             {
-                                this.btnend_Click(null, null);
+                                if (run == this.previewRun) this.btnend_Click(null, null);
                             }));
                             return;
                         }
@@ -506,7 +509,8 @@ namespace ClientSolution
                     // Delays was filled in strip order, so frame i gets the delay of the i-th
                     // strip item.
                     encoderGif.SetDelay(Delays[i]);
-                    encoderGif.AddFrame(System.Drawing.Image.FromFile(temppath));
+                    using (System.Drawing.Image frameImg = System.Drawing.Image.FromFile(temppath))
+                        encoderGif.AddFrame(frameImg);
                 }
 
                 encoderGif.Finish();
