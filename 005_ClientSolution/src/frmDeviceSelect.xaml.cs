@@ -184,7 +184,23 @@ namespace ClientSolution
                     // The filtered view matches manufacturer and series only; DeviceRefresh then
                     // narrows it by the current comm type.
                     var Tempitem = ConnectedDeviceList.FindAll(check => check.Manufactor == Manufactor.Text.ToInteger() && check.Series == Series.Text.ToInteger());
+                    DeviceList PrevSelected = lstSelectDevice.SelectedItem as DeviceList;
+                    string PrevIF = IF.Text;
                     DeviceRefresh(Tempitem, true);
+                    // The refresh drops the selection, so the previously selected model's row is
+                    // selected again and its interface text put back.
+                    if (PrevSelected != null)
+                    {
+                        foreach (var itemInfos in DeviceListinfos)
+                        {
+                            if (itemInfos.Tag.PlcModelID == PrevSelected.Tag.PlcModelID)
+                            {
+                                lstSelectDevice.SelectedItem = itemInfos;
+                                IF.Text = PrevIF;
+                                break;
+                            }
+                        }
+                    }
                 }
             };
             // Setting "1" after the handler is attached runs the filtered view once on open.
