@@ -801,18 +801,9 @@ namespace ClientSolution
                     }
                     else
                     {
-                        // PROJECT INFO
-                        Pdata.CommonSetting.Information = Temp_ProjectInfo;
-                        main.ProjectWindowsTitle(Pdata);
-
-                        //PROJECT SCREEN
-                        Pdata.CommonSetting.ScreenSetting = Temp_ScreenSetting;
-
-
-                        // This reads the setting already in Pdata, before Temp_AllAuth is assigned
-                        // below, so the check uses the previous UseHMIUser value. Returning here
-                        // leaves the info and screen settings already applied.
-                        if (Pdata.CommonSetting.AllAuth.UseHMIUser == true)
+                        // This reads the edited UseHMIUser value and runs before any setting is
+                        // written to Pdata.
+                        if (Temp_AllAuth.UseHMIUser == true)
                         {
                             if (AllAuth != null && AllAuth.SecurityAdress.GetDeviceName.IsNullOrEmpty() == true)
                             {
@@ -820,6 +811,13 @@ namespace ClientSolution
                                 return;
                             }
                         }
+
+                        // PROJECT INFO
+                        Pdata.CommonSetting.Information = Temp_ProjectInfo;
+                        main.ProjectWindowsTitle(Pdata);
+
+                        //PROJECT SCREEN
+                        Pdata.CommonSetting.ScreenSetting = Temp_ScreenSetting;
 
                         //PROJECT AUTH
                         Pdata.CommonSetting.AllAuth = Temp_AllAuth;
@@ -1133,6 +1131,7 @@ namespace ClientSolution
 
                         bool isTransIC = false;
 
+                        var PrevImageColor = Pdata.CommonSetting.AssistanceSetting.ImageColor;
                         if (Pdata.CommonSetting.AssistanceSetting.ImageColor != Temp_AssistanceSetting.ImageColor) isTransIC = true;
 
                         Pdata.CommonSetting.AssistanceSetting = Temp_AssistanceSetting;
@@ -1147,6 +1146,10 @@ namespace ClientSolution
                                 // open document keeps drawing the old bitmaps.
                                 if (main.MainArea.Items.Count != 0) main.CloseDocument_Screen(Pdata);
                                 ImageTypeChange(Pdata);
+                            }
+                            else
+                            {
+                                Pdata.CommonSetting.AssistanceSetting.ImageColor = PrevImageColor;
                             }
                         }
 
@@ -1232,9 +1235,8 @@ namespace ClientSolution
                                 bool isObjectTrans = false;
 
                                 // The resize prompt only appears for a non-vertical layout when
-                                // both width and height differ; a model change that alters only
-                                // one dimension skips the prompt and isObjectTrans stays false.
-                                if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect != ScreenDirect.Vertical && (PrevTargetMachine.ResolutionsWidth != Temp_TargetMachine.ResolutionsWidth && PrevTargetMachine.ResolutionsHeight != Temp_TargetMachine.ResolutionsHeight))
+                                // width or height differs; otherwise isObjectTrans stays false.
+                                if (Pdata.CommonSetting.AssistanceSetting.ScreenDirect != ScreenDirect.Vertical && (PrevTargetMachine.ResolutionsWidth != Temp_TargetMachine.ResolutionsWidth || PrevTargetMachine.ResolutionsHeight != Temp_TargetMachine.ResolutionsHeight))
                                 {
                                     if (sydetro.Type.MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0768", "해상도에 맞게 오브젝트와 도형을 배치 시키겠습니까?"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
                                     {
