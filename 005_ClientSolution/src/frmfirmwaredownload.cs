@@ -359,6 +359,7 @@ namespace ClientSolution
             // The auto-backup setting is turned off for the download and restored in finally, but
             // only when it was on at the start.
             bool tmp = this.main.CONFIG.UseProjectAutoBackup;
+            var commTimeout = COMMDEFINE.CommTimeout;
 
             
             try
@@ -387,8 +388,8 @@ namespace ClientSolution
                 // Block packets are sent without the struct header during the transfer. CancleWork
                 // and the completion path set this back to true.
                 COMMDEFINE.UseStructHeader = false;
-                // The timeout is multiplied in place and never restored in this method, so each
-                // download run raises it four times again.
+                // The timeout is multiplied in place and restored in finally, so each download
+                // run starts from the original value.
                 COMMDEFINE.CommTimeout *= 4;
 
 
@@ -800,9 +801,12 @@ namespace ClientSolution
             catch (Exception ex)
             {
                 Console.WriteLine("An unexpected error occurred: " + ex.Message);
+                if (this.DownloadBar != null) this.BarError(ex.Message); else this.BarErrorMessageBox(ex.Message);
+                this.CancleWork();
             }              
             finally
             {
+                COMMDEFINE.CommTimeout = commTimeout;
                 if (tmp)
                 {
                     this.main.CONFIG.UseProjectAutoBackup = tmp;
