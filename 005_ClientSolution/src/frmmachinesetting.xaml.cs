@@ -91,14 +91,18 @@ namespace ClientSolution
             // Disables the window for the whole blocking call, so a second click cannot start
             // another transfer.
             IsEnabled = false;
+            var savedTimeout = COMMDEFINE.CommTimeout;
             Upload();
+            COMMDEFINE.CommTimeout = savedTimeout;
             IsEnabled = true;
         }
 
         private void btndownload_Click(object sender, MouseButtonEventArgs e)
         {
             IsEnabled = false;
+            var savedTimeout = COMMDEFINE.CommTimeout;
             Download();
+            COMMDEFINE.CommTimeout = savedTimeout;
             IsEnabled = true;
         }
         #region Event
@@ -120,8 +124,7 @@ namespace ClientSolution
             else
             {
                 // This exchange runs without the struct header and with four times the timeout.
-                // CancleWork restores the header flag. The timeout is not restored here, so it
-                // grows on each call.
+                // CancleWork restores the header flag. The click handler restores the timeout.
                 COMMDEFINE.UseStructHeader = false;
                 COMMDEFINE.CommTimeout = COMMDEFINE.CommTimeout * 4;
                 var password = "";
@@ -183,7 +186,7 @@ namespace ClientSolution
                     }
                     ProjectName.Text = machineName;
                     // Moves the accepted password to the read-only field and clears the entry
-                    // boxes. The next Download therefore sends whatever the user types again.
+                    // boxes. The next Download sends the password held in the read-only field.
                     ReadGlpPassword.Text = GlpPassword.Text;
                     GlpPassword.Text = "";
                     GlpNewPassword.Text = "";
@@ -200,7 +203,7 @@ namespace ClientSolution
         {
             COMMDEFINE.CancleComm = false;
             Comm_Sw_WriteDeviceInfo req = new Comm_Sw_WriteDeviceInfo();
-            req.Password = GlpPassword.Text;
+            req.Password = ReadGlpPassword.Text;
             req.BufferOnOnff = BuzzerSet.IsChecked.Value;
             req.DeviceConErrorNotify = false;
             // The selected item's data is the minute count, 0 to 119. A ushort is wide enough for
@@ -273,7 +276,7 @@ namespace ClientSolution
             else
             {
                 COMMDEFINE.UseStructHeader = false;
-                // Same header and timeout change as Upload. The timeout also compounds here.
+                // Same header and timeout change as Upload. The click handler restores the timeout.
                 COMMDEFINE.CommTimeout = COMMDEFINE.CommTimeout * 4;
                 var wr = COMMCODEINFO.Do_Sw_WriteDeviceInfo(req, null, null);
                 if (!wr.isSuccess)
