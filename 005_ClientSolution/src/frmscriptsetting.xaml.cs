@@ -170,6 +170,7 @@ namespace ClientSolution
             // is pressed.
             GlobalScriptSetting = iasm.Convert.CopyHwCommStruct<GlobalScriptSetting>(Data);
             ScriptConditionList = new ObservableCollection<ScriptCondition>(GlobalScriptSetting.Conditions.ToList());
+            RaisePropertyChanged("ScriptConditionList");
             // The address control needs an object to write into, so a missing Device is created
             // here. This happens after the copy, so the copy still holds null.
             if (Data.Device == null)
