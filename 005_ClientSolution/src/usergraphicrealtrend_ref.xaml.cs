@@ -124,10 +124,10 @@ namespace ClientSolution
                     switch (Data.AddressDataType)
                     {
                         case NumberDataType.INT16:
-                            info.Address.StaticValueType = ByteDataType.BINARY_UINT32;
+                            info.Address.StaticValueType = ByteDataType.BINARY_INT32;
                             break;
                         case NumberDataType.UINT16:
-                            info.Address.StaticValueType = ByteDataType.BINARY_INT32;
+                            info.Address.StaticValueType = ByteDataType.BINARY_UINT32;
                             break;
                         case NumberDataType.INT32:
                             info.Address.StaticValueType = ByteDataType.BINARY_INT32;
