@@ -218,7 +218,7 @@ namespace ClientSolution
 
             // The saved target is kept when its key is still on the screen. Otherwise the first
             // entry of the list becomes the selection.
-            if (this.txtexObjectTargetId.ListData != null)
+            if (this.txtexObjectTargetId.ListData != null && this.txtexObjectTargetId.ListData.Count > 0)
             {
                 if (txtexObjectTargetId.ListData.Exists(data => data.Value == Data.TargetObjectID.ToString()))
                     this.txtexObjectTargetId.Text = Data.TargetObjectID.ToString();
@@ -531,7 +531,7 @@ namespace ClientSolution
                                         if (Data.Button.SpecialFunctionValue.Length > 0)
                                         {
                                             int[] ArrSrc = Data.Button.SpecialFunctionValue.ToArray();
-                                            if (ArrSrc.Length > 1) Data.Button.SpecialFunctionValue = new int[1] { ArrSrc[0] };
+                                            if (ArrSrc.Length > 0) Data.Button.SpecialFunctionValue = new int[1] { ArrSrc[0] };
                                             else Data.Button.SpecialFunctionValue = new int[1];
                                         }
 
@@ -597,6 +597,8 @@ namespace ClientSolution
 
                                     UIControlFunc.IsShowUserControl(this.txtexKeyWindowNumber, ref ShowUserControl);
 
+                                    if (Data.Button.SpecialFunctionValue == null || Data.Button.SpecialFunctionValue.Length == 0) Data.Button.SpecialFunctionValue = new int[1];
+
                                     if (this.txtexKeyWindowNumber.ListData != null)//실행할 윈도우리스트가 잘 받아졌을 때
                                     {
                                         if (this.txtexKeyWindowNumber.ListData.Exists(data => data.Value == Data.Button.SpecialFunctionValue[0].ToString()))
@@ -622,7 +624,7 @@ namespace ClientSolution
                                         Data.Button.SpecialFunctionValue = new int[2];
                                     }
 
-                                    if (this.txtcopyStart.ListData != null)
+                                    if (this.txtcopyStart.ListData != null && this.txtcopyStart.ListData.Count > 0)
                                     {
                                         if (this.txtcopyStart.ListData.Exists(data => data.Value == Data.Button.SpecialFunctionValue[0].ToString()))
                                             this.txtcopyStart.Text = Data.Button.SpecialFunctionValue[0].ToString();
@@ -630,7 +632,7 @@ namespace ClientSolution
                                             this.txtcopyStart.Text = this.txtcopyStart.ListData[0].Value;
                                     }
 
-                                    if (this.txtcopyEnd.ListData != null)
+                                    if (this.txtcopyEnd.ListData != null && this.txtcopyEnd.ListData.Count > 0)
                                     {
                                         if (this.txtcopyEnd.ListData.Exists(data => data.Value == Data.Button.SpecialFunctionValue[1].ToString()))
                                             this.txtcopyEnd.Text = Data.Button.SpecialFunctionValue[1].ToString();
@@ -684,7 +686,7 @@ namespace ClientSolution
                                 // detail 5 carries the alarm state in the third byte. The file
                                 // manager keeps the extra bytes from the snapshot. Every other
                                 // combination clears the third and fourth bytes to 0.
-                                if (LargeByte == (byte)SpButtonLargeType.HistoryExplorer && FuncByte == 5)
+                                if (LargeByte == (byte)SpButtonLargeType.HistoryExplorer && DetailByte == 5)
                                 {
                                     Data.Button.SpecialFunctionID = SpeicalButtonFunc.SETSpecialFunctionIDByte((byte)this.spKind.Text.ToInteger(), DetailByte,
                                                                                               (byte)this.txtexS6.Text.ToInteger(), 0);
