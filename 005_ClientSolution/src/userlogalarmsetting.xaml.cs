@@ -120,8 +120,8 @@ namespace ClientSolution
                             Data.Table.ColumnDisplayInfos.Clear();
                         for (int i = 2; i < Data.Table.ColumnNumber; i++)
                         {
-                            if (arrnumberpoint.Length > i)
-                                Data.Table.ColumnDisplayInfos.Add(arrnumberpoint[i]);
+                            if (arrnumberpoint.Length > i - 2)
+                                Data.Table.ColumnDisplayInfos.Add(arrnumberpoint[i - 2]);
                             else
                                 Data.Table.ColumnDisplayInfos.Add(new LogTableNumberDisplay() { LogIndex = 0, NumberDisplay = new NumberExpressionType() });
                         }
