@@ -182,7 +182,7 @@ namespace ClientSolution
                                 // The check runs before each removal, so with 5 devices and a new
                                 // maximum of 3, the devices at indices 4 and 3 are removed and the
                                 // loop then stops.
-                                if (CurrentModel.ReferenceComm.DeviceInputMaxCounter == TargetDevices.Count)
+                                if (CurrentModel.ReferenceComm.DeviceInputMaxCounter >= TargetDevices.Count)
                                 {
                                     break;
                                 }
