@@ -115,9 +115,8 @@ namespace ClientSolution
                 List<object> ListValues = new List<object>();
                 if (!IsAddress)
                 {
-                    // The copy advances before the first row is shown as well as for every later
-                    // row.
-                    if (AddressFunc.AddressincreseCalCulFast(Pdata, ref StartAddress, PlcInfos, Data.AddressCountType))
+                    // Row 0 shows the start address. The copy advances before every later row.
+                    if (i == 0 || AddressFunc.AddressincreseCalCulFast(Pdata, ref StartAddress, PlcInfos, Data.AddressCountType))
                     {
                         if (DeviceInfo != null)
                         {
@@ -1379,6 +1378,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
                                 // For example, "HFF" for an 8-bit signed type is stored as "-1".
                                 DisStrValue = i8.ToString();
@@ -1404,6 +1404,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
                                 DisStrValue = ui8.ToString();
                                 break;
@@ -1428,6 +1429,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
                                 DisStrValue = i16.ToString();
                                 break;
@@ -1452,6 +1454,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
                                 DisStrValue = ui16.ToString();
                                 break;
@@ -1476,6 +1479,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
 
                                 DisStrValue = i32.ToString();
@@ -1501,6 +1505,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
 
                                 DisStrValue = ui32.ToString();
@@ -1526,6 +1531,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
 
                                 DisStrValue = i64.ToString();
@@ -1551,6 +1557,7 @@ namespace ClientSolution
                                         "\r\n(" + mmin + "~" + mmax + ")",
                                         MessageBoxButton.OK, MessageBoxImage.Error, -1, "", "", "", "", "", "", "");
                                     column.Text = row.Row[e.Column.DisplayIndex].ToString();
+                                    return;
                                 }
                                 DisStrValue = ui64.ToString();
                                 break;
@@ -1648,7 +1655,7 @@ namespace ClientSolution
                             sbyte pc_byte = 0;
                             // A failed parse leaves the value at 0, which is then shown in the
                             // current decimal or hex form.
-                            if (Value.Contains("H")) sbyte.TryParse(Value, NumberStyles.HexNumber, null, out pc_byte);
+                            if (Value.Contains("H")) sbyte.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out pc_byte);
                             else sbyte.TryParse(Value, NumberStyles.Number, null, out pc_byte);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X2}", pc_byte);
@@ -1658,7 +1665,7 @@ namespace ClientSolution
                     case ByteDataType.PS_BYTE:
                         {
                             byte ps_byte = 0;
-                            if (Value.Contains("H")) byte.TryParse(Value, NumberStyles.HexNumber, null, out ps_byte);
+                            if (Value.Contains("H")) byte.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out ps_byte);
                             else byte.TryParse(Value, NumberStyles.Number, null, out ps_byte);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X2}", ps_byte);
@@ -1668,7 +1675,7 @@ namespace ClientSolution
                     case ByteDataType.PC_WORD:
                         {
                             short pc_word = 0;
-                            if (Value.Contains("H")) short.TryParse(Value, NumberStyles.HexNumber, null, out pc_word);
+                            if (Value.Contains("H")) short.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out pc_word);
                             else short.TryParse(Value, NumberStyles.Number, null, out pc_word);
 
                             if (isShowHex) { disValue = "H" + string.Format("{0:X4}", pc_word); }
@@ -1689,7 +1696,7 @@ namespace ClientSolution
                     case ByteDataType.PC_DWORD:
                         {
                             int pc_dword = 0;
-                            if (Value.Contains("H")) int.TryParse(Value, NumberStyles.HexNumber, null, out pc_dword);
+                            if (Value.Contains("H")) int.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out pc_dword);
                             else int.TryParse(Value, NumberStyles.Number, null, out pc_dword);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X8}", pc_dword);
@@ -1699,7 +1706,7 @@ namespace ClientSolution
                     case ByteDataType.PS_DWORD:
                         {
                             uint ps_dword = 0;
-                            if (Value.Contains("H")) uint.TryParse(Value, NumberStyles.HexNumber, null, out ps_dword);
+                            if (Value.Contains("H")) uint.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out ps_dword);
                             else uint.TryParse(Value, NumberStyles.Number, null, out ps_dword);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X8}", ps_dword);
@@ -1709,7 +1716,7 @@ namespace ClientSolution
                     case ByteDataType.PC_LWORD:
                         {
                             long pc_lword = 0;
-                            if (Value.Contains("H")) long.TryParse(Value, NumberStyles.HexNumber, null, out pc_lword);
+                            if (Value.Contains("H")) long.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out pc_lword);
                             else long.TryParse(Value, NumberStyles.Number, null, out pc_lword);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X16}", pc_lword);
@@ -1719,7 +1726,7 @@ namespace ClientSolution
                     case ByteDataType.PS_LWORD:
                         {
                             ulong ps_lword = 0;
-                            if (Value.Contains("H")) ulong.TryParse(Value, NumberStyles.HexNumber, null, out ps_lword);
+                            if (Value.Contains("H")) ulong.TryParse(Value.ReplaceEx("H", "", false), NumberStyles.HexNumber, null, out ps_lword);
                             else ulong.TryParse(Value, NumberStyles.Number, null, out ps_lword);
 
                             if (isShowHex) disValue = "H" + string.Format("{0:X16}", ps_lword);
