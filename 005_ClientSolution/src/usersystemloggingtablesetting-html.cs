@@ -317,11 +317,11 @@ namespace ClientSolution
                                 xm_VisableColumnNames.Add((LibrarySolution.TableHeaderTitleTypes)CheckData);
                         }
                     }
-                    // A header type listed in the reference hides its radio button, and the group
+                    // A header type not listed in the reference hides its radio button, and the group
                     // is hidden when both are hidden.
-                    if (xm_VisableColumnNames.Exists(Cdata => Cdata == LibrarySolution.TableHeaderTitleTypes.Resource))
+                    if (!xm_VisableColumnNames.Exists(Cdata => Cdata == LibrarySolution.TableHeaderTitleTypes.Resource))
                         rbresource.Visibility = Visibility.Collapsed;
-                    if (xm_VisableColumnNames.Exists(Cdata => Cdata == LibrarySolution.TableHeaderTitleTypes.Text))
+                    if (!xm_VisableColumnNames.Exists(Cdata => Cdata == LibrarySolution.TableHeaderTitleTypes.Text))
                         rbtext.Visibility = Visibility.Collapsed;
 
 
