@@ -204,10 +204,10 @@ namespace sydetro.Base.BigData
 
             if (IsScriptModify)
             {
-                // After this assignment data.Script and WorkScript are the same object, so later
-                // dialog edits change the stored script directly until LoadData clones it again.
+                // The stored script gets its own copy of the working copy, so later dialog edits
+                // stay on WorkScript until the next SaveData applies them.
                 if (ApplyData)
-                    this.data.Script = this.WorkScript;
+                    this.data.Script = this.WorkScript.CloneUseProtobuf();
             }
             BDCtlControl.SaveDataComplete(this, Changed, ApplyData);
             return Changed;
