@@ -122,7 +122,7 @@ namespace sydetro.Base.BigData
                 if (ApplyData) data.LogType = VALUE_LogType;
             }
 
-            string LinkKeysSeprator = "||";
+            string LinkKeysSeprator = ",";
             string[] LinkKeysStrings = LinkKeys.Text.Split(LinkKeysSeprator);
             HwCommList<string> VALUE_LinkKeys = new HwCommList<string>();
             for (int i = 0; i < LinkKeysStrings.Length; i++)
