@@ -47,7 +47,7 @@ namespace sydetro.Base.BigData
             this.TableMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
             this.TableMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
             this.TableMain.Controls.Add(this.TimeData_TimeReceive, 0, 7);
-            this.TableMain.Controls.Add(this.TimeData_TimeServer, 0, 0);
+            this.TableMain.Controls.Add(this.TimeData_TimeServer, 0, 8);
             this.TableMain.Controls.Add(this.TimeData_TimeRemote, 0, 5);
             this.TableMain.Controls.Add(this.DataGenerator, 0, 1);
             this.TableMain.Controls.Add(this.descDataGenerator, 1, 1);
@@ -70,7 +70,7 @@ namespace sydetro.Base.BigData
             this.TableMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.TableMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.TableMain.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.TableMain.Size = new System.Drawing.Size(777, 282);
+            this.TableMain.Size = new System.Drawing.Size(777, 306);
             this.TableMain.TabIndex = 17;
             // 
             // DataGenerator
@@ -607,7 +607,7 @@ namespace sydetro.Base.BigData
             this.TimeData_TimeServer.ReadOnlyBorderColor = System.Drawing.Color.Silver;
             this.TimeData_TimeServer.ReadOnlyColor = System.Drawing.Color.White;
             this.TimeData_TimeServer.SelectorFontNameShow = true;
-            this.TimeData_TimeServer.Size = new System.Drawing.Size(537, 1);
+            this.TimeData_TimeServer.Size = new System.Drawing.Size(537, 32);
             this.TimeData_TimeServer.TabIndex = 37;
             this.TimeData_TimeServer.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.TimeData_TimeServer.TextBoxLeftAdj = 0;
