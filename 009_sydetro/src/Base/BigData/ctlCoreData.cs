@@ -87,12 +87,17 @@ namespace sydetro.Base.BigData
             // 컨트롤 로딩 후 호출
             BDCtlControl.DataLoadComplete(this);
 
-            // With a null payload the Data box keeps whatever text it held from the previous
-            // record.
+            // With a null payload the Data box is emptied.
             if (data.Data != null)
             {
                 Data.Text = Encoding.Default.GetString(data.Data);
             }
+            else
+            {
+                Data.Text = string.Empty;
+            }
+
+            DataGenerator.Text = data.DataGenerator.ToString();
 
             TimeData_TimeCreate.Text = data.TimeData.TimeCreate.ToStringDB(false, DataBaseType.MsSql);
             TimeData_TimeReceive.Text = data.TimeData.TimeReceive.ToStringDB(false, DataBaseType.MsSql);
@@ -118,10 +123,9 @@ namespace sydetro.Base.BigData
                 if (ApplyData) data.DataGenerator = DataGenerator.Text.ToInteger();
             }
 
-            // The payload is re-encoded as UTF-8 for comparison, while LoadData decoded it with
-            // Encoding.Default; text outside ASCII can therefore compare unequal even when
-            // untouched.
-            byte[] DataTemp = Encoding.UTF8.GetBytes(Data.Text);
+            // The payload is re-encoded with Encoding.Default for comparison, the same encoding
+            // LoadData used to decode it.
+            byte[] DataTemp = Encoding.Default.GetBytes(Data.Text);
             // A record whose Data is null is never reported as changed, whatever the text box
             // holds.
             if (data.Data != null && !data.Data.SequenceEqual(DataTemp))
