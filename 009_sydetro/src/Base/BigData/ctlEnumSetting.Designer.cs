@@ -71,6 +71,7 @@ namespace sydetro.Base.BigData
             EnumKey.Text = data.EnumKey;
             EnumTitle.Text = data.EnumTitle;
             EnumValue.Text = data.EnumValue.ToString();
+            this._Mode = m_Mode;
             BDCtlControl.ChangeMode(this, m_Mode, isinit);
             BDCtlControl.DataLoadComplete(this);
         }
