@@ -287,8 +287,8 @@ namespace sydetro.Base.BigData
                         BandChanged = true;
                         break;
                     }
-                    // The key is compared only when the template key box has text.
-                    if (AllBands_RelateKey.Text != "")
+                    // The key is compared only when the band uses a key, the same rule that shows the row's key box.
+                    if (band_new.UseDeadBand == DeadBandType.NumberKeyValue)
                     {
                         if (band_old.RelateKey != band_new.RelateKey)
                         {
