@@ -95,7 +95,7 @@ namespace sydetro.Base.BigData
             // below added only once, since SortedList.Add throws on a duplicate key.
             Changed.Clear();
 
-            string UKeySplit = "||";
+            string UKeySplit = ",";
             var tmpUKeyStrSplit = sydetro.ExtensionString.Split(UKey.Text, UKeySplit);
             var tmpUKeyNewStr = new sydetro.Type.HwCommList<string>();
             for (int i = 0; i < tmpUKeyStrSplit.Length; i++)
