@@ -113,6 +113,7 @@ namespace sydetro.Base.BigData
 
             // The text fields are filled after the mode change and the load-complete notice.
             SetType.Text = data.SetType.ToInteger().ToString();
+            SetNo.Text = data.SetNo.ToString();
             TotalRecordCount.Text = data.PagingInfo.TotalRecordCount.ToInteger().ToString();
             PageSize.Text = data.PagingInfo.PageSize.ToInteger().ToString();
             PageCount.Text = data.PagingInfo.PageCount.ToInteger().ToString();
@@ -302,10 +303,10 @@ namespace sydetro.Base.BigData
 
             if (changeKeyList)
             {
-                // After this, data.KeyList and WorkBands are the same list instance until the next
-                // LoadData, so later row edits reach data directly.
+                // data.KeyList receives its own copy of WorkBands, so later row edits stay in the
+                // working copy until the next SaveData.
                 if (ApplyData)
-                    data.KeyList = WorkBands;
+                    data.KeyList = WorkBands.CloneUseProtobuf();
             }
 
             BDCtlControl.SaveDataComplete(this, Changed, ApplyData);
