@@ -684,11 +684,11 @@ namespace ClientSolution
         //Key.V
         private void Func_Paste()
         {
-            if (CopyValueList.Count != 0) //복사된 값이 있다.
+            if (CopyValueList.Count != 0 && dg.SelectedCells.Count != 0) //복사된 값이 있다.
             {
                 List<CopyDataClass> Datas = new List<CopyDataClass>();
-                // The paste starts at the top-left selected cell. Min throws if nothing is
-                // selected.
+                // The paste starts at the top-left selected cell; nothing is pasted when nothing
+                // is selected.
                 int MinRow = dg.SelectedCells.Min((data) => (data.Item as Datainfo).Index);
                 int MinCol = dg.SelectedCells.Min((data) => data.Column.DisplayIndex);
                 int ColumCount = CopyValueList.Keys.Count;
@@ -1082,9 +1082,10 @@ namespace ClientSolution
         private bool FindInternalText(string comparedata, string txtexFindText, int Row, int Col, string ColBindingName)
         {
             EditTextLength = txtexFindText.Length;
-            // A previous match index at or past the end of this cell's text belongs to another
-            // cell, so the search starts again from the beginning.
-            if (comparedata.Length <= EditTextIndex) EditTextIndex = -1;
+            // A previous match index belongs to the cell of that match; any other cell is
+            // searched from its beginning.
+            if (Row != RowEditIndex || Col != ColEditIndex)
+                EditTextIndex = -1;
             // EditTextIndex is -1 at the start, so this comparison always passes the first time.
             if (comparedata.Length >= EditTextIndex)
             {
