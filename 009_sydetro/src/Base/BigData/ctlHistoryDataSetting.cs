@@ -314,9 +314,9 @@ namespace sydetro.Base.BigData
 
             if (BandChanged)
             {
-                // The working list itself is assigned, so later row edits go straight into
-                // data.AllBands until the next LoadData clones it again.
-                if (ApplyData) data.AllBands = WorkBands;
+                // data.AllBands receives its own copy of the working list, so later row edits stay
+                // in WorkBands until the next SaveData.
+                if (ApplyData) data.AllBands = WorkBands.CloneUseProtobuf();
             }
 
 
