@@ -81,6 +81,8 @@ namespace sydetro.Base.BigData
                 }
             }
             UKey.Text = tmpUKeyStrBulid.ToString();
+            DataGenerator.Text = data.DataGenerator.ToString();
+            Data.Text = data.Data != null ? Encoding.Default.GetString(data.Data) : "";
 		}
 			#endregion
 			#region 데이타 저장
@@ -146,9 +148,9 @@ namespace sydetro.Base.BigData
                 Changed.Add("TimeData_TimeServer", new Type.ChangedValue("TimeData_TimeServer", data.TimeData.TimeServer, _TimeData_TimeServer));
                 if (ApplyData) data.TimeData.TimeServer = _TimeData_TimeServer;
             }
-            // Encoding.ASCII turns every character outside ASCII into '?', so such text compares
-            // as different and is stored with '?' in its place.
-            byte[] _Data = System.Text.Encoding.ASCII.GetBytes(Data.Text);
+            // The payload is encoded with Encoding.Default, the same encoding LoadData used to
+            // decode it.
+            byte[] _Data = System.Text.Encoding.Default.GetBytes(Data.Text);
             // When the record has no payload, an entered payload is never recorded or applied.
             if ((data.Data != null) && (!data.Data.SequenceEqual(_Data)))
             {
