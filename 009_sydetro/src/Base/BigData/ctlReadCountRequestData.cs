@@ -234,10 +234,9 @@ namespace sydetro.Base.BigData
 
             if (ConditionChanged)
             {
-                // With ApplyData set, data takes the working list itself rather than a copy. Later
-                // row edits then write into data.Conditions directly until LoadData clones it
-                // again.
-                if (ApplyData) data.Conditions = WorkConditions;
+                // With ApplyData set, data takes a copy of the working list, so later row edits
+                // stay in WorkConditions until the next SaveData.
+                if (ApplyData) data.Conditions = WorkConditions.CloneUseProtobuf();
             }
                        
 
