@@ -303,10 +303,9 @@ namespace sydetro.Base.BigData
 
             if (isChanged)
             {
-                // The working object itself is assigned, not a copy. Until the next LoadData,
-                // data.Script and WorkScript are the same instance, so a second SaveData finds no
-                // script differences.
-                if (ApplyData) data.Script = WorkScript;
+                // A copy of the working object is assigned, so later dialog edits stay on
+                // WorkScript and a second SaveData still finds them.
+                if (ApplyData) data.Script = ExtensionObject.CloneUseProtobuf(WorkScript);
             }
 
             //Replacer
@@ -342,8 +341,8 @@ namespace sydetro.Base.BigData
             }
             if (isChanged2)
             {
-                // The working list is handed over by reference, as with the script.
-                if (ApplyData) data.Replacer = WorkReplacer;
+                // A copy of the working list is handed over, as with the script.
+                if (ApplyData) data.Replacer = ExtensionObject.CloneUseProtobuf(WorkReplacer);
             }
             this.SaveDataComplete(Changed, ApplyData);
             return Changed;
