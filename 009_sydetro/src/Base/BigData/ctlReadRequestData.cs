@@ -293,7 +293,7 @@ namespace sydetro.Base.BigData
             if (IsPagingChange)
             {
                 if (ApplyData)
-                    Original_KeyInfo.PagingInfo = New_PagingInfo;
+                    Original_KeyInfo.PagingInfo = ExtensionObject.CloneUseProtobuf<PagingInfo>(New_PagingInfo);
             }
 
 
@@ -341,7 +341,7 @@ namespace sydetro.Base.BigData
             if (IsKeyChange)
             {
                 if (ApplyData)
-                    data.Keys = WorkKeys;
+                    data.Keys = ExtensionObject.CloneUseProtobuf<KeySetInfo>(WorkKeys);
             }
 
             bool IsDataLimitChange = false;
@@ -372,7 +372,7 @@ namespace sydetro.Base.BigData
             if (IsDataLimitChange)
             {
                 if (ApplyData)
-                    data.DataLimit = WorkDataLimit;
+                    data.DataLimit = ExtensionObject.CloneUseProtobuf<DataLimitSetting>(WorkDataLimit);
             }
 
             bool IsConditionsChange = false;
@@ -419,10 +419,10 @@ namespace sydetro.Base.BigData
             }
             if (IsConditionsChange)
             {
-                // After applying, data.Conditions and WorkConditions are the same list until the
-                // next LoadData. Later add and delete clicks act on the applied data as well.
+                // data.Conditions receives a copy, so later add and delete clicks act on
+                // WorkConditions only.
                 if (ApplyData)
-                    data.Conditions = WorkConditions;
+                    data.Conditions = ExtensionObject.CloneUseProtobuf<List<ConditionSetting>>(WorkConditions);
             }
 
             bool IsCompressorChange = false;
@@ -449,7 +449,7 @@ namespace sydetro.Base.BigData
             if (IsCompressorChange)
             {
                 if (ApplyData)
-                    data.Compressor = WorkCompressor;
+                    data.Compressor = ExtensionObject.CloneUseProtobuf<DataCompressorSetting>(WorkCompressor);
             }
 
             // The change list is reported and returned whether or not ApplyData was set. With
