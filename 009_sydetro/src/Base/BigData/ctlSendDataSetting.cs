@@ -364,9 +364,9 @@ namespace sydetro.Base.BigData
 
             if (chk)
             {
-                // This assigns the working list itself, not a copy. After applying, data.AllBands
-                // and WorkBands are the same list until the next LoadData clones it again.
-                if (ApplyData) data.AllBands = WorkBands;
+                // This assigns a copy of the working list, so later row edits stay in WorkBands
+                // until the next SaveData.
+                if (ApplyData) data.AllBands = WorkBands.CloneUseProtobuf<List<DeadBandSetting>>();
             }
 
 
