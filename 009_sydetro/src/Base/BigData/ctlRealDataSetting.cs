@@ -350,7 +350,7 @@ namespace sydetro.Base.BigData
             if (use_band)
             {
                 if (ApplyData)
-                    data.AllBands = WorkBands;
+                    data.AllBands = WorkBands.CloneUseProtobuf();
             }
             #endregion
             #region 압축기 옵션
