@@ -352,9 +352,9 @@ namespace sydetro.Base.BigData
       }
       if (isdiffent)
       {
-        // The whole working list is assigned, so data then shares WorkBands and later row edits
-        // change data directly until the next LoadData clones it again.
-        if (ApplyData) data.AllBands = WorkBands;
+        // A copy of the working list is assigned, so later row edits stay in WorkBands until the
+        // next SaveData.
+        if (ApplyData) data.AllBands = WorkBands.CloneUseProtobuf();
       }
 
       // Compressor mode is read from the radio buttons as 0, 1 or 2 and cast to DataCompressor,
