@@ -247,7 +247,7 @@ namespace sydetro.Base.BigData
             // top-level field changed.
             if (change_GroupTable)
             {
-                if (ApplyData) data.GroupTable = WorkGroupTable;
+                if (ApplyData) data.GroupTable = WorkGroupTable.CloneUseProtobuf<TableNameSetting>();
             }
 
             // 원 테이블을 저장할 필요가 있는지 확인
@@ -355,9 +355,9 @@ namespace sydetro.Base.BigData
 
             if (change_OneTable)
             {
-                // After this swap, data.OneTable and WorkOneTable are the same object until the
-                // next LoadData clones it again.
-                if (ApplyData) data.OneTable = WorkOneTable;
+                // data.OneTable receives a copy, so later dialog edits stay on WorkOneTable until
+                // the next SaveData.
+                if (ApplyData) data.OneTable = WorkOneTable.CloneUseProtobuf<TableNameSetting>();
             }
 
             // Called after all comparisons and applies, so the hook sees the complete Changed list
