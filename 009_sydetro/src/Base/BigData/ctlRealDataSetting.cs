@@ -327,7 +327,7 @@ namespace sydetro.Base.BigData
                         use_band = true;
                         break;
                     }
-                    else if (AllBands_RelateKey.Text != "" && srcBand.RelateKey != workBand.RelateKey)
+                    else if (workBand.UseDeadBand == DeadBandType.NumberKeyValue && srcBand.RelateKey != workBand.RelateKey)
                     {
                         Changed.Add("AllBands(RelateKey)", new ChangedValue("AllBands(RelateKey)", i, srcBand.RelateKey, workBand.RelateKey));
                         use_band = true;
