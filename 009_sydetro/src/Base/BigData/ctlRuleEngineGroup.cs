@@ -97,6 +97,7 @@ namespace sydetro.Base.BigData
             // starts cleared for this load.
             m_data.ClearChanged();
             _data = m_data;
+            _Mode = m_Mode;
 
             // Adds and deletes on this panel act on WorkGroups and WorkItems, the lists returned
             // here, and not on data.Groups or data.Items.
