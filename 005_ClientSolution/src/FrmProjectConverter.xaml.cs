@@ -1701,8 +1701,9 @@ namespace ClientSolution
                         clockAddress.Device.StationNo = -1;
                     else
                         clockAddress.Device.StationNo = (short)goalStationNumber;
-                    clockAddress.Device.DevCode = GetDeviceCode(plcComType1, ref plcAdd1);
-                    clockAddress.Device.DevAddress = (uint)(plcAdd1 + i);
+                    int slotAdd1 = plcAdd1;
+                    clockAddress.Device.DevCode = GetDeviceCode(plcComType1, ref slotAdd1);
+                    clockAddress.Device.DevAddress = (uint)(slotAdd1 + i);
 
                     LibrarySolution.SchedulerItem item = new LibrarySolution.SchedulerItem();
                     LoggingCondition logCondition = new LoggingCondition();
@@ -2163,8 +2164,9 @@ namespace ClientSolution
                             alarmItemAddress.Device.StationNo = -1;
                         else
                             alarmItemAddress.Device.StationNo = (short)goalStationNumber;
-                        alarmItemAddress.Device.DevCode = GetDeviceCode(plcComType1, ref plcAdd1);
-                        alarmItemAddress.Device.DevAddress = (uint)(plcAdd1 + i);
+                        int itemAdd1 = plcAdd1;
+                        alarmItemAddress.Device.DevCode = GetDeviceCode(plcComType1, ref itemAdd1);
+                        alarmItemAddress.Device.DevAddress = (uint)(itemAdd1 + i);
 
                         alarmItem.Device = alarmItemAddress;
                         alarmItem.TextBackColor = System.Drawing.Color.FromArgb(0);
