@@ -356,7 +356,7 @@ namespace ClientSolution
                     TextBox t = (TextBox)o;
                     int caret = t.CaretIndex;
                     t.Text = t.Text.Insert(caret, Environment.NewLine);
-                    t.CaretIndex = caret + 1;
+                    t.CaretIndex = caret + Environment.NewLine.Length;
                     e1.Handled = true;
                 }
             }));
