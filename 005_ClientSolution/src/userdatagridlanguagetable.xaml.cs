@@ -411,9 +411,7 @@ namespace ClientSolution
                     TextBox tt = (TextBox)o;
                     int j = tt.CaretIndex;
                     tt.Text = tt.Text.Insert(j, Environment.NewLine);
-                    // The caret moves one place while Environment.NewLine is two characters, which
-                    // leaves the caret between CR and LF.
-                    tt.CaretIndex = j + 1;
+                    tt.CaretIndex = j + Environment.NewLine.Length;
                     e1.Handled = true;
                 }
             };
