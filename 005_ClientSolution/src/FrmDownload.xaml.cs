@@ -213,7 +213,9 @@ namespace ClientSolution
                 return;
             }
 
+            var commTimeout = COMMDEFINE.CommTimeout;
             Download();
+            COMMDEFINE.CommTimeout = commTimeout;
             this.IsEnabled = true;
         }
         /// <summary>
