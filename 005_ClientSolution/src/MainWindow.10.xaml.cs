@@ -293,11 +293,11 @@ namespace ClientSolution
 
                                                 foreach (ResourceItemSub data in itemadd.Items)
                                                 {
+                                                    index = startIndex + fileRows.IndexOf(data.RowIndex);
                                                     if (index >= maxrowcounter)
                                                         break;
                                                     data.RowIndex = index;
                                                     currentitem.Items.Add(data);
-                                                    index++;
                                                 }
                                             }
                                         }
