@@ -391,6 +391,7 @@ namespace ClientSolution
                                 // Number displays have only a visibility condition, no enable
                                 // condition.
                                 string sNbDisplay = WordAddressType(PData, numberDispaly.Address, numberDispaly.AddressSize);
+                                if (numberDispaly.UserConditionScriptKey.Count != 0) numberDispaly.UserConditionScriptKey.Clear();
                                 foreach (GraphicNumberDisplayConditions con in numberDispaly.Conditions)
                                 {
                                     UserConditionScript scriptData = NumberTranserData(PData, list1, sNbDisplay, con.Condition);
@@ -416,6 +417,7 @@ namespace ClientSolution
                                 // ASCII widgets always pass a size of 1 to the address helper,
                                 // whatever their length.
                                 string sAscIInput = WordAddressType(PData, asciiInput.Address, 1);
+                                if (asciiInput.UserConditionScriptKey.Count != 0) asciiInput.UserConditionScriptKey.Clear();
                                 foreach (GraphicNumberDisplayConditions con in asciiInput.Conditions)
                                 {
                                     UserConditionScript scriptData = NumberTranserData(PData, list1, sAscIInput, con.Condition);
@@ -443,6 +445,7 @@ namespace ClientSolution
                             case ObjectList.ASCIIDisplay:
                                 GraphicASCIIDisplay asciiDisplay = (GraphicASCIIDisplay)obj;
                                 string sAscIDisPlay = WordAddressType(PData, asciiDisplay.Address, 1);
+                                if (asciiDisplay.UserConditionScriptKey.Count != 0) asciiDisplay.UserConditionScriptKey.Clear();
                                 foreach (GraphicNumberDisplayConditions con in asciiDisplay.Conditions)
                                 {
                                     UserConditionScript scriptData = NumberTranserData(PData, list1, sAscIDisPlay, con.Condition);
@@ -512,6 +515,7 @@ namespace ClientSolution
                             case ObjectList.WORDWINDOW:
                                 GraphicWordWindows wordWindows = (GraphicWordWindows)obj;
                                 string sWordWindow = WordAddressType(PData, wordWindows.FunctionSetting.WordWindow.Address);
+                                if (wordWindows.FunctionSetting.WordWindow.UserConditionScriptKey.Count != 0) wordWindows.FunctionSetting.WordWindow.UserConditionScriptKey.Clear();
                                 // Screen-ID conditions are turned into scripts only when the
                                 // window is driven by a script condition. The enable condition is
                                 // handled in either case.
@@ -562,6 +566,7 @@ namespace ClientSolution
                             case ObjectList.WordMessage:
                                 GraphicWordMeg wordMeg = (GraphicWordMeg)obj;
                                 string sWordMeg = WordAddressType(PData, wordMeg.Address);
+                                if (wordMeg.UserConditionScriptKey.Count != 0) wordMeg.UserConditionScriptKey.Clear();
                                 // Per-condition scripts are created only for word-selected
                                 // messages. The visibility condition is handled whatever the
                                 // selection.
