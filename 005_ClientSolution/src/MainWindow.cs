@@ -191,6 +191,7 @@ namespace ClientSolution
                                     NewLine = System.Environment.NewLine
                                 };
                                 var result = Csv.CsvReader.ReadFromText(reader.ReadToEnd(), config);
+                                List<int> fileRows = new List<int>();
 
                                 foreach (var item in result)
                                 {
@@ -217,6 +218,8 @@ namespace ClientSolution
                                                     }
                                                 }
                                                 targetLang.Items.Add(add);
+                                                if (!fileRows.Contains(index))
+                                                    fileRows.Add(index);
                                             }
                                         }
                                     }
@@ -254,10 +257,13 @@ namespace ClientSolution
                                         foreach (var itemadd in newtable.Items)
                                         {
                                             var target = LastBitmapTableData.Items.Find(data => data.Lang == itemadd.Lang);
+                                            if (target == null)
+                                                continue;
 
                                             int index = add_pos;
                                             foreach (var subitems in itemadd.Items)
                                             {
+                                                index = add_pos + fileRows.IndexOf(subitems.RowIndex);
                                                 if (index >= MaxRowLine)
                                                 {
                                                     break;
@@ -265,7 +271,6 @@ namespace ClientSolution
 
                                                 subitems.RowIndex = index;
                                                 target.Items.Add(subitems);
-                                                index++;
                                             }
                                         }
 
@@ -279,7 +284,7 @@ namespace ClientSolution
                                         if (this.LastBitmapTableData == null) return;
 
                                         int select_pos = TableAdd.Pos - 1;
-                                        int shift = Math.Max(0, Math.Min(newtable.Items.Max(data => data.Items.Count), MaxRowLine - select_pos));
+                                        int shift = Math.Max(0, Math.Min(fileRows.Count, MaxRowLine - select_pos));
                                         foreach (var lang in LastBitmapTableData.Items)
                                         {
                                             foreach (var sub in lang.Items)
@@ -290,10 +295,13 @@ namespace ClientSolution
                                         foreach (var itemadd in newtable.Items)
                                         {
                                             var target = LastBitmapTableData.Items.Find(data => data.Lang == itemadd.Lang);
+                                            if (target == null)
+                                                continue;
 
                                             int index = select_pos;
                                             foreach (var subitems in itemadd.Items)
                                             {
+                                                index = select_pos + fileRows.IndexOf(subitems.RowIndex);
                                                 if (index >= MaxRowLine)
                                                 {
                                                     break;
@@ -301,7 +309,6 @@ namespace ClientSolution
 
                                                 subitems.RowIndex = index;
                                                 target.Items.Add(subitems);
-                                                index++;
                                             }
                                         }
 
