@@ -587,12 +587,11 @@ namespace sydetro.Wpf.Tool.BDEditor
                         if (findCheck.Count != 0)
                         {
                             var minscreenno = project.ALLScreens.FindAll(data => data.ScreenType == screen.ScreenType).Min(data => data.ScreenNo);
-                            // The first screen in list order with that number is taken, whatever
-                            // its type.
+                            // The first base screen in list order with that number is taken.
                             for (int i = 0; i < project.ALLScreens.Count; i++)
                             {
                                 var screendata = project.ALLScreens[i];
-                                if (minscreenno == screendata.ScreenNo)
+                                if (minscreenno == screendata.ScreenNo && screendata.ScreenType == screen.ScreenType)
                                 {
                                     SetStartScreen(project, screendata, false);
                                     break;
