@@ -516,7 +516,6 @@ namespace sydetro.Wpf.Tool.BDEditor
                 {
                     Pdata.Info.ProjectName = "newProject_1";
                 }
-                else
                 {
                     bool Check = false;
                     // The name is a duplicate if any open project's name contains it as a
