@@ -26,6 +26,9 @@ namespace ClientSolution
             TreeViewWithIcons pii = (TreeViewWithIcons)project.GetTag("treeitem");
             TreeViewWithIcons targetscreenroot = UIControlFunc.SearchTreeNode(pii, "projectrecipe", "");
 
+            if (targetscreenroot.GetTag("pastekeydown") == null)
+            {
+            targetscreenroot.SetTag("pastekeydown", true);
             targetscreenroot.KeyDown += (sender, e) =>
             {
                 if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
@@ -40,6 +43,7 @@ namespace ClientSolution
                     }
                 }
             };
+            }
 
             TreeViewWithIcons screentree = new TreeViewWithIcons()
             {
