@@ -269,6 +269,9 @@ namespace ClientSolution
             TreeViewWithIcons targetscreenroot = LibrarySolution.UIControlFunc.SearchTreeNode(treeview, "projecthistoryalarm", "");
 
             //추가 키 이벤트
+            if (targetscreenroot.GetTag("pastekeydown") == null)
+            {
+            targetscreenroot.SetTag("pastekeydown", true);
             targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
             {
                 // Reacts only when the root node itself is the focused source, not keys bubbling
@@ -285,6 +288,7 @@ namespace ClientSolution
                     }
                 }
             };
+            }
 
 
 
@@ -535,6 +539,9 @@ namespace ClientSolution
             TreeViewWithIcons targetscreenroot = ((HwCommStruct)GroupItem).GetTag("treeitem") as TreeViewWithIcons;
 
             //추가 키 이벤트
+            if (targetscreenroot.GetTag("pastekeydown") == null)
+            {
+            targetscreenroot.SetTag("pastekeydown", true);
             targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
             {
                 if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
@@ -549,6 +556,7 @@ namespace ClientSolution
                     }
                 }
             };
+            }
 
 
             TreeViewWithIcons screentree = new TreeViewWithIcons();
