@@ -85,6 +85,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
 
@@ -101,6 +102,7 @@ namespace ClientSolution
                 {
                     FireEventPropertyChanged();
                 };
+                FireEventPropertyChanged();
             }
         }
     }
