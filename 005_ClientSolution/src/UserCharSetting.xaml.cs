@@ -608,10 +608,10 @@ namespace ClientSolution
                 if (sender is TextBox textBox && textBox.DataContext is MultiLanguageTableinfo dataContext)
                 {
                     string currentText = textBox.Text;
-                    // The candidate number is built as follows: a
-                    // selection is replaced by the new digit, otherwise the digit is appended.
-                    // Example: "1" + "2" gives 12.
-                    string input = textBox.SelectedText.Length > 0 ? e.Text : textBox.Text + e.Text;
+                    // The candidate number is built the same way as in the text handler: a
+                    // selection is replaced by the new digit, otherwise the digit is inserted at
+                    // the caret. Example: "1" + "2" with the caret at the end gives 12.
+                    string input = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
 
                     if (int.TryParse(input, out int newValue))
                     {
