@@ -402,16 +402,15 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// Removes the first entry with the item's key from the shared data object, saves it to
-        /// Path, then deletes the item folder. Because Objectss is the instance captured by the
-        /// refresh, later renames keep saving the updated list.
+        /// Removes the first entry with the item's key from the folder data as currently stored,
+        /// saves it to Path, then deletes the item folder.
         /// </summary>
         private void LibItemDelete(sydetro.Type.ImageItem sitem)
         {
-            LibrarySolution.ObjectLibraryTreeview Objectss = sitem.GetTag("Objectss") as LibrarySolution.ObjectLibraryTreeview;
-            if (Objectss == null) return;
             string Key = sitem.GetTag("Key").ToString();
             string Path = sitem.GetTag("Path").ToString();
+            LibrarySolution.ObjectLibraryTreeview Objectss = LibrarySolution.LibraryFunc.LibraryManageGetData(Path);
+            if (Objectss == null) return;
 
             for (int ii = 0; ii < Objectss.Info.Count; ii++)
             {
