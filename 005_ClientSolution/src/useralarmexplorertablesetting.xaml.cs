@@ -272,8 +272,8 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// Lists of allowed header types come from the machine reference; the matching radio
-        /// buttons are hidden.
+        /// Lists of allowed header types come from the machine reference; the radio buttons of
+        /// the types not listed are hidden.
         /// </summary>
         public void SET_GRAPHICALARMEXPLORER_ISCOLUMNRESOURCETEXT(ReferenceStruct data)
         {
@@ -294,10 +294,10 @@ namespace ClientSolution
                                 enumlist.Add((TableHeaderTitleTypes)CheckData);
                         }
                     }
-                    if (enumlist.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource))
+                    if (!enumlist.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource))
                         rbresource.Visibility = Visibility.Collapsed;
 
-                    if (enumlist.Exists(Cdata => Cdata == TableHeaderTitleTypes.UserText))
+                    if (!enumlist.Exists(Cdata => Cdata == TableHeaderTitleTypes.UserText))
                         rbtext.Visibility = Visibility.Collapsed;
                 }
             }
