@@ -690,14 +690,14 @@ namespace ClientSolution
                     // Unlike btnBitmapfontTableAdd_Click, the file name is not upper-cased here,
                     // so an edited entry may differ in case from a newly added one.
                     languageInfo.FontFileName = File.GetFileName(LibrarySolution.FontFunc.GetResourceFontFilePath(LibrarySolution.PROJECTDEFINE.BitmapFontInfo, languageInfo.FontName, languageInfo.Lang));
+                    var oldTag = ret.Tag;
                     RefreshDatainfo_BitmapFontTable(ret, languageInfo);
                     for (int i = 0; i < Data.BitmapFontTableLangs.Count; i++)
                     {
                         var lang = Data.BitmapFontTableLangs[i];
-                        // Bitmap table entries are matched ignoring case and surrounding
-                        // whitespace, unlike the exact match used for the vector tables and the
-                        // bitmap font list.
-                        if (lang.Lang.ToTrimLower() == languageInfo.Lang.ToTrimLower())
+                        // The entry that the edited row refers to is replaced, as in the bitmap
+                        // font list; the dialog may return another language.
+                        if (lang == oldTag)
                         {
                             {
                                 Data.BitmapFontTableLangs[i] = ret.Tag = languageInfo;
