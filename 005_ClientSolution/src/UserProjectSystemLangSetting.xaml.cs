@@ -513,14 +513,15 @@ namespace ClientSolution
 					data2.LangCode = frmSetting.LangCode;
 					data2.FontFileName = sydetro.iasm.File.GetFileName(LibrarySolution.FontFunc.GetResourceFontFilePath(LibrarySolution.PROJECTDEFINE.BitmapFontInfo, data2.FontName, data2.Lang));
 
+					LibrarySolution.LanguageInfo oldTag = obj.Tag;
 					RefreshDatainfo_BitmapFontTable(obj, data2);
 
-					// Languages are matched ignoring case and surrounding spaces. The first match
-					// is replaced in both the project list and the row's Tag.
+					// The dialog may return another language, so the entry the edited row refers
+					// to is replaced in both the project list and the row's Tag.
 					for (int i = 0; i < Data.BitmapFontDatas.Count; i++)
 					{
 						LibrarySolution.LanguageInfo d = Data.BitmapFontDatas[i];
-						if (sydetro.ExtensionString.ToTrimLower(d.Lang) == sydetro.ExtensionString.ToTrimLower(data2.Lang))
+						if (d == oldTag)
 						{
 							string oldfontname = d.FontName;
 							Data.BitmapFontDatas[i] = obj.Tag = data2;
