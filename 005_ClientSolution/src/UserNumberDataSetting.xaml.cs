@@ -55,7 +55,7 @@ namespace ClientSolution
         List<NumberValueType> RemoveNumberValueType;
 
         /// <summary>
-        /// Nothing in this control reads this value.
+        /// Device width in bits for BCD mode; each BCD digit takes four bits of it.
         /// </summary>
         public int BCDBitSize = 16;
 
@@ -277,7 +277,7 @@ namespace ClientSolution
                             uint Result8; if (!uint.TryParse(ValueData, System.Globalization.NumberStyles.Number, null, out Result8)) CheckValueData = "0";
                             break;
                         case Modes.BCD:
-                            txtstaticvalue.NumberArea = new double[] { 0, 99999999 };
+                            txtstaticvalue.NumberArea = new double[] { 0, Math.Pow(10, Math.Min(BCDBitSize / 4, 8)) - 1 };
                             uint Result9;
                             if (!uint.TryParse(ValueData, System.Globalization.NumberStyles.Number, null, out Result9))
                             {
