@@ -222,6 +222,7 @@ namespace ClientSolution
                     Infos.Add(ConvertInfo(item));
                 IndexNumberRefresh();
             }
+            MaxAdditemCheck();
 
         }
         private void FireEventPropertyChanged()
