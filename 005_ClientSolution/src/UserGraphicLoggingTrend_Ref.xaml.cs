@@ -78,6 +78,7 @@ namespace ClientSolution
                         MultiDeviceinfos.Add(ConvertMultiDeviceinfo(info));
                     IndexNumberRefresh();
                 }
+                MaxAdditemCheck();
             }
         }
         /// <summary>
@@ -543,7 +544,7 @@ namespace ClientSolution
         private void MaxAdditemCheck()
         {
             // The limit is checked against the model list, not the grid rows. The Add button state
-            // is set only here, and this runs only after an add or a delete.
+            // is set only here, and this runs on load and after an add or a delete.
             if ((Data.RefLineinfos.Count < Maxcounter))
                 EnableAdditem(true);
             else
