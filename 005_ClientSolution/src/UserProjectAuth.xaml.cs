@@ -85,6 +85,7 @@ namespace ClientSolution
 
             for (int i = 0; i < Data.Users.Count; i++)
                 Userinfos.Add(TransRankinfo(i + 1,Data.Users[i]));
+            MaxAdditemCheck();
 
             
             // An empty rank table is seeded with one entry per RankList value, each with an empty
