@@ -185,6 +185,7 @@ namespace ClientSolution
                     itemNumber++;
                 }
             }
+            MaxAdditemCheck();
         }
         private DataTemplate CreateHeader(string Name)
         {
