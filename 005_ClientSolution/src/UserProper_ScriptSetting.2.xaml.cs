@@ -99,10 +99,9 @@ namespace ClientSolution
                         UserProper_CommEffectSet Newcontrol = new UserProper_CommEffectSet();
                         GroupBoxControl.AddUIElement(Newcontrol);
 
-                        // The shadow-used key is the GRAPHICPIE one, while every other key here
-                        // belongs to GRAPHICPANELCIRCLE. The other keys are paired with this one
-                        // by position, so keep the argument order when changing it.
-                        RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, Newcontrol, ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_SPEED);
+                        // Every key here belongs to GRAPHICPANELCIRCLE. The keys are paired by
+                        // position, so keep the argument order when changing it.
+                        RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, Newcontrol, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICPANELCIRCLE_COMMEFFECT_BLINK_SPEED);
 
                         // item is a member of this class and is passed through unchanged. The
                         // effect list is handed over by reference.
@@ -161,7 +160,7 @@ namespace ClientSolution
                         GroupBoxControl.AddUIElement(Newcontrol);
 
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine,
-                          Newcontrol,  ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED,  ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_GROUPBOX,
+                          Newcontrol,  ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_USED,  ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_GROUPBOX,
                          ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_SHADOW_DIRECT,
                          ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_BLINK_GROUPBOX,  ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICDIGITALCLOCK_COMMEFFECT_BLINK_SPEED);
 
