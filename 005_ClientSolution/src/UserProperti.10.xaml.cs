@@ -50,7 +50,7 @@ namespace ClientSolution
                         UserProper_CommEffectSet UserProper_CommEffectSet = new UserProper_CommEffectSet();
                         GroupBoxControl.AddUIElement(UserProper_CommEffectSet);
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UserProper_CommEffectSet,
-                            ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_GROUPBOX,
+                            ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_GROUPBOX,
                             ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_DISTANCE,
                             ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_BLINK_GROUPBOX,
                             ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICOPTIONLIST_COMMEFFECT_BLINK_SPEED);
