@@ -96,11 +96,8 @@ namespace ClientSolution
                     {
                         var ucCommEffectSet = new UserProper_CommEffectSet();
                         CommEffectTab.AddUIElement(ucCommEffectSet);
-                        // The first key comes from the bit-switch reference set, not the
-                        // multi-switch one, so the shadow-use setting of this group follows that
-                        // entry.
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, ucCommEffectSet,
-                            ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED,
+                            ReferenceFileFunc.GRAPHICMULTISWITCH_COMMEFFECT_SHADOW_USED,
                             ReferenceFileFunc.GRAPHICMULTISWITCH_COMMEFFECT_SHADOW_GROUPBOX,
                             ReferenceFileFunc.GRAPHICMULTISWITCH_COMMEFFECT_SHADOW_COLOR,
                             ReferenceFileFunc.GRAPHICMULTISWITCH_COMMEFFECT_SHADOW_DISTANCE,
