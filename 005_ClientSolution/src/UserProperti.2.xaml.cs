@@ -310,7 +310,7 @@ namespace ClientSolution
                         // colour, distance and direction, then blink group, use and speed. The
                         // parameter order of the receiving method must match.
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, setting,                               //List에 공통효과에 대한 내용 채우기,셋팅
-                            ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED,
+                            ReferenceFileFunc.GRAPHICBITLAMP_COMMEFFECT_SHADOW_USED,
                             ReferenceFileFunc.GRAPHICBITLAMP_COMMEFFECT_SHADOW_GROUPBOX,
                             ReferenceFileFunc.GRAPHICBITLAMP_COMMEFFECT_SHADOW_COLOR,
                             ReferenceFileFunc.GRAPHICBITLAMP_COMMEFFECT_SHADOW_DISTANCE,
