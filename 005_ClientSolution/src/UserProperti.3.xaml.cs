@@ -50,7 +50,7 @@ namespace ClientSolution
                         GroupBoxControl.AddUIElement(UserProper);
                         /// 그룹 박스 안에 선언된 변수를 처리하는 공통 메소드로 이행
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UserProper
-                            , ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED
+                            , ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_SHADOW_USED
                             , ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_SHADOW_DIRECT
                             , ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICWORDSWITCH_COMMEFFECT_BLINK_SPEED);
                         /// 컨트롤 로드
@@ -524,7 +524,7 @@ namespace ClientSolution
 
                         /// 그룹 박스 안에 선언된 변수를 처리하는 공통 메소드로 이행
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UserProper
-                        , ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED
+                        , ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_SHADOW_USED
                         , ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_SHADOW_DIRECT
                         , ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICSCREENCHANGESW_COMMEFFECT_BLINK_SPEED);
                         /// 컨트롤 로드
