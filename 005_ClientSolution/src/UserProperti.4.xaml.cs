@@ -274,7 +274,7 @@ namespace ClientSolution
                         RefControlSetting.CommonEffectSetting(DrawDataRefs,
                             PData.TargetMachine,
                             item1,
-                            LibrarySolution.ReferenceFileFunc.GRAPHICBITSWITCH_COMMEFFECT_SHADOW_USED,
+                            LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_COMMEFFECT_SHADOW_USED,
                             LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_COMMEFFECT_SHADOW_GROUPBOX,
                             LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_COMMEFFECT_SHADOW_COLOR,
                             LibrarySolution.ReferenceFileFunc.GRAPHICSPECIAL_COMMEFFECT_SHADOW_DISTANCE,
