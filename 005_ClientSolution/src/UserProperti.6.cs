@@ -108,7 +108,7 @@ namespace ClientSolution
                         // The shadow keys are followed by the blink keys. Their positions must
                         // line up with the CommonEffectSetting parameters, because every argument
                         // is the same kind of key.
-                        RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UC, ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_SPEED);
+                        RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, UC, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICSYSTEMLOGGINGTABLE_COMMEFFECT_BLINK_SPEED);
 
                         // item is passed ahead of the effects and PData, in the reverse argument
                         // order from the Common-based editors.
