@@ -554,7 +554,7 @@ namespace ClientSolution
                         GroupBoxControl.AddUIElement(CommEffSet);
 
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, CommEffSet,
-                        ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_SPEED);
+                        ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_USED, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_GROUPBOX, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_COLOR, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_DISTANCE, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_SHADOW_DIRECT, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_USEED, ReferenceFileFunc.GRAPHICTABLELIST_COMMEFFECT_BLINK_SPEED);
 
                         // The editor reads FigureEffects from the object's GraphicLayer.
                         CommEffSet.Load(item, DrawData.GraphicLayer.FigureEffects, PData);
