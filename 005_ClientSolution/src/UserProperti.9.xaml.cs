@@ -52,10 +52,9 @@ namespace ClientSolution
                         UserProper_CommEffectSet userProperOne = new UserProper_CommEffectSet();
                         GroupBoxControl.AddUIElement(userProperOne);
                         // The reference keys fix which shadow and blink fields show for the target
-                        // machine, and this runs before Load. The shadow-used key is shared with
-                        // the pie object, while the other keys are specific to the file list.
+                        // machine, and this runs before Load. All keys are specific to the file list.
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, userProperOne
-                         , ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED
+                         , ReferenceFileFunc.GRAPHICFILELIST_COMMEFFECT_SHADOW_USED
                          , ReferenceFileFunc.GRAPHICFILELIST_COMMEFFECT_SHADOW_GROUPBOX
                          , ReferenceFileFunc.GRAPHICFILELIST_COMMEFFECT_SHADOW_COLOR
                          , ReferenceFileFunc.GRAPHICFILELIST_COMMEFFECT_SHADOW_DISTANCE
@@ -432,10 +431,9 @@ namespace ClientSolution
                         #region 연결 중 모델들 각기 처리해서 연결하자.
                         UserProper_CommEffectSet userProperOne = new UserProper_CommEffectSet();
                         GroupBoxControl.AddUIElement(userProperOne);
-                        // The shadow-used key is again the pie key, while every other key comes
-                        // from the file manager set.
+                        // Every key comes from the file manager set.
                         RefControlSetting.CommonEffectSetting(DrawDataRefs, PData.TargetMachine, userProperOne
-                         , ReferenceFileFunc.GRAPHICPIE_COMMEFFECT_SHADOW_USED
+                         , ReferenceFileFunc.GRAPHICFILEMANAGER_COMMEFFECT_SHADOW_USED
                          , ReferenceFileFunc.GRAPHICFILEMANAGER_COMMEFFECT_SHADOW_GROUPBOX
                          , ReferenceFileFunc.GRAPHICFILEMANAGER_COMMEFFECT_SHADOW_COLOR
                          , ReferenceFileFunc.GRAPHICFILEMANAGER_COMMEFFECT_SHADOW_DISTANCE
