@@ -736,11 +736,11 @@ namespace ClientSolution
         }
         /// <summary>
         /// Delete is handled on key-up at the control level, so pressing Delete anywhere inside
-        /// this panel, including in an editing cell, offers to delete the selected row.
+        /// this panel, except in a text box such as an editing cell, offers to delete the row.
         /// </summary>
         protected override void OnPreviewKeyUp(System.Windows.Input.KeyEventArgs e)
         {
-            if (e.Key == System.Windows.Input.Key.Delete)
+            if (e.Key == System.Windows.Input.Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (txtexaddresslist.SelectedItem != null)
                 {
