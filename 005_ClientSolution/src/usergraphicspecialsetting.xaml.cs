@@ -599,7 +599,7 @@ namespace ClientSolution
 
                                     if (Data.Button.SpecialFunctionValue == null || Data.Button.SpecialFunctionValue.Length == 0) Data.Button.SpecialFunctionValue = new int[1];
 
-                                    if (this.txtexKeyWindowNumber.ListData != null)//실행할 윈도우리스트가 잘 받아졌을 때
+                                    if (this.txtexKeyWindowNumber.ListData != null && this.txtexKeyWindowNumber.ListData.Count > 0)//실행할 윈도우리스트가 잘 받아졌을 때
                                     {
                                         if (this.txtexKeyWindowNumber.ListData.Exists(data => data.Value == Data.Button.SpecialFunctionValue[0].ToString()))
                                             this.txtexKeyWindowNumber.Text = Data.Button.SpecialFunctionValue[0].ToString();
