@@ -523,11 +523,11 @@ namespace ClientSolution
 
                     }
 
-                    // A listed type hides its radio button. When both types are listed, the whole
+                    // A type not listed hides its radio button. When neither type is listed, the whole
                     // header group is hidden.
-                    if (setable.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource) == true)
+                    if (setable.Exists(Cdata => Cdata == TableHeaderTitleTypes.Resource) == false)
                         rbresource.Visibility = Visibility.Collapsed;
-                    if (setable.Exists(Cdata => Cdata == TableHeaderTitleTypes.Text) == true)
+                    if (setable.Exists(Cdata => Cdata == TableHeaderTitleTypes.Text) == false)
                         rbtext.Visibility = Visibility.Collapsed;
                     if (rbresource.Visibility == Visibility.Collapsed && rbtext.Visibility == Visibility.Collapsed)
                     {
