@@ -165,11 +165,11 @@ namespace ClientSolution
         }
         /// <summary>
         /// Delete key behaves like the delete button, with the same confirmation, for any key-up
-        /// inside this control.
+        /// inside this control except in a text box.
         /// </summary>
         protected override void OnPreviewKeyUp(KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (PointsList.SelectedItem != null)
                 {
