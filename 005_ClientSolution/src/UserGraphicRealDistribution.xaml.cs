@@ -784,7 +784,7 @@ namespace ClientSolution
         /// </summary>
         protected override void OnPreviewKeyUp(KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is TextBox))
                 if (txtexaddresslist.SelectedItem != null)
                     if (sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"),
                         MessageBoxButton.YesNo,
