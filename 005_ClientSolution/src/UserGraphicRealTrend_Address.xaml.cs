@@ -576,11 +576,11 @@ namespace ClientSolution
 
         /// <summary>
         /// Delete is caught on key up at the panel level, so it acts on the selected grid row
-        /// wherever focus is inside this panel.
+        /// wherever focus is inside this panel, except in a text box.
         /// </summary>
         protected override void OnPreviewKeyUp(KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (txtexaddresslist.SelectedItem != null)
                 {
