@@ -741,7 +741,7 @@ namespace ClientSolution
         /// </summary>
         protected override void OnPreviewKeyUp(KeyEventArgs e)
         {
-            if (e.Key == System.Windows.Input.Key.Delete)
+            if (e.Key == System.Windows.Input.Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (this.PointsList.SelectedItem == null) return;
 
