@@ -982,7 +982,7 @@ public partial class UserGraphicMultiSwitch : UserControl
 	/// </summary>
 	protected override void OnPreviewKeyUp(KeyEventArgs e)
 	{
-		if (e.Key == Key.Delete && txtexConditionList.SelectedItem != null && MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (e.Key == Key.Delete && !(e.OriginalSource is TextBox) && txtexConditionList.SelectedItem != null && MessageBoxEx.Show(iasm.Module.GetAppResource("__SYS_0559", "삭제 하시겠습니까?"), MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			MultiDeviceinfo multiDeviceinfo = txtexConditionList.SelectedItem as MultiDeviceinfo;
 			Data.FunctionSetting.Remove(multiDeviceinfo.Tag);
