@@ -393,7 +393,7 @@ namespace ClientSolution
         {
             // Delete is handled here so it removes the selected entry with confirmation instead of
             // reaching the grid.
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is System.Windows.Controls.TextBox))
             {
                 itemRemove();
                 e.Handled = true;
