@@ -68,6 +68,7 @@ namespace ClientSolution
             }
 
             Info.Load(Pdata, Data.ConditionInfo);
+            MaxAdditemCheck();
             txtexMoveSpeed.NumberArea = SpeedRange;
             // The handler is attached before Text is set, so assigning the stored value also
             // writes it back through the handler.
