@@ -121,6 +121,7 @@ namespace ClientSolution
                 // are numbered from 1 by IndexNumberRefresh.
                 for (int i = 0; i < Data.Runinfos.Count; i++) Datainfos.Add(TransItem(i, Data.Runinfos[i]));
             }
+            MaxAdditemCheck();
         }
         /// <summary>
         /// Selects the row whose Tag equals the given action; does nothing for null or when no row
