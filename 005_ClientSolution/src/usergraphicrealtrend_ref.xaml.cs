@@ -88,9 +88,8 @@ namespace ClientSolution
                     foreach (var item in Data.RefLineinfos)
                         MultiDeviceinfos.Add(ConvertMultiDeviceinfo(item));
 
-                    // Numbers are only assigned here; Refresh is not called, so the add button's
-                    // enabled state is not rechecked on load.
-                    IndexNumberRefresh();
+                    // Numbers are assigned and the add button's enabled state is rechecked here.
+                    Refresh();
                 }
             }
         }
