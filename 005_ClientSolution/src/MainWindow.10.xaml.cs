@@ -279,10 +279,17 @@ namespace ClientSolution
                                         {
                                             if (LastResouceTableData == null) return;
                                             // The dialog position is 1-based and row indices are
-                                            // 0-based, so Pos 1 maps to index 0. Existing rows at
-                                            // those indices are not removed, so duplicate indices
-                                            // can result.
+                                            // 0-based, so Pos 1 maps to index 0. Existing rows from
+                                            // that index move down by the number of inserted rows.
                                             int startIndex = win.Pos - 1;
+                                            int shift = Math.Max(0, Math.Min(fileRows.Count, maxrowcounter - startIndex));
+                                            foreach (var lang in LastResouceTableData.Items)
+                                            {
+                                                foreach (ResourceItemSub sub in lang.Items)
+                                                {
+                                                    if (sub.RowIndex >= startIndex) sub.RowIndex += shift;
+                                                }
+                                            }
 
                                             foreach (var itemadd in newdata.Items)
                                             {
