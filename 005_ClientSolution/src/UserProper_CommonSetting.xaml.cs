@@ -399,7 +399,7 @@ namespace ClientSolution
                 Cauth_ranklist.EventTextChanged = (e) =>
                 {
 
-                    string[] texts = ExtensionString.Split(e.Text, Cauth_ranklist.Delimiter);
+                    string[] texts = ExtensionString.Split(e.Text, Cauth_ranklist.Delimiter).Where(t => !string.IsNullOrEmpty(t)).ToArray();
                     // A change is detected when the number of selected ranks or any selected rank
                     // differs from Data.
                     if (texts.Length != Data.CMAuth.Rank.Count
