@@ -168,7 +168,7 @@ namespace LibrarySolution {
         [ProtoEnum]
         GraphicCharASCII = ASCII,
         [ProtoEnum]
-        LTAsset = 40,
+        LTAsset = ResourseID,
         [ProtoEnum]
         Language = ResourseID,
         [ProtoEnum]
