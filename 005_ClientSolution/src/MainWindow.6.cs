@@ -28,21 +28,21 @@ namespace ClientSolution
 
             if (targetscreenroot.GetTag("pastekeydown") == null)
             {
-            targetscreenroot.SetTag("pastekeydown", true);
-            targetscreenroot.KeyDown += (sender, e) =>
-            {
-                if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
+                targetscreenroot.SetTag("pastekeydown", true);
+                targetscreenroot.KeyDown += (sender, e) =>
                 {
-                    if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
+                    if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                     {
-                        if (e.Key == Key.V)
+                        if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
                         {
-                            PasteRecipe(LastProjectData);
-                            e.Handled = true;
+                            if (e.Key == Key.V)
+                            {
+                                PasteRecipe(LastProjectData);
+                                e.Handled = true;
+                            }
                         }
                     }
-                }
-            };
+                };
             }
 
             TreeViewWithIcons screentree = new TreeViewWithIcons()

@@ -332,28 +332,28 @@ namespace ClientSolution
             // already attached. Each paste is limited by CheckBitmapTableMaxCounter.
             if (Parentroot.GetTag("pastekeydown") == null)
             {
-            Parentroot.SetTag("pastekeydown", true);
-            Parentroot.KeyDown += (s, e) =>
-            {
-                // Only react when the key event comes from this node itself, not when it bubbles
-                // up from a child table item.
-                if (Parentroot.Equals((e.OriginalSource as sydetro.Wpf.Extension.TreeViewWithIcons)))
+                Parentroot.SetTag("pastekeydown", true);
+                Parentroot.KeyDown += (s, e) =>
                 {
-                    if (System.Windows.Input.Keyboard.IsKeyDown(Key.LeftCtrl) ||
-                                System.Windows.Input.Keyboard.IsKeyDown(Key.RightCtrl))
+                    // Only react when the key event comes from this node itself, not when it bubbles
+                    // up from a child table item.
+                    if (Parentroot.Equals((e.OriginalSource as sydetro.Wpf.Extension.TreeViewWithIcons)))
                     {
-
-                        if (e.Key == Key.V)
+                        if (System.Windows.Input.Keyboard.IsKeyDown(Key.LeftCtrl) ||
+                                    System.Windows.Input.Keyboard.IsKeyDown(Key.RightCtrl))
                         {
-                            // Pastes into LastProjectData, not the project this node was built
-                            // for.
-                            PasteBitmapTable(LastProjectData);
-                            e.Handled = true;
+
+                            if (e.Key == Key.V)
+                            {
+                                // Pastes into LastProjectData, not the project this node was built
+                                // for.
+                                PasteBitmapTable(LastProjectData);
+                                e.Handled = true;
+                            }
                         }
                     }
-                }
 
-            };
+                };
             }
 
             sydetro.Wpf.Extension.TreeViewWithIcons Newitem = new sydetro.Wpf.Extension.TreeViewWithIcons()

@@ -271,23 +271,23 @@ namespace ClientSolution
             //추가 키 이벤트
             if (targetscreenroot.GetTag("pastekeydown") == null)
             {
-            targetscreenroot.SetTag("pastekeydown", true);
-            targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
-            {
-                // Reacts only when the root node itself is the focused source, not keys bubbling
-                // up from child nodes.
-                if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
+                targetscreenroot.SetTag("pastekeydown", true);
+                targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
                 {
-                    if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
+                    // Reacts only when the root node itself is the focused source, not keys bubbling
+                    // up from child nodes.
+                    if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
                     {
-                        if (e.Key == Key.V)
+                        if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                         {
-                            PasteHistoryAlarmGroup(project);
-                            e.Handled = true;
+                            if (e.Key == Key.V)
+                            {
+                                PasteHistoryAlarmGroup(project);
+                                e.Handled = true;
+                            }
                         }
                     }
-                }
-            };
+                };
             }
 
 
@@ -541,21 +541,21 @@ namespace ClientSolution
             //추가 키 이벤트
             if (targetscreenroot.GetTag("pastekeydown") == null)
             {
-            targetscreenroot.SetTag("pastekeydown", true);
-            targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
-            {
-                if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
+                targetscreenroot.SetTag("pastekeydown", true);
+                targetscreenroot.KeyDown += delegate (object sender, KeyEventArgs e)
                 {
-                    if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
+                    if (targetscreenroot.Equals(e.OriginalSource as TreeViewWithIcons))
                     {
-                        if (e.Key == Key.V)
+                        if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                         {
-                            PasteHistoryAlarmList(project, GroupItem);
-                            e.Handled = true;
+                            if (e.Key == Key.V)
+                            {
+                                PasteHistoryAlarmList(project, GroupItem);
+                                e.Handled = true;
+                            }
                         }
                     }
-                }
-            };
+                };
             }
 
 
