@@ -221,10 +221,14 @@ namespace ClientSolution
                         int head;
                         while ((head = ReadHeadBlock(fstream)) != GP_TAR_FILE_TYPE_END)
                         {
-                            if (head == GP_TAR_FILE_TYPE_FOLDER)
+                            // An entry whose name leads outside the temp folder is skipped.
+                            bool isInside = System.IO.Path.GetFullPath(tempDirRoot + GetFileName()).StartsWith(System.IO.Path.GetFullPath(tempDirRoot), StringComparison.OrdinalIgnoreCase);
+                            if (head == GP_TAR_FILE_TYPE_FOLDER && isInside)
                                 Directory.CreateDirectory(tempDirRoot + GetFileName());
-                            else if (head == GP_TAR_FILE_TYPE_FILE)
+                            else if (head == GP_TAR_FILE_TYPE_FILE && isInside)
                                 UntieFile(fstream, tempDirRoot + GetFileName(), GetFileSize());
+                            else if (head == GP_TAR_FILE_TYPE_FILE)
+                                SkipData(fstream, GetFileSize());
                         }
                     }
                     fstream.Close();
@@ -2679,7 +2683,7 @@ namespace ClientSolution
         /// <summary>
         /// Copies fileSize bytes from the stream in 512-byte reads. The final block is cut to the
         /// bytes remaining, so padding is never written. A failure to create the output file
-        /// returns false without reading.
+        /// skips the file's blocks and returns false.
         /// </summary>
         private bool UntieFile(FileStream fstream, string strFileName, int fileSize)
         {
@@ -2691,6 +2695,7 @@ namespace ClientSolution
             }
             catch (Exception exc)
             {
+                SkipData(fstream, fileSize);
                 return false;
             }
 
@@ -2709,6 +2714,12 @@ namespace ClientSolution
             bWriter.Close();
 
             return true;
+        }
+
+        private void SkipData(FileStream fstream, int fileSize)
+        {
+            if (fileSize > 0)
+                fstream.Seek(((long)fileSize + 511) / 512 * 512, SeekOrigin.Current);
         }
 
         private void ImageFileCopy() //이미지파일 변환
