@@ -314,9 +314,9 @@ namespace ClientSolution
                 txtexdev4.IsEnabled = false;
             }
 
-            // Condition is resized only when its length differs from the state count, so matching counts keep
-            // the user's existing ON/OFF choices. The rows below are always rebuilt from
-            // Condition, whether or not it was resized.
+            // Condition is resized only when its length differs from the state count, so matching
+            // counts keep the user's existing ON/OFF choices. The rows below are always rebuilt
+            // from Condition, whether or not it was resized.
             if (Data.Condition.Count != e.Text.ToInteger()) GraphicNLampFunc.TransStateCounter(ref Data, e.Text.ToInteger());
 
             if (DeviceConditioninfos.Count != 0) DeviceConditioninfos.Clear();
