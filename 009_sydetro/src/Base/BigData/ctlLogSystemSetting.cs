@@ -257,22 +257,22 @@ namespace sydetro.Base.BigData
             TableNameSetting new_OTable = WorkOneTable;
             if (current_OTable.TableNameID != new_OTable.TableNameID)
             {
-                Changed.Add("TableNameSetting(TableNameID)", new ChangedValue("TableNameSetting(TableNameID)", current_OTable.TableNameID, new_OTable.TableNameID));
+                Changed["TableNameSetting(TableNameID)"] = new ChangedValue("TableNameSetting(TableNameID)", current_OTable.TableNameID, new_OTable.TableNameID);
                 change_OneTable = true;
             }
             if (current_OTable.NameType != new_OTable.NameType)
             {
-                Changed.Add("TableNameSetting(NameType)", new ChangedValue("TableNameSetting(NameType)", current_OTable.NameType, new_OTable.NameType));
+                Changed["TableNameSetting(NameType)"] = new ChangedValue("TableNameSetting(NameType)", current_OTable.NameType, new_OTable.NameType);
                 change_OneTable = true;
             }
             if (current_OTable.DBH != new_OTable.DBH)
             {
-                Changed.Add("TableNameSetting(DBH)", new ChangedValue("TableNameSetting(DBH)", current_OTable.DBH, new_OTable.DBH));
+                Changed["TableNameSetting(DBH)"] = new ChangedValue("TableNameSetting(DBH)", current_OTable.DBH, new_OTable.DBH);
                 change_OneTable = true;
             }
             if (current_OTable.Template != new_OTable.Template)
             {
-                Changed.Add("TableNameSetting(Template)", new ChangedValue("TableNameSetting(Template)", current_OTable.Template, new_OTable.Template));
+                Changed["TableNameSetting(Template)"] = new ChangedValue("TableNameSetting(Template)", current_OTable.Template, new_OTable.Template);
                 change_OneTable = true;
             }
             // 스크립트
@@ -281,31 +281,31 @@ namespace sydetro.Base.BigData
             ScriptSetting new_Script_OTable = new_OTable.Script;
             if (current_Script_OTable.ScriptID != new_Script_OTable.ScriptID)
             {
-                Changed.Add("ScriptSetting(ScriptID)", new ChangedValue("ScriptSetting(ScriptID)", current_Script_OTable.ScriptID, new_Script_OTable.ScriptID));
+                Changed["ScriptSetting(ScriptID)"] = new ChangedValue("ScriptSetting(ScriptID)", current_Script_OTable.ScriptID, new_Script_OTable.ScriptID);
                 change_Script_OTable = true;
             }
             // Target 변경 여부
             if (current_Script_OTable.Target != new_Script_OTable.Target)
             {
-                Changed.Add("ScriptSetting(Target)", new ChangedValue("ScriptSetting(Target)", current_Script_OTable.Target, new_Script_OTable.Target));
+                Changed["ScriptSetting(Target)"] = new ChangedValue("ScriptSetting(Target)", current_Script_OTable.Target, new_Script_OTable.Target);
                 change_Script_OTable = true;
             }
             // Title 변경 여부
             if (current_Script_OTable.ScriptTitle != new_Script_OTable.ScriptTitle)
             {
-                Changed.Add("ScriptSetting(ScriptTitle)", new ChangedValue("ScriptSetting(ScriptTitle)", current_Script_OTable.ScriptTitle, new_Script_OTable.ScriptTitle));
+                Changed["ScriptSetting(ScriptTitle)"] = new ChangedValue("ScriptSetting(ScriptTitle)", current_Script_OTable.ScriptTitle, new_Script_OTable.ScriptTitle);
                 change_Script_OTable = true;
             }
             // Script 변경 여부
             if (current_Script_OTable.Script != new_Script_OTable.Script)
             {
-                Changed.Add("ScriptSetting(Script)", new ChangedValue("ScriptSetting(Script)", current_Script_OTable.Script, new_Script_OTable.Script));
+                Changed["ScriptSetting(Script)"] = new ChangedValue("ScriptSetting(Script)", current_Script_OTable.Script, new_Script_OTable.Script);
                 change_Script_OTable = true;
             }
             // 언어 변경 여부
             if (current_Script_OTable.Language != new_Script_OTable.Language)
             {
-                Changed.Add("ScriptSetting(Language)", new ChangedValue("ScriptSetting(Language)", current_Script_OTable.Language, new_Script_OTable.Language));
+                Changed["ScriptSetting(Language)"] = new ChangedValue("ScriptSetting(Language)", current_Script_OTable.Language, new_Script_OTable.Language);
                 change_Script_OTable = true;
             }
 
@@ -320,7 +320,7 @@ namespace sydetro.Base.BigData
             bool change_Replace_OTable = false;
             if (current_OTable.Replacer.Count != new_OTable.Replacer.Count)
             {
-                Changed.Add("NameValue()", new ChangedValue("NameValue()", current_OTable.Replacer, new_OTable.Replacer));
+                Changed["NameValue()"] = new ChangedValue("NameValue()", current_OTable.Replacer, new_OTable.Replacer);
                 change_Replace_OTable = true;
             }
             else
@@ -334,14 +334,14 @@ namespace sydetro.Base.BigData
                     {
                         // The index i tells which replacer entry differed first. The rest of the
                         // list is not scanned.
-                        Changed.Add("NameValue(Name)", new ChangedValue("NameValue(Name)", i, A.Name, B.Name));
+                        Changed["NameValue(Name)"] = new ChangedValue("NameValue(Name)", i, A.Name, B.Name);
                         change_Replace_OTable = true;
                         break;
                     }
                     // 값 변경 여부
                     if (A.Value != B.Value)
                     {
-                        Changed.Add("NameValue(Value)", new ChangedValue("NameValue(Value)", i, A.Value, B.Value));
+                        Changed["NameValue(Value)"] = new ChangedValue("NameValue(Value)", i, A.Value, B.Value);
                         change_Replace_OTable = true;
                         break;
                     }
