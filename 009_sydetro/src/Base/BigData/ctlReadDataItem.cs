@@ -17,6 +17,8 @@ namespace sydetro.Base.BigData {
         /// </summary>
         public System.Collections.Generic.SortedList<string, sydetro.Type.ChangedValue> SaveData(bool ApplyData) {
             Changed.Clear();
+            if (DataByte.Text != "")
+                Array.ForEach(DataByte.Text.Split(','), s => Convert.ToByte(s));
 
             // An empty text box is treated as "no input", so ItemKey and TableName can never be
             // cleared through this panel.
@@ -53,7 +55,7 @@ namespace sydetro.Base.BigData {
             if (t_DataByte != null) {
                 for (int i = 0; i < t_DataByte.Length; i++) {
                     // Each comma-separated piece must parse as 0..255. Text such as "1,,2" or
-                    // "256" throws here, before any later field is compared or applied.
+                    // "256" throws at the start of SaveData, before any field is compared or applied.
                     bytedata = Convert.ToByte(t_DataByte[i]);
                     t_targetData.Add(bytedata);
                 }
@@ -88,7 +90,7 @@ namespace sydetro.Base.BigData {
             }
             if (LinkKeyInfo) {
                 if (ApplyData)
-                    data.Keys = WorkKeys;
+                    data.Keys = WorkKeys.CloneUseProtobuf();
             }
 
 
