@@ -146,8 +146,8 @@ namespace sydetro.Base.BigData
 
             InitializeComponent();
 
-            // The data type box offers the PointDataType code list as its choices.
-            DataType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(PointDataType));
+            // The data type box offers the DataTableType code list as its choices.
+            DataType.ListData = SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(DataTableType));
         }
 
         private void ctlReadRequestData_Load(object sender, EventArgs e)
