@@ -103,6 +103,8 @@ namespace sydetro.Base.BigData
             // here, and not on data.Groups or data.Items.
             WorkGroups=data.Groups.CloneUseProtobuf<List<RuleEngineGroup>>();
             WorkItems = data.Items.CloneUseProtobuf<List<RuleEngineItem>>();
+            SelGroups = -1;
+            SelItems = -1;
             
             BDCtlControl.ChangeMode(this, m_Mode, isinit);
 
@@ -146,6 +148,12 @@ namespace sydetro.Base.BigData
                 if (ApplyData) data.ConditionAndOr = t_ConditionAndOr;
             }
             
+            if (ApplyData)
+            {
+                data.Groups = WorkGroups.CloneUseProtobuf<List<RuleEngineGroup>>();
+                data.Items = WorkItems.CloneUseProtobuf<List<RuleEngineItem>>();
+            }
+
             // With ApplyData false the differences are reported but data keeps its values.
             BDCtlControl.SaveDataComplete(this, this.Changed, ApplyData);
 
