@@ -137,15 +137,16 @@ namespace sydetro.Base.BigData
             // The bands are cloned so that add, delete and edit act on WorkBands only. The stored
             // profile stays unchanged until SaveData is called with ApplyData.
             WorkBands = data.AllBands.CloneUseProtobuf<List<DeadBandSetting>>();
+            SelDBandSetting = -1;
 
             BDCtlControl.ChangeMode(this, m_Mode, isinit);
 
             BDCtlControl.DataLoadComplete(this);
 
-            // Only the first stored product is put into the box.
+            // All stored products are put into the box, separated by commas.
             if (data.RT_Product.Count > 0)
             {
-                RT_Product.Text = data.RT_Product[0];
+                RT_Product.Text = string.Join(",", data.RT_Product);
             }
 
             // Runs after loading so that the visible input rows match the loaded transfer type.
