@@ -165,10 +165,10 @@ namespace sydetro.Base.Debug
         public string GetProcessTimeString()
         {
             StringWriter StringWriter1 = new StringWriter();
-            IDictionaryEnumerator en = this.ProcessData.GetEnumerator();
-            while (en.MoveNext())
+            lock (this.ProcessDataLock)
+            for (int i = 1; i <= this.ProcessData.Count; i++)
             {
-                ProcessDebug debugInfo = (ProcessDebug)en.Value;
+                ProcessDebug debugInfo = (ProcessDebug)this.ProcessData[i];
                 string net = "";
 
                 if (debugInfo.typeFlag == ProcessTypeFlag.StartFunction)
@@ -196,18 +196,17 @@ namespace sydetro.Base.Debug
         }
 
         /// <summary>
-        /// Returns the seconds from the first start entry of the same class and function found in
-        /// enumeration order, or -1000 when none exists. The names are compared exactly, with no
+        /// Returns the seconds from the nearest earlier start entry of the same class and function,
+        /// or -1000 when none exists. The names are compared exactly, with no
         /// trimming or case folding.
         /// </summary>
         public double GetTime(ProcessDebug item)
         {
             double dou = -1000;
 
-            IDictionaryEnumerator en = this.ProcessData.GetEnumerator();
-            while (en.MoveNext())
+            for (int i = item.index - 1; i >= 1; i--)
             {
-                ProcessDebug debugInfo = (ProcessDebug)en.Value;
+                if (!(this.ProcessData[i] is ProcessDebug debugInfo)) continue;
                 if (item.classname == debugInfo.classname)
                 {
                     if (item.functionname == debugInfo.functionname)
