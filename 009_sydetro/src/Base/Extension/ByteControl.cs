@@ -590,11 +590,13 @@ namespace sydetro.Base.Extension
             else if (BYTES != null)
             {
                 BYTES.Add(Data);
+                CRC += Data;
             }
             else
             {
-                // Does not add to CRC, unlike the multi-byte Adds.
+                // Adds to CRC, like the multi-byte Adds.
                 ByteData[index++] = Data;
+                CRC += Data;
             }
         }
 
