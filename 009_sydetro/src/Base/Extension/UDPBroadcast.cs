@@ -138,6 +138,7 @@ namespace sydetro.Base.Extension
                 try
                 {  // SEND PACKET
                     UdpClient udpSend = new UdpClient();
+                    udpSend.EnableBroadcast = true;
                     udpSend.Send(bytes, bytes.Length, endpoint);
                     udpSend.Close();
                 }
