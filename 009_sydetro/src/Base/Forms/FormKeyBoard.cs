@@ -131,6 +131,7 @@ namespace sydetro.Base.Forms
             API.SendInput((uint)inputs.Length, inputs, Marshal.SizeOf(keyUpDown));
         }
         private bool bVKShiftButtonState = false;
+        private byte bVKShiftHeldKey = 0xA0;
         private bool bVKKorEngButtonState = false;
         private bool bVKCapsLock = false;
         private bool usLoadImage = false;
@@ -573,6 +574,7 @@ namespace sydetro.Base.Forms
                 }
 
                 // Left Shift is held down here and stays down until the matching release click.
+                bVKShiftHeldKey = 0xA0;
                 keybd_event(0xA0, 0, 0, 0);
             }
             else
@@ -587,7 +589,7 @@ namespace sydetro.Base.Forms
                     PBShiftR.Image = img2;
                 }
 
-                keybd_event(0xA0, 0, (uint)KEYEVENTF.KEYUP, 0);
+                keybd_event(bVKShiftHeldKey, 0, (uint)KEYEVENTF.KEYUP, 0);
             }
 
             SoundPlay(@"\Sound\short_fx.wav");
@@ -664,8 +666,8 @@ namespace sydetro.Base.Forms
         }
 
         /// <summary>
-        /// Shares bVKShiftButtonState with the left Shift key; pressing with one side and releasing
-        /// with the other sends key-up for a different key from the one that was held.
+        /// Shares bVKShiftButtonState with the left Shift key; releasing with either side sends
+        /// key-up for the Shift key that was held.
         /// </summary>
         private void PBShiftR_Click(object sender, EventArgs e)
         {
@@ -682,6 +684,7 @@ namespace sydetro.Base.Forms
                     PBShiftR.Image = img2;
                 }
 
+                bVKShiftHeldKey = 0xA1;
                 keybd_event(0xA1, 0, 0, 0);
             }
             else
@@ -696,7 +699,7 @@ namespace sydetro.Base.Forms
                     PBShiftR.Image = img2;
                 }
 
-                keybd_event(0xA1, 0, (uint)KEYEVENTF.KEYUP, 0);
+                keybd_event(bVKShiftHeldKey, 0, (uint)KEYEVENTF.KEYUP, 0);
             }
 
             SoundPlay(@"\Sound\short_fx.wav");
