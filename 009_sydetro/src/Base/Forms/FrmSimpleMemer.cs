@@ -17,6 +17,7 @@ namespace sydetro.Base.Forms
         DataRow PrevData = null;
 
         bool duplicateisOK = false;
+        string checkedId = null;
         bool CanChangeLevel = false;
 
         public FrmSimpleMemer(Func<string,bool> m_DuplicateCheck,DataRow m_PrevData,bool m_CanChangeLevel)
@@ -97,6 +98,7 @@ namespace sydetro.Base.Forms
             {
                 MessageBox.Show($"{newid} 아이디가 사용 가능합니다.", "가능", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 duplicateisOK = true;
+                checkedId = newid;
             }
             CheckValid();
         }
@@ -107,6 +109,8 @@ namespace sydetro.Base.Forms
         /// </summary>
         private void txtUserid_TextChange(object sender, EventArgs e)
         {
+            if (PrevData == null && DuplicateCheck != null && txtUserid.Text != checkedId)
+                duplicateisOK = false;
             CheckValid();
         }
 
