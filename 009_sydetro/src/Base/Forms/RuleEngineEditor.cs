@@ -477,10 +477,9 @@ namespace sydetro.Base.Forms
         public void ReCalculate()
         {
             // This re-evaluates with the previous result's data source so that edits keep the same
-            // inputs. It requires a non-null ruleResult. Assigning the field directly skips the
-            // Result setter, so the canvas size is not recomputed after adding or removing nodes.
-            ruleResult = ScriptEngine.CheckRuleEngine(ruleResult.Root, ruleResult.ReadRuleEngineData , 1, 1);
-            gdiEditor1.InvalidateManager(false);
+            // inputs. It requires a non-null ruleResult. Assigning through the Result setter
+            // recomputes the canvas size after adding or removing nodes.
+            Result = ScriptEngine.CheckRuleEngine(ruleResult.Root, ruleResult.ReadRuleEngineData , 1, 1);
         }
         private void chkShowKeyName_CheckedChanged(object sender, EventArgs e)
         {
