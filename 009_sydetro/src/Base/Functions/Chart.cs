@@ -247,9 +247,9 @@ namespace sydetro.Base.Functions
                 }
                 else
                 {
-                    seserName = dr[f_SeriseTarget].ToString();
+                    seserName = dr[f_SeriseTarget].ToTrim("");
                 }
-                string XData = dr[f_XData].ToString();
+                string XData = dr[f_XData].ToTrim("");
                 double YData = dr[f_YValue].ToDouble();
 
                 Series serie = chart1.Series[sery_names[seserName]];
@@ -279,10 +279,10 @@ namespace sydetro.Base.Functions
             {
                 list.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
                 list.Visible = true;
-
-                if (NoDataLabel != null) NoDataLabel.Visible = false;
-                chart1.Visible = true;
             }
+
+            if (NoDataLabel != null) NoDataLabel.Visible = false;
+            chart1.Visible = true;
 
             return isAns;
         }
