@@ -191,6 +191,8 @@ namespace sydetro.Base.Functions
 
         public bool FileCompare(string file1, string file2)
         {
+            FileStream fs1 = null;
+            FileStream fs2 = null;
             try
             {
                 //파일비교
@@ -201,12 +203,10 @@ namespace sydetro.Base.Functions
                 }
                 int file1byte;
                 int file2byte;
-                FileStream fs1;
-                FileStream fs2;
 
                 // Open the two files.
-                fs1 = new FileStream(file1, FileMode.Open);
-                fs2 = new FileStream(file2, FileMode.Open);
+                fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // Check the file sizes. If they are not the same, the files 
                 // are not the same.
@@ -244,6 +244,11 @@ namespace sydetro.Base.Functions
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (fs1 != null) fs1.Close();
+                if (fs2 != null) fs2.Close();
             }
         }
 
