@@ -95,8 +95,8 @@ namespace sydetro.Base.Functions
         /// If the line holds a comma or any quote character, it is split on commas. Commas count
         /// only while an even number of quotes has been seen, and double quotes are stripped from
         /// each field's ends. With none of these but with a space or tab, it is split on runs of
-        /// whitespace and empty words are dropped. With neither, the result is an empty list even
-        /// for non-empty text.
+        /// whitespace and empty words are dropped. With neither, the whole text is the only field,
+        /// and empty text gives an empty list.
         /// </summary>
         public List<string> SplitCsvLine(string s)
         {
@@ -176,6 +176,7 @@ namespace sydetro.Base.Functions
                 {
                     words.Add(lastString);
                 }
+                else if (!bLine && s != "") words.Add(s);
             }
             #endregion
             return words;
@@ -1035,9 +1036,9 @@ namespace sydetro.Base.Functions
             int lStart = lowerSource.IndexOf(lowerStart);
             if (lStart >= 0)
             {
-                // The extra +1 means an end marker that comes right after the start marker is not
-                // found. Both markers stay in place, and only the text between them is replaced.
-                int lEnd = lowerSource.IndexOf(lowerEnd, lStart + lowerStart.Length + 1);
+                // The search starts right after the start marker, so an end marker directly after
+                // it is found. Both markers stay in place, and only the text between them is replaced.
+                int lEnd = lowerSource.IndexOf(lowerEnd, lStart + lowerStart.Length);
                 if (lEnd >= 0)
                 {
                     string a = ret.Substring(0, (lStart + lowerStart.Length));
@@ -1499,10 +1500,9 @@ namespace sydetro.Base.Functions
                 sw.Write(item.Name);
 
                 // The value is encoded so that its separators survive a round trip. An empty value
-                // writes no field separator, so on reading it comes back as empty and any "more"
-                // fields shift into the value slot.
+                // writes no field separator unless "more" fields follow, so they keep their slots.
                 string vl = item.Value.Replace(Var.spField, Var.spFieldEnc).Replace(Var.spRecord, Var.spRecordEnc);
-                if (vl != "") sw.Write(Var.spField + vl);
+                if (vl != "" || item.More.Count > 0) sw.Write(Var.spField + vl);
 
                 if (item.More.Count > 0)
                 {
