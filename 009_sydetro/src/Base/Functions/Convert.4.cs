@@ -662,6 +662,17 @@ namespace sydetro.Base.Functions
                     else
                         isResult = false;
                 }
+                else if (fromStr == "u")
+                {
+                    if (toStr == "")
+                        Result = (mixdbl / 1000d) / 1000d;
+                    else if (toStr == "m")
+                        Result = mixdbl / 1000d;
+                    else if (toStr == "n")
+                        Result = mixdbl * 1000d;
+                    else
+                        isResult = false;
+                }
                 else if (fromStr == "n")
                 {
                     if (toStr == "")
