@@ -146,6 +146,7 @@ namespace sydetro.Base.Functions
 
                         int Time0 = arrTime[0].ToInteger();
                         if (isAfternoon && Time0 > 0 && Time0 < 12) Time0 += 12;
+                        if (!isAfternoon && Time0 == 12) Time0 = 0;
                         DateTime chDate = new DateTime(arrDate[0].ToInteger(), arrDate[1].ToInteger(), arrDate[2].ToInteger(), Time0, arrTime[1].ToInteger(), sec, msec);
                         result = chDate;
                         return result;
@@ -174,7 +175,7 @@ namespace sydetro.Base.Functions
                                 timeSpan = arrData[1].ReplaceEx("시", ":").ReplaceEx("분", ":").ReplaceEx("초", ":").ToTimeSpan();
                             }
 
-                            DateTime.TryParse(arrData[0] + " " + timeSpan.Hours.ToString("00") + ":" + timeSpan.Minutes.ToString("00") + ":" + result.Second.ToString(), out result);
+                            DateTime.TryParse(arrData[0] + " " + timeSpan.Hours.ToString("00") + ":" + timeSpan.Minutes.ToString("00") + ":" + timeSpan.Seconds.ToString("00"), out result);
                         }
                     }
                     catch
@@ -379,6 +380,7 @@ namespace sydetro.Base.Functions
             DayOfWeek WeekStart = DayOfWeek.Sunday;
             //전체 월 마지막 날 반환
             //전체 월 시작일 반환
+            Month = MakeDayOne(Month);
             DateTime MonthLastDay = Month.AddMonths(1);
             MonthLastDay = MonthLastDay.AddDays(-1);
             int nLastDay = MonthLastDay.Day;
@@ -471,11 +473,11 @@ namespace sydetro.Base.Functions
             DateTime WorkPeriodStart = CurDt.AddDays(1 - CurDt.Day);
             DateTime WorkWeekStart = WorkPeriodStart.AddDays(0 - (int)WorkPeriodStart.DayOfWeek);
             int LastDayCount = 7 - (int)WorkPeriodStart.DayOfWeek;
-            DateTime WorkPeriodEnd = CurDt.AddMonths(1).AddDays(0 - CurDt.Day);
+            DateTime WorkPeriodEnd = WorkPeriodStart.AddMonths(1).AddDays(-1);
             DateTime WorkWeekEnd = WorkPeriodEnd.AddDays(0 - (int)WorkPeriodEnd.DayOfWeek);
             int DayCount = WorkPeriodEnd.DayOfYear - WorkWeekEnd.DayOfYear + 1;
             int WorkWeekSD = WorkWeekStart.DayOfYear;
-            if (WorkWeekSD == 365 && WorkPeriodStart.Year != WorkWeekStart.Year) WorkWeekSD = 0;
+            if (WorkPeriodStart.Year != WorkWeekStart.Year) WorkWeekSD -= DateTime.IsLeapYear(WorkWeekStart.Year) ? 366 : 365;
             int WeekCount = (WorkWeekEnd.DayOfYear - WorkWeekSD) / 7 + 1;
 
             return WeekCount;
