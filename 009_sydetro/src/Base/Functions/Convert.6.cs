@@ -227,11 +227,11 @@ namespace sydetro.Base.Functions
             var readed_buffer = new byte[bytes_size];
             if (isBigEndian)
             {
-                // Both branches copy the first 4 bytes in the same order, and BitConverter decodes
-                // them in machine byte order regardless of isBigEndian.
+                // The big-endian branch reverses the first 4 bytes on little-endian machines so
+                // BitConverter decodes them in the requested order.
                 for (int i = readed_buffer.Length - 1; i >= 0; i--)// (byte pos in readed_buffer_tempbits) 
                 {
-                    readed_buffer[i] = source[i];
+                    readed_buffer[i] = source[BitConverter.IsLittleEndian ? readed_buffer.Length - 1 - i : i];
                 }
             }
             else
@@ -298,7 +298,7 @@ namespace sydetro.Base.Functions
             {
                 for (int i = readed_buffer.Length - 1; i >= 0; i--)// (byte pos in readed_buffer_tempbits) 
                 {
-                    readed_buffer[i] = source[i];
+                    readed_buffer[i] = source[BitConverter.IsLittleEndian ? readed_buffer.Length - 1 - i : i];
                 }
             }
             else
@@ -656,9 +656,9 @@ namespace sydetro.Base.Functions
                     }
                     u.Write(col.ColumnName + "=" + value);
                     v.Write(value);
-                    // The separator test uses the last column's index. If a skipped column is
-                    // last, the value list and set list end with a trailing comma.
-                    if (j != listData.Columns.Count - 1)
+                    // The separator is written only when a later column is also written, so a
+                    // skipped last column leaves no trailing comma.
+                    if (HasWrittenColumnAfter(listData, j, true))
                     {
                         v.Write(",");
                         u.Write(",");
@@ -678,8 +678,8 @@ namespace sydetro.Base.Functions
                 }
                 else
                 {
-                    // If there is a condition but no primary key, or OnlyInsert is set, nothing at
-                    // all is written for that row.
+                    // If there is a condition but no primary key, or OnlyInsert is set, the row
+                    // becomes a plain insert.
                     var is_update_if = false;
                     if (OnlyInsert)
                     {
@@ -701,6 +701,10 @@ namespace sydetro.Base.Functions
                             Result.WriteLine("  Insert into " + TableName + "(" + INSERT_HEAD + ") values(" + v + ")");
                             Result.WriteLine("END");
                             Result.WriteLine("");
+                    }
+                    else
+                    {
+                        Result.WriteLine("  Insert into " + TableName + "(" + INSERT_HEAD + ") values(" + v + ")");
                     }
                 }
             }
@@ -873,12 +877,12 @@ namespace sydetro.Base.Functions
            
             for (int j=0; j < listData.Columns.Count; j++)
             {
-                // Identity columns are skipped in both the name list and the value list. If the
-                // skipped column is last, the preceding entry still carries a trailing comma.
+                // Identity columns are skipped in both the name list and the value list. A comma
+                // follows an entry only when a later column is also written.
                 if (listData.Columns[j].AutoIncrement) continue;
                 {
                     Result.Write("[" + listData.Columns[j].Caption + "]");
-                    if (j != listData.Columns.Count-1)
+                    if (HasWrittenColumnAfter(listData, j, false))
                     {
                         Result.Write(",");
                     }
@@ -931,7 +935,7 @@ namespace sydetro.Base.Functions
                 }
                 else
                     Result.Write("'" + drow[j].ToTrim("").Replace("'", "''") + "'");
-                if (j != listData.Columns.Count - 1)
+                if (HasWrittenColumnAfter(listData, j, false))
                 {
                     Result.Write(",");
                 }
@@ -957,7 +961,7 @@ namespace sydetro.Base.Functions
                 if (listData.Columns[j].AutoIncrement) continue;
                 {
                     Result.Write("[" + listData.Columns[j].Caption + "]");
-                    if (j != listData.Columns.Count - 1)
+                    if (HasWrittenColumnAfter(listData, j, false))
                     {
                         Result.Write(",");
                     }
@@ -1016,7 +1020,7 @@ namespace sydetro.Base.Functions
                     }
                     else
                         Result.Write("'" + dr[j].ToTrim("").Replace("'", "''") + "'");
-                    if (j != listData.Columns.Count - 1)
+                    if (HasWrittenColumnAfter(listData, j, false))
                     {
                         Result.Write(",");
                     }
@@ -1059,6 +1063,16 @@ namespace sydetro.Base.Functions
                 }
             }
             return Result;
+        }
+        private static bool HasWrittenColumnAfter(DataTable table, int index, bool skipRecordNo)
+        {
+            for (int k = index + 1; k < table.Columns.Count; k++)
+            {
+                if (table.Columns[k].AutoIncrement) continue;
+                if (skipRecordNo && table.Columns[k].ToTrimLower() == "recordno") continue;
+                return true;
+            }
+            return false;
         }
         /// <summary>
         /// When either field name is empty, columns 0 and 1 are used as name and value.
