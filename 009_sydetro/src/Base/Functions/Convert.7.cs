@@ -429,8 +429,10 @@ namespace sydetro.Base.Functions
             for (int i = 0; i < source.Rows.Count; i++)
             {
                 DataGridViewRow gridRow = source.Rows[i];
-                // Every grid row is expected to be bound to a DataRowView. Any other bound item,
-                // or none, throws here.
+                if (gridRow.IsNewRow)
+                    continue;
+                // The new row at the end is skipped. Every other grid row is expected to be bound
+                // to a DataRowView. Any other bound item, or none, throws here.
                 DataRowView rowView = (DataRowView)gridRow.DataBoundItem;
                 DataRow row = rowView.Row;
                 sw.Write("<tr>");
@@ -587,7 +589,7 @@ namespace sydetro.Base.Functions
             PropertyInfo[] info = alist[0].GetType().GetProperties();
             for (int i = 0; i < info.Length; i++)
             {
-                dt.Columns.Add(info[i].Name, info[i].PropertyType);
+                dt.Columns.Add(info[i].Name, Nullable.GetUnderlyingType(info[i].PropertyType) ?? info[i].PropertyType);
             }
             for (int j = 0; j < alist.Count; j++)
             {
@@ -680,7 +682,7 @@ namespace sydetro.Base.Functions
                         object obj = row[j];
                         // Row values go into one flat run with no record separator between rows.
                         // The reader splits it back into rows by the column count.
-                        data.Write(obj.ToTrim(""));
+                        data.Write(obj.ToTrim("").Replace(Var.infoData, Var.infoDataEN));
                         data.Write(Var.infoData);
                     }
                 }
@@ -797,7 +799,7 @@ namespace sydetro.Base.Functions
                     // Skips the single empty entry left when the text ends on a separator. A short
                     // final row that is not exactly one entry long still indexes past the end of
                     // the array.
-                    if (i == values.Length - 1)
+                    if (i == values.Length - 1 && (fieldCount > 1 || (values.Length == 1 && values[i] == "")))
                         break;
 
                     object[] objs = new object[fieldCount];
