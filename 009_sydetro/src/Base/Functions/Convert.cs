@@ -99,7 +99,7 @@ namespace sydetro.Base.Functions
 
             else if (dtype == typeof(System.Boolean))
             {
-                result = (bool)source;
+                result = ExtensionObject.ToBool(source);
 
                 return result;
             }
@@ -541,7 +541,7 @@ namespace sydetro.Base.Functions
             string strval = "";
 
             // ansicpg949 and fcharset129 declare Korean, so non-ASCII text is read in that code
-            // page. The text is added as it is, with no escaping of backslashes or braces.
+            // page. Backslashes and braces in the text are escaped before it is added.
             strtemp.Append("{\\rtf1\\ansi\\ansicpg949\\deff0\\deflang1033\\deflangfe1042");
             strtemp.Append("{\\fonttbl{\\f0\\fnil\\fcharset129 \\'b5\\'b8\\'bf\\'f2;}}");
             // The colour table begins with an empty entry, so \cf1 below points to the colour
@@ -562,7 +562,7 @@ namespace sydetro.Base.Functions
             // RTF \fs counts half-points, so a 10-point size is written as \fs20.
             strtemp.Append("\\f0\\fs" + (fontSize * 2) + " ");
             // Only CRLF becomes a paragraph break. A lone \n is passed through without change.
-            strtemp.Append(text.ToString().Replace("\r\n", "\\par "));
+            strtemp.Append(text.ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}").Replace("\r\n", "\\par "));
 
 
             if (addEnter)
