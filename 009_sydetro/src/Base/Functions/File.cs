@@ -710,21 +710,20 @@ namespace sydetro.Base.Functions
 
                                         if (pureDesc)
                                         {
-                                            // With pureDesc, the text is cut before "-", "(" or
-                                            // ":", one character earlier than the mark. For
-                                            // example, "Name - user" becomes "Name". A mark at
-                                            // index 0 gives a length of -1 and throws.
+                                            // With pureDesc, the text is cut just before "-",
+                                            // "(" or ":". For example, "Name - user" becomes
+                                            // "Name". A mark at index 0 gives an empty value.
                                             if (Value.IndexOf("-") >= 0)
                                             {
-                                                Value = Value.Substring(0, Value.IndexOf("-")-1);
+                                                Value = Value.Substring(0, Value.IndexOf("-"));
                                             }
                                             if (Value.IndexOf("(") >= 0)
                                             {
-                                                Value = Value.Substring(0, Value.IndexOf("(")-1);
+                                                Value = Value.Substring(0, Value.IndexOf("("));
                                             }
                                             if (Value.IndexOf(":") >= 0)
                                             {
-                                                Value = Value.Substring(0, Value.IndexOf(":")-1);
+                                                Value = Value.Substring(0, Value.IndexOf(":"));
                                             }
                                             Value = Value.ToTrim();
                                         }
@@ -1188,9 +1187,13 @@ namespace sydetro.Base.Functions
             if (buffer[0] == 0XEF && buffer[1] == 0XBB && buffer[2] == 0XBF)
                 result = System.Text.Encoding.UTF8;
             else if (buffer[0] == 0xFE && buffer[1] == 0xFF)
-                result = System.Text.Encoding.Unicode;
+                result = System.Text.Encoding.BigEndianUnicode;
             else if (buffer[0] == 0 && buffer[1] == 0 && buffer[2] == 0XFE && buffer[3] == 0XFF)
+                result = new System.Text.UTF32Encoding(true, true);
+            else if (buffer[0] == 0xFF && buffer[1] == 0xFE && buffer[2] == 0 && buffer[3] == 0)
                 result = System.Text.Encoding.UTF32;
+            else if (buffer[0] == 0xFF && buffer[1] == 0xFE)
+                result = System.Text.Encoding.Unicode;
             else if (buffer[0] == 0x2b && buffer[1] == 0x2f && buffer[2] == 0x76)
                 result = System.Text.Encoding.UTF7;
             else
@@ -2012,7 +2015,7 @@ namespace sydetro.Base.Functions
             else
             if (order==Type.APiFileOrder.FileSizeAsc || order == Type.APiFileOrder.FileSizeDesc)
             {
-
+                ret = System.IO.Directory.GetDirectories(path, searchPattern, searchOption);
             }
             //패턴 검사: 문자가 무조건 포함 안되도 제외 시킨다.
             {
@@ -2687,9 +2690,11 @@ namespace sydetro.Base.Functions
             {
                 newnumber = sR.Next();
                 // A random number is inserted before the last dot until the name is free. For
-                // example, "C:\t\a.txt" becomes "C:\t\a_12345.txt". A name without a dot throws,
-                // because LastIndexOf returns -1.
-                just = fullFile.Insert(fullFile.LastIndexOf('.'), "_" + newnumber.ToString());
+                // example, "C:\t\a.txt" becomes "C:\t\a_12345.txt". A name without a dot gets
+                // the number at the end.
+                int dotIndex = fullFile.LastIndexOf('.');
+                if (dotIndex <= fullFile.LastIndexOfAny(new char[] { '\\', '/' })) dotIndex = fullFile.Length;
+                just = fullFile.Insert(dotIndex, "_" + newnumber.ToString());
 
             } while (System.IO.File.Exists(just));
 
@@ -3196,17 +3201,17 @@ namespace sydetro.Base.Functions
             {
                 try
                 {
-                    // Each SetAttributes call here starts from the original value, so with several
-                    // flags set only the last change sticks.
+                    // Each SetAttributes call here builds on the previous change, so every one of
+                    // these flags ends up cleared.
                     FileAttributes attributes = System.IO.File.GetAttributes(fileName);
 
                     if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
-                        System.IO.File.SetAttributes(fileName, attributes ^ System.IO.FileAttributes.ReadOnly);
+                        System.IO.File.SetAttributes(fileName, attributes ^= System.IO.FileAttributes.ReadOnly);
                     if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
-                        System.IO.File.SetAttributes(fileName, attributes ^ System.IO.FileAttributes.Hidden);
+                        System.IO.File.SetAttributes(fileName, attributes ^= System.IO.FileAttributes.Hidden);
 
                     if ((attributes & FileAttributes.System) == FileAttributes.System)
-                        System.IO.File.SetAttributes(fileName, attributes ^ System.IO.FileAttributes.System);
+                        System.IO.File.SetAttributes(fileName, attributes ^= System.IO.FileAttributes.System);
                 }
                 catch { }
                 try
