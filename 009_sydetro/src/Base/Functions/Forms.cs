@@ -612,9 +612,9 @@ namespace sydetro.Base.Functions
         if (WinForm.Controls[BufferI].Name.ToTrimLower() == controlID.ToTrimLower())
         {
           object x = WinForm.Controls[BufferI];
-          // ChangeType needs the found control to be convertible to T and throws otherwise. Not
+          // The found control is cast to T and throws if it is not a T. Not
           // finding a name returns default(T).
-          rt = (T)System.Convert.ChangeType(x, typeof(T));
+          rt = (T)x;
           return rt;
         }
         if (searchAllDept && WinForm.Controls[BufferI].Controls.Count > 0)
@@ -792,13 +792,14 @@ namespace sydetro.Base.Functions
         {
           frm.FormClosing += frm_FormClosing_NonBlock;
         }
+        if (ClickedButton != null) frm.FormClosing += (s, e) => ClickedButton.Visible = true;
       }
       if (isBlockDialog)
       {
         frm.ShowDialog();
         // For a blocking window with a closing callback, RestoreControl runs again here after
         // frm_FormClosing already ran it.
-        if(restoreincludeIndex) frm.RestoreControl(restoreincludeIndex, true);
+        if(restoreincludeIndex || closingEvent == null) frm.RestoreControl(restoreincludeIndex, true);
       }
       else
       {
