@@ -975,8 +975,8 @@ namespace sydetro.Base.Functions
         {
             Font re = null;
             float fsize = 4;
-            // The returned font is the one from the last pass: the first size that failed the
-            // check, or 4 points if even that does not fit.
+            // The returned font is the last size that passed the check, or 4 points if even that
+            // does not fit.
             while (true)
             {
                 re = new Font(fontName, fsize, style);
@@ -988,7 +988,10 @@ namespace sydetro.Base.Functions
                     fsize++;
                 }
                 else
+                {
+                    if (fsize > 4) re = new Font(fontName, fsize - 1, style);
                     break;
+                }
             }
             return re;
         }
