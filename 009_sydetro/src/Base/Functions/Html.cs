@@ -687,7 +687,7 @@ namespace sydetro.Base.Functions {
 
                 // >, <, =, " 인 경우 파라미터만 가져와 파일이 있는지 확인해본다.
                 // " 는 문서식이고 < > 는 tag 임.. 파일명을 구한다.
-                if (CurrentString == " " || CurrentString == ">" || CurrentString == "<" || CurrentString == "=" || CurrentString == "\r" || CurrentString == "\n")
+                if (CurrentString == " " || CurrentString == ">" || CurrentString == "<" || (CurrentString == "=" && !UsingAttributeParameterText) || CurrentString == "\r" || CurrentString == "\n")
                 {
                     // 파일의 파라미터를 가지고 있으면...
                     if (UsingAttributeParameterText)
@@ -742,7 +742,7 @@ namespace sydetro.Base.Functions {
 
 
                     // param href, src 인지 확인한다. = 인 경우에 이쪽으로 오고 그 이전 것을 찾아본다.
-                    if (m_Parameter.ToLower() == "href" || m_Parameter.ToLower() == "src" || m_Parameter.ToLower() == "background" || m_Parameter.ToLower() == "style")
+                    if (CurrentString == "=" && (m_Parameter.ToLower() == "href" || m_Parameter.ToLower() == "src" || m_Parameter.ToLower() == "background" || m_Parameter.ToLower() == "style"))
                     {
                         // 위 부분에 오면 파라미터를
                         UsingAttributeParameterText = true;
