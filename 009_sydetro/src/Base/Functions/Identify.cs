@@ -839,10 +839,10 @@ namespace sydetro.Base.Functions
             bool bResult = true;
 
             string strResult = str.ToTrim();
-            // Keeps only Latin letters and Hangul syllables, so digits are already gone before the
-            // loop. Any Hangul left then makes the result false, and so does input with no
-            // letters.
-            strResult = System.Text.RegularExpressions.Regex.Replace(strResult, @"[^a-zA-Z가-힣]", "",
+            // Keeps only Latin letters, digits and Hangul syllables, so punctuation is ignored, as
+            // English resource text needs. Any Hangul left then makes the result false, and so
+            // does input with no letters or digits.
+            strResult = System.Text.RegularExpressions.Regex.Replace(strResult, @"[^a-zA-Z0-9가-힣]", "",
                 System.Text.RegularExpressions.RegexOptions.CultureInvariant);
             if (strResult.IsNullOrEmpty())
             {
