@@ -527,7 +527,13 @@ namespace sydetro.Base.Functions
         /// <returns>Point</returns>
         public System.Windows.Point Point_OutDivision(System.Windows.Point pt1, System.Windows.Point pt2, System.Windows.Point pt3)
         {
-            return new System.Windows.Point((pt1.X + pt2.X + pt3.X) / 3, (pt1.Y + pt2.Y + pt3.Y) / 3);
+            double d = 2 * (pt1.X * (pt2.Y - pt3.Y) + pt2.X * (pt3.Y - pt1.Y) + pt3.X * (pt1.Y - pt2.Y));
+            double s1 = pt1.X * pt1.X + pt1.Y * pt1.Y;
+            double s2 = pt2.X * pt2.X + pt2.Y * pt2.Y;
+            double s3 = pt3.X * pt3.X + pt3.Y * pt3.Y;
+            return new System.Windows.Point(
+                (s1 * (pt2.Y - pt3.Y) + s2 * (pt3.Y - pt1.Y) + s3 * (pt1.Y - pt2.Y)) / d,
+                (s1 * (pt3.X - pt2.X) + s2 * (pt1.X - pt3.X) + s3 * (pt2.X - pt1.X)) / d);
         }
         /// <summary>
         /// 3개의 점을 이용하여 외심 좌표를 계산 (밑변과 수직이등분선의 교점)
@@ -2125,7 +2131,7 @@ namespace sydetro.Base.Functions
 
                         if (VirPoint2 <= Value && VirPoint1 >= Value)
                         {
-                            Valueinfo NewRangeStart = new Valueinfo(RangeStart.Point - (PointRange * counting1 - 1), RangeStart.Value - (ValueRange * counting1 - 1));
+                            Valueinfo NewRangeStart = new Valueinfo(RangeStart.Point - PointRange * (counting1 - 1), RangeStart.Value - ValueRange * (counting1 - 1));
 
                             double Vir_Pt = NewRangeStart.Point - PointRange * counting1;
                             double Vir_Value = NewRangeStart.Value - ValueRange * counting1;
