@@ -401,15 +401,22 @@ namespace sydetro.Base.Functions
 
 
                     }
+                    else
+                    {
+                        responsed = true;
+                    }
                 }
                 catch (System.Exception ex)
                 {
                     string ss = ExtensionObject.ToTrim(ex, "");
                     sydetro.Type.Var.CheckException(ex, false);
+                    responsed = true;
                 }
 
+                System.DateTime waitStart = System.DateTime.Now;
                 while (!responsed)
                 {
+                    if (System.DateTime.Now.Subtract(waitStart).TotalSeconds > TimeoutSec) break;
                     if (iasm.IsMainThread)
                     {
                         System.Threading.Thread.Sleep(100);
@@ -1482,6 +1489,7 @@ namespace sydetro.Base.Functions
                         for (int i2 = 0; i2 < line.Length; i2++)
                         {
                             string aa = line.Substring(i2, 1);
+                            if (sP >= 3 && seg[3] != null) { seg[3] += aa; continue; }
                             if (aa == " ")
                             {
                                 if (lBlank)
@@ -2187,6 +2195,35 @@ namespace sydetro.Base.Functions
                     download.Request = reqFTP;
                     download.LocalFile = aFtpV.LocalPath + aFtpV.LocalFile;
 
+                    if (!isUpload)
+                    {
+                        try
+                        {
+                            using (FtpWebResponse dResponse = (FtpWebResponse)download.Request.GetResponse())
+                            using (Stream dStream = dResponse.GetResponseStream())
+                            using (FileStream dFs = System.IO.File.Create(download.LocalFile))
+                            {
+                                byte[] dBuffer = new byte[2048];
+                                int dRead;
+                                while ((dRead = dStream.Read(dBuffer, 0, dBuffer.Length)) != 0)
+                                {
+                                    dFs.Write(dBuffer, 0, dRead);
+                                }
+                                download.StatusDescription = dResponse.StatusDescription;
+                            }
+                            download.OperationComplete.Set();
+                        }
+                        catch (System.Exception ex)
+                        {
+                            ret.SetError(HF_Error.ResponseCallBack_Error, ex.ToString());
+                            download.OperationException = ex;
+                            download.OperationComplete.Set();
+                            return ret;
+                        }
+                        ret.isSuccess = true;
+                        continue;
+                    }
+
                     Stream requestStream = null;
                     FileStream fs = null;
                     try
@@ -2712,6 +2749,7 @@ namespace sydetro.Base.Functions
             }
 
             byte[] boundarybytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+            byte[] trailerbytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 
             string headerTemplate = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\nContent-Type: {2}\r\n\r\n";
             string formitem = "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\";\r\n\r\n{1}";
@@ -2735,7 +2773,7 @@ namespace sydetro.Base.Functions
 
                 contentLength += headerbytes.Length;
                 contentLength += aFileSize;
-                contentLength += boundarybytes.Length;
+                contentLength += (i == file.Length - 1) ? trailerbytes.Length : boundarybytes.Length;
 
                 TotalFileSize += aFileSize;
             }
@@ -2748,8 +2786,8 @@ namespace sydetro.Base.Functions
                     byte[] formitembytes = System.Text.Encoding.UTF8.GetBytes(formitem2);
                     headerData.Write(formitembytes, 0, formitembytes.Length);
                 }
-                headerData.Write(boundarybytes, 0, boundarybytes.Length);
             }
+            headerData.Write(boundarybytes, 0, boundarybytes.Length);
             wr.ContentLength = contentLength + headerData.Length;
 
             sydetro.Base.Forms.FrmDownProgressDialog frm = null;
@@ -2910,7 +2948,8 @@ namespace sydetro.Base.Functions
                         fso.Close();
                         try
                         {
-                            requestStream.Write(boundarybytes, 0, boundarybytes.Length);
+                            byte[] tailbytes = (i == file.Length - 1) ? trailerbytes : boundarybytes;
+                            requestStream.Write(tailbytes, 0, tailbytes.Length);
                         }
                         catch (System.Exception ex)
                         {
