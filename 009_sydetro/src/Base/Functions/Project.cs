@@ -996,8 +996,9 @@ namespace sydetro.Base.Functions
                 }
                 else
                 {
-                    // This copies the title's width, so it depends on a title label being present.
-                    mylblDesc.Width = mylblTitle.Width;
+                    // This copies the title's width, or stretches to the gap before the icon when
+                    // there is no title label.
+                    mylblDesc.Width = mylblTitle != null ? mylblTitle.Width : myPicIcon.Left - mySpaceS - mySpace;
                 }
             }
         }
@@ -1102,8 +1103,9 @@ namespace sydetro.Base.Functions
             string TCTD = htm.Substring("장기요양기관 상세정보(", ")");
             // The title is read as "Name [Code]". The name is the part before "[" and the code is
             // what is inside the brackets.
-            rt.Name = TCTD.Substring(0, TCTD.indexOfEx("[")).ToTrim();
-            rt.Code = TCTD.Substring(TCTD.indexOfEx("[")).Replace("[", "").Replace("]", "");
+            int iBracket = TCTD.indexOfEx("[");
+            rt.Name = iBracket >= 0 ? TCTD.Substring(0, iBracket).ToTrim() : "";
+            rt.Code = iBracket >= 0 ? TCTD.Substring(iBracket).Replace("[", "").Replace("]", "") : "";
             rt.TypeID = typeid;
             rt.Address = htm.Substring("<td colspan=\"3\">", "</td>").ReplaceEx("\r\n", "\n").ReplaceEx("\n", "").ToTrim();
             // An address that starts with a bracketed part has that part moved into Post, for
