@@ -58,8 +58,8 @@ namespace sydetro.Base.Functions
 
                 }
             }
-            // Result is saved to disk, but the method returns an empty string in every case.
-            return "";
+            // Result is saved to disk and returned to the caller.
+            return Result;
         }
 
         /// <summary>
