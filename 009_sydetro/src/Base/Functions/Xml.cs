@@ -1011,7 +1011,7 @@ namespace sydetro.Base.Functions
                             }
                             else
                             {
-                                if ((t == typeof(XmlSchemaAny)))
+                                if (!(obj is XmlSchemaChoice))
                                 {
                                     continue;
                                 }
