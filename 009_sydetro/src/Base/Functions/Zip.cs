@@ -320,7 +320,7 @@ namespace sydetro.Base.Functions
         private void _AddZipFile(string file, Crc32 crc, ZipOutputStream zipStream)
         {
             string targetFileName = file;
-            targetFileName = file.Substring(file.LastIndexOf(@"\"));
+            targetFileName = file.Substring(file.LastIndexOf(@"\") + 1);
             FileStream myFileStream = System.IO.File.OpenRead(file);
             byte[] myBytes = new byte[myFileStream.Length];
             myFileStream.Read(myBytes, 0, myBytes.Length);
@@ -1347,8 +1347,12 @@ namespace sydetro.Base.Functions
             ret.extractDir = locTempPath;
             try
             {
-                this.UnZip(zipFileName, locTempPath, false, false, false, false);
-                ret.isSuccess = true;
+                UnZipResult unZipRet = this.UnZip(zipFileName, locTempPath, false, false, false, false);
+                ret.isSuccess = unZipRet.unZipSuccess;
+                if (!ret.isSuccess)
+                {
+                    ret.returnMessage = "Failed to uncompress file.";
+                }
             }
             catch
             {
