@@ -771,8 +771,8 @@ namespace sydetro.Base.Socket {
                         newItem.SubItems.Add(DateTime.Now.ToStringDB());
                         newItem.SubItems.Add("-");
                         newItem.SubItems.Add("-");
-                        newItem.SubItems.Add(e.FileKey);
                         newItem.SubItems.Add("");
+                        newItem.SubItems.Add(e.FileKey);
                         newItem.SubItems.Add("");
                         newItem.SubItems.Add("");
                         newItem.SubItems.Add("");
@@ -791,6 +791,7 @@ namespace sydetro.Base.Socket {
                     }
 
                     if(newItem != null) {
+                        while(newItem.SubItems.Count < 21) newItem.SubItems.Add("");
                         newItem.Tag = e;
 
                         // Every stage rewrites the % and time columns. START_PROCESS also records
@@ -950,7 +951,7 @@ namespace sydetro.Base.Socket {
         /// </summary>
         private void m_Client_KeepAliveClient(object sender, KeepAliveClientArgs e) {
             EventFired_KeepAliveClient(e);
-            if(listKeepAlive != null) {
+            if(listKeepAlive != null) this.InvokeEx(new Action(() => {
                 int listCount = listKeepAlive.Items.Count + 1;
                 ListViewItem newItem = new ListViewItem(listCount.ToString());
                 newItem.SubItems.Add(listCount.ToString());
@@ -969,7 +970,7 @@ namespace sydetro.Base.Socket {
                 try {
                     newItem.EnsureVisible();
                 } catch { }
-            }
+            }), sydetro.Type.AggregateExceptionHandle.MessageBox);
         }
         private void m_Client_ManualKeepAlive(object sender, ManualKeepAliveArgs e) {
             EventFired_ManualKeepAlive(e);
@@ -990,7 +991,7 @@ namespace sydetro.Base.Socket {
             EventFired_OnCommError(e);
 
             string txt = "[" + DateTime.Now.ToStringTime() + "]" + e.ErrorType.ToString() + " - " + e.ErrorMessage;
-            mesError.AppendLine(txt, Color.Red);
+            this.InvokeEx(new Action(() => mesError.AppendLine(txt, Color.Red)), sydetro.Type.AggregateExceptionHandle.MessageBox);
 
             this.Message(txt, Color.Red);
         }
