@@ -512,7 +512,7 @@ namespace sydetro.Base.Socket {
                     target.SubItems.Add(e.ClientInfo.ClientSerial.Replace("-", ""));
 
                     // These five empty cells give the row subitems through index 15.
-                    // RefreshClientStatics then overwrites five cells, starting at index 10.
+                    // RefreshClientStatics then overwrites five cells, starting at index 11.
                     target.SubItems.Add("");
                     target.SubItems.Add("");
                     target.SubItems.Add("");
@@ -604,13 +604,13 @@ namespace sydetro.Base.Socket {
             viewer.ShowDialog();
         }
         /// <summary>
-        /// Writes five statistics cells at SubItems[10] through [14], so the row must already hold
-        /// at least 15 subitems. Spans under 60 seconds show as seconds only, longer ones as
+        /// Writes five statistics cells at SubItems[11] through [15], so the row must already hold
+        /// at least 16 subitems. Spans under 60 seconds show as seconds only, longer ones as
         /// minutes and seconds; for example 125 seconds gives 2분5초.
         /// </summary>
         private void RefreshClientStatics(ListViewItem item, ClientSocketInfo Info) {
             // 자료 갱신 (합당한 이유를 발견하기 전 까지는 Tag 값을 부여하지 말기 ..)
-            int inx = 10;
+            int inx = 11;
             string connectSpan = "";
             // The cast drops fractional seconds. A ConnectionTime in the future gives a negative
             // value, which is shown as seconds.
@@ -1118,6 +1118,7 @@ namespace sydetro.Base.Socket {
                                 target.SubItems.Add("");
                                 target.SubItems.Add("");
                                 target.SubItems.Add("");
+                                target.SubItems.Add("");
                             }
 
                             int infoidx = 2;
@@ -1276,7 +1277,9 @@ namespace sydetro.Base.Socket {
         private void m_Server_OnCommError(object sender, OnCommErrorEventArgs e) {
             EventFired_OnCommError(e);
             string errMessage = "[" + DateTime.Now.ToStringTime() + "]" + e.ErrorType.ToString() + " - " + e.ErrorMessage;
-            this.mesError.AppendLine(errMessage, Color.Red);
+            this.InvokeEx(() => {
+                this.mesError.AppendLine(errMessage, Color.Red);
+            }, sydetro.Type.AggregateExceptionHandle.MessageBox);
 
             this.Message(errMessage, Color.Red);
         }
