@@ -1003,6 +1003,7 @@ namespace sydetro.Base.Socket
                             if(BD_DEFINE.BD_ReceiveCount == 0) BD_DEFINE.BD_ReceiveStartTime = DateTime.Now;
                             BD_DEFINE.BD_ReceiveCount++;
                             BD_COMMBYTES bdbytes = new BD_COMMBYTES(){Key = curKey};
+                            int itemStart = bdcomm.Items.Count;
                             int Alarm = 0;
                             if(bdcomm.Info.HEADERMODE == BD_HEADERTYPE.BD)
                             {
@@ -1058,7 +1059,7 @@ namespace sydetro.Base.Socket
                                 bdbytes.Bytes = bb.CopyBytes(off,bdbytes.ByteLen); // 처리된 바이트 만큼 바이트배열로 고정시킴
                                 
                             }
-                            for (int j = 0; j < bdcomm.Items.Count; j++)
+                            for (int j = itemStart; j < bdcomm.Items.Count; j++)
                             {
                                 BD_DATA tv2 = bdcomm.Items[j];
                                 LoopSubSetting(tv2, Alarm, bdcomm.Info, TimeInfo);
