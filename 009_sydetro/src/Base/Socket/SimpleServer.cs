@@ -89,6 +89,8 @@ namespace sydetro.Base.Socket
         /// </summary>
         public void StopServer()
         {
+            lock (Clients)
+            {
             for (int i = 0; i < Clients.Count; i++)
             {
                 // 서버 종료전 연결된 Client리스트 모두삭제
@@ -101,6 +103,7 @@ namespace sydetro.Base.Socket
             // Clears any entry still left once the loop ends, so StopServer always finishes with
             // an empty list.
             Clients.Clear();        // Client리스트 초기화
+            }
             if (m_ListenSock != null)    // Listen용 소켓 종료
             {
                 if (m_ListenSock.Connected)
@@ -161,7 +164,7 @@ namespace sydetro.Base.Socket
             info.SOCKET = soc;
             info.ConnectionTime = DateTime.Now;
             info.LastCommTime = DateTime.Now;
-            Clients.Add(info);
+            lock (Clients) { Clients.Add(info); }
             // Handlers run on the accept callback thread, before the first receive is posted.
             OnClientChanged(ClientChangeFlag.ADD_NEW_CLIENT, info);
             
@@ -192,7 +195,7 @@ namespace sydetro.Base.Socket
                 try { info.SOCKET.Close(); }
                 catch { }
             }
-            Clients.Remove(info);
+            lock (Clients) { Clients.Remove(info); }
             // The change event fires after the entry has been removed from Clients.
             OnClientChanged(ClientChangeFlag.REMOVE_CLIENT, info);
         }
@@ -233,12 +236,17 @@ namespace sydetro.Base.Socket
                 // http://msdn.microsoft.com/en-us/library/ms740668.aspx
                 if (e.ErrorCode == 10054)
                 {   // The virtual circuit was reset by the remote side(대상 클라이언트에 취소됨)
-                    // 10054 is a connection reset by the remote side; other socket errors leave
-                    // the client in the list with no receive pending.
+                    // 10054 is a connection reset by the remote side; other socket errors also
+                    // remove the client.
                     RemoveClient(info);
                 }
                 else if (e.ErrorCode == 10060)
                 {   // timed out
+                    RemoveClient(info);
+                }
+                else
+                {
+                    if (Var.DiagnosticsWrite) System.Diagnostics.Debug.WriteLine(MethodBase.GetCurrentMethod().Name + "\n" + e.ToString());
                     RemoveClient(info);
                 }
             }
