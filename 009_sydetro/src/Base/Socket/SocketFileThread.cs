@@ -116,10 +116,21 @@ namespace sydetro.Base.Socket
 
 			byte[] bfarrInfo = new byte[2];
 			byte[] cmpInfo = iasm.Compress.Compress(info.ToXMLBytes(false), 0, 0);
-			myStream.Write(cmpInfo, 0, cmpInfo.Length);
-			myStream.Flush();
+			try
+			{
+				myStream.Write(cmpInfo, 0, cmpInfo.Length);
+				myStream.Flush();
 
-			myStream.Read(bfarrInfo, 0, bfarrInfo.Length);
+				myStream.Read(bfarrInfo, 0, bfarrInfo.Length);
+			}
+			catch (Exception Ex)
+			{
+				info.ResultCode = SocketFileResultCode.SendException;
+				info.ErrorCode = "E06";
+				info.ErrorMessage = Ex.ToTrim("");
+				parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileError, isSend, false, this.ClientInfo), info.ErrorMessage, this.ClientInfo);
+				goto EndJob;
+			}
 			if (bfarrInfo[0] == 0xE0 || bfarrInfo[0] == 0x00)
 			{
 				if (bfarrInfo[1] == 0x00 || bfarrInfo[1] == 0x01)
@@ -170,7 +181,7 @@ namespace sydetro.Base.Socket
 						}
 					}
 					myStream.Read(bfarrInfo, 0, bfarrInfo.Length);
-					if (info.TransferSize != info.FileSize)
+					if (info.TransferSize != info.FileSize || bfarrInfo[1] != 0x02)
 					{
 						info.ResultCode = SocketFileResultCode.FileSizeNotMatch;
 						info.ErrorCode = "E05";
@@ -232,7 +243,14 @@ namespace sydetro.Base.Socket
 						if (parent.EndTerminated) break;
 
 					}
-					parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileEnd, isSend, true, this.ClientInfo), "파일 수신이 완료되었습니다.", this.ClientInfo);
+					if (info.TransferSize == info.FileSize) parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileEnd, isSend, true, this.ClientInfo), "파일 수신이 완료되었습니다.", this.ClientInfo);
+					else
+					{
+						info.ResultCode = SocketFileResultCode.FileSizeNotMatch;
+						info.ErrorCode = "E05";
+						info.ErrorMessage = "전송된 크기가 틀립니다.";
+						parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileError, isSend, false, this.ClientInfo), info.ErrorMessage, this.ClientInfo);
+					}
 
 				}
 				catch (Exception ex)
@@ -305,6 +323,7 @@ namespace sydetro.Base.Socket
 
 			SocketInfoEx skif = null;
 			if(Server!=null) skif = Server.GetInfo(Server.FILEPGSOCKET, this.Socket);
+			System.Net.Sockets.Socket OrgSocket = this.Socket;
 
 			myStream = new NetworkStream(this.Socket);
 
@@ -457,6 +476,7 @@ namespace sydetro.Base.Socket
 					while (true)
 					{
 						if (!this.Socket.Connected) break;
+						if (info.TransferSize >= info.FileSize) break;
 
 						Size = myStream.Read(data2, 0, data2.Length);
 						if (Size <= 0) break;
@@ -654,7 +674,7 @@ namespace sydetro.Base.Socket
 
 			if (Server != null)
 			{
-				if (Server.RemoveInfo(Server.FILEPGSOCKET, this.Socket, true)) Server.DATA.FileStatus.RemainBeforeCount--;
+				if (Server.RemoveInfo(Server.FILEPGSOCKET, OrgSocket, true)) Server.DATA.FileStatus.RemainBeforeCount--;
 			}
 
 		} // public void ServerThread()
