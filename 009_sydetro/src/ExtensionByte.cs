@@ -292,7 +292,7 @@ namespace sydetro
             }
             else
             {
-                using (MemoryStream ms = new MemoryStream(source))
+                MemoryStream ms = new MemoryStream(source);
                 {
                     bmp = new Bitmap(ms);
                 }
@@ -405,7 +405,22 @@ namespace sydetro
             Data = new T[count];
             ba = br.ReadBytes(structSize * count);
 
-            System.Buffer.BlockCopy(ba, 0, Data, 0, ba.Length);
+            if (typeof(T).IsPrimitive)
+                System.Buffer.BlockCopy(ba, 0, Data, 0, ba.Length);
+            else
+            {
+                IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal(ba.Length);
+                try
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(ba, 0, p, ba.Length);
+                    for (int k = 0; k < ba.Length / structSize; k++)
+                        Data[k] = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(IntPtr.Add(p, k * structSize), typeof(T));
+                }
+                finally
+                {
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(p);
+                }
+            }
             
             return Data;
         }
