@@ -59,10 +59,9 @@ namespace sydetro {
             int Index = 0;
             for(int i = 0; i < dv.Count; i++) {
                 cmb.Add(dv[i].Name, dv[i].Value, dv[i]._Image);
-                if(dv[i].Value.ToTrimLower() == SelectedText.ToTrimLower()) Index = i;
+                if(dv[i].Value.ToTrimLower() == SelectedText.ToTrimLower()) Index = cmb.Items.Count - 1;
             }
-            // With DoClear false, Index counts positions in dv, so it points at the wrong item
-            // once the ComboBox already held items.
+            // Index counts positions in the ComboBox, including items it held before.
             if(cmb.Items.Count > Index) cmb.SelectedIndex = Index;
         }
         public static void SetData(this ComboBox cmb, DataView dv, string DisplayField, string ValueField, int SelectedIndex = -1) {
@@ -139,11 +138,11 @@ namespace sydetro {
             SelValue = SelValue.ToTrimLower();
             cmb.Items.Clear();
             if(dt == null) return;
+            cmb.Tag = dt;
             for(int i = 0; i < dt.Rows.Count; i++) {
                 cmb.Items.Add(dt.Rows[i][1].ToTrim(""));
                 if(dt.Rows[i][0].ToString().ToTrimLower() == SelValue) cmb.SelectedIndex = i;
             }
-            cmb.Tag = dt;
         }
 
         /// <summary>
@@ -236,7 +235,8 @@ namespace sydetro {
 
         /// <summary>
         /// Order of checks: object and int items first, then Tag (string[], NameValueCollection,
-        /// DataTable, ComboDefTable), then the item's own Value, and finally ToString. Out of range
+        /// DataTable, ComboDefTable) for items other than CCBoxStringItem, then the item's own
+        /// Value, and finally ToString. Out of range
         /// gives "".
         /// </summary>
         public static string GetData(ComboBox cmb, int Index) {
@@ -251,10 +251,9 @@ namespace sydetro {
                 return data.Value.ToString();
             } else {
 
-                // Tag has to be in step with Items. A CCBoxStringItem is read through Tag whenever
-                // Tag is set, so a Tag left over from an earlier fill gives wrong keys or throws
-                // IndexOutOfRange.
-                if(cmb.Tag != null) {
+                // Tag has to be in step with Items. A CCBoxStringItem carries its own value and is
+                // read directly, so Tag is used only for other items.
+                if(cmb.Tag != null && cmb.Items[Index].GetType() != typeof(CCBoxStringItem)) {
                     if(cmb.Tag.GetType() == typeof(string[])) {
                         string[] source = (string[])cmb.Tag;
                         ret = source[Index];
@@ -320,8 +319,7 @@ namespace sydetro {
             } else {
                 if(cmb.Tag != null) {
                     if(cmb.Tag.GetType() == typeof(string[])) {
-                        string[] source = (string[])cmb.Tag;
-                        ret = source[Index];
+                        ret = cmb.Items[Index].ToString();
                     } else if(cmb.Tag.GetType() == typeof(NameValueCollection)) {
                         NameValueCollection source = (NameValueCollection)cmb.Tag;
                         ret = source.Get(Index);
@@ -405,12 +403,13 @@ namespace sydetro {
         }
 
         /// <summary>
-        /// selValue may hold several values joined with Var.spField. The values are not lowercased
-        /// here, while the item values are, so a value with capital letters never matches.
+        /// selValue may hold several values joined with Var.spField. The values are trimmed and
+        /// lowercased here, like the item values.
         /// </summary>
         public static bool SetSelected(this ListBox cmb, string selValue) {
             bool ret = false;
             string[] value = ExtensionString.Split(selValue, Type.Var.spField);
+            value = value.Select(v => v.ToTrimLower()).ToArray();
             // In multi-select mode every item is set to selected or cleared. In single mode the
             // first match is selected and the loop stops, leaving the others as they were.
             bool isMultiSelect = (cmb.SelectionMode == SelectionMode.MultiExtended || cmb.SelectionMode == SelectionMode.MultiSimple);
