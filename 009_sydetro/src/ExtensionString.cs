@@ -704,20 +704,22 @@ namespace sydetro {
 
             //월의 마지막 일을 구함 예) 2월의 경우 28일 or 29일
             System.DateTime lastDateOfMonth = new DateTime(ToInteger(aDate[0]), ToInteger(aDate[1]), 1);
-            // December 9999 has no next month, so AddMonths(1) would throw; its first day is left
-            // as is, which makes its last day read as 1.
+            // December 9999 has no next month, so AddMonths(1) would throw; its last day is set
+            // directly instead.
             if (lastDateOfMonth.Ticks == new DateTime(9999, 12, 1).Ticks) {
-                //do nothing 이미 최대값이니 그대로 Skip
+                lastDateOfMonth = new DateTime(9999, 12, 31);
             } else {
                 // First of next month minus one day gives the last day, for example 2008-02-01
                 // becomes 2008-02-29.
                 lastDateOfMonth = lastDateOfMonth.AddMonths(1).AddDays(-1);
             }
 
-            // A day beyond the month end is clamped rather than rejected, so "2008-2-31 00:00:00"
-            // comes back valid as 2008-02-29 and isValid stays true.
+            // A day beyond the month end is rejected, so "2008-2-31 00:00:00" comes back with
+            // isValid false.
             if (ToInteger(aDate[2]) > lastDateOfMonth.Day) {
-                sDateTime.Write(lastDateOfMonth.Day.ToString("00") + " ");
+                result.isValid = false;
+                result.ValidErr = "일은 1~31사이의 존재하는 일자의 숫자만 입력하여야 합니다.";
+                return result;
             } else {
                 sDateTime.Write(ToInteger(aDate[2]).ToString("00") + " ");
             }
