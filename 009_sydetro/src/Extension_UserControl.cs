@@ -114,7 +114,9 @@ namespace sydetro
             win.WindowStartupLocation = windowstartuplocation;
             win.ShowInTaskbar = showintaskbar;
             // Returns the window's DialogResult: null if it was closed without setting one.
-            return win.ShowDialog();
+            bool? result = win.ShowDialog();
+            win.Content = null;
+            return result;
         }
     }
     public static class WindowExtension
