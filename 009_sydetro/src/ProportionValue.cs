@@ -37,7 +37,13 @@ namespace sydetro
 			if (_random != null) rnd = _random;
 
 			// Retries with a new draw when the proportions sum below the draw; if they sum to zero
-			// or less this never returns.
+			// or less the call throws.
+			double total = 0;
+			foreach (ProportionValue<T> proportionValue in collection)
+				total += proportionValue.Proportion;
+			if (total <= 0)
+				throw new InvalidOperationException(
+					"The proportions in the collection do not add up to more than 0.");
 			while (true)
 			{
 				double rndValue = rnd.NextDouble();
