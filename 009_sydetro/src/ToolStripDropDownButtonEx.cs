@@ -185,6 +185,7 @@ namespace sydetro
             {
                 // A null source image clears what the button shows.
                 if (base.Image != null) base.Image = null;
+                _ResultImage = null;
             }
 
         }
