@@ -171,8 +171,9 @@ namespace sydetro
             }
             else
             {
-                // No source image clears the shown image; _ResultImage is left as it was.
+                // No source image clears the shown image and the result image.
                 if (base.Image != null) base.Image = null;
+                _ResultImage = null;
             }
 
         }
