@@ -25,9 +25,9 @@ namespace sydetro.Type
         {
             get
             {
-                // The getter reads only AddedMenu and throws when no menu was set, while the
+                // The getter reads AddedMenu when it is set and otherwise the button, while the
                 // setter accepts either part being null.
-                return AddedMenu.Enabled;
+                return AddedMenu != null ? AddedMenu.Enabled : AddedButton.Enabled;
             }
             set
             {
@@ -46,8 +46,8 @@ namespace sydetro.Type
         {
             get
             {
-                // The getter reports only the menu's state; it is not re-read from the button.
-                return AddedMenu.Visible;
+                // The getter reports the menu's state when a menu is set, otherwise the button's.
+                return AddedMenu != null ? AddedMenu.Visible : AddedButton.Visible;
             }
             set
             {
