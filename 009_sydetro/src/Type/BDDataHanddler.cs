@@ -437,6 +437,7 @@ namespace sydetro.Type
                         if (ALL_KEYINFO.ContainsKey(linkinfo.UKey) == false)
                         {
                             result.Message = linkinfo.UKey + "키가 존재하지 않습니다.";
+                            this.bb.index = index;
                             return result;
                         }
                         //하위 키,버젼이 존재하는지 확인함
@@ -463,11 +464,15 @@ namespace sydetro.Type
                         }
                     }
                 }
-                catch
+                catch (Exception e)
                 {
-                    // Any exception for this link clears its cached setting and the loop moves on
-                    // to the next link. The key is still added at the end.
+                    // Any exception for this link clears its cached setting, rewinds the buffer
+                    // and fails the add.
                     linkinfo.Setting = null;
+                    result.isSuccess = false;
+                    result.Message = e.ToTrim();
+                    this.bb.index = index;
+                    return result;
                 }
             }
             try
@@ -629,6 +634,7 @@ namespace sydetro.Type
                 if(nextKeySetting == null)
                 {
                     result.Message = "대상 통신키(" + CommKey + ")에 다음 통신키 정보(" + nextCMD.ToString() + ")가 존재하지 않습니다.)";
+                    this.bb.index = index;
                     return result;
                 }
                 ActionResult result2_1 = BD_DEFINE.AddOneData(this.bb, nextKeySetting.DataType, data[i]);
