@@ -719,9 +719,12 @@ namespace sydetro.Type
                             RealResult.Add(itemInfo);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         linksub.Setting = null;
+                        redata.isSuccess = false;
+                        redata.Message = linksub.UKey + " : " + ex.Message;
+                        return redata;
                     }
                 }
 
