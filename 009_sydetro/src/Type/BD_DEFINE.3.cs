@@ -163,7 +163,7 @@ namespace sydetro.Type
 
                 // The next looping item continues from the first unused number. When CMDNo was 0
                 // it stays 0, so the following items stay unnumbered too.
-                if (CMDNo != 0) CMDNo = stCMD;
+                if (CMDNo != 0) CMDNo = localCMD = stCMD;
             }
         }
         /// <summary>
