@@ -52,6 +52,7 @@ namespace sydetro.Type
                         searchData = new BD_ClassifyData();
                         searchData.Classify1 = c1;
                         _AllClassifyCalcData.Add(c1, searchData);
+                        _AllClassifyData.Add(searchData);
                         string nameEx = c1;
                         if (nameEx == "")
                             nameEx = "전체";
@@ -403,14 +404,14 @@ namespace sydetro.Type
         /// <param name="bdcomm"></param>
         public static bool UpdateRealMemory(BD_COMMDATA bdcomm)
         {
-            bool Changed = false;
-            // Stops at the first item that reports no change and returns false, so later items in
-            // the batch are not written to Real memory at all.
+            bool Changed = true;
+            // Every item in the batch is written to Real memory; an item that reports no change
+            // makes the result false.
             for (int p = 0; p < bdcomm.Items.Count; p++)
                 if (!UpdateRealMemory(bdcomm.Items[p]))
-                    return Changed;
+                    Changed = false;
             // True only when every item reported a change; an empty Items list also returns true.
-            return true;
+            return Changed;
         }
         /// <summary>
         /// BD_DATA 정보를 Real 메모리에 입력
@@ -998,22 +999,22 @@ namespace sydetro.Type
                 Changed = true;
             }
 
-            if (prev.LinkStruct == null || newdata.LinkStruct == null)
+            if (prev.LinkStruct == null && newdata.LinkStruct == null)
             {
             }
-            else if (prev.LinkStruct != null || newdata.LinkStruct == null)
+            else if (prev.LinkStruct != null && newdata.LinkStruct == null)
             {
                 prev.LinkStruct = null;
                 Changed = true;
             }
-            else if (prev.LinkStruct == null || newdata.LinkStruct != null)
+            else if (prev.LinkStruct == null && newdata.LinkStruct != null)
             {
                 prev.LinkStruct = newdata.LinkStruct;
                 Changed = true;
             }
-            else if (prev.LinkStruct != null || newdata.LinkStruct != null)
+            else if (!object.ReferenceEquals(prev.LinkStruct, newdata.LinkStruct))
             {
-                prev.ValueText = newdata.ValueText;
+                prev.LinkStruct = newdata.LinkStruct;
                 Changed = true;
             }
 
