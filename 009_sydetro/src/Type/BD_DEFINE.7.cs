@@ -38,10 +38,7 @@ namespace sydetro.Type
                 if (LinkInfo != null && LinkInfo.Length > 0)
                 {
                     EditorCommStruct edData = LinkInfo[0] as EditorCommStruct;
-                    // This runs before the null check on edData. If the property lookup inside
-                    // fails on a null argument, the check below comes too late, and BDData is
-                    // later used without a null check.
-                    BD_GraphicsLayer BDData = Target_GetGraphicsLayerItem(edData);
+                    BD_GraphicsLayer BDData = edData != null ? Target_GetGraphicsLayerItem(edData) : null;
                     if (edData != null)
                     {
                         System.Type ptype = edData.GetType();
@@ -78,9 +75,14 @@ namespace sydetro.Type
                             }
                             // In simple mode a group column is first resolved to the key of its
                             // own column. After that, only the key is carried forward.
-                            if (isSimple)
+                            if (isSimple && KeyInfo != null)
                             {
-                                KeyInfo = GetOrginBD_Keyinfo(KeyInfo);
+                                BD_Keyinfo OrginInfo = new BD_Keyinfo();
+                                OrginInfo.Key = KeyInfo.Key;
+                                OrginInfo.Version = KeyInfo.Version;
+                                OrginInfo.KeyType = KeyInfo.KeyType;
+                                OrginInfo.GroupSubName = KeyInfo.GroupSubName;
+                                KeyInfo = GetOrginBD_Keyinfo(OrginInfo);
                             }
 
                             if (KeyInfo != null)
@@ -114,7 +116,7 @@ namespace sydetro.Type
                         // A screen can receive real-time, newest or collection-time data per
                         // object. The object's own key decides which source the value is read
                         // from.
-                        if (BDData.ParentScreenData != null)
+                        if (BDData != null && BDData.ParentScreenData != null)
                             SearchType = BDData.ParentScreenData.isDataRecevieType(BDData.ObjectKey);
 
                         //取得目前鍵值設定
@@ -201,10 +203,10 @@ namespace sydetro.Type
                             if (setting != null)
                             {
                                 EditorCommStruct edData = args[1] as EditorCommStruct;
-                                BD_GraphicsLayer BDData = Target_GetGraphicsLayerItem(edData);
+                                BD_GraphicsLayer BDData = edData != null ? Target_GetGraphicsLayerItem(edData) : null;
                                 //連結的類型
                                 BDSearchTypes SearchType = BDSearchTypes.RealTime;
-                                if (BDData.ParentScreenData != null)
+                                if (BDData != null && BDData.ParentScreenData != null)
                                     SearchType = BDData.ParentScreenData.isDataRecevieType(BDData.ObjectKey);
 
                                 BD_Keyinfo DataInfo = new BD_Keyinfo();
@@ -504,10 +506,12 @@ namespace sydetro.Type
                 if (setting != null)
                 {
                     // A group setting without its own link keys borrows them from the setting
-                    // named by its link group key. If that setting is missing, the loop below is
-                    // reached on a null setting.
+                    // named by its link group key. If that setting is missing, the result is
+                    // null.
                     if (setting.LinkKeys.Count == 0)
                         setting = GetKeySetting(setting.LinkGroupKey);
+                    if (setting == null)
+                        return ReVal;
 
                     for (int i = 0; i < setting.LinkKeys.Count; i++)
                     {
@@ -546,6 +550,8 @@ namespace sydetro.Type
                 // The same fallback to the linked group key applies here as in GetKeySetting.
                 if (setting.LinkKeys.Count == 0)
                     setting = GetKeySetting(setting.LinkGroupKey);
+                if (setting == null)
+                    return ReVal;
 
                 for (int i = 0; i < setting.LinkKeys.Count; i++)
                 {
@@ -1055,10 +1061,10 @@ namespace sydetro.Type
                                     case BD_KeyTypes.Group:
                                         // Group entries are matched on the group key of their
                                         // setting, not on their own key. The caller then gets the
-                                        // whole group entry rather than one column of it.
+                                        // selected column of that entry.
                                         if (acd.setting.LinkGroupKey == Keyinfo.Key && acd.setting.Version == Keyinfo.Version)
                                         {
-                                            FindedValue = acd;
+                                            FindedValue = FindKeyData(acd, Keyinfo);
                                             isFind2 = true;
                                         }
                                         break;
@@ -1133,7 +1139,7 @@ namespace sydetro.Type
                                             case BD_KeyTypes.Group:
                                                 if (acd.setting.LinkGroupKey == Keyinfo.Key && acd.setting.Version == Keyinfo.Version)
                                                 {
-                                                    FindedValue = acd;
+                                                    FindedValue = FindKeyData(acd, Keyinfo);
                                                     isFind2 = true;
                                                 }
                                                 break;
@@ -1222,9 +1228,8 @@ namespace sydetro.Type
             {
                 EditorCommStruct AllEditorObject = ScreenData.AllObjects[i];
                 BD_GraphicsLayer edObject = Target_GetGraphicsLayerItem(AllEditorObject);
-                // This has no null check, unlike the mapping search. An object without a graphic
-                // layer makes this line fail.
-                if (edObject.ObjectKey == Key)
+                // Objects without a graphic layer are skipped, as in the mapping search.
+                if (edObject != null && edObject.ObjectKey == Key)
                 {
                     ReVal = AllEditorObject;
                     break;
