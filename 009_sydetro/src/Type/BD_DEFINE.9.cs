@@ -743,10 +743,9 @@ namespace sydetro.Type
 
             #region "Unit 변환"
 
-            // Units are compared exactly here, with case and spaces counting. TransUnitData
-            // compares them trimmed and lower-cased, so "kW" against "kw" still enters and
-            // converts as a no-op.
-            if (setting.InputUnit != setting.OutputUnit)
+            // Units are compared trimmed and lower-cased here, the same way TransUnitData
+            // compares them, so "kW" against "kw" does not enter.
+            if (setting.InputUnit.ToTrimLower() != setting.OutputUnit.ToTrimLower())
                 TransUnit(data);
 
             #endregion
