@@ -352,10 +352,10 @@ namespace sydetro.Type
             sw.Write("Key" + s);
             sw.Write("표시키" + s);
             
-            sw.Write("CMD" + s);
             sw.Write("Classify1" + s);
             sw.Write("Classify2" + s);
             sw.Write("KeyUsage" + s);
+            sw.Write("CMD" + s);
             sw.Write("그룹여부" + s);
             sw.Write("그룹항목" + s);
             sw.Write("데이터형식" + s);
@@ -454,7 +454,7 @@ namespace sydetro.Type
                 // bit gives just a separator. Several bits can be set at once.
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.ValueDuplicator))
                 {
-                    sw.Write(setting.PreExecute.ValueDuplicateKey.ToAppendString("|"));
+                    sw.Write(setting.PreExecute.ValueDuplicateKey.ToAppendString("|") + s);
                 }
                 else
                 {
@@ -464,7 +464,7 @@ namespace sydetro.Type
                 {
                     // Shows the script title in brackets followed by the script length, e.g. a
                     // 1,234-character script gives "[title]1,234글자".
-                    sw.Write($"[{setting.PreExecute.MathCalculator.ScriptTitle}]" + setting.PreExecute.MathCalculator.Script.Length.FormatNumber() + "글자");
+                    sw.Write(($"[{setting.PreExecute.MathCalculator.ScriptTitle}]" + setting.PreExecute.MathCalculator.Script.Length.FormatNumber() + "글자").CSVB() + s);
                 }
                 else
                 {
@@ -472,7 +472,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.Script))
                 {
-                    sw.Write($"[{setting.PreExecute.Script.ScriptTitle}]" + setting.PreExecute.Script.Script.Length.FormatNumber() + "글자");
+                    sw.Write(($"[{setting.PreExecute.Script.ScriptTitle}]" + setting.PreExecute.Script.Script.Length.FormatNumber() + "글자").CSVB() + s);
                 }
                 else
                 {
@@ -480,7 +480,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.RunSharpDLL))
                 {
-                    sw.Write("예");
+                    sw.Write("예" + s);
                 }
                 else
                 {
@@ -488,7 +488,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.Matlab))
                 {
-                    sw.Write("예");
+                    sw.Write("예" + s);
                 }
                 else
                 {
@@ -496,7 +496,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.RLanguage))
                 {
-                    sw.Write("예");
+                    sw.Write("예" + s);
                 }
                 else
                 {
@@ -504,7 +504,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.Python))
                 {
-                    sw.Write("예");
+                    sw.Write("예" + s);
                 }
                 else
                 {
@@ -512,7 +512,7 @@ namespace sydetro.Type
                 }
                 if (setting.PreExecute.WatchDogExecute.HaveBit(WatchRun.AlarmCalculator))
                 {
-                    sw.Write("예");
+                    sw.Write("예" + s);
                 }
                 else
                 {
@@ -651,10 +651,10 @@ namespace sydetro.Type
                     
                     break;
                 case PointDataType.d61850_Unicode255:
-                    // Takes the string's bytes in the system default code page, treats those bytes
-                    // as UTF-8, converts them to UTF-16 and decodes the result before adding it.
+                    // Takes the string's bytes as UTF-8, converts them to UTF-16 and decodes the
+                    // result before adding it.
                     string k15a = uValue.ToString();
-                    byte[] k15b = System.Text.Encoding.Default.GetBytes(k15a);
+                    byte[] k15b = System.Text.Encoding.UTF8.GetBytes(k15a);
                     byte[] k15c = System.Text.Encoding.Convert(System.Text.Encoding.UTF8, System.Text.Encoding.Unicode, k15b);
                     string k15d = System.Text.Encoding.Unicode.GetString(k15c);
                     bb.Add(k15d,addintLength: true);
@@ -904,7 +904,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dShortMatrix:
-                    List<short[]> kc13 = new List<short[]>();
+                    List<short[]> kc13 = uValue as List<short[]> ?? new List<short[]>();
                     int xx1 = 0;
                     if (kc13.Count > 0)
                         xx1 = kc13[0].Length;
@@ -917,7 +917,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dIntMatrix:
-                    List<int[]> kc14 = new List<int[]>();
+                    List<int[]> kc14 = uValue as List<int[]> ?? new List<int[]>();
                     int xx2 = 0;
                     if (kc14.Count > 0)
                         xx2 = kc14[0].Length;
@@ -930,7 +930,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dLongMatrix:
-                    List<long[]> kc15 = new List<long[]>();
+                    List<long[]> kc15 = uValue as List<long[]> ?? new List<long[]>();
                     int xx3 = 0;
                     if (kc15.Count > 0)
                         xx3 = kc15[0].Length;
@@ -943,7 +943,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dFloatMatrix:
-                    List<float[]> kc16 = new List<float[]>();
+                    List<float[]> kc16 = uValue as List<float[]> ?? new List<float[]>();
                     int xx4 = 0;
                     if (kc16.Count > 0)
                         xx4 = kc16[0].Length;
@@ -956,7 +956,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dDoubleMatrix:
-                    List<double[]> kc17 = new List<double[]>();
+                    List<double[]> kc17 = uValue as List<double[]> ?? new List<double[]>();
                     int xx5 = 0;
                     if (kc17.Count > 0)
                         xx5 = kc17[0].Length;
@@ -969,7 +969,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dDateTimeMatrix:
-                    List<DateTime[]> kc18= new List<DateTime[]>();
+                    List<DateTime[]> kc18= uValue as List<DateTime[]> ?? new List<DateTime[]>();
                     int xx6 = 0;
                     if (kc18.Count > 0)
                         xx6 = kc18[0].Length;
@@ -982,7 +982,7 @@ namespace sydetro.Type
                     }
                     break;
                 case PointDataType.dStringMatrix:
-                    List<string[]> kc19 = new List<string[]>();
+                    List<string[]> kc19 = uValue as List<string[]> ?? new List<string[]>();
                     int xx7 = 0;
                     if (kc19.Count > 0)
                         xx7 = kc19[0].Length;
