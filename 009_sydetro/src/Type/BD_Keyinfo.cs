@@ -44,11 +44,11 @@ namespace sydetro.Type
                     if (tempSetting != null)
                     {
                         // A group setting with no link keys of its own is resolved through its
-                        // LinkGroupKey at version 0. If that lookup returns null, the loop that
-                        // follows throws.
+                        // LinkGroupKey at version 0. If that lookup returns null, no column
+                        // matches.
                         if(tempSetting.LinkKeys.Count == 0)
                             tempSetting = BD_DEFINE.GetKeySetting(tempSetting.LinkGroupKey, 0);
-                        for (int i = 0; i < tempSetting.LinkKeys.Count; i++)
+                        for (int i = 0; tempSetting != null && i < tempSetting.LinkKeys.Count; i++)
                         {
                             // A null GroupSubName makes ToTrimLower run on null here.
                             if (tempSetting.LinkKeys[i].ColumnName.ToTrimLower() == this.GroupSubName.ToTrimLower())
@@ -87,11 +87,11 @@ namespace sydetro.Type
                 case BD_KeyTypes.Group:
                     if (tempSetting != null)
                     {
-                        // The group fallback is the same as in GetKeyVesion, with the same throw
-                        // if the linked group is not found.
+                        // The group fallback is the same as in GetKeyVesion. If the linked group
+                        // is not found, the default time is kept.
                         if (tempSetting.LinkKeys.Count == 0)
                             tempSetting = BD_DEFINE.GetKeySetting(tempSetting.LinkGroupKey, 0);
-                        for (int i = 0; i < tempSetting.LinkKeys.Count; i++)
+                        for (int i = 0; tempSetting != null && i < tempSetting.LinkKeys.Count; i++)
                         {
                             LinkOneKeyInfo setting = tempSetting.LinkKeys[i];
                             if (setting.ColumnName.ToTrimLower() == this.GroupSubName.ToTrimLower())
