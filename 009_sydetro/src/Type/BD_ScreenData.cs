@@ -85,8 +85,11 @@ namespace sydetro.Type
                 BD_GraphicsLayer glayer = BD_DEFINE.Target_GetGraphicsLayerItem(item);
                 // Each object's layer gets a back reference to this screen and a reset bar
                 // position before any bar-specific handling.
-                glayer.ParentScreenData = this;
-                glayer.TempPointBarPos = DateTime.MinValue;
+                if (glayer != null)
+                {
+                    glayer.ParentScreenData = this;
+                    glayer.TempPointBarPos = DateTime.MinValue;
+                }
 
                 // This is an exact type comparison, so a type derived from BD_PointBar or
                 // BD_RangeBar falls through to the generic key handling only.
@@ -188,7 +191,7 @@ namespace sydetro.Type
                 }
 
                 //스크립트 결과 값 처리
-                if (glayer.Common.UsedCondition)
+                if (glayer != null && glayer.Common.UsedCondition)
                 {
                     if (glayer.Common.Datas.Count > 0)
                     {
@@ -207,7 +210,7 @@ namespace sydetro.Type
 
                 // Every layer is handed the same list instance. An entry added for a later object
                 // is therefore also visible through layers processed earlier.
-                glayer.Common.TotalScriptDatas = TotalScriptDatas;
+                if (glayer != null) glayer.Common.TotalScriptDatas = TotalScriptDatas;
             }
 
             // The second pass classifies each version key by how its objects receive data. It must
