@@ -186,7 +186,7 @@ namespace sydetro.Type
             {
                 // Each coefficient combines a linear term in the distance from the midpoint with a
                 // cosine term over the same span.
-                Amp_Data[i] = coefficients[0] - coefficients[1] * Math.Abs((double)i / span - 0.5) + coefficients[2] * Math.Cos(2.0 * pi * (double)i / span);
+                Amp_Data[i] = coefficients[0] - coefficients[1] * Math.Abs((double)i / span - 0.5) - coefficients[2] * Math.Cos(2.0 * pi * (double)i / span);
                 RMS_Data[i] = Amp_Data[i] * Amp_Data[i];
                 ampSum += Amp_Data[i];
                 rmsSum += RMS_Data[i];
@@ -207,7 +207,7 @@ namespace sydetro.Type
             double pi = Math.PI;
             double span = (double)(nCount - 1);
             double alpha = 0.16;
-            double[] coefficients = new double[3] { (1.0 - alpha) / 2.0, 0.0, alpha / 2.0 };
+            double[] coefficients = new double[3] { (1.0 - alpha) / 2.0, 0.5, alpha / 2.0 };
             for (int i = 0; i < nCount; i++)
             {
                 Amp_Data[i] = coefficients[0] - coefficients[1] * Math.Cos(2.0 * pi * (double)i / span) + coefficients[2] * Math.Cos(4.0 * pi * (double)i / span);
