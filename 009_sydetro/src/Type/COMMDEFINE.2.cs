@@ -66,9 +66,8 @@ namespace sydetro.Type
                         InputMode.ComboSelect, "0");
                     break;
                 case HwTransID.ENUM_TO_UINT:
-                    // The default is 2 bytes although the description says a 4-byte uint. Any
-                    // caller relying on the default gets 2.
-                    if (HwLength == 0) HwLength = 2;
+                    // The default is 4 bytes, matching the 4-byte uint in the description.
+                    if (HwLength == 0) HwLength = 4;
                     tdata = new HwTypeTransCode(
                         id,
                         typeof(uint), "uint", HwLength, "ENUM_TO_UINT", "SW의 EnumData를 HW의 4자리 uint로 변환 합니다.",
@@ -89,9 +88,9 @@ namespace sydetro.Type
                     tdata = new HwTypeTransCode(id, typeof(UInt32), "ushort[]", HwLength, "ENUM[]_TO_USHORT[]", "SW의 EnumData 배열을 HW의 2자리 ushort 배열로 변환 합니다. 배열 형식이므로 Header Length (" + ArrayLenSize.ToString() + ") 후 각 ushort이 반복 됩니다", "배열 개수 | 반복, 즉 enum 이 각각 00 01 00 02이면, 전체값은 00 02 00 01 00 02 이 됩니다", ".", InputMode.IntArray, "null", false, true);
                     break;
                 case HwTransID.ENUMARRAY_TO_UINTARRAY:
-                    // The default of 2 matches ENUM_TO_UINT, while the description speaks of
-                    // 4-byte elements.
-                    if (HwLength == 0) HwLength = 2;
+                    // The default of 4 matches ENUM_TO_UINT and the 4-byte elements in the
+                    // description.
+                    if (HwLength == 0) HwLength = 4;
                     tdata = new HwTypeTransCode(id, typeof(UInt32), "uint[]", HwLength, "ENUM[]_TO_UINT[]", "SW의 EnumData 배열을 HW의 4자리 uint 배열로 변환 합니다. 배열 형식이므로 Header Length (" + ArrayLenSize.ToString() + ") 후 각 uint가 반복 됩니다", "배열 개수 | 반복, 즉 enum 이 각각 00 00 00 01 00 00 00 02이면, 전체값은 00 02 00 00 00 01 00 00 00 02 이 됩니다", ".", InputMode.IntArray, "null", false, true);
                     break;
                 case HwTransID.STRING_TO_STRING:
@@ -319,9 +318,9 @@ namespace sydetro.Type
                     tdata = new HwTypeTransCode(id, typeof(System.Collections.Generic.SortedList<int, double[]>), "bytes", HwLength, "SORTEDLIST<int,double[]>_TO_BYTES", "SW의 List<Name,double[] Value>를 HW의 Bytes로 변환 합니다. 전체 배열의 개수(" + ArrayLenSize.ToString() + "byte)후에 double[]의 개수(" + ArrayLenSize.ToString() + "byte)후에 첫번째 Int_to_Int은 Key(키)이며, 두번째 Double_To_Double 반복은 Value(값) 입니다.", "SortedList:1=1.0,2.0를 변환하면, 배열개수 = 00 01, Value Double 개수 = 00 02 , key : 데이터 = 00 00 00 01, value : 데이터 = double1,double2 {} 가 한개의 SortedList를 Byte화 한 내용입니다. ", "", InputMode.NameValueArray, "null", false, true);
                     break;
                 case HwTransID.SORTEDSDA_TO_BYTES:
-                    // The display name says string keys, but the type given is SortedList<int,
-                    // double[]>, the same as SORTEDIDA_TO_BYTES.
-                    tdata = new HwTypeTransCode(id, typeof(System.Collections.Generic.SortedList<int, double[]>), "bytes", HwLength, "SORTEDLIST<string,double[]>_TO_BYTES", "SW의 List<Name,double[] Value>를 HW의 Bytes로 변환 합니다. 전체 배열의 개수(" + ArrayLenSize.ToString() + "byte)후에 double[]의 개수(" + ArrayLenSize.ToString() + "byte)후에 첫번째 string_to_string은 Key(키)이며, 두번째 Double_To_Double 반복은 Value(값) 입니다.", "SortedList:'A'=1.0,2.0를 변환하면, 배열개수 = 00 01, Value Double 개수 = 00 02 , key-Len : 00 01 Key-Data = 65, value : 데이터 = double1,double2 {} 가 한개의 SortedList를 Byte화 한 내용입니다. ", "", InputMode.NameValueArray, "null", false, true);
+                    // The display name says string keys, and the type given is SortedList<string,
+                    // double[]>.
+                    tdata = new HwTypeTransCode(id, typeof(System.Collections.Generic.SortedList<string, double[]>), "bytes", HwLength, "SORTEDLIST<string,double[]>_TO_BYTES", "SW의 List<Name,double[] Value>를 HW의 Bytes로 변환 합니다. 전체 배열의 개수(" + ArrayLenSize.ToString() + "byte)후에 double[]의 개수(" + ArrayLenSize.ToString() + "byte)후에 첫번째 string_to_string은 Key(키)이며, 두번째 Double_To_Double 반복은 Value(값) 입니다.", "SortedList:'A'=1.0,2.0를 변환하면, 배열개수 = 00 01, Value Double 개수 = 00 02 , key-Len : 00 01 Key-Data = 65, value : 데이터 = double1,double2 {} 가 한개의 SortedList를 Byte화 한 내용입니다. ", "", InputMode.NameValueArray, "null", false, true);
                     break;
             }
 
