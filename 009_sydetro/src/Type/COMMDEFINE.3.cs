@@ -102,11 +102,11 @@ namespace sydetro.Type
                             // the debug entry below still reserves ArrayLenSize bytes.
                             if (ArrayLenSize == 2)
                             {
-                                bb.Add((UInt16)propList.Count());
+                                bb.Add((UInt16)propList.Cast<object>().Count(x => x != null));
                             }
                             else if (ArrayLenSize == 4)
                             {
-                                bb.Add(propList.Count());
+                                bb.Add(propList.Cast<object>().Count(x => x != null));
                             }
 
                             if (WriteDebug)
@@ -120,8 +120,8 @@ namespace sydetro.Type
                             int Index_j = 0;
                             foreach (var item in propList)
                             {
-                                // Null elements are skipped without writing anything, so the count
-                                // written above can exceed the number of encoded elements.
+                                // Null elements are skipped without writing anything; the count
+                                // written above counts only the non-null elements.
                                 HwCommStruct HwCustom = (HwCommStruct)item;
                                 if (HwCustom != null)
                                 {
@@ -206,6 +206,10 @@ namespace sydetro.Type
                         if (CustomInput != null)
                         {
                             ToByteResultALL thisResult = CustomInput.ToBytes(CommWorkDir, targetVersion, bb);
+                            if (thisResult.TransMethods != null)
+                            {
+                                for (int j = 0; j < thisResult.TransMethods.Count; j++) if (!transResult.TransMethods.ContainsKey(thisResult.TransMethods.Values[j].Code)) transResult.TransMethods.Add(thisResult.TransMethods.Values[j].Code, thisResult.TransMethods.Values[j]);
+                            }
 
                             if (thisResult.isSuccess)
                             {
