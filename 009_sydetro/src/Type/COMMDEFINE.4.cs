@@ -108,7 +108,7 @@ namespace sydetro.Type
                             {
                                 tResult.isSuccess = false;
                                 tResult.ErrorCode = ByteCovertError.NumberMinFail;
-                                tResult.ErrorMessage = PropertyData.Field + " Enum 필드(" + PropertyData.DisplayText + ")의 값[" + iv.ToString() + "]이 최소값[" + PropertyData.NumberArea[0].ToString() + "] 보다 작습니다.";
+                                tResult.ErrorMessage = PropertyData.Field + " Enum 필드(" + PropertyData.DisplayText + ")의 값[" + iv.ToString() + "]이 최소값[0] 보다 작습니다.";
                                 if (ShowErrorMessage)
                                 {
                                     MessageBoxEx.Show(tResult.ErrorMessage); return tResult;
@@ -125,7 +125,7 @@ namespace sydetro.Type
                             {
                                 tResult.isSuccess = false;
                                 tResult.ErrorCode = ByteCovertError.NumberMaxFail;
-                                tResult.ErrorMessage = PropertyData.Field + " Enum 필드(" + PropertyData.DisplayText + ")의 값[" + iv.ToString() + "]이 최대값[" + PropertyData.NumberArea[1].ToString() + "] 보다 큽니다.";
+                                tResult.ErrorMessage = PropertyData.Field + " Enum 필드(" + PropertyData.DisplayText + ")의 값[" + iv.ToString() + "]이 최대값[255] 보다 큽니다.";
                                 if (ShowErrorMessage)
                                 {
                                     MessageBoxEx.Show(tResult.ErrorMessage); return tResult;
@@ -597,7 +597,7 @@ namespace sydetro.Type
                         {
                             // The value is read as short and cast to byte. Failures in the
                             // conversion are caught and reported as ByteAreaError below.
-                            tResult.Result = new byte[] { (byte)oValue.ToShort() };
+                            tResult.Result = new byte[] { DoValidation ? checked((byte)oValue.ToShort()) : (byte)oValue.ToShort() };
                         }
                         catch
                         {
