@@ -178,7 +178,7 @@ namespace sydetro.Type
                             if (prop.HwTransMode == HwTransID.SORTEDSDA_TO_BYTES)
                             {
                                 var databyte = data as SortedList<string, double[]>;
-                                for (int i = 0; i < databyte.Count; i++)
+                                for (int i = 0; databyte != null && i < databyte.Count; i++)
                                 {
                                     var k1 = iasm.Convert.EncodingTextByte(COMMDEFINE.TextEncoding, databyte.Keys[i]);
                                     var k2 = 8 * databyte.Values[i].Length;
@@ -188,7 +188,7 @@ namespace sydetro.Type
                             else
                             {
                                 var databyte = data as SortedList<int, double[]>;
-                                for (int i = 0; i < databyte.Count; i++)
+                                for (int i = 0; databyte != null && i < databyte.Count; i++)
                                 {
                                     var k1 = 4;
                                     var k2 = 8 * databyte.Values[i].Length;
@@ -776,6 +776,7 @@ namespace sydetro.Type
             OnManualValidating(arg);
             result.isSuccess = !arg.ValidateError;
             result.ErrorMessage = arg.ErrorMessage;
+            if (arg.ValidateError) tw.WriteLine(arg.ErrorMessage);
             if (arg.ValidateError & ErrorBreak) return result;
 
             if(includeSub)
