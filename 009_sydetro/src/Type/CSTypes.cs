@@ -2287,8 +2287,9 @@ namespace sydetro.Type
 					// Builds a new Bitmap from the serialized PNG bytes; the previous UserLogo is
 					// replaced, not disposed here.
 					using (MemoryStream ms = new MemoryStream(value))
+					using (Bitmap loaded = new Bitmap(ms))
 					{
-						UserLogo = new Bitmap(ms);
+						UserLogo = new Bitmap(loaded);
 					}
 				}
 			}
