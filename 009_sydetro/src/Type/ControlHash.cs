@@ -16,9 +16,10 @@ namespace sydetro.Type
             try
             {
                 ControlData.Add(ctl);
-                // Add appends to existing keys, so a repeated name stores both indexes joined by a
-                // comma, and Get then returns that joined text instead of a single number.
-                NameCollection.Add(ctl.Name, (ControlData.Count - 1).ToString());
+                // A repeated name keeps the index of the first control registered under it, so Get
+                // always returns a single number.
+                if (NameCollection.Get(ctl.Name) == null)
+                    NameCollection.Add(ctl.Name, (ControlData.Count - 1).ToString());
             }
             catch { }
         }
