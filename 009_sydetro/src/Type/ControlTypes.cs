@@ -125,8 +125,7 @@ namespace sydetro.Type
     }
 
     /// <summary>
-    /// Minute and Year both equal 12, so they cannot be told apart, and a switch over both fails to
-    /// compile.
+    /// Each chart type has its own value, so Minute and Year can be told apart.
     /// </summary>
     public enum TimeChartType
     {
@@ -135,7 +134,7 @@ namespace sydetro.Type
         Day = 2,
         Week = 3,
         Month = 4,
-        Year = 12,
+        Year = 22,
         TimeLine = 7,
         TimeLine_MergeMinute = 13,
         TimeLine_MergeHour = 8,
