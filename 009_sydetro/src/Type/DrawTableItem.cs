@@ -22,8 +22,28 @@ namespace sydetro.Type
         /// HeaderColor and DataColor stay DimGray and Black unless the six-argument constructor
         /// supplies other brushes.
         /// </summary>
-        [ProtoMember(50, IsRequired = true)] public Brush HeaderColor = Brushes.DimGray;
-        [ProtoMember(60, IsRequired = true)] public Brush DataColor = Brushes.Black;
+        [ProtoIgnore] public Brush HeaderColor = Brushes.DimGray;
+        [ProtoIgnore] public Brush DataColor = Brushes.Black;
+
+        [ProtoMember(50, IsRequired = true)]
+        private int? HeaderColorArgb
+        {
+            get { return ArgbOf(HeaderColor); }
+            set { if (value.HasValue) HeaderColor = new SolidBrush(Color.FromArgb(value.Value)); }
+        }
+
+        [ProtoMember(60, IsRequired = true)]
+        private int? DataColorArgb
+        {
+            get { return ArgbOf(DataColor); }
+            set { if (value.HasValue) DataColor = new SolidBrush(Color.FromArgb(value.Value)); }
+        }
+
+        private static int? ArgbOf(Brush brush)
+        {
+            SolidBrush solid = brush as SolidBrush;
+            return solid == null ? (int?)null : solid.Color.ToArgb();
+        }
         
 
         public DrawTableItem()
