@@ -46,7 +46,7 @@ namespace sydetro.Type
 
         /// <summary>
         /// Passes on the closing arguments, so subscribers can cancel. WPF closing sends a new
-        /// argument object, so setting Cancel there has no effect on the window.
+        /// argument object, and its Cancel is copied back to the window.
         /// </summary>
         public event FormClosingEventHandler AfterClosing;
         private void OnAfterClosing(object sender, FormClosingEventArgs e)
@@ -99,7 +99,9 @@ namespace sydetro.Type
 
         private void Win_Closing(object sender, CancelEventArgs e)
         {
-            OnAfterClosing(sender, new FormClosingEventArgs(CloseReason.None, false));
+            FormClosingEventArgs args = new FormClosingEventArgs(CloseReason.None, e.Cancel);
+            OnAfterClosing(sender, args);
+            e.Cancel = args.Cancel;
         }
 
         private void Form_FormClosing_Started(object sender, FormClosingEventArgs e)
