@@ -83,8 +83,9 @@ namespace sydetro.Type
                     return;
                 }
                 using (MemoryStream tm = new MemoryStream(value))
+                using (System.Drawing.Bitmap tb = new System.Drawing.Bitmap(tm))
                 {
-                    FormImage = new System.Drawing.Bitmap(tm);
+                    FormImage = new System.Drawing.Bitmap(tb);
                 }
             }
         }
