@@ -530,6 +530,12 @@ namespace sydetro.Type
 
                     byte[] NewBuffer = new byte[trLength -1];
                     Buffer.BlockCopy(data, 1, NewBuffer, 0, trLength - 1);
+                    data = NewBuffer;
+                    trLength -= 1;
+                }
+                else
+                {
+                    return;
                 }
             }
             int Pos = 0;
@@ -1244,13 +1250,13 @@ namespace sydetro.Type
             int iRx = 0;
             try
             {
-                iRx = sock.EndReceive(ar);
+                iRx = sock.EndReceiveFrom(ar, ref tempRemoteEP);
                 if (iRx > 0)
                 {
                     this.AddBuffering(m_byBuff, iRx);
                     try
                     {
-                        sock.BeginReceive(m_byBuff, 0, m_byBuff.Length, SocketFlags.None,
+                        sock.BeginReceiveFrom(m_byBuff, 0, m_byBuff.Length, SocketFlags.None, ref tempRemoteEP,
                           new AsyncCallback(UDPSocketRecievedData), sock);
                     }
                     catch
@@ -2010,8 +2016,9 @@ namespace sydetro.Type
                                     {
                                         // The probe uses operation number 0 and
                                         // KeepAliveResponseTime as the wait limit. That limit is
-                                        // consumed as milliseconds by SendWaitResponse.
-                                        HWWaitResponseResult hwresult = SendWaitResponse(KeepAliveResponseTime, SocketKeepAliveRequestCode, null, 0, SocketKeepAliveResponseCode);
+                                        // in seconds and converted to the milliseconds
+                                        // SendWaitResponse consumes.
+                                        HWWaitResponseResult hwresult = SendWaitResponse(KeepAliveResponseTime * 1000, SocketKeepAliveRequestCode, null, 0, SocketKeepAliveResponseCode);
                                         if (this.m_sock == null || !this.m_sock.Connected)
                                         {
                                             if (this.m_sock.Connected)
