@@ -180,6 +180,7 @@ namespace sydetro.Type
         /// 복사 Clone을 저장하기위한 사용임
         /// </summary>
         bool _SaveTempAnyChanged = false;
+        bool _SaveTempDataAnyChanged = false;
         byte[] SavedTempBytes = null;
 
         /// <summary>
@@ -664,6 +665,7 @@ namespace sydetro.Type
             // A new list replaces the previous snapshot each call, so only the latest SaveTempData
             // can be restored.
             this.SavedTempData = new SortedList<string, object>();
+            this._SaveTempDataAnyChanged = this._AnyChanged;
             for (int i = 0; i < this.AllProperty.Count; i++)
             {
                 TextBoxExSimple simple = this.AllProperty[i];
@@ -684,18 +686,17 @@ namespace sydetro.Type
                                 // Arrays of records are deep-copied through a protobuf round trip,
                                 // so later edits to the live array do not reach the snapshot; the
                                 // element type must be protobuf-serializable.
-                                this.SavedTempBytes = typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { TypeChange2 }) as byte[];
-                                // SavedTempBytes is shared with SaveTempDataClone, so this call
-                                // overwrites any pending clone bytes while leaving SaveTempStatus
-                                // at 1.
-                                this.SavedTempData[simple.Field] = typeof(HwCommStruct).GetMethod("FromByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { SavedTempBytes });
+                                byte[] tempBytes = typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { TypeChange2 }) as byte[];
+                                // The bytes are kept in a local, so pending clone bytes from
+                                // SaveTempDataClone stay as they are.
+                                this.SavedTempData[simple.Field] = typeof(HwCommStruct).GetMethod("FromByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { tempBytes });
                             }
                             else
                             {
                                 System.Type type2 = d.GetType();
                                 object TypeChange2 = System.Convert.ChangeType(d, type2);
-                                this.SavedTempBytes = typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { TypeChange2 }) as byte[];
-                                this.SavedTempData[simple.Field] = typeof(HwCommStruct).GetMethod("FromByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { SavedTempBytes });
+                                byte[] tempBytes = typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { TypeChange2 }) as byte[];
+                                this.SavedTempData[simple.Field] = typeof(HwCommStruct).GetMethod("FromByteSW").MakeGenericMethod(type2).Invoke(null, new object[] { tempBytes });
                             }
                         }
                         else
@@ -756,10 +757,8 @@ namespace sydetro.Type
         {
             if (this.SavedTempData == null) return;
             this.SaveTempStatus = 0;
-            // The changed flag comes from the copy taken in SaveTempDataClone, not from
-            // SaveTempData, so restore after only SaveTempData brings back whatever flag the last
-            // clone call stored (false if none).
-            this._AnyChanged = _SaveTempAnyChanged;
+            // The changed flag comes from the copy taken in SaveTempData.
+            this._AnyChanged = _SaveTempDataAnyChanged;
             for (int i = 0; i < AllProperty.Count; i++)
             {
                 TextBoxExSimple simple = AllProperty[i];
@@ -789,7 +788,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        HwCommStruct bd = (HwCommStruct)d;
+                        HwCommStruct bd = (HwCommStruct)(d ?? this.GetPropertyValue(simple.Field));
                         if (bd == null)
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
@@ -808,7 +807,7 @@ namespace sydetro.Type
         {
             if (this.SavedTempData == null) return;
             this.SaveTempStatus = 0;
-            this._AnyChanged = _SaveTempAnyChanged;
+            this._AnyChanged = _SaveTempDataAnyChanged;
             for (int i = 0; i < AllProperty.Count; i++)
             {
                 TextBoxExSimple simple = AllProperty[i];
@@ -838,7 +837,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        HwCommStruct bd = (HwCommStruct)d;
+                        HwCommStruct bd = (HwCommStruct)(d ?? this.GetPropertyValue(simple.Field));
                         if (bd == null)
                         {
                             if (COMMDEFINE.NullHandleMode == NullHandle.AutoCreateInstance)
@@ -988,9 +987,8 @@ namespace sydetro.Type
         public SortedList<string, object> CopyTagList()
         {
             var value = new SortedList<string, object>();
-            // TagLists is not checked for null here, unlike SetTag and GetTag, so this call throws
-            // when no tag was ever set.
-            for (int i = 0; i < this.TagLists.Count; i++)
+            // When no tag was ever set, TagLists is null and an empty list is returned.
+            for (int i = 0; this.TagLists != null && i < this.TagLists.Count; i++)
             {
                 value.Add(this.TagLists.Keys[i], this.TagLists.Values[i]);
             }
