@@ -679,6 +679,11 @@ namespace sydetro.Type
                         Array.Copy(source, start, ret.Packet, 0, ret.TruncatedSize);
                         return ret;
                     }
+                    ret.Packet = new byte[T_PacketLength];
+                    Array.Copy(source, start, ret.Packet, 0, T_PacketLength);
+                    index = start + T_PacketLength;
+                    ret.isPacketTruncated = false;
+                    ret.TruncatedSize = 0;
                 }
                 else if (Comm.Config.PACKETTYPE == 6 || Comm.Config.PACKETTYPE == 7 || Comm.Config.PACKETTYPE == 8) {
                     //그냥 \r만나면 다되는 놈들
@@ -1107,7 +1112,7 @@ namespace sydetro.Type
                 }
                 else {
                     Read(source2, ref TotalLength, ref index, ref CRC);
-                    res.PacketLen = (UInt16)TotalLength; res.TotalLen = res.PacketLen;
+                    res.PacketLen = TotalLength; res.TotalLen = TotalLength;
                 }
 
                 //Data
@@ -1115,12 +1120,12 @@ namespace sydetro.Type
                 if (haveCRC2) offsetOption++;
                 if (haveStartEnd2) offsetOption++;
 
-                int dataLength = (int)res.PacketLen - index - offsetOption;
+                int dataLength = TotalLength - index - offsetOption;
                 if (dataLength < 0 || index + dataLength > source2.Length) {
                     res.SetError(pErrorType.Packet_Too_Small, "Packet Length Not Match");
                     return res;
                 }
-                res.DataLen = (UInt16)dataLength;
+                res.DataLen = dataLength;
 
                 res._Data.Byte = new byte[res.DataLen];
                 Array.Copy(source2, index, res._Data.Byte, 0, res._Data.Byte.Length);
@@ -1241,7 +1246,7 @@ namespace sydetro.Type
                     string nod2 = nod.RemoveLeft(HeaderT);
                     res.Code = UInt16.Parse("0" + nod2.Left(3), System.Globalization.NumberStyles.AllowHexSpecifier);
                     nod2 = nod2.RemoveLeft(3);
-                    res.DataLen = nod2.Left(1).ToInteger() - 1;
+                    res.DataLen = nod2.Left(1).ToInteger();
                     nod2 = nod2.RemoveLeft(1);
                     List<byte> k = new List<byte>();
                     for (int i = 0; i < (res.DataLen * 2); i += 2) {
@@ -1267,7 +1272,7 @@ namespace sydetro.Type
                     string nod2 = nod.RemoveLeft(HeaderT);
                     res.Code = UInt16.Parse(nod2.Left(8), System.Globalization.NumberStyles.AllowHexSpecifier);
                     nod2 = nod2.RemoveLeft(8);
-                    res.DataLen = nod2.Left(1).ToInteger() - 1;
+                    res.DataLen = nod2.Left(1).ToInteger();
                     nod2 = nod2.RemoveLeft(1);
                     List<byte> k = new List<byte>();
                     for (int i = 0; i < (res.DataLen * 2); i += 2) {
