@@ -44,6 +44,12 @@ namespace sydetro.Type
         /// </summary>
         bool FinishFlag = false;
 
+        /// <summary>
+        /// The entry whose default task handler is running on the current thread, if any.
+        /// </summary>
+        [ThreadStatic]
+        static HwSchdulerData m_DefaultRunning;
+
         bool m_DefaultPoolStart = false;
         public bool DefaultPoolStart { get { return this.m_DefaultPoolStart; } set { this.m_DefaultPoolStart = value; } }
 
@@ -222,9 +228,11 @@ namespace sydetro.Type
                                 if(DoSchduler)
                                 {
                                     cur.DoSchdulerDefault = true;
+                                    m_DefaultRunning = cur;
                                     HwDefaultSchuleArgs args = new HwDefaultSchuleArgs(cur);
                                     OnHwDefaultSchule(args);
                                     cur.LastDefaultScdule = DateTime.Now;
+                                    m_DefaultRunning = null;
                                     cur.DoSchdulerDefault = false;
                                 }
                             }
@@ -234,7 +242,8 @@ namespace sydetro.Type
                             // same position.
                             for(int n = 0; n < cur.COMMANDS.Count; n++)
                             {
-                                HwSchdulerCommand command = cur.COMMANDS[n];
+                                HwSchdulerCommand command;
+                                lock(cur.COMMANDS) command = cur.COMMANDS[n];
                                 // Cleared before sending so a waiter never sees a stale result.
                                 command.SendResult = null;
                                 command.SendWaitResult = null;
@@ -256,7 +265,7 @@ namespace sydetro.Type
                                 else if(command.SendType == HwSchdulerSendType.SendWait)
                                 {
                                     // The list is shared with callers who add to it from other
-                                    // threads, without a lock.
+                                    // threads, under a lock on the list.
                                     var result = cur.Comm.SendWaitResponse(command.TimeOutMiliSeconds, command.SendCode, command.SendData, 0, command.ResponseTargetCode, null);
                                     command.SendWaitResult = result;
                                     if(result.isSuccess == false)
@@ -267,7 +276,7 @@ namespace sydetro.Type
                                     command.WaitEvent.Set();
                                     OnHwSchuleComplete(new HwSchuleCompleteArgs(cur, command));
                                 }
-                                cur.COMMANDS.RemoveAt(n);
+                                lock(cur.COMMANDS) cur.COMMANDS.RemoveAt(n);
                                 n--;
                             }
                         }
@@ -410,7 +419,7 @@ namespace sydetro.Type
             // A call made from inside a default-task handler runs right here on the caller's
             // thread, because the worker is busy in that handler and would never reach a queued
             // command.
-            if(cur.DoSchdulerDefault)
+            if(cur.DoSchdulerDefault && m_DefaultRunning == cur)
             {
                 cmd.Data = cur;
                 cmd.SendResult = null;
@@ -445,7 +454,7 @@ namespace sydetro.Type
             cmd.Data = cur;            
             // Any other ResultType returns at once; the caller can then wait on cmd.WaitEvent
             // itself.
-            cur.COMMANDS.Add(cmd);
+            lock(cur.COMMANDS) cur.COMMANDS.Add(cmd);
 
             if(ResultType == HwSchdulerWaitType.WaitSingle)
             {
