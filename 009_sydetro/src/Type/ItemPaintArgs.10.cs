@@ -1002,14 +1002,15 @@ namespace sydetro.Type
                     SizeF measSizeF = MeasureStringPixel(measstr, tt, null);
                     bool result = false;
                     // With a GDI+ surface both width and height must fit. Otherwise only width is
-                    // tested, so tall text can exceed the box height.
+                    // tested, so tall text can exceed the box height; height is tested only when
+                    // the text measures zero wide (an empty string), so the loop still ends.
                     if(g != null)
                     {
                         result = (measSizeF.Width + space) >= layoutRectangle2.Width || (measSizeF.Height + space) >= layoutRectangle2.Height;
                     }
                     else
                     {
-                        result = (measSizeF.Width + space) >= layoutRectangle2.Width;
+                        result = (measSizeF.Width + space) >= layoutRectangle2.Width || (measSizeF.Width == 0f && (tt.Height + space) >= layoutRectangle2.Height);
                     }
                     if (result)
                     {
