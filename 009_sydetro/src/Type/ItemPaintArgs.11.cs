@@ -823,12 +823,10 @@ namespace sydetro.Type
                     Rect destSrcRect = new Rect(0, 0, gridWidth + dotSize, gridHeight); //Rectangle of drawing area
                     Rect destDstRect = destRect;                                        //Rectangle of border area
 
-                    // Scale uses the rect argument, not destRect; in the callers this rect is
-                    // already in screen units (isRectCalCul is false), so the grid maps onto it
-                    // one to one. With isRectCalCul true the scale ignores zoom while the
-                    // translate uses zoomed coordinates.
-                    double ScaleX = rect.Width / destSrcRect.Width;
-                    double ScaleY = rect.Height / destSrcRect.Height;
+                    // Scale uses destRect, which is in screen units whether or not isRectCalCul
+                    // converted it, so the grid maps onto it one to one like the translate.
+                    double ScaleX = destRect.Width / destSrcRect.Width;
+                    double ScaleY = destRect.Height / destSrcRect.Height;
                     if(ClipArea != null)
                     {
                         // Rect의 간혹 면이 겹쳐서 과도 현상이 있음 
@@ -1027,9 +1025,9 @@ namespace sydetro.Type
                     else
                     {
                         // The cell rect is already in screen units, so no recalculation is done;
-                        // the clip area is passed on in model units. That clip is never
-                        // recalculated inside, so the clip and the cell use different spaces.
-                        Draw7Segment(curDestRect, value.ToString(), colorBackground, colorDark, colorLight, false, true, ClipArea, false);
+                        // the clip area is converted to screen units here, since it is not
+                        // recalculated inside, so the clip and the cell use the same space.
+                        Draw7Segment(curDestRect, value.ToString(), colorBackground, colorDark, colorLight, false, true, ClipArea == null ? (System.Windows.Rect?)null : new System.Windows.Rect(ClipArea.Value.X * gData.ZoomX * LW + gData.Rectangle.Left + LX, ClipArea.Value.Y * gData.ZoomY * LH + gData.Rectangle.Top + LY, ClipArea.Value.Width * gData.ZoomX * LW, ClipArea.Value.Height * gData.ZoomY * LH), false);
                     }
 
                     if (isPoint)
@@ -1082,7 +1080,7 @@ namespace sydetro.Type
                 // The decimal point is not a digit cell, so the count drops by one: "00.0" has 4
                 // characters and needs 3 digit cells.
                 if (vStr.Contains(".") || vStr.Contains(",")) allCount = nVal.Length - 1; else allCount = nVal.Length;
-                Draw7ArraySegment(rect, Value.ToString(nVal), allCount, colorBackground, colorDark, colorLight, Margin, DotSize, dotOn);
+                Draw7ArraySegment(rect, Value.ToString(nVal.TrimStart('-', '+')), allCount, colorBackground, colorDark, colorLight, Margin, DotSize, dotOn);
             }
             catch (Exception Ex)
             {
@@ -1094,27 +1092,10 @@ namespace sydetro.Type
             try
             {
                 string vStr = Value;
-                char[] nStr = new char[vStr.Length];
-                for (int m = 0; m < vStr.Length; m++)
-                {
-                    char astr = vStr[m];
-                    switch (astr)
-                    {
-                        case '.':
-                        case '+':
-                        case '-':
-                            nStr[m] = astr;
-                            break;
-                        default:
-                            nStr[m] = '0';
-                            break;
-                    }
-                }
-                string nVal = new string(nStr);
                 int allCount;
-                // nVal here only counts digit cells; the raw string is drawn, so letters and other
+                // The count here is of digit cells only; the raw string is drawn, so letters and other
                 // characters still reach Draw7Segment.
-                if (vStr.Contains(".") || vStr.Contains(",")) allCount = nVal.Length - 1; else allCount = nVal.Length;
+                allCount = vStr.Count(c => c != '.' && c != ',');
                 Draw7ArraySegment(rect, Value, allCount, colorBackground, colorDark, colorLight, Margin, DotSize, dotOn, ClipArea);
             }
             catch (Exception Ex)
