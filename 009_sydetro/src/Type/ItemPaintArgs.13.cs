@@ -93,7 +93,7 @@ namespace sydetro.Type
                 // any label uses it, so this value is overwritten whenever labels are drawn.
                 DateTime startDate = DateTime.Now;
                 // True means the date range is usable. Despite its name, it is the condition under
-                // which startDate is advanced after each tick.
+                // which startDate is set for each tick.
                 Boolean isDateMaxMinDataError = true;
 
                 switch (DataValue.RullerDisplayType)
@@ -167,6 +167,11 @@ namespace sydetro.Type
                         // tick, including the first and last even when they are not drawn.
                         result.Add(sourcexpos);
                         
+                        // The label date for this tick is set from its index, so ticks skipped
+                        // below do not hold back the dates of later ticks.
+                        if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && isDateMaxMinDataError)
+                            startDate = DataValue.MINDATETIME.AddTicks((long)dateUnitSize * j);
+
                         // The first and last ticks are drawn only when the caller asks for them.
                         if (j == 0 && !isStartRulerDraw)
                         {
@@ -539,24 +544,6 @@ namespace sydetro.Type
                             }
                         }
 
-
-
-                        // Moves the label date forward by one step. The continue statements above
-                        // skip this step, so startDate advances only for ticks that reach this
-                        // point.
-                        try
-                        {
-                            if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && isDateMaxMinDataError)
-                                startDate = startDate.AddTicks((long)dateUnitSize);
-                        }
-                        catch(Exception ex)
-                        {
-                            // An AddTicks result beyond the DateTime range throws. It is logged
-                            // here so the remaining ticks are still processed.
-                            this.Exception("에러 함수명 : " + System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
-                        }
-                        
-
                     }
                 }
                 else
@@ -625,11 +612,11 @@ namespace sydetro.Type
                                 // to single precision.
                                 float sourcexpos = 0;
 
-                                // UnitReverse passes MAXVALUE - value to the conversion, with
-                                // MINVALUE and MAXVALUE as the mapping bounds.
+                                // UnitReverse passes MINVALUE + MAXVALUE - value to the conversion,
+                                // with MINVALUE and MAXVALUE as the mapping bounds.
                                 if (UnitReverse)
                                 {
-                                    sourcexpos = (float)Trans_MathToSourceX(DataValue.MAXVALUE - rullerRangeValue, DataValue.MINVALUE, DataValue.MAXVALUE);
+                                    sourcexpos = (float)Trans_MathToSourceX(DataValue.MAXVALUE + DataValue.MINVALUE - rullerRangeValue, DataValue.MINVALUE, DataValue.MAXVALUE);
                                 }
                                 else
                                 {
@@ -803,7 +790,7 @@ namespace sydetro.Type
 
                                     if (UnitReverse)
                                     {
-                                        smallsourcexpos = Trans_MathToSourceX(DataValue.MAXVALUE - smallrullerRangeValue, DataValue.MINVALUE, DataValue.MAXVALUE);
+                                        smallsourcexpos = Trans_MathToSourceX(DataValue.MAXVALUE + DataValue.MINVALUE - smallrullerRangeValue, DataValue.MINVALUE, DataValue.MAXVALUE);
                                     }
                                     else
                                     {
@@ -973,9 +960,9 @@ namespace sydetro.Type
 
                                 if (UnitReverse)
                                 {
-                                    // UnitReverse builds a DateTime from the tick difference
-                                    // MAXDATETIME - value and passes it with the real bounds.
-                                    sourcexpos = (float)Trans_MathToSourceX(new DateTime(DataValue.MAXDATETIME.Ticks - rullerRangeValue.Ticks), DataValue.MINDATETIME, DataValue.MAXDATETIME);
+                                    // UnitReverse builds a DateTime from the ticks
+                                    // MINDATETIME + MAXDATETIME - value and passes it with the real bounds.
+                                    sourcexpos = (float)Trans_MathToSourceX(new DateTime(DataValue.MAXDATETIME.Ticks + DataValue.MINDATETIME.Ticks - rullerRangeValue.Ticks), DataValue.MINDATETIME, DataValue.MAXDATETIME);
                                 }
                                 else
                                 {
@@ -1145,7 +1132,7 @@ namespace sydetro.Type
 
                                     if (UnitReverse)
                                     {
-                                        smallsourcexpos = Trans_MathToSourceX(new DateTime(DataValue.MAXDATETIME.Ticks - smallrullerRangeValue.Ticks), DataValue.MINDATETIME, DataValue.MAXDATETIME);
+                                        smallsourcexpos = Trans_MathToSourceX(new DateTime(DataValue.MAXDATETIME.Ticks + DataValue.MINDATETIME.Ticks - smallrullerRangeValue.Ticks), DataValue.MINDATETIME, DataValue.MAXDATETIME);
                                     }
                                     else
                                     {
