@@ -62,7 +62,7 @@ namespace sydetro.Type
 
 
                 // Only the DateTime display uses these values. The step is in ticks, and
-                // DateTimeStart moves forward by one step per slot, so labels follow slot order.
+                // DateTimeStart is MIN + slot index * step, so labels follow slot order.
                 double DateTimeGab = 0;
                 DateTime DateTimeStart = DateTime.Now;
                 bool CalReady = true;
@@ -121,6 +121,10 @@ namespace sydetro.Type
                 {
                     for (int i = 0; i < LargeRuler_INDEX_Length; i++)
                     {
+                        // The date label is set from the slot index, so a slot that exits early
+                        // does not shift later date labels.
+                        if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && CalReady)
+                            DateTimeStart = DataValue.MINDATETIME.AddTicks((long)DateTimeGab * i);
                         // Ticks are placed over MathData.yMin, while the step comes from
                         // DataValue's range. The two agree only when both ranges have the same
                         // span.
@@ -263,9 +267,9 @@ namespace sydetro.Type
                                             }
                                             break;
                                         case RullerDisplayTypes.DateTime:
-                                            // DateTimeStart has already been advanced once per
-                                            // earlier slot, so this is MIN + i * step. It does not
-                                            // take UnitReverse into account.
+                                            // DateTimeStart was set to MIN + i * step at the top
+                                            // of this pass. It does not take UnitReverse into
+                                            // account.
                                             if (CalReady)
                                                 text = DateTimeStart.ToString(LargeRuler.RulerText.Format) + DataValue.Unit;
 
@@ -437,18 +441,6 @@ namespace sydetro.Type
                             }
 
 
-                        }
-                        // The date step is applied at the end of every pass. A continue skips it,
-                        // so any slot that exits early (for example a zero length) shifts all
-                        // later date labels back by one step.
-                        try
-                        {
-                            if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && CalReady)
-                                DateTimeStart = DateTimeStart.AddTicks((long)DateTimeGab);
-                        }
-                        catch (Exception ex)
-                        {
-                            Exception("에러 함수명 : " + MethodBase.GetCurrentMethod().Name, ex);
                         }
                     }
                 }
