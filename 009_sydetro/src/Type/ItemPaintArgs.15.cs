@@ -504,9 +504,8 @@ namespace sydetro.Type
                         var orginitem1 = ditems[j];
                         var orginitem2 = ditems[j + 1];
 
-                        // A segment whose start point has no time is skipped, but the end point's
-                        // TimeData is not checked and must not be null.
-                        if (orginitem1.TimeData == null)
+                        // A segment whose start or end point has no time is skipped.
+                        if (orginitem1.TimeData == null || orginitem2.TimeData == null)
                         {
                             continue;
                         }
@@ -579,7 +578,7 @@ namespace sydetro.Type
                         var orginitem1 = ditems[j];
                         var orginitem2 = ditems[j + 1];
 
-                        if (orginitem1.TimeData == null)
+                        if (orginitem1.TimeData == null || orginitem2.TimeData == null)
                         {
                             continue;
                         }
