@@ -116,8 +116,18 @@ namespace sydetro.Type
                 {
                     g.DrawImage(emfmeta, 0, 0);
                     // GetHbitmap creates a GDI bitmap handle that is separate from the managed
-                    // Bitmap. Disposing bmp does not release that handle.
-                    System.Windows.Media.Imaging.BitmapSource viewimage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                    // Bitmap. Disposing bmp does not release that handle, so it is deleted once
+                    // the BitmapSource has copied it.
+                    IntPtr hBitmap = bmp.GetHbitmap();
+                    System.Windows.Media.Imaging.BitmapSource viewimage;
+                    try
+                    {
+                        viewimage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                    }
+                    finally
+                    {
+                        API.DeleteObject(hBitmap);
+                    }
                     bmp.Dispose();
                     return viewimage;
                 }
