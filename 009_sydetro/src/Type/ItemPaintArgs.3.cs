@@ -91,9 +91,9 @@ namespace sydetro.Type
                 // since the last large one.
                 int VPasing = 0;
                 int HPasing = 0;
-                // Operator precedence makes this RangeValue divided by the small count, plus 1.0.
-                // For example, 10 / 4 + 1.0 = 3.5.
-                float SmallRange = (float)(DataValue.RangeValue / DrawData.SmallRuller.RullerCount + 1.0);
+                // This is RangeValue divided by the number of sub-gaps, the small count plus 1.
+                // For example, 10 / (4 + 1) = 2.
+                float SmallRange = (float)(DataValue.RangeValue / (DrawData.SmallRuller.RullerCount + 1.0));
 
                 for (int i = 0; i < Datas.Count; i++)
                 {
@@ -127,11 +127,11 @@ namespace sydetro.Type
                     {
                         if (DrawData.SmallRuller.RullerShow)
                         {
-                            // The base is VPasing * RangeValue, because VPasing has already been
-                            // incremented. For example, after the first large tick with RangeValue
-                            // 10, the base is 10. The first small tick then adds 1 * 3.5, giving
-                            // 13.5.
-                            double dValue = DataValue.RangeValue + (VPasing - 1) * DataValue.RangeValue;
+                            // The base is MINVALUE + (VPasing - 1) * RangeValue, because VPasing has
+                            // already been incremented. For example, after the first large tick with
+                            // MINVALUE 0 and RangeValue 10, the base is 0. The first small tick then
+                            // adds 1 * 2, giving 2.
+                            double dValue = DataValue.MINVALUE + (VPasing - 1) * DataValue.RangeValue;
                             HPasing += 1;
                             dValue += HPasing * SmallRange;
                             DisplayText = dValue.ToString(DataValue.ValueFormat) + DataValue.Unit;
