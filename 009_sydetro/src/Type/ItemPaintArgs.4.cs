@@ -878,7 +878,8 @@ namespace sydetro.Type
                     // This closes the strip from the last data point down to the first floor
                     // point. It requires at least three outline points, which the two floor points
                     // plus one visible data point supply.
-                    DrawPolygon(Color, MPoints2[ExtensionCollections.Count(MPoints1) - 3], MPoints1[ExtensionCollections.Count(MPoints1) - 3], MPoints1[ExtensionCollections.Count(MPoints1) - 2], MPoints2[ExtensionCollections.Count(MPoints1) - 2], PP);
+                    if (ExtensionCollections.Count(MPoints1) >= 3)
+                        DrawPolygon(Color, MPoints2[ExtensionCollections.Count(MPoints1) - 3], MPoints1[ExtensionCollections.Count(MPoints1) - 3], MPoints1[ExtensionCollections.Count(MPoints1) - 2], MPoints2[ExtensionCollections.Count(MPoints1) - 2], PP);
                 }
 
                 loop:
@@ -955,7 +956,8 @@ namespace sydetro.Type
             {
                 case Graph3DAxies.X:
                     // OffsetValue moves the label away from the axis along Z for X and Y titles,
-                    // and along X for the Z title.
+                    // and along X for the Z title. The Max bounds include the Delta length, so
+                    // Min + (Max + Min) * 0.5 is the centre of the box (-L/2 + L/2 = 0).
                     AA = new Graph3DVector(MinX + (MaxX + MinX) * 0.5f, MinY, MinZ + OffsetValue);
                     break;
                 case Graph3DAxies.Y:
