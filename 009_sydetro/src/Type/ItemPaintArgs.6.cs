@@ -517,9 +517,9 @@ namespace sydetro.Type
             double retV = 0;
             double delta = Math.Abs(MathData.yMax - MathData.yMin);
             double Ratio = gData.RealSize.Height / 1d / delta;
-            // This inverse does not undo the flip in Trans_MathToSourceY. A source value of 750
-            // gives 7.5, not 2.5.
-            retV = Value / Ratio + MathData.yMin;
+            // This inverse undoes the flip in Trans_MathToSourceY. A source value of 750
+            // gives 2.5.
+            retV = (gData.RealSize.Height - Value) / Ratio + MathData.yMin;
             return retV;
         }
 
@@ -1039,6 +1039,7 @@ namespace sydetro.Type
             // plain gData offset and zoom. Otherwise the new LimitterRect, which was just set
             // equal to GraphArea, would be applied twice.
             isLimitterCalcul = false;
+            if (gData != null)
             GraphArea_Raw = AddPointAndZoomSize(GraphArea
                             , gData.Rectangle.X
                             , gData.Rectangle.Y
