@@ -918,6 +918,7 @@ namespace sydetro.Type
 						//변경좌표가 들어가야 한다.
 						if (strformat == null) g.DrawString(s, font, brush, pt.ToPointF());
 						else g.DrawString(s, font, brush, pt.ToPointF(), strformat);
+						Var.RenderTempResetData(g);
 
 						if (!NoDrawingClip)
 						{
