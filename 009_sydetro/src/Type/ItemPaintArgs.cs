@@ -121,7 +121,7 @@ namespace sydetro.Type {
             ViewAngleH = ViewAngle * Math.PI / 180f;
             // The horizontal view angle comes from the vertical one scaled by the area's aspect
             // ratio; a zero AHeight divides by zero here.
-            ViewAngleW = 1.6 * Math.Atan((AWidth) * Math.Tan(HalfRate * ViewAngleH) / (AHeight));
+            ViewAngleW = 2 * Math.Atan((AWidth) * Math.Tan(HalfRate * ViewAngleH) / (AHeight));
 
             DeltaX = XLen_;
             DeltaY = YLen_;
@@ -159,6 +159,7 @@ namespace sydetro.Type {
             {
                 CamPosition = InitCamera = _CamPosition;
             }
+            RefreshCameraSizeRate();
         }
         public Graph3DVector CamPosition {
             get
@@ -323,10 +324,10 @@ namespace sydetro.Type {
         public Graph3DVector PointFTransVector3(System.Drawing.PointF Point, Graph3DAxies Fixed, float value) {
             var Desk3DPos = new Graph3DVector();
             var DispPos = new Graph3DVector();
-            // Inverse of CorePointTrans: the pan offset and the screen centre are removed, and
-            // screen Y is flipped because screen Y grows downward.
-            double MouseX = Point.X - MovePoint.X - HalfWidth;
-            double MouseY = -1 * (Point.Y - MovePoint.Y - HalfHeight);
+            // Inverse of CorePointTrans: the area origin, the pan offset and the screen centre are
+            // removed, and screen Y is flipped because screen Y grows downward.
+            double MouseX = Point.X - MainArea.X - MovePoint.X - HalfWidth;
+            double MouseY = -1 * (Point.Y - MainArea.Y - MovePoint.Y - HalfHeight);
             double W = MouseX * WidthRate / HalfWidth;
             double H = MouseY * HeightRate / HalfHeight;
             // The screen offset is scaled to the visible plane and divided by the zoom, which
