@@ -80,7 +80,7 @@ namespace sydetro.Type
 
         /// <summary>
         /// True when any requested classify value appears in this key's classify list, matched on
-        /// the number of each value followed by ";".
+        /// the number of each value enclosed in ";".
         /// </summary>
         public bool CheckDataTypeClassify(List<PointDataClassify> allKeySelDataType)
         {
@@ -89,10 +89,10 @@ namespace sydetro.Type
             StringWriter sw = new StringWriter();
             List<PointDataClassify> allDataType = this.DataTypeClassify;
             for (int i = 0; i < allDataType.Count; i++) sw.Write(((Int32)allDataType[i]).ToString() + ";");
-            string allDataTypeStr = sw.ToTrim();
+            string allDataTypeStr = ";" + sw.ToTrim();
             for (int i = 0; i < allKeySelDataType.Count; i++)
             {
-                string ss = ((Int32)allKeySelDataType[i]).ToString() + ";";
+                string ss = ";" + ((Int32)allKeySelDataType[i]).ToString() + ";";
                 if (allDataTypeStr.IndexOf(ss) >= 0)
                 {
                     OK = true;
@@ -678,16 +678,15 @@ namespace sydetro.Type
                                 unitStr = "일";
                                 break;
                             case DeadBandType.TimeMonth:
-                                // Months are counted as 30-day blocks rounded up. Example: 31 days
-                                // gives 2 and 1 day gives 1, so any positive gap counts as at
-                                // least one month.
-                                timeCompare = Math.Ceiling(sub.TotalDays / 30.0);
+                                // Months are counted in 30-day blocks. Example: 45 days gives 1.5
+                                // and 1 day gives about 0.03.
+                                timeCompare = sub.TotalDays / 30.0;
                                 unitStr = "월";
                                 break;
                             case DeadBandType.TimeYear:
-                                // Years are counted as 365-day blocks rounded up, so any positive
-                                // gap counts as at least one year.
-                                timeCompare = Math.Ceiling(sub.TotalDays / 365.0);
+                                // Years are counted in 365-day blocks, so a gap shorter than 365
+                                // days counts as less than one year.
+                                timeCompare = sub.TotalDays / 365.0;
                                 unitStr = "년";
                                 break;
                         }
@@ -955,9 +954,9 @@ namespace sydetro.Type
                                 thisSubcompresser = this.CompressPool[makeKey];
                             }
                         }
-                        // The member compressor receives the whole group reading, not the member
-                        // reading, and this call is made outside the compressor's lock.
-                        thisSubcompresser.ApplyData(false , data );
+                        // The member compressor receives the member reading, and this call is
+                        // made outside the compressor's lock.
+                        thisSubcompresser.ApplyData(false , onedata );
                     }
                 }
             }
