@@ -26,7 +26,7 @@ namespace sydetro.Type
         bool _UseDBIndex = false;
         int _EstimateByteSize = 0;
 
-        public LinkOneKeyInfo(string key)
+        public LinkOneKeyInfo(string key) : this()
         {
             this.UKey = key;
             this.Version = 1;
@@ -35,7 +35,7 @@ namespace sydetro.Type
         /// Copies the key in trimmed upper case and keeps its version. The column options default
         /// to off and a byte size of 0.
         /// </summary>
-        public LinkOneKeyInfo(LinkOneKeyInfo linfo, string m_ColumnName, bool isHiveDBType = false, bool m_useDBIndex = false, int m_EstimateByteSize = 0)
+        public LinkOneKeyInfo(LinkOneKeyInfo linfo, string m_ColumnName, bool isHiveDBType = false, bool m_useDBIndex = false, int m_EstimateByteSize = 0) : this()
         {
             this.UKey = linfo.UKey.ToTrimUpper();
             this.Version = linfo.Version;
@@ -48,7 +48,7 @@ namespace sydetro.Type
         /// pekey is added on the left of the given key first. The combined key is then trimmed and
         /// put in upper case.
         /// </summary>
-        public LinkOneKeyInfo(string pekey, LinkOneKeyInfo linfo, string m_ColumnName, bool isHiveDBType = false, bool m_useDBIndex = false, int m_EstimateByteSize = 0)
+        public LinkOneKeyInfo(string pekey, LinkOneKeyInfo linfo, string m_ColumnName, bool isHiveDBType = false, bool m_useDBIndex = false, int m_EstimateByteSize = 0) : this()
         {
             this.UKey = (linfo.UKey.AddLeft(pekey)).ToTrimUpper();
             this.Version = linfo.Version;
@@ -61,12 +61,12 @@ namespace sydetro.Type
         /// This constructor and the one that follows store the key exactly as given, without
         /// trimming or changing case.
         /// </summary>
-        public LinkOneKeyInfo(string key, int version)
+        public LinkOneKeyInfo(string key, int version) : this()
         {
             this.UKey = key;
             this.Version = version;
         }
-        public LinkOneKeyInfo(KeySetting keySetting)
+        public LinkOneKeyInfo(KeySetting keySetting) : this()
         {
             this.UKey = keySetting.UKey;
             this.Version = keySetting.Version;
