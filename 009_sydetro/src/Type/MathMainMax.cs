@@ -7,7 +7,7 @@ namespace sydetro.Type
     /// Axis range for x and y, with every bound starting at zero.
     /// </summary>
     [Serializable()]
-    [ProtoContract()]
+    [ProtoContract(ImplicitFields = ImplicitFields.AllPublic)]
     public class MathMainMax
     {
         public double xMin = 0;
