@@ -8,9 +8,9 @@ namespace sydetro.Type
         LEFTDOWN = 0x0002,
         LEFTUP = 0x0004,
         /// <summary>
-        /// LEFTCLICK is 0x0203, which holds the MOVE bit as well as the left down and up bits.
+        /// LEFTCLICK is 0x0006, which holds the left down and up bits.
         /// </summary>
-        LEFTCLICK = 0x0203,
+        LEFTCLICK = LEFTDOWN | LEFTUP,
         MIDDLEDOWN = 0x0020,
         MIDDLEUP = 0x0040,
         MOVE = 0x0001,
@@ -18,9 +18,9 @@ namespace sydetro.Type
         RIGHTDOWN = 0x0008,
         RIGHTUP = 0x0010,
         /// <summary>
-        /// RIGHTCLICK is 0x0206, which holds the LEFTUP bit as well as the right down bit.
+        /// RIGHTCLICK is 0x0018, which holds the right down and up bits.
         /// </summary>
-        RIGHTCLICK = 0x0206,
+        RIGHTCLICK = RIGHTDOWN | RIGHTUP,
         MOUSE_WHEEL = 0x0800
     }
 }
