@@ -567,8 +567,8 @@ namespace sydetro.Type
 
             // A, B and C are the coefficients passed to iasm.Mathe.Quadratic. The array it returns is
             // handed back unchanged as the slope values.
-            double A = Math.Pow(RadiusOfCircle, 2) - Math.Pow(m_X, 2) - 2 * m_X * m_CircleCenter_X - Math.Pow(m_CircleCenter_X, 2);
-            double B = (m_X * m_CircleCenter_Y - m_X * m_Y - m_CircleCenter_X * m_Y + m_CircleCenter_X * m_CircleCenter_Y) * 2;
+            double A = Math.Pow(RadiusOfCircle, 2) - Math.Pow(m_X, 2) + 2 * m_X * m_CircleCenter_X - Math.Pow(m_CircleCenter_X, 2);
+            double B = (-m_X * m_CircleCenter_Y + m_X * m_Y - m_CircleCenter_X * m_Y + m_CircleCenter_X * m_CircleCenter_Y) * 2;
             double C = Math.Pow(RadiusOfCircle, 2) - Math.Pow(m_Y, 2) + 2 * m_Y * m_CircleCenter_Y - Math.Pow(m_CircleCenter_Y, 2);
             double[] m_Gradients = iasm.Mathe.Quadratic(A, B, C);
             return m_Gradients;
