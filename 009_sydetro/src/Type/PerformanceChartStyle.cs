@@ -138,12 +138,14 @@ namespace sydetro.Type
             return !HorizontalGridPen.Equals(defaultHorizontalGridPen);
         }
         /// <summary>
-        /// The new pen gets no PropertyChanged handler, so later edits to it are no longer passed
-        /// on. No change event is raised for the reset itself.
+        /// The new pen gets the same PropertyChanged handler, so later edits to it are still passed
+        /// on. A change event is raised for the reset itself.
         /// </summary>
         public void ResetHorizontalGridPen()
         {
             horizontalGridPen = new PerformanceChartPen(defaultHorizontalGridPen);
+            horizontalGridPen.PropertyChanged += new PropertyChangedEventHandler(chartPen_PropertyChanged);
+            OnPropertyChanged("HorizontalGridPen");
         }
 
 
@@ -156,11 +158,13 @@ namespace sydetro.Type
             return !VerticalGridPen.Equals(defaultVerticalGridPen);
         }
         /// <summary>
-        /// Same as ResetHorizontalGridPen: the replacement pen is not wired up for change events.
+        /// Same as ResetHorizontalGridPen: the replacement pen is wired up for change events.
         /// </summary>
         public void ResetVerticalGridPen()
         {
             verticalGridPen = new PerformanceChartPen(defaultVerticalGridPen);
+            verticalGridPen.PropertyChanged += new PropertyChangedEventHandler(chartPen_PropertyChanged);
+            OnPropertyChanged("VerticalGridPen");
         }
 
         [DefaultValue(typeof(Color), "YellowGreen")]
@@ -192,7 +196,7 @@ namespace sydetro.Type
         }
 
         /// <summary>
-        /// The comparison ignores case, so changing only the letter case keeps the old string. No
+        /// The comparison ignores case, so changing only the letter case keeps the old string. A
         /// change event is raised.
         /// </summary>
         [DefaultValue(""), Category("Appearance"), Description("Format string to be applied to the maximum and minimum chart values.")]
@@ -204,6 +208,7 @@ namespace sydetro.Type
                 if (string.Compare(fmtMaxMinValues, value, true, CultureInfo.InvariantCulture) != 0)
                 {
                     fmtMaxMinValues = value;
+                    OnPropertyChanged("FormatMaxMinValues");
                 }
             }
         }
