@@ -61,6 +61,8 @@ namespace sydetro.Type
             FileExtName = "";
             WindowTitle2 = WindowTitle;
             OnlyFileName = "";
+            isFindProcess = false;
+            ResultProcess = null;
 
 
 
@@ -170,7 +172,7 @@ namespace sydetro.Type
                     {
                         // The file name also matches the process name, which has no extension, so
                         // "notepad" can match a process whose module is "notepad.exe".
-                        if (FileExtName == FileExtNameTemp || FileExtName == FileNamePathTemp)
+                        if (FileExtName == FileExtNameTemp || FileExtName == FileNamePathTemp || OnlyFileName == FileNamePathTemp)
                         {
                             isFindProcess = true;
                             upTarget = CurProcces;
