@@ -119,6 +119,7 @@ namespace sydetro.Type
         public bool Save()
         {
             bool Successed = false;
+            bool failed = false;
             if (AnyChanged)
             {
                 // The read-only flag is cleared before writing because the writer cannot write to
@@ -130,21 +131,23 @@ namespace sydetro.Type
                 }
                 catch
                 {
+                    failed = true;
                 }
             }
             //에러나는경우가 있으니 한번만 저장해주도록 합니다
             try
             {
-                // Close runs even when nothing changed; a failure is shown to the user but not
-                // returned.
+                // Close runs even when nothing changed; a failure is shown to the user and makes
+                // Save return false.
                 rw.Close();
             }
             catch(Exception er)
             {
                 MessageBox.Show("리소스 저장중에 오류가 발생하였습니다. 파일이 ReadOnly인지 소스세이프라면 체크아웃이 되었는지 확인하시기 바랍니다.\r\n"+
                     er.ToTrim(""),"오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                failed = true;
             }
-            Successed = true;
+            Successed = !failed;
             return Successed;
         }
         /// <summary>
