@@ -144,14 +144,25 @@ namespace sydetro.Type
                         if (DatasFunc != null) bdvalue = DatasFunc(lang, ScriptUniqueKey, ScriptText, bdvarinfo.UKey, LinkInfo);
                         // When DatasFunc is missing or returns null, the variable gets the default
                         // instance of its DataType, e.g. 0 for double. This lets the cast in the
-                        // generated declaration succeed.
-                        if (bdvalue == null) bdvalue = Activator.CreateInstance(bdvarinfo.DataType);
+                        // generated declaration succeed. A string has no default instance and stays null.
+                        if (bdvalue == null && bdvarinfo.DataType != typeof(string)) bdvalue = Activator.CreateInstance(bdvarinfo.DataType);
 
                         inputvalue.Add(bdvarinfo.UKey, bdvalue);
                     }
 
                     //function 실행
-                    m_result.ResultList = method.FunctionScript(inputvalue);
+                    try
+                    {
+                        m_result.ResultList = method.FunctionScript(inputvalue);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_result.isSuccess = false;
+                        m_result.Message = ex.ToTrim("");
+                        m_result.FunctionFullText = method.FunctionFullText;
+                        m_result.scriptmethod = method;
+                        return;
+                    }
                     m_result.FunctionFullText = method.FunctionFullText;
                     // For a calculation, CreateFunction always emits ret.Add(curret) first, so
                     // element 0 is the computed value.
@@ -181,7 +192,7 @@ namespace sydetro.Type
                             // UpdateFunc receives both the value sent in and the value after the
                             // run, and decides whether to write back. Its answer is stored as
                             // isUpdated.
-                            bdvar.isUpdated = UpdateFunc(lang, uinfo, bdvar, value_in, curr, LinkInfo);
+                            bdvar.isUpdated = UpdateFunc != null && UpdateFunc(lang, uinfo, bdvar, value_in, curr, LinkInfo);
 
                             bdvarinfo_i++; //다음으로 넘어감.
                         }
@@ -239,7 +250,7 @@ namespace sydetro.Type
                     // Each "[key]" in the text becomes the generated variable name, e.g.
                     // "[price]*2" becomes "system1*2". The value is declared as that variable
                     // above the script body.
-                    ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname);
+                    ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname).Replace("['" + bdvarinfo.UKey + "']", varname).Replace("[\"" + bdvarinfo.UKey + "\"]", varname);
 
                     //데이터 로딩~
                     bdvarinfo.inputValue = null;
@@ -259,6 +270,7 @@ namespace sydetro.Type
                             bdvarinfo.inputValue = ((double)bdvarinfo.inputValue.ToDouble()).ToString("N20").ToDouble();
                         }
                     }
+                    if (bdvarinfo.inputValue == null) bdvarinfo.inputValue = bdvarinfo.DataType == typeof(string) ? (object)"" : Activator.CreateInstance(bdvarinfo.DataType);
                     // Counts declaration lines so reported JavaScript error lines can be shifted
                     // back to the user's own line numbers.
                     topline++;
@@ -350,7 +362,7 @@ namespace sydetro.Type
                         object value_in = bdvar.inputValue;
                         string uinfo = bdvar.UKey;
                         bdvar.ouputValue = retjs[uinfo];
-                        bdvar.isUpdated = UpdateFunc(lang, uinfo, bdvar, value_in, bdvar.ouputValue, LinkInfo);
+                        bdvar.isUpdated = UpdateFunc != null && UpdateFunc(lang, uinfo, bdvar, value_in, bdvar.ouputValue, LinkInfo);
                     }
 
                     m_result.isSuccess = true;
@@ -394,7 +406,7 @@ namespace sydetro.Type
                     string bddatatype = bdvarinfo.DataType.ToString();
                     string varname = bdvarinfo.VarName;
 
-                    ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname);
+                    ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname).Replace("['" + bdvarinfo.UKey + "']", varname).Replace("[\"" + bdvarinfo.UKey + "\"]", varname);
 
                     //데이터 로딩~
                     bdvarinfo.inputValue = null;
@@ -409,6 +421,7 @@ namespace sydetro.Type
                             bdvarinfo.inputValue = ((double)bdvarinfo.inputValue.ToDouble()).ToString("N20").ToDouble();
                         }
                     }
+                    if (bdvarinfo.inputValue == null) bdvarinfo.inputValue = bdvarinfo.DataType == typeof(string) ? (object)"" : Activator.CreateInstance(bdvarinfo.DataType);
 
                     string valueconvert = "";
 
@@ -487,7 +500,7 @@ namespace sydetro.Type
                         // The offset of one skips curret. It matches the ",varname" order built in
                         // sbreturn.
                         bdvar.ouputValue = retds[bdvarinfo_i + 1];
-                        bdvar.isUpdated = UpdateFunc(lang, uinfo, bdvar, value_in, bdvar.ouputValue, LinkInfo);
+                        bdvar.isUpdated = UpdateFunc != null && UpdateFunc(lang, uinfo, bdvar, value_in, bdvar.ouputValue, LinkInfo);
                     }
 
                     m_result.isSuccess = true;
@@ -618,7 +631,7 @@ namespace sydetro.Type
                 // that type, or the cast throws at run time.
                 string bdvaluefix = "(" + bddatatype + ")" + "datas[\"" + bdvarinfo.UKey + "\"]";
 
-                ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname);
+                ScriptText = ScriptText.Replace("[" + bdvarinfo.UKey + "]", varname).Replace("['" + bdvarinfo.UKey + "']", varname).Replace("[\"" + bdvarinfo.UKey + "\"]", varname);
                 sb.WriteLine("                          " + bddatatype + " " + varname + " = " + bdvaluefix + ";");
 
                 r.TopLine += 1;
