@@ -250,7 +250,7 @@ namespace sydetro.Type
                 sum += serieValues[i];
 
             // return avrege value
-            return sum / serieValues.Length;
+            return serieValues.Length < 1 ? 0 : sum / serieValues.Length;
         }
 
         /// <summary>
