@@ -138,7 +138,10 @@ namespace sydetro.Type
         public void ResetAverageLine()
         {
             // A fresh copy is used so that later edits never touch penDefaultAvgLine.
+            penAvgLine.PropertyChanged -= new PropertyChangedEventHandler(chartPen_PropertyChanged);
             penAvgLine = new PerformanceChartPen(penDefaultAvgLine);
+            penAvgLine.PropertyChanged += new PropertyChangedEventHandler(chartPen_PropertyChanged);
+            OnPropertyChanged("AverageLine");
         }
 
         /// <summary>
@@ -278,7 +281,10 @@ namespace sydetro.Type
         public void ResetSerieLine()
         {
             // A fresh copy is used so that later edits never touch penDefaultSerieLine.
+            penSerieLine.PropertyChanged -= new PropertyChangedEventHandler(chartPen_PropertyChanged);
             penSerieLine = new PerformanceChartPen(penDefaultSerieLine);
+            penSerieLine.PropertyChanged += new PropertyChangedEventHandler(chartPen_PropertyChanged);
+            OnPropertyChanged("SerieLine");
         }
 
         /// <summary>
