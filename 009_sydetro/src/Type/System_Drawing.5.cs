@@ -884,7 +884,7 @@ namespace sydetro.Type
             {
                 case BD_AxisScaleTypes.Auto:
 
-                    if (item.isSampleData == false)
+                    if (item.isSampleData == false && item.LeftYmin != Double.MaxValue && item.LeftYmax != Double.MinValue)
                     {
                         double yInterval = Math.Abs(item.LeftYmax - item.LeftYmin) * 0.05f;
                         item.LeftYmin = item.LeftYmin - yInterval;
