@@ -484,7 +484,7 @@ namespace sydetro.Type
                 // gets no width of its own here.
                 double uw = bitWidth * (unitLength - 1);
 
-                Rect AreaValue = new Rect(valueX + 2, DrawArea.Top, w1 - 4, DrawArea.Height - 5);
+                Rect AreaValue = new Rect(valueX + 2, DrawArea.Top, Math.Max(0, w1 - 4), DrawArea.Height - 5);
                 e.Draw7ArraySegment(AreaValue,
 value.ToFloat().ToString("0.00"), //Text,
 value.Length - 1,
