@@ -142,10 +142,10 @@ namespace sydetro.Type
         /// <param name="p2">座標點二</param>
         public RECT(POINT p1, POINT p2)
         {
-            // p1 always becomes x,y, even when p2 lies left of or above it, because only the
-            // absolute differences are used for the size.
-            x = p1.X;
-            y = p1.Y;
+            // The smaller coordinates of the two points become x,y, and the absolute
+            // differences are used for the size.
+            x = Math.Min(p1.X, p2.X);
+            y = Math.Min(p1.Y, p2.Y);
             width = POINT.Width(p1, p2);
             height = POINT.Height(p1, p2);
         }
@@ -156,7 +156,7 @@ namespace sydetro.Type
         /// <param name="p2">座標點二</param>
         public RECT(System.Windows.Point p1, System.Windows.Point p2)
         {
-            // Same rule as the POINT overload: p1 sets the corner, and the size is the absolute
+            // p1 sets the corner, and the size is the absolute
             // difference.
             x = p1.X;
             y = p1.Y;
