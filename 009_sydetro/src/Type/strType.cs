@@ -265,14 +265,16 @@ namespace sydetro.Type
         /// </summary>
         private int HashCodeBuilderByVeldazo(double m_Value)
         {
-            string[] Bytes = Convert.ToString(m_Value).Split('.');
+            string[] Bytes = Convert.ToString(m_Value, System.Globalization.CultureInfo.InvariantCulture).Split('.');
             List<int> Temp = new List<int>();
             for (int i = 0; i < Bytes.Length; i++)
             {
+                int Part;
                 if (Bytes[i].Length > 9)
-                    Temp.Add(int.Parse(Bytes[i].Remove(0, Bytes[i].Length - 9)));
+                    int.TryParse(Bytes[i].Remove(0, Bytes[i].Length - 9), out Part);
                 else
-                    Temp.Add(int.Parse(Bytes[i]));
+                    int.TryParse(Bytes[i], out Part);
+                Temp.Add(Part);
             }
 
             return Temp.Sum();
