@@ -537,9 +537,9 @@ namespace sydetro.Type
                     string key = TargetColumns[j];
                     if (ss == key)
                     {
-                        // In this form the stored value is the index in TargetColumns, not the
-                        // sheet column; a header matching a target twice makes Add throw.
-                        Transer.Add(key, j);
+                        // The stored value is the sheet column index; a header matching a
+                        // target twice makes Add throw.
+                        Transer.Add(key, i);
                         break;
                     }
                 }
@@ -729,8 +729,8 @@ namespace sydetro.Type
                 if (sLine.Length == 0) continue;
                 MaxColumn = System.Math.Max(MaxColumn, sLine.Length);
                 // Quotes are stripped from both ends of each cell after splitting, so a value that
-                // really begins or ends with a quote loses it.
-                for (int k = 0; k < sLine.Length; k++) sLine[k] = sLine[k].RemoveLeft("\"").RemoveRight("\"");
+                // really begins or ends with a quote loses it. A doubled quote inside is read as one.
+                for (int k = 0; k < sLine.Length; k++) sLine[k] = sLine[k].RemoveLeft("\"").RemoveRight("\"").Replace("\"\"", "\"");
                 Datas.Add(sLine);
                 result = true;
             }
@@ -780,8 +780,8 @@ namespace sydetro.Type
                 var ss = Datas[i];
                 for (int j = 0; j < ss.Length; j++)
                 {
-                    // Every cell is wrapped in quotes without escaping any quotes inside it.
-                    sw.Write("\"" + ss[j] + "\"");
+                    // Every cell is wrapped in quotes, with quotes inside it doubled.
+                    sw.Write("\"" + (ss[j] ?? "").Replace("\"", "\"\"") + "\"");
                     if (j < ss.Length - 1) sw.Write(",");
                 }
                 sw.WriteLine();
@@ -1005,7 +1005,7 @@ namespace sydetro.Type
             DataTable dt = new DataTable();
             // Columns are named from the header where present and non-empty, otherwise col1, col2
             // and so on, counting from 1.
-            for (int j = 0; j < ColumnCount; j++)
+            for (int j = 0; j < System.Math.Max(ColumnCount, MaxColumn); j++)
             {
                 string colName = "col" + (j + 1).ToString();
                 if (Header != null && j < Header.Length && Header[j] != "") colName = Header[j];
@@ -1015,8 +1015,7 @@ namespace sydetro.Type
             for (int i = 0; i < Datas.Count; i++)
             {
                 object[] newrow = Datas[i];
-                // Each row array is passed as item values, so a row wider than ColumnCount makes
-                // Rows.Add throw.
+                // Each row array is passed as item values; the table is as wide as the widest row.
                 dt.Rows.Add(newrow);
             }
             return dt;
