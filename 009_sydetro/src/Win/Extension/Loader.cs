@@ -852,7 +852,7 @@ namespace sydetro.Win.Extension
 		public void RaiseOtherProcess()
 		{
 			Process thisProc = Process.GetCurrentProcess();
-			string assemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+			string assemblyName = thisProc.ProcessName;
 			foreach (Process item in Process.GetProcessesByName(assemblyName))
 			{
 				if (thisProc.Id != item.Id )
