@@ -77,7 +77,10 @@ namespace sydetro.Win.Forms
 
             // Before Load, only the settings are stored. Load builds the controls using them.
             if (LoadComplete == false)
+            {
+                Mode = newMode;
                 return;
+            }
 
             if (isModeChange)
             {
@@ -802,7 +805,7 @@ namespace sydetro.Win.Forms
 
             if (ShowControlTop)
             {
-                var rect = new Rectangle(0, 0, Width, pan.Padding.Top);
+                var rect = new Rectangle(0, 0, pan.Width, pan.Padding.Top);
                 xg.DrawRectangle(ImgBorder, rect);
 
                 // The caption strip at the top of the tile uses the padding height set at build
