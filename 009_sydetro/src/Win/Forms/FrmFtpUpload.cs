@@ -388,6 +388,7 @@ namespace sydetro.Win.Forms
                 // events is set before CancelFlag; the loops see the flag on their next block and
                 // stop.
                 this.CancelFlag = true;
+                this.isClosDiag = false;
                 
               
             }
@@ -568,7 +569,7 @@ namespace sydetro.Win.Forms
                 request.UsePassive = info.PASSIVE;
                 // * Add ==> Use Passive Mode - PASV, 모든 pc에서 잘되지는 않음. 아무값도 가져오지못하는 문제가 발생할 수 있음. 
                 state.Request = request;
-                state.LocalFile = info.LocalPath + info.LocalFile;
+                state.LocalFile = info.LocalPath.AddRight("\\") + info.LocalFile;
 
                 OperationComplete = state.OperationComplete;
 
@@ -905,9 +906,9 @@ namespace sydetro.Win.Forms
      
             }
 
-            // The callback runs only when caller data was supplied; ProgressFnc itself is not
-            // checked, so passing data without a function fails here.
-            if (this.ProgressFncData != null)
+            // The callback runs only when a progress function was supplied; the caller data is
+            // passed through as given, even when it is null.
+            if (this.ProgressFnc != null)
             {
 
                 long aBPS = 0;
