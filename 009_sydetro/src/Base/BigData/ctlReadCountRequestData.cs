@@ -258,8 +258,8 @@ namespace sydetro.Base.BigData
         private void AddConditionRow(ConditionSetting Condition)
         {
             // Each row is a clone of the hidden Conditions template panel. The handlers below read
-            // child controls by index, so the order Target, Calculator, Value, AfterOperator,
-            // delete button must match the template's Controls order.
+            // child controls by index, so the indices must match the template's Controls order
+            // Value, AfterOperator, Calculator, Target, delete button.
             PanelEx Panel = ExtensionControl.CloneControl(Conditions, 2) as PanelEx;
             Panel.Visible = true;
             Panel.Dock = DockStyle.Fill;
@@ -267,10 +267,10 @@ namespace sydetro.Base.BigData
                 Panel.Controls[i].Visible = true;
             Panel.Margin = new Padding(0, 1, 1, 0);
 
-            TextBoxEx TargetO = Panel.Controls[0] as TextBoxEx;
-            TextBoxEx CalculatorO = Panel.Controls[1] as TextBoxEx;
-            TextBoxEx ValueO = Panel.Controls[2] as TextBoxEx;
-            TextBoxEx AfterO = Panel.Controls[3] as TextBoxEx;
+            TextBoxEx TargetO = Panel.Controls[3] as TextBoxEx;
+            TextBoxEx CalculatorO = Panel.Controls[2] as TextBoxEx;
+            TextBoxEx ValueO = Panel.Controls[0] as TextBoxEx;
+            TextBoxEx AfterO = Panel.Controls[1] as TextBoxEx;
             ButtonEx btnDelete = Panel.Controls[4] as ButtonEx;
 
             TargetO.TextChange += Target_TextChange;
@@ -283,7 +283,7 @@ namespace sydetro.Base.BigData
             // edits go straight into WorkConditions.
             Panel.Tag = new object[] { Condition };
 
-            TargetO.Text = Condition.Target.ToInteger().ToString();
+            TargetO.Text = Condition.Target;
             ValueO.Text = Condition.Value;
             CalculatorO.Text = Condition.Calculator.ToInteger().ToString();
             AfterO.Text = Condition.AfterOperator.ToInteger().ToString();
