@@ -176,6 +176,7 @@ namespace sydetro.Base.BigData {
             // The link keys are edited on a protobuf clone, so adding or removing keys leaves
             // data.Keys untouched until SaveData applies them.
             WorkKeys = data.Keys.CloneUseProtobuf();
+            SelKeys = -1;
 
             // Runs before the text boxes are filled, so the time and byte fields shown always come
             // from the record just loaded.
