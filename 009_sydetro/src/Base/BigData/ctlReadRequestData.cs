@@ -196,6 +196,7 @@ namespace sydetro.Base.BigData
             WorkKeys = ExtensionObject.CloneUseProtobuf<KeySetInfo>(data.Keys);
             WorkDataLimit = ExtensionObject.CloneUseProtobuf<DataLimitSetting>(data.DataLimit);
             WorkConditions = ExtensionObject.CloneUseProtobuf<List<ConditionSetting>>(data.Conditions);
+            SelConditions = -1;
             WorkCompressor = ExtensionObject.CloneUseProtobuf<DataCompressorSetting>(data.Compressor);
 
             // The mode is applied before the data type text is filled in, and DataLoadComplete
