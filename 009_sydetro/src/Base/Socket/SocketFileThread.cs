@@ -224,6 +224,7 @@ namespace sydetro.Base.Socket
 					while (true)
 					{
 						if (!this.Socket.Connected) break;
+						if (info.TransferSize >= info.FileSize) break;
 						
 						Size = myStream.Read(data, 0, data.Length);
 						if (Size <= 0) break;
@@ -498,7 +499,14 @@ namespace sydetro.Base.Socket
 						if (parent.EndTerminated) break;
 
 					}
-					parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileEnd, isSend, true, this.ClientInfo), "파일 수신이 완료되었습니다.", this.ClientInfo);
+					if (info.TransferSize == info.FileSize) parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileEnd, isSend, true, this.ClientInfo), "파일 수신이 완료되었습니다.", this.ClientInfo);
+					else
+					{
+						info.ResultCode = SocketFileResultCode.FileSizeNotMatch;
+						info.ErrorCode = "E05";
+						info.ErrorMessage = "전송된 크기가 틀립니다.";
+						parent.FireOnFileProgress(new OnFileProgressEventArgs(parent, info, FileStatusCode.FileError, isSend, false, this.ClientInfo), info.ErrorMessage, this.ClientInfo);
+					}
 				}
 				catch (Exception ex)
 				{
@@ -591,7 +599,7 @@ namespace sydetro.Base.Socket
 							}
 						}
 						myStream.Read(bfarrInfo, 0, bfarrInfo.Length);
-						if (info.TransferSize != info.FileSize)
+						if (info.TransferSize != info.FileSize || bfarrInfo[1] != 0x02)
 						{
 							info.ResultCode = SocketFileResultCode.FileSizeNotMatch;
 							info.ErrorCode = "E05";
