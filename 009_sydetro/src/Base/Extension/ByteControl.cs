@@ -615,10 +615,12 @@ namespace sydetro.Base.Extension
                 // Written as one byte, 1 or 0 as given by ToInteger. The stream path writes the
                 // same size through BinaryWriter.
                 BYTES.Add((byte)Data.ToInteger());
+                CRC += Data.ToInteger();
             }
             else
             {
                 ByteData[index++] = (byte)Data.ToInteger();
+                CRC += Data.ToInteger();
             }
     
         }
