@@ -86,6 +86,35 @@ namespace Program.Tests
             }
         }
 
+        [Theory]
+        [InlineData(FileSendDirection.ClientToServer)]
+        [InlineData(FileSendDirection.ServerToClient)]
+        public void AnEmptyFileCrossesEitherWayWithoutHanging(FileSendDirection aDirection)
+        {
+            var lServer = new SocketServer();
+            int lPort = FreePort();
+            Assert.True(lServer.StartServer(lPort, true).isSuccess);
+            var lClient = new SocketClient();
+            string lSource = System.IO.Path.GetTempFileName(), lTarget = lSource + ".out";
+            try
+            {
+                lClient.Connect("127.0.0.1", lPort, "FenbemexSw", "panel1", "pw", "Panel", "Company", "", false);
+                Assert.True(lClient.DATA.WAIT_Connect.WaitOne(5000));
+                lClient.Manager.ServerFileListenPort = lPort + 1;
+                var lInfo = new FileTransResult { SendDir = aDirection, FileName = lSource, RemoteFile = lTarget, FileSize = 0, FileNo = "1", FileRndNo = "1", PID = "FenbemexSw", UID = "panel1" };
+                new Thread(new SocketFileThread { parent = lClient.Manager, info = lInfo }.ClientThread) { IsBackground = true }.Start();
+                Assert.True(lInfo.FinishEvent.WaitOne(5000));
+                Assert.Null(lInfo.ErrorCode);
+            }
+            finally
+            {
+                lClient.DisConnect();
+                lServer.StopServer();
+                System.IO.File.Delete(lSource);
+                System.IO.File.Delete(lTarget);
+            }
+        }
+
         [Fact]
         public void APacketSplitOverTwoReadsIsJoinedAndTwoPacketsInOneReadAreParted()
         {
