@@ -1179,9 +1179,9 @@ namespace sydetro.Base.Functions
             // Only the first bytes are checked for a byte order mark. Without a recognised mark,
             // the system default ANSI encoding is returned.
             byte[] buffer = new byte[5];
-            // FileMode.Open without a share mode requests exclusive access, so this throws if
-            // another process has the file open.
-            System.IO.FileStream file = new System.IO.FileStream(srcFile, System.IO.FileMode.Open);
+            // The file is opened for reading only and shared, so a read-only file or one another
+            // process has open can be checked.
+            System.IO.FileStream file = new System.IO.FileStream(srcFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             file.Read(buffer, 0, 5);
             file.Close();
             if (buffer[0] == 0XEF && buffer[1] == 0XBB && buffer[2] == 0XBF)
