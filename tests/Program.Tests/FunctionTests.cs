@@ -1,6 +1,9 @@
+using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using sydetro;
 using sydetro.Type;
 using Xunit;
@@ -57,6 +60,42 @@ namespace Program.Tests
                 Assert.Equal(ImageFormat.Png, lRead.RawFormat);
                 Assert.Equal(Color.Red.ToArgb(), lRead.GetPixel(5, 2).ToArgb());
             }
+        }
+
+        // sydetro conversions: restore script (ToRestoreSQL), table bytes in text mode
+        // (DataTableToBytes/DataTableFromBytes mode 0), Korean date text, one-column CSV lines.
+        [Fact]
+        public void RestoreScriptInsertsEveryRowWithoutTheIdentityColumn()
+        {
+            var lTable = new DataTable("T");
+            lTable.Columns.Add("Code", typeof(string));
+            lTable.Columns.Add("ID", typeof(int)).AutoIncrement = true;
+            lTable.PrimaryKey = new[] { lTable.Columns[0] };
+            lTable.Rows.Add("A");
+            Assert.Equal("  Insert into T(Code) values('A')", iasm.Convert.ToRestoreSQL(lTable, "T", true).ToString().TrimEnd());
+        }
+
+        [Fact]
+        public void OneColumnTableSentAsTextComesBackWithEveryRow()
+        {
+            var lTable = new DataTable("T");
+            lTable.Columns.Add("On", typeof(bool));
+            lTable.Rows.Add(true);
+            lTable.Rows.Add(false);
+            var lRead = iasm.Convert.DataTableFromBytes(iasm.Convert.DataTableToBytes(lTable, 0, false, 0), 0);
+            Assert.Equal(new object[] { true, false }, lRead.Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        [Fact]
+        public void KoreanMorningTwelveOClockIsJustAfterMidnight()
+        {
+            Assert.Equal(new DateTime(2026, 1, 2, 0, 30, 15), iasm.Convert.ToDateTime("2026-01-02 오전 12:30:15"));
+        }
+
+        [Fact]
+        public void CsvLineWithOneWordIsOneField()
+        {
+            Assert.Equal(new[] { "Temp" }, iasm.Convert.SplitCsvLine("Temp"));
         }
     }
 }
