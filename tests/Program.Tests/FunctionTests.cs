@@ -97,5 +97,52 @@ namespace Program.Tests
         {
             Assert.Equal(new[] { "Temp" }, iasm.Convert.SplitCsvLine("Temp"));
         }
+
+        [Fact]
+        public void ControlFoundByNameIsReturnedAsItsBaseType()
+        {
+            var lPanel = new System.Windows.Forms.Panel();
+            var lButton = new System.Windows.Forms.Button { Name = "btnSave" };
+            lPanel.Controls.Add(lButton);
+            Assert.Same(lButton, iasm.Forms.FindControl<System.Windows.Forms.Control>(lPanel, "btnSave", false));
+        }
+
+        // as the resource table checks en-us text (userdatagridlanguagetable, MainWindow)
+        [Fact]
+        public void EnglishResourceTextMayBeDigitsOrCarryPunctuation()
+        {
+            Assert.True(iasm.Identify.IsEnglishNumberCheck("100"));
+            Assert.True(iasm.Identify.IsEnglishNumberCheck("Save as..."));
+        }
+
+        [Fact]
+        public void UploadedFileIsSentAsACompleteMultipartBody()
+        {
+            var lFile = NewFile("a.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(lFile));
+            File.WriteAllText(lFile, "data");
+            var lPort = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPort.Start();
+            var lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPort.LocalEndpoint).Port + "/";
+            lPort.Stop();
+            var lServer = new System.Net.HttpListener();
+            lServer.Prefixes.Add(lUrl);
+            lServer.Start();
+            string lType = null, lBody = null;
+            var lTask = System.Threading.Tasks.Task.Run(() =>
+            {
+                var c = lServer.GetContext();
+                lType = c.Request.ContentType;
+                lBody = new StreamReader(c.Request.InputStream).ReadToEnd();
+                c.Response.Close();
+            });
+            var lResult = iasm.Net.PutHttpFile(lUrl, new[] { lFile }, new[] { "f" }, new[] { "text/plain" }, null, null);
+            lTask.Wait(5000);
+            lServer.Stop();
+            Assert.True(lResult.isSuccess, lResult.ErrorMessage);
+            var lDelimiter = "--" + lType.Substring(lType.IndexOf("boundary=") + 9);
+            Assert.StartsWith("\r\n" + lDelimiter + "\r\n", lBody);
+            Assert.EndsWith("data\r\n" + lDelimiter + "--\r\n", lBody);
+        }
     }
 }
