@@ -49,5 +49,13 @@ namespace Program.Tests
             Assert.True(lResult.unZipSuccess, lResult.ErrorMessage);
             Assert.Equal("alpha", File.ReadAllText(lRoot + "out/sub/a.txt"));
         }
+
+        [Fact]
+        public void ACorruptZipIsNotReportedAsRead()
+        {
+            var lFile = NewFolder() + "bad.zip";
+            File.WriteAllText(lFile, "not a zip");
+            Assert.False(iasm.Zip.ReadZip(lFile).isSuccess);
+        }
     }
 }
