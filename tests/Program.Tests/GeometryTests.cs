@@ -25,5 +25,13 @@ namespace Program.Tests
             // as DrawLineEx turns a line's end arrow
             Assert.Equal(lAngle, iasm.MathEx.Point_GradeAngle(new PointF(0, 0), new PointF(10, -10), AngleStart.AbsoluteAngle, AngleCourse.Clock, 0), 6);
         }
+
+        [Fact]
+        public void CircumcentreIsEquallyFarFromAllThreeCorners()
+        {
+            var lCentre = iasm.MathEx.PointF_OutDivision(new PointF(0, 0), new PointF(4, 0), new PointF(0, 2));
+            Assert.Equal(2, lCentre.X, 3);
+            Assert.Equal(1, lCentre.Y, 3);
+        }
     }
 }
