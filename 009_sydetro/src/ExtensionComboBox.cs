@@ -317,7 +317,7 @@ namespace sydetro {
                 CCBoxItem data = (CCBoxItem)cmb.Items[Index];
                 return data.Name.ToString();
             } else {
-                if(cmb.Tag != null) {
+                if(cmb.Tag != null && cmb.Items[Index].GetType() != typeof(CCBoxStringItem)) {
                     if(cmb.Tag.GetType() == typeof(string[])) {
                         ret = cmb.Items[Index].ToString();
                     } else if(cmb.Tag.GetType() == typeof(NameValueCollection)) {
