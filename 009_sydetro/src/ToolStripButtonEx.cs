@@ -227,9 +227,9 @@ namespace sydetro
             }
             else
             {
-                // With no source image the button shows nothing, but _ResultImage keeps the last
-                // result, so the Image getter may still return it.
+                // With no source image the button shows nothing and the result image is cleared.
                 if (base.Image != null) base.Image = null;
+                _ResultImage = null;
             }
 
         }
