@@ -409,6 +409,7 @@ public Object TagData5 = null;
             else
             {
                 if (base.Image != null) base.Image = null;
+                _ResultImage = null;
             }
         }
     }
