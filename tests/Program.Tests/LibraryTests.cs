@@ -302,4 +302,25 @@ namespace Program.Tests
             Assert.Equal(new byte[] { 1, 3, 7, 0 }, SpeicalButtonFunc.GETSpecialFunctionIDByte(lId));
         }
     }
+
+    // sydetro extensions: arrays read back from bytes (Convert.ReadArray) and dates checked as
+    // TextBoxEx's date inputs check them.
+    public class SydetroExtensionTests
+    {
+        [Fact]
+        public void AnArrayOfStructsIsReadBack()
+        {
+            var lStream = new System.IO.MemoryStream();
+            var lWriter = new System.IO.BinaryWriter(lStream);
+            foreach (int v in new[] { 2, 1, 2, 3, 4 }) lWriter.Write(v);
+            lStream.Position = 0;
+            Assert.Equal(new[] { new System.Drawing.Point(1, 2), new System.Drawing.Point(3, 4) }, sydetro.ExtensionByte.ReadArray<System.Drawing.Point>(new System.IO.BinaryReader(lStream)));
+        }
+
+        [Fact]
+        public void ADayPastTheEndOfTheMonthIsNotAValidDate()
+        {
+            Assert.False(sydetro.ExtensionString.DateValidate("2008-2-31 00:00:00").isValid);
+        }
+    }
 }
