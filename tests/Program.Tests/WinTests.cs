@@ -29,4 +29,22 @@ namespace Program.Tests
             }
         }
     }
+
+    public class FtpUploadTests
+    {
+        // As Net.PutFtpFile does when given a progress function and no data: each block reports to it.
+        [Fact]
+        public void ProgressFunctionWithoutDataIsCalled()
+        {
+            var lDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(lDir);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(lDir, "a.bin"), new byte[100]);
+            var lInfo = new sydetro.Type.FtpUploadInfo("ftp.example", 21, "", "u", "p", "", "a.bin", lDir, "a.bin", true);
+            long lReported = 0;
+            sydetro.Type.FileProgress lFnc = (a, b, c, d, e, f, g, h, i, j, k, l, m, n, o, p, q, r, s, t, u, v, w) => lReported = p;
+            using (var lForm = new FrmFtpUpload("Upload", "", new[] { lInfo }, false, false, sydetro.Type.FrmShowDialogFlag.NoDialog, true, lFnc))
+                lForm.DoProgress(new sydetro.Type.FtpState { TAG = lInfo }, 100, 50, 2, 1);
+            Assert.Equal(50, lReported);
+        }
+    }
 }
