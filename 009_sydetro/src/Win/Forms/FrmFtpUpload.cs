@@ -493,7 +493,7 @@ namespace sydetro.Win.Forms
                     this.ListFile.Items[Index].Selected = true;
                     this.lblCnt.Text = (Index + 1).ToString() + " / " + FileList.Length.ToString() + " 파일을 " + this.UpDownStr + "하고 있습니다.";
 
-                    string ServerFILE = "로컬 위치 - " + info.LocalPath  + info.LocalFile + "\r\n";
+                    string ServerFILE = "로컬 위치 - " + info.LocalPath.AddRight("\\")  + info.LocalFile + "\r\n";
                     string LocalFILE = "서버 위치 - " + info.RemotePath + info.RemoteFile + "\r\n";
                     if (this.isUpload)
                     {
@@ -514,7 +514,7 @@ namespace sydetro.Win.Forms
                     }
 
 
-                    var iFI = iasm.Picture.GetFileTypeIcon(info.LocalPath + info.LocalFile, true);
+                    var iFI = iasm.Picture.GetFileTypeIcon(info.LocalPath.AddRight("\\") + info.LocalFile, true);
                     this.lblFileType.Text = iFI.szTypeName;
                     // The previous icon bitmap is disposed only after the new one is set, so the
                     // PictureBox never holds a disposed image.
