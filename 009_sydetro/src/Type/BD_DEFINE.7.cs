@@ -254,7 +254,7 @@ namespace sydetro.Type
             // its own key. Otherwise the key type is written as a D or G prefix.
             if (BD_DEFINE.ScirptKeyTransSimple)
             {
-                BD_Keyinfo info = BD_DEFINE.GetOrginBD_Keyinfo(DataInfo);
+                BD_Keyinfo info = BD_DEFINE.GetOrginBD_Keyinfo(new BD_Keyinfo { Key = DataInfo.Key, Version = DataInfo.Version, KeyType = DataInfo.KeyType, GroupSubName = DataInfo.GroupSubName });
                 keystr += "[" + info.Key + "]";
             }
             else
