@@ -820,6 +820,7 @@ namespace sydetro.Type
                     cdata = new BD_ClassifyData();
                     cdata.Classify1 = Class1;
                     _AllClassifyCalcData.Add(Class1, cdata);
+                    _AllClassifyData.Add(cdata);
                     string str = Class1;
                     // An empty group name is shown as "전체" in the display, while the stored value
                     // stays "".
