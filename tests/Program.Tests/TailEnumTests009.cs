@@ -72,5 +72,42 @@ namespace Program.Tests
             iasm.SetLanguage("ko-KR", null, null, null);
             Assert.Equal("확인", iasm.Module.GetAppResource("__T009_MISSING", "확인"));
         }
+
+        // A yearly chart groups its rows by year, not by minute.
+        [Fact]
+        public void AYearlyChartGroupsByYear()
+        {
+            Assert.Contains("DATEPART(year", ixlaVel.Base.GetDateGroupField(TimeChartType.Year, "LogTime").GroupField);
+        }
+
+        // The Blackman window peaks at 1 in its middle, the Bartlett(-Hann) window is 0 at its edges.
+        [Fact]
+        public void TheBlackmanAndBartlettWindowsHaveTheirShape()
+        {
+            Assert.Equal(1.0, new Blackman(5).Amp_Data[2], 6);
+            Assert.Equal(0.0, new Bartlett(5).Amp_Data[0], 6);
+        }
+
+        // A matrix point keeps its rows when written and read back.
+        [Fact]
+        public void AnIntMatrixPointReadsBackItsRows()
+        {
+            var lBytes = new sydetro.Base.Extension.ByteControl(false, true, false);
+            BD_DEFINE.AddOneData(lBytes, PointDataType.dIntMatrix, new System.Collections.Generic.List<int[]> { new[] { 1, 2 }, new[] { 3, 4 } });
+            var lRead = BD_DEFINE.ReadOneData(new sydetro.Base.Extension.ByteControl(lBytes.ResultBytes, false, false), PointDataType.dIntMatrix);
+            Assert.Equal(new[] { new[] { 1, 2 }, new[] { 3, 4 } }, (System.Collections.Generic.List<int[]>)lRead.Value);
+        }
+
+        // A list of structs with an empty slot is sent with the count of the structs it carries.
+        [Fact]
+        public void AStructListWithAnEmptySlotReadsBackItsStructs()
+        {
+            var lSource = new BD_ResourceItem { Lang = "ko" };
+            lSource.Items.Add(null);
+            lSource.Items.Add(new BD_ResourceItemSub { RowIndex = 2, VectorValue = "On" });
+            var lRead = new BD_ResourceItem();
+            Assert.True(lRead.FromBytes(CommWorkMode.FullMode, lSource.ToBytes(CommWorkMode.FullMode).Result).isSuccess);
+            Assert.Equal(new object[] { 1, 2, "On" }, new object[] { lRead.Items.Count, lRead.Items[0].RowIndex, lRead.Items[0].VectorValue });
+        }
     }
 }
