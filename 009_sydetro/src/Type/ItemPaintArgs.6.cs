@@ -552,7 +552,7 @@ namespace sydetro.Type
             double retV = 0;
             double delta = Math.Abs(MathData.ydtMax.Ticks - MathData.ydtMin.Ticks);
             double Ratio = gData.RealSize.Height / 1d / delta;
-            retV = YPos / Ratio + MathData.ydtMin.Ticks;
+            retV = (gData.RealSize.Height - YPos) / Ratio + MathData.ydtMin.Ticks;
             long strint = 0;
             if (retV.isNaNOrInfinity())
             {
