@@ -224,6 +224,7 @@ namespace sydetro.Type
                 if (string.Compare(fmtAverageValue, value, true, CultureInfo.InvariantCulture) != 0)
                 {
                     fmtAverageValue = value;
+                    OnPropertyChanged("FormatAverageValue");
                 }
             }
         }
@@ -243,6 +244,7 @@ namespace sydetro.Type
                 if (string.Compare(fmtMaxMinValues, value, true, CultureInfo.InvariantCulture) != 0)
                 {
                     fmtMaxMinValues = value;
+                    OnPropertyChanged("FormatMaxMinValues");
                 }
             }
         }
