@@ -904,7 +904,7 @@ namespace sydetro.Type
             {
                 case BD_AxisScaleTypes.Auto:
 
-                    if (item.isSampleData == false)
+                    if (item.isSampleData == false && item.RightYmin != Double.MaxValue && item.RightYmax != Double.MinValue)
                     {
                         double yInterval = Math.Abs(item.RightYmax - item.RightYmin) * 0.05f;
                         item.RightYmin = item.RightYmin - yInterval;
