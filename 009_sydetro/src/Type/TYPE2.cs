@@ -156,10 +156,10 @@ namespace sydetro.Type
         /// <param name="p2">座標點二</param>
         public RECT(System.Windows.Point p1, System.Windows.Point p2)
         {
-            // p1 sets the corner, and the size is the absolute
-            // difference.
-            x = p1.X;
-            y = p1.Y;
+            // Same rule as the POINT overload: the smaller coordinates become x,y, and the size
+            // is the absolute difference.
+            x = Math.Min(p1.X, p2.X);
+            y = Math.Min(p1.Y, p2.Y);
             width = POINT.Width((POINT)p1, (POINT)p2);
             height = POINT.Height((POINT)p1, (POINT)p2);
         }
