@@ -19,7 +19,7 @@ namespace sydetro.Type
         /// <summary>
         /// Version starts at 1 when only the key is given.
         /// </summary>
-        public LinkKeyInfo(string key)
+        public LinkKeyInfo(string key) : this()
         {
             this.UKey = key;
             this.Version = 1;
@@ -28,17 +28,17 @@ namespace sydetro.Type
         /// The new key is the given record's key with pekey added on its left. The version is
         /// copied from that record unchanged.
         /// </summary>
-        public LinkKeyInfo(string pekey, LinkKeyInfo linfo)
+        public LinkKeyInfo(string pekey, LinkKeyInfo linfo) : this()
         {
             this.UKey = linfo.UKey.AddLeft(pekey);
             this.Version = linfo.Version;
         }
-        public LinkKeyInfo(string key,int version)
+        public LinkKeyInfo(string key,int version) : this()
         {
             this.UKey = key;
             this.Version = version;
         }
-        public LinkKeyInfo(KeySetting keySetting)
+        public LinkKeyInfo(KeySetting keySetting) : this()
         {
             this.UKey = keySetting.UKey;
             this.Version = keySetting.Version;
