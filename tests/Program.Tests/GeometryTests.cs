@@ -34,4 +34,24 @@ namespace Program.Tests
             Assert.Equal(1, lCentre.Y, 3);
         }
     }
+
+    public class PointGeometryTests
+    {
+        // Tangents from (3,1) to the unit circle round (1,0) touch it at (1,1) and (1.8,-0.6).
+        [Fact]
+        public void TangentSlopesFromAPointToACircleAreTheTangents()
+        {
+            var lSlopes = POINT.Gradient_CitcleToOutofCirclePoint(new POINT(1, 0), new POINT(3, 1), 1);
+            System.Array.Sort(lSlopes);
+            Assert.Equal(0, lSlopes[0], 9);
+            Assert.Equal(4.0 / 3, lSlopes[1], 9);
+        }
+
+        [Fact]
+        public void AVectorWithATinyComponentCanBeASetKey()
+        {
+            var lSet = new System.Collections.Generic.HashSet<VECTOR> { new VECTOR(0.00001, 2) };
+            Assert.Contains(new VECTOR(0.00001, 2), lSet);
+        }
+    }
 }
