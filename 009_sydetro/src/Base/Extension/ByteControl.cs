@@ -25,13 +25,16 @@ namespace sydetro.Base.Extension
         public int index
         {
             // While the stream exists the cursor is the stream position, so reads and writes
-            // through the stream and through this property share one position.
+            // through the stream and through this property share one position. With the list the
+            // cursor is the count written, and setting it back drops the bytes written after it.
             get
             {
                 if (mm != null)    //WorkingMode == BW
                 {
                     return (int)mm.Position;
                 }
+                else if (BYTES != null)
+                    return BYTES.Count;
                 else
                     return _index;
             }
@@ -43,6 +46,8 @@ namespace sydetro.Base.Extension
                     // write starts at this offset.
                     mm.Position = value;
                 }
+                else if (BYTES != null)
+                    BYTES.RemoveRange(value, BYTES.Count - value);
                 else
                     _index = value;
             }
