@@ -67,4 +67,24 @@ namespace Program.Tests
             Assert.False(ixlaVel.BigData.LoadMemoryData(true, 0).isSuccess);
         }
     }
+
+    // A group value added to an outgoing message (BDDataHanddler), whose links are checked as they are written.
+    public class BDDataHanddlerTests
+    {
+        [Fact]
+        public void GroupWithAMissingLinkKeyLeavesNoBytesBehind()
+        {
+            var lTemp = new KeyInfo { UKey = "PLANT.TEMP", Version = 1 };
+            lTemp.Settings.Add(1, new KeySetting { UKey = "PLANT.TEMP", Version = 1, DataType = PointDataType.dInt, info = lTemp });
+            var lGroup = new KeySetting { UKey = "PLANT.GROUP", Version = 1, DataType = PointDataType.dGroupData };
+            lGroup.LinkKeys.Add(new LinkOneKeyInfo("PLANT.TEMP"));
+            lGroup.LinkKeys.Add(new LinkOneKeyInfo("PLANT.SPEED"));
+            var lHandler = new BDDataHanddler(false, new BD_HEADER3());
+
+            var lResult = lHandler.AddData(lGroup, new object[] { 21, 1500 }, new System.Collections.Generic.SortedList<string, KeyInfo> { { "PLANT.TEMP", lTemp } });
+
+            Assert.False(lResult.isSuccess);
+            Assert.Empty(lHandler.bb.ResultBytes);
+        }
+    }
 }
