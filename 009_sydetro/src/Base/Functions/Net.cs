@@ -2193,7 +2193,7 @@ namespace sydetro.Base.Functions
                     reqFTP.Credentials = new NetworkCredential(aFtpV.UserID, aFtpV.PWD);
                     reqFTP.UsePassive = aFtpV.PASSIVE;
                     download.Request = reqFTP;
-                    download.LocalFile = aFtpV.LocalPath + aFtpV.LocalFile;
+                    download.LocalFile = ExtensionString.AddRight(aFtpV.LocalPath, "\\") + aFtpV.LocalFile;
 
                     if (!isUpload)
                     {
