@@ -91,7 +91,24 @@ namespace sydetro.Base.Functions
                 // elements, and the last one is only partly filled.
                 var len = (int)Math.Ceiling((double)readed.Length / (double)type_size);
                 result = new T[len];
-                Buffer.BlockCopy(readed, 0, result, 0, readed.Length);
+                if (typeof(T).IsPrimitive)
+                    Buffer.BlockCopy(readed, 0, result, 0, readed.Length);
+                else
+                {
+                    var ba = new byte[len * type_size];
+                    Buffer.BlockCopy(readed, 0, ba, 0, readed.Length);
+                    var buf = Marshal.AllocHGlobal(ba.Length);
+                    try
+                    {
+                        Marshal.Copy(ba, 0, buf, ba.Length);
+                        for (int k = 0; k < len; k++)
+                            result[k] = (T)Marshal.PtrToStructure(IntPtr.Add(buf, k * type_size), typeof(T));
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(buf);
+                    }
+                }
             }
 
             return result;
