@@ -144,5 +144,13 @@ namespace Program.Tests
             Assert.StartsWith("\r\n" + lDelimiter + "\r\n", lBody);
             Assert.EndsWith("data\r\n" + lDelimiter + "--\r\n", lBody);
         }
+
+        // Raw bytes without a count read back as an array of structs (Convert.ReadArray).
+        [Fact]
+        public void RawBytesAreReadBackAsAnArrayOfStructs()
+        {
+            var lBytes = new byte[] { 1, 0, 0, 0, 2, 0, 0, 0, 3, 0, 0, 0, 4, 0, 0, 0 };
+            Assert.Equal(new[] { new System.Drawing.Point(1, 2), new System.Drawing.Point(3, 4) }, iasm.Convert.ReadArray<System.Drawing.Point>(lBytes, false));
+        }
     }
 }
