@@ -95,19 +95,14 @@ namespace sydetro.Base.Functions
                     Buffer.BlockCopy(readed, 0, result, 0, readed.Length);
                 else
                 {
-                    var ba = new byte[len * type_size];
-                    Buffer.BlockCopy(readed, 0, ba, 0, readed.Length);
-                    var buf = Marshal.AllocHGlobal(ba.Length);
-                    try
-                    {
-                        Marshal.Copy(ba, 0, buf, ba.Length);
-                        for (int k = 0; k < len; k++)
-                            result[k] = (T)Marshal.PtrToStructure(IntPtr.Add(buf, k * type_size), typeof(T));
-                    }
-                    finally
-                    {
-                        Marshal.FreeHGlobal(buf);
-                    }
+                    // Structs go through the counted reader, given the count and the bytes padded
+                    // to whole elements.
+                    var ba = new byte[4 + len * type_size];
+                    Buffer.BlockCopy(BitConverter.GetBytes(len), 0, ba, 0, 4);
+                    Buffer.BlockCopy(readed, 0, ba, 4, readed.Length);
+                    using (var hh = new MemoryStream(ba))
+                    using (var jj = new BinaryReader(hh))
+                        result = ExtensionByte.ReadArray<T>(jj);
                 }
             }
 
