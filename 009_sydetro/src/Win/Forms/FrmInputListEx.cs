@@ -848,13 +848,13 @@ namespace sydetro.Win.Forms
                         hw = (HwCommStruct)oarrHwComm;
                         arrHwComm[buttonNumber] = hw;
                     }
-                    // The child dialog edits this element instance in place and inherits all of
-                    // this dialog's display and input settings. Its values reach the parent
-                    // collection through that shared instance.
+                    // The child dialog edits this element instance in place and inherits this
+                    // dialog's display and input settings, with a restore key of its own per
+                    // element. Its values reach the parent collection through that shared instance.
                     FrmInputListEx fieOptionW = new FrmInputListEx(this.Text + " " + tess.DisplayText, lblDesc.Text, hw, hw.AllProperty.ToArray(), HeaderImage,
                                                     EditorHeaderColor,
                                                     PanHeader.BackgroundImage,
-                                                    SaveRestoreKey,
+                                                    SaveRestoreKey == "" ? "" : SaveRestoreKey + "_" + tess.Field + "_" + buttonNumber,
                                                     ForcedHeaderWidth,
                                                     ForcedFullWidth,
                                                     ForcedViewOnly,
@@ -889,7 +889,7 @@ namespace sydetro.Win.Forms
                     FrmInputListEx fieOptionW = new FrmInputListEx(this.Text + " " + tess.DisplayText, lblDesc.Text, hw, hw.AllProperty.ToArray(), HeaderImage,
                                                     EditorHeaderColor,
                                                     PanHeader.BackgroundImage,
-                                                    SaveRestoreKey,
+                                                    SaveRestoreKey == "" ? "" : SaveRestoreKey + "_" + tess.Field + "_" + buttonNumber,
                                                     ForcedHeaderWidth,
                                                     ForcedFullWidth,
                                                     ForcedViewOnly,
@@ -1097,9 +1097,9 @@ namespace sydetro.Win.Forms
         /// </summary>
         public bool SaveComplete(bool DiagResult = false)
         {
-            // The result starts as Cancel, so every early return on a validation failure leaves it
-            // there. It becomes OK only at the end, and only when DiagResult is true.
-            DialogResult = DialogResult.Cancel;
+            // The result starts as None, so every early return on a validation failure leaves it
+            // there and the form open. It becomes OK only at the end, and only when DiagResult is true.
+            DialogResult = DialogResult.None;
             bool result = false;
 
             if (ValidateData != null)
