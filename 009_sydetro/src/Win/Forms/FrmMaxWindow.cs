@@ -55,6 +55,8 @@ namespace sydetro.Win.Forms
             if(item.TargetControl.Parent != null) 
                 item.LastCtlIndex = item.TargetControl.Parent.Controls.GetChildIndex(item.TargetControl);
 
+            System.Windows.Forms.Form targetForm = item.TargetControl as System.Windows.Forms.Form;
+            if (targetForm != null) targetForm.TopLevel = false;
             item.TargetControl.Parent = this;
             item.TargetControl.Dock = System.Windows.Forms.DockStyle.Fill;
 
