@@ -541,7 +541,7 @@ namespace sydetro.Win.Forms
                     pp.Left = x;
                     pp.Top = y;
                     x = x + DefaultSize + ItemSpace;
-                    maxY = Math.Max(maxY, pp.Bottom);
+                    maxY = Math.Max(maxY, pp.Bottom - PanMain.AutoScrollPosition.Y);
 
                     // Wraps when another tile plus the scrollbar would not fit. For example, with
                     // width 882, spacing 10 and size 140, x runs 10, 160, 310 and so on, and the
