@@ -83,16 +83,16 @@ namespace sydetro.Win.Forms
             }
 
             // If no listed member matches the default, the first listed item is chosen; with an
-            // empty filtered list, setting index 0 throws.
+            // empty filtered list, nothing is selected.
             if (FindDefaultSelected < 0) FindDefaultSelected = 0;
 
             if (isListSelect)
             {
-                this.listSelect.SelectedIndex = FindDefaultSelected;
+                if (this.listSelect.Items.Count > 0) this.listSelect.SelectedIndex = FindDefaultSelected;
             }
             else
             {
-                this.cmbSelect.SelectedIndex = FindDefaultSelected;
+                if (this.cmbSelect.Items.Count > 0) this.cmbSelect.SelectedIndex = FindDefaultSelected;
             }
 
             if (TitleBg != null) this.PanHeader.BackgroundImage = TitleBg;
@@ -342,8 +342,8 @@ namespace sydetro.Win.Forms
                 this.SelectedIndex = this.cmbSelect.SelectedIndex;
                 if (Source != null)
                 {
-                    // Unlike the list branch, there is no null check here, so an empty combo
-                    // throws when cast.
+                    // As in the list branch, with nothing selected OK does nothing.
+                    if (this.cmbSelect.SelectedItem == null) return;
                     this.SelectedValue = ExtensionString.ToInteger(((sydetro.Type.CCBoxStringItem)this.cmbSelect.SelectedItem).Value);
                 }
                 else
