@@ -78,7 +78,7 @@ namespace sydetro.Win.Forms {
                 // so a 50-pixel label gives a 110-pixel button.
                 btn.Size = new System.Drawing.Size(60 + (int)s.Width, ButtonHeight);
             } else {
-                btn.Size = new System.Drawing.Size(114, ButtonHeight);
+                btn.Size = new System.Drawing.Size(ButtonWidth, ButtonHeight);
             }
             btn.TabIndex = 0;
             btn.TextAlign = ContentAlignment.MiddleRight;
