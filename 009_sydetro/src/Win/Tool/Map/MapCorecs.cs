@@ -736,14 +736,14 @@ namespace sydetro.Win.Tool.Map
                     sw.WriteLine("\t  }");
                     sw.WriteLine("");
                     sw.WriteLine("\t  //마커 이동(위치 이동,내용 변경)     ");
-                    // Moves only the marker; the box keeps its previous anchor and POS is not
-                    // changed.
+                    // Moves the marker and updates POS; the box keeps its previous anchor.
                     sw.WriteLine("\t  function makeMarkerMove(GroupID, Key, lat, lng, movedToMarker)");
                     sw.WriteLine("      {");
                     sw.WriteLine("\t\t   var pos = new google.maps.LatLng(lat, lng);");
                     sw.WriteLine("\t\t  if (pMarkers[GroupID + '@' + Key] != undefined)");
                     sw.WriteLine("          {");
                     sw.WriteLine("\t\t\t        pMarkers[GroupID + '@' + Key].setPosition(pos);");
+                    sw.WriteLine("\t\t\t        pMarkers[GroupID + '@' + Key].POS = pos;");
                     sw.WriteLine(" \t\t        ");
                     sw.WriteLine(" \t\t\t     var pos = pMarkers[GroupID + '@' + Key].getPosition();");
                     sw.WriteLine(" \t\t\t\t ");
