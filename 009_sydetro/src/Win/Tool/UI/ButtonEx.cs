@@ -599,6 +599,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public void RefreshImage(bool ForcedMake = false)
         {
+            if (ForcedMake) { KeyDatas.Clear(); }
             //BackGround Image Refresh
             if (_BackGroundImage != null)
             {
