@@ -392,13 +392,14 @@ namespace sydetro.Win.Tool.UI
                                                 Type.BD_DrawCircle cDD = bd as Type.BD_DrawCircle;
                                                 if (cDD != null)
                                                 {
+                                                    System.Windows.Media.EllipseGeometry eg = new System.Windows.Media.EllipseGeometry(item.RectData);
                                                     if (cDD.GraphicLayer.FigureFill.FillMode == BD_FillMode.None)
                                                     {
                                                         // Circles take their thickness from FigureLine,
                                                         // while rectangles take it from OutLine. The outline
-                                                        // tested here is the item's bounding
-                                                        // RectangleGeometry, not an ellipse.
-                                                        if (rg.StrokeContains(new System.Windows.Media.Pen(null, cDD.GraphicLayer.FigureLine.LineThickness + 3), _BaseNow2) == false)
+                                                        // tested here is the ellipse inscribed in the item's
+                                                        // bounding rect.
+                                                        if (eg.StrokeContains(new System.Windows.Media.Pen(null, cDD.GraphicLayer.FigureLine.LineThickness + 3), _BaseNow2) == false)
                                                         {
                                                             rectlineOK = false;
                                                         }
@@ -412,7 +413,7 @@ namespace sydetro.Win.Tool.UI
 
                                                     if (cDD.GraphicLayer.FigureFill.FillMode != BD_FillMode.None && rectlineOK == true)
                                                     {
-                                                        if (rg.FillContains(_BaseNow2) == false)
+                                                        if (eg.FillContains(_BaseNow2) == false)
                                                             rectlineOK = false;
                                                         else
                                                         {
