@@ -344,7 +344,9 @@ namespace sydetro.Win.Tool.UI
                 ||
                 _ZoomMode == default(GDIZoomType)
                 ||
-                _ZoomMode == GDIZoomType.WidthMatch)
+                _ZoomMode == GDIZoomType.WidthMatch
+                ||
+                _ZoomMode == GDIZoomType.HeightMatch)
             {
                 Size VirtualSize = new Size()
                 {
@@ -354,6 +356,7 @@ namespace sydetro.Win.Tool.UI
 
                 if (PanMain.Size.Width != VirtualSize.Width || PanMain.Size.Height != VirtualSize.Height)
                 {
+                    PanMain.AutoScroll = true;
                     // AutoScrollMinSize is assigned only when it actually changes, which avoids
                     // needless relayout and scroll resets.
                     if (VirtualSize.Width != PanMain.AutoScrollMinSize.Width || VirtualSize.Height != PanMain.AutoScrollMinSize.Height)
@@ -591,7 +594,7 @@ namespace sydetro.Win.Tool.UI
 
         public void ZoomIn()
         {
-            double newzoom = _Zoom * _ZoomStep;
+            double newzoom = _ZoomX * _ZoomStep;
             if (newzoom <= _ZoomMax)
             {
                 // 기존 창에서 보여지고 있는 포인트
@@ -627,7 +630,7 @@ namespace sydetro.Win.Tool.UI
 
         public void ZoomOut()
         {
-            double newzoom = _Zoom / _ZoomStep;
+            double newzoom = _ZoomX / _ZoomStep;
             if (newzoom >= _ZoomMin)
             {
 
