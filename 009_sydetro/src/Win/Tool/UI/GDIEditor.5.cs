@@ -545,13 +545,14 @@ namespace sydetro.Win.Tool.UI
                     }
                     
                     
-                    // In single-select mode a click on one unselected item clears the selection
-                    // instead of selecting it. It still returns true, so tools do not act on this
+                    // In single-select mode a click on one unselected item replaces the selection
+                    // with that item. It still returns true, so tools do not act on this
                     // click.
                     if (SelectUtil == GDIEditorSelect.SelectOne)
                     {
                         //일단 선택한건 지워버린다
                         SelectedItem = new List<GdiItemData>();
+                        SelectedItem.Add(arg.AreaItems[0]);
                         OnSelectitemChanged(null);
                         InvalidateCore();
                         RetBool = true;
