@@ -78,6 +78,7 @@ namespace sydetro.Win.Tool.UI
 
         private void drawGradient(Graphics g, Rectangle rect)
         {
+            if (rect.Width <= 0 || rect.Height <= 0) return;
             // In TwoColors mode this brush alone fills the rect from Range1Color to Range2Color
             // along LinearGradientMode.
             var lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Range1Color, Range2Color, LinearGradientMode);
@@ -112,6 +113,7 @@ namespace sydetro.Win.Tool.UI
             }
 
             g.FillRectangle(lgb, rect);
+            lgb.Dispose();
         }
 
         /// <summary>
@@ -122,6 +124,7 @@ namespace sydetro.Win.Tool.UI
         {
             if (!DesignModeDetected())
             {
+                if (PulseTimer != null) PulseTimer.Dispose();
                 PulseTimer = new Timer();
                 PulseTimer.Interval = PulseInterval;
                 PulseTimer.Start();
@@ -139,6 +142,16 @@ namespace sydetro.Win.Tool.UI
                 PulseTimer.Stop();
                 _pulseCount = 1;
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && PulseTimer != null)
+            {
+                PulseTimer.Dispose();
+                PulseTimer = null;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
