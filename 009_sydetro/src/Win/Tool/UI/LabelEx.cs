@@ -568,22 +568,19 @@ namespace sydetro.Win.Tool.UI {
                         AllSizeFormat.LineAlignment = StringAlignment.Near;
                         AllSizeFormat.Alignment = StringAlignment.Center;
 
-                        // The text rectangle's top, width and height are all derived from the
-                        // horizontal centring offset rather than from left. With width 221 and
-                        // BulletSize 20, leftside is 100, so the rectangle is 220 wide and starts
-                        // at y = 320.
+                        // The text rectangle spans the full client width and starts just below
+                        // the bullet, covering the remaining height.
                         e.Graphics.DrawString(labelText, this.Font, new Pen(_TextColorBullet).Brush,
-                            new Rectangle(left, _BulletSize + (leftside * 3), _BulletSize + (leftside * 2), ClientR.Height - (_BulletSize + (leftside * 2))),
+                            new Rectangle(0, left + _BulletSize, ClientR.Width, ClientR.Height - (left + _BulletSize)),
                             AllSizeFormat);
                     }
                 }
             }
 
             // The border is drawn last so it stays on top of the image and the text. It is drawn
-            // inside e.ClipRectangle, which is only the area being repainted and not always the
-            // whole control.
+            // along the edges of the client rectangle.
             if (AnyBorder())
-                DrawBorder(e, e.ClipRectangle);
+                DrawBorder(e, ClientR);
         }
         #endregion
 
