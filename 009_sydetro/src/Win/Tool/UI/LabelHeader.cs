@@ -271,7 +271,7 @@ namespace sydetro.Win.Tool.UI
             // key is "_4_2_32".
             string keydata = "_" + _LeftSpace.ToString() + "_" + _TopSpace.ToString() + "_" + _ImgWidth.ToString();
             // With no source image the cached image is disposed and the method returns null, so
-            // Paint draws nothing after the borders.
+            // Paint skips the image and draws only the borders and the text.
             if (img == null)
             {
                 if (changedimg != null)
@@ -351,7 +351,8 @@ namespace sydetro.Win.Tool.UI
             // Paint uses the cached image and only rebuilds when the key changes.
             Bitmap dd = MakePreviewImage();
 
-            if (dd == null) return;
+            if (dd != null)
+            {
             int ddd_x = 0, ddd_y = 0;
             // Offsets are measured against the whole client area, not Padding. A control smaller
             // than the image gives negative offsets and the image is clipped. Any value outside
@@ -377,6 +378,7 @@ namespace sydetro.Win.Tool.UI
 
             RectangleF rc2 = new RectangleF(ddd_x, ddd_y, dd.Width, dd.Height);
             e.Graphics.DrawImage(dd, rc2);
+            }
             // Text is laid out inside the client area less Padding; this is why a Padding change
             // invalidates the control.
             if (_Text != "")
