@@ -467,9 +467,9 @@ namespace sydetro.Win.Tool.UI
             ret.RightTextColor = RightTextColor;
             ret.RightWidth = RightWidth;
 
-            // New rows land at MaxHeight, which already includes the scroll offset if
-            // ArrangControl ran while scrolled, so the row lines up under the last visible one.
-            ret.Location = new Point(this.AutoScrollPosition.X + XSpace, MaxHeight);
+            // MaxHeight is a content y, so the current scroll offset is added to place the row
+            // in client coordinates under the last one.
+            ret.Location = new Point(this.AutoScrollPosition.X + XSpace, this.AutoScrollPosition.Y + MaxHeight);
             // Width is client width minus XSpace, so with XSpace 10 on a 452-wide client a row is
             // 442 wide and starts 10 px in.
             ret.Size = new Size(width - XSpace, _ItemHeight);
@@ -515,7 +515,7 @@ namespace sydetro.Win.Tool.UI
             ret.RightText = m_RightText;
             ret.RightWidth = m_RightWidth;
 
-            ret.Location = new Point(this.AutoScrollPosition.X + XSpace, MaxHeight);
+            ret.Location = new Point(this.AutoScrollPosition.X + XSpace, this.AutoScrollPosition.Y + MaxHeight);
             ret.Size = new Size(width - XSpace, m_ItemHeight);
 
             ret.RightTextAlign = RightTextAlign;
@@ -567,21 +567,20 @@ namespace sydetro.Win.Tool.UI
         public void ArrangControl()
         {
             int width = this.ClientRectangle.Width;
-            // Layout starts at the current scroll offset (zero or negative), because child
-            // Location is in client coordinates. Starting at 0 while scrolled would shift every
-            // row down by the scrolled amount.
-            MaxHeight = this.AutoScrollPosition.Y;
+            // MaxHeight is a content y starting at 0; the current scroll offset (zero or negative)
+            // is added when placing each row, because child Location is in client coordinates.
+            MaxHeight = 0;
             for (int i = 0; i < Data.Count; i++)
             {
                 Control c = Data[i];
 
-                c.Location = new Point(this.AutoScrollPosition.X + XSpace, MaxHeight);
+                c.Location = new Point(this.AutoScrollPosition.X + XSpace, this.AutoScrollPosition.Y + MaxHeight);
                 // Only width follows the panel; each row keeps its own height, so rows made with a
                 // custom item height stay that size.
                 if (c.Width != width - XSpace || c.Height != c.Height) c.Size = new Size(width - XSpace, c.Height);
 
-                // After the loop MaxHeight equals scroll offset plus total content height, so when
-                // scrolled the value passed to AutoScrollMinSize is smaller than the full content.
+                // After the loop MaxHeight equals the total content height, which is the value
+                // passed to AutoScrollMinSize.
                 MaxHeight += c.Height + YSpace;
                 c.Invalidate();
             }
