@@ -419,9 +419,13 @@ namespace sydetro.Win.Tool.UI
                             // With ShowCounter false the counter still counts, in the zero-width
                             // column.
                             item2.SubItems[1].Text = (item2.SubItems[1].Text.ToInteger() + 1) + "";
+                            item2.SubItems[0].ResetStyle();
+                            item2.SubItems[0].BackColor = AddedColr;
+                            item2.SubItems[1].ResetStyle();
                             for (int s = 0; s < Values.Count; s++)
                             {
                                 ListViewItem.ListViewSubItem sub = item2.SubItems[s + 2];
+                                sub.ResetStyle();
                                 //다른경우...
                                 if (sub.Text != Values[s][1])
                                 {
@@ -477,7 +481,7 @@ namespace sydetro.Win.Tool.UI
                         // The row's Name becomes the lowercased key text. A later refresh finds
                         // the row by this name.
                         if (f.Name.ToTrimLower() == ListKey.ToTrimLower())
-                            item2.Name = v.ToTrimLower().ToTrimLower();
+                            item2.Name = v1.ToStringValue(",", "\r\n").ToTrimLower();
                     }
                     foreach (var f in t.GetProperties())
                     {
@@ -502,7 +506,7 @@ namespace sydetro.Win.Tool.UI
                         item2.SubItems.Add(sub);
 
                         if (f.Name.ToTrimLower() == ListKey.ToTrimLower())
-                            item2.Name = v.ToTrimLower().ToTrimLower();
+                            item2.Name = v1.ToStringValue(",", "\r\n").ToTrimLower();
                     }
 
                     this.listView1.Items.Add(item2);
