@@ -260,6 +260,16 @@ namespace sydetro.Win.Tool.UI
 
 			if(frm.ShowDialog() == DialogResult.OK)
 			{
+				//코드 유일성 체크
+				for(int i = 0; i < listView1.Items.Count; i++)
+				{
+					if(frm.SelectedValue.Value == listView1.Items[i].SubItems[1].Text)
+					{
+						MessageBoxEx.Show("이미 같은 코드값이 존재 합니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						return;
+					}
+				}
+
 				ListViewItem Item = new ListViewItem((listView1.Items.Count + 1).ToString());
 
 				Item.SubItems.Add(frm.SelectedValue.Value); //Value
