@@ -353,6 +353,7 @@ namespace sydetro.Win.Tool.UI
             // hue path instead of drawing the plain images.
             this.Effect = sydetro.Type.ImageEffect.HueRotation;
             TMR = new System.Timers.Timer(RotInterval);
+            TMR.SynchronizingObject = this;
             TMR.Elapsed += new System.Timers.ElapsedEventHandler(TMR_Elapsed);
             HueData = 0;
             ReverseCount = 0;
@@ -629,6 +630,11 @@ namespace sydetro.Win.Tool.UI
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                TMR.Stop();
+                TMR.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
