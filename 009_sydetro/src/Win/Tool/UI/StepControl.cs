@@ -458,9 +458,9 @@ namespace sydetro.Win.Tool.UI
 			}
 
 			// Step is outside 1..Count, so fX has run one slot past the last icon; backing off
-			// half an icon ends the bar near the last icon's centre.
+			// one slot ends the bar at the last icon's centre.
 			if(!bFinded)
-				fOnX = fX - IMGWidth / 2;
+				fOnX = fX - IMGWidth - fSpace;
 
 			float fY2 = fRect.Top + (fRect.Height - fBmpStepLineH) / 2;
 			fY2 = fY2 - s1.Height / 2 - fTX - s2.Height / 2;
@@ -469,7 +469,7 @@ namespace sydetro.Win.Tool.UI
 				g.DrawImage( StepLine, new RectangleF(fRect.Left + fWHalf + LRSpace, fY2, fRect.Width - fWHalf*2f - LRSpace*2f, fBmpStepLineH), new RectangleF(0, 0, fBmpStepLineW, fBmpStepLineH), GraphicsUnit.Pixel);
 			// The progressed bar takes its height and source rectangle from StepLine, so
 			// StepLineOn is drawn in StepLine's size.
-			if(Step != 1 && StepLineOn != null)
+			if(Step > 1 && StepLineOn != null && StepLine != null)
 				g.DrawImage( StepLineOn, new RectangleF(fRect.Left + fWHalf + LRSpace, fY2, fOnX - fRect.Left - LRSpace, StepLine.Height), new RectangleF(0, 0, StepLine.Width, StepLine.Height), GraphicsUnit.Pixel);
 
 			// 본격 image
