@@ -1102,10 +1102,10 @@ namespace sydetro.Win.Tool.UI
                 for (int i = 0; i < this.PanRight.Controls.Count; i++)
                 {
                     Control button = this.PanRight.Controls[i];
+                    button.Visible = true;
                     if (button.Right > maxRight)
                     {
                         maxRight = button.Right;
-                        button.Visible = true;
                     }
                     object[] tag = (object[])button.Tag;
                     int top = (int)tag[2];
@@ -2403,6 +2403,7 @@ namespace sydetro.Win.Tool.UI
                     Graphics graphics = this.CreateGraphics();
                     Var.RenderOption(graphics, RenderTypes.UsingVelraniaSetting);
                     SizeF size = graphics.MeasureString(this.lblUnit.Text, this.lblUnit.Font);
+                    graphics.Dispose();
                     this.lblUnit.Width = (int)size.Width + 5;
                 }
                 catch
@@ -2700,26 +2701,27 @@ namespace sydetro.Win.Tool.UI
         {
             if (this.TextInputMode == InputMode.NumberInputMode || this.TextInputMode == InputMode.NumberMaskMode)
             {
+                Control box = this.TextInputMode == InputMode.NumberMaskMode ? (Control)this.txtm : this.txt;
                 if (this._NumberArea != null && this._NumberArea.Length >= 2)
                 {
                     if (!this._NumberArea[0].Equals(double.NaN))
                     {
-                        if (ExtensionString.ToDouble(this.txt.Text) < this._NumberArea[0])
+                        if (ExtensionString.ToDouble(this.GetText()) < this._NumberArea[0])
                         {
-                            this.txt.Text = this._NumberArea[0].ToString(this._FormatString);
+                            box.Text = this._NumberArea[0].ToString(this._FormatString);
                         }
                     }
                     if (!this._NumberArea[1].Equals(double.NaN))
                     {
-                        if (ExtensionString.ToDouble(this.txt.Text) > this._NumberArea[1])
+                        if (ExtensionString.ToDouble(this.GetText()) > this._NumberArea[1])
                         {
-                            this.txt.Text = this._NumberArea[1].ToString(this._FormatString);
+                            box.Text = this._NumberArea[1].ToString(this._FormatString);
                         }
                     }
                 }
                 if (this._FormatString != "")
                 {
-                    this.txt.Text = ExtensionString.ToDouble(this.txt.Text).ToString(this._FormatString);
+                    box.Text = ExtensionString.ToDouble(this.GetText()).ToString(this._FormatString);
                 }
             }
         }
@@ -3294,8 +3296,11 @@ namespace sydetro.Win.Tool.UI
                     pickerTop = 0;
                 }
                 panPadding = new Padding(2, pickerTop + 1, 0, pickerTop - 1);
-                // These handlers are added every time this branch runs, not only when the picker
-                // is created. Each refresh adds another copy of the focus and key handlers.
+                // These handlers are detached before being attached each time this branch runs,
+                // so a refresh leaves one copy of the focus and key handlers.
+                this.dateTimePicker.GotFocus -= new EventHandler(this.dateTimePicker_GotFocus);
+                this.dateTimePicker.LostFocus -= new EventHandler(this.dateTimePicker_LostFocus);
+                this.dateTimePicker.KeyUp -= new KeyEventHandler(this.dateTimePicker_KeyUp);
                 this.dateTimePicker.GotFocus += new EventHandler(this.dateTimePicker_GotFocus);
                 this.dateTimePicker.LostFocus += new EventHandler(this.dateTimePicker_LostFocus);
                 this.dateTimePicker.KeyUp += new KeyEventHandler(this.dateTimePicker_KeyUp);
@@ -3686,10 +3691,10 @@ namespace sydetro.Win.Tool.UI
             }
             else if (mode == InputMode.NameValue)
             {
-                // NameValue data is split as name and value; parts[1] must exist, so empty data
-                // with no separator throws here.
+                // NameValue data is split as name and value; a missing value part is passed as
+                // empty.
                 string[] parts = ExtensionString.Split(this.GetText(), Var.spField);
-                FrmNameValueInput nameValueInput = new FrmNameValueInput("데이터 변경", "데이터를 변경 합니다.", "이름", parts[0], null, "값", parts[1], null);
+                FrmNameValueInput nameValueInput = new FrmNameValueInput("데이터 변경", "데이터를 변경 합니다.", "이름", parts[0], null, "값", parts.Length > 1 ? parts[1] : "", null);
                 if (nameValueInput.ShowDialog() == DialogResult.OK)
                 {
                     this.NameValueData = nameValueInput.SelectedValue.Name + Var.spField + nameValueInput.SelectedValue.Value;
@@ -3803,7 +3808,7 @@ namespace sydetro.Win.Tool.UI
             }
             else if (mode == InputMode.StringMaskMode)
             {
-                if (this.txtm.Text.Replace(" ", "").Length != this.Mask.Length)
+                if (this.txtm.Text.Replace(" ", "").Length != this.txtm.Mask.Length)
                 {
                     result.isValid = false;
                     result.ValidErr = "모두 입력되지 않았습니다.";
@@ -4035,7 +4040,7 @@ namespace sydetro.Win.Tool.UI
             else if (mode == InputMode.DateTime_FULLS)
             {
                 string dateText = this.txtm.Text;
-                dateText = dateText.Replace("년 ", "-").Replace("월 ", "-").Replace("일", "").Replace("시 ", ":").Replace("분 ", "") + ":00";
+                dateText = dateText.Replace("년 ", "-").Replace("월 ", "-").Replace("일", "").Replace("시 ", ":").Replace("분", "") + ":00";
                 DateValidateResult dateResult = ExtensionString.DateValidate(dateText);
                 if (!dateResult.isValid)
                 {
@@ -4638,9 +4643,9 @@ namespace sydetro.Win.Tool.UI
                 }
                 // The integer part is padded to three places for mask "900.0". For example, "50.5"
                 // becomes " 50.5".
-                if (integerPart.Length != 3)
+                if (integerPart.Length < 3)
                 {
-                    Value = " " + Value;
+                    Value = Value.PadLeft(Value.Length + 3 - integerPart.Length);
                 }
                 this.txtm.Text = Value;
             }
@@ -4796,9 +4801,14 @@ namespace sydetro.Win.Tool.UI
                     this.txtm.Text = date.Year.ToString() + "년 " + date.Month.ToString("00") + "월 " + date.Day.ToString("00") + "일";
                     if (this.isShowCalendar && !this.blockingChanged)
                     {
-                        // Unlike the other date branches this call is not wrapped, so an
-                        // unparsable GetText result throws here.
-                        this.dateTimePicker.Value = ExtensionString.ToDateTime(this.GetText());
+                        // As in the other date branches, an unparsable GetText result is ignored.
+                        try
+                        {
+                            this.dateTimePicker.Value = ExtensionString.ToDateTime(this.GetText());
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
             }
