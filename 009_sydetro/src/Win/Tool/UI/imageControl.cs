@@ -242,8 +242,8 @@ namespace sydetro.Win.Tool.UI
                         // percent unit and the zoom; the other corners use different sign
                         // arrangements than PointF, so results from the two methods differ outside
                         // TopLeft.
-                        point.X = Pointer.X / (PanelWidth * 0.01f) / _Zoom - this.AutoScrollPosition.X;
-                        point.Y  =  Pointer.Y / (PanelHeight* 0.01f) / _Zoom - this.AutoScrollPosition.Y;       
+                        point.X = (Pointer.X - this.AutoScrollPosition.X) / _Zoom / (PanelWidth * 0.01f);
+                        point.Y  =  (Pointer.Y - this.AutoScrollPosition.Y) / _Zoom / (PanelHeight* 0.01f);
                     }
                     break;
                 case PointInit.TopRight:
@@ -474,6 +474,7 @@ namespace sydetro.Win.Tool.UI
                 // jumping back to the top-left corner. AutoScrollPosition reads back as negative
                 // values but is set with positive ones, hence Math.Abs.
                 AutoScrollPosition = new Point(Math.Abs(AutoScrollPosition.X) + mpoint.X, Math.Abs(AutoScrollPosition.Y) + mpoint.Y);
+                Invalidate();
             }
 
             else if (e.KeyData == Keys.Add)
@@ -496,6 +497,7 @@ namespace sydetro.Win.Tool.UI
                 // Same mouse-anchored scroll as the minus key, using mpoint from the most recent
                 // MouseMove.
                 AutoScrollPosition = new Point(Math.Abs(AutoScrollPosition.X) + mpoint.X, Math.Abs(AutoScrollPosition.Y) + mpoint.Y);
+                Invalidate();
             }
             else if (e.KeyCode == Keys.Right)
             {
