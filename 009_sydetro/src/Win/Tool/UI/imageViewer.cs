@@ -206,11 +206,11 @@ namespace sydetro.Win.Tool.UI
 
             try
             {
-                // The pixel read uses the scroll-adjusted position, in screen pixels rather than
-                // image pixels. GetPixel throws at exactly Width or Height, and the catch covers
+                // The pixel read maps the mouse to image pixels through the last painted
+                // rectangle. GetPixel throws at exactly Width or Height, and the catch covers
                 // that boundary.
-                int mx = -eventArgs.AutoScrollPosition.X + mouseLocation.X;
-                int my = -eventArgs.AutoScrollPosition.Y + mouseLocation.Y;
+                int mx = (int)(((mouseLocation.X - ImageScreenSize.X) * imageControlSource.image.Width) / ImageScreenSize.Width);
+                int my = (int)(((mouseLocation.Y - ImageScreenSize.Y) * imageControlSource.image.Height) / ImageScreenSize.Height);
 
                 if (mx >= 0 && mx <= imageControlSource.image.Width && my >= 0 && my <= imageControlSource.image.Height)
                 {
@@ -531,7 +531,16 @@ namespace sydetro.Win.Tool.UI
                 // read from it lazily, and the early-exit check above uses a non-null stream to
                 // mean this file is already loaded. Doubled backslashes are collapsed before
                 // opening.
-                ImageStream = new FileStream(imageControlSource.fileName.Replace("\\\\","\\"), FileMode.Open, FileAccess.Read, System.IO.FileShare.Read, 10240, false);
+                try
+                {
+                    ImageStream = new FileStream(imageControlSource.fileName.Replace("\\\\","\\"), FileMode.Open, FileAccess.Read, System.IO.FileShare.Read, 10240, false);
+                }
+                catch
+                {
+                    isBusy_LoadImage = false;
+                    isThreadBusy = false;
+                    return;
+                }
 
                 // Decoding is retried rather than failing on the first exception. Up to 5 attempts
                 // are made in general, and up to 20 when the exception message contains the
@@ -636,10 +645,13 @@ namespace sydetro.Win.Tool.UI
 
                 isBusy_LoadImage = false;
                 isThreadBusy = false;
-                TimerOpenCheck.Interval = 100;
                 // A short one-shot timer checks after this load whether a newer file was requested
                 // meanwhile, through LastVanImage.
-                TimerOpenCheck.Enabled = true;
+                ExtensionControl.InvokeEx(this, () =>
+                {
+                    TimerOpenCheck.Interval = 100;
+                    TimerOpenCheck.Enabled = true;
+                });
 
                 imgLoadStatus = ImageLoadStatus.ImageLoadComplete;
             }
@@ -751,7 +763,12 @@ namespace sydetro.Win.Tool.UI
             UnLoadImage();
             this.imgLoadStatus = ImageLoadStatus.ImageLoading;
 
-            imageControlSource = imgObject;
+            imageControlSource = new imgContolStruct();
+            imageControlSource.image = imgObject.image;
+            imageControlSource.fileName = imgObject.fileName;
+            imageControlSource.fileSize = imgObject.fileSize;
+            imageControlSource.fiximage = imgObject.fiximage;
+            imageControlSource.fixMode = imgObject.fixMode;
 
             eventArgs.imageName = imageControlSource.fileName;
             eventArgs.fileSize = imageControlSource.fileSize;
@@ -1011,7 +1028,7 @@ namespace sydetro.Win.Tool.UI
         //그림확대 모드 설정
         public void SetFixMode(bool _fiximage)
         {
-            SetFixMode(_fiximage, InterpolationMode.Invalid);
+            SetFixMode(_fiximage, InterpolationMode.NearestNeighbor);
         }
         public void SetFixMode(bool _fiximage, InterpolationMode _fixMode)
         {
@@ -1336,7 +1353,7 @@ namespace sydetro.Win.Tool.UI
                     try
                     {
                         // The format is chosen from the typed extension. An extension not listed
-                        // saves nothing but still counts as success.
+                        // saves nothing and counts as a failure.
                         if (ext == "bmp")
                         {
                             imgToSave.Save(tmpfileName, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -1356,6 +1373,10 @@ namespace sydetro.Win.Tool.UI
                         else if (ext == "tif")
                         {
                             imgToSave.Save(tmpfileName, System.Drawing.Imaging.ImageFormat.Tiff);
+                        }
+                        else
+                        {
+                            throw new ArgumentException(ext);
                         }
                         flag = true;
                     }
@@ -3071,6 +3092,10 @@ namespace sydetro.Win.Tool.UI
                 // Exif lines are joined with trailing whitespace trimmed. The text is drawn
                 // bottom-left during painting.
                 ExifString = sw.ToTrim("");
+            }
+            else
+            {
+                ExifString = "";
             }
             if (Forced) this.Invalidate();
 
