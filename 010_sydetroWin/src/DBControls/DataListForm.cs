@@ -3101,7 +3101,7 @@ namespace sydetro.Win.DBControls
         {
             if (ListViewer.printDocument.Tag.ToInteger() == 0) return;
             //-- 에디터 프린트 호출
-            if (Editor != null) Editor.printDocument_BeginPrint(e);
+            if (Editor != null) Editor.printDocument_EndPrint(e);
         }
 
         
