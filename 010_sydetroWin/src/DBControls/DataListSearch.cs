@@ -272,7 +272,7 @@ namespace sydetro.Win.DBControls
             dF.Field = Field;
             dF.DisplayName = DisplayName;
             dF.CmbWidth = CmbWidth;
-            dF.Datas = null;
+            dF.Datas = new List<NameValue>();
             dF.FilteredValue = "";
             Filters.Add(dF);
         }
