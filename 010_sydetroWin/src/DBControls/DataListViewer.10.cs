@@ -126,7 +126,7 @@ namespace sydetro.Win.DBControls
                                         for (int sp = 0; sp < spRecordNo.Length; sp++)
                                         {
                                             DataManageSel.AllRecordno.Add(spRecordNo[sp]);
-                                            swNoUse.Write(rowindex.ToString() + Var.spField + RecordNo + Var.spRecord);
+                                            swNoUse.Write(rowindex.ToString() + Var.spField + spRecordNo[sp] + Var.spRecord);
                                         }
                                         NewItem = new RecordORderValueString(swNoUse.ToString(), CurOrder, SelCode, DisplayCode, dfi);
                                         DataManageSel.HaveDataItems.Add(SelCur);
