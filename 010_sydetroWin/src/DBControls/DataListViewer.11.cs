@@ -92,6 +92,7 @@ namespace sydetro.Win.DBControls
             // confirmation prompt.
             if (GridView.Rows.Count > 0)
             {
+                GridView.ClearSelection();
                 GridView.Rows[0].Selected = true;
                 // The flag must be reset afterwards, because while it is set the handler also
                 // skips its confirmation prompt and its page refresh.
@@ -118,7 +119,7 @@ namespace sydetro.Win.DBControls
         {
             List<DataGridViewRow> DelRows = new List<DataGridViewRow>();
             List<DataRow> DelDrows = new List<DataRow>();
-            int DelRowCount = 1;
+            int DelRowCount = 0;
             List<int> DelRecordNo = new List<int>();
 
             // Both branches build one DELETE statement from the accepted records, joined by OR, so
