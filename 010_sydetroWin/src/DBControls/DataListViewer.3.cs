@@ -212,10 +212,10 @@ namespace sydetro.Win.DBControls
                             // field.
                             if (TargetAlphaField != "" && ExtensionString.ToTrimLower(fd.Field) == ExtensionString.ToTrimLower(TargetAlphaField))
                             {
-                                // The offset of one allows for the "no selection" entry added at
-                                // index 0, so a matching field is selected instead of the
+                                // The index of the item just added allows for the "no selection"
+                                // entry at index 0, so a matching field is selected instead of the
                                 // placeholder.
-                                MinIndex = (i + 1);
+                                MinIndex = ToolFields.ComboBoxControl.Items.Count - 1;
                                 labelToolFields.Text = dt;
                             }
                         }
