@@ -1419,7 +1419,8 @@ namespace sydetro.Win.DBControls
 								}
 
 								//해당 코드에 대한 자료수 만들기
-								dmstatus.nvDataCount.Set(RegDate.ToShortDateString() + Code_str, (nvDataCountSet).ToString());
+								if (b == dmstatus.moreCode.Count - 1)
+									dmstatus.nvDataCount.Set(RegDate.ToShortDateString() + Code_str, (nvDataCountSet).ToString());
 
 							} //b for
 						}
@@ -1428,6 +1429,12 @@ namespace sydetro.Win.DBControls
 
 				}
 			}//DataManageMode 끝
+			else
+			{//페이징
+				retFillPaging = FillPaging(FieldLists, _PageWhere, OrderLists, PageSizeF, reqPage, searchText, cmdSearchColumn, cmdKeyColumn, cmdKeyColumnOrder, cmdIsFullText, cmdIsAndSearch);
+				if (retFillPaging.Result != null)
+					cmdDataCount = retFillPaging.Result.Rows.Count;
+			}
 
 
 			if (retFillPaging.Result != null)
