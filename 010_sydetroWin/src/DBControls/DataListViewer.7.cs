@@ -835,6 +835,7 @@ namespace sydetro.Win.DBControls
 
                     CheckGridViewBtns();
                     OnAfterLoad();
+                    GridView.ResumeLayout();
                     return;
                 }
                 else
