@@ -495,7 +495,7 @@ namespace sydetro.Win.DBControls
             for (int i = 0; i < this.Filters.Count; i++)
             {
                 this.Filters[i].FilteredValue = "";
-                if (this.Filters[i].FilterType == FilterTypeName.DateTime1)
+                if (talroRo.Forms.FindControl(ToolFilter, "filter_sql_" + Filters[i].Field) is ToolStripCheckBox)
                 {
                     ToolStripItem x = talroRo.Forms.FindControl(ToolFilter, "filter_sql_" + Filters[i].Field);
                     ToolStripCheckBox ctl = (ToolStripCheckBox)x;
@@ -510,6 +510,8 @@ namespace sydetro.Win.DBControls
                 {
                     ToolStripItem x = talroRo.Forms.FindControl(ToolFilter, "filter_one_" + Filters[i].Field);
                     ToolStripTextBoxEx ctl = (ToolStripTextBoxEx)x;
+                    // Only TextBox filters get a filter_one_ box; a date filter without one is skipped.
+                    if (ctl == null) continue;
                     ctl.TextBoxExControl.BlockingChange = true;
                     ctl.TextBoxExControl.CalendarChecked = false;
                     ctl.TextBoxExControl.BlockingChange = false;
