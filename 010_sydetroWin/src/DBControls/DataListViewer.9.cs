@@ -298,7 +298,7 @@ namespace sydetro.Win.DBControls {
 					} else if(Ext == "tif") {
 						oBitmap.Save(FullFileName, ImageFormat.Tiff);
 					}
-					isSaved = true;
+					isSaved = (Ext == "bmp" || Ext == "gif" || Ext == "jpg" || Ext == "png" || Ext == "tif");
 				} catch {
 				}
 
@@ -320,7 +320,7 @@ namespace sydetro.Win.DBControls {
 			// restores them afterwards.
 			bool oldst_PanBottom = PanBottom.Visible;
 			bool oldst_PanBtns = PanBtns.Visible;
-			Panel oldst_PanEditBtns = PanEditBtns;
+			bool oldst_PanEditBtns = PanEditBtns.Visible;
 			//임시로 몇부분 숨김
 			PanBtns.Visible = PanEditBtns.Visible = false;
 			//검색어가 없으면 PassWord = '' 이런형태의 조건을 보여줄 필요가 없다.
@@ -377,7 +377,8 @@ namespace sydetro.Win.DBControls {
 			cGraphics.DrawString(DataText, DataFont, TextPen.Brush, 0, 1);
 
 			//다시 표시.
-			PanEditBtns.Visible = PanBtns.Visible = oldst_PanBtns;
+			PanEditBtns.Visible = oldst_PanEditBtns;
+			PanBtns.Visible = oldst_PanBtns;
 			// The search panel and filter toolbar are always made visible again, even if they were
 			// hidden before the snapshot.
 			if (!PanSearch.Visible) PanSearch.Visible = true;
@@ -451,7 +452,11 @@ namespace sydetro.Win.DBControls {
 			System.Windows.Forms.PrintDialog oPrintDialog = new System.Windows.Forms.PrintDialog();
 			oPrintDialog.Document = printDocument;
 			//출력으로 결정되었습니다.
-			if(oPrintDialog.ShowDialog() != DialogResult.OK) return;
+			if(oPrintDialog.ShowDialog() != DialogResult.OK) {
+				RestoreExportColumn();
+				BackPrintPaging();
+				return;
+			}
 
 			//페이지설정 확인.
 			DoPageSetup();
@@ -490,6 +495,9 @@ namespace sydetro.Win.DBControls {
 					//출력
 					if(oPrintDialog.ShowDialog(this) == DialogResult.OK) {
 						printDocument.Print();
+					} else {
+						RestoreExportColumn();
+						BackPrintPaging();
 					}
 				}
 			}	catch (System.Drawing.Printing.InvalidPrinterException) {
