@@ -1077,8 +1077,8 @@ namespace sydetro.Win.DBControls
             }
             else if (m_tr.Type == DataTransferType.DATA_TRANS_CASE2)
             {
-                // In the two-way case rule the input is not lowered, so only an input already in
-                // lower case can equal the lowered case key. On a miss the "no" text of the last
+                // In the two-way case rule the input is trimmed and lowered before it is compared
+                // with the lowered case key. On a miss the "no" text of the last
                 // record read is returned.
                 string lastData = "";
                 for (int i = 0; i < m_tr.spData.Length; i++)
@@ -1086,7 +1086,7 @@ namespace sydetro.Win.DBControls
                     string[] Data = m_tr.spData[i].Split(Var.spField);
                     if (Data.Length < 2) continue;
 
-                    if (Value == Data[0].ToTrimLower())
+                    if (TrimValue == Data[0].ToTrimLower())
                     {
                         return Data[1];
                     }
