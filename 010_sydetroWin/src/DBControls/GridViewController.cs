@@ -163,19 +163,20 @@ namespace sydetro.Win.DBControls
                 DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
                 cellStyle.NullValue = " ";
                 #region LASTCOL
-                // A new filler column is made on every Refresh, and any earlier one stays in the
-                // grid; after it is inserted the loop index no longer matches dt.Columns, so the
-                // caption fallback can read the wrong column or go past the end.
+                // A new filler column is made on every Refresh, and any earlier one is removed
+                // from the grid; it is added at the end, so the loop index still matches
+                // dt.Columns for the caption fallback.
+                if (GridView.Columns.Contains(LASTCOL)) GridView.Columns.Remove(LASTCOL);
                 LASTCOL = new DataGridViewTextBoxColumn();
                 LASTCOL.HeaderText = " ";
                 LASTCOL.Name = "LASTCOL";
                 LASTCOL.ValueType = typeof(string);
                 LASTCOL.DefaultCellStyle = cellStyle;
-                // An empty grid throws an exception at this index. The insert position places the
-                // filler column before the last data column rather than at the end.
-                if (GridView.Columns[GridView.Columns.Count - 1] != LASTCOL)
+                // An empty grid gets only the filler column. The filler column is placed after
+                // the last data column, at the end.
+                if (GridView.Columns.Count == 0 || GridView.Columns[GridView.Columns.Count - 1] != LASTCOL)
                 {
-                    GridView.Columns.Insert(GridView.Columns.Count - 1, LASTCOL);
+                    GridView.Columns.Add(LASTCOL);
                 }
                 #endregion
 
