@@ -81,8 +81,8 @@ namespace sydetro.Win.Extension
                 left += target[i].Width + OneLineHSpace;
             }
 
-            Row++;
             LastRow = Row;
+            Row++;
         }
 
         /// <summary>
@@ -224,6 +224,8 @@ namespace sydetro.Win.Extension
                 target.Width = TargetWidth;
 
             Col++;
+            while (Col < Xpoints.Length && target.Left + target.Width > Xpoints[Col - 1])
+                Col++;
             target2.Left = Xpoints[Col - 1];
             target2.Top = CurHeight + (SpaceHeight * (Row - 1)) + VSpace2;
             if (TargetWidth2 > 0)
