@@ -191,8 +191,7 @@ namespace sydetro.Win.Extension
             AutoResizeColumn = m_AutoResizeColumn;
             AutoMergeRow = m_AutoMergeRow;
             MergeRowFields = m_MergeRowFields;
-            // PageNumber is static and also acts as the "not yet measured" flag for Calculate, so
-            // it must be 0 before a new print run starts.
+            // PageNumber is static, so it must be 0 before a new print run starts.
             PageNumber = 0;
             RowsHeight = new List<float>();
             ColumnsWidth = new List<float>();
@@ -236,9 +235,9 @@ namespace sydetro.Win.Extension
         private void Calculate(Graphics g)
         {
             //Do calculation only at the first time
-            if (PageNumber == 0)
+            if (mColumnPoints.Count == 0)
             {
-                // Runs only while PageNumber is 0. ColumnsWidth gets one entry per grid column,
+                // Runs only while mColumnPoints is empty. ColumnsWidth gets one entry per grid column,
                 // hidden ones included, so it indexes the same as Columns.
                 SizeF tmpSize = new SizeF();
                 TheDataGridViewWidth = 0;
@@ -632,11 +631,12 @@ namespace sydetro.Win.Extension
                                             // Walks down consecutive rows while the formatted text
                                             // matches exactly, marking each one so that it is
                                             // skipped when its turn comes.
+                                            if (TheDataGridView.Rows[mRowIdx].Visible && (int)(CurrentY + mTmpCnt) > PageHeight - TopMargin - BottomMargin - pgPntHeight) break;
                                             string _T2 = TheDataGridView.Rows[mRowIdx].Cells[col].EditedFormattedValue.ToString();
 
                                             if (_T1 != _T2) break;
                                             mMergeCnt = mMergeCnt + 1;
-                                            mTmpCnt = mTmpCnt + RowsHeight[mRowIdx];
+                                            if (TheDataGridView.Rows[mRowIdx].Visible) mTmpCnt = mTmpCnt + RowsHeight[mRowIdx];
                                             mRow.Set(mRowIdx.ToString() + "x" + col.ToString(), "1");
 
                                             mC = mC + RowsHeight[mRowIdx];
