@@ -165,7 +165,7 @@ namespace sydetro.Win.Forms
                 set.DefaultVisible = iasm.Convert.ToBool(def);
                 set.Visible = set.DefaultVisible;
                 set.Title = fieldDisp.Get(key);
-                if (set.Title == "")
+                if (string.IsNullOrEmpty(set.Title))
                     set.Title = field;
                 string width = colwidth.Get(key);
 
