@@ -59,7 +59,7 @@ namespace sydetro.Win.Forms
                 if (dt44 != null)
                     dv = new DataView(dt44);
             }
-            if (dv != null)
+            if (dv != null && dt != null)
             {
                 // Each column name is trimmed and lowercased before filtering, so DefTable values
                 // must be stored in lowercase to match. For example, a column "UserId" with
@@ -116,6 +116,7 @@ namespace sydetro.Win.Forms
             // must have that column. nn counts only the rows the server reports as affected.
             for (int i = 0; i < dataGridView1.SelectedRows.Count; i++) {
                 object pobj = dataGridView1.SelectedRows[i].DataBoundItem;
+                if (pobj == null) continue;
                 DataRow dr = null;
                 // Rows bound through a DataTable arrive as DataRowView; any other bound type gives
                 // null and is skipped.
