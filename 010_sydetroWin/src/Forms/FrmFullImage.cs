@@ -55,6 +55,11 @@ namespace sydetro.Win.Forms
                 {
                     components.Dispose();
                 }
+                if (cimg != null)
+                {
+                    cimg.Dispose();
+                    cimg = null;
+                }
             }
             base.Dispose(disposing);
         }
