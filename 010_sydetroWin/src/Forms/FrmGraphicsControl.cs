@@ -217,7 +217,7 @@ namespace sydetro.Win.Forms
         {
             
             // The name is always saved. Vertex data is written only for Multi, while Start and End
-            // below are written for all types.
+            // below are written for all other types.
             Item.Name = txTitle.Text;
             if (setType == SettingType.Single)
             {
@@ -239,11 +239,14 @@ namespace sydetro.Win.Forms
             if (txtLineWidth.Text == "" || txtLineWidth.Text == "0") txtLineWidth.Text = "1";
             Item.BorderSize = txtBorderSize.Text.ToFloat();
             Item.LineWidth = txtLineWidth.Text.ToFloat();
-            Item.Start = new PointF(txX.Text.ToFloat(), txY.Text.ToFloat());
-            // End is stored as Start plus the typed size. For example, X 10 with width 5 gives
-            // End.X 15. This is written for every type, including Multi, where these boxes are
-            // disabled and were never filled.
-            Item.End = new PointF(Item.Start.X + txWidth.Text.ToFloat(), Item.Start.Y + txHeight.Text.ToFloat());
+            if (setType != SettingType.Multi)
+            {
+                Item.Start = new PointF(txX.Text.ToFloat(), txY.Text.ToFloat());
+                // End is stored as Start plus the typed size. For example, X 10 with width 5 gives
+                // End.X 15. This is skipped for Multi, where these boxes are disabled and were
+                // never filled.
+                Item.End = new PointF(Item.Start.X + txWidth.Text.ToFloat(), Item.Start.Y + txHeight.Text.ToFloat());
+            }
             Item.isText = cb3.Checked;
             // Set only here. Closing through btnClose leaves it false, although colours picked in
             // the panels have already been written to Item.
