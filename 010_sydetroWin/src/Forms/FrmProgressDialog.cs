@@ -315,9 +315,8 @@ namespace sydetro.Win.Forms
 				thisForm.DoDebugMessage(message, Clr);
 
 
-				// Integer percent, e.g. 3 of 8 gives 37%. A pbar2 MaxValue of 0 makes this divide
-				// by zero.
-				int Percent = 100 * thisForm.pbar2.Value / thisForm.pbar2.MaxValue;
+				// Integer percent, e.g. 3 of 8 gives 37%. A pbar2 MaxValue of 0 gives 0%.
+				int Percent = thisForm.pbar2.MaxValue == 0 ? 0 : 100 * thisForm.pbar2.Value / thisForm.pbar2.MaxValue;
 				thisForm.lblinfo2.Text = Percent + "%";
 				thisForm.lblinfo2.Invalidate();
 			};
