@@ -53,6 +53,7 @@ namespace sydetro.Win.Forms
 
         bool InjectionSearch = false;
         int SUMINJ = 0;
+        string SearchedInjection = "";
         public FrmRecordViewer(Image TitleBg, string _AppID, string _titledesc, string _targetDB, string _descDB, DataBaseType _DBType, CommHandler _Manager, int _SQLCommTimeOut, bool _CanSelectDB, StringCollection _ListFilter = null, bool _isViewerMode = false, string _SiteKey = "", bool _UseDevProject = false
             ,bool m_InjectionSearch = false)
         {
@@ -217,6 +218,7 @@ namespace sydetro.Win.Forms
             {
                 btnInjectionCure.Visible = btnInjectionCure2.Visible = false;
                 lblToolTip.Text = "";
+                SearchedInjection = txtInjection.Text;
             }
 
             // dbh has any trailing dot stripped so that both "dbh + sys.sysobjects" style prefixes
@@ -349,13 +351,13 @@ namespace sydetro.Win.Forms
                         // Sub-item order in normal mode is: 0 number, 1 name, 2 description, 3 row
                         // count, 4 SiteKey count or "필드없음", 5 Regdate check.
                         ls.SubItems.Add(ExtensionObject.ToTrim(dr["defdesc"],""));
-                        ls.SubItems.Add((ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select count(*) from " + TableName.ToTrim(), SQLCommTimeOut,null).ResultInt).ToString());
+                        ls.SubItems.Add((ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select count(*) from " + dbh + "." + TableName.ToTrim(), SQLCommTimeOut,null).ResultInt).ToString());
                         // -1 stays when the SiteKey query fails or throws, which is taken to mean
                         // the table has no SiteKey column, and the row is marked red.
                         int SiteKeyData = -1;
                         try
                         {
-                            ExecuteScalarResult esr = ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select count(*) from " + TableName.ToTrim()+" Where SiteKey='"+EscapeSql(SiteKey)+"'", SQLCommTimeOut, null);
+                            ExecuteScalarResult esr = ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select count(*) from " + dbh + "." + TableName.ToTrim()+" Where SiteKey='"+EscapeSql(SiteKey)+"'", SQLCommTimeOut, null);
                             if(!esr.Error)
                                 SiteKeyData = esr.ResultInt;
                         }
@@ -375,7 +377,7 @@ namespace sydetro.Win.Forms
                         {
                             // Only success matters here; any exception, such as a missing Regdate
                             // column, leaves isExist false and marks the row red.
-                            object o1 = ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select Top 1 Regdate from " + TableName.ToTrim(), SQLCommTimeOut,null).Result;
+                            object o1 = ixlaVel.Socket.ExecuteScalar(Manager, DBType, "select Top 1 Regdate from " + dbh + "." + TableName.ToTrim(), SQLCommTimeOut,null).Result;
 
                             isExist = true;
                         }
@@ -393,7 +395,7 @@ namespace sydetro.Win.Forms
                         }
 
 
-                        ls.Tag = new RecordViewerRow(TableName.ToTrim(), "", dr);
+                        ls.Tag = new RecordViewerRow(dbh + "." + TableName.ToTrim(), "", dr);
                     }
                     lvTable.Items.Add(ls);
                 }
@@ -448,9 +450,9 @@ namespace sydetro.Win.Forms
                         string TableName = rr.TbName;
 
                         bool hasSitekey = true;
-                        // Sub-item 3 is the row count in both modes, so this comparison never
-                        // matches; the SiteKey condition rests only on the checkbox.
-                        if (li.SubItems[3].Text == "필드없음") hasSitekey = false;
+                        // Sub-item 4 holds the SiteKey count or "필드없음" in normal mode; a table
+                        // without the column gets no SiteKey condition.
+                        if (li.SubItems[4].Text == "필드없음") hasSitekey = false;
 
                         string sql = "delete from " + TableName;
                         // Without the SiteKey checkbox the whole table is emptied.
@@ -610,9 +612,9 @@ namespace sydetro.Win.Forms
                     {
                         string fld = rr.StringField[x];
                         int fldlen = rr.FieldLength[x];
-                        // 긴 텍스트 필드는 varchar(max)로 변환 후 replace 처리
+                        // 긴 텍스트 필드는 nvarchar(max)로 변환 후 replace 처리
                         if (fldlen >= 1000)
-                            str.Write(fld + " = Replace( CONVERT( varchar(max), " + fld + " ), '" + EscapeSql(txtInjection.Text) + "' ,''),");
+                            str.Write(fld + " = Replace( CONVERT( nvarchar(max), " + fld + " ), '" + EscapeSql(txtInjection.Text) + "' ,''),");
                         else
                             str.Write(fld + " = Replace(" + fld + ", '" + EscapeSql(txtInjection.Text) + "' ,''),");
                     }
@@ -766,7 +768,7 @@ namespace sydetro.Win.Forms
                                 // string; checking stops at the first hit, so haveRecNo and haveAi
                                 // only cover columns before that hit. The key branches below may
                                 // miss a key column that comes later.
-                                int value = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(txtInjection.Text);
+                                int value = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(SearchedInjection);
                                 if (value >= 0)
                                 {
                                     anyModify = true;
@@ -786,7 +788,7 @@ namespace sydetro.Win.Forms
                                     for (int bc = 0; bc < dr1.Table.Columns.Count; bc++)
                                     {
                                         string colname = dr1.Table.Columns[bc].ColumnName;
-                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(txtInjection.Text);
+                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(SearchedInjection);
                                         if (loc >= 0)
                                         {
                                             // Substring(0, loc) keeps only the text before the
@@ -817,7 +819,7 @@ namespace sydetro.Win.Forms
                                     for (int bc = 0; bc < dr1.Table.Columns.Count; bc++)
                                     {
                                         string colname = dr1.Table.Columns[bc].ColumnName;
-                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(txtInjection.Text);
+                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(SearchedInjection);
                                         if (loc >= 0)
                                         {
                                             string value = ExtensionObject.ToTrim(dr1[bc], "").Substring(0, loc);
@@ -844,7 +846,7 @@ namespace sydetro.Win.Forms
                                     for (int bc = 0; bc < dr1.Table.Columns.Count; bc++)
                                     {
                                         string colname = dr1.Table.Columns[bc].ColumnName;
-                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(txtInjection.Text);
+                                        int loc = ExtensionObject.ToTrim(dr1[bc], "").indexOfEx(SearchedInjection);
                                         if (loc >= 0)
                                         {
                                             string value = ExtensionObject.ToTrim(dr1[bc], "").Substring(0, loc);
