@@ -1795,7 +1795,7 @@ namespace sydetro.Win.Forms
 
             // The same fixed path is written every time, so each run replaces the previous file
             // before it is opened in Notepad.
-            string path = @"c:\SQL.txt";
+            string path = Path.Combine(Path.GetTempPath(), "SQL.txt");
             sydetro.iasm.File.SaveText(path, sw.ToString());
             sydetro.iasm.Process.RunNotePad(path);
 
