@@ -236,11 +236,11 @@ namespace sydetro.Win.Forms
 
             SelectedDB = txtDB.Text;
             SelectedDescDB = txtDescDatabase.Text;
-            // A trailing dot is added so the name can prefix object names in the SQL. An empty
-            // description DB adds no prefix.
-            if (SelectedDescDB != "") SelectedDescDB = SelectedDescDB.AddRight(".");
+            // The table list query prefixes TableDesc with the name and two dots, as the later
+            // queries do. An empty description DB adds no prefix.
+            string _descPrefix = (SelectedDescDB != "") ? SelectedDescDB + ".." : "";
             string _targetDB = ixlaVel.GetDBH(DBType, SelectedDB).RemoveRight(".");
-            string sql = "select a.name,b.defdesc,b.defdescdev from " + _targetDB + "sys.sysobjects as a left outer join " + SelectedDescDB + "TableDesc as b on a.name =  b.DefTable and b.DefDB='" + SqlQuote(SelectedDB) + "' and b.defField='#TABLE#' and b.SiteKey='" + SqlQuote(SiteKey) + "' WHERE (a.xtype = 'U') order by a.name";
+            string sql = "select a.name,b.defdesc,b.defdescdev from " + _targetDB + "sys.sysobjects as a left outer join " + _descPrefix + "TableDesc as b on a.name =  b.DefTable and b.DefDB='" + SqlQuote(SelectedDB) + "' and b.defField='#TABLE#' and b.SiteKey='" + SqlQuote(SiteKey) + "' WHERE (a.xtype = 'U') order by a.name";
 
             FillResult result = ixlaVel.Socket.Fill(Manager, DBType, sql, true, SQLCommTimeOut);
             Tables = result.Result;
@@ -369,15 +369,15 @@ namespace sydetro.Win.Forms
 
         /// <summary>
         /// Returns false without running anything when TableDesc already exists, and otherwise
-        /// returns whether the create script ran without error. The script selects the database
-        /// first with USE, so DBName must be a bare database name.
+        /// returns whether the create script ran without error. When DBName is given, the script
+        /// selects the database first with USE, so DBName must be a bare database name.
         /// </summary>
         private bool Create_TableDesc_Table(string DBName)
         {
             StringWriter SQL = new StringWriter();
             if (ixlaVel.Base.ExistTable("TableDesc")) return false;
 
-            SQL.WriteLine("USE [" + DBName + "]");
+            if (DBName != "") SQL.WriteLine("USE [" + DBName + "]");
             SQL.WriteLine("/****** 개체:  Table [dbo].[TableDesc]    스크립트 날짜: 06/19/2010 16:12:22 ******/");
             SQL.WriteLine("SET ANSI_NULLS ON");
             SQL.WriteLine("SET QUOTED_IDENTIFIER ON");
@@ -561,6 +561,7 @@ namespace sydetro.Win.Forms
 
             // Binding creates the grid columns from TableDescs, so the widths below index the data
             // columns, 0 to 7.
+            TableDesc.Columns.Clear();
             TableDesc.DataSource = TableDescs;
             TableDesc.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             TableDesc.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
