@@ -102,9 +102,8 @@ namespace sydetro.Win.Forms
             PanImage.Size = new Size(UIWidth.Text.ToInteger(), UIHeight.Text.ToInteger());
             ScreenData.UIWidth =UIWidth.Text.ToInteger();
             ScreenData.UIHeight = UIHeight.Text.ToInteger();
-            // The form height stacks the canvas top, the canvas height, the bottom panel and a 20
-            // pixel margin.
-            this.Size = new Size(PanImage.Width, (PanImage.Top + PanImage.Height + PanBottom.Height + 20));
+            // The client height stacks the canvas top, the canvas height and the bottom panel.
+            this.ClientSize = new Size(ScreenData.UIWidth, (PanImage.Top + ScreenData.UIHeight + PanBottom.Height));
             
             PanImage.Invalidate();
         }
@@ -301,11 +300,15 @@ namespace sydetro.Win.Forms
             // deleted labels drop out and the saved order follows z-order. Labels without a Tag
             // are skipped.
             ScreenData.Items.Clear();
+            for (int i = PanImage.Controls.Count - 1; i >= 0; i--)
+            {
+                Label otemp0 = (Label)PanImage.Controls[i];
+                if (otemp0.Tag != null) ItemPaint(otemp0, gphPreview, true);
+            }
             for (int i = 0; i < PanImage.Controls.Count; i++)
             {
                 Label otemp1 = (Label)PanImage.Controls[i];
                 if (otemp1.Tag == null) continue;
-                ItemPaint(otemp1, gphPreview,true);
                 ScreenSpecItem sitem = (ScreenSpecItem)otemp1.Tag;
                 sitem.X = otemp1.Left;
                 sitem.Y = otemp1.Top;
@@ -801,6 +804,7 @@ namespace sydetro.Win.Forms
                    
                 }
             }
+            if (itemMoveMode > 1) ControlPaint.DrawReversibleFrame(theRectangle, this.BackColor, FrameStyle.Dashed);
             // Resetting the mode stops later MouseMove events with the left button held from
             // moving or resizing until the next MouseDown.
             itemMoveMode = 0;
