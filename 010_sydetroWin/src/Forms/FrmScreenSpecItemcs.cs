@@ -138,6 +138,7 @@ namespace sydetro.Win.Forms
             else if (rdo2.Checked)
             {
                 Item.isBgTrans = false;
+                Item.BgImage = null;
                 Item.BgColor.Color = iBgColor.BackColor;
             }
             else if (rdo3.Checked)
