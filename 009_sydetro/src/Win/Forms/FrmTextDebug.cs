@@ -419,8 +419,8 @@ namespace sydetro.Win.Forms
 
             //상단 탑이미지
             if (TitleBg != null) this.PanHeader.BackgroundImage = TitleBg;
-            // The built-in uploader is set to read-only before its data is loaded.
-            uploader1.Mode = DBWriteMode.ReadOnly;
+            // The built-in uploader is set to new-entry mode before its data is loaded.
+            uploader1.Mode = DBWriteMode.NEW;
 
             //바로 해당파일 불러오기
             uploader1.LoadData(0, "");
