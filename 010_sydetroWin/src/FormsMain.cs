@@ -1803,6 +1803,7 @@ namespace sydetro.Win
 			System.Timers.Timer KeepAliveChecker = new System.Timers.Timer();
 			KeepAliveChecker.Elapsed += new ElapsedEventHandler(KeepAliveChecker_Elapsed);
 			KeepAliveChecker.Interval = BlinkInterval;
+			KeepAliveChecker.SynchronizingObject = tctrl;
 
 			//* 넘겨줄 정보 구조체
 			BlinkData data = new BlinkData();
@@ -1847,8 +1848,8 @@ namespace sydetro.Win
 		}
 
 		/// <summary>
-		/// Timer callback for BlinkControl. It runs on a thread-pool thread because
-		/// System.Timers.Timer has no synchronizing object set here. The timer is switched off on
+		/// Timer callback for BlinkControl. It runs on the UI thread because the timer's
+		/// SynchronizingObject is the blinking control. The timer is switched off on
 		/// entry and only switched back on at the end of a non-final tick, so ticks for one blink
 		/// never overlap.
 		/// </summary>
@@ -1895,8 +1896,8 @@ namespace sydetro.Win
 				if (blink.ToolTip != null)
 				{
 					CallBackHide clb = new CallBackHide(blink.ToolTip.Hide);
-					// ToolTip.Hide is marshalled through the parent's Invoke because this code
-					// runs off the UI thread. The tooltip text saved before blinking is then put
+					// ToolTip.Hide is called through the parent's Invoke, which runs it on the
+					// UI thread. The tooltip text saved before blinking is then put
 					// back.
 					blink.tControl.Parent.Invoke(clb, new object[] { blink.tControl.Parent });
 					blink.ToolTip.SetToolTip(blink.tControl, blink.pToolTipText);
