@@ -315,10 +315,10 @@ namespace sydetro.Win.Tool.DataConvert
                                         SampleCheck.TransData.YMin = SampleCheck.ValueDataTime.Values.Min();
                                         // For time groups, XSum is recomputed as the tick span of
                                         // the group and not as a running sum. XAvg_dt then adds
-                                        // span/Count to XMin_dt. Example: ticks 100..400 with
-                                        // Count 4 give an average of 100 + 300/4 = 175.
+                                        // span/2 to XMin_dt, the midpoint. Example: ticks 100..400
+                                        // give an average of 100 + 300/2 = 250.
                                         SampleCheck.TransData.XSum = SampleCheck.TransData.XMax_dt.Ticks - SampleCheck.TransData.XMin_dt.Ticks;
-                                        SampleCheck.TransData.XAvg_dt = new DateTime(SampleCheck.TransData.XMin_dt.Ticks + (long)SampleCheck.TransData.XSum / SampleCheck.TransData.Count);
+                                        SampleCheck.TransData.XAvg_dt = new DateTime(SampleCheck.TransData.XMin_dt.Ticks + (long)SampleCheck.TransData.XSum / 2);
                                         ReCreateData.Add(ShiftConvertDataBefore(Shift, ValueData.Datatype, lastDateTime, lastYValue));
                                     }
                                     break;
@@ -463,7 +463,7 @@ namespace sydetro.Win.Tool.DataConvert
                         SampleCheck.TransData.YMax = SampleCheck.ValueDataTime.Values.Max();
                         SampleCheck.TransData.YMin = SampleCheck.ValueDataTime.Values.Min();
                         SampleCheck.TransData.XSum = SampleCheck.TransData.XMax_dt.Ticks - SampleCheck.TransData.XMin_dt.Ticks;
-                        SampleCheck.TransData.XAvg_dt = new DateTime(SampleCheck.TransData.XMin_dt.Ticks + (long)SampleCheck.TransData.XSum / SampleCheck.TransData.Count);
+                        SampleCheck.TransData.XAvg_dt = new DateTime(SampleCheck.TransData.XMin_dt.Ticks + (long)SampleCheck.TransData.XSum / 2);
 
                         TransDateTime = lastDateTime;
                         TransYValue = lastTimeYValue;
@@ -697,9 +697,9 @@ namespace sydetro.Win.Tool.DataConvert
                             break;
                     }
                 }
-                // If the scan runs past the end of the list, the group's averages and the overall
-                // bounds are left as they were.
-                if (isLoopEnd)
+                // If the scan runs past the end of the list without accepting a point, the group's
+                // averages and the overall bounds are left as they were.
+                if (isLoopEnd && count == 0)
                     return;
                 Core_AvgMaxCalcul(Datatype, ref LastData, LastData.TransData.XMin_dt.Ticks);
             }
@@ -860,7 +860,7 @@ namespace sydetro.Win.Tool.DataConvert
                     {
                         ConvertDataInfo Check = ValueData.DataPT[i];
                         if (CreateTimeData != null && CreateTimeData.ValueXYTimeData != null)
-                            CreateTimeData.ValueXYTimeData.Add(Check.X_dt, Check.X_dt);
+                            CreateTimeData.ValueXYTimeData[Check.X_dt] = Check.X_dt;
                         // The window is half-open, [Start, Start + Value).
                         if (CreateTimeData.Start <= Check.X_dt && Check.X_dt < CreateTimeData.End)
                         {
@@ -874,10 +874,11 @@ namespace sydetro.Win.Tool.DataConvert
                                     if (BeforeSampleCheck.Start <= Check.X_dt && Check.X_dt < BeforeSampleCheck.End)
                                     {
                                         // A timestamp already recorded in the window is ignored.
-                                        // The break ends the search, and the point then goes into
-                                        // the current window.
+                                        // The break ends the search, and the point is not counted
+                                        // again in the current window.
                                         if (BeforeSampleCheck.ValueXYTimeData.ContainsKey(Check.X_dt))
                                         {
+                                            isChkData = true;
                                             break;
                                         }
                                         BeforeSampleCheck.ValueXYTimeData.Add(Check.X_dt, Check.X_dt);
