@@ -868,6 +868,7 @@ namespace sydetro.Win.Tool.Graph
         public void CameraMove(Graph3DVector Value)
         {
             _CamPosition = Value;
+            CameraCalCul();
         }
         /// <summary>
         /// 객체 변화
@@ -1968,8 +1969,8 @@ namespace sydetro.Win.Tool.Graph
             {
                 int FixIndex = 0;
                 int ExtCount = 0;
-                // Division binds before + 1, so this is RangeValue / count, plus one.
-                float fx = (float)(DataValue.RangeValue / DrawData.SmallRuller.RullerCount + 1);
+                // One large step split into small count + 1 parts.
+                float fx = (float)(DataValue.RangeValue / (DrawData.SmallRuller.RullerCount + 1));
                 for (int i = 0; i < Datas.Count; i++)
                 {
                     Graph3DVector D = Datas[i];
@@ -1999,7 +2000,7 @@ namespace sydetro.Win.Tool.Graph
                         if (DrawData.SmallRuller.RullerShow)
                         {
 
-                            double Sdata = DataValue.RangeValue + ((FixIndex - 1) * DataValue.RangeValue);
+                            double Sdata = DataValue.MINVALUE + ((FixIndex - 1) * DataValue.RangeValue);
                             ExtCount++;
                             Sdata += ExtCount * fx;
                             TextView = Sdata.ToString(DataValue.ValueFormat) + DataValue.Unit;
@@ -3450,7 +3451,7 @@ namespace sydetro.Win.Tool.Graph
                 // points. The quad at Count - 3 joins the last data point to the floor and is
                 // drawn only with the side fill.
                 for (int V = 0; V < pLIST.Count() - 3; V++) DrawPolygon(gr, Color, pLIST2[V], pLIST[V], pLIST[V + 1], pLIST2[V + 1], PP);
-                if (isSideFilled)
+                if (isSideFilled && pLIST.Count() >= 3)
                 {
                     // The end cap on the camera side is filled from the front or back outline.
                     if (ZisP)
