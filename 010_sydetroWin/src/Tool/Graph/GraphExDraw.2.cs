@@ -125,6 +125,8 @@ namespace sydetro.Win.Tool.Graph
                     float sp = MathPointTransX(RulerSetp * ix);
 
                     RulerPoints.Add(sp);
+                    if (DataValue.RullerDisplayType == RullerDisplayTypes.DATETIME && isDatetimeCheck)
+                        chkdatetime = DataValue.MINDATETIME.AddTicks((long)(incvalue * ix));
                     // The first and last ticks are drawn only when requested. Usually they sit on
                     // the graph border.
                     if (ix == 0 && !isStartRulerDraw)
@@ -768,9 +770,9 @@ namespace sydetro.Win.Tool.Graph
                     break;
                 }
             }
-            // Any stride of 1 or more reports an overlap. With a stride of 1, every label is still
-            // kept, but the caller then skips small ticks.
-            if (OverCnt >= 1) ret = true;
+            // A stride above 1 reports an overlap. With a stride of 1, every label fits and the
+            // caller keeps drawing small ticks.
+            if (OverCnt > 1) ret = true;
 
             return ret;
         }
