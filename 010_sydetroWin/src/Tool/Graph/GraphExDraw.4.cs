@@ -91,9 +91,9 @@ namespace sydetro.Win.Tool.Graph
                     // Added before the skip checks, so the first and last positions are returned
                     // even when those lines are not drawn.
                     yg.Add(ydir);
-                    // Advanced before the skip checks, so the timestamp keeps pace with
-                    // rullerCount even when an end line is skipped.
-                    if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime) TimeStampVarible = TimeStampVarible.AddTicks(ticks);
+                    // Set from rullerCount before the skip checks, so the timestamp keeps pace
+                    // with rullerCount even when an end line is skipped.
+                    if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime) TimeStampVarible = TimeStampVarible_original.AddTicks(ticks * rullerCount);
                     // The end lines are drawn only when the caller asks for them.
                     if (rullerCount == 0 && !isStartRulerDraw) continue; //첫번재 줄일때는 스킵
                     if (rullerCount == lineCount - 1 && !isEndRulerDraw) continue; //마지막 줄일을 스킵
