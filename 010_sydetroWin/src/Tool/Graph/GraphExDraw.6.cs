@@ -434,9 +434,9 @@ namespace sydetro.Win.Tool.Graph
             double rlength = 0.0;
             double rangle = 0.0;
             rlength = Length;
-            // Only Value is scaled and Min is not subtracted, so the angle is proportional to
-            // Value itself.
-            rangle = sum * Value;
+            // Value is measured from Min and scaled, so Min maps to 0 and Max maps to 180
+            // degrees.
+            rangle = sum * (Value - Min);
 
             switch (Direct)
             {
@@ -462,7 +462,7 @@ namespace sydetro.Win.Tool.Graph
             double rlength = 0.0;
             double rangle = 0.0;
             rlength = Length;
-            rangle = sum * Value;
+            rangle = sum * (Value - Min);
 
             switch (Direct)
             {
