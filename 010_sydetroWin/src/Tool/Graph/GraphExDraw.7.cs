@@ -242,10 +242,10 @@ namespace sydetro.Win.Tool.Graph
                             case Graph3DAxies.X:
                                 float Data2 = (float) Math.Log10(Data);
                                 // Positive values more than one decade below SmallLog fall into
-                                // the band around zero, which is not drawn, so they are pinned to
-                                // the axis origin.
+                                // the band around zero, which is not drawn, so they are drawn at
+                                // the zero point.
                                 if (Data2 < Linfo.SmallLog - 1)
-                                    Result = GraphZeroPoint.X;
+                                    Result = ZeroPoint;
                                 else
                                     Result =
                                         TransXDataToPoint(Data2, Linfo.SmallLog - 2 - Linfo.NegativLogCount,
@@ -255,7 +255,7 @@ namespace sydetro.Win.Tool.Graph
 
                                 float Data21 = (float) Math.Log10(Data);
                                 if (Data21 < Linfo.SmallLog - 1)
-                                    Result = GraphZeroPoint.Y;
+                                    Result = ZeroPoint;
                                 else
                                     Result =
                                         TransYDataToPoint(Data21, Linfo.SmallLog - 2 - Linfo.NegativLogCount,
@@ -300,15 +300,16 @@ namespace sydetro.Win.Tool.Graph
                             if (Data == 0)
                             {
                                 // In MinToZero, zero, and values too close to zero for the last
-                                // decade plus one, go to the middle of the graph area rather than
-                                // to the end of the axis.
-                                Result = GraphZeroPoint.X + GraphPointWidth(GraphWidth/2f);
+                                // decade plus one, go to the end of the axis, where zero lies.
+                                Result = TransXDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog,
+                                                           Linfo.NegativLargeLog + 1);
                             }
                             else
                             {
                                 float Data3 = -1*(float) Math.Log10(-Data);
                                 if (Data3 > Linfo.NegativLargeLog + 1)
-                                    Result = GraphZeroPoint.X + GraphPointWidth(GraphWidth/2f);
+                                    Result = TransXDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog,
+                                                               Linfo.NegativLargeLog + 1);
                                 else
                                     Result = TransXDataToPoint(Data3, Linfo.NegativSmallLog,
                                                                Linfo.NegativLargeLog + 1);
@@ -317,14 +318,16 @@ namespace sydetro.Win.Tool.Graph
                         case Graph3DAxies.Y:
                             if (Data == 0)
                             {
-                                Result = GraphZeroPoint.Y + GraphPointHeight(GraphHeight/2f);
+                                Result = TransYDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog,
+                                                           Linfo.NegativLargeLog + 1);
                             }
                             else
                             {
                                 float Data4 = -1*(float) Math.Log10(-Data);
                                 if (Data4 > Linfo.NegativLargeLog + 1)
                                 {
-                                    Result = GraphZeroPoint.Y + GraphPointHeight(GraphHeight/2f);
+                                    Result = TransYDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog,
+                                                               Linfo.NegativLargeLog + 1);
                                 }
                                 else
                                 {
