@@ -411,10 +411,10 @@ namespace sydetro.Win.Tool.Graph {
             // is XMin. If GraphWidth is also 0, the result is NaN.
             float m_Diff = System.Math.Abs(XMax - XMin);
             float m_AvgStep = this.GraphWidth / m_Diff;
-            // For W and SW the result is negated, because pixels grow to the left of the origin
-            // while screen X grows to the right.
+            // For W and SW the pixel difference is reversed, because values grow to the left of
+            // the origin while screen X grows to the right.
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                m_xPos = -((XPos - GraphZeroPoint.X) / m_AvgStep + XMin);
+                m_xPos = (GraphZeroPoint.X - XPos) / m_AvgStep + XMin;
             } else {
                 m_xPos = (XPos - GraphZeroPoint.X) / m_AvgStep + XMin;
             }
@@ -441,7 +441,7 @@ namespace sydetro.Win.Tool.Graph {
             double m_Diff = System.Math.Abs(XMax - XMin);
             double m_AvgStep = this.GraphWidth / m_Diff;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                m_xPos = -((XPos - GraphZeroPoint.X) / m_AvgStep + XMin);
+                m_xPos = (GraphZeroPoint.X - XPos) / m_AvgStep + XMin;
             } else {
                 m_xPos = (XPos - GraphZeroPoint.X) / m_AvgStep + XMin;
             }
@@ -462,7 +462,7 @@ namespace sydetro.Win.Tool.Graph {
             double m_Diff = System.Math.Abs(XMax.Ticks - XMin.Ticks);
             double m_AvgStep = this.GraphWidth / m_Diff;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                m_xPos = -((XPos - GraphZeroPoint.X) / m_AvgStep + XMin.Ticks);
+                m_xPos = (GraphZeroPoint.X - XPos) / m_AvgStep + XMin.Ticks;
             } else {
                 m_xPos = (XPos - GraphZeroPoint.X) / m_AvgStep + XMin.Ticks;
             }
@@ -559,7 +559,7 @@ namespace sydetro.Win.Tool.Graph {
         /// <param name="YMin">座標原點與YMin的差值,若不設定則會算出負數 EX:YMin=0,YMax=100</param>
         /// <param name="YMax">座標原點與YMax的差值,若不設定則會算出負數 EX:YMin=0,YMax=100</param>
         public PointF TransXYPointToData(PointF MousePoint, float XMin, float XMax, float YMin, float YMax) {
-            // Each axis is converted as in the single-axis methods, with X negated for W and SW
+            // Each axis is converted as in the single-axis methods, with X reversed for W and SW
             // and Y flipped for SE and SW. The step per axis comes from the zoomed plot size.
             PointF MakePoint = new PointF();
             float m_Diffx = System.Math.Abs(XMax - XMin);
@@ -567,7 +567,7 @@ namespace sydetro.Win.Tool.Graph {
             float m_AvgStepx = this.GraphWidth / m_Diffx;
             float m_AvgStepy = this.GraphHeight / m_Diffy;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                MakePoint.X = -((MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin);
+                MakePoint.X = (GraphZeroPoint.X - MousePoint.X) / m_AvgStepx + XMin;
             } else {
                 MakePoint.X = (MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin;
             }
@@ -595,14 +595,14 @@ namespace sydetro.Win.Tool.Graph {
             float m_AvgStepx = this.GraphWidth / m_Diffx;
             float m_AvgStepy = this.GraphHeight / m_Diffy;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                MakePoint.X = -((MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin.Ticks);
+                MakePoint.X = (GraphZeroPoint.X - MousePoint.X) / m_AvgStepx + XMin.Ticks;
             } else {
                 MakePoint.X = (MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin.Ticks;
             }
             if(GraphLocation == GraphDirect.E || GraphLocation == GraphDirect.W) {
                 MakePoint.Y = (MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin.Ticks;
             } else {
-                MakePoint.Y = -((MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin.Ticks);
+                MakePoint.Y = (GraphZeroPoint.Y - MousePoint.Y) / m_AvgStepy + YMin.Ticks;
             }
             return MakePoint;
         }
@@ -621,14 +621,14 @@ namespace sydetro.Win.Tool.Graph {
             float m_AvgStepx = this.GraphWidth / m_Diffx;
             float m_AvgStepy = this.GraphHeight / m_Diffy;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                MakePoint.X = -((MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin.Ticks);
+                MakePoint.X = (GraphZeroPoint.X - MousePoint.X) / m_AvgStepx + XMin.Ticks;
             } else {
                 MakePoint.X = (MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin.Ticks;
             }
             if(GraphLocation == GraphDirect.E || GraphLocation == GraphDirect.W) {
                 MakePoint.Y = (MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin;
             } else {
-                MakePoint.Y = -((MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin);
+                MakePoint.Y = (GraphZeroPoint.Y - MousePoint.Y) / m_AvgStepy + YMin;
             }
             return MakePoint;
         }
@@ -648,14 +648,14 @@ namespace sydetro.Win.Tool.Graph {
             float m_AvgStepx = this.GraphWidth / m_Diffx;
             float m_AvgStepy = this.GraphHeight / m_Diffy;
             if(GraphLocation == GraphDirect.SW || GraphLocation == GraphDirect.W) {
-                MakePoint.X = -((MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin);
+                MakePoint.X = (GraphZeroPoint.X - MousePoint.X) / m_AvgStepx + XMin;
             } else {
                 MakePoint.X = (MousePoint.X - GraphZeroPoint.X) / m_AvgStepx + XMin;
             }
             if(GraphLocation == GraphDirect.E || GraphLocation == GraphDirect.W) {
                 MakePoint.Y = (MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin.Ticks;
             } else {
-                MakePoint.Y = -((MousePoint.Y - GraphZeroPoint.Y) / m_AvgStepy + YMin.Ticks);
+                MakePoint.Y = (GraphZeroPoint.Y - MousePoint.Y) / m_AvgStepy + YMin.Ticks;
             }
             return MakePoint;
         }
@@ -726,11 +726,11 @@ namespace sydetro.Win.Tool.Graph {
 
         public System.Collections.Generic.List<float> TransXDataToPoint(System.Collections.Generic.List<float> Values, float Min, float Max) {
             // Each value is mapped on its own and the results keep the input order. An empty list
-            // returns an empty list. Here the step uses GraphWidth as is, without dividing by
-            // Zoom.
+            // returns an empty list. Here the step divides GraphWidth by Zoom, as the single-value
+            // overload does.
             System.Collections.Generic.List<float> m_Pointer = new System.Collections.Generic.List<float>();
             float m_Diff = System.Math.Abs(Max - Min);
-            float m_AvgStep = this.GraphWidth / m_Diff;
+            float m_AvgStep = this.GraphWidth / this.Zoom / m_Diff;
 
             foreach(float One in Values) {
                 float m_xPos = m_AvgStep * (One - Min);
@@ -803,10 +803,10 @@ namespace sydetro.Win.Tool.Graph {
 
         public System.Collections.Generic.List<float> TransYDataToPoint(System.Collections.Generic.List<float> Values, float Min, float Max) {
             // This has the same per-item rule as the X list version. The step uses GraphHeight
-            // without dividing by Zoom.
+            // divided by Zoom.
             System.Collections.Generic.List<float> m_Pointer = new System.Collections.Generic.List<float>();
             float m_Diff = System.Math.Abs(Max - Min);
-            float m_AvgStep = this.GraphHeight / m_Diff;
+            float m_AvgStep = this.GraphHeight / this.Zoom / m_Diff;
 
             foreach(float One in Values) {
                 float m_xPos = m_AvgStep * (One - Min);
