@@ -36,16 +36,15 @@ namespace sydetro.Win.Tool.Graph
 
             if (L == false && S == false) return;
 
-            // LC and SC stay 0 for a hidden ruler so the slot count below only counts rulers that
-            // are drawn.
+            // LC keeps the large count even when that ruler is hidden so small ticks keep their
+            // slots; SC stays 0 for a hidden small ruler.
             double LC = 0;
-            if (L) LC = LargeRulerinfo.EllipseRulerCounter;
+            if (LargeRulerinfo != null) LC = LargeRulerinfo.EllipseRulerCounter;
 
             double SC = 0;
             if (S) SC = SmallRulerinfo.EllipseRulerCounter;
             // Total tick slots: each large tick is followed by SC small ticks, so 8 large and 4
-            // small give 8 + 8*4 = 40 slots 9 degrees apart. With the large ruler hidden LC stays
-            // 0, total is 0 and the loop draws nothing even when small ticks are shown.
+            // small give 8 + 8*4 = 40 slots 9 degrees apart.
             double total = (LC + LC * SC);
             // Degrees per slot; a zero total gives infinity here, but the loop below never runs in
             // that case.
@@ -172,12 +171,11 @@ namespace sydetro.Win.Tool.Graph
             if (L == false && S == false) return;
 
             double LC = 0;
-            if (L) LC = LargeRulerinfo.EllipseRulerCounter;
+            if (LargeRulerinfo != null) LC = LargeRulerinfo.EllipseRulerCounter;
 
             double SC = 0;
             if (S) SC = SmallRulerinfo.EllipseRulerCounter;
-            // A hidden large ruler gives a total of 0 and nothing is drawn or reported, as in the
-            // overload above.
+            // A hidden large ruler still sets the slot count, as in the overload above.
             double total = (LC + LC * SC);
             double Angle = 360.0 / total;
 
