@@ -679,6 +679,13 @@ namespace sydetro.Win.Tool.Graph
 
                     XDoubleData.Add(pxl1);
 
+                    try
+                    {
+                        if (DataValue.RullerDisplayType == RullerDisplayTypes.Times)
+                            sTime = DataValue.MINDATETIME.AddTicks((long)OnyUnitTicks * nL);
+                    }
+                    catch { }
+
                     // The first and last ticks are still recorded but only drawn when asked. This
                     // avoids doubling with the plot border.
                     if (nL == 0)
@@ -1220,10 +1227,9 @@ namespace sydetro.Win.Tool.Graph
                 }
             }
 
-            // OverCnt is assigned on every exit path, so this is true whenever any step was found,
-            // including 1. With OverCnt 1 nothing is thinned, but the small ticks are still
-            // skipped.
-            if (OverCnt >= 1) retValue = true;
+            // OverCnt is assigned on every exit path. It is 1 when the next step already clears
+            // the first label, so only a larger count means labels overlap and must be thinned.
+            if (OverCnt > 1) retValue = true;
 
             return retValue;
         }
@@ -1652,11 +1658,9 @@ namespace sydetro.Win.Tool.Graph
                     double pxl1 = MathPointTransY(OneUnitLen * nL);
                     YDoubleData.Add(pxl1);
 
-                    // Advanced before drawing, unlike DrawXRuler. The first tick label is already
-                    // MINDATETIME plus one step, and with no catch an overflow past
-                    // DateTime.MaxValue throws.
+                    // Set from nL before drawing, so tick nL shows MINDATETIME plus nL steps.
                     if (DataValue.RullerDisplayType == RullerDisplayTypes.Times)
-                        sTime = sTime.AddTicks(OnyUnitTicks);
+                        sTime = DataValue.MINDATETIME.AddTicks(OnyUnitTicks * nL);
 
                     if (nL == 0)
                     {
@@ -2574,10 +2578,9 @@ namespace sydetro.Win.Tool.Graph
             {
                 float Ellipse_Angle = SegTick * i;
 
-                // Advanced before use, so the first label is MINDATETIME plus one step, not
-                // MINDATETIME.
+                // Set from i before use, so tick i shows MINDATETIME plus i steps.
                 if (DataValue.RullerDisplayType == RullerDisplayTypes.Times)
-                    sTime = sTime.AddTicks(OnyUnitTicks);
+                    sTime = DataValue.MINDATETIME.AddTicks(OnyUnitTicks * i);
 
                 Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
@@ -2680,8 +2683,8 @@ namespace sydetro.Win.Tool.Graph
             double SegTick = 360 / ((double)AllLen);
 
             double LargeOffscreenEndLength = 0;
-            // Both rulers are read here even when one is null. A null ruler then throws, despite
-            // the null checks above.
+            // Each ruler's alignment is read only when that ruler is present.
+            if (LargeRulerinfo != null)
             switch (LargeRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -2693,6 +2696,7 @@ namespace sydetro.Win.Tool.Graph
                     break;
             }
             double SmallOffscreenEndLength = 0;
+            if (SmallRulerinfo != null)
             switch (SmallRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3178,8 +3182,8 @@ namespace sydetro.Win.Tool.Graph
                 case RullerDisplayTypes.Values:
                     break;
                 case RullerDisplayTypes.Times:
-                    // Incremented per tick in the loop? No: in this method sTime is never
-                    // advanced, so every Times label shows MINDATETIME.
+                    // sTime is set from i inside the loop, so tick i shows MINDATETIME plus i
+                    // steps.
                     OnyUnitTicks = DataValue.MAXDATETIME.Subtract(DataValue.MINDATETIME).Ticks / (Rulerinfo.EllipseRulerCounter - 1);
                     sTime = DataValue.MINDATETIME;
                     break;
@@ -3188,6 +3192,9 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 double Ellipse_Angle = (SegTick * i) + 180;
+
+                if (DataValue.RullerDisplayType == RullerDisplayTypes.Times)
+                    sTime = DataValue.MINDATETIME.AddTicks(OnyUnitTicks * i);
 
                 Point GridPoint = iasm.MathEx.Ellipse_PointCircum(GraphArea, Ellipse_Angle, Rulerinfo.StartAngle, AngleOffSet);
                 DoubleData.Add(GridPoint);
@@ -3600,15 +3607,15 @@ namespace sydetro.Win.Tool.Graph
         }
         /// <summary>
         /// Maps Value onto a 180° sweep starting from the bottom. Example: Min=0, Max=100, Value 50
-        /// gives 90°. The angle is Scale*Value, not Scale*(Value-Min), so a nonzero Min shifts the
-        /// result.
+        /// gives 90°. The angle is Scale*(Value-Min), so Min sits at the start of the
+        /// sweep.
         /// </summary>
         public Point DrawHalfEllipseCalCulPoint(double Min, double Max, double Value, double Length, EllipseDirection Direct,
             double AngleOffSet = 0)
         {
             Point Pt = new Point();
             double Scale = 180 / System.Math.Abs(Max - Min);
-            double AngleAdj = Scale * Value;
+            double AngleAdj = Scale * (Value - Min);
             switch (Direct)
             {
                 case EllipseDirection.CW:
@@ -4205,7 +4212,7 @@ namespace sydetro.Win.Tool.Graph
                             case Graph3DAxies.X:
                                 float Spdbgdata = (float)Math.Log10(Data);
                                 if (Spdbgdata < (Linfo.SmallLog - 1))
-                                    retData = GraphZeroPoint.X;
+                                    retData = Kwanchal;
                                 else
                                     retData = TransXDataToPoint(Spdbgdata, Linfo.SmallLog - 2 - Linfo.NegativLogCount, Linfo.LargeLog);
 
@@ -4213,7 +4220,7 @@ namespace sydetro.Win.Tool.Graph
                             case Graph3DAxies.Y:
                                 float Spdbgdata2 = (float)Math.Log10(Data);
                                 if (Spdbgdata2 < (Linfo.SmallLog - 1))
-                                    retData = GraphZeroPoint.Y;
+                                    retData = Kwanchal;
                                 else
                                     retData = TransYDataToPoint(Spdbgdata2, Linfo.SmallLog - 2 - Linfo.NegativLogCount, Linfo.LargeLog);
 
