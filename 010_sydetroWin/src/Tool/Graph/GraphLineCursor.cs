@@ -394,8 +394,8 @@ namespace sydetro.Win.Tool.Graph
                             }
                             break;
                         case MouseMoveDirects.Bootom:
-                            if (olkCursorIndex == -1) olkCursorIndex = CursorDatas.Count - 1;
-                            for (int i = 0; i < CursorDatas.Count; i++)
+                            if (olkCursorIndex == -1 || olkCursorIndex >= CursorDatas.Count) olkCursorIndex = CursorDatas.Count - 1;
+                            for (int i = olkCursorIndex; i >= 0; i--)
                             {
                                 if (ChkMin <= CursorDatas[i].CursorPos.Y && ChkMax >= CursorDatas[i].CursorPos.Y)
                                 {
@@ -614,7 +614,7 @@ namespace sydetro.Win.Tool.Graph
                     DrawMainCursor(gr, CType);
                     // The event fires only when the line is snapped to a data point. An unsnapped
                     // vertical line is drawn without reporting.
-                    if (CursorXIndex != -1)
+                    if (CursorXIndex != -1 && CursorXIndex < CursorDatas.Count)
                     {
                         var Cd = CursorDatas[CursorXIndex];
                         if (CursorDrawingEvent != null) CursorDrawingEvent(CType, Cd, CursorHoriRect, new RectangleF());
@@ -622,7 +622,7 @@ namespace sydetro.Win.Tool.Graph
                     break;
                 case Type.CursorTypes.Verti:
                     DrawMainCursor(gr, CType);
-                    if (CursorYIndex != -1)
+                    if (CursorYIndex != -1 && CursorYIndex < CursorDatas.Count)
                     {
                         var Cd = CursorDatas[CursorYIndex];
                         if (CursorDrawingEvent != null) CursorDrawingEvent(CType, Cd, new RectangleF(), CursorVertiRect);
