@@ -859,8 +859,8 @@ namespace sydetro.Win.Tool.Skin
 
 		private void BottomCenter_Click(object sender, System.EventArgs e)
 		{
-			// This handler is wired to BottomCenter, but it reports TopCenter as the area.
-			OnAreaClicked(SkinBoxArea.TopCenter, TopCenter, ClickType.SingleClick);
+			// This handler is wired to BottomCenter and reports BottomCenter as the area.
+			OnAreaClicked(SkinBoxArea.BottomCenter, BottomCenter, ClickType.SingleClick);
 		}
 
 		private void TopRight_Click(object sender, System.EventArgs e)
