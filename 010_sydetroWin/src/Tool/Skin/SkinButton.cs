@@ -458,13 +458,13 @@ namespace sydetro.Win.Tool.Skin
                         // A name whose file does not exist keeps whatever image was loaded before
                         // for that state.
                         if (System.IO.File.Exists(skinTargetPath + ImageNormal))
-                            imgNormal = Image.FromFile(skinTargetPath + ImageNormal);
+                            imgNormal = ReplaceImage(imgNormal, skinTargetPath + ImageNormal);
                         if (System.IO.File.Exists(skinTargetPath + ImageHover))
-                            imgHover = Image.FromFile(skinTargetPath + ImageHover);
+                            imgHover = ReplaceImage(imgHover, skinTargetPath + ImageHover);
                         if (System.IO.File.Exists(skinTargetPath + ImageClick))
-                            imgClick = Image.FromFile(skinTargetPath + ImageClick);
+                            imgClick = ReplaceImage(imgClick, skinTargetPath + ImageClick);
                         if (System.IO.File.Exists(skinTargetPath + ImageDisable))
-                            imgDisable = Image.FromFile(skinTargetPath + ImageDisable);
+                            imgDisable = ReplaceImage(imgDisable, skinTargetPath + ImageDisable);
 
                         // This shows the normal or disable image that matches the current Enabled
                         // state.
@@ -487,8 +487,20 @@ namespace sydetro.Win.Tool.Skin
             }
             catch (Exception aab)
             {
+                preventPaint = false;
                 sydetro.Type.MessageBoxEx.Show(aab.ToString(), "", "", "", "", "", "", "");
             }
+        }
+
+        private Image ReplaceImage(Image old, string path)
+        {
+            Image img = Image.FromFile(path);
+            if (old != null)
+            {
+                if (this.BackgroundImage == old) this.BackgroundImage = null;
+                old.Dispose();
+            }
+            return img;
         }
     }
 }
