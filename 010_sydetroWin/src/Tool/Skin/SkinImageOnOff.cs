@@ -472,7 +472,7 @@ namespace sydetro.Win.Tool.Skin
 
 			isPainted = true;
 
-		}catch(Exception ex){ sydetro.Type.MessageBoxEx.Show(ex.ToString()); }
+		}catch(Exception ex){ preventPaint = false; sydetro.Type.MessageBoxEx.Show(ex.ToString()); }
 		}
 
 		protected override void Dispose(bool disposing)
