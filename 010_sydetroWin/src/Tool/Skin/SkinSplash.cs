@@ -795,7 +795,7 @@ namespace sydetro.Win.Tool.Skin
 							this.specialStyle   = ExtensionString.ToInteger(properties[startPosIdx]);	startPosIdx++;
 							this.specialString  = ExtensionString.Validate(properties[startPosIdx]);	startPosIdx++;
 
-							strTransColor =	ExtensionString.Validate(properties[startPosIdx]); startPosIdx++;
+							if (properties.Length > startPosIdx) strTransColor =	ExtensionString.Validate(properties[startPosIdx]); startPosIdx++;
 							
 							if(this.version.FontFace == "")	this.version.FontFace = "";
 							if(this.version.FontColor == "")	this.version.FontColor = "Black";
