@@ -578,6 +578,7 @@ namespace sydetro.Win.Tool.Skin
             }
             catch (Exception ex)
             {
+                preventPaint = false;
                 MessageBoxEx.Show(ex.ToString());
             }
         }
