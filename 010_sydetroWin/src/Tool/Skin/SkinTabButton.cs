@@ -537,7 +537,7 @@ namespace sydetro.Win.Tool.Skin
 						}
 					}
 					this.CtlFlag.Set(tab.index.ToString(), status.ToString());
-					if (LastSelectedTab>0) CtlFlag.Set(LastSelectedTab.ToString(), "0");
+					if (LastSelectedTab>=0 && LastSelectedTab!=TabInfo.index && CtlFlag.Get(LastSelectedTab.ToString())=="1") CtlFlag.Set(LastSelectedTab.ToString(), "0");
 				}
 			}
 			if (click)
@@ -816,6 +816,7 @@ namespace sydetro.Win.Tool.Skin
 				isPainted=true;
 			}catch(Exception e)
 			{
+				preventPaint=false;
 				// Any failure while loading is shown in a message box instead of being thrown.
 				sydetro.Type.MessageBoxEx.Show(e.ToString(),"","","","","","","");
 			}
