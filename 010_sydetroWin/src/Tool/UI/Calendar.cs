@@ -515,6 +515,7 @@ namespace sydetro.Win.Tool.UI
                     // data and selection are reset only on a month change, so a resize keeps the
                     // placed items.
                     DayControl[idx].TitleHeightHalf = TitleHeightHalf;
+                    DayControl[idx].Visible = true;
                     DayControl[idx].ColNo = col;
                     DayControl[idx].RowNo = cnt;
                     if(isChangeMonth)
@@ -567,6 +568,15 @@ namespace sydetro.Win.Tool.UI
 
                     wtDt = wtDt.AddDays(1);
                     
+                }
+            }
+
+            for (int i = RowCnt * ColCnt; i < DayControl.Length; i++)
+            {
+                if (DayControl[i] != null)
+                {
+                    DayControl[i].Visible = false;
+                    if (isChangeMonth) DayControl[i].ClearData();
                 }
             }
 
@@ -753,10 +763,11 @@ namespace sydetro.Win.Tool.UI
             DateTime targetDate = new DateTime(Date.Year, Date.Month, Date.Day);
             DateTime targetEndDate = new DateTime(EndDate.Year, EndDate.Month, EndDate.Day);
 
-            // If the start day lies outside the visible grid, placement starts at the first
+            // If the start day lies before the visible grid, placement starts at the first
             // visible cell. Items that begin before the grid therefore still appear from its
-            // top-left cell.
-            if (targetDate.Subtract(calStart).TotalSeconds < 0 || calEnd.Subtract(targetDate).TotalSeconds < 0)
+            // top-left cell. Items that begin after the grid are not placed.
+            if (calEnd.Subtract(targetDate).TotalSeconds < 0) return;
+            if (targetDate.Subtract(calStart).TotalSeconds < 0)
             {
                 targetDate = new DateTime(calStart.Year, calStart.Month, calStart.Day);
             }
