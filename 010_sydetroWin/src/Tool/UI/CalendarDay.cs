@@ -382,6 +382,7 @@ namespace sydetro.Win.Tool.UI
                         Width += ctrl.Width + m_BtnSpace;
                     }
                     #endregion
+                    gg.Dispose();
                     #region 행라인수만큼 배열을 만들어 각 행의 최대폭을 구함
                     LineHeight = 0;
                     Width = m_BtnSpace;
@@ -571,10 +572,12 @@ namespace sydetro.Win.Tool.UI
                 else
                 {
                     PanWork.Controls.RemoveAt(i);
+                    opener.toolTip1.SetToolTip(ctrl, null);
+                    ctrl.Dispose();
                     i--;
                 }
             }
-            // The removed controls are not disposed here, and isDataIcon keeps its last value
+            // The removed controls are disposed here, and isDataIcon keeps its last value
             // until the next AddData.
             CalendarData.Clear();
         }
