@@ -934,6 +934,15 @@ namespace sydetro.Win.Tool.UI
                 lblw.Width = curX - lblw.Left + firstMargin;
             }
 
+            if (this.DayGridMode)
+            {
+                for (int i = 0; i <= weekIndex; i++)
+                {
+                    Label lblw = GetWeekLabel(i);
+                    lblw.Visible = true;
+                }
+            }
+
             // Labels after the last used week are hidden. A 4-week month hides labels 4 and 5.
             for (int i = weekIndex + 1; i <= 5; i++)
             {
