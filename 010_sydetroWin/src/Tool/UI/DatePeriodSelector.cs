@@ -420,7 +420,7 @@ namespace sydetro.Win.Tool.UI
                 }
                 else
                 {
-                    obj.Visible = false;
+                    obj.Visible = obj == PanNavi ? ShowNavi : false;
                 }
             }
             // Moves the navigation bar back next to the active single-unit panel after panels were
