@@ -131,8 +131,20 @@ namespace sydetro.Win.Tool.UI
                 {
                     // lblTitle always holds the current folder ending in a backslash, and column 2
                     // holds only the entry name, so joining them gives the full path.
+                    string current = lblTitle.Text;
                     string txt = lblTitle.Text.AddRight("\\") + item.SubItems[2].Text;
-                    MakeFolder(txt);
+                    try
+                    {
+                        MakeFolder(txt);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        MakeFolder(current);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                        MakeFolder(current);
+                    }
                 }
             }
         }
