@@ -496,7 +496,7 @@ namespace sydetro.Win.Tool.UI
             if (IsMouseRotation)
             {
                 //目前滑鼠滾輪控制方式為縮放
-                if ((e.Delta / 120) > 0)
+                if (e.Delta > 0)
                 {
                     CameraZoomIn();
                     
@@ -741,6 +741,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     DefultPrintSettingInit();
                     printDocument = pageSetupDialog.Document;
+                    printDocument.PrinterSettings = printDialog1.PrinterSettings;
                     pageSetuped = true;
                 }
                 printDocument.Print();
