@@ -551,6 +551,7 @@ namespace sydetro.Win.Tool.UI
 		{
 			IsFullSrceen = Type;
 			if (printDialog1 == null) printDialog1 = new PrintDialog();
+			if (!pageSetuped) DefultPrintSettingInit();
 			printDialog1.Document = printDocument;
 
 			if (printDialog1.ShowDialog() == DialogResult.OK)
@@ -863,7 +864,7 @@ namespace sydetro.Win.Tool.UI
 		public SortedList<string, object> CopyTagList()
 		{
 			SortedList<string, object> CopyLists = new SortedList<string, object>();
-			for (int i = 0; i < TagLists.Count; i++)
+			for (int i = 0; TagLists != null && i < TagLists.Count; i++)
 			{
 				CopyLists.Add(TagLists.Keys[i], TagLists.Values[i]);
 			}
@@ -873,7 +874,7 @@ namespace sydetro.Win.Tool.UI
 		/// <summary>
 		/// TAG清單索引
 		/// </summary>
-		public string[] TagKeys { get { return TagLists.Keys.ToArray<string>(); } }
+		public string[] TagKeys { get { return TagLists == null ? new string[0] : TagLists.Keys.ToArray<string>(); } }
 
 		/// <summary>
 		/// 設定TAG資料
