@@ -339,10 +339,10 @@ namespace sydetro.Win.Tool.UI
                             // The triangle is built in item space from the Start/End box and
                             // transformed only when drawn. Example: Start (10,20) and End (50,80)
                             // give an apex at (30,20), base right (50,80) and base left (10,80).
-                            // The apex is always on Start's row.
+                            // The apex is always on the top row of the box.
                             PointF[] mpoints = new PointF[3];
-                            mpoints[0].X = HSItem[i].Start.X + (float)Math.Abs(HSItem[i].Start.X - HSItem[i].End.X) / 2;
-                            mpoints[0].Y = HSItem[i].Start.Y;
+                            mpoints[0].X = Math.Min(HSItem[i].Start.X, HSItem[i].End.X) + (float)Math.Abs(HSItem[i].Start.X - HSItem[i].End.X) / 2;
+                            mpoints[0].Y = Math.Min(HSItem[i].Start.Y, HSItem[i].End.Y);
                             mpoints[1].X = Math.Max(HSItem[i].Start.X, HSItem[i].End.X);
                             mpoints[1].Y = Math.Max(HSItem[i].Start.Y, HSItem[i].End.Y);
                             mpoints[2].X = Math.Min(HSItem[i].Start.X, HSItem[i].End.X);
