@@ -782,6 +782,7 @@ namespace sydetro.Win.Tool.UI
                     srcX = (float)(srcPt.X + (limit - j) * Math.Cos(normal));
                     srcY = (float)(srcPt.Y + (limit - j) * Math.Sin(normal));
                 }
+                if (srcX < 0 || srcY < 0 || srcX >= ImageSource.Width || srcY >= ImageSource.Height) continue;
                 curPixel = GetPixel_Interpolated(srcX, srcY, ImageSource);
                 // Only a strictly darker sample replaces the minimum, so when brightness ties, the
                 // first sample is kept. minBright starts at 255, so a line that is entirely pure
@@ -801,7 +802,7 @@ namespace sydetro.Win.Tool.UI
         /// Rasterises the segment into whole-pixel points, stepping one pixel along the longer axis
         /// so there are no gaps. For example, (0,0)→(4,2) has slope 0.5 and gives (0,0), (1,1),
         /// (2,1), (3,2), (4,2). Both endpoints are included, and the order runs from srcPt1 toward
-        /// srcPt2 except in the vertical case.
+        /// srcPt2.
         /// </summary>
         protected List<PointF> GetLineList(PointF srcPt1, PointF srcPt2)
         {
@@ -817,13 +818,15 @@ namespace sydetro.Win.Tool.UI
 
             if (srcX1 == srcX2)
             {
-                if (srcY1 > srcY2) SWAP(srcY1, srcY2);
+                bool isUp = srcY1 > srcY2;
+                if (isUp) { float tmpY = srcY1; srcY1 = srcY2; srcY2 = tmpY; }
                 for (yAdd = srcY1; yAdd <= srcY2; yAdd++)
                 {
                     tmpPt.X = (float)(int)srcX1;
                     tmpPt.Y = (float)(int)yAdd;
                     lineList.Add(tmpPt);
                 }
+                if (isUp) lineList.Reverse();
                 return lineList;
             }
             else
