@@ -310,9 +310,8 @@ namespace sydetro.Win.Tool.UI
 
                 fPoint2.X = ((Width - AutoScrollPosition.X - (_Margin.X + RulerSize.X)) * Mutiple.X) + _StartPoint.X;
                 fPoint2.Y = ((Height - AutoScrollPosition.Y - (_Margin.Y + RulerSize.Y)) * Mutiple.Y) + _StartPoint.Y;
-                // The width and height passed here are both taken from fPoint2.X, and they are
-                // corner coordinates rather than sizes.
-                tRect = new RectangleF(fPoint1.X, fPoint1.Y, fPoint2.X, fPoint2.X);
+                // The width and height passed here are the spans between the two corners.
+                tRect = new RectangleF(fPoint1.X, fPoint1.Y, fPoint2.X - fPoint1.X, fPoint2.Y - fPoint1.Y);
                 return tRect;
             }
         }
@@ -537,9 +536,9 @@ namespace sydetro.Win.Tool.UI
                             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighSpeed;
                             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                             g.CopyFromScreen(PointToScreen(new System.Drawing.Point((int)(pt.X - bmp.Width / 2F), (int)(pt.Y - bmp.Height / 2F))), new System.Drawing.Point(0, 0), new System.Drawing.Size(bmp.Width, bmp.Height));
-                            // The Graphics and bitmap are passed to the background task, which
-                            // disposes both.
-                            iasm.TaskEx(() =>
+                            // The Graphics and bitmap are passed to the update on the UI thread,
+                            // which disposes both.
+                            this.InvokeEx(() =>
                             {
                                 UpdateZoomedImage(g, pt, bmp);
                             }, Type.AggregateExceptionHandle.Instance);
@@ -731,10 +730,10 @@ namespace sydetro.Win.Tool.UI
             // ruler, whatever the start value.
             MStartPoint.X = (_StartPoint.X * _Mutiple.X) - (_StartPoint.X * _Mutiple.X) + (_Margin.X + RulerSize.X);
             MStartPoint.Y = (_StartPoint.Y * _Mutiple.Y) - (_StartPoint.Y * _Mutiple.Y) + (_Margin.Y + RulerSize.Y);
-            // Unlike the start, the end offset here adds only the margin, not the ruler;
-            // HSTransCenterPointFZoom recomputes the end with the ruler added.
-            MEndPoint.X = (_Endpoint.X * _Mutiple.X) - (_StartPoint.X * _Mutiple.X) + _Margin.X;
-            MEndPoint.Y = (_Endpoint.Y * _Mutiple.Y) - (_StartPoint.Y * _Mutiple.Y) + _Margin.Y;
+            // Like the start, the end offset here adds the margin and the ruler, as
+            // HSTransCenterPointFZoom does when it recomputes the end.
+            MEndPoint.X = (_Endpoint.X * _Mutiple.X) - (_StartPoint.X * _Mutiple.X) + (_Margin.X + RulerSize.X);
+            MEndPoint.Y = (_Endpoint.Y * _Mutiple.Y) - (_StartPoint.Y * _Mutiple.Y) + (_Margin.Y + RulerSize.Y);
         }
 
 
