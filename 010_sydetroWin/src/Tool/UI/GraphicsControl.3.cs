@@ -286,9 +286,9 @@ namespace sydetro.Win.Tool.UI
         public DrawingItem HSModifyDrawEllipse(DrawTypeStyle DrawTypeStyle, string Key, string Name, string Group, PointF Start, PointF End, System.Drawing.Drawing2D.HatchStyle HatchSytle, Color color, Color Border, Color HatchBackColor, float BorderSize, int Alpha, bool isVisble, bool ismove, bool isSize, object Data, DataRow DataSource)
         {
 
-            // i starts at 0 and changes only when a match is found, which decides which item the
+            // i starts at -1 and changes only when a match is found, which decides which item the
             // return statement gives back.
-            int i = 0;
+            int i = -1;
             for (int L = 0, loopTo = HSItem.Count - 1; L <= loopTo; L++) {
                 if (HSItem[L].Key == Key) {
                     // The fields are edited in place on the stored object, so callers holding that
@@ -323,10 +323,9 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            // When no item has this Key, i stays 0 and the method returns HSItem[0], an unrelated
-            // shape, without firing any event; on an empty list the indexer throws
-            // ArgumentOutOfRangeException.
-            return HSItem[i];
+            // When no item has this Key, i stays -1 and the method returns null without firing
+            // any event.
+            return i < 0 ? null : HSItem[i];
         }
         #endregion
 
@@ -366,6 +365,9 @@ namespace sydetro.Win.Tool.UI
             Item.Data = Data;
             Item.DataSource = DataSource;
             Item.HatchBackColor = HatchBackColor;
+            if (HatchSytle != null)
+                Item.hatch = HatchSytle.HatchStyle;
+            Item.isText = isText;
             Item.Colors = color;
             Item.BorderColor = Border;
             Item.Argb = Alpha;
@@ -529,9 +531,9 @@ namespace sydetro.Win.Tool.UI
             Item.isText = isText;
             Item.BorderSize = BorderSize;
             Item.type = DrawType.Rectangle;
-            // Despite the border-only signature, typeStyle is set to FillType and Colors is never
-            // set; a new item is therefore filled with Colors' default value.
-            Item.typeStyle = DrawTypeStyle.FillType;
+            // Only the border fields are written; typeStyle is set to BorderType and Colors is
+            // never set.
+            Item.typeStyle = DrawTypeStyle.BorderType;
             if (isAdded)
                 HSItem.Add(Item);
             HsItemAreaLength(Item);
@@ -575,7 +577,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public DrawingItem HSModifyRectangle(DrawTypeStyle DrawTypeStyle, string Key, string Name, string Group, PointF Start, PointF End, System.Drawing.Drawing2D.HatchStyle HatchSytle, Color color, Color Border, Color HatchBackColor, int Alpha, float BorderSize, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
-            int i = 0;
+            int i = -1;
             for (int L = 0, loopTo = HSItem.Count - 1; L <= loopTo; L++) {
                 if (HSItem[L].Key == Key) {
                     HSItem[L].typeStyle = DrawTypeStyle;
@@ -607,9 +609,8 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            // When no item has this Key, i stays 0, so the result is HSItem[0], an unrelated
-            // shape; an empty list makes the indexer throw ArgumentOutOfRangeException.
-            return HSItem[i];
+            // When no item has this Key, i stays -1, so the result is null.
+            return i < 0 ? null : HSItem[i];
         }
 
 
@@ -650,7 +651,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public DrawingItem HSModifyPolygon(string Key, string Name, string Group, PointF[] Lines, Color color, Color Border, float BorderSize, int Argb, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
-            int i = 0;
+            int i = -1;
             for (int L = 0, loopTo = HSItem.Count - 1; L <= loopTo; L++) {
                 if (HSItem[L].Key == Key) {
                     // Reassigning Key is a no-op, because the match above already requires equal
@@ -688,9 +689,8 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            // An unmatched Key returns HSItem[0] rather than null, and throws
-            // ArgumentOutOfRangeException when the list is empty.
-            return HSItem[i];
+            // An unmatched Key returns null.
+            return i < 0 ? null : HSItem[i];
         }
 
         /// <summary>
@@ -836,7 +836,7 @@ namespace sydetro.Win.Tool.UI
         /// </summary>
         public DrawingItem HSModifyMultiPolygon(string Key, string Name, string Group, PointF[] Lines, Color color, Color Border, float BorderSize, int Argb, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
-            int i = 0;
+            int i = -1;
             for (int L = 0, loopTo = HSItem.Count - 1; L <= loopTo; L++) {
                 if (HSItem[L].Key == Key) {
                     HSItem[L].Key = Key;
@@ -869,9 +869,8 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            // An unmatched Key returns HSItem[0] rather than null, and throws
-            // ArgumentOutOfRangeException when the list is empty.
-            return HSItem[i];
+            // An unmatched Key returns null.
+            return i < 0 ? null : HSItem[i];
         }
 
 
