@@ -37,7 +37,7 @@ namespace sydetro.Win.Tool.UI
             tPointF.X = (float)(base.Width - base.AutoScrollPosition.X - (this._Margin.X + this.RulerSize.X)) * tMPointF.X + this._StartPoint.X;
             tPointF.Y = (float)(base.Height - base.AutoScrollPosition.Y - (this._Margin.Y + this.RulerSize.Y)) * tMPointF.Y + this._StartPoint.Y;
             graphicsPath.Reset();
-            graphicsPath.AddRectangle(new RectangleF(newPointF.X, newPointF.Y, tPointF.X, tPointF.X));
+            graphicsPath.AddRectangle(new RectangleF(newPointF.X, newPointF.Y, tPointF.X - newPointF.X, tPointF.Y - newPointF.Y));
             for (int i = 0; i < this.HSItem.Count; i++)
             {
                 if (this.HSItem[i].type == DrawType.Rectangle || this.HSItem[i].type == DrawType.Circle || this.HSItem[i].type == DrawType.Line)
@@ -109,7 +109,7 @@ namespace sydetro.Win.Tool.UI
             GraphicsPath graphicsPath = new GraphicsPath();
             // The frame is truncated to whole pixels. Circles are tested against it by their Start
             // and End points only.
-            Rectangle selectFrame = new Rectangle((int)Start.X, (int)Start.Y, (int)Math.Abs(Start.X - End.X), (int)Math.Abs(End.Y - Start.Y));
+            Rectangle selectFrame = new Rectangle((int)Math.Min(Start.X, End.X), (int)Math.Min(Start.Y, End.Y), (int)Math.Abs(Start.X - End.X), (int)Math.Abs(End.Y - Start.Y));
             graphicsPath.Reset();
             graphicsPath.AddRectangle(selectFrame);
             // The other shape types are tested by polygon contact against the frame's corner
@@ -569,17 +569,16 @@ namespace sydetro.Win.Tool.UI
                     }
                     if (GridMode)
                     {
-                        // SectPoint holds the distance of vertices 1 to 3 from vertex 0, so this
-                        // branch works with four-vertex polygons. Vertex 0 is placed on Point and
+                        // SectPoint holds the distance of each later vertex from vertex 0.
+                        // Vertex 0 is placed on Point and
                         // the others are laid out at the absolute distances, to the right and
                         // below it.
-                        PointF[] SectPoint = new PointF[4];
-                        SectPoint[1].X = SectPoints[0].X - SectPoints[1].X;
-                        SectPoint[1].Y = SectPoints[0].Y - SectPoints[1].Y;
-                        SectPoint[2].X = SectPoints[0].X - SectPoints[2].X;
-                        SectPoint[2].Y = SectPoints[0].Y - SectPoints[2].Y;
-                        SectPoint[3].X = SectPoints[0].X - SectPoints[3].X;
-                        SectPoint[3].Y = SectPoints[0].Y - SectPoints[3].Y;
+                        PointF[] SectPoint = new PointF[SectPoints.Length];
+                        for (int k = 1; k < SectPoints.Length; k++)
+                        {
+                            SectPoint[k].X = SectPoints[0].X - SectPoints[k].X;
+                            SectPoint[k].Y = SectPoints[0].Y - SectPoints[k].Y;
+                        }
                         for (int k = 0; k < SectPoints.Length; k++)
                         {
                             if (k == 0)
