@@ -103,10 +103,10 @@ namespace sydetro.Win.Tool.UI
             var NPtf = new System.Drawing.PointF[2];
             NPtf[0].X = HSTransPointFReturn(new System.Drawing.PointF(Ref.X, Ref.Y)).X;
             NPtf[0].Y = HSTransPointFReturn(new System.Drawing.PointF(Ref.X, Ref.Y)).Y;
-            // The second point adds the untransformed width and height to the transformed origin,
-            // so the size is not scaled.
-            NPtf[1].X = Ref.Width + NPtf[0].X;
-            NPtf[1].Y = Ref.Height + NPtf[0].Y;
+            // The second point is the far corner transformed the same way as the origin, so the
+            // size is scaled with the zoom.
+            NPtf[1].X = HSTransPointFReturn(new System.Drawing.PointF(Ref.Right, Ref.Bottom)).X;
+            NPtf[1].Y = HSTransPointFReturn(new System.Drawing.PointF(Ref.Right, Ref.Bottom)).Y;
             return NPtf;
         }
 
