@@ -912,7 +912,7 @@ namespace sydetro.Win.Tool.UI
                 Fire_HS_ItemClick(evn);
                 if (evn.Cancel) return;
 
-                if (!((SelectOneItem.type == DrawType.Ruller) &&(int)SelectOneItem.type == 0) ||
+                if (!(SelectOneItem.type == DrawType.Ruller) &&
                     !(SelectOneItem.type == DrawType.Cross))
                 {
                     // Text items open the text option dialog. Every other type opens the general
