@@ -257,7 +257,7 @@ namespace sydetro.Win.Tool.UI
                         vsw.WriteLine("	<meta http-equiv=Expires CONTENT=0>");
                         vsw.WriteLine("	");
                         vsw.WriteLine("	<!-- Common StyleSheet For Net System Sites-->");
-                        vsw.WriteLine("	<link rel=\"StyleSheet=\" type==\"text/css=\" href=\"" + NetSystemDoamin.AddRight("/") + "include/css/commonStyle.css\">");
+                        vsw.WriteLine("	<link rel=\"StyleSheet\" type=\"text/css\" href=\"" + NetSystemDoamin.AddRight("/") + "include/css/commonStyle.css\">");
                         vsw.WriteLine("");
                         vsw.WriteLine("<body bgcolor=\"#FFFFFF\" leftmargin=\"0\" topmargin=\"0\" marginwidth=\"0\" marginheight=\"0\" style=\"padding:20px 20px 20px 20px;\">");
                         vsw.WriteLine(m_Text);
@@ -563,10 +563,10 @@ namespace sydetro.Win.Tool.UI
                 string addr = m_NetSystemDoamin.AddRight("/") + "Site/ActiveX/BrEditor/BrEditor.aspx?ctlid=app&formname=app&Lang=" + iasm.Language.ToTrimLower().Replace("ko-kr","");
                 LastHref = addr;
                 br.Navigate(addr);
+                // The flag is set only for this mode, so switching to BrEditor afterwards still
+                // loads the page.
+                m_isLoadEditor = true;
             }
-            // The flag is also set for the other modes, so switching to BrEditor afterwards will
-            // not load the page.
-            m_isLoadEditor = true;
         }
 
         /// <summary>
