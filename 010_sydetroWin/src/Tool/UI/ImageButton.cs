@@ -269,6 +269,7 @@ namespace sydetro.Win.Tool.UI
                 _isSelected = value;
                 CURRENT = null;
                 DoButton();
+                this.Invalidate();
             }
         }
 
