@@ -74,6 +74,7 @@ namespace sydetro.Win.Tool.UI
                 {
                     _items = value;
                     YPos = 0;
+                    Cbitem.Clear();
                     if (Controls.Count != 0)
                         Controls.Clear();
                     // A single-entry list switches AutoSize on at the end of this setter. Any
@@ -852,11 +853,10 @@ namespace sydetro.Win.Tool.UI
                                         for (int i = 0; i < Datas.Count; i++)
                                         {
                                             List<SimplePointData> Temps = Datas[i].Pointdata;
-                                            if (Temps.Count != 0)
+                                            if (Temps.Any(Check => !Check.X.isNaNOrInfinity()))
                                             {
-                                                // NaN and infinite X values are skipped. If a series
-                                                // holds only such values, Min/Max on the empty
-                                                // sequence throws.
+                                                // NaN and infinite X values are skipped. A series
+                                                // that holds only such values is skipped entirely.
                                                 float TP1XMin = (float) Temps.Where(Check => !Check.X.isNaNOrInfinity()).Min(Check => Check.X);
                                                 if (P1XMin > TP1XMin) P1XMin = TP1XMin;
 
@@ -929,6 +929,8 @@ namespace sydetro.Win.Tool.UI
                         case SimpleChartScaleMode.FixedValue://고정값
                             P1XMax = _Setting.Scale.XMax;
                             P1XMin = _Setting.Scale.XMin;
+                            P1dtXMax = _Setting.Scale.XdtMax;
+                            P1dtXMin = _Setting.Scale.XdtMin;
                             break;
                     }
 
@@ -1000,7 +1002,7 @@ namespace sydetro.Win.Tool.UI
                                 switch (Setting.YAxisType)
                                 {
                                     case XYType.Value:
-                                        if (Temp.Pointdata.Count != 0)
+                                        if (Temp.Pointdata.Any(Check2 => !Check2.Y.isNaNOrInfinity()))
                                         {
                                             TempYMax.Add(Temp.Pointdata.Where(Check2 => !Check2.Y.isNaNOrInfinity()).Max(Check => Check.Y));
                                             TempYMin.Add(Temp.Pointdata.Where(Check2 => !Check2.Y.isNaNOrInfinity()).Min(Check => Check.Y));
@@ -1057,6 +1059,8 @@ namespace sydetro.Win.Tool.UI
                     case SimpleChartScaleMode.FixedValue:
                         P1YMax = _Setting.Scale.YMax;
                         P1YMin = _Setting.Scale.YMin;
+                        P1dtYMax = _Setting.Scale.YdtMax;
+                        P1dtYMin = _Setting.Scale.YdtMin;
                         break;
                 }
 
@@ -2241,13 +2245,13 @@ namespace sydetro.Win.Tool.UI
                             Ypos = Data[i].Pointdata[TempIndex].Ydt.ToString(Data[i].CursorDateTimeFormat);
                             break;
                     }
-                    // Rows are collected for hidden series too, but only visible ones count toward
+                    // Rows are collected only for visible series, and only those count toward
                     // the box size. The drawing loop then walks visible flags while consuming rows
                     // in order.
+                if (ShowData[i] == false) continue;
+
                     BoxString.Add($"{Data[i].Title}[{Xpos}] : {Ypos}");
                     BoxColor.Add(Data[i].PointColor);
-
-                if (ShowData[i] == false) continue;
 
                     SizeF MesureSize = gr.MeasureStringEx($"{Data[i].Title}[{Xpos}] : {Ypos}", TextXY);
                     if (TempMaxMesure < MesureSize.Width)
@@ -2521,8 +2525,9 @@ namespace sydetro.Win.Tool.UI
 
         private void panel1_Resize(object sender, EventArgs e)
         {
-            // With no data the legend collapses to width 0. Otherwise it takes LegendBoxWidth.
-            if (Datas == null)
+            // With no data, or with the legend hidden, the legend collapses to width 0. Otherwise
+            // it takes LegendBoxWidth.
+            if (Datas == null || !_ShowLegendBox)
                 panel1.Width = 0;
             else
                 panel1.Width = LegendBoxWidth;
