@@ -53,6 +53,8 @@ namespace sydetro.Win.Tool.UI {
 				graphics1.DrawRectangle(new Pen(Color.Silver, 2), myRect);
 			}
 
+			graphics1.Dispose();
+
 		}
 
 		/// <summary>
