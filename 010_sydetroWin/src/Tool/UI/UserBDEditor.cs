@@ -1589,8 +1589,11 @@ namespace sydetro.Win.Tool.UI
                                      item.RightYmin = Math.Min(item.RightYmin, Current);
                                      item.RightYmax = Math.Max(item.RightYmax, Current);
 
-                                     if (item.Xmin >= itemData.TimeData.TimeCreate) item.Xmin = itemData.TimeData.TimeCreate;
-                                     if (item.Xmax <= itemData.TimeData.TimeCreate) item.Xmax = itemData.TimeData.TimeCreate;
+                                     if (itemData.TimeData != null)
+                                     {
+                                         if (item.Xmin >= itemData.TimeData.TimeCreate) item.Xmin = itemData.TimeData.TimeCreate;
+                                         if (item.Xmax <= itemData.TimeData.TimeCreate) item.Xmax = itemData.TimeData.TimeCreate;
+                                     }
                                  }
                                  item.Right_Value.Add(Datas);
                                  item.Right_DataLineStyles.Add(new GraphPenStyle() { Color = Keyinfo.LineColor, LineWidth = Keyinfo.LineWidth, LineDash = Keyinfo.LineDash });
