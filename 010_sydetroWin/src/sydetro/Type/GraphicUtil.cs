@@ -136,8 +136,8 @@ namespace sydetro.Type
         {
             System.Drawing.PointF pt = new System.Drawing.PointF();
 
-            // Text is not in this list, unlike ToPoint, so a Text item reads Lines[0].
-            if (this.type == DrawType.Circle || this.type == DrawType.Rectangle || this.type == DrawType.Triangle)
+            // Text is in this list, as in ToPoint, so a Text item reads Start.
+            if (this.type == DrawType.Circle || this.type == DrawType.Rectangle || this.type == DrawType.Triangle || this.type == DrawType.Text)
                 pt = this.Start;
             else
                 pt = this.Lines[0];
