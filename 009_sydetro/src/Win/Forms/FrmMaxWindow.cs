@@ -102,6 +102,8 @@ namespace sydetro.Win.Forms
                     item.LastCtlIndex = item.TargetControl.Parent.Controls.GetChildIndex(item.TargetControl);
 
                 
+                System.Windows.Forms.Form targetForm = item.TargetControl as System.Windows.Forms.Form;
+                if (targetForm != null) targetForm.TopLevel = false;
                 item.TargetControl.Parent = this;
                 // Moving each control to index 0 puts later controls in front of earlier ones.
                 this.Controls.SetChildIndex(item.TargetControl, 0);
