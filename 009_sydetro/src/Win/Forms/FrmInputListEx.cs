@@ -333,7 +333,7 @@ namespace sydetro.Win.Forms
                 }
                 titem.Location = new Point(x, y);
 
-                maxY = Math.Max(maxY, titem.Bottom);
+                maxY = Math.Max(maxY, titem.Bottom - PanMain.AutoScrollPosition.Y);
                 x += titem.Width + space;
 
                 lastItem = titem;
