@@ -736,7 +736,7 @@ namespace sydetro.Win.Forms
                     pan2.Width = cWidth;
                     pan2.Height = (int)(pan2.Width * xdat.HeightLevel);
 
-                    xMax = Math.Max(xMax, pan2.Bottom);
+                    xMax = Math.Max(xMax, pan2.Bottom - PanMain.AutoScrollPosition.Y);
                     xx += pan2.Width + ItemSpace;
                     // Wrap to a new row once the next tile would run into the scroll bar area. The
                     // row height is the height of the tile just placed.
