@@ -1,0 +1,37 @@
+using System.Drawing;
+using System.Windows.Forms;
+using sydetro.Type;
+using sydetro.Win.Forms;
+using sydetro.Win.Tool.UI;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class SydetroFormsTests
+    {
+        // OK on the input dialog with a failed check: the error box is shown and the result stays
+        // None, so a modal dialog stays open with the input.
+        [Fact]
+        public void FailedValidationKeepsInputDialogOpen()
+        {
+            // No rows and not shown: under Mono, TextBoxEx and the form's Load fail on Win32-only calls.
+            using (var lForm = new FrmInputListEx("Setting", "Press OK", null, new TextBoxExSimple[0], null))
+            using (var lTimer = new Timer { Interval = 100 })
+            {
+                // Closes the error box the failed check shows.
+                lTimer.Tick += (s, e) =>
+                {
+                    foreach (Form lOpen in Application.OpenForms)
+                        if (lOpen != lForm) { lOpen.Close(); return; }
+                };
+                lForm.ValidateData += (s, e) => { e.isValid = false; e.ErrorMessage = "Root Dir is wrong"; };
+                lTimer.Start();
+                // As a user's press does: Button.OnClick sets the button's OK result, then runs btnOK_Click.
+                var lOk = lForm.Controls.Find("btnOK", true)[0];
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(lOk, new object[] { System.EventArgs.Empty });
+                Assert.Equal(DialogResult.None, lForm.DialogResult);
+            }
+        }
+    }
+}
