@@ -33,5 +33,15 @@ namespace Program.Tests
                 Assert.Equal(DialogResult.None, lForm.DialogResult);
             }
         }
+
+        // An enum list filtered down to no member still builds the dialog.
+        [Fact]
+        public void EnumSelectWithNoMatchingMemberBuilds()
+        {
+            using (var lForm = new FrmSelect("Day", "Select", System.DayOfWeek.Monday, -1, new[] { 99 }))
+                Assert.Equal(-1, lForm.SelectedIndex);
+            using (var lForm = new FrmSelect("Day", "Select", System.DayOfWeek.Monday, -1, new[] { 99 }, null, true))
+                Assert.Equal(-1, lForm.SelectedIndex);
+        }
     }
 }
