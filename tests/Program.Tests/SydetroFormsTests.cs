@@ -43,5 +43,17 @@ namespace Program.Tests
             using (var lForm = new FrmSelect("Day", "Select", System.DayOfWeek.Monday, -1, new[] { 99 }, null, true))
                 Assert.Equal(-1, lForm.SelectedIndex);
         }
+
+        // As ShowFullWindow hosts a control: a form given as the target is hosted, not refused.
+        [Fact]
+        public void FullWindowHostsAForm()
+        {
+            using (var lTarget = new Form())
+            using (var lWindow = new FrmMaxWindow("Full", lTarget, FormWindowState.Normal))
+                Assert.Same(lWindow, lTarget.Parent);
+            using (var lTarget = new Form())
+            using (var lWindow = new FrmMaxWindow("Full", new Control[] { lTarget }, FormWindowState.Normal))
+                Assert.Same(lWindow, lTarget.Parent);
+        }
     }
 }
