@@ -55,5 +55,33 @@ namespace Program.Tests
             using (var lWindow = new FrmMaxWindow("Full", new Control[] { lTarget }, FormWindowState.Normal))
                 Assert.Same(lWindow, lTarget.Parent);
         }
+
+        class HoverButton : ButtonEx
+        {
+            public void Hover(bool aIn)
+            {
+                if (aIn) OnMouseEnter(System.EventArgs.Empty); else OnMouseLeave(System.EventArgs.Empty);
+            }
+        }
+
+        // Hover once, move away, set a new over image: the next hover shows the new image.
+        [Fact]
+        public void NewOverImageIsShownOnNextHover()
+        {
+            using (var lRed = new Bitmap(8, 8))
+            using (var lBlue = new Bitmap(8, 8))
+            using (var lButton = new HoverButton())
+            {
+                using (var g = Graphics.FromImage(lRed)) g.Clear(Color.Red);
+                using (var g = Graphics.FromImage(lBlue)) g.Clear(Color.Blue);
+                lButton.ButtonImage = lRed;
+                lButton.ButtonOverImage = lRed;
+                lButton.Hover(true);
+                lButton.Hover(false);
+                lButton.ButtonOverImage = lBlue;
+                lButton.Hover(true);
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)lButton.Image).GetPixel(16, 16).ToArgb());
+            }
+        }
     }
 }
