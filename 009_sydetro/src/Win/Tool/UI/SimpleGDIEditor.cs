@@ -400,7 +400,7 @@ namespace sydetro.Win.Tool.UI
 
         private void PanZoomOption_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, PanZoomOption.ClientRectangle, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 0, ButtonBorderStyle.Solid, Color.Gainsboro, 1, ButtonBorderStyle.Solid);
         }
 
         public void SetDisplayOptionPanel(Control ctl)
