@@ -605,9 +605,8 @@ namespace sydetro.Base.Socket
 
         private void PacketDesc_Paint(object sender, PaintEventArgs e)
         {
-            // The frame is drawn around the clip rectangle, so during a partial repaint it follows
-            // the invalidated area rather than the whole table.
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
+            // The frame is drawn around the whole table, not the invalidated area.
+            ControlPaint.DrawBorder(e.Graphics, PacketDesc.ClientRectangle,
             p_border.Color, ButtonBorderStyle.Solid);
         }
 
