@@ -1,0 +1,33 @@
+using System.Drawing;
+using System.Windows.Forms;
+using sydetro.Type;
+using sydetro.Win.Tool.UI;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class GdiEditorTests
+    {
+        static int Inked(Control aControl, Rectangle aArea)
+        {
+            using (var lBmp = new Bitmap(aControl.Width, aControl.Height))
+            {
+                using (var g = Graphics.FromImage(lBmp)) g.Clear(Color.White);
+                aControl.DrawToBitmap(lBmp, new Rectangle(0, 0, lBmp.Width, lBmp.Height));
+                int n = 0;
+                for (int x = aArea.Left; x < aArea.Right; x++)
+                    for (int y = aArea.Top; y < aArea.Bottom; y++)
+                        if (lBmp.GetPixel(x, y).R < 128) n++;
+                return n;
+            }
+        }
+
+        // A header label with text and no image still shows its text.
+        [Fact]
+        public void HeaderTextShowsWithoutImage()
+        {
+            using (var lLabel = new LabelHeader { Size = new Size(200, 40), DrawingText = "WWWW", DrawingTextColor = Color.Black })
+                Assert.True(Inked(lLabel, new Rectangle(0, 0, 200, 40)) > 0);
+        }
+    }
+}
