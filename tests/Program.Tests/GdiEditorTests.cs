@@ -29,5 +29,13 @@ namespace Program.Tests
             using (var lLabel = new LabelHeader { Size = new Size(200, 40), DrawingText = "WWWW", DrawingTextColor = Color.Black })
                 Assert.True(Inked(lLabel, new Rectangle(0, 0, 200, 40)) > 0);
         }
+
+        // A bullet label laid out top-to-bottom at its default size shows its text under the bullet.
+        [Fact]
+        public void BulletTextShowsInTopBottomLayout()
+        {
+            using (var lLabel = new LabelEx { Mode = LabelMode.Bullet, BulletLR = false, Text = "WWWW" })
+                Assert.True(Inked(lLabel, new Rectangle(0, 20, lLabel.Width, lLabel.Height - 20)) > 0);
+        }
     }
 }
