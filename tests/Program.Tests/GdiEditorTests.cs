@@ -37,5 +37,22 @@ namespace Program.Tests
             using (var lLabel = new LabelEx { Mode = LabelMode.Bullet, BulletLR = false, Text = "WWWW" })
                 Assert.True(Inked(lLabel, new Rectangle(0, 20, lLabel.Width, lLabel.Height - 20)) > 0);
         }
+
+        // A row added after scrolling goes right under the last row.
+        [Fact]
+        public void RowAddedWhileScrolledFollowsLastRow()
+        {
+            using (var lForm = new Form { Size = new Size(300, 200) })
+            {
+                var lList = new LabelList { Size = new Size(200, 100) };
+                lForm.Controls.Add(lList);
+                lForm.Show();
+                PanelE lLast = null;
+                for (int i = 0; i < 10; i++) lLast = lList.MakeLabel();
+                lList.AutoScrollPosition = new Point(0, 100);
+                var lNew = lList.MakeLabel();
+                Assert.Equal(lLast.Bottom + lList.YSpace, lNew.Top);
+            }
+        }
     }
 }
