@@ -320,6 +320,7 @@ namespace sydetro.Win.Tool.UI
             {
                 width = (int)(graphics.MeasureString(targetText, this.Header.Font).Width * 1.3f);
             }
+            graphics.Dispose();
             return width;
         }
 
