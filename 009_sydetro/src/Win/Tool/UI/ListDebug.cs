@@ -129,9 +129,13 @@ namespace sydetro.Win.Tool.UI
                                 // The counter is never reset here. A row seen on three earlier
                                 // refreshes goes from "3" to "4".
                                 item2.SubItems[1].Text = (item2.SubItems[1].Text.ToInteger() + 1) + "";
+                                item2.SubItems[0].ResetStyle();
+                                item2.SubItems[0].BackColor = AddedColr;
+                                item2.SubItems[1].ResetStyle();
                                 for (int s = 0; s < Values.Count; s++)
                                 {
                                     ListViewItem.ListViewSubItem sub = item2.SubItems[s + 2];
+                                    sub.ResetStyle();
                                     //다른경우...
                                     if (sub.Text != Values[s][1])
                                     {
