@@ -289,11 +289,18 @@ namespace sydetro.Win.Tool.UI
 				new TextBoxExSimple("YSumFieldCommand", this.columnHeader4.Text, InputMode.ComboSelect, "", true, "", cmdt, 80, 350, ""),
 				new TextBoxExSimple("YSumFieldType", this.columnHeader5.Text, InputMode.ComboSelect, "", true, "", comboSet2, 80, 350, "")
 			};
-            // The new row is added without the duplicate field-name check that editing uses, so
-            // the list can hold repeated field names.
+            // The new row gets the same duplicate field-name check that editing uses.
             FrmInputListEx input = new FrmInputListEx("신규 추가", "신규로 데이터를 추가 합니다.", null, tmp, Resources.itembg_long, default(Color), null, "", -1, -1, false, false, 36, 34, null, default(Color), default(Color), true, false, false, false);
             if (input.ShowDialog() == DialogResult.OK)
             {
+                for (int i = 0; i < this.listView1.Items.Count; i++)
+                {
+                    if (input.SelectedValue.Get("YSumFieldName") == this.listView1.Items[i].SubItems[1].Text)
+                    {
+                        MessageBoxEx.Show("이미 같은 코드값이 존재 합니다.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, -1, "", "", "", "", "", "", "");
+                        return;
+                    }
+                }
                 // The number is count + 1 before the add, which is already the next number;
                 // RefreshNumber below keeps the column in sequence anyway.
                 ListViewItem lvi = new ListViewItem((this.listView1.Items.Count + 1).ToString());
