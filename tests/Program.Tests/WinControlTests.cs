@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using sydetro.Win.Tool.UI;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class WinControlTests
+    {
+        public class Row
+        {
+            public string Name;
+            public string Value;
+        }
+
+        // As a debug list with a converter shows it: refreshing the same data keeps one row per key.
+        [Fact]
+        public void ConvertedKeyRowIsFoundOnRefresh()
+        {
+            using (var lList = new ListDebug())
+            {
+                var lData = new List<Row> { new Row { Name = "a", Value = "1" } };
+                System.Func<string, object, string> lConv = (n, v) => "<" + v + ">";
+                lList.DataUpDate(lData, "Name", true, null, lConv);
+                lList.DataUpDate(lData, "Name", true, null, lConv);
+                Assert.Equal(1, lList.ItemCounts);
+            }
+        }
+
+        // A row missing from one refresh and back in the next is no longer drawn as missing.
+        [Fact]
+        public void ReturningRowLosesMissingColors()
+        {
+            using (var lList = new ListDebug())
+            {
+                var lA = new Row { Name = "a", Value = "1" };
+                var lB = new Row { Name = "b", Value = "2" };
+                lList.DataUpDate(new List<Row> { lA, lB }, "Name");
+                lList.DataUpDate(new List<Row> { lA }, "Name");
+                lList.DataUpDate(new List<Row> { lA, lB }, "Name");
+                var lRow = lList.listView1.Items[1];
+                Assert.NotEqual(Color.White.ToArgb(), lRow.SubItems[2].ForeColor.ToArgb());
+                Assert.NotEqual(Color.Gray.ToArgb(), lRow.SubItems[1].BackColor.ToArgb());
+            }
+        }
+    }
+}
