@@ -44,5 +44,24 @@ namespace Program.Tests
                 Assert.NotEqual(Color.Gray.ToArgb(), lRow.SubItems[1].BackColor.ToArgb());
             }
         }
+
+        // A step bar with a progressed line image but no background line paints without error.
+        [Fact]
+        public void StepBarWithoutBackgroundLinePaints()
+        {
+            using (var lStep = new StepControl())
+            using (var lIcon = new Bitmap(20, 20))
+            using (var lLine = new Bitmap(10, 4))
+            using (var lOut = new Bitmap(300, 60))
+            {
+                lStep.Size = new Size(300, 60);
+                lStep.AddStep(lIcon);
+                lStep.AddStep(lIcon);
+                lStep.AddStep(lIcon);
+                lStep.StepLineOn = lLine;
+                lStep.Step = 2;
+                lStep.DrawToBitmap(lOut, new Rectangle(0, 0, 300, 60));
+            }
+        }
     }
 }
