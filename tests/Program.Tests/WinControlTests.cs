@@ -63,5 +63,47 @@ namespace Program.Tests
                 lStep.DrawToBitmap(lOut, new Rectangle(0, 0, 300, 60));
             }
         }
+
+        // Fix mode turned on through the one-argument call still paints the image.
+        [Fact]
+        public void FixModePaints()
+        {
+            using (var lViewer = new imageViewer())
+            using (var lImg = new Bitmap(40, 30))
+            using (var lOut = new Bitmap(100, 100))
+            {
+                lViewer.Size = new Size(100, 100);
+                lViewer.LoadImage(lImg);
+                lViewer.SetFixMode(true);
+                lViewer.DrawToBitmap(lOut, new Rectangle(0, 0, 100, 100));
+            }
+        }
+
+        // As DoFullWindow opens it: the full-screen window follows the main viewer to the next file.
+        [Fact]
+        public void FullWindowFollowsNextFile()
+        {
+            var lFile1 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".png");
+            var lFile2 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".png");
+            using (var lImg = new Bitmap(8, 8)) lImg.Save(lFile1);
+            using (var lImg = new Bitmap(9, 9)) lImg.Save(lFile2);
+            using (var lForm = new Form())
+            using (var lFull = new sydetro.Win.Forms.ImageViewerFullFrm())
+            {
+                var lViewer = new imageViewer();
+                lViewer.LoadImgThread = false;
+                lForm.Controls.Add(lViewer);
+                lForm.Show();
+                lViewer.LoadImage(lFile1);
+                lFull.imgCtl.LoadImage(lViewer.imageControlSource, true);
+                lViewer.LastFullWin = lFull;
+                lFull.Show();
+                lViewer.LoadImage(lFile2);
+                Assert.False(lFull.PreventDraw);
+                Assert.Equal(9, lFull.imgCtl.ImageSource.Width);
+            }
+            System.IO.File.Delete(lFile1);
+            System.IO.File.Delete(lFile2);
+        }
     }
 }
