@@ -105,5 +105,24 @@ namespace Program.Tests
             System.IO.File.Delete(lFile1);
             System.IO.File.Delete(lFile2);
         }
+
+        // Converting a point forth and back on a scrolled view gives the same percentage.
+        [Fact]
+        public void ScrolledPointConvertsBack()
+        {
+            using (var lForm = new Form())
+            {
+                var lCtl = new imageControl();
+                lCtl.Size = new Size(100, 100);
+                lForm.Controls.Add(lCtl);
+                lForm.Show();
+                lCtl.PanelSize(800, 600, true);
+                lCtl.AutoScrollPosition = new Point(50, 40);
+                var lPoint = lCtl.PointF(25, 50);
+                var lBack = lCtl.PointFRetrun(lPoint);
+                Assert.Equal(25f, lBack.X, 3);
+                Assert.Equal(50f, lBack.Y, 3);
+            }
+        }
     }
 }
