@@ -435,6 +435,7 @@ namespace sydetro.Win.DBControls
         {
             if (((DataGridView)GridView).Rows.Count > 0)
             {
+                ((DataGridView)GridView).ClearSelection();
                 ((DataGridView)GridView).Rows[0].Selected = true;
                 toolView_Click(null, null);
             }
@@ -459,6 +460,7 @@ namespace sydetro.Win.DBControls
         {
             if (((DataGridView)GridView).Rows.Count > 0)
             {
+                ((DataGridView)GridView).ClearSelection();
                 ((DataGridView)GridView).Rows[0].Selected = true;
                 toolEdit_Click(null, null);
             }
