@@ -722,6 +722,7 @@ namespace sydetro.Win.DBControls
         {
             if (GridView.Rows.Count > 0)
             {
+                GridView.ClearSelection();
                 GridView.Rows[0].Selected = true;
                 toolPrint_Click(null, null);
             }
