@@ -20,4 +20,45 @@ namespace Program.Tests
             }
         }
     }
+
+    public class GridViewControllerTests
+    {
+        static GridViewController Controller(DataGridView aGrid)
+        {
+            aGrid.BindingContext = new BindingContext();
+            aGrid.AllowUserToAddRows = false;
+            var lController = new GridViewController();
+            lController.SetInit(aGrid);
+            lController.AddField("Name", "Name");
+            lController.AddField("Zone", "Zone");
+            return lController;
+        }
+
+        // A grid refreshed again with new data keeps one filler column, after the data columns.
+        [Fact]
+        public void RefreshingAgainKeepsOneFillerColumnAtTheEnd()
+        {
+            using (var lGrid = new DataGridView())
+            {
+                var lTable = new DataTable();
+                lTable.Columns.Add("Name");
+                lTable.Columns.Add("Zone");
+                var lController = Controller(lGrid);
+                lController.Refresh(lTable, true);
+                lController.Refresh(lTable, true);
+                Assert.Equal(3, lGrid.Columns.Count);
+                Assert.Equal("LASTCOL", lGrid.Columns[2].Name);
+            }
+        }
+
+        [Fact]
+        public void RefreshWithATableWithoutColumnsShowsOnlyTheFillerColumn()
+        {
+            using (var lGrid = new DataGridView())
+            {
+                Controller(lGrid).Refresh(new DataTable(), true);
+                Assert.Equal("LASTCOL", lGrid.Columns[0].Name);
+            }
+        }
+    }
 }
