@@ -61,4 +61,27 @@ namespace Program.Tests
             }
         }
     }
+
+    public class CompArrangerTests
+    {
+        // One-line mode: the next free row follows the row just added.
+        [Fact]
+        public void NextTopIsTheRowAfterTheOneAdded()
+        {
+            var lArranger = new CompArranger(0, 10, 25, 5);
+            lArranger.AddComponent(new Control[] { new Label() }, null, true);
+            Assert.Equal(35, lArranger.GetNextTop());
+        }
+
+        // Column mode: a label wider than one column gap pushes its field to the next free column.
+        [Fact]
+        public void AFieldStartsAfterAWideLabel()
+        {
+            var lArranger = new CompArranger(0, new[] { 0, 100, 200, 300, 400 }, 25, 500);
+            var lLabel = new Label { Width = 150 };
+            var lField = new TextBox { Width = 50 };
+            lArranger.AddComponent(lLabel, 0, -1, lField);
+            Assert.Equal(200, lField.Left);
+        }
+    }
 }
