@@ -614,9 +614,9 @@ namespace sydetro.Win.Forms
                         int fldlen = rr.FieldLength[x];
                         // 긴 텍스트 필드는 nvarchar(max)로 변환 후 replace 처리
                         if (fldlen >= 1000)
-                            str.Write(fld + " = Replace( CONVERT( nvarchar(max), " + fld + " ), '" + EscapeSql(txtInjection.Text) + "' ,''),");
+                            str.Write(fld + " = Replace( CONVERT( nvarchar(max), " + fld + " ), '" + EscapeSql(SearchedInjection) + "' ,''),");
                         else
-                            str.Write(fld + " = Replace(" + fld + ", '" + EscapeSql(txtInjection.Text) + "' ,''),");
+                            str.Write(fld + " = Replace(" + fld + ", '" + EscapeSql(SearchedInjection) + "' ,''),");
                     }
                     // Each field is written with a trailing comma; stripping the last gives
                     // "update T Set A = Replace(A, 'x' ,''),B = Replace(B, 'x' ,'')". The update
@@ -699,16 +699,16 @@ namespace sydetro.Win.Forms
                         {
                             string cnm = strstr[xz];
 
-                            string sq = "select count(*) from " + tbname + " where " + cnm + " like '%" + EscapeSql(txtInjection.Text) + "%'";
+                            string sq = "select count(*) from " + tbname + " where " + cnm + " like '%" + EscapeSql(SearchedInjection) + "%'";
                             if (ixlaVel.Socket.ExecuteScalar(Manager, DBType, sq, SQLCommTimeOut,null).ResultInt > 0)
                             {
                                 // SUBSTRING from 0 with length CHARINDEX keeps only the text
                                 // before the first match and drops the match and everything after
                                 // it. For "abc<x>tail" with x at 1-based position 4, the length is
                                 // 4 and the start is 0, which yields "abc".
-                                string update = "update " + tbname + " set " + cnm + " = SUBSTRING(" + cnm + ", 0, CHARINDEX('" + EscapeSql(txtInjection.Text) + "', " + cnm + ")) where " + cnm + " like '%" + EscapeSql(txtInjection.Text) + "%'";
+                                string update = "update " + tbname + " set " + cnm + " = SUBSTRING(" + cnm + ", 0, CHARINDEX('" + EscapeSql(SearchedInjection) + "', " + cnm + ")) where " + cnm + " like '%" + EscapeSql(SearchedInjection) + "%'";
 
-                                string select = "select " + cnm + ",SUBSTRING(" + cnm + ", 0, CHARINDEX('" + EscapeSql(txtInjection.Text) + "', " + cnm + ")) from " + tbname + " where " + cnm + " Like '%" + EscapeSql(txtInjection.Text) + "%'";
+                                string select = "select " + cnm + ",SUBSTRING(" + cnm + ", 0, CHARINDEX('" + EscapeSql(SearchedInjection) + "', " + cnm + ")) from " + tbname + " where " + cnm + " Like '%" + EscapeSql(SearchedInjection) + "%'";
                                 // Each update is preceded by a commented select that shows the old
                                 // and trimmed values, so the result can be checked before running
                                 // the script.
