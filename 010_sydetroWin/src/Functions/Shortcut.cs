@@ -133,10 +133,10 @@ namespace sydetro.Win.Functions
             //folder and link file
             String sFullPath =  dir.FullName + @"\" + _link.Name + ".lnk";
 
-			// When ShortcutText contains a dot and names a file that exists as given, the name is
+			// When ShortcutText ends in ".lnk" and names a file that exists as given, the name is
 			// taken to already carry its extension, so ".lnk" is stripped off again, e.g. "App.lnk"
 			// gives "App.lnk" rather than "App.lnk.lnk"; "My.App" made by Update stays "My.App.lnk".
-			if (ShortcutText.IndexOf(".") >= 0 && File.Exists(sFullPath.RemoveRight(".lnk"))) {
+			if (ShortcutText.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) && File.Exists(sFullPath.RemoveRight(".lnk"))) {
 				sFullPath = sFullPath.RemoveRight(".lnk");
 			}
 
