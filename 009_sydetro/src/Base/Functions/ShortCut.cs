@@ -104,11 +104,11 @@ namespace sydetro.Base.Functions
             System.IO.DirectoryInfo dinfo = new System.IO.DirectoryInfo(DirectoryPath);
             System.IO.FileInfo finfo = new System.IO.FileInfo(ShortcutText);   //파일 정보
             string fname = dinfo.FullName + "\\" + finfo.Name + ".lnk";
-            // A ShortcutText that contains a dot is first taken as the full file name, so "App.lnk" is
+            // A ShortcutText that ends in ".lnk" is first taken as the full file name, so "App.lnk" is
             // deleted as given rather than as "App.lnk.lnk". Because Exists and Update always add
-            // ".lnk", a dotted name like "My.App" that is not found as given is looked up as
-            // "My.App.lnk".
-            if (ShortcutText.IndexOf(".") >= 0 && System.IO.File.Exists(fname.RemoveRight(".lnk")))
+            // ".lnk", any other name, or one not found as given, is looked up with ".lnk" added,
+            // e.g. "My.App" as "My.App.lnk".
+            if (ShortcutText.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) && System.IO.File.Exists(fname.RemoveRight(".lnk")))
             {
                 fname = fname.RemoveRight(".lnk");
             }
