@@ -147,7 +147,7 @@ namespace sydetro.DB
             }
             else
             {
-                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + "; Extended Properties=Excel 8.0;";
+                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + "; Extended Properties=" + (System.IO.Path.GetExtension(fileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0") + ";";
             }
 
             OleDbConnection dbConn = new OleDbConnection(ConnectionString); 
@@ -181,7 +181,7 @@ namespace sydetro.DB
         {
             string[] arrList = null;
 
-            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=Excel 8.0";
+            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + (System.IO.Path.GetExtension(FileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0");
 
             DataTable tbl = new DataTable();
             OleDbConnection DBCon = new OleDbConnection(ConnectionString);
@@ -219,7 +219,7 @@ namespace sydetro.DB
         /// </summary>
         public int GetExcelDataCount(string FileName, string SheetName)
         {
-            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=Excel 8.0";
+            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + (System.IO.Path.GetExtension(FileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0");
 
             DataTable tbl = new DataTable();
             OleDbConnection DBCon = new OleDbConnection(ConnectionString);
