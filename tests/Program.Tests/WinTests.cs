@@ -28,6 +28,18 @@ namespace Program.Tests
                 lDialog.Dispose();
             }
         }
+
+        // A dialog made with no second bar: a detail step shows 0% instead of dividing by zero.
+        [Fact]
+        public void DetailStepWithoutSecondBarShowsZero()
+        {
+            using (var lDialog = new FrmProgressDialog(false, "Loading.....", 3, 0, 0, false, null, null, 1000))
+            {
+                lDialog.SetDetailPercent(0, "table");
+                Application.DoEvents();
+                Assert.Equal("0%", Text(lDialog, "lblinfo2"));
+            }
+        }
     }
 
     public class FtpUploadTests
