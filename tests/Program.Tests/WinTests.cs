@@ -59,4 +59,23 @@ namespace Program.Tests
             Assert.Equal(50, lReported);
         }
     }
+
+    public class ShortcutTests
+    {
+        // Desktop holds the program "App.exe" and the "App.exe.lnk" that Update made for it: Remove deletes the link only.
+        [Fact]
+        public void RemoveDeletesTheLinkNotTheProgram()
+        {
+            var lDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(lDir);
+            var lBase = new System.IO.DirectoryInfo(lDir).FullName + @"\";
+            System.IO.File.WriteAllText(lBase + "App.exe", "exe");
+            System.IO.File.WriteAllText(lBase + "App.exe.lnk", "lnk");
+            new sydetro.Win.Functions.ShortCut().Remove(lDir, "App.exe");
+            Assert.True(System.IO.File.Exists(lBase + "App.exe"));
+            Assert.False(System.IO.File.Exists(lBase + "App.exe.lnk"));
+            System.IO.File.Delete(lBase + "App.exe");
+            System.IO.Directory.Delete(lDir);
+        }
+    }
 }
