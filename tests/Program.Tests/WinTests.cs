@@ -78,4 +78,30 @@ namespace Program.Tests
             System.IO.Directory.Delete(lDir);
         }
     }
+
+    public class BlinkTests
+    {
+        // A button blinked once: every colour change happens on the thread that owns the button.
+        [Fact]
+        public void BlinkChangesColoursOnTheUiThread()
+        {
+            using (var lForm = new Form())
+            {
+                var lButton = new Button();
+                lForm.Controls.Add(lButton);
+                lForm.Show();
+                int lUi = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                var lThreads = new System.Collections.Concurrent.ConcurrentBag<int>();
+                lButton.BackColorChanged += (s, e) => lThreads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                new sydetro.Win.FormsMain().BlinkControl(lButton, 20, 1);
+                for (int i = 0; i < 300 && lThreads.Count < 2; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(2, lThreads.Count);
+                Assert.All(lThreads, t => Assert.Equal(lUi, t));
+            }
+        }
+    }
 }
