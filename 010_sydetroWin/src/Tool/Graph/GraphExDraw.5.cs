@@ -596,9 +596,9 @@ namespace sydetro.Win.Tool.Graph
             for (int i = 0; i < Rulerinfo.EllipseRulerCounter; i++)
             {
                 float ts = AngleOneUnit * i;
-                // The date is advanced before its label is built. The first tick therefore shows
-                // MINDATETIME plus one step.
-                if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime) incDate = incDate.AddTicks(IncTicks);
+                // The date is set from i before its label is built, so the first tick shows
+                // MINDATETIME.
+                if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime) incDate = DataValue.MINDATETIME.AddTicks(IncTicks * i);
 
                 PointF ep = iasm.MathEx.Ellipse_PointFCircum(GraphArea, ts, Rulerinfo.StartAngle, AngleOffSet);
                 ret.Add(ep);
