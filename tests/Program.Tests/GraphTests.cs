@@ -30,6 +30,19 @@ namespace Program.Tests
             return lCount;
         }
 
+        static string Pixels(Action<Graphics> aDraw)
+        {
+            var lText = new System.Text.StringBuilder();
+            using (var lBitmap = new Bitmap(400, 400))
+            {
+                using (var lGraphics = Graphics.FromImage(lBitmap)) aDraw(lGraphics);
+                for (int x = 0; x < lBitmap.Width; x++)
+                    for (int y = 0; y < lBitmap.Height; y++)
+                        if (lBitmap.GetPixel(x, y).A != 0) lText.Append(x).Append(',').Append(y).Append(';');
+            }
+            return lText.ToString();
+        }
+
         // Time windows: two samples logged in the same second both go into the window.
         [Fact]
         public void TwoPointsAtTheSameTimeAreGrouped()
@@ -105,6 +118,18 @@ namespace Program.Tests
                 }
             }
             Assert.True(lInked[1] > lInked[0]);
+        }
+
+        // A date Y axis of 1..5 January shows 01 to 05 on its five lines, as the same labels given as text do.
+        [Fact]
+        public void DateAxisLabelsStartAtTheMinimum()
+        {
+            var lDraw = new GraphExDraw(new RectangleF(0, 0, 400, 400), new Padding(30), 1f, Point.Empty);
+            var lLarge = new GraphXYRulerGDI { RulerCount = 5, RulerLength = 5 };
+            var lSmall = new GraphXYRulerGDI();
+            var lTexts = new List<string> { "01", "02", "03", "04", "05" };
+            Assert.Equal(Pixels(g => lDraw.DrawYRuler(g, new RulerTypesGDI(lTexts), lLarge, lSmall, false, true, true)),
+                         Pixels(g => lDraw.DrawYRuler(g, new RulerTypesGDI(T0, T0.AddDays(4), "dd"), lLarge, lSmall, false, true, true)));
         }
 
         // A right-origin chart reads back the value it placed, with a nonzero minimum.
