@@ -295,7 +295,7 @@ namespace sydetro.Win.Tool.Graph
                         // end when none. Points to the right of it are not revisited. This assumes
                         // CursorDatas is ordered by X.
                         case MouseMoveDirects.Left:
-                            if (olkCursorIndex == -1) olkCursorIndex = CursorDatas.Count - 1;
+                            if (olkCursorIndex == -1 || olkCursorIndex >= CursorDatas.Count) olkCursorIndex = CursorDatas.Count - 1;
                             for (int i = olkCursorIndex; i >= 0; i--)
                             {
                                 if (ChkMin <= CursorDatas[i].CursorPos.X && ChkMax >= CursorDatas[i].CursorPos.X)
