@@ -2801,6 +2801,7 @@ namespace sydetro.Win.Tool.Graph
             double SegTick = 360 / ((double)AllLen);
 
             double LargeOffscreenEndLength = 0;
+            if (LargeRulerinfo != null)
             switch (LargeRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -2812,6 +2813,7 @@ namespace sydetro.Win.Tool.Graph
                     break;
             }
             double SmallOffscreenEndLength = 0;
+            if (SmallRulerinfo != null)
             switch (SmallRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3290,6 +3292,7 @@ namespace sydetro.Win.Tool.Graph
             double SegTick = 180 / ((double)AllLen);
 
             double LargeOffscreenEndLength = 0;
+            if (LargeRulerinfo != null)
             switch (LargeRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3301,6 +3304,7 @@ namespace sydetro.Win.Tool.Graph
                     break;
             }
             double SmallOffscreenEndLength = 0;
+            if (SmallRulerinfo != null)
             switch (SmallRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3406,6 +3410,7 @@ namespace sydetro.Win.Tool.Graph
             double SegTick = 180 / ((double)AllLen);
 
             double LargeOffscreenEndLength = 0;
+            if (LargeRulerinfo != null)
             switch (LargeRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3417,6 +3422,7 @@ namespace sydetro.Win.Tool.Graph
                     break;
             }
             double SmallOffscreenEndLength = 0;
+            if (SmallRulerinfo != null)
             switch (SmallRulerinfo.EllipseRulerAlignment)
             {
                 case GraphEllipseAlignments.Middle:
@@ -3632,7 +3638,7 @@ namespace sydetro.Win.Tool.Graph
         {
             Point Pt = new Point();
             double Scale = 180 / System.Math.Abs(Max - Min);
-            double AngleAdj = Scale * Value;
+            double AngleAdj = Scale * (Value - Min);
             switch (Direct)
             {
                 case EllipseDirection.CW:
