@@ -549,16 +549,16 @@ namespace sydetro.Win.Tool.Skin
                         // A file that is missing keeps the image loaded before, rather than
                         // clearing it.
                         if (System.IO.File.Exists(skinTargetPath + this.ImageNormal))
-                            imgNormal = Image.FromFile(skinTargetPath + this.ImageNormal);
+                            imgNormal = ReplaceImage(imgNormal, skinTargetPath + this.ImageNormal);
 
                         if (System.IO.File.Exists(skinTargetPath + this.ImageHover))
-                            imgHover = Image.FromFile(skinTargetPath + this.ImageHover);
+                            imgHover = ReplaceImage(imgHover, skinTargetPath + this.ImageHover);
 
                         if (System.IO.File.Exists(skinTargetPath + this.ImageClick))
-                            imgClick = Image.FromFile(skinTargetPath + this.ImageClick);
+                            imgClick = ReplaceImage(imgClick, skinTargetPath + this.ImageClick);
 
                         if (System.IO.File.Exists(skinTargetPath + this.ImageDisable))
-                            imgDisable = Image.FromFile(skinTargetPath + this.ImageDisable);
+                            imgDisable = ReplaceImage(imgDisable, skinTargetPath + this.ImageDisable);
 
                         // Applies the normal or disable picture to match the current Enabled state
                         // before sizing to it.
@@ -581,6 +581,17 @@ namespace sydetro.Win.Tool.Skin
                 preventPaint = false;
                 MessageBoxEx.Show(ex.ToString());
             }
+        }
+
+        private Image ReplaceImage(Image old, string path)
+        {
+            Image img = Image.FromFile(path);
+            if (old != null)
+            {
+                if (this.BackgroundImage == old) this.BackgroundImage = null;
+                old.Dispose();
+            }
+            return img;
         }
 
 		#region Component Designer generated code
