@@ -456,8 +456,8 @@ namespace sydetro.Win.Tool.Skin
 				if (load_image)
 				{	
 					// A missing file keeps whichever picture was loaded before for that state.
-					if(System.IO.File.Exists(skinTargetPath + imageNameOn))this.imgOn = System.Drawing.Image.FromFile(skinTargetPath + imageNameOn);
-					if(System.IO.File.Exists(skinTargetPath + imageNameOff))this.imgOff = System.Drawing.Image.FromFile(skinTargetPath + imageNameOff);
+					if(System.IO.File.Exists(skinTargetPath + imageNameOn))this.imgOn = ReplaceImage(this.imgOn, skinTargetPath + imageNameOn);
+					if(System.IO.File.Exists(skinTargetPath + imageNameOff))this.imgOff = ReplaceImage(this.imgOff, skinTargetPath + imageNameOff);
 
 					this.DoApplyImage();
 				}
@@ -473,6 +473,18 @@ namespace sydetro.Win.Tool.Skin
 			isPainted = true;
 
 		}catch(Exception ex){ preventPaint = false; sydetro.Type.MessageBoxEx.Show(ex.ToString()); }
+		}
+
+		private System.Drawing.Image ReplaceImage(System.Drawing.Image old, string path)
+		{
+			System.Drawing.Image img = System.Drawing.Image.FromFile(path);
+			if(old != null)
+			{
+				if(this.Image == old)this.Image = null;
+				if(this.BackgroundImage == old)this.BackgroundImage = null;
+				old.Dispose();
+			}
+			return img;
 		}
 
 		protected override void Dispose(bool disposing)
