@@ -1263,6 +1263,7 @@ namespace sydetro.Win.Tool.UI
                 // The reserved title height must match the one DoPaint measures for the same font.
                 // A fixed sample string is measured here because the real title is not known yet.
                 printTitleHeight = (int)g.MeasureString("테스트", TitleFnt).Height + 6;
+                g.Dispose();
             }
             if (PrintPageStringFont != null)
             {
@@ -1270,6 +1271,7 @@ namespace sydetro.Win.Tool.UI
                 // This reserves one line of the page-footer font at the bottom of the printable
                 // area.
                 pageStringHeight = (int)g.MeasureString("오전AM11PAGE", PrintPageStringFont).Height;
+                g.Dispose();
             }
             this._MaxDay = this.Month.AddMonths(1).AddDays(-1).Day;
             // The day area is what is left after the NO, group, title and extra columns. c.Left is
