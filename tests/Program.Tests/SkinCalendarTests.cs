@@ -29,5 +29,21 @@ namespace Program.Tests
             using (var lGr = Graphics.FromImage(lBmp))
                 Assert.Null(Record.Exception(() => lCursor.DrawingCursor(lGr)));
         }
+
+        // As DataListViewer pages months: after a six-row month, a five-row month shows only its own cells.
+        [Fact]
+        public void ShorterMonthHidesSurplusDayCells()
+        {
+            using (var lForm = new Form())
+            {
+                var lCal = new Calendar { Dock = DockStyle.Fill };
+                lForm.Controls.Add(lCal);
+                lForm.Show();
+                lCal.Month = new DateTime(2024, 3, 1);
+                lCal.Month = new DateTime(2024, 2, 1);
+                int lShown = lCal.Controls.OfType<CalendarDay>().Count(d => d.Visible);
+                Assert.Equal((lCal.CalendarEnd - lCal.CalendarStart).Days + 1, lShown);
+            }
+        }
     }
 }
