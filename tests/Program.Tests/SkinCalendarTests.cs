@@ -45,5 +45,21 @@ namespace Program.Tests
                 Assert.Equal((lCal.CalendarEnd - lCal.CalendarStart).Days + 1, lShown);
             }
         }
+
+        // An item that starts after the last shown day is not placed on the grid.
+        [Fact]
+        public void ItemAfterGridIsNotPlaced()
+        {
+            using (var lForm = new Form())
+            {
+                var lCal = new Calendar { Dock = DockStyle.Fill };
+                lForm.Controls.Add(lCal);
+                lForm.Show();
+                lCal.Month = new DateTime(2024, 2, 1);
+                DateTime lLater = lCal.CalendarEnd.AddDays(10);
+                lCal.AddData(lLater, lLater, "k1", "Later", "", null, true, null, false, false);
+                Assert.Equal(0, lCal.Controls.OfType<CalendarDay>().Sum(d => d.PanWork.Controls.OfType<Button>().Count()));
+            }
+        }
     }
 }
