@@ -91,9 +91,8 @@ namespace sydetro.Win.Tool.UI
         }
         public DrawingItem HSModifyTriangle(string Key, string Name, string Group, PointF Start, PointF End, Color color, Color Border, float BorderSize, int Argb, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
-            // If no item has this Key, i stays 0 and the first item in the list is returned
-            // unchanged. On an empty list the final indexing throws.
-            int i = 0;
+            // If no item has this Key, i stays -1 and null is returned.
+            int i = -1;
             for (int pos = 0; pos < HSItem.Count; pos++)
             {
                 if (HSItem[pos].Key == Key)
@@ -124,7 +123,7 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            return HSItem[i];
+            return i < 0 ? null : HSItem[i];
         }
         public DrawingItem HSAddItemDrawTriangle(string Key, string Name, string Group, PointF Start, PointF End, Color color, Color Border, float BorderSize, int Argb, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
@@ -421,9 +420,8 @@ namespace sydetro.Win.Tool.UI
         }
         public DrawingItem HSModifyString(string Key, string Name, string Group, string Text, string fontName, FontStyle fontstyle, Color fontColor, PointF Start, float FontSize, bool isVisble, bool ismove, bool isSize, bool isText, object Data, DataRow DataSource)
         {
-            // As with the other keyed modifiers, a missing Key returns the first stored item, and
-            // an empty list throws.
-            int i = 0;
+            // As with the other keyed modifiers, a missing Key returns null.
+            int i = -1;
             for (int pos = 0; pos < HSItem.Count; pos++)
             {
                 if (HSItem[pos].Key == Key)
@@ -466,7 +464,7 @@ namespace sydetro.Win.Tool.UI
                     break;
                 }
             }
-            return HSItem[i];
+            return i < 0 ? null : HSItem[i];
         }
         public DrawingItem HSModifyString(DrawingItem Item)
         {
