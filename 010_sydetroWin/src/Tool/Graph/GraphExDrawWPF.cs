@@ -4255,20 +4255,20 @@ namespace sydetro.Win.Tool.Graph
 
 
 
-                // Zero is pinned at mid-axis.
+                // Zero, and values too close to zero for the last decade plus one, go to the end of the axis, where zero lies.
                 case Graph3DLogScaleRange.NegativeMixed:
                     switch (Linfo.Axies)
                     {
                         case Graph3DAxies.X:
                             if (Data == 0)
                             {
-                                retData = GraphZeroPoint.X + GraphPointWidth(GraphWidth / 2);
+                                retData = TransXDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog, Linfo.NegativLargeLog + 1);
                             }
                             else
                             {
                                 float Spdbgdata = (float)(-1 * (float)Math.Log10(-Data));
                                 if (Spdbgdata > (Linfo.NegativLargeLog + 1))
-                                    retData = GraphZeroPoint.X + GraphPointWidth(GraphWidth / 2);
+                                    retData = TransXDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog, Linfo.NegativLargeLog + 1);
                                 else
                                 {
                                     retData = TransXDataToPoint(Spdbgdata, Linfo.NegativSmallLog, Linfo.NegativLargeLog + 1);
@@ -4279,7 +4279,7 @@ namespace sydetro.Win.Tool.Graph
                         case Graph3DAxies.Y:
                             if (Data == 0)
                             {
-                                retData = GraphZeroPoint.Y + GraphPointHeight(GraphHeight / 2);
+                                retData = TransYDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog, Linfo.NegativLargeLog + 1);
                             }
                             else
                             {
@@ -4287,7 +4287,7 @@ namespace sydetro.Win.Tool.Graph
 
                                 if (Spdbgdata > (Linfo.NegativLargeLog + 1))
                                 {
-                                    retData = GraphZeroPoint.Y + GraphPointHeight(GraphHeight / 2);
+                                    retData = TransYDataToPoint(Linfo.NegativLargeLog + 1, Linfo.NegativSmallLog, Linfo.NegativLargeLog + 1);
                                 }
                                 else
                                 {
