@@ -604,14 +604,14 @@ namespace sydetro.Win.Tool.Graph
         public System.Collections.Generic.SortedList<string, object> CopyTagList()
         {
             System.Collections.Generic.SortedList<string, object> Result = new SortedList<string, object>();
-            for (int I = 0; I < TagLists.Count; I++)
+            for (int I = 0; TagLists != null && I < TagLists.Count; I++)
             {
                 Result.Add(TagLists.Keys[I], TagLists.Values[I]);
             }
             return Result;
         }
 
-        public string[] TagKeys => TagLists.Keys.ToArray();
+        public string[] TagKeys => TagLists == null ? new string[0] : TagLists.Keys.ToArray();
 
         /// <summary>
         /// A null Data removes an existing key. For a new key the null is still added, so GetTag
