@@ -4730,13 +4730,13 @@ namespace sydetro.Win.Tool.Graph
 
         #region Tag를 이용한 사용자 정보 저장
         /// <summary>
-        /// Returns a shallow copy: the keys are new, but the values are the same objects. Throws
-        /// when no tag was ever set.
+        /// Returns a shallow copy: the keys are new, but the values are the same objects. It is
+        /// empty when no tag was ever set.
         /// </summary>
         public SortedList<string, object> CopyTagList()
         {
             SortedList<string, object> retData = new SortedList<string, object>();
-            for (int nL = 0; nL < TagLists.Count; nL++)
+            for (int nL = 0; TagLists != null && nL < TagLists.Count; nL++)
             {
                 retData.Add(TagLists.Keys[nL], TagLists.Values[nL]);
             }
@@ -4744,7 +4744,7 @@ namespace sydetro.Win.Tool.Graph
         }
         public string[] TagKeys
         {
-            get { return TagLists.Keys.ToArray(); }
+            get { return TagLists == null ? new string[0] : TagLists.Keys.ToArray(); }
         }
         /// <summary>
         /// Setting null removes an existing key. A new key with null is stored as null. SortedList
