@@ -42,6 +42,13 @@ namespace sydetro.DB
             else
                 return OpenDataBase(m_FileName);
         }
+        /// <summary>
+        /// The Extended Properties type for a workbook: "Excel 12.0 Xml" for .xlsx, "Excel 8.0" for .xls.
+        /// </summary>
+        public static string ExcelProperties(string fileName)
+        {
+            return System.IO.Path.GetExtension(fileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0";
+        }
         public bool OpenDataBase(string fileName, string MoreExtend ="")
         {
             bool result = false;
@@ -147,7 +154,7 @@ namespace sydetro.DB
             }
             else
             {
-                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + "; Extended Properties=" + (System.IO.Path.GetExtension(fileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0") + ";";
+                ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + "; Extended Properties=" + ExcelProperties(fileName) + ";";
             }
 
             OleDbConnection dbConn = new OleDbConnection(ConnectionString); 
@@ -181,7 +188,7 @@ namespace sydetro.DB
         {
             string[] arrList = null;
 
-            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + (System.IO.Path.GetExtension(FileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0");
+            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + ExcelProperties(FileName);
 
             DataTable tbl = new DataTable();
             OleDbConnection DBCon = new OleDbConnection(ConnectionString);
@@ -219,7 +226,7 @@ namespace sydetro.DB
         /// </summary>
         public int GetExcelDataCount(string FileName, string SheetName)
         {
-            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + (System.IO.Path.GetExtension(FileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0");
+            string ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + FileName + "; Extended Properties=" + ExcelProperties(FileName);
 
             DataTable tbl = new DataTable();
             OleDbConnection DBCon = new OleDbConnection(ConnectionString);

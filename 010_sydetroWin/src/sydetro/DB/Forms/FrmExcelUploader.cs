@@ -601,7 +601,7 @@ namespace sydetro.DB.Forms
             CancelFlag = false;
             txtMes.Visible = false;
 
-            string constr = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + excelFile + "; Extended Properties=" + (Path.GetExtension(excelFile).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? "Excel 12.0 Xml" : "Excel 8.0");
+            string constr = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + excelFile + "; Extended Properties=" + CExcel.ExcelProperties(excelFile);
             OleDbConnection con = new OleDbConnection(constr);
             con.Open();
             if (con != null && con.State == ConnectionState.Open)
