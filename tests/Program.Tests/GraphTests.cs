@@ -21,15 +21,6 @@ namespace Program.Tests
             return new ValueData(lList, ValueDataTypes.X_axisDateTime);
         }
 
-        static int InkedPixels(Bitmap aBitmap)
-        {
-            int lCount = 0;
-            for (int x = 0; x < aBitmap.Width; x++)
-                for (int y = 0; y < aBitmap.Height; y++)
-                    if (aBitmap.GetPixel(x, y).A != 0) lCount++;
-            return lCount;
-        }
-
         static string Pixels(Action<Graphics> aDraw)
         {
             var lText = new System.Text.StringBuilder();
@@ -114,7 +105,7 @@ namespace Program.Tests
                 {
                     using (var lGraphics = Graphics.FromImage(lBitmap))
                         lDraw.DrawXRuler(lGraphics, lValue, lLarge, lSmall);
-                    lInked[i] = InkedPixels(lBitmap);
+                    lInked[i] = TailEnumTests009.InkedPixels(lBitmap);
                 }
             }
             Assert.True(lInked[1] > lInked[0]);

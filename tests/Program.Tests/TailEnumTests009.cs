@@ -11,7 +11,7 @@ namespace Program.Tests
     // sydetro enums whose members are set under one spelling and read under another.
     public class TailEnumTests009
     {
-        static int InkedPixels(Bitmap aBitmap)
+        internal static int InkedPixels(Bitmap aBitmap)
         {
             int lCount = 0;
             for (int x = 0; x < aBitmap.Width; x++)
