@@ -105,7 +105,7 @@ namespace Program.Tests
                 {
                     using (var lGraphics = Graphics.FromImage(lBitmap))
                         lDraw.DrawXRuler(lGraphics, lValue, lLarge, lSmall);
-                    lInked[i] = TailEnumTests009.InkedPixels(lBitmap);
+                    lInked[i] = SydetroEnumTests.InkedPixels(lBitmap);
                 }
             }
             Assert.True(lInked[1] > lInked[0]);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Values the scans and address boxes read under another spelling of a declared 004 enum member.
+    // Values the scans and address boxes read under another spelling of a declared library enum member.
     public class MiscEnumTests
     {
         // The vector-font scan (Main.Function.Event.cs) takes number displays and inputs under

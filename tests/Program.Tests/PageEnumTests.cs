@@ -4,8 +4,8 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Values the pages pass under another spelling of a declared 004 enum member.
-    public class TailEnumTests004a
+    // Values the pages pass under another spelling of a declared library enum member.
+    public class PageEnumTests
     {
         // A bit alarm's address box (FlowAndHistoryAlarmFunc) parses with AddressRange.BitChoice.
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 namespace Program.Tests
 {
     // sydetro enums whose members are set under one spelling and read under another.
-    public class TailEnumTests009
+    public class SydetroEnumTests
     {
         internal static int InkedPixels(Bitmap aBitmap)
         {

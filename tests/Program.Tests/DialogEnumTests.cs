@@ -8,7 +8,7 @@ namespace Program.Tests
 {
     // Values the dialogs set under another spelling of a CommonEnum/COMM_ENUM member, read by
     // the library under the declared name.
-    public class TailEnumTests004b
+    public class DialogEnumTests
     {
         // The link-device dialog (UserLinkDeviceSetting) asks for the connected device's
         // channels under CONNECTED_CHANNEL.
