@@ -179,14 +179,14 @@ namespace LibrarySolution
                     // list the same length as the column count.
                     if (i == 0)
                     {
-                        // The cast to int before double drops the fractional part, so widths are
+                        // The cast to int drops the fractional part, so widths are
                         // whole units. For example, 166.67 is stored as 166.0.
-                        if (DrawData.TableSetting.UseNumberDisplay) DrawData.TableSetting.ColumnWidth.Add((double)(int)tempWidth);
+                        if (DrawData.TableSetting.UseNumberDisplay) DrawData.TableSetting.ColumnWidth.Add((int)tempWidth);
                         else DrawData.TableSetting.ColumnWidth.Add(0);
                     }
                     else
                     {
-                        DrawData.TableSetting.ColumnWidth.Add((double)(int)tempWidth);
+                        DrawData.TableSetting.ColumnWidth.Add((int)tempWidth);
                     }
 
                     // Default headers come from the application resources, using the given Korean

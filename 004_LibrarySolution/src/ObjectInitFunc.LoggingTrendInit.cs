@@ -37,7 +37,7 @@ namespace LibrarySolution
             }
 			// UseWarring is checked on every call, but WarningUp and WarningDown below are created
 			// only when null, so the flag and the limits can come from different sources.
-			DrawData.UseWarring = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_WARRING_USEWARRING, DrawDataRefs ,(bool)DrawData.UseWarring);
+			DrawData.UseWarring = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_WARRING_USEWARRING, DrawDataRefs ,DrawData.UseWarring);
 			ByteDataType ld_GRAPHICLOGGINGTREND_WARRING_WARNINGUP_VALUETYPE = ByteDataType.TUShort;
             if(DrawData.WarningUp == null)
             {
@@ -76,7 +76,7 @@ namespace LibrarySolution
             if(DrawData.GraphInfoXaxis == null)
             {
                 DrawData.GraphInfoXaxis = new TrendAxisInfo();
-                DrawData.GraphInfoXaxis.RullerAxis_UseRuller = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_XASIS_RULLERAXIS_USERULLER, DrawDataRefs ,(bool)DrawData.GraphInfoXaxis.RullerAxis_UseRuller);
+                DrawData.GraphInfoXaxis.RullerAxis_UseRuller = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_XASIS_RULLERAXIS_USERULLER, DrawDataRefs ,DrawData.GraphInfoXaxis.RullerAxis_UseRuller);
 				// Rate, Margin, Count and Thickness are cast to byte, so a number checked above
 				// 255 wraps, for example 300 becomes 44.
 				DrawData.GraphInfoXaxis.RullerAxis_Rate = (byte)PropertySetFunc.Init_NumberCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_XASIS_RULLERAXIS_RATE, DrawDataRefs ,DrawData.GraphInfoXaxis.RullerAxis_Rate);
@@ -101,7 +101,7 @@ namespace LibrarySolution
             if(DrawData.GraphInfoYaxis == null)
             {
                 DrawData.GraphInfoYaxis = new TrendAxisInfo();
-                DrawData.GraphInfoYaxis.RullerAxis_UseRuller = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_RULLERAXIS_USERULLER, DrawDataRefs ,(bool)DrawData.GraphInfoYaxis.RullerAxis_UseRuller);
+                DrawData.GraphInfoYaxis.RullerAxis_UseRuller = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_RULLERAXIS_USERULLER, DrawDataRefs ,DrawData.GraphInfoYaxis.RullerAxis_UseRuller);
 				DrawData.GraphInfoYaxis.RullerAxis_Rate = (byte)PropertySetFunc.Init_NumberCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_RULLERAXIS_RATE, DrawDataRefs ,DrawData.GraphInfoYaxis.RullerAxis_Rate);
 				DrawData.GraphInfoYaxis.RullerAxis_Margin = (byte)PropertySetFunc.Init_NumberCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_RULLERAXIS_MARGIN, DrawDataRefs ,DrawData.GraphInfoYaxis.RullerAxis_Margin);
 				// AxisLeft belongs to the trend itself, just as AxisTop does, yet it is tied to
@@ -116,8 +116,8 @@ namespace LibrarySolution
                     PropertySetFunc.Init_FillSetting(Pdata,DrawData.GraphInfoYaxis.RullerAxis_Background, DrawDataRefs ,ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_GROUPBOX , ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_TYPE, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_SOLIDFILL, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_GRADIENT, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PATTERN, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PATTERNFORECOLOR, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PATTERNBACKCOLOR, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_DEFAULTLIBRARY, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_IMAGEIMAGESTRECH, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_VECTORIMAGESTRECH, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_DEFAULTLIBESTRECH, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PROJECTFIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_FIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_VECTOR_PROJECTFIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_VECTOR_FIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_GIF_PROJECTFIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_GIF_FIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_GIF_EDIT, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_DEFALUTLIB, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PART_PROJECTFIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_PART_FIND, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BASESHAPEFRAMECOLOR, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BASESHAPEFLATECOLOR, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BASESHAPETYPE, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_MASK_GROUPBOX, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_MASK_TYPE, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_MASK_PATTERN, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BLINK_GROUPBOX, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BLINK_USEED, ReferenceFileFunc.GRAPHICLOGGINGTREND_YASIS_FILL_BLINK_SPEED);
                 }
             }
-			DrawData.UseRefLine = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_USEREFLINE, DrawDataRefs ,(bool)DrawData.UseRefLine);
-			DrawData.UseCursor = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_CURSOR_USECURSOR, DrawDataRefs ,(bool)DrawData.UseCursor);
+			DrawData.UseRefLine = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_USEREFLINE, DrawDataRefs ,DrawData.UseRefLine);
+			DrawData.UseCursor = PropertySetFunc.Init_BoolCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_CURSOR_USECURSOR, DrawDataRefs ,DrawData.UseCursor);
 		    DrawData.CursorColor = PropertySetFunc.Init_ColorCheck(Pdata, DrawDataRefs, ReferenceFileFunc.GRAPHICLOGGINGTREND_CURSOR_CURSORCOLOR, DrawData.CursorColor);
 			DrawData.CursorDash = (GraphicRealTrendLineType)PropertySetFunc.Init_EnumCheck(ReferenceFileFunc.GRAPHICLOGGINGTREND_CURSOR_CURSORDASH, DrawDataRefs ,(int)DrawData.CursorDash);
             // Background.Count is read with no null check, so a GraphicLayer whose Background is
