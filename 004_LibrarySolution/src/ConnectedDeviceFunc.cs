@@ -311,8 +311,7 @@ namespace LibrarySolution
         /// </summary>
         public static List<int> GetManufactorList(List<DeviceSettingPlcPassing> items)
         {
-            List<int> ManufactorOrder = items.Select(data => data.Manufactor).Distinct().ToList<int>();
-            return ManufactorOrder;
+            return items.Select(data => data.Manufactor).Distinct().ToList<int>();
         }
         /// <summary>
         /// Returns the distinct series of one maker as name/ID pairs. The display name is taken

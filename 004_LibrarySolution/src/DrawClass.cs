@@ -371,8 +371,7 @@ namespace LibrarySolution
             // span with equal coordinates on an axis is left as is.
             if (X1 != X2) X2++;
             if (Y1 != Y2) Y2++;
-            LineGeometry ret = new LineGeometry(new Point(X1, Y1), new Point(X2, Y2));
-            return ret;
+            return new LineGeometry(new Point(X1, Y1), new Point(X2, Y2));
         }
         /// <summary>
         /// 画点
@@ -380,16 +379,14 @@ namespace LibrarySolution
         private static LineGeometry mp_GPoint(int X1, int Y1)
         {
             // A one-unit diagonal segment, so the single position shows when stroked.
-            LineGeometry ret = new LineGeometry(new Point(X1, Y1), new Point(X1 + 1, Y1 + 1));
-            return ret;
+            return new LineGeometry(new Point(X1, Y1), new Point(X1 + 1, Y1 + 1));
         }
         /// <summary>
         /// 画矩形
         /// </summary>
         private static RectangleGeometry mp_GRect(int X, int Y, int Width, int Height)
         {
-            RectangleGeometry ret = new RectangleGeometry(new Rect(X, Y, Width, Height));
-            return ret;
+            return new RectangleGeometry(new Rect(X, Y, Width, Height));
         }
         /// <summary>
         /// 反色

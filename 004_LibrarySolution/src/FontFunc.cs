@@ -218,8 +218,7 @@ namespace LibrarySolution
 
         public static List<BitmapFontSubItem> GetBitmapFontSubItems(BitmapFontinfo items, BitmapFontDisplay info)
         {
-            List<BitmapFontSubItem> FontData = items.Infos.FindAll(data => data.LangName.ToTrimUpper() == info.FontLang.ToTrimUpper() && data.FontName == info.FontName);
-            return FontData;
+            return items.Infos.FindAll(data => data.LangName.ToTrimUpper() == info.FontLang.ToTrimUpper() && data.FontName == info.FontName);
         }
 
 
@@ -274,8 +273,7 @@ namespace LibrarySolution
             String FontFilePath = "";
             // A fixed dot font is identified by an entry of exactly 6x8 for the given language and
             // name.
-            Boolean ReturnData = FindBitmapFontSize(items, info.FontLang, info.FontName, 6, 8, ref FontFilePath);
-            return ReturnData;
+            return FindBitmapFontSize(items, info.FontLang, info.FontName, 6, 8, ref FontFilePath);
         }
         public static List<NameValue> CreateBitmapFontSizeList(Boolean isRemoveHalf = true)
         {
