@@ -30,12 +30,12 @@ public class TableLogging : sydetro.Type.HwCommStruct
 
 		// The StructID values 43410 to 43413 are assigned in order across the four blocks in this
 		// file, and each block needs its own distinct ID.
-		StructID = (int)43410;
+		StructID = 43410;
 		ProductID = "SmartDesigner";
 		StructVariable = "TableLogging";
 		StructName = "주요 공통 블록 - 로깅헤더정보";
 		StructDescription = "";
-		this.Version = (int)1;
+		this.Version = 1;
 		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
@@ -314,12 +314,12 @@ public class TableSetting : sydetro.Type.HwCommStruct
 	public TableSetting()
 	{
 
-		StructID = (int)43411;
+		StructID = 43411;
 		ProductID = "SmartDesigner";
 		StructVariable = "TableSetting";
 		StructName = "주요 공통 블록 - 표서식";
 		StructDescription = "[표서식 탭] 설정 정보";
-		this.Version = (int)1;
+		this.Version = 1;
 		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
@@ -826,12 +826,12 @@ public class TimeDataTableList : sydetro.Type.HwCommStruct
 	public TimeDataTableList()
 	{
 
-		StructID = (int)43412;
+		StructID = 43412;
 		ProductID = "SmartDesigner";
 		StructVariable = "TimeDataTableList";
 		StructName = "주요 공통 블록- 시간테이블정보";
 		StructDescription = "";
-		this.Version = (int)1;
+		this.Version = 1;
 		this.UseDBAutomation = HwDBAutomation.TableName_is_Variable;
 		this.TableName = "";
 		this.UseHistory = false;
@@ -1103,12 +1103,12 @@ public class TimeJumpSetting : sydetro.Type.HwCommStruct
 	public TimeJumpSetting()
 	{
 
-		StructID = (int)43413;
+		StructID = 43413;
 		ProductID = "SmartDesigner";
 		StructVariable = "TimeJumpSetting";
 		StructName = "주요 공통 블록 - 시간간격조건구성";
 		StructDescription = "";
-		this.Version = (int)1;
+		this.Version = 1;
 		}
 
 	int _PointMoveSpeed = 0;

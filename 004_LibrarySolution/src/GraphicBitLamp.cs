@@ -30,7 +30,7 @@ namespace LibrarySolution
         /// <summary>
         /// ユーザー条件式
         /// </summary>
-        private int _UserConditionScriptKey = (int)0;
+        private int _UserConditionScriptKey = 0;
 
         /// <summary>
         /// 生成子
