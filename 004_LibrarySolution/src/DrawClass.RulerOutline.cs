@@ -478,8 +478,8 @@ namespace LibrarySolution
             // The top strip runs from the corner square to the right edge, so the top-right corner
             // belongs to it.
             PolyLineSegment LineT = new PolyLineSegment(); LineT.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y)); LineT.Points.Add(new Point(MainRect.Right, MainRect.Y)); LineT.Points.Add(new Point(MainRect.Right, MainRect.Y + Thickness)); LineT.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y + Thickness)); LineT.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y));
-            PolyLineSegment LineL = new PolyLineSegment(); LineL.Points.Add(new Point(MainRect.X, MainRect.Y)); LineL.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y)); LineL.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y + Thickness)); LineL.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness)); LineL.Points.Add(new Point(MainRect.X, MainRect.Y));
-            PolyLineSegment LineB = new PolyLineSegment(); LineB.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness)); LineB.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y + Thickness)); LineB.Points.Add(new Point(MainRect.X + Thickness, MainRect.Bottom)); LineB.Points.Add(new Point(MainRect.X, MainRect.Bottom)); LineB.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness));
+            PolyLineSegment LineCorner = new PolyLineSegment(); LineCorner.Points.Add(new Point(MainRect.X, MainRect.Y)); LineCorner.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y)); LineCorner.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y + Thickness)); LineCorner.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness)); LineCorner.Points.Add(new Point(MainRect.X, MainRect.Y));
+            PolyLineSegment LineL = new PolyLineSegment(); LineL.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness)); LineL.Points.Add(new Point(MainRect.X + Thickness, MainRect.Y + Thickness)); LineL.Points.Add(new Point(MainRect.X + Thickness, MainRect.Bottom)); LineL.Points.Add(new Point(MainRect.X, MainRect.Bottom)); LineL.Points.Add(new Point(MainRect.X, MainRect.Y + Thickness));
             // The right strip stops short of both the top and bottom strips, so the corners are
             // not covered twice.
             PolyLineSegment LineR = new PolyLineSegment(); LineR.Points.Add(new Point(MainRect.Right - Thickness, MainRect.Y + Thickness)); LineR.Points.Add(new Point(MainRect.Right, MainRect.Y + Thickness)); LineR.Points.Add(new Point(MainRect.Right, MainRect.Bottom - Thickness)); LineR.Points.Add(new Point(MainRect.Right - Thickness, MainRect.Bottom - Thickness)); LineR.Points.Add(new Point(MainRect.Right - Thickness, MainRect.Y + Thickness));
@@ -487,20 +487,18 @@ namespace LibrarySolution
             // belongs to the left strip.
             PolyLineSegment LineD = new PolyLineSegment(); LineD.Points.Add(new Point(MainRect.X + Thickness, MainRect.Bottom - Thickness)); LineD.Points.Add(new Point(MainRect.Right, MainRect.Bottom - Thickness)); LineD.Points.Add(new Point(MainRect.Right, MainRect.Bottom)); LineD.Points.Add(new Point(MainRect.X + Thickness, MainRect.Bottom)); LineD.Points.Add(new Point(MainRect.X + Thickness, MainRect.Bottom - Thickness));
 
-            // The figure names do not match the pieces they hold. Each figure is paired with the
-            // segment added to it, not with its name.
-            PathFigure pFigT = new PathFigure(); pFigT.Segments.Add(LineB);
+            PathFigure pFigL = new PathFigure(); pFigL.Segments.Add(LineL);
             PathFigure pFigR = new PathFigure(); pFigR.Segments.Add(LineR);
-            PathFigure pFigL = new PathFigure(); pFigL.Segments.Add(LineT);
+            PathFigure pFigT = new PathFigure(); pFigT.Segments.Add(LineT);
             PathFigure pFigD = new PathFigure(); pFigD.Segments.Add(LineD);
-            PathFigure pFigB = new PathFigure(); pFigB.Segments.Add(LineL);
+            PathFigure pFigCorner = new PathFigure(); pFigCorner.Segments.Add(LineCorner);
 
             // All five pieces go into one PathGeometry, so the group holds a single child.
             PathGeometry outlinesegments = new PathGeometry();
 
-            outlinesegments.Figures.Add(pFigB);
-            outlinesegments.Figures.Add(pFigL);
+            outlinesegments.Figures.Add(pFigCorner);
             outlinesegments.Figures.Add(pFigT);
+            outlinesegments.Figures.Add(pFigL);
             outlinesegments.Figures.Add(pFigR);
             outlinesegments.Figures.Add(pFigD);
 
