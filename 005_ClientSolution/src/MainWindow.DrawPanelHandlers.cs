@@ -83,31 +83,31 @@ namespace ClientSolution
                 return CheckData.ImageHeight == this.Bititem.ImageHeight;
             }
         }
-        private partial class fb
+        private partial class DrawPanelHandlers
         {
             public MainDraw DrawPannel;
-            public MainWindow cgk;
+            public MainWindow Owner;
             public ProjectData PData;
             public ScreenData Screen;
             public int DrawKey;
 
-            internal void cgl(ShapeEx AddItem)
+            internal void OnDrawItemNewAdd(ShapeEx AddItem)
             {
                 if (this.DrawPannel.SimulationMode != SimulationModes.Diagnosis)
                 {
-                    if (this.cgk.ObjectAddMaxCheck(this.PData, this.Screen, AddItem))
+                    if (this.Owner.ObjectAddMaxCheck(this.PData, this.Screen, AddItem))
                         return;
                     // A new object number is allocated only after the max-count check passes, so
                     // rejected additions consume no key.
                     this.DrawKey = this.Screen.CreateScreenObjectNo((List<int>)null);
-                    this.cgk.DrawItemUpdateOrNewADD(this.DrawPannel, this.Screen, AddItem, this.DrawKey, MainWindow.DrawItemFuncType.ItemNewAdd);
+                    this.Owner.DrawItemUpdateOrNewADD(this.DrawPannel, this.Screen, AddItem, this.DrawKey, MainWindow.DrawItemFuncType.ItemNewAdd);
                 }
                 // Runs even in Diagnosis mode or when the object count is at its maximum, so the
                 // delete-all command state is refreshed on every add attempt.
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgm(List<ShapeEx> e)
+            internal void OnDrawItemAdd(List<ShapeEx> e)
             {
                 // Paste is recorded only in Normal mode and only when something was pasted, so an
                 // empty paste leaves undo history untouched.
@@ -121,7 +121,7 @@ namespace ClientSolution
                         case GroupTypes.Item:
                             ClipShapeExItem clipShapeExItem1 = new ClipShapeExItem();
                             clipShapeExItem1.isGroup = false;
-                            ShapeEx shapeEx1 = this.cgk.DrawItemTrans(this.DrawPannel, o.ObjectData, false, true, false);
+                            ShapeEx shapeEx1 = this.Owner.DrawItemTrans(this.DrawPannel, o.ObjectData, false, true, false);
                             clipShapeExItem1.items.Add(shapeEx1.ObjectData);
                             item.items.Add(clipShapeExItem1);
                             continue;
@@ -137,7 +137,7 @@ namespace ClientSolution
                             {
                                 if (child != null)
                                 {
-                                    ShapeEx shapeEx2 = this.cgk.DrawItemTrans(this.DrawPannel, child.ObjectData, false, true, false);
+                                    ShapeEx shapeEx2 = this.Owner.DrawItemTrans(this.DrawPannel, child.ObjectData, false, true, false);
                                     clipShapeExItem2.items.Add(shapeEx2.ObjectData);
                                 }
                                 else
@@ -150,11 +150,11 @@ namespace ClientSolution
                     }
                 }
                 this.DrawPannel.UndoListAdd(item);
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgn(
+            internal void OnUndoListAdd(
               MainDraw.UndoListModifyInfos Item,
               bool isDelete)
             {
@@ -211,7 +211,7 @@ namespace ClientSolution
                                 GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
                                 graphicsLayerItem.ObjectKey = objectKeys[index1];
                                 graphicsLayerItem.GroupID = groupItemList.GroupNumber;
-                                ShapeEx shapeEx = this.cgk.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
+                                ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
                                 groupItemList.items.Add(shapeEx);
                             }
                             foreach (ShapeEx shapeEx in groupItemList.items)
@@ -225,7 +225,7 @@ namespace ClientSolution
                             GraphicsCommStruct graphicsCommStruct = clipShapeExItem.items[0];
                             GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
                             graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo((List<int>)null);
-                            ShapeEx shapeEx = this.cgk.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
+                            ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
                             this.Screen.AllObjects.Add(shapeEx.ObjectData);
                             this.DrawPannel.DrawitemUndoListADD(shapeEx, -1);
                             shapeExList.Add(shapeEx);
@@ -233,20 +233,20 @@ namespace ClientSolution
                     }
                     this.DrawPannel.SelecteItem(shapeExList);
                 }
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgo(int e)
+            internal void OnItemAddCompleteOrCancel(int e)
             {
                 // Cancels any pending insert on the last active panel and on every other open
                 // screen panel, so only this panel can be mid-insert after a tab switch.
-                if (this.DrawPannel != this.cgk.TabLastDrawPanel && this.cgk.TabLastDrawPanel != null && this.cgk.TabLastDrawPanel.isInserting)
-                    this.cgk.TabLastDrawPanel.InsertCancel(false);
-                foreach (ProjectData project in this.cgk.ALLPROJECT)
+                if (this.DrawPannel != this.Owner.TabLastDrawPanel && this.Owner.TabLastDrawPanel != null && this.Owner.TabLastDrawPanel.isInserting)
+                    this.Owner.TabLastDrawPanel.InsertCancel(false);
+                foreach (ProjectData project in this.Owner.ALLPROJECT)
                 {
                     foreach (ScreenData allScreen in project.AllScreens)
                     {
-                        object oData = this.cgk.DockMain_GetScreenData(project, allScreen);
+                        object oData = this.Owner.DockMain_GetScreenData(project, allScreen);
                         if (oData != null && oData.GetType() == typeof(DocumentPanel))
                         {
                             object content = (oData as DocumentPanel)?.Content;
@@ -266,20 +266,20 @@ namespace ClientSolution
                         }
                     }
                 }
-                this.cgk.initFigureSelected();
+                this.Owner.initFigureSelected();
             }
 
-            internal void cgp(ShapeEx item)
+            internal void OnItemDoubleClick(ShapeEx item)
             {
                 if (this.DrawPannel.SimulationMode == SimulationModes.Diagnosis)
                     return;
-                if (this.cgk.DrawItemUpdateOrNewADD(this.DrawPannel, this.Screen, item, item.Key, MainWindow.DrawItemFuncType.ItemUpdate))
+                if (this.Owner.DrawItemUpdateOrNewADD(this.DrawPannel, this.Screen, item, item.Key, MainWindow.DrawItemFuncType.ItemUpdate))
                 {
                     FixedObejctAutoSize.SizeChangeObjectCheck(this.PData, this.DrawPannel, new List<ShapeEx>()
           {
             item
           });
-                    this.cgk.RefreshScreentemp(this.Screen);
+                    this.Owner.RefreshScreentemp(this.Screen);
                     // The BeforeData and UpdateData tags are filled by the panel before this
                     // handler runs; they are cleared on both paths so a stale pair is never
                     // recorded for a later update.
@@ -298,17 +298,17 @@ namespace ClientSolution
                 }
             }
 
-            internal void cgq(GraphicsCommStruct exx)
+            internal void OnUndoListModify(GraphicsCommStruct exx)
             {
-                ShapeEx shapeEx = this.cgk.DrawitemUndoListUpdate(this.DrawPannel, exx);
+                ShapeEx shapeEx = this.Owner.DrawitemUndoListUpdate(this.DrawPannel, exx);
                 this.DrawPannel.SelecteItemRefresh(new List<ShapeEx>()
         {
           shapeEx
         });
-                this.cgk.RefreshScreentemp(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
             }
 
-            internal void cgr(
+            internal void OnTextChanged(
               List<ShapeEx> Items,
               CharSetting CharSetting)
             {
@@ -352,11 +352,11 @@ namespace ClientSolution
                     UndoItems.Items.Add(info);
                 }
                 this.DrawPannel.UndoListTextChange(UndoItems);
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgs(
+            internal void OnUndoListTextChange(
               MainDraw.UndoListModifyInfos Item,
               bool isUndo)
             {
@@ -400,15 +400,15 @@ namespace ClientSolution
                         shapeEx1.InvalidateVisual();
                     }
                 }
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgt(List<ShapeEx> Deleteitem, bool isUndoList)
+            internal void OnItemRemove(List<ShapeEx> Deleteitem, bool isUndoList)
             {
                 if (this.DrawPannel.SimulationMode != SimulationModes.Normal)
                     return;
-                this.cgk.CheckDataState(this.cgk.LastProjectData, ObjectList.Screen);
+                this.Owner.CheckDataState(this.Owner.LastProjectData, ObjectList.Screen);
                 if (isUndoList)
                 {
                     ClipShapeExItems item = new ClipShapeExItems();
@@ -425,7 +425,7 @@ namespace ClientSolution
                                 // from the paste capture in the second argument. The UI and data
                                 // positions saved before deletion are handed over so undo can
                                 // reinsert objects where they were.
-                                ShapeEx shapeEx2 = this.cgk.DrawItemTrans(this.DrawPannel, shapeEx1.ObjectData, false, false, false);
+                                ShapeEx shapeEx2 = this.Owner.DrawItemTrans(this.DrawPannel, shapeEx1.ObjectData, false, false, false);
                                 clipShapeExItem1.items.Add(shapeEx2.ObjectData);
                                 item.items.Add(clipShapeExItem1);
                                 continue;
@@ -439,7 +439,7 @@ namespace ClientSolution
                                 {
                                     if (child != null)
                                     {
-                                        ShapeEx shapeEx3 = this.cgk.DrawItemTrans(this.DrawPannel, child.ObjectData, false, false, false);
+                                        ShapeEx shapeEx3 = this.Owner.DrawItemTrans(this.DrawPannel, child.ObjectData, false, false, false);
                                         clipShapeExItem2.items.Add(shapeEx3.ObjectData);
                                     }
                                     else
@@ -455,11 +455,11 @@ namespace ClientSolution
                     // before this event fires.
                     this.DrawPannel.UndoListDelete(item, (List<int>)this.DrawPannel.GetTag("UIBeforeIndex"), (List<int>)this.DrawPannel.GetTag("DataBeforeIndex"));
                 }
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgu(
+            internal void OnUndoListDelete(
               MainDraw.UndoListModifyInfos Item,
               bool isDelete)
             {
@@ -503,7 +503,7 @@ namespace ClientSolution
                                 GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
                                 graphicsLayerItem.ObjectKey = objectKeys[index4];
                                 graphicsLayerItem.GroupID = groupItemList.GroupNumber;
-                                ShapeEx shapeEx = this.cgk.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
+                                ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
                                 groupItemList.items.Add(shapeEx);
                             }
                             foreach (ShapeEx shapeEx in groupItemList.items)
@@ -523,7 +523,7 @@ namespace ClientSolution
                             GraphicsCommStruct graphicsCommStruct = clipShapeExItem.items[0];
                             GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
                             graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo((List<int>)null);
-                            ShapeEx shapeEx = this.cgk.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, true);
+                            ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, true);
                             // Shares the running counter with the group branch above, so the order
                             // of copyitems must match the order in which the indices were recorded
                             // at delete time or objects land at the wrong positions.
@@ -535,23 +535,23 @@ namespace ClientSolution
                     }
                     this.DrawPannel.SelecteItem(ex);
                 }
-                this.cgk.AllDeleteEnableDisable(this.Screen);
+                this.Owner.AllDeleteEnableDisable(this.Screen);
             }
 
-            internal void cgv(
+            internal void OnMoveChange(
               List<ShapeEx> ex)
             {
                 if (this.DrawPannel.SimulationMode == SimulationModes.Diagnosis)
                     return;
                 // Animation anchor points are shifted before the undo entry is recorded, so the
                 // recorded move includes them.
-                this.cgk.AnimationMoveChangePoint(ex);
+                this.Owner.AnimationMoveChangePoint(ex);
                 this.DrawPannel.UndoListMove(ex);
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
             }
 
-            internal void cgw(
+            internal void OnSizeChange(
               List<ShapeEx> ChangeData)
             {
                 if (this.DrawPannel.SimulationMode != SimulationModes.Normal)
@@ -564,41 +564,41 @@ namespace ClientSolution
                     shapeExList.Add(shapeEx);
                 }
                 FixedObejctAutoSize.SizeChangeObjectCheck(this.PData, this.DrawPannel, ChangeData);
-                this.cgk.AnimationMoveChangePoint(shapeExList);
+                this.Owner.AnimationMoveChangePoint(shapeExList);
                 this.DrawPannel.UndoListSize(shapeExList);
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
             }
 
-            internal void cgx(ShapeEx data)
+            internal void OnAngleChange(ShapeEx data)
             {
                 if (this.DrawPannel.SimulationMode == SimulationModes.Diagnosis)
                     return;
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
             }
 
-            internal void cgy(MainDraw.AlignmentInfo e, bool isGroup)
+            internal void OnItemAlignment(MainDraw.AlignmentInfo e, bool isGroup)
             {
                 if (this.DrawPannel.SimulationMode != SimulationModes.Normal)
                     return;
-                this.cgk.RefreshScreentemp(this.Screen);
+                this.Owner.RefreshScreentemp(this.Screen);
             }
 
-            internal void cgz(MainDraw e)
+            internal void OnGroupChange(MainDraw e)
             {
                 if (this.DrawPannel.SimulationMode != SimulationModes.Normal)
                     return;
-                this.cgk.RefreshScreentemp(this.Screen);
-                this.cgk.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
+                this.Owner.RefreshScreentemp(this.Screen);
+                this.Owner.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
             }
 
-            internal void cha(bool e, List<ShapeEx> item)
+            internal void OnItemSelected(bool e, List<ShapeEx> item)
             {
                 if (this.DrawPannel.SimulationMode == SimulationModes.Diagnosis)
                     return;
-                this.cgk.ExcuteGroupEnableCheck(this.DrawPannel, item);
-                this.cgk.ExcuteEditAlign(this.DrawPannel, item);
+                this.Owner.ExcuteGroupEnableCheck(this.DrawPannel, item);
+                this.Owner.ExcuteEditAlign(this.DrawPannel, item);
                 // When the flag is false, or nothing is selected, the base menu is disabled;
                 // properties and the command enabled below are still updated whenever the flag is
                 // true.
@@ -606,7 +606,7 @@ namespace ClientSolution
                 {
                     if (item.Count == 0)
                     {
-                        this.cgk.DisableBaseMenu();
+                        this.Owner.DisableBaseMenu();
                     }
                     else
                     {
@@ -622,24 +622,24 @@ namespace ClientSolution
                                 // Light shapes and curves cannot use this command, so it is
                                 // disabled for them.
                                 if (val == ObjectList.LightShape || val == ObjectList.Curve)
-                                    this.cgk.SetMenuEnable(this.cgk.RB8_3, false, new Action<object, bool>(this.cgk.MenuEnableExtension));
+                                    this.Owner.SetMenuEnable(this.Owner.RB8_3, false, new Action<object, bool>(this.Owner.MenuEnableExtension));
                                 else
-                                    this.cgk.SetMenuEnable(this.cgk.RB8_3, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                                this.cgk.CheckShapeEnableDisable(this.DrawPannel, item, val, this.PData);
-                                this.cgk.SetMenuEnable(this.cgk.RB8_2, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
+                                    this.Owner.SetMenuEnable(this.Owner.RB8_3, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                                this.Owner.CheckShapeEnableDisable(this.DrawPannel, item, val, this.PData);
+                                this.Owner.SetMenuEnable(this.Owner.RB8_2, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
                                 // Rotation is enabled only for shapes that are not text objects.
                                 if (val == ObjectList.IniText || val == ObjectList.ForwardText)
-                                    this.cgk.ExcuteRotation(false);
+                                    this.Owner.ExcuteRotation(false);
                                 else if (val.isShape())
-                                    this.cgk.ExcuteRotation(true);
+                                    this.Owner.ExcuteRotation(true);
                                 else
-                                    this.cgk.ExcuteRotation(false);
+                                    this.Owner.ExcuteRotation(false);
                             }
                             else
                             {
-                                this.cgk.SetMenuEnable(this.cgk.RB8_2, false, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                                this.cgk.SetMenuEnable(this.cgk.RB8_3, false, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                                this.cgk.ExcuteRotation(false);
+                                this.Owner.SetMenuEnable(this.Owner.RB8_2, false, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                                this.Owner.SetMenuEnable(this.Owner.RB8_3, false, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                                this.Owner.ExcuteRotation(false);
                             }
                         }
                         else
@@ -659,30 +659,30 @@ namespace ClientSolution
                                     break;
                             }
                             if (flag)
-                                this.cgk.ExcuteRotation(true);
+                                this.Owner.ExcuteRotation(true);
                             else
-                                this.cgk.ExcuteRotation(false);
+                                this.Owner.ExcuteRotation(false);
                             // These single-object commands are disabled for multi-selections and
                             // for a single group.
-                            this.cgk.SetMenuEnable(this.cgk.RB8_2, false, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                            this.cgk.SetMenuEnable(this.cgk.RB8_3, false, new Action<object, bool>(this.cgk.MenuEnableExtension));
+                            this.Owner.SetMenuEnable(this.Owner.RB8_2, false, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                            this.Owner.SetMenuEnable(this.Owner.RB8_3, false, new Action<object, bool>(this.Owner.MenuEnableExtension));
                         }
-                        this.cgk.SetMenuEnable(this.cgk.RB8_1, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                        this.cgk.SetMenuEnable(this.cgk.RB7_3, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                        this.cgk.SetMenuEnable(this.cgk.RB7_5, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                        this.cgk.ExcuteSizeChange(item.Count);
-                        this.cgk.ExcuteOrder(true);
-                        this.cgk.ExcuteDeafult(this.DrawPannel, item);
+                        this.Owner.SetMenuEnable(this.Owner.RB8_1, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                        this.Owner.SetMenuEnable(this.Owner.RB7_3, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                        this.Owner.SetMenuEnable(this.Owner.RB7_5, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                        this.Owner.ExcuteSizeChange(item.Count);
+                        this.Owner.ExcuteOrder(true);
+                        this.Owner.ExcuteDeafult(this.DrawPannel, item);
                     }
-                    this.cgk.ExcuteProperty(this.DrawPannel, item);
-                    this.cgk.SetMenuEnable(this.cgk.RB15_7, true, new Action<object, bool>(this.cgk.MenuEnableExtension));
+                    this.Owner.ExcuteProperty(this.DrawPannel, item);
+                    this.Owner.SetMenuEnable(this.Owner.RB15_7, true, new Action<object, bool>(this.Owner.MenuEnableExtension));
                 }
                 else
-                    this.cgk.DisableBaseMenu();
-                this.cgk.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
+                    this.Owner.DisableBaseMenu();
+                this.Owner.MousePosAndShapeExInfo(this.DrawPannel, this.DrawPannel.GetPannelPos);
             }
 
-            internal void chb(int e)
+            internal void OnUndoRedo(int e)
             {
                 ReferenceStruct refInfo = ReferenceFileFunc.Get_RefInfo(this.PData, ReferenceFileFunc.MENUSETTING_PROJECT_UTILITY_UTILITYUNDOLISTMAXLENGTH);
                 // Fallback cap used when the project setting is missing or its Default text is not
@@ -697,9 +697,9 @@ namespace ClientSolution
                 // triggers one UndoRemove.
                 if (this.DrawPannel.DefaultUndoManager.UndoCount + this.DrawPannel.DefaultUndoManager.RedoCount > maxLength)
                     this.DrawPannel.DefaultUndoManager.UndoRemove();
-                this.cgk.SetMenuEnable(this.cgk.RB7_1, this.DrawPannel.DefaultUndoManager.CanUndo, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                this.cgk.SetMenuEnable(this.cgk.RB7_2, this.DrawPannel.DefaultUndoManager.CanRedo, new Action<object, bool>(this.cgk.MenuEnableExtension));
-                this.cgk.UrUndoList.Load(this.DrawPannel);
+                this.Owner.SetMenuEnable(this.Owner.RB7_1, this.DrawPannel.DefaultUndoManager.CanUndo, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                this.Owner.SetMenuEnable(this.Owner.RB7_2, this.DrawPannel.DefaultUndoManager.CanRedo, new Action<object, bool>(this.Owner.MenuEnableExtension));
+                this.Owner.UrUndoList.Load(this.DrawPannel);
             }
         }
     }

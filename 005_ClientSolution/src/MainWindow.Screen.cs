@@ -76,34 +76,34 @@ namespace ClientSolution
                 AllDeleteEnableDisable(Screen);
             }
 
-            // The panel's editing events go to the handlers of fb, which holds this panel, its
-            // screen, project and object key (MainWindow_Script.cs), and to the panel handlers of
-            // MainWindow.38.xaml.cs.
+            // The panel's editing events go to DrawPanelHandlers (MainWindow.DrawPanelHandlers.cs),
+            // which holds this panel, its screen, project and object key, and to the panel handlers
+            // of MainWindow.PanelEvents.xaml.cs.
             if (isOverLab == false)
             {
-                fb handlers = new fb() { DrawPannel = DrawPannel, cgk = this, PData = PData, Screen = Screen, DrawKey = DrawKey };
-                DrawPannel.EventDrawItemNewAdd = handlers.cgl;
-                DrawPannel.EventDrawItemAdd = handlers.cgm;
-                DrawPannel.UndoListAddEvent = handlers.cgn;
-                DrawPannel.EventitemaddComplateOrCancel = handlers.cgo;
-                DrawPannel.EventItemDoubleClick = handlers.cgp;
-                DrawPannel.UndoListModifyEvent = handlers.cgq;
-                DrawPannel.EventTextChanged = handlers.cgr;
-                DrawPannel.UndoListTextChangeEvent = handlers.cgs;
-                DrawPannel.EventItemRemove = handlers.cgt;
-                DrawPannel.UndoListDeleteEvent = handlers.cgu;
-                DrawPannel.EventMoveChange = handlers.cgv;
+                DrawPanelHandlers handlers = new DrawPanelHandlers() { DrawPannel = DrawPannel, Owner = this, PData = PData, Screen = Screen, DrawKey = DrawKey };
+                DrawPannel.EventDrawItemNewAdd = handlers.OnDrawItemNewAdd;
+                DrawPannel.EventDrawItemAdd = handlers.OnDrawItemAdd;
+                DrawPannel.UndoListAddEvent = handlers.OnUndoListAdd;
+                DrawPannel.EventitemaddComplateOrCancel = handlers.OnItemAddCompleteOrCancel;
+                DrawPannel.EventItemDoubleClick = handlers.OnItemDoubleClick;
+                DrawPannel.UndoListModifyEvent = handlers.OnUndoListModify;
+                DrawPannel.EventTextChanged = handlers.OnTextChanged;
+                DrawPannel.UndoListTextChangeEvent = handlers.OnUndoListTextChange;
+                DrawPannel.EventItemRemove = handlers.OnItemRemove;
+                DrawPannel.UndoListDeleteEvent = handlers.OnUndoListDelete;
+                DrawPannel.EventMoveChange = handlers.OnMoveChange;
 
                 DrawPannel.EventRealTimeSizeChange = new Action<List<ShapeEx>>((children) =>
                 {
                 });
 
-                DrawPannel.EventSizeChange = handlers.cgw;
-                DrawPannel.EventAngleChange = handlers.cgx;
-                DrawPannel.EventItemAlignment = handlers.cgy;
-                DrawPannel.EventGroupChange = handlers.cgz;
-                DrawPannel.EventEventItemSelected = handlers.cha;
-                DrawPannel.EventUnDoRedo = handlers.chb;
+                DrawPannel.EventSizeChange = handlers.OnSizeChange;
+                DrawPannel.EventAngleChange = handlers.OnAngleChange;
+                DrawPannel.EventItemAlignment = handlers.OnItemAlignment;
+                DrawPannel.EventGroupChange = handlers.OnGroupChange;
+                DrawPannel.EventEventItemSelected = handlers.OnItemSelected;
+                DrawPannel.EventUnDoRedo = handlers.OnUndoRedo;
 
                 DrawPannel.EventObjectDragDrop = new Action<MainDraw, Point, ObjectLibrary>((drawPanel, xy, selectedObject) => ObjectLibraryAdd(PData, Screen, DrawKey, drawPanel, xy, selectedObject));
                 DrawPannel.EventControlKeyCopObjectDragDrop = DrawItemAdd;
