@@ -141,7 +141,7 @@ namespace ClientSolution
                 if (_SOUNDITEM != null && !_SOUNDITEM.IsSelected)
                     _SOUNDITEM.IsSelected = true;
 
-                MenuSoundCanExec(project);//#5289令
+                MenuSoundCanExec(project);
             }
         }
 
@@ -149,16 +149,16 @@ namespace ClientSolution
         {
             var _ITEM_TREE = project.GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons;
             if (_ITEM_TREE == null)
-                return;//#5302令
+                return;
 
 
             var _ITEM_SOUND = UIControlFunc.SearchTreeNode(_ITEM_TREE, "projectsound", "");
             if (_ITEM_SOUND == null)
-                return;//#5302令
+                return;
 
             var _SOUNDDOCUMENT = _ITEM_SOUND.GetTag("sounddocument") as DevExpress.Xpf.Docking.DocumentPanel;
             if (_SOUNDDOCUMENT == null)
-                return;//#5302令
+                return;
 
             CloseDocument_Screen(_SOUNDDOCUMENT);
         }
@@ -167,10 +167,8 @@ namespace ClientSolution
         {
             bool _BASEITEM = HaveSoundItemBase(project);
 
-            //#5634令
             SetMenuEnable(RB40_1, LastProjectData != null && _BASEITEM == false, MenuEnableExtension);
             SetMenuEnable(RB40_2, LastProjectData != null && _BASEITEM == true, MenuEnableExtension);
-            //#5634令 끝
         }
 
         public bool HaveSoundItemBase(ProjectData project)
@@ -256,7 +254,7 @@ namespace ClientSolution
                 if (_TAGITEM != null && !_TAGITEM.IsSelected)
                     _TAGITEM.IsSelected = true;
 
-                MenuTagCanExec(project);//#5289令
+                MenuTagCanExec(project);
             }
         }
 
@@ -264,11 +262,11 @@ namespace ClientSolution
         {
             var _ITEM_TREE = project.GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons;
             if (_ITEM_TREE == null)
-                return;//#5302令
+                return;
 
             var _ITEM_TAG = UIControlFunc.SearchTreeNode(_ITEM_TREE, "projecttag", "");
             if (_ITEM_TAG == null)
-                return;//#5302令
+                return;
 
             var _TAGIOCONFIGDOCUMENT = _ITEM_TAG.GetTag("tagdocument") as DevExpress.Xpf.Docking.DocumentPanel;
             if (_TAGIOCONFIGDOCUMENT == null)
@@ -278,7 +276,7 @@ namespace ClientSolution
 
         public void TagExport(ProjectData project)
         {
-            if (ValidateTag(project) == false)//#5498令 추가
+            if (ValidateTag(project) == false)
                 return;
 
 
@@ -350,7 +348,7 @@ namespace ClientSolution
                             if (_TAG.TagType == TagDataType.GROUPITEM)
                                 continue;//Group Item은 제외
 
-                            foreach (var _ITEM in _TAG.TagItem.OrderBy(orderData => orderData.TagID)) //#5250令
+                            foreach (var _ITEM in _TAG.TagItem.OrderBy(orderData => orderData.TagID))
                             {
                                 _FILE_OUTPUT.Write(_TAG.TagType.ToString()); _FILE_OUTPUT.Write(_SEPARATOR);
                                 _FILE_OUTPUT.Write(_TAG.GroupName); _FILE_OUTPUT.Write(_SEPARATOR);
@@ -374,7 +372,7 @@ namespace ClientSolution
                         }
 
                     }
-                    MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0560", "내보내기가 완료 되었습니다.", "", "", ""), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk, -1);//#5295令
+                    MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0560", "내보내기가 완료 되었습니다.", "", "", ""), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk, -1);
 
                 }
                 catch (Exception _EX)
@@ -400,7 +398,7 @@ namespace ClientSolution
                 Cursor = System.Windows.Input.Cursors.AppStarting;
                 try
                 {
-                    int _GROUPMAX = 8;//#5250令
+                    int _GROUPMAX = 8;
 
                     var _GROUPMAX_INFO = ReferenceFileFunc.GetRefDefalut(ReferenceFileFunc.Get_CommonSetting_KeyList(project.TargetMachine, RefCommSetting.TAG), ReferenceFileFunc.COMMON_TAG_GROUPMAX);
 
@@ -410,7 +408,6 @@ namespace ClientSolution
                             _GROUPMAX = _GROUPMAX_INFO.ToInteger();
                     }
 
-                    //#5498令
                     int _COUNTERMAX = 1000;
 
                     var _COUNTERMAX_INFO = ReferenceFileFunc.GetRefDefalut(ReferenceFileFunc.Get_CommonSetting_KeyList(project.TargetMachine, RefCommSetting.TAG), ReferenceFileFunc.COMMON_TAG_COUNTERMAX);
@@ -420,7 +417,6 @@ namespace ClientSolution
                         if (_COUNTERMAX_INFO.isNumber())
                             _COUNTERMAX = _COUNTERMAX_INFO.ToInteger();
                     }
-                    //#5498令 끝
 
                     List<TagData> _INPUT_TAGLIST = new List<TagData>();
 
@@ -430,7 +426,7 @@ namespace ClientSolution
                         if (_HEADER == _HEADER_READ)
                         {
                             bool _TYPE = false;
-                            if (MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0789", "현재 태그 정보를 모두 지우고 새롭게 추가 하시겠습니까??", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question, -1) == System.Windows.Forms.DialogResult.Yes)//#5274令
+                            if (MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0789", "현재 태그 정보를 모두 지우고 새롭게 추가 하시겠습니까??", "", "", ""), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question, -1) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 _TYPE = true;
                             }
@@ -456,7 +452,7 @@ namespace ClientSolution
                                     {
                                         _GROUP_NAME_EXIST = true;
                                         TagDataSubItem _TAGITEM = TagLoadCore(project, _INPUT_TAGDATA);
-                                        if (_TAGITEM == null)//#5312令
+                                        if (_TAGITEM == null)
                                             continue;
                                         if (!_ITEM.TagItem.Exists(data => data.TagID == _TAGITEM.TagID)) //중복체크
                                             _ITEM.TagItem.Add(_TAGITEM);
@@ -475,7 +471,7 @@ namespace ClientSolution
 
                                     _NEWGROUPITEM.GroupName = _INPUT_TAGDATA[1];
                                     TagDataSubItem _NEWTAGITEM = TagLoadCore(project, _INPUT_TAGDATA);
-                                    if (_NEWTAGITEM == null)//#5312令
+                                    if (_NEWTAGITEM == null)
                                         continue;
                                     _NEWGROUPITEM.TagItem.Add(_NEWTAGITEM);
                                     _INPUT_TAGLIST.Add(_NEWGROUPITEM);
@@ -511,7 +507,7 @@ namespace ClientSolution
 
                                 foreach (var _GROUPITEM in _INPUT_TAGLIST)
                                 {
-                                    if (project.AllTag.AllTagList.Count - 2 >= _GROUPMAX)//#5250令
+                                    if (project.AllTag.AllTagList.Count - 2 >= _GROUPMAX)
                                                                                          //Tag Item, Group Item을 제외한 Group 수
                                         break;
 
@@ -533,7 +529,7 @@ namespace ClientSolution
                                     foreach (var _ADDTAG in _BASE_TAG.TagItem)
                                     {
                                         _DEFULT_MAX++; //맥스에 1씩 증가시키면서 루프
-                                        if (_DEFULT_MAX > _COUNTERMAX) //#5498令
+                                        if (_DEFULT_MAX > _COUNTERMAX)
                                             break;
 
                                         _ADDTAG.TagID = _DEFULT_MAX;
@@ -550,7 +546,7 @@ namespace ClientSolution
 
                                 foreach (var _ADDITEM in _INPUT_TAGLIST)
                                 {
-                                    if (project.AllTag.AllTagList.Count - 2 >= _GROUPMAX) //#5250令
+                                    if (project.AllTag.AllTagList.Count - 2 >= _GROUPMAX)
                                                                                           //Tag Item, Group Item을 제외한 Group 수
                                         break;
                                     if (_ADDITEM.TagType == TagDataType.GROUP)
@@ -566,7 +562,7 @@ namespace ClientSolution
                                             foreach (var _ADDTAG in _ADDITEM.TagItem)
                                             {
                                                 _DEFULT_MAX++; //맥스에 1씩 증가시키면서 루프
-                                                if (_DEFULT_MAX > _COUNTERMAX)//#5498令
+                                                if (_DEFULT_MAX > _COUNTERMAX)
                                                     break;
 
                                                 _ADDTAG.TagID = _DEFULT_MAX;
@@ -602,7 +598,7 @@ namespace ClientSolution
                                 OpenDocument_Tag(project);
                             }
 
-                            MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0790", "가져오기가 완료 되었습니다.", "", "", ""), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk, -1);//#5293令
+                            MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0790", "가져오기가 완료 되었습니다.", "", "", ""), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk, -1);
                         }
                         else
                         {
