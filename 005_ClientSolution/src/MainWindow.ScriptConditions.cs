@@ -17,11 +17,11 @@ using sydetro.Wpf.Extension;
 namespace ClientSolution
 {
     /// <summary>
-    ///  풑옯縝
+    /// Script items, and the condition-script text built from addresses and conditions.
     /// </summary>
     public partial class MainWindow : DXRibbonWindow, INotifyPropertyChanged
     {
-		#region 愷밑強트
+		#region Script items
         /// <summary>
         /// True when the editor tied to this script's tree item is open as a document panel in
         /// MainArea. Panels are compared by reference to their content. False when the script has
@@ -166,7 +166,7 @@ namespace ClientSolution
             return script;
         }
         #endregion
-        #region Ư헝찦츰혤
+        #region Bit conditions
 
         /// <summary>
         /// Builds the bit ON test. When OnlyAddress is set, only the bare "@[address:B]" is
@@ -240,7 +240,7 @@ namespace ClientSolution
 
         #endregion
 
-        #region 鑒俚連넣覩迦
+        #region Number operands
         /// <summary>
         /// Builds one operand of a number condition. For an address, the suffix after ":" comes
         /// from the total bit width and the data type. For a standard value, StandardData is used
@@ -692,7 +692,7 @@ namespace ClientSolution
             return Result;
         }
         #endregion
-        #region 殮쌈혞FetchData/PushData煉졍櫓
+        #region Bool condition lists
         /// <summary>
         /// Turns one bool condition into script expressions and fills its key list with their IDs.
         /// Each expression is either reused from ToTalData or added to it. CurrentKey is the last
