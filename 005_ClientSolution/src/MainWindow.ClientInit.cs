@@ -60,8 +60,7 @@ namespace ClientSolution
         }
         public bool CLIENT_ProgramUpgraded(string OldVersion, string NewVersion)
         {
-            bool iReturn = true;
-            return iReturn;
+            return true;
         }
         public static bool CLIENT_ProgramInit(App App)
         {

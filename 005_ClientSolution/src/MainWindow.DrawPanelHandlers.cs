@@ -99,7 +99,7 @@ namespace ClientSolution
                         return;
                     // A new object number is allocated only after the max-count check passes, so
                     // rejected additions consume no key.
-                    this.DrawKey = this.Screen.CreateScreenObjectNo((List<int>)null);
+                    this.DrawKey = this.Screen.CreateScreenObjectNo(null);
                     this.Owner.DrawItemUpdateOrNewADD(this.DrawPannel, this.Screen, AddItem, this.DrawKey, MainWindow.DrawItemFuncType.ItemNewAdd);
                 }
                 // Runs even in Diagnosis mode or when the object count is at its maximum, so the
@@ -224,7 +224,7 @@ namespace ClientSolution
                         {
                             GraphicsCommStruct graphicsCommStruct = clipShapeExItem.items[0];
                             GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
-                            graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo((List<int>)null);
+                            graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo(null);
                             ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, false);
                             this.Screen.AllObjects.Add(shapeEx.ObjectData);
                             this.DrawPannel.DrawitemUndoListADD(shapeEx, -1);
@@ -522,7 +522,7 @@ namespace ClientSolution
                         {
                             GraphicsCommStruct graphicsCommStruct = clipShapeExItem.items[0];
                             GraphicsLayer graphicsLayerItem = graphicsCommStruct.GetGraphicsLayerItem();
-                            graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo((List<int>)null);
+                            graphicsLayerItem.ObjectKey = this.Screen.CreateScreenObjectNo(null);
                             ShapeEx shapeEx = this.Owner.DrawItemTrans(this.DrawPannel, graphicsCommStruct, false, true, true);
                             // Shares the running counter with the group branch above, so the order
                             // of copyitems must match the order in which the indices were recorded

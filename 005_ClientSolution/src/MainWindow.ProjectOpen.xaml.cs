@@ -557,7 +557,7 @@ namespace ClientSolution
                 else
                 {
                     firstRoot.FontWeight = FontWeights.Normal;
-                    firstRoot.icon.Opacity = (double)0.8;
+                    firstRoot.icon.Opacity = 0.8;
                     firstRoot.textBlock2.Foreground = System.Windows.Media.Brushes.Black;
                     firstRoot.Icon = prjimg_ProjectDisable;
                 }

@@ -54,8 +54,7 @@ namespace ClientSolution
         {
             TreeViewWithIcons aTreeItem = Screen.GetTag( "treeitem" ) as TreeViewWithIcons;
             if ( aTreeItem == null ) return null;
-            MainDraw aDraw = aTreeItem.GetTag( "maindraw" ) as MainDraw;
-            return aDraw;
+            return aTreeItem.GetTag( "maindraw" ) as MainDraw;
         }
 
         public TreeViewWithIcons GetScreenTreeViewWithIcons( ScreenData screen )

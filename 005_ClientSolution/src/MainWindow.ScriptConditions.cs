@@ -162,8 +162,7 @@ namespace ClientSolution
         {
             TreeViewWithIcons Item = Screen.GetTag("treeitem") as TreeViewWithIcons;
             if (Item == null) return null;
-            UserScript script = Item.GetTag("mainscript") as UserScript;
-            return script;
+            return Item.GetTag("mainscript") as UserScript;
         }
         #endregion
         #region Bit conditions

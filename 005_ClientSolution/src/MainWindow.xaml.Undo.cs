@@ -261,8 +261,7 @@ namespace ClientSolution
                     object contentitem = doc.Content;
                     if (contentitem == findDocumentPanel.Content)
                     {
-                        var v = contentitem as UserHistoryalarmCommSetting;
-                        return v;
+                        return contentitem as UserHistoryalarmCommSetting;
                     }
                 }
             }
