@@ -39,8 +39,7 @@ namespace sydetro.Type
         }
 
         /// <summary>
-        /// The enum type name is spelled as declared elsewhere; renaming it here alone would not
-        /// compile.
+        /// Where the ruler marks sit around the panel; Left until set.
         /// </summary>
         BD_PiePannelShapeLoaction _Direction = BD_PiePannelShapeLoaction.Left;
 

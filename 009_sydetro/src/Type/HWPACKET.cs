@@ -293,8 +293,7 @@ namespace sydetro.Type
             }
             set
             {
-                // This comparison uses PACKETDATA's own equality, so its type must define != for
-                // this line to compile.
+                // PACKETDATA is a class, so this compares references, not contents.
                 if (_Data != value)
                 {
                     _Data = value;
