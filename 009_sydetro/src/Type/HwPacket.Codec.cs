@@ -28,7 +28,7 @@ namespace sydetro.Type
             byte[] _CRC = new byte[1] { 0 };
 
             if (Comm.Config.PACKETTYPE == 1) {
-                _CRC[0] = (byte)((int)CRCMID & 0xFF);
+                _CRC[0] = (byte)(CRCMID & 0xFF);
             }
 
             return _CRC;

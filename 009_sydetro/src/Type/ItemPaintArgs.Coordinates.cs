@@ -428,8 +428,7 @@ namespace sydetro.Type
             double Ratio = gData.RealSize.Width / 1d / delta;
             // Math.Abs only guards the scale. With xMax below xMin, the offset from xMin still
             // runs toward negative pixels.
-            double retV = Ratio * (Value - MathData.xMin);
-            return retV;
+            return Ratio * (Value - MathData.xMin);
         }
 
         public double Trans_SourceToMathX(double Value)
@@ -449,8 +448,7 @@ namespace sydetro.Type
             // RealSize.Width.
             double delta = Math.Abs(MathData.xdtMax.Ticks - MathData.xdtMin.Ticks);
             double Ratio = gData.RealSize.Width / 1d / delta;
-            double retV = Ratio * (Value.Ticks - MathData.xdtMin.Ticks);
-            return retV;
+            return Ratio * (Value.Ticks - MathData.xdtMin.Ticks);
         }
 
         public DateTime Trans_SourceToMathXdt(double XPos)
@@ -490,16 +488,14 @@ namespace sydetro.Type
         {
             double delta = Math.Abs(xMax - xMin);
             double Ratio = gData.RealSize.Width / 1d / delta;
-            double retV = Ratio * (Value - xMin);
-            return retV;
+            return Ratio * (Value - xMin);
         }
 
         public double Trans_MathToSourceX(DateTime Value, DateTime xMin, DateTime xMax)
         {
             double delta = Math.Abs(xMax.Ticks - xMin.Ticks);
             double Ratio = gData.RealSize.Width / 1d / delta;
-            double retV = Ratio * (Value.Ticks - xMin.Ticks);
-            return retV;
+            return Ratio * (Value.Ticks - xMin.Ticks);
         }
 
         public double Trans_MathToSourceY(double Value)

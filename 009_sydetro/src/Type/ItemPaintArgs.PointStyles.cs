@@ -760,20 +760,17 @@ namespace sydetro.Type
             // included, much like GDI line drawing.
             if (X1 != X2) _X2++;
             if (Y1 != Y2) _Y2++;
-            LineGeometry _gLine = new LineGeometry(new System.Windows.Point(X1, Y1), new System.Windows.Point(_X2, _Y2));
-            return _gLine;
+            return new LineGeometry(new System.Windows.Point(X1, Y1), new System.Windows.Point(_X2, _Y2));
         }
         private LineGeometry mp_GPoint(int X1, int Y1)
         {
             // A one-pixel diagonal line stands in for a single point.
-            LineGeometry _gLine = new LineGeometry(new System.Windows.Point(X1, Y1), new System.Windows.Point(X1 + 1, Y1 + 1));
-            return _gLine;
+            return new LineGeometry(new System.Windows.Point(X1, Y1), new System.Windows.Point(X1 + 1, Y1 + 1));
         }
 
         private RectangleGeometry mp_GRect(int X, int Y, int Width, int Height)
         {
-            RectangleGeometry _gRect = new RectangleGeometry(new System.Windows.Rect(X, Y, Width, Height));
-            return _gRect;
+            return new RectangleGeometry(new System.Windows.Rect(X, Y, Width, Height));
         }
 
         /// <summary>

@@ -1107,8 +1107,7 @@ namespace sydetro.Type
         {
             // Small ticks fill only the spaces between large ticks. For example 5 large and 4
             // small gives 5 + 4 × 4 = 21.
-            int Count = LargeRuler.RulerCount + (LargeRuler.RulerCount - 1) * SmallRuler.RulerCount;
-            return Count;
+            return LargeRuler.RulerCount + (LargeRuler.RulerCount - 1) * SmallRuler.RulerCount;
         }
         #endregion
         #endregion

@@ -138,8 +138,7 @@ namespace sydetro.Type
         /// </summary>
         public static string GetCommCodeName(SystemHwCommCode code)
         {
-            string retstr = "";
-            return retstr;
+            return "";
         }
 
         /// <summary>

@@ -366,8 +366,7 @@ namespace sydetro.Base.Functions
         /// <returns></returns>
         public DateTime MakeDayOne(DateTime Cur)
         {
-            DateTime firstDay = Cur.AddDays(-Cur.Day + 1);
-            return firstDay;
+            return Cur.AddDays(-Cur.Day + 1);
         }
         /// <summary>
         /// 해당월의 달력 정보  
@@ -959,8 +958,7 @@ namespace sydetro.Base.Functions
         public object CopyClass(object data, System.Type copyType)
         {
             byte[] cd = iasm.Convert.StructToXmlBytes(data);            
-            var ret = iasm.Convert.XmlBytesToStruct(cd, copyType) ;
-            return ret;
+            return iasm.Convert.XmlBytesToStruct(cd, copyType);
         }
 
         /// <summary>

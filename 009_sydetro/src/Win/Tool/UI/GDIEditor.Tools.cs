@@ -564,8 +564,7 @@ namespace sydetro.Win.Tool.UI
         {
             // Multiplies by 254 and then divides by 100 using integer division, so the result is
             // truncated. For example, 100 gives 254 and 1 gives 2.
-            int result = (254 * x) / 100;
-            return result;
+            return (254 * x) / 100;
         }
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)

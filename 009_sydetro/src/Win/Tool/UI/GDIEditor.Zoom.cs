@@ -86,7 +86,7 @@ namespace sydetro.Win.Tool.UI
             ZoomComboBoxBlocking = true;
             // Tag is the mode flag set by ZoomPercent: 0 means the plain percent list, 1 means the
             // list with the width and height match entries and percents taken relative to _zd.
-            int Mode = ((object)o.Tag).ToInteger();
+            int Mode = o.Tag.ToInteger();
             if (Mode == 0)
             {
 
