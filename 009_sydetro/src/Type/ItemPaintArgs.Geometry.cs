@@ -732,10 +732,9 @@ namespace sydetro.Type
             System.Windows.Size m_Size, double Angle_Value, bool CounterClockWise = false)
         {
 
-            System.Windows.Media.LineSegment CtrlToStart = new System.Windows.Media.LineSegment(m_Start, true);
-            // Despite its name, this segment ends at m_Center and closes the slice back to the
-            // center point.
-            System.Windows.Media.LineSegment CtrlToEnd = new System.Windows.Media.LineSegment(m_Center, true);
+            System.Windows.Media.LineSegment CenterToStart = new System.Windows.Media.LineSegment(m_Start, true);
+            // This segment closes the slice from the arc end back to the center point.
+            System.Windows.Media.LineSegment EndToCenter = new System.Windows.Media.LineSegment(m_Center, true);
             System.Windows.Media.ArcSegment Arc_Connect = new System.Windows.Media.ArcSegment();
             Arc_Connect.Point = m_End;
             Arc_Connect.Size = m_Size;
@@ -763,7 +762,7 @@ namespace sydetro.Type
             // The figure starts at m_Center, runs a line to m_Start, arcs to m_End, then returns
             // to the center, and closes as a filled wedge.
             System.Windows.Media.PathFigure PathPoint = new System.Windows.Media.PathFigure(m_Center,
-                new System.Windows.Media.PathSegment[] { CtrlToStart, Arc_Connect, CtrlToEnd }, true);
+                new System.Windows.Media.PathSegment[] { CenterToStart, Arc_Connect, EndToCenter }, true);
 
             // Add the figure to a geometry.
             System.Windows.Media.PathGeometry path_geometry = new System.Windows.Media.PathGeometry();

@@ -92,9 +92,8 @@ namespace sydetro.Type
                 // Placeholder only. Invalid dates return at the DateTime check further down before
                 // any label uses it, so this value is overwritten whenever labels are drawn.
                 DateTime startDate = DateTime.Now;
-                // True means the date range is usable. Despite its name, it is the condition under
-                // which startDate is set for each tick.
-                Boolean isDateMaxMinDataError = true;
+                // True means the date range is usable; only then is startDate set for each tick.
+                Boolean isDateRangeValid = true;
 
                 switch (DataValue.RullerDisplayType)
                 {
@@ -105,7 +104,7 @@ namespace sydetro.Type
                         // marks a date range that was never set.
                         if (DataValue.MAXDATETIME == DateTime.MinValue || DataValue.MINDATETIME == DateTime.MaxValue)
                         {
-                            isDateMaxMinDataError = false;
+                            isDateRangeValid = false;
                         }
                         else
                         {
@@ -169,7 +168,7 @@ namespace sydetro.Type
                         
                         // The label date for this tick is set from its index, so ticks skipped
                         // below do not hold back the dates of later ticks.
-                        if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && isDateMaxMinDataError)
+                        if (DataValue.RullerDisplayType == RullerDisplayTypes.DateTime && isDateRangeValid)
                             startDate = DataValue.MINDATETIME.AddTicks((long)dateUnitSize * j);
 
                         // The first and last ticks are drawn only when the caller asks for them.

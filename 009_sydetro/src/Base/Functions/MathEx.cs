@@ -974,18 +974,17 @@ namespace sydetro.Base.Functions
             System.Windows.Rect r = new System.Windows.Rect(m_TopLeft, m_RectSize);
 
             System.Windows.Point center = Point_CenterPoint(r);
-            // Despite the names, both values are in degrees, because Point_GradeAngle returns
-            // degrees. The two angles are the directions of the half-diagonals, each shifted by
-            // m_dAngle.
-            double radian = Point_GradeAngle(center, r.TopLeft, AngleStart.Left, AngleCourse.Clockwise) + m_dAngle;
-            double radian2 = Point_GradeAngle(r.TopLeft, center, AngleStart.Left, AngleCourse.CounterClockwise) + m_dAngle;
+            // Point_GradeAngle returns degrees. The two angles are the directions of the
+            // half-diagonals, each shifted by m_dAngle.
+            double degree = Point_GradeAngle(center, r.TopLeft, AngleStart.Left, AngleCourse.Clockwise) + m_dAngle;
+            double degree2 = Point_GradeAngle(r.TopLeft, center, AngleStart.Left, AngleCourse.CounterClockwise) + m_dAngle;
             // All four vertices lie at the half-diagonal distance from the centre. Each diagonal
             // contributes two opposite vertices by adding or subtracting 180°. The list order
             // follows that pairing, and callers may depend on it.
-            vertices.Add(Point_NextPoint(center, radian + 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian2 - 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
-            vertices.Add(Point_NextPoint(center, radian2, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, degree + 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, degree2 - 180, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, degree, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
+            vertices.Add(Point_NextPoint(center, degree2, iasm.MathEx.Point_LengthFromPoint(r.TopLeft, center), AngleStart.Right));
 
             return vertices;
         }
@@ -1147,28 +1146,27 @@ namespace sydetro.Base.Functions
         /// <returns></returns>
         public System.Drawing.PointF Ellipse_EllipseCircum(System.Drawing.PointF CenterPoint, Vector Radius, double Value, AngleStart Location, double AngleOffset)
         {
-            // Despite its name, this variable holds degrees. It is passed as the start location,
-            // so 0 means Right and 270 means Top.
-            double radian = 0;
+            // The start location in degrees: 0 means Right and 270 means Top.
+            double startDegree = 0;
             switch (Location)
             {
                 case AngleStart.Left:
-                    radian += 180;
+                    startDegree += 180;
                     break;
 
                 case AngleStart.Top:
-                    radian += 270;
+                    startDegree += 270;
                     break;
 
                 case AngleStart.Right:
                     break;
 
                 case AngleStart.Bottom:
-                    radian += 90;
+                    startDegree += 90;
                     break;
 
             }
-            return Ellipse_EllipseCircum(CenterPoint.ToWPFPoint(), Radius, Value, radian, AngleOffset).ToPointF();
+            return Ellipse_EllipseCircum(CenterPoint.ToWPFPoint(), Radius, Value, startDegree, AngleOffset).ToPointF();
         }
         #region [EllipsePointCircum] 타원 표면 위의 점 구하기
         /// <summary>
