@@ -49,15 +49,15 @@ namespace sydetro.Win.Tool.UI
             // These ratios are screen units per pixel of the cropped image. For example, a
             // 200-unit field shown over 400 screen pixels gives 0.5; all later pixel lengths are
             // multiplied by this to report them in screen units.
-            float percentW = (float)(sizePit.X / HSPitToscreenSize.X);
-            float percentH = (float)(sizePit.Y / HSPitToscreenSize.Y);
+            float percentW = sizePit.X / HSPitToscreenSize.X;
+            float percentH = sizePit.Y / HSPitToscreenSize.Y;
 
             float radiusW = 20;
             float radiusH = 20;
             // The chip is always 40x40 real-image pixels, centred on the click, because both radii
             // are fixed at 20.
-            RectangleF ChipRect = new RectangleF((float)(LastPointData.PtRealPoint.X - radiusW),
-                (float)(LastPointData.PtRealPoint.Y - radiusH), radiusW * 2, radiusH * 2);
+            RectangleF ChipRect = new RectangleF(LastPointData.PtRealPoint.X - radiusW,
+                LastPointData.PtRealPoint.Y - radiusH, radiusW * 2, radiusH * 2);
 
             // This guard ends the mode without measuring when the crop rectangle is empty.
             if (ChipRect.Width <= 0 || ChipRect.Height <= 0)
@@ -88,11 +88,11 @@ namespace sydetro.Win.Tool.UI
 
             DrawingItem sampleArea = HSAddItemDrawRectangleFill("FWIDTH", "대상영역", "FWIDTH",
                                              new PointF(
-                                            (float)(LastPointData.CurrentPoint.X - ChipWRadius),
-                                            (float)(LastPointData.CurrentPoint.Y - ChipHRadius)),
+                                            LastPointData.CurrentPoint.X - ChipWRadius,
+                                            LastPointData.CurrentPoint.Y - ChipHRadius),
                                               new PointF(
-                                            (float)(LastPointData.CurrentPoint.X + ChipWRadius),
-                                            (float)(LastPointData.CurrentPoint.Y + ChipHRadius)),
+                                            LastPointData.CurrentPoint.X + ChipWRadius,
+                                            LastPointData.CurrentPoint.Y + ChipHRadius),
                                             Color.Transparent, Color.White, 1, 255, true, false, false, true, null, null);
 
             // The refresh shows the sample area before the slow per-pixel work starts.
