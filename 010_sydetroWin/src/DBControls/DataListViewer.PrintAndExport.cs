@@ -553,8 +553,7 @@ namespace sydetro.Win.DBControls {
 		}
 		private int InchToCm(int x) {
 			//1Inch = 2.54
-			int rtv = (254 * x) / 100;
-			return rtv;
+			return (254 * x) / 100;
 		}
 
 		#region 인쇄

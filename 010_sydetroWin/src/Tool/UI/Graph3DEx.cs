@@ -648,8 +648,7 @@ namespace sydetro.Win.Tool.UI
         {
             // The integer result is x times 254 divided by 100, truncated. For example, 50 gives
             // 127 and 33 gives 83.
-            int cm = 254 * x / 100;
-            return cm;
+            return 254 * x / 100;
         }
 
         /// <summary>

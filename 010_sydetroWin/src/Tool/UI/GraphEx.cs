@@ -484,8 +484,7 @@ namespace sydetro.Win.Tool.UI
 		{
 			// This converts hundredths of an inch to tenths of a millimetre with integer math. For
 			// example, 100 becomes 254.
-			int y = (254 * x) / 100;
-			return y;
+			return (254 * x) / 100;
 		}
 
 		void DefultPrintSettingInit()

@@ -225,9 +225,7 @@ namespace sydetro.Win.Tool.UI {
 		/// example, 3 becomes 7.
 		/// </summary>
 		private int InchToCm(int x) {
-			int rVal;
-			rVal = 254 * x / 100;
-			return rVal;
+			return 254 * x / 100;
 		}
 
 		#endregion
