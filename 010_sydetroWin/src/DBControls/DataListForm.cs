@@ -340,7 +340,7 @@ namespace sydetro.Win.DBControls
         public void SetData(int m_RecordNo)
         {
             RecordNo = m_RecordNo;
-            isSingleMode = 1;
+            singleFormMode = 1;
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace sydetro.Win.DBControls
         {
             // Mode 2 makes both loading and saving use this WHERE text instead of RecordNo.
             WhereAfter = m_Where;
-            isSingleMode = 2;
+            singleFormMode = 2;
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace sydetro.Win.DBControls
         {
             LoadedRow = m_LoadedRow;
             LoadedTable = LoadedRow.Table;
-            isSingleMode = 3;
+            singleFormMode = 3;
             try
             {
                 // A row without a usable RecordNo column leaves RecordNo unchanged.
@@ -609,7 +609,7 @@ namespace sydetro.Win.DBControls
         /// <summary>
         /// 단일 폼 모드(0:뷰어, 1:단일, 2:조건문, 3:레코드)
         /// </summary>
-        private int isSingleMode = 0;
+        private int singleFormMode = 0;
         /// <summary>
         /// 부분작업용 조건문
         /// </summary>
@@ -752,7 +752,7 @@ namespace sydetro.Win.DBControls
             RecordNo = m_RecordNo;
             LoadedRow = null;
             LoadedTable = null;
-            this.isSingleMode = 0;
+            this.singleFormMode = 0;
 
             this.DataManageSel = _DataManageSel;
 
@@ -985,7 +985,7 @@ namespace sydetro.Win.DBControls
             RecordNo = 0;
             LoadedRow = null;
             LoadedTable = null;
-            this.isSingleMode = 1;
+            this.singleFormMode = 1;
 
             this.TableName = m_TableName;
             this.ViewTableName = m_ViewTableName;
@@ -1129,7 +1129,7 @@ namespace sydetro.Win.DBControls
             RecordNo = 0;
             LoadedRow = null;
             LoadedTable = null;
-            this.isSingleMode = 1;
+            this.singleFormMode = 1;
 
             this.TableName = m_TableName;
             this.ViewTableName = m_ViewTableName;
@@ -1559,10 +1559,10 @@ namespace sydetro.Win.DBControls
                     cmd.Where = "RecordNo = " + RecordNo.ToString();
 
                     //-- 부분작업(프린트)
-                    if (isSingleMode == 2)
+                    if (singleFormMode == 2)
                     {
                         cmd.Where = WhereAfter;
-                    } //-- end if isSingleMode
+                    } //-- end if singleFormMode
                 }
                 else
                 {   
@@ -2326,7 +2326,7 @@ namespace sydetro.Win.DBControls
 
                     //-- 부분작업(프린트)
                     if (Mode != DBWriteMode.AddNew & Mode != DBWriteMode.Copy)
-                    if (isSingleMode == 2)
+                    if (singleFormMode == 2)
                         sql = "select" + sqlField + " * from " + ixlaVel.GetDBH(DBType, DataBaseName) + this.GetTableName() +
                               " where " + WhereAfter;
                 } //-- end if ListViewer != null && ListViewer
@@ -2340,7 +2340,7 @@ namespace sydetro.Win.DBControls
                 // Modes 0–2 and all add or copy loads query the database. Mode 3 keeps the row
                 // that was passed in through SetData(DataRow).
                 if (Mode == DBWriteMode.AddNew || Mode == DBWriteMode.Copy || 
-                        isSingleMode == 0 || isSingleMode == 1 || isSingleMode == 2) // 단일
+                        singleFormMode == 0 || singleFormMode == 1 || singleFormMode == 2) // 단일
                 {
                     //-- 일반적인 모드일때
                     rtFill = Fill(sql, true);
@@ -2408,7 +2408,7 @@ namespace sydetro.Win.DBControls
                         LoadedRow = null;
                     } //-- end if
                 }
-                else if(isSingleMode == 3)
+                else if(singleFormMode == 3)
                 {
                     
                 } //-- end if
