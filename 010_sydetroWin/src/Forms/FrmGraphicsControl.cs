@@ -30,7 +30,7 @@ namespace sydetro.Win.Forms
         /// is used directly as the index into this list. The item's Lines are replaced only on
         /// save.
         /// </summary>
-        List<Po> Pt = new List<Po>();
+        List<MutablePoint> Pt = new List<MutablePoint>();
 
         /// <summary>
         /// The switch assigns no value for Error, Cross, Ruller and unlisted types. The field then
@@ -177,7 +177,7 @@ namespace sydetro.Win.Forms
                     addItem.SubItems.Add(Dritem.Lines[cnt].X.ToString("0.00"));
                     addItem.SubItems.Add(Dritem.Lines[cnt].Y.ToString("0.00"));
                     this.listView1.Items.Add(addItem);
-                    Po pnt = new Po();
+                    MutablePoint pnt = new MutablePoint();
                     pnt.Pt = new PointF(Dritem.Lines[cnt].X, Dritem.Lines[cnt].Y);
                     Pt.Add(pnt);
                 }
@@ -471,7 +471,7 @@ namespace sydetro.Win.Forms
         /// Wraps a PointF in a class so that Pt[i].Pt.X can be assigned in place. A PointF kept
         /// directly in a List would come back as a copy, and that assignment would not compile.
         /// </summary>
-        class Po
+        class MutablePoint
         {
             public PointF Pt;
         }
