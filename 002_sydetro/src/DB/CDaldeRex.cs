@@ -176,8 +176,7 @@ namespace sydetro.DB
         {
             if (!isOpen) OpenDataBase();
 
-            DataRow row = sydetro.ixlaVel.Base.FillRow(DBConn, sqlQuere, showError, fillSchema);
-            return row;
+            return sydetro.ixlaVel.Base.FillRow(DBConn, sqlQuere, showError, fillSchema);
         }
 
         public FillResult Fill(string sqlQuere, bool showError = false, bool FillSchema = false)

@@ -337,9 +337,7 @@ namespace sydetro.DB
             }
 
             string sqlQuere = CreateTableSQL(SqlText, tableName, DBName);
-            ExecuteNoneQueryResult eNQRes = ExecuteNoneQuery(sqlQuere);
-
-            return eNQRes;
+            return ExecuteNoneQuery(sqlQuere);
         }
 
         public string[] GetAllListTableArray(bool IncludeViewList = false, bool includePROCEDURE = false)
@@ -556,7 +554,7 @@ namespace sydetro.DB
                 sydetro.Type.Name2LongValue d = new sydetro.Type.Name2LongValue();
 
                 d.Name = row["t_name"].ToTrim();
-                d.Value1 = ((double)row["t_size"].ToTrim().RemoveRight("MB").ToTrim().ToDouble()).ToLong() * 1024;
+                d.Value1 = row["t_size"].ToTrim().RemoveRight("MB").ToTrim().ToDouble().ToLong() * 1024;
                 d.Value2 = row["t_count"].ToLong();
 
                 r.Add(d);
@@ -594,7 +592,7 @@ namespace sydetro.DB
                 sydetro.Type.Name2LongValue d = new sydetro.Type.Name2LongValue();
 
                 d.Name = row["t_name"].ToTrim();
-                d.Value1 = ((double)row["t_size"].ToTrim().RemoveRight("KB").ToTrim().ToDouble()).ToLong();
+                d.Value1 = row["t_size"].ToTrim().RemoveRight("KB").ToTrim().ToDouble().ToLong();
                 d.Value2 = row["t_count"].ToLong();
 
                 r.Add(d);

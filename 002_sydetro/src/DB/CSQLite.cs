@@ -395,9 +395,7 @@ namespace sydetro.DB
 
          // A query error gives whatever ResultInt holds for a failed query, so a failure cannot be
          // told apart from a count here.
-         int cntData = this.ExecuteScalar(sqlQ).ResultInt;
-
-         return cntData;
+         return this.ExecuteScalar(sqlQ).ResultInt;
       }
 
       public string ListTableSQL(bool IncludeTableList, bool IncludeViewList)
