@@ -583,9 +583,7 @@ namespace GarphicDrawingPannelLibrary
             uint m_BigMarkNumber = 1,
             uint m_SmallMarkNumber = 0)
         {
-            uint TotalMarkNumber = m_BigMarkNumber + (m_BigMarkNumber * m_SmallMarkNumber);
-
-            return TotalMarkNumber;
+            return m_BigMarkNumber + (m_BigMarkNumber * m_SmallMarkNumber);
         }
 
         /// <summary>
@@ -661,8 +659,7 @@ namespace GarphicDrawingPannelLibrary
         /// <summary>   /// 중간눈금 위치에 만들 눈금 계산   /// </summary>        
         private static uint MiddleMarkNumber(uint m_BigMarkNumber)
         {
-            uint wMiddle = m_BigMarkNumber - 1;
-            return wMiddle;
+            return m_BigMarkNumber - 1;
         }
 
         /// <summary>
@@ -679,8 +676,7 @@ namespace GarphicDrawingPannelLibrary
         {
             // The span divided by the count, scaled by a percentage. For 360 degrees and 16 marks
             // at 100%, the step is 22.5 degrees.
-            double Result = (m_TotalLength / m_TotalMarkNumber) * (m_SpaceRate / 100);
-            return Result;
+            return (m_TotalLength / m_TotalMarkNumber) * (m_SpaceRate / 100);
         }
 
         /// <summary>
@@ -692,9 +688,7 @@ namespace GarphicDrawingPannelLibrary
         /// <returns></returns>
         private static Point MarkLengthPoint(Point m_StartPoint, double m_MarkLength, double m_DirectionAngle)
         {
-            Point Result = iasm.MathEx.Point_NextPoint(m_StartPoint, m_DirectionAngle, m_MarkLength);
-
-            return Result;
+            return iasm.MathEx.Point_NextPoint(m_StartPoint, m_DirectionAngle, m_MarkLength);
         }
         #endregion
         #region RectangularSpaceRound
