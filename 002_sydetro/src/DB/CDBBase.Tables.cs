@@ -619,7 +619,7 @@ namespace sydetro.DB
     public string GetSqlValuesQuote(DataBaseType dbType, System.Type type, object Value)
     {
       string str1 = "";
-      if (type == (System.Type) null)
+      if (type == null)
         return str1;
       string str2 = "";
       string str3;
@@ -646,9 +646,9 @@ namespace sydetro.DB
       return str2 + str3 + str2;
     }
 
-    public bool isNumbericField(DataBaseType dbType, System.Type type) => type != (System.Type) null && (type == typeof (ushort) || type == typeof (short) || (type == typeof (uint) || type == typeof (int)) || (type == typeof (ulong) || type == typeof (long) || type == typeof (double) || type == typeof (float)) || type == typeof (byte));
+    public bool isNumbericField(DataBaseType dbType, System.Type type) => type != null && (type == typeof (ushort) || type == typeof (short) || (type == typeof (uint) || type == typeof (int)) || (type == typeof (ulong) || type == typeof (long) || type == typeof (double) || type == typeof (float)) || type == typeof (byte));
 
-    public bool isDateTimeField(DataBaseType dbType, System.Type type) => type != (System.Type) null && type == typeof (DateTime);
+    public bool isDateTimeField(DataBaseType dbType, System.Type type) => type != null && type == typeof (DateTime);
 
     public string TransSQLException(string sourceSTR, ref SQLExceptionType erType)
     {
