@@ -37,8 +37,8 @@ namespace GraphicDrawingPannelLibrary
             double PointSizeParam = 0.5 / CurrentZoom;
 
             GeometryGroup geometryGroup = new GeometryGroup();
-            bool dd = true;
-            if (dd)
+            bool drawDots = true;
+            if (drawDots)
             {
                 geometryGroup.Children.Add(new EllipseGeometry(new Point(0, 0), PointSizeParam, PointSizeParam));
 
