@@ -1,6 +1,0 @@
-namespace sydetro.Win.Tool.UI
-{
-    public partial class GraphicsControl
-    {
-    }
-}
