@@ -31,7 +31,7 @@ using DevExpress.Xpf.Docking;
 namespace ClientSolution
 {
     /// <summary>
-    /// UserProperController_Figure.xaml에 대한 상호 작용 논리
+    /// UserProperti.xaml에 대한 상호 작용 논리
     /// </summary>
     /// 
     partial class UserProperti : UserControl
