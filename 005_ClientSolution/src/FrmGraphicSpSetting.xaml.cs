@@ -72,7 +72,7 @@ namespace ClientSolution
                     @"SET_TAB_CHAR.png", true)
                 };
 
-            TabTreeItems.TabItemSelectEvent = btd;
+            TabTreeItems.TabItemSelectEvent = TabItemSelected;
             TabTreeItems.Load(items, PROJECTDEFINE.ObjectTab_DISPLAY);
             // Position and size are turned off in the tab tree for this graphic.
             TabTreeItems.SetPointXdisable();

@@ -13,7 +13,7 @@ namespace ClientSolution
         /// <summary>
         /// 버튼에 대한 이벤트 입니다.
         /// </summary>
-        private void btd(int pos)
+        private void TabItemSelected(int pos)
         {
             // Builds or re-shows the settings for the tab given by pos. Only ObjectTab_DISPLAY and
             // ObjectTab_CHAR are handled; any other value does nothing. The display tab holds fill
