@@ -121,11 +121,11 @@ namespace ClientSolution
                     // value is the path.
                     string[] finders = UsbHid.USB.Classes.DeviceDiscovery.FindTargetDevicePath(main.vid, main.pid);
 
-                    int ddd = 1;
+                    int deviceNo = 1;
                     foreach (string s in finders)
                     {
-                        datad.Add(new NameValue("Device " + ddd.ToString(), s));
-                        ddd++;
+                        datad.Add(new NameValue("Device " + deviceNo.ToString(), s));
+                        deviceNo++;
                     }
 
                     u_info.ListData = datad;

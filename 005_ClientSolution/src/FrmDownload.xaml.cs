@@ -338,7 +338,7 @@ namespace ClientSolution
 
             // Auto-backup is turned off for the download. The finally block restores it only if it
             // was on.
-            bool aaa = main.CONFIG.UseProjectAutoBackup;
+            bool wasAutoBackup = main.CONFIG.UseProjectAutoBackup;
             try
             {
                 if (main.CONFIG.UseProjectAutoBackup)
@@ -886,9 +886,9 @@ namespace ClientSolution
             }
             finally
             {
-                if (aaa)
+                if (wasAutoBackup)
                 {
-                    main.CONFIG.UseProjectAutoBackup = aaa;
+                    main.CONFIG.UseProjectAutoBackup = wasAutoBackup;
                 }
             }
         }
