@@ -137,7 +137,7 @@ namespace ClientSolution
                     // The Device cell's editing template is a ContentPresenter whose TextBox is
                     // found by name; its binding is OneWay, so the typed text only reaches the row
                     // through this handler.
-                    System.Windows.Controls.ContentPresenter editobj = (Object)e.EditingElement as System.Windows.Controls.ContentPresenter;
+                    System.Windows.Controls.ContentPresenter editobj = e.EditingElement as System.Windows.Controls.ContentPresenter;
                     DataTemplate edit = editobj.ContentTemplate;
                     TextBox textBox1 = (TextBox)edit.FindName("_textbox", editobj) as TextBox;
                     AddressInfo ccc = textBox1.DataContext as AddressInfo;
