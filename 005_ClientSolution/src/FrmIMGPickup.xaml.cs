@@ -224,8 +224,7 @@ namespace ClientSolution
                 ReleaseDC(IntPtr.Zero, hdc);
                 // GetPixel returns a COLORREF laid out as 0x00BBGGRR, so red is the low byte; for
                 // example 0x00336699 gives R=0x99, G=0x66, B=0x33. Alpha is always 255 here.
-                System.Windows.Media.Color color = System.Windows.Media.Color.FromRgb((Byte)(pixel & 0x000000FF), (Byte)((pixel & 0x0000FF00) >> 8), (Byte)((pixel & 0x00FF0000) >> 16));
-                return color;
+                return System.Windows.Media.Color.FromRgb((Byte)(pixel & 0x000000FF), (Byte)((pixel & 0x0000FF00) >> 8), (Byte)((pixel & 0x00FF0000) >> 16));
             }
         }
         #endregion

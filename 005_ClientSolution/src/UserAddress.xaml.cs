@@ -315,8 +315,7 @@ using static sydetro.iasm;
         {
             get
             {
-                string d = (String)GetValue(HeaderProperty);
-                return d;
+                return (String)GetValue(HeaderProperty);
             }
             set
             {
@@ -364,8 +363,7 @@ using static sydetro.iasm;
         {
             get
             {
-                Double d = (Double)GetValue(HeaderLengthProperty);
-                return d;
+                return (Double)GetValue(HeaderLengthProperty);
             }
             set
             {
