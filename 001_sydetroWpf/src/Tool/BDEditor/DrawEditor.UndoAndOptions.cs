@@ -33,229 +33,229 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // The cast needs ObjectData to be the data type that pairs with the Ex type; a
                 // mismatch throws InvalidCastException. The new object made on the line above is
                 // replaced at once by the copy.
-                objData = (BD_DrawLine)iasm.Convert.CopyHwCommStruct<BD_DrawLine>( (BD_DrawLine)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawLine>( (BD_DrawLine)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawMultiLineEx) )
             {
                 BD_DrawMultiLine objData = new BD_DrawMultiLine() ;
-                objData = (BD_DrawMultiLine)iasm.Convert.CopyHwCommStruct<BD_DrawMultiLine>( (BD_DrawMultiLine)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawMultiLine>( (BD_DrawMultiLine)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawRectEx) )
             {
                 BD_DrawRect objData = new BD_DrawRect() ;
-                objData = (BD_DrawRect)iasm.Convert.CopyHwCommStruct<BD_DrawRect>( (BD_DrawRect)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawRect>( (BD_DrawRect)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawRoundRectangleEx) )
             {
                 BD_DrawRoundRectangle objData = new BD_DrawRoundRectangle() ;
-                objData = (BD_DrawRoundRectangle)iasm.Convert.CopyHwCommStruct<BD_DrawRoundRectangle>( (BD_DrawRoundRectangle)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawRoundRectangle>( (BD_DrawRoundRectangle)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawPolygonEx) )
             {
                 BD_DrawPolygon objData = new BD_DrawPolygon() ;
-                objData = (BD_DrawPolygon)iasm.Convert.CopyHwCommStruct<BD_DrawPolygon>( (BD_DrawPolygon)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawPolygon>( (BD_DrawPolygon)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawCircleEx) )
             {
                 BD_DrawCircle objData = new BD_DrawCircle() ;
-                objData = (BD_DrawCircle)iasm.Convert.CopyHwCommStruct<BD_DrawCircle>( (BD_DrawCircle)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawCircle>( (BD_DrawCircle)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawTextEx) )
             {
                 BD_DrawText objData = new BD_DrawText() ;
-                objData = (BD_DrawText)iasm.Convert.CopyHwCommStruct<BD_DrawText>( (BD_DrawText)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawText>( (BD_DrawText)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawChordEx) )
             {
                 BD_DrawChord objData = new BD_DrawChord() ;
-                objData = (BD_DrawChord)iasm.Convert.CopyHwCommStruct<BD_DrawChord>( (BD_DrawChord)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawChord>( (BD_DrawChord)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawArcEx) )
             {
                 BD_DrawArc objData = new BD_DrawArc() ;
-                objData = (BD_DrawArc)iasm.Convert.CopyHwCommStruct<BD_DrawArc>( (BD_DrawArc)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawArc>( (BD_DrawArc)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawCustomEx) )
             {
                 BD_DrawCustom objData = new BD_DrawCustom() ;
-                objData = (BD_DrawCustom)iasm.Convert.CopyHwCommStruct<BD_DrawCustom>( (BD_DrawCustom)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawCustom>( (BD_DrawCustom)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawFanEx) )
             {
                 BD_DrawFan objData = new BD_DrawFan() ;
-                objData = (BD_DrawFan)iasm.Convert.CopyHwCommStruct<BD_DrawFan>( (BD_DrawFan)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawFan>( (BD_DrawFan)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DrawImageEx) )
             {
                 BD_DrawImage objData = new BD_DrawImage() ;
-                objData = (BD_DrawImage)iasm.Convert.CopyHwCommStruct<BD_DrawImage>( (BD_DrawImage)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DrawImage>( (BD_DrawImage)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_RectBarGraphEx) )
             {
                 BD_RectBarGraph objData = new BD_RectBarGraph() ;
-                objData = (BD_RectBarGraph)iasm.Convert.CopyHwCommStruct<BD_RectBarGraph>( (BD_RectBarGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_RectBarGraph>( (BD_RectBarGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_LineGraphEx) )
             {
                 BD_LineGraph objData = new BD_LineGraph() ;
-                objData = (BD_LineGraph)iasm.Convert.CopyHwCommStruct<BD_LineGraph>( (BD_LineGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_LineGraph>( (BD_LineGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_TrendGraphEx) )
             {
                 BD_TrendGraph objData = new BD_TrendGraph() ;
-                objData = (BD_TrendGraph)iasm.Convert.CopyHwCommStruct<BD_TrendGraph>( (BD_TrendGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_TrendGraph>( (BD_TrendGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_OrbitGraphEx) )
             {
                 BD_OrbitGraph objData = new BD_OrbitGraph() ;
-                objData = (BD_OrbitGraph)iasm.Convert.CopyHwCommStruct<BD_OrbitGraph>( (BD_OrbitGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_OrbitGraph>( (BD_OrbitGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_TimeBaseGraphEx) )
             {
                 BD_TimeBaseGraph objData = new BD_TimeBaseGraph() ;
-                objData = (BD_TimeBaseGraph)iasm.Convert.CopyHwCommStruct<BD_TimeBaseGraph>( (BD_TimeBaseGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_TimeBaseGraph>( (BD_TimeBaseGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_XYGraphEx) )
             {
                 BD_XYGraph objData = new BD_XYGraph() ;
-                objData = (BD_XYGraph)iasm.Convert.CopyHwCommStruct<BD_XYGraph>( (BD_XYGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_XYGraph>( (BD_XYGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_ShaftCenterLineEx) )
             {
                 BD_ShaftCenterLine objData = new BD_ShaftCenterLine() ;
-                objData = (BD_ShaftCenterLine)iasm.Convert.CopyHwCommStruct<BD_ShaftCenterLine>( (BD_ShaftCenterLine)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_ShaftCenterLine>( (BD_ShaftCenterLine)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_PointBarEx) )
             {
                 BD_PointBar objData = new BD_PointBar() ;
-                objData = (BD_PointBar)iasm.Convert.CopyHwCommStruct<BD_PointBar>( (BD_PointBar)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_PointBar>( (BD_PointBar)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_RangeBarEx) )
             {
                 BD_RangeBar objData = new BD_RangeBar() ;
-                objData = (BD_RangeBar)iasm.Convert.CopyHwCommStruct<BD_RangeBar>( (BD_RangeBar)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_RangeBar>( (BD_RangeBar)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_3DGraphEx) )
             {
                 BD_3DGraph objData = new BD_3DGraph() ;
-                objData = (BD_3DGraph)iasm.Convert.CopyHwCommStruct<BD_3DGraph>( (BD_3DGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_3DGraph>( (BD_3DGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }            
             else if (T == typeof(BD_BodeGraphEx) )
             {
                 BD_BodeGraph objData = new BD_BodeGraph() ;
-                objData = (BD_BodeGraph)iasm.Convert.CopyHwCommStruct<BD_BodeGraph>( (BD_BodeGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_BodeGraph>( (BD_BodeGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_PolarGraphEx) )
             {
                 BD_PolarGraph objData = new BD_PolarGraph() ;
-                objData = (BD_PolarGraph)iasm.Convert.CopyHwCommStruct<BD_PolarGraph>( (BD_PolarGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_PolarGraph>( (BD_PolarGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_StatisticsGraphEx) )
             {
                 BD_StatisticsGraph objData = new BD_StatisticsGraph() ;
-                objData = (BD_StatisticsGraph)iasm.Convert.CopyHwCommStruct<BD_StatisticsGraph>( (BD_StatisticsGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_StatisticsGraph>( (BD_StatisticsGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_PannelGraphEx) )
             {
                 BD_PannelGraph objData = new BD_PannelGraph() ;
-                objData = (BD_PannelGraph)iasm.Convert.CopyHwCommStruct<BD_PannelGraph>( (BD_PannelGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_PannelGraph>( (BD_PannelGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_PieGraphEx) )
             {
                 BD_PieGraph objData = new BD_PieGraph() ;
-                objData = (BD_PieGraph)iasm.Convert.CopyHwCommStruct<BD_PieGraph>( (BD_PieGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_PieGraph>( (BD_PieGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_SingleWireDrawingEx) )
             {
                 BD_SingleWireDrawing objData = new BD_SingleWireDrawing() ;
-                objData = (BD_SingleWireDrawing)iasm.Convert.CopyHwCommStruct<BD_SingleWireDrawing>( (BD_SingleWireDrawing)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_SingleWireDrawing>( (BD_SingleWireDrawing)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_SpectrumGraphEx) )
             {
                 BD_SpectrumGraph objData = new BD_SpectrumGraph() ;
-                objData = (BD_SpectrumGraph)iasm.Convert.CopyHwCommStruct<BD_SpectrumGraph>( (BD_SpectrumGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_SpectrumGraph>( (BD_SpectrumGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_RadarGraphEx) )
             {
                 BD_RadarGraph objData = new BD_RadarGraph() ;
-                objData = (BD_RadarGraph)iasm.Convert.CopyHwCommStruct<BD_RadarGraph>( (BD_RadarGraph)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_RadarGraph>( (BD_RadarGraph)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_NumberDisplayEx) )
             {
                 BD_NumberDisplay objData = new BD_NumberDisplay() ;
-                objData = (BD_NumberDisplay)iasm.Convert.CopyHwCommStruct<BD_NumberDisplay>( (BD_NumberDisplay)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_NumberDisplay>( (BD_NumberDisplay)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_TextDisplayEx) )
             {
                 BD_TextDisplay objData = new BD_TextDisplay() ;
-                objData = (BD_TextDisplay)iasm.Convert.CopyHwCommStruct<BD_TextDisplay>( (BD_TextDisplay)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_TextDisplay>( (BD_TextDisplay)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_ImageDisplayEx) )
             {
                 BD_ImageDisplay objData = new BD_ImageDisplay() ;
-                objData = (BD_ImageDisplay)iasm.Convert.CopyHwCommStruct<BD_ImageDisplay>( (BD_ImageDisplay)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_ImageDisplay>( (BD_ImageDisplay)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_ScreenSwitchEx) )
             {
                 BD_ScreenSwitch objData = new BD_ScreenSwitch() ;
-                objData = (BD_ScreenSwitch)iasm.Convert.CopyHwCommStruct<BD_ScreenSwitch>( (BD_ScreenSwitch)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_ScreenSwitch>( (BD_ScreenSwitch)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_PannelEx) )
             {
                 BD_Pannel objData = new BD_Pannel() ;
-                objData = (BD_Pannel)iasm.Convert.CopyHwCommStruct<BD_Pannel>( (BD_Pannel)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_Pannel>( (BD_Pannel)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DatagridEx) )
             {
                 BD_Datagrid objData = new BD_Datagrid() ;
-                objData = (BD_Datagrid)iasm.Convert.CopyHwCommStruct<BD_Datagrid>( (BD_Datagrid)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_Datagrid>( (BD_Datagrid)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_DateTimeEx) )
             {
                 BD_DateTime objData = new BD_DateTime() ;
-                objData = (BD_DateTime)iasm.Convert.CopyHwCommStruct<BD_DateTime>( (BD_DateTime)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_DateTime>( (BD_DateTime)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
             else if (T == typeof(BD_TableEx) )
             {
                 BD_Table objData = new BD_Table() ;
-                objData = (BD_Table)iasm.Convert.CopyHwCommStruct<BD_Table>( (BD_Table)Item.ObjectData );
+                objData = iasm.Convert.CopyHwCommStruct<BD_Table>( (BD_Table)Item.ObjectData );
                 DrawPanel.SetTag( S, objData );
             }
 
@@ -292,7 +292,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     // The file is written with ToProtobufBytes but read back with
                     // HwCommStruct.FromByteSW, so both sides must stay compatible with the same
                     // BD_ViewOption layout.
-                    Option = (BD_ViewOption)HwCommStruct.FromByteSW<BD_ViewOption>( B );
+                    Option = HwCommStruct.FromByteSW<BD_ViewOption>( B );
                 }
 				else
 				{
@@ -354,7 +354,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 			if ( iasm.File.DirectoryExist(this.StyleLocation)  && iasm.File.FileExist(this.StyleLocationFile, true) )
 			{
 				byte[] B = iasm.File.OpenBinary(this.StyleLocationFile, false);
-				this.StyleData = (BD_Project)HwCommStruct.FromByteSW<BD_Project>(B) ; 
+				this.StyleData = HwCommStruct.FromByteSW<BD_Project>(B) ; 
 			}
 			else
 			{
