@@ -486,14 +486,12 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         public string IconLocation(string Key)
         {
-            string rtv = @"Images\Menuicons\" + Key + ".png";
-            return rtv;
+            return @"Images\Menuicons\" + Key + ".png";
         }
 
         public string IconExternalLocation(string Key)
         {
-            string rtv = @"Images\MenuExternalicons\" + Key + ".png";
-            return rtv;
+            return @"Images\MenuExternalicons\" + Key + ".png";
         }
 
         /// <summary>

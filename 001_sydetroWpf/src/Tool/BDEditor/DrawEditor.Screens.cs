@@ -106,8 +106,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public User_BD_DataGridLanguageTable GetResourceTable(sydetro.Type.BD_ResouceTable ValueData)
         {
             var resourcetree = ValueData.GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons;
-            var languagetable = (User_BD_DataGridLanguageTable)resourcetree.GetTag(ResourceTable_UserControlKey);
-            return languagetable;
+            return (User_BD_DataGridLanguageTable)resourcetree.GetTag(ResourceTable_UserControlKey);
         }
 
         #endregion

@@ -904,8 +904,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public MainDraw GetMainDraw(BD_ScreenData ScData)
         {
             var screentree = ScData.GetTag("treeitem") as TreeViewWithIcons;
-            var panel = (MainDraw)screentree.GetTag("maindraw");
-            return panel;
+            return (MainDraw)screentree.GetTag("maindraw");
         }
         #endregion - GetMainDraw
         #region 화면 관련

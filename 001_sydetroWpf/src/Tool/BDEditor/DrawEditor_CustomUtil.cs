@@ -46,8 +46,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
         public EditorCommStruct GetObjectData(ShapeEx item)
         {
-            EditorCommStruct Data = item.GetDrawData();
-            return Data;
+            return item.GetDrawData();
         }
         /// <summary>
         /// Data of the current screen's object at the given position in ScData.AllObjects.

@@ -269,8 +269,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         private bool BD_RectBarGraph_Check()
         {
-            bool Items = false;
-            return Items;
+            return false;
         }
 
         /// <summary>

@@ -166,8 +166,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         }
         private bool BD_OrbitGraph_Check()
         {
-            var func = false;
-            return func;
+            return false;
         }
         /// <summary>
         /// Wires up the live preview. Each call adds another LowPaint handler, so it should run
@@ -353,8 +352,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         }
         private bool BD_PannelGraph_Check()
         {
-            var func = false;
-            return func;
+            return false;
         }
         /// <summary>
         /// Same preview wiring as the orbit graph, but with a 10 pixel margin. For example, a 400 x

@@ -322,8 +322,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         bool BD_PolarGraph_Check()
         {
             // This element adds no checks of its own and always returns false.
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         void BD_PolarGraph_Preview()

@@ -259,13 +259,11 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         private TabTreeItem CreateTabTreeItem(string Key, string Text, bool isDefault = true)
         {
-            var item = new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(Key), UriKind.RelativeOrAbsolute)), isDefault);
-            return item;
+            return new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(Key), UriKind.RelativeOrAbsolute)), isDefault);
         }
         private TabTreeItem CreateTabTreeItem(string Key, string ImageName, string Text, bool isDefault = true)
         {
-            var item = new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(ImageName), UriKind.RelativeOrAbsolute)), isDefault);
-            return item;
+            return new TabTreeItem(Key, Text, new BitmapImage(new Uri(drawEditor.IconTreeLocation(ImageName), UriKind.RelativeOrAbsolute)), isDefault);
         }
 
         #region "3DGraph"

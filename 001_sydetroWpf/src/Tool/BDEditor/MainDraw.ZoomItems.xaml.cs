@@ -605,8 +605,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 MaxX = Math.Max(items2.ShapeExRenderSize.BottomRight.X, MaxX);
                 MaxY = Math.Max(items2.ShapeExRenderSize.BottomRight.Y, MaxY);
             }
-            Rect rect = new Rect(new Point(MinX, MinY), new Point(MaxX, MaxY));
-            return rect;
+            return new Rect(new Point(MinX, MinY), new Point(MaxX, MaxY));
         }
         /// <summary>
         /// 작업영역 위치 체크. 작업영역은 포인트를 벗어나면 안됨
