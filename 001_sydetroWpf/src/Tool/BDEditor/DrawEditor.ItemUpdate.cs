@@ -84,12 +84,12 @@ namespace sydetro.Wpf.Tool.BDEditor{
                             // defaults written above, and any change flagged while the form was
                             // constructed, do not count as changes.
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only an explicit false cancels. A null result falls through, and the
                             // item is still added. On cancel nothing has reached the screen list
                             // or the panel, but the shape and its DrawData keep the key, layer and
                             // defaults set above.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         // The shape is reloaded from the data after the dialog, so it carries the
                         // chosen settings before it is inserted.
@@ -109,11 +109,11 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         // Same reset as in the add path. AnyChanged read after the dialog reflects
                         // only what happened from here on.
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
                         // Only a confirmed dialog commits. On false or null, nothing below runs:
                         // IsUpdate stays false and the panel tags keep whatever pair an earlier
                         // edit left.
-                        if (bbb == true){
+                        if (dialogResult == true){
                             // Read before UpdateDrawItem runs, so any change flags raised by that
                             // call do not affect the return value.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
@@ -155,9 +155,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -170,9 +170,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
                         // Only a confirmed dialog stores the pair or sets IsUpdate.
-                        if (bbb == true){
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawMultiLine)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -203,9 +203,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -218,8 +218,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             // Read before UpdateDrawItem, so only changes since ClearChanged
                             // count.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
@@ -255,9 +255,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -269,8 +269,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             // Only changes made after ClearChanged count toward the return value.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawRoundRectangle)); //複製內容
@@ -303,9 +303,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -317,8 +317,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawPolygon)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -349,9 +349,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -363,8 +363,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawCircle)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -394,9 +394,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -408,8 +408,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawText)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -445,10 +445,10 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item with these
                             // angles.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -460,8 +460,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawChord)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -495,9 +495,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -509,8 +509,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawArc)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -541,9 +541,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -555,8 +555,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawCustom)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -590,9 +590,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -604,8 +604,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawFan)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -635,9 +635,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -649,8 +649,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DrawImage)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -684,10 +684,10 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item. On cancel the
                             // shape keeps DrawLargeType file.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -699,8 +699,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             // Read before UpdateDrawItem, so only changes since ClearChanged
                             // count.
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
@@ -733,9 +733,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -747,8 +747,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TextDisplay)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -779,9 +779,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -793,8 +793,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ImageDisplay)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -825,9 +825,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -839,8 +839,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ScreenSwitch)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -871,9 +871,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -885,8 +885,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Animation)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -918,9 +918,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -932,8 +932,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RotateAnimation)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -964,9 +964,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -978,8 +978,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Pannel)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1010,9 +1010,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1024,8 +1024,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Datagrid)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1056,9 +1056,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1070,8 +1070,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_DateTime)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1103,9 +1103,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1117,8 +1117,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_Table)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1149,9 +1149,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1163,8 +1163,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RectBarGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1195,9 +1195,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1209,8 +1209,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_LineGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1242,9 +1242,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1256,8 +1256,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TrendGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1288,9 +1288,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1302,8 +1302,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_OrbitGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1335,9 +1335,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1349,8 +1349,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_XYGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1381,9 +1381,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1395,8 +1395,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_ShaftCenterLine)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1428,9 +1428,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1442,8 +1442,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TimebaseXYGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1474,9 +1474,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1488,8 +1488,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PointBar)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1520,9 +1520,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1534,8 +1534,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RangeBar)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1566,9 +1566,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1580,8 +1580,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_3DGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1612,9 +1612,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1626,8 +1626,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_BodeGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1658,9 +1658,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1672,8 +1672,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PolarGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1705,9 +1705,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1719,8 +1719,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_StatisticsGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1752,9 +1752,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1766,8 +1766,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PannelGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1798,9 +1798,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1812,8 +1812,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_PieGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1845,9 +1845,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1859,8 +1859,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_SingleWireDrawing)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1893,9 +1893,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1907,8 +1907,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_TimeBaseGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1939,9 +1939,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1953,8 +1953,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_SpectrumGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數
@@ -1985,9 +1985,9 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         if (IsSettting){
                             var setForm = new FrmSet(this, ItemTemp.DrawData);
                             ItemTemp.DrawData.ClearChanged();
-                            bool? bbb = setForm.ShowDialog();
+                            bool? dialogResult = setForm.ShowDialog();
                             // Only false aborts. A null result still adds the item.
-                            if (bbb == false){ return false; }
+                            if (dialogResult == false){ return false; }
                         }
                         ItemTemp.LoadData(ItemTemp.DrawData);
                         screen.AllObjects.Add(ItemTemp.DrawData);
@@ -1999,8 +1999,8 @@ namespace sydetro.Wpf.Tool.BDEditor{
                         DataBefore = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改前的參數
                         var setForm = new FrmSet(this, ItemTemp.DrawData);
                         ItemTemp.DrawData.ClearChanged();
-                        bool? bbb = setForm.ShowDialog(); //開啟編輯視窗
-                        if (bbb == true){
+                        bool? dialogResult = setForm.ShowDialog(); //開啟編輯視窗
+                        if (dialogResult == true){
                             IsUpdate = ItemTemp.DrawData.AnyChanged;
                             ItemTemp.LoadData((UpdateDrawItem(screen, ItemTemp.DrawData) as BD_RadarGraph)); //複製內容
                             DataUpdate = iasm.Convert.CopyHwCommStruct(ItemTemp.DrawData); //修改後的參數

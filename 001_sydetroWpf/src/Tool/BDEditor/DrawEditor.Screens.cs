@@ -671,30 +671,30 @@ namespace sydetro.Wpf.Tool.BDEditor
                         case sydetro.Type.BD_ScreenTypes.BaseScreen:
                             // The number before editing is kept so a renumbered screen can be
                             // moved within its section.
-                            var asdfasdfaa = SData.ScreenNo;
+                            var oldScreenNo = SData.ScreenNo;
                             FrmSet screenset = new FrmSet(this, SData);
-                            bool? resulttt = screenset.ShowDialog();
-                            if (resulttt == true)
+                            bool? dialogResult = screenset.ShowDialog();
+                            if (dialogResult == true)
                             {
-                                var screetitem123 = ((sydetro.Type.HwCommStruct)SData).GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons;
-                                if (screetitem123 == null) return;
-                                var maindraw123 = screetitem123.GetTag("maindraw") as MainDraw;
-                                screetitem123.HeaderText1 = SData.ScreenNo.ToString();
-                                screetitem123.HeaderText2 = SData.ScreenTitle;
+                                var screenTreeItem = ((sydetro.Type.HwCommStruct)SData).GetTag("treeitem") as sydetro.Wpf.Extension.TreeViewWithIcons;
+                                if (screenTreeItem == null) return;
+                                var screenPanel = screenTreeItem.GetTag("maindraw") as MainDraw;
+                                screenTreeItem.HeaderText1 = SData.ScreenNo.ToString();
+                                screenTreeItem.HeaderText2 = SData.ScreenTitle;
                                 if (ScreenNameChangeEvent != null)
                                 {
-                                    ScreenNameChangeEvent(this, new BD_ScreenInfoEventArgs() { Project = SData.TartgetProject, DrawEditor = maindraw123, Screen = SData });
+                                    ScreenNameChangeEvent(this, new BD_ScreenInfoEventArgs() { Project = SData.TartgetProject, DrawEditor = screenPanel, Screen = SData });
                                 }
-                                if (maindraw123 != null)
+                                if (screenPanel != null)
                                 {
-                                    if (SData.ScreenType != sydetro.Type.BD_ScreenTypes.BaseScreen) maindraw123.ScreenSizeChange(new System.Windows.Size(SData.ScreenWidth, SData.ScreenHeight));
-                                    maindraw123.ScreenDataPannelSetting();
+                                    if (SData.ScreenType != sydetro.Type.BD_ScreenTypes.BaseScreen) screenPanel.ScreenSizeChange(new System.Windows.Size(SData.ScreenWidth, SData.ScreenHeight));
+                                    screenPanel.ScreenDataPannelSetting();
                                 }
 
-                                if (asdfasdfaa != SData.ScreenNo)
+                                if (oldScreenNo != SData.ScreenNo)
                                 {
-                                    var sectiontreeitem = (sydetro.Wpf.Extension.TreeViewWithIcons)screetitem123.Parent;
-                                    sectiontreeitem.Items.Remove(screetitem123);
+                                    var sectiontreeitem = (sydetro.Wpf.Extension.TreeViewWithIcons)screenTreeItem.Parent;
+                                    sectiontreeitem.Items.Remove(screenTreeItem);
                                     // When the number is past the item count, the node goes before
                                     // the first item with a higher number, or at the end.
                                     if (sectiontreeitem.Items.Count < SData.ScreenNo)
@@ -709,23 +709,23 @@ namespace sydetro.Wpf.Tool.BDEditor
                                                 if (CheckingData1.ScreenNo > SData.ScreenNo)
                                                 {
                                                     int InsertCounter = sectiontreeitem.Items.IndexOf(item1);
-                                                    sectiontreeitem.Items.Insert(InsertCounter, screetitem123);
+                                                    sectiontreeitem.Items.Insert(InsertCounter, screenTreeItem);
                                                     lastCheck = true;
                                                     break;
                                                 }
                                             }
                                         }
                                         if (!lastCheck)
-                                            sectiontreeitem.Items.Add(screetitem123);
+                                            sectiontreeitem.Items.Add(screenTreeItem);
                                     }
                                     else
                                     {
                                         // Otherwise the number is used as a one-based position.
                                         // Example: ScreenNo 3 inserts at index 2.
-                                        sectiontreeitem.Items.Insert((int)SData.ScreenNo - 1, screetitem123);
+                                        sectiontreeitem.Items.Insert((int)SData.ScreenNo - 1, screenTreeItem);
                                     }
                                 }
-                                MultiPageTreeviewCheck(screetitem123, SData);
+                                MultiPageTreeviewCheck(screenTreeItem, SData);
                             }
                             break;
                         case sydetro.Type.BD_ScreenTypes.WindowScreen:
