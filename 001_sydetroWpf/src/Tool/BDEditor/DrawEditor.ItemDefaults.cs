@@ -31,9 +31,8 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             if (instType == typeof(BD_DrawLine))
             {
-                // The cast goes through object because Value is typed as EditorCommStruct. The
-                // type test above guarantees the cast succeeds.
-                BD_DrawLine value = (BD_DrawLine)(object)Value;
+                // The type test above guarantees the cast succeeds.
+                BD_DrawLine value = (BD_DrawLine)Value;
 
                 // GraphicLayer is dereferenced without a check, so it must already exist on the
                 // element. A null GraphicLayer throws here.
@@ -55,7 +54,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DrawMultiLine))
             {
-                BD_DrawMultiLine value = (BD_DrawMultiLine)(object)Value;
+                BD_DrawMultiLine value = (BD_DrawMultiLine)Value;
 
                 // The multi-line element gets the same end-point and line defaults as the single
                 // line. Keep the two branches in step when one changes.
@@ -75,7 +74,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DrawRect))
             {
-                BD_DrawRect value = (BD_DrawRect)(object)Value;
+                BD_DrawRect value = (BD_DrawRect)Value;
 
                 // Rectangle and rounded rectangle share identical defaults: a solid fill plus a
                 // 1-pixel solid black outline.
@@ -92,7 +91,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DrawRoundRectangle))
             {
-                BD_DrawRoundRectangle value = (BD_DrawRoundRectangle)(object)Value;
+                BD_DrawRoundRectangle value = (BD_DrawRoundRectangle)Value;
 
                 value.GraphicLayer.FigureFill = new BD_FillSetting();
                 value.GraphicLayer.FigureFill.FillMode = BD_FillMode.SolidFill;
@@ -107,7 +106,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DrawPolygon))
             {
-                BD_DrawPolygon value = (BD_DrawPolygon)(object) Value;
+                BD_DrawPolygon value = (BD_DrawPolygon)Value;
 
                 // Polygon, circle, fan and chord style their border through FigureLine. Rectangles
                 // use OutLine instead, so the property to edit depends on the shape.
@@ -124,7 +123,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_DrawCircle))
             {
-                BD_DrawCircle value = (BD_DrawCircle)(object) Value;
+                BD_DrawCircle value = (BD_DrawCircle)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -139,7 +138,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_DrawText))
             {
-                BD_DrawText value = (BD_DrawText)(object) Value;
+                BD_DrawText value = (BD_DrawText)Value;
 
                 // The text element is static text with UseChar on. Its content comes from the
                 // element itself rather than from a data key.
@@ -182,7 +181,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_DrawChord))
             {
-                BD_DrawChord value = (BD_DrawChord)(object) Value;
+                BD_DrawChord value = (BD_DrawChord)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -199,7 +198,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_DrawArc))
             {
-                BD_DrawArc value = (BD_DrawArc)(object) Value;
+                BD_DrawArc value = (BD_DrawArc)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -213,11 +212,11 @@ namespace sydetro.Wpf.Tool.BDEditor
             {
                 // This branch and the others with only a cast leave the element exactly as its
                 // constructor built it.
-                BD_DrawCustom value = (BD_DrawCustom)(object) Value;
+                BD_DrawCustom value = (BD_DrawCustom)Value;
             }
             else if (instType == typeof(BD_DrawFan))
             {
-                BD_DrawFan value = (BD_DrawFan)(object) Value;
+                BD_DrawFan value = (BD_DrawFan)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -232,7 +231,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DrawImage))
             {
-                BD_DrawImage value = (BD_DrawImage)(object) Value;
+                BD_DrawImage value = (BD_DrawImage)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -249,7 +248,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_NumberDisplay))
             {
-                BD_NumberDisplay value = (BD_NumberDisplay)(object)Value;
+                BD_NumberDisplay value = (BD_NumberDisplay)Value;
 
                 // The number display starts as a DB key with an empty key string. Nothing is bound
                 // until the user chooses a key.
@@ -311,7 +310,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_DateTime))
             {
-                BD_DateTime value = (BD_DateTime)(object)Value;
+                BD_DateTime value = (BD_DateTime)Value;
 
                 // The date-time element creates KeyInfo but leaves KeyType and Key at their
                 // constructor values, unlike the number display.
@@ -334,7 +333,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_RectBarGraph))
             {
-                BD_RectBarGraph value = (BD_RectBarGraph)(object)Value;
+                BD_RectBarGraph value = (BD_RectBarGraph)Value;
 
                 // The bar's fill is a fixed gradation with black as its color, drawn over a solid
                 // black background. Both default to black.
@@ -660,7 +659,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_LineGraph))
             {
-                BD_LineGraph value = (BD_LineGraph)(object) Value;
+                BD_LineGraph value = (BD_LineGraph)Value;
                 // The line graph's scales set no ScaleType, so they keep the BD_AxisScale default.
                 // The time-base and spectrum X scales set Auto explicitly.
                 value.Axis = new BD_AxisInfo();
@@ -802,7 +801,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_TimeBaseGraph))
             {
-                BD_TimeBaseGraph value = (BD_TimeBaseGraph) (object) Value;
+                BD_TimeBaseGraph value = (BD_TimeBaseGraph)Value;
                 // These are the time-base graph's starting acquisition values. Every new time-base
                 // graph begins with them until the user edits the element.
                 value.RPM = 3600;
@@ -954,7 +953,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_SpectrumGraph))
             {
-                BD_SpectrumGraph value = (BD_SpectrumGraph) (object) Value;
+                BD_SpectrumGraph value = (BD_SpectrumGraph)Value;
                 // FFT settings for the spectrum. The same set is repeated for the 3D graph below,
                 // so keep the two in step.
                 value.Calculinfo = new BD_SpectrumInfo();
@@ -1110,7 +1109,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             else if (instType == typeof (BD_TrendGraph))
             {
 
-                BD_TrendGraph value = (BD_TrendGraph) (object) Value;
+                BD_TrendGraph value = (BD_TrendGraph)Value;
                 // The trend graph shows time as HH:MM:SS and date as YYYY-MM-DD, with zero fill.
                 // The cursor bars below use month-first dates instead.
                 value.DateTimeDisplay = new BD_DateTimeDisplayInfo();
@@ -1384,7 +1383,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_OrbitGraph))
             {
-                BD_OrbitGraph value = (BD_OrbitGraph) (object) Value;
+                BD_OrbitGraph value = (BD_OrbitGraph)Value;
 
                 // The two-key graphs (orbit, time-base XY, XY, shaft center line) create empty X
                 // and Y key holders. The user must fill both keys before data appears.
@@ -1526,7 +1525,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if(instType == typeof(BD_TimebaseXYGraph))
             {
-                BD_TimebaseXYGraph value = (BD_TimebaseXYGraph) (object) Value;
+                BD_TimebaseXYGraph value = (BD_TimebaseXYGraph)Value;
 
                 value.KeyinfoX = new BD_Keyinfo();
                 value.KeyinfoY = new BD_Keyinfo();
@@ -1666,7 +1665,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_XYGraph))
             {
-                BD_XYGraph value = (BD_XYGraph) (object) Value;
+                BD_XYGraph value = (BD_XYGraph)Value;
 
                 value.KeyinfoX = new BD_Keyinfo();
                 value.KeyinfoY = new BD_Keyinfo();
@@ -1806,7 +1805,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if(instType == typeof(BD_ShaftCenterLine))
             {
-                BD_ShaftCenterLine value = (BD_ShaftCenterLine) (object) Value;
+                BD_ShaftCenterLine value = (BD_ShaftCenterLine)Value;
 
                 value.KeyinfoX = new BD_Keyinfo();
                 value.KeyinfoY = new BD_Keyinfo();
@@ -1957,7 +1956,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_3DGraph))
             {
-                BD_3DGraph value = (BD_3DGraph)(object) Value;
+                BD_3DGraph value = (BD_3DGraph)Value;
 
                 value.Keyinfo = new BD_Keyinfo();
                 // The 3D graph adds an RPMKey inside its spectrum settings. The other FFT values
@@ -1992,7 +1991,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_PannelGraph))
             {
-                BD_PannelGraph value = (BD_PannelGraph) (object) Value;
+                BD_PannelGraph value = (BD_PannelGraph)Value;
 
                 value.GraphicLayer.FigureFill = new BD_FillSetting();
                 value.GraphicLayer.FigureFill.FillMode = BD_FillMode.SolidFill;
@@ -2046,7 +2045,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_PieGraph))
             {
-                BD_PieGraph value = (BD_PieGraph) (object) Value;
+                BD_PieGraph value = (BD_PieGraph)Value;
 
                 value.GraphicLayer.FigureFill = new BD_FillSetting();
                 value.GraphicLayer.FigureFill.FillMode = BD_FillMode.FixedGradationFill;
@@ -2097,15 +2096,15 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_TextDisplay))
             {
-                BD_TextDisplay value = (BD_TextDisplay) (object)Value;
+                BD_TextDisplay value = (BD_TextDisplay)Value;
             }
             else if (instType == typeof(BD_ImageDisplay))
             {
-                BD_ImageDisplay value = (BD_ImageDisplay)(object)Value;
+                BD_ImageDisplay value = (BD_ImageDisplay)Value;
             }
             else if (instType == typeof(BD_PolarGraph))
             {
-                BD_PolarGraph value = (BD_PolarGraph)(object)Value;
+                BD_PolarGraph value = (BD_PolarGraph)Value;
 
                 value.Keyinfo_Value = new BD_Keyinfo();
                 value.Keyinfo_Phase = new BD_Keyinfo();
@@ -2216,7 +2215,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof (BD_RadarGraph))
             {
-                BD_RadarGraph value = (BD_RadarGraph) (object) Value;
+                BD_RadarGraph value = (BD_RadarGraph)Value;
 
                 value.ValueColor =  System.Drawing.Color.Black;
                 value.ValueFillColor =  System.Drawing.Color.Blue;
@@ -2312,7 +2311,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_Animation))
             {
-                BD_Animation value = (BD_Animation)(object) Value;
+                BD_Animation value = (BD_Animation)Value;
 
                 value.GraphicLayer.FigureLine = new BD_LineSetting();
                 value.GraphicLayer.FigureLine.LineUse = true;
@@ -2326,7 +2325,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_RotateAnimation))
             {
-                BD_RotateAnimation value = (BD_RotateAnimation)(object)Value;
+                BD_RotateAnimation value = (BD_RotateAnimation)Value;
 
                 value.Key = new BD_Keyinfo();
                 value.Backward = new BD_FillSetting();
@@ -2338,7 +2337,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if(instType == typeof(BD_ScreenSwitch))
             {
-                BD_ScreenSwitch value = (BD_ScreenSwitch)(object) Value;
+                BD_ScreenSwitch value = (BD_ScreenSwitch)Value;
 
                 // The switch starts at slider index 1, not 0.
                 value.ImageSliderIndex = 1;
@@ -2399,7 +2398,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_PointBar))
             {
-                BD_PointBar value = (BD_PointBar)(object) Value;
+                BD_PointBar value = (BD_PointBar)Value;
 
                 // Both cursor bars use the same hex background color.
                 value.BackColor = ExtensionDrawing.HTMLToColor("#e7e7e7");
@@ -2630,7 +2629,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 // The range bar matches the point bar except for a smaller 6-point time label and
                 // a 6-point cursor label centered vertically. Its value-axis large grids are also
                 // dashed rather than solid.
-                BD_RangeBar value = (BD_RangeBar)(object) Value;
+                BD_RangeBar value = (BD_RangeBar)Value;
 
                 value.BackColor = ExtensionDrawing.HTMLToColor("#e7e7e7");
 
@@ -2847,7 +2846,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_Pannel))
             {
-                BD_Pannel value = (BD_Pannel)(object) Value;
+                BD_Pannel value = (BD_Pannel)Value;
 
                 // The panel gets only an outline. Its fill is left as constructed.
                 value.GraphicLayer.OutLine = new BD_LineSetting();
@@ -2858,23 +2857,23 @@ namespace sydetro.Wpf.Tool.BDEditor
             }
             else if (instType == typeof(BD_Datagrid))
             {
-                BD_Datagrid value = (BD_Datagrid)(object)Value;
+                BD_Datagrid value = (BD_Datagrid)Value;
             }
             else if (instType == typeof(BD_Table))
             {
-                BD_Table value = (BD_Table)(object) Value;
+                BD_Table value = (BD_Table)Value;
             }
             else if (instType == typeof(BD_BodeGraph))
             {
-                BD_BodeGraph value = (BD_BodeGraph)(object) Value;
+                BD_BodeGraph value = (BD_BodeGraph)Value;
             }
             else if(instType == typeof(BD_StatisticsGraph))
             {
-                BD_StatisticsGraph value = (BD_StatisticsGraph)(object) Value;
+                BD_StatisticsGraph value = (BD_StatisticsGraph)Value;
             }
             else if (instType == typeof (BD_SingleWireDrawing))
             {
-                BD_SingleWireDrawing value = (BD_SingleWireDrawing)(object) Value;
+                BD_SingleWireDrawing value = (BD_SingleWireDrawing)Value;
             }
         }
 
