@@ -131,10 +131,7 @@ namespace sydetro.Wpf.Tool.BDEditor
         public readonly String Menu_Set_GroupSim = "MSSG2";
         public readonly String Menu_Set_0 = "MSS0";
         public readonly String Menu_Set_1 = "MSS1";
-        /// <summary>
-        /// The field name ends in 3 but the key is MSS2.
-        /// </summary>
-        public readonly String Menu_Set_3 = "MSS2";
+        public readonly String Menu_Set_2 = "MSS2";
 
         //트리뷰
         public readonly String Menu_Tree_ProjectSave = "MTP1";

@@ -365,7 +365,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 Menu_GroupInfo gset = new Menu_GroupInfo();
                 gset.GroupKey = Menu_Set_GroupSim;
                 gset.GroupHeader = iasm.Module.GetAppResource("", "모니터링", "", "", "");
-                CreateMenuButton(MenuTab_Setting, gset, Menu_Set_3, iasm.Module.GetAppResource("", "시물레이션", "", "", ""), IconLocation(Menu_Set_3), "", iasm.Module.GetAppResource("", "시물레이션", "", "", ""), iasm.Module.GetAppResource("", "시물레이션을 실행 합니다.", "", "", ""));
+                CreateMenuButton(MenuTab_Setting, gset, Menu_Set_2, iasm.Module.GetAppResource("", "시물레이션", "", "", ""), IconLocation(Menu_Set_2), "", iasm.Module.GetAppResource("", "시물레이션", "", "", ""), iasm.Module.GetAppResource("", "시물레이션을 실행 합니다.", "", "", ""));
             }
             // This is raised only after every tab and group exists, so handlers can find and
             // change any part of the menu. The null-conditional call means nothing happens when no

@@ -526,7 +526,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     }
                 }
             }
-            else if (Key == Menu_Set_3)
+            else if (Key == Menu_Set_2)
             {
                 SimForm(LastDrawPanel, true);
             }
