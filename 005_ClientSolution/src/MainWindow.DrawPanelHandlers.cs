@@ -28,7 +28,7 @@ namespace ClientSolution
 {
     public partial class MainWindow
     {
-        private class dd
+        private class TagGroup
         {
             public LibrarySolution.ProjectData project;
             public int GroupKey;
@@ -37,33 +37,33 @@ namespace ClientSolution
             /// <summary>
             /// Matches tag data belonging to the same group number as this holder.
             /// </summary>
-            internal bool ccw(
+            internal bool IsInGroup(
               LibrarySolution.TagData data)
             {
                 return data.GroupKey == this.GroupKey;
             }
         }
-        private class de
+        private class TagGroupSelect
         {
             public UserTagSetting TagUI;
-            public MainWindow.dd ccx;
+            public MainWindow.TagGroup Group;
 
-            internal void ccy(object sender, RoutedEventArgs e)
+            internal void OnSelect(object sender, RoutedEventArgs e)
             {
                 // Selects the first tag in the project whose group number matches; does nothing
                 // when none match.
-                LibrarySolution.TagData tagData = this.ccx.project.AllTag.AllTagList.Find(
-                  data => data.GroupKey == this.ccx.GroupKey);
+                LibrarySolution.TagData tagData = this.Group.project.AllTag.AllTagList.Find(
+                  data => data.GroupKey == this.Group.GroupKey);
                 if (tagData == null)
                     return;
-                this.TagUI.SelectTagData(tagData, this.ccx.Index);
+                this.TagUI.SelectTagData(tagData, this.Group.Index);
             }
         }
-        private class dn
+        private class BitmapMatch
         {
             public BitmapData Bititem;
 
-            internal bool cdm(
+            internal bool IsSameBitmap(
               LibrarySolution.BitmapData CheckData)
             {
                 // Two bitmaps match only when image info, file size, width and height are all
@@ -75,7 +75,7 @@ namespace ClientSolution
                 return CheckData.ImageHeight == this.Bititem.ImageHeight;
             }
 
-            internal bool cdn(
+            internal bool Matches(
               LibrarySolution.BitmapData CheckData)
             {
                 if (!(CheckData.ImageInfo == this.Bititem.ImageInfo) || !(CheckData.ImageFileSize == this.Bititem.ImageFileSize) || !(CheckData.ImageWidth == this.Bititem.ImageWidth))
