@@ -130,14 +130,14 @@ namespace ClientSolution
                 "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
             list.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_DISPLAY, "__SYS_0598".GetAppResource("표시"),
                 "SET_TAB_FILL.png", true, "SET_TAB_FILL_2.png"));
-            // Colour pads get no script tab, so bsu never builds the script panel for them.
+            // Colour pads get no script tab, so TabItemSelected never builds the script panel for them.
             if (Data.Type != ScreenType.COLORPAD)
                 list.Add(new TabTreeItem(PROJECTDEFINE.ObjectTab_SCRIPT, "__SYS_0183".GetAppResource("스크립트"),
                     "SET_TAB_SCRIPT.png", true, "SET_TAB_SCRIPT_2.png"));
 
             // The selection callback is attached before Load, so any tab selection raised while
-            // loading is routed to bsu.
-            TabTreeItems.TabItemSelectEvent = new Action<int>(bsu);
+            // loading is routed to TabItemSelected.
+            TabTreeItems.TabItemSelectEvent = new Action<int>(TabItemSelected);
             TabTreeItems.HideObjectPositionAndSize();
             // The basic tab is selected first, which is the one already laid out in XAML.
             TabTreeItems.Load(list, PROJECTDEFINE.ObjectTab_BASE);
@@ -320,7 +320,7 @@ namespace ClientSolution
 
         /// <summary>
         /// The script panel does not exist until its tab is first opened. Script-related references
-        /// are stored here and handed to the panel when bsu creates it.
+        /// are stored here and handed to the panel when TabItemSelected creates it.
         /// </summary>
         ReferenceStruct SET_BUTTONSCHEDULER;
         public void SET_BASESCREENSETTING_OTHERSETTING_BUTTONSCHEDULER(ReferenceStruct data)
@@ -395,7 +395,7 @@ namespace ClientSolution
         /// </summary>
         private System.Windows.FrameworkElement ShowUserControl = null;
 
-        private void bsu(int pos)
+        private void TabItemSelected(int pos)
         {
             #region // 기본
             if (pos == PROJECTDEFINE.ObjectTab_BASE)
