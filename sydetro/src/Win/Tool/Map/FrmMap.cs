@@ -197,10 +197,10 @@ namespace sydetro.Win.Tool.Map
             if (m_br.Document == null)
                 return;
 
-            string xx;
+            string configText;
             try
             {
-                xx = m_br.Document.InvokeScript("GetMapConfig").ToString();
+                configText = m_br.Document.InvokeScript("GetMapConfig").ToString();
             }
             catch
             {
@@ -209,53 +209,53 @@ namespace sydetro.Win.Tool.Map
 
             // GetMapConfig returns fields joined by "|@|": latitude, longitude, zoom and map type
             // name, in that order; fewer than four fields leave the config unchanged.
-            string[] xxx = xx.Split("|@|");
-            if (xxx.Length >= 4)
+            string[] configFields = configText.Split("|@|");
+            if (configFields.Length >= 4)
             {
                 if (MapConfig.Company == MapCompany.Google)
                 {
                     if (mapConfig != null)
                     {
-                        mapConfig.StartLat = xxx[0].ToString();
-                        mapConfig.StartLon = xxx[1].ToString();
-                        mapConfig.StartZoom = xxx[2].ToInteger();
+                        mapConfig.StartLat = configFields[0].ToString();
+                        mapConfig.StartLon = configFields[1].ToString();
+                        mapConfig.StartZoom = configFields[2].ToInteger();
                         // A zoom that is missing or not a number reads as zero or less and falls
                         // back to 16.
                         if (mapConfig.StartZoom <= 0)
                             mapConfig.StartZoom = 16;
-                        mapConfig.FromG30MapName(xxx[3], false);
+                        mapConfig.FromG30MapName(configFields[3], false);
                     }
                     else
                     {
-                        MapConfig.StartLat = xxx[0].ToString();
-                        MapConfig.StartLon = xxx[1].ToString();
-                        MapConfig.StartZoom = xxx[2].ToInteger();
+                        MapConfig.StartLat = configFields[0].ToString();
+                        MapConfig.StartLon = configFields[1].ToString();
+                        MapConfig.StartZoom = configFields[2].ToInteger();
                         if (MapConfig.StartZoom <= 0)
                             MapConfig.StartZoom = 16;
-                        MapConfig.FromG30MapName(xxx[3], false);
+                        MapConfig.FromG30MapName(configFields[3], false);
                     }
                 }
                 else if (MapConfig.Company == MapCompany.Yahoo)
                 {
                     if (mapConfig != null)
                     {
-                        mapConfig.StartLat = xxx[0].ToString();
-                        mapConfig.StartLon = xxx[1].ToString();
+                        mapConfig.StartLat = configFields[0].ToString();
+                        mapConfig.StartLon = configFields[1].ToString();
                         // On Yahoo the zoom read back goes into YahooStartZoom, while the check
                         // below still tests StartZoom.
-                        mapConfig.YahooStartZoom = xxx[2].ToInteger();
+                        mapConfig.YahooStartZoom = configFields[2].ToInteger();
                         if (mapConfig.StartZoom <= 0)
                             mapConfig.StartZoom = 16;
-                        mapConfig.FromY27MapName(xxx[3], false);
+                        mapConfig.FromY27MapName(configFields[3], false);
                     }
                     else
                     {
-                        MapConfig.StartLat = xxx[0].ToString();
-                        MapConfig.StartLon = xxx[1].ToString();
-                        MapConfig.YahooStartZoom = xxx[2].ToInteger();
+                        MapConfig.StartLat = configFields[0].ToString();
+                        MapConfig.StartLon = configFields[1].ToString();
+                        MapConfig.YahooStartZoom = configFields[2].ToInteger();
                         if (MapConfig.StartZoom <= 0)
                             MapConfig.StartZoom = 16;
-                        MapConfig.FromY27MapName(xxx[3], false);
+                        MapConfig.FromY27MapName(configFields[3], false);
                     }
                 }
             }
@@ -337,9 +337,9 @@ namespace sydetro.Win.Tool.Map
             if (m_br.Document == null)
                 return null;
 
-            string xx = m_br.Document.InvokeScript("GetMapConfig").ToString();
-            string[] xxx = xx.Split("|@|");
-            return xxx;
+            string configText = m_br.Document.InvokeScript("GetMapConfig").ToString();
+            string[] configFields = configText.Split("|@|");
+            return configFields;
         }
 
         /// <summary>
@@ -353,18 +353,18 @@ namespace sydetro.Win.Tool.Map
 
         public double[] GetMarkerPosition(string GroupID, string Key)
         {
-            string xx = (string)m_br.Document.InvokeScript("GetMarkerPosition", new object[] { GroupID.ToTrimLower(), Key.ToTrimLower() });
+            string positionText = (string)m_br.Document.InvokeScript("GetMarkerPosition", new object[] { GroupID.ToTrimLower(), Key.ToTrimLower() });
             // An empty answer from the page means no such marker, and the caller gets null.
-            if (xx == "")
+            if (positionText == "")
                 return null;
 
             // The page returns the position as "lat,lon".
-            string[] ddd = xx.Split(",");
-            double[] aa = new double[2];
-            aa[0] = ddd[0].ToDouble();
-            aa[1] = ddd[1].ToDouble();
+            string[] latLon = positionText.Split(",");
+            double[] position = new double[2];
+            position[0] = latLon[0].ToDouble();
+            position[1] = latLon[1].ToDouble();
 
-            return aa;
+            return position;
         }
 
         public void RemoveMarker(string GroupID, string Key)
@@ -374,10 +374,10 @@ namespace sydetro.Win.Tool.Map
 
         public string[] GetAllMarkers()
         {
-            string xx = (string)m_br.Document.InvokeScript("GetAllMarkers");
+            string markersText = (string)m_br.Document.InvokeScript("GetAllMarkers");
             // The page ends every "group@key" entry with "|@|", so the trailing separator is
             // removed before splitting to avoid an empty last item.
-            return xx.RemoveRight("|@|").Split("|@|");
+            return markersText.RemoveRight("|@|").Split("|@|");
         }
 
         public void RemoveAllMarkers()
@@ -555,8 +555,8 @@ namespace sydetro.Win.Tool.Map
 
         public string[] GetAllLines()
         {
-            string xx = (string)m_br.Document.InvokeScript("GetAllLines");
-            return xx.RemoveRight("|@|").Split("|@|");
+            string linesText = (string)m_br.Document.InvokeScript("GetAllLines");
+            return linesText.RemoveRight("|@|").Split("|@|");
 
         }
 
