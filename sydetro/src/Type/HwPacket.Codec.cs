@@ -1215,18 +1215,18 @@ namespace sydetro.Type
 
                 if (HeaderT == "t")
                 {
-                    string nod2 = nod.RemoveLeft(HeaderT);
-                    res.DST = UInt16.Parse("0" + nod2.Left(3), System.Globalization.NumberStyles.AllowHexSpecifier);
-                    nod2 = nod2.RemoveLeft(3);
-                    res.DataLen = nod2.Left(1).ToInteger() - 1;
-                    nod2 = nod2.RemoveLeft(1);
-                    res.Code = UInt16.Parse(nod2.Left(2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                    nod2 = nod2.RemoveLeft(2);
+                    string rest = nod.RemoveLeft(HeaderT);
+                    res.DST = UInt16.Parse("0" + rest.Left(3), System.Globalization.NumberStyles.AllowHexSpecifier);
+                    rest = rest.RemoveLeft(3);
+                    res.DataLen = rest.Left(1).ToInteger() - 1;
+                    rest = rest.RemoveLeft(1);
+                    res.Code = UInt16.Parse(rest.Left(2), System.Globalization.NumberStyles.AllowHexSpecifier);
+                    rest = rest.RemoveLeft(2);
                     List<byte> k = new List<byte>();
                     for (int i = 0; i < (res.DataLen * 2); i += 2) {
-                        string ccc = nod2.Left(2);
-                        nod2 = nod2.RemoveLeft(2);
-                        byte t = byte.Parse(ccc, System.Globalization.NumberStyles.AllowHexSpecifier);
+                        string hexByte = rest.Left(2);
+                        rest = rest.RemoveLeft(2);
+                        byte t = byte.Parse(hexByte, System.Globalization.NumberStyles.AllowHexSpecifier);
                         k.Add(t);
                     }
                     res._Data.Byte = k.ToArray();
@@ -1243,16 +1243,16 @@ namespace sydetro.Type
 
                 if (HeaderT == "t")
                 {
-                    string nod2 = nod.RemoveLeft(HeaderT);
-                    res.Code = UInt16.Parse("0" + nod2.Left(3), System.Globalization.NumberStyles.AllowHexSpecifier);
-                    nod2 = nod2.RemoveLeft(3);
-                    res.DataLen = nod2.Left(1).ToInteger();
-                    nod2 = nod2.RemoveLeft(1);
+                    string rest = nod.RemoveLeft(HeaderT);
+                    res.Code = UInt16.Parse("0" + rest.Left(3), System.Globalization.NumberStyles.AllowHexSpecifier);
+                    rest = rest.RemoveLeft(3);
+                    res.DataLen = rest.Left(1).ToInteger();
+                    rest = rest.RemoveLeft(1);
                     List<byte> k = new List<byte>();
                     for (int i = 0; i < (res.DataLen * 2); i += 2) {
-                        string ccc = nod2.Left(2);
-                        nod2 = nod2.RemoveLeft(2);
-                        byte t = byte.Parse(ccc, System.Globalization.NumberStyles.AllowHexSpecifier);
+                        string hexByte = rest.Left(2);
+                        rest = rest.RemoveLeft(2);
+                        byte t = byte.Parse(hexByte, System.Globalization.NumberStyles.AllowHexSpecifier);
                         k.Add(t);
                     }
                     res._Data.Byte = k.ToArray();
@@ -1269,16 +1269,16 @@ namespace sydetro.Type
 
                 if (HeaderT == "t")
                 {
-                    string nod2 = nod.RemoveLeft(HeaderT);
-                    res.Code = UInt16.Parse(nod2.Left(8), System.Globalization.NumberStyles.AllowHexSpecifier);
-                    nod2 = nod2.RemoveLeft(8);
-                    res.DataLen = nod2.Left(1).ToInteger();
-                    nod2 = nod2.RemoveLeft(1);
+                    string rest = nod.RemoveLeft(HeaderT);
+                    res.Code = UInt16.Parse(rest.Left(8), System.Globalization.NumberStyles.AllowHexSpecifier);
+                    rest = rest.RemoveLeft(8);
+                    res.DataLen = rest.Left(1).ToInteger();
+                    rest = rest.RemoveLeft(1);
                     List<byte> k = new List<byte>();
                     for (int i = 0; i < (res.DataLen * 2); i += 2) {
-                        string ccc = nod2.Left(2);
-                        nod2 = nod2.RemoveLeft(2);
-                        byte t = byte.Parse(ccc, System.Globalization.NumberStyles.AllowHexSpecifier);
+                        string hexByte = rest.Left(2);
+                        rest = rest.RemoveLeft(2);
+                        byte t = byte.Parse(hexByte, System.Globalization.NumberStyles.AllowHexSpecifier);
                         k.Add(t);
                     }
                     res._Data.Byte = k.ToArray();
