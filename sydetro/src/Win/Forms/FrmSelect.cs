@@ -158,17 +158,17 @@ namespace sydetro.Win.Forms
             isListSelect = m_isListSelect;
             ifListHeight = mifListHeight;
 
-            int dddd = 0;
+            int startIndex = 0;
 
             if (isListSelect)
             {
                 for (int i = 0; i < nvDatas.Count; i++)
                 {
                     this.listSelect.Items.Add(new sydetro.Type.CCBoxStringItem(nvDatas[i].Name, nvDatas[i].Value));
-                    if (i == m_DefaultSelectedIndex) dddd = i;
+                    if (i == m_DefaultSelectedIndex) startIndex = i;
                 }
-                // An index beyond the list leaves dddd at 0, so the first item is selected.
-                if (this.listSelect.Items.Count > dddd) this.listSelect.SelectedIndex = dddd;
+                // An index beyond the list leaves startIndex at 0, so the first item is selected.
+                if (this.listSelect.Items.Count > startIndex) this.listSelect.SelectedIndex = startIndex;
             }
             else
             {
