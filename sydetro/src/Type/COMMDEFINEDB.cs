@@ -240,16 +240,16 @@ namespace sydetro.Type
                 /// CommStruct 배열 인 경우
                 if (prop.SourceType.Type.IsArray)
                 {
-                    var dd1 = value1 as System.Collections.IEnumerable;
-                    if (dd1 != null)
+                    var elements = value1 as System.Collections.IEnumerable;
+                    if (elements != null)
                     {
                         int idx = 0;
                         // 배열 Loop
-                        foreach (var aaa in dd1)
+                        foreach (var element in elements)
                         {
                             // Every element of a structure array is cast to HwCommStruct, so an
                             // element of another type throws InvalidCastException.
-                            var _item = (HwCommStruct)aaa;
+                            var _item = (HwCommStruct)element;
                             for (int b1 = 0; b1 < _item.AllProperty.Count; b1++)
                             {
                                 var SubItem = _item.AllProperty[b1];
@@ -285,18 +285,18 @@ namespace sydetro.Type
                     // With both sizes zero the array defaults to a single joined string column; a
                     // size of 200 only steers the branch below, nothing here truncates to it.
                     if (StringSize == 0 && TypeCount == 0) StringSize = 200;
-                    var dd = value1 as System.Collections.IEnumerable;
+                    var elements = value1 as System.Collections.IEnumerable;
                     if (StringSize > 0 || TypeCount == 0)
                     {
                         var sw = new System.IO.StringWriter();
-                        if (dd != null)
+                        if (elements != null)
                         {
-                            foreach (var aaa in dd)
+                            foreach (var element in elements)
                             {
                                 // Elements are joined with Var.spField and the trailing separator
                                 // is removed, so {1,2,3} becomes one column holding "1", "2" and
                                 // "3" separated by spField.
-                                sw.Write(aaa.ToTrim(""));
+                                sw.Write(element.ToTrim(""));
                                 sw.Write(Var.spField);
                             }
                         }
@@ -304,15 +304,15 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        if (dd != null)
+                        if (elements != null)
                         {
                             int idx = 0;
-                            foreach (var aaa in dd)
+                            foreach (var element in elements)
                             {
                                 // Each element gets its own column numbered from 1, e.g. "Temp_1",
                                 // "Temp_2"; column count follows the actual array length, not
                                 // TypeArrayCount.
-                                cmd.Add(fieldName + "_" + (idx + 1).ToString(), aaa.ToString());
+                                cmd.Add(fieldName + "_" + (idx + 1).ToString(), element.ToString());
                                 idx++;
                             }
                         }
