@@ -1027,8 +1027,6 @@ namespace sydetro.Type
                     bool isFind = false;
                     for (int j = 0; j < TargetBar.RecentDatas.Keys.Count; j++)
                     {
-                        DateTime ddd = TargetBar.RecentDatas.Keys[j];
-
                         List<BD_DATA> datas = TargetBar.RecentDatas.Values[j];
 
                         if (datas == null)
@@ -1099,8 +1097,6 @@ namespace sydetro.Type
                         {
                             for (int j = 0; j < TargetBar.RecentDatas.Keys.Count; j++)
                             {
-                                DateTime ddd = TargetBar.RecentDatas.Keys[j];
-
                                 List<BD_DATA> datas = TargetBar.RecentDatas.Values[j];
 
                                 if (datas == null)

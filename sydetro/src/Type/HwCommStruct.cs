@@ -501,8 +501,7 @@ namespace sydetro.Type
             object TypeChange = System.Convert.ChangeType(this, CurrentType);
             // The runtime type is used as the generic argument so protobuf writes the derived
             // class's members rather than only the base class contract.
-            byte[] ddd = typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(CurrentType).Invoke(this, new object[] { this }) as byte[];
-            return ddd;
+            return typeof(HwCommStruct).GetMethod("ToByteSW").MakeGenericMethod(CurrentType).Invoke(this, new object[] { this }) as byte[];
         }
 
         /// <summary>

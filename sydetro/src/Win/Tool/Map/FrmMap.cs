@@ -338,8 +338,7 @@ namespace sydetro.Win.Tool.Map
                 return null;
 
             string configText = m_br.Document.InvokeScript("GetMapConfig").ToString();
-            string[] configFields = configText.Split("|@|");
-            return configFields;
+            return configText.Split("|@|");
         }
 
         /// <summary>
