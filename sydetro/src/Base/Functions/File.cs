@@ -254,8 +254,7 @@ namespace sydetro.Base.Functions
             // Trimming and then removing a trailing "\n" means the returned array never ends with
             // an empty line. An empty file gives a single empty string.
             temp = temp.Trim().RemoveRight("\n");
-            string[] aa = temp.Split("\n");
-            return aa;
+            return temp.Split("\n");
         }
         public string[] OpenTextLineEx(string sfile, string removeString)
         {
@@ -265,8 +264,7 @@ namespace sydetro.Base.Functions
             if (removeString != "") temp = temp.ReplaceEx(removeString, "", false);
             temp = temp.Replace("\r\n", "\n");
             temp = temp.Trim().RemoveRight("\n");
-            string[] aa = temp.Split("\n");
-            return aa;
+            return temp.Split("\n");
         }
         public bool AppendText(string fileName, string txt)
         {
