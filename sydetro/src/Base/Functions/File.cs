@@ -656,11 +656,11 @@ namespace sydetro.Base.Functions
             string Value = "";
             string SepTxt = "\r\n";
             NameValueCollection nvData = new NameValueCollection();
-            string[] aa = sText.Split(SepTxt);
+            string[] entries = sText.Split(SepTxt);
             i = 0;
-            while (i < aa.Length)
+            while (i < entries.Length)
             {
-                string temp = aa[i].ToTrim();
+                string temp = entries[i].ToTrim();
                 if (temp == "")
                 {
                 }
@@ -742,11 +742,11 @@ namespace sydetro.Base.Functions
             string Field = "";
             string Value = "";
             NameValueCollection nvData = new NameValueCollection();
-            string[] aa = sText.Split(SepTxt);
+            string[] entries = sText.Split(SepTxt);
             i = 0;
-            while (i < aa.Length)
+            while (i < entries.Length)
             {
-                string temp = aa[i].ToTrim();
+                string temp = entries[i].ToTrim();
                 if (temp == "")
                 {
                 }
@@ -779,11 +779,11 @@ namespace sydetro.Base.Functions
             {
                 string fileData = OpenText(sFile);
 
-                string[] aa = fileData.Split(SepTxt);
+                string[] entries = fileData.Split(SepTxt);
                 i = 0;
-                while (i < aa.Length)
+                while (i < entries.Length)
                 {
-                    string temp = aa[i].ToTrim();
+                    string temp = entries[i].ToTrim();
                     if (temp == "")
                     {
                     }
@@ -833,11 +833,11 @@ namespace sydetro.Base.Functions
                 fileData = sFile;
             }
 
-            string[] aa = fileData.Split(SepTxt);
+            string[] entries = fileData.Split(SepTxt);
             i = 0;
-            while (i < aa.Length)
+            while (i < entries.Length)
             {
-                string temp = aa[i].ToTrim();
+                string temp = entries[i].ToTrim();
                 if (temp == "")
                 {
                 }
@@ -960,10 +960,10 @@ namespace sydetro.Base.Functions
 
             if (includeSubDir)
             {
-                string[] aa = System.IO.Directory.GetDirectories(parentPath, "*.*");
-                for (i = 0; i < aa.Length; i++)
+                string[] subDirs = System.IO.Directory.GetDirectories(parentPath, "*.*");
+                for (i = 0; i < subDirs.Length; i++)
                 {
-                    temp = FindFile(aa[i], files);
+                    temp = FindFile(subDirs[i], files);
                     if (temp != "") return temp;
                 }
             }
@@ -976,10 +976,10 @@ namespace sydetro.Base.Functions
             int i = 0;
             // files is a comma-separated list of names tried in order; the first existing one
             // wins. Empty entries are skipped.
-            string[] aa = files.Split(",");
-            for (i = 0; i < aa.Length; i++)
+            string[] fileNames = files.Split(",");
+            for (i = 0; i < fileNames.Length; i++)
             {
-                string ss = aa[i];
+                string ss = fileNames[i];
                 if (ss != "")
                 {
                     if (System.IO.File.Exists(parentPath + ss))
