@@ -370,12 +370,12 @@ namespace sydetro.Base.Functions
         public string FromFont(Font fnt)
         {
 
-            string tt = "";
-            tt += fnt.Name + ",";
-            tt += fnt.Size.ToString() + ",";
+            string fontText = "";
+            fontText += fnt.Name + ",";
+            fontText += fnt.Size.ToString() + ",";
             // FontStyle is a flags value, so Bold|Italic is written as 3.
-            tt += ExtensionObject.ToInteger(fnt.Style).ToString();
-            return tt;
+            fontText += ExtensionObject.ToInteger(fnt.Style).ToString();
+            return fontText;
         }
 
         /// <summary>
@@ -392,10 +392,10 @@ namespace sydetro.Base.Functions
             }
             else
             {
-                string[] tt = FontStr.Split(",");
-                string FName = tt[0];
-                string FSize = tt.Length > 1 ? tt[1] : "";
-                string FStyle = tt.Length > 2 ? tt[2] : "";
+                string[] parts = FontStr.Split(",");
+                string FName = parts[0];
+                string FSize = parts.Length > 1 ? parts[1] : "";
+                string FStyle = parts.Length > 2 ? parts[2] : "";
                 Font ttFont = null;
 
                 if (FName != "" && FSize != "" && FStyle != "")
@@ -418,17 +418,17 @@ namespace sydetro.Base.Functions
         /// </summary>
         public string ToColor(Color Value)
         {
-            string tt = "0,0,0";
+            string colorText = "0,0,0";
 
             if (!Value.IsEmpty)
             {
-                tt = Value.R.ToString() + "," +
+                colorText = Value.R.ToString() + "," +
                      Value.G.ToString() + "," +
                      Value.B.ToString() + "," +
                      Value.A.ToString();
             }
 
-            return tt;
+            return colorText;
         }
 
 

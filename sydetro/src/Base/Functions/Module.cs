@@ -1198,15 +1198,15 @@ namespace sydetro.Base.Functions
 										}
 
 										if(mesage != null) mesage.WriteLine("Update Need - Do Restart");
-										sydetro.Type.DownloadInfo[] dd = new sydetro.Type.DownloadInfo[1];
-										dd[0] = new sydetro.Type.DownloadInfo();
-										dd[0].LocalFileName = iasm.File.MakeTempFileName("setup.exe");
-										dd[0].WebAddress = iasm.File.GetFilePath(upURL) + "setup.exe";
-										dd[0].NeedDownload = true;
-										iasm.Net.GetHttpFiles(dd,FrmShowDialogFlag.Show, null, "", "", true, null, null);
-										if(iasm.File.FileExist(dd[0].LocalFileName))
+										sydetro.Type.DownloadInfo[] downloads = new sydetro.Type.DownloadInfo[1];
+										downloads[0] = new sydetro.Type.DownloadInfo();
+										downloads[0].LocalFileName = iasm.File.MakeTempFileName("setup.exe");
+										downloads[0].WebAddress = iasm.File.GetFilePath(upURL) + "setup.exe";
+										downloads[0].NeedDownload = true;
+										iasm.Net.GetHttpFiles(downloads,FrmShowDialogFlag.Show, null, "", "", true, null, null);
+										if(iasm.File.FileExist(downloads[0].LocalFileName))
 										{
-											iasm.Process.RunProcess(dd[0].LocalFileName);
+											iasm.Process.RunProcess(downloads[0].LocalFileName);
 											isUpdateClickMesHave = true;
 											if(UpgradeAfterMessage)
 												MessageBoxEx.Show("업데이트를 위해 실행하신후 다시 설치하시기 바랍니다.",MessageBoxButtons.OK,MessageBoxIcon.Information,5000,"","","","","","","");

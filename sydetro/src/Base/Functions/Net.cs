@@ -1488,9 +1488,9 @@ namespace sydetro.Base.Functions
                         bool lBlank = true;
                         for (int i2 = 0; i2 < line.Length; i2++)
                         {
-                            string aa = line.Substring(i2, 1);
-                            if (sP >= 3 && seg[3] != null) { seg[3] += aa; continue; }
-                            if (aa == " ")
+                            string ch = line.Substring(i2, 1);
+                            if (sP >= 3 && seg[3] != null) { seg[3] += ch; continue; }
+                            if (ch == " ")
                             {
                                 if (lBlank)
                                 {
@@ -1501,7 +1501,7 @@ namespace sydetro.Base.Functions
                             else
                             {
                                 if (!lBlank) lBlank = true;
-                                seg[sP] += aa;
+                                seg[sP] += ch;
                             }
                         }
                         FtpDirFileData dat = new FtpDirFileData();

@@ -1194,10 +1194,10 @@ namespace sydetro.Base.Functions
             //마지막 폴더가 Design이...
             if (LastDirChange != "" && rt != "")
             {
-                string tt = iasm.File.GetFileLastPath(rt);
-                if (tt != "")
+                string lastDir = iasm.File.GetFileLastPath(rt);
+                if (lastDir != "")
                 {
-                    if (tt.ToTrimLower() != LastDirChange.ToTrimLower())
+                    if (lastDir.ToTrimLower() != LastDirChange.ToTrimLower())
                     {
                         rt = iasm.File.RemoveLastFilePath(rt) + LastDirChange + "\\";
                     }
