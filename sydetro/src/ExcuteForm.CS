@@ -122,11 +122,11 @@ namespace sydetro {
                     sw.Write(tmpD.ToTrim() + Type.Var.spField);
                 }
             }
-            string tt = sw.ToString();
-            if (tt == "") {
+            string checkedValues = sw.ToString();
+            if (checkedValues == "") {
                 return "";
             } else {
-                return Type.Var.spField + tt;
+                return Type.Var.spField + checkedValues;
             }
         }
     }

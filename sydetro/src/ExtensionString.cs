@@ -473,11 +473,11 @@ namespace sydetro {
         /// target한 값을 replacetxt으로 바꾼다.
         /// </summary>
         public static string ReplaceEx(this string source, string target, string replacetxt, bool doevents = false) {
-            // The loop reads from the unchanged copy tt while source is rewritten, so indexes stay
+            // The loop reads from the unchanged copy while source is rewritten, so indexes stay
             // valid as source changes.
-            string tt = source;
-            for (int tti = 0; tti < tt.Length; tti++) {
-                var ch = tt[tti];
+            string original = source;
+            for (int tti = 0; tti < original.Length; tti++) {
+                var ch = original[tti];
                 // Character 160 is the non-breaking space; every one is turned into a plain space
                 // before matching, so targets that contain a normal space also match text that had
                 // non-breaking spaces.

@@ -354,8 +354,8 @@ namespace sydetro.DB
                 }
                 if(cnt==0)
                 {
-                    TimeSpan dd = DateTime.Now.Subtract(this.dataStartedTime);
-                    string duration = dd.ToPeriodString(true,true);
+                    TimeSpan elapsed = DateTime.Now.Subtract(this.dataStartedTime);
+                    string duration = elapsed.ToPeriodString(true,true);
                     if(duration!="")
                     {
                         DevFlag = false;

@@ -650,8 +650,8 @@ namespace sydetro.Base.Functions
                     {
                         for (int k = 0; k < listData.PrimaryKey.Length; k++)
                         {
-                            var dd=listData.PrimaryKey[k];
-                            if (dd == col)
+                            var pkColumn=listData.PrimaryKey[k];
+                            if (pkColumn == col)
                             {
                                 w.Write(col.ColumnName + "=" + value + " and ");
                             }

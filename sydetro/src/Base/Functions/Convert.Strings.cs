@@ -1192,12 +1192,12 @@ namespace sydetro.Base.Functions
         {
             int i;
             string retText = "";
-            byte[] bb = Encoding.Default.GetBytes(str);
-            for (i = 0; i < bb.Length; i++)
+            byte[] bytes = Encoding.Default.GetBytes(str);
+            for (i = 0; i < bytes.Length; i++)
             {
-                bb[i] = (byte)~bb[i];
+                bytes[i] = (byte)~bytes[i];
             }
-            retText = Encoding.Default.GetString(bb);
+            retText = Encoding.Default.GetString(bytes);
             return retText;
         }
         #endregion

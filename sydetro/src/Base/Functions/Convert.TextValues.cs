@@ -443,8 +443,8 @@ namespace sydetro.Base.Functions
             {
                 StringWriter rr = new StringWriter();
                 rr.WriteLine("[" + tp.Name + "]");
-                List<POINT> dd = Value as List<POINT>;
-                for (int i = 0; i < dd.Count; i++) rr.WriteLine("[" + (i + 1).ToString() + "] " + dd[i].X.ToString() + " , " + dd[i].Y.ToString());
+                List<POINT> points = Value as List<POINT>;
+                for (int i = 0; i < points.Count; i++) rr.WriteLine("[" + (i + 1).ToString() + "] " + points[i].X.ToString() + " , " + points[i].Y.ToString());
                 return rr.ToString();
             }
             // 형식 문자
@@ -546,14 +546,14 @@ namespace sydetro.Base.Functions
             // 키 벨류 형식.
             else if (tp == typeof(NameValueCollection))
             {
-                NameValueCollection dd = (NameValueCollection)Value;
+                NameValueCollection pairs = (NameValueCollection)Value;
                 StringWriter rr = new StringWriter();
-                for (int i = 0; i < dd.Count; i++)
+                for (int i = 0; i < pairs.Count; i++)
                 {
                     // Each pair is written as key + AppendData + value, with pairs joined by
                     // spRecordIn. A null value from Get(i) makes ReplaceEx run on null.
-                    rr.Write(dd.GetKey(i).ReplaceEx(AppendData, Var.spFieldEnc, false).ReplaceEx(Var.spRecordIn,Var.spRecordEnc,false) + AppendData + dd.Get(i).ReplaceEx(AppendData, Var.spFieldEnc, false).ReplaceEx(Var.spRecordIn, Var.spRecordEnc, false));
-                    if (i != dd.Count - 1) rr.Write(Var.spRecordIn);
+                    rr.Write(pairs.GetKey(i).ReplaceEx(AppendData, Var.spFieldEnc, false).ReplaceEx(Var.spRecordIn,Var.spRecordEnc,false) + AppendData + pairs.Get(i).ReplaceEx(AppendData, Var.spFieldEnc, false).ReplaceEx(Var.spRecordIn, Var.spRecordEnc, false));
+                    if (i != pairs.Count - 1) rr.Write(Var.spRecordIn);
                 }
                 result = rr.ToTrim("");
             }
@@ -610,8 +610,8 @@ namespace sydetro.Base.Functions
                 {
                     // This restores any separator that ToStringValue escaped, before converting to
                     // a number.
-                    string dd = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
-                    arr.SetValue(ToNumberValue(dd, ttExt), i);
+                    string item = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
+                    arr.SetValue(ToNumberValue(item, ttExt), i);
                 }
                 result = arr;
             }
@@ -625,8 +625,8 @@ namespace sydetro.Base.Functions
                 string[] datas = Value.ToTrim().Split(AppendData);
                 for (int i = 0; i < datas.Length; i++)
                 {
-                    string dd = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
-                    arr.Add(ToNumberValue(dd, ttExt));
+                    string item = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
+                    arr.Add(ToNumberValue(item, ttExt));
                 }
                 result = arr;
             }
@@ -637,8 +637,8 @@ namespace sydetro.Base.Functions
                 Array arr = Array.CreateInstance(ttExt, datas.Length);
                 for (int i = 0; i < datas.Length; i++)
                 {
-                    string dd = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
-                    arr.SetValue(dd, i);
+                    string item = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
+                    arr.SetValue(item, i);
                 }
                 result = arr;
             }
@@ -650,8 +650,8 @@ namespace sydetro.Base.Functions
                 string[] datas = Value.ToTrim().Split(AppendData);
                 for (int i = 0; i < datas.Length; i++)
                 {
-                    string dd = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
-                    arr.Add(dd);
+                    string item = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
+                    arr.Add(item);
                 }
                 result = arr;
             }
@@ -664,8 +664,8 @@ namespace sydetro.Base.Functions
                 StringCollection sc = new StringCollection();
                 for (int i = 0; i < datas.Length; i++)
                 {
-                    string dd = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
-                    sc.Add(dd);
+                    string item = datas[i].ReplaceEx(Var.spFieldEnc, AppendData, false);
+                    sc.Add(item);
                 }
                 result = sc;
             }
@@ -678,10 +678,10 @@ namespace sydetro.Base.Functions
                 string[] datas = Value.ToTrim().Split(Var.spRecordIn);
                 for (int i = 0; i < datas.Length; i++)
                 {
-                    string dd = datas[i];
+                    string record = datas[i];
                     // A key or value with a stray unescaped AppendData is cut at it: only parts 0
                     // and 1 are read.
-                    string[] datas2 = dd.ToTrim().Split(AppendData);
+                    string[] datas2 = record.ToTrim().Split(AppendData);
                     string key = datas2[0].ReplaceEx( Var.spFieldEnc, AppendData, false).ReplaceEx(Var.spRecordEnc, Var.spRecordIn, false);
                     string value = datas2[1].ReplaceEx(Var.spFieldEnc, AppendData, false).ReplaceEx(Var.spRecordEnc, Var.spRecordIn, false);
                     // Set replaces rather than appends, so a duplicate key keeps only its last
@@ -795,9 +795,9 @@ namespace sydetro.Base.Functions
             } 
             else if (tType == typeof(List<POINT>))
             {
-                List<POINT> dd = sourceObject as List<POINT>;
+                List<POINT> points = sourceObject as List<POINT>;
                 rr.WriteLine("[" + TransTypeName(tType.FullName) + "]");
-                for (int i = 0; i < dd.Count; i++) rr.WriteLine("[" + (i + 1).ToString() + "] " + dd[i].X.ToString() + " , " + dd[i].Y.ToString());
+                for (int i = 0; i < points.Count; i++) rr.WriteLine("[" + (i + 1).ToString() + "] " + points[i].X.ToString() + " , " + points[i].Y.ToString());
                 return rr.ToString();
             }
             else

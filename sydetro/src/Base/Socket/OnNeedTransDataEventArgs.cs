@@ -36,12 +36,12 @@ namespace sydetro.Base.Socket
             { 
                 // Only a List<BD_DATA> Value is expanded; any other Value type adds just the
                 // parent.
-                List<BD_DATA> aa = data.Value as List<BD_DATA>;
-                if (aa != null)
+                List<BD_DATA> children = data.Value as List<BD_DATA>;
+                if (children != null)
                 {
-                    for (int i = 0; i < aa.Count; i++)
+                    for (int i = 0; i < children.Count; i++)
                     {
-                        ret = AddData(aa[i]);
+                        ret = AddData(children[i]);
                         if (!ret.isSuccess) return ret;
                     }
                 }
@@ -151,12 +151,12 @@ namespace sydetro.Base.Socket
         /// </summary>
         public void AddLoopData(OnNeedTransDataEventArgs e, BD_DATA data, bool SkipSettingNull = false)
         {
-            bool bb = true;
+            bool shouldAdd = true;
             // With SkipSettingNull, an item with no setting or with a virtual setting is not
             // added, but its children are still walked.
             if (SkipSettingNull && (data.setting == null || data.setting.isVirtual > 0))
-                bb = false;
-            if (bb)
+                shouldAdd = false;
+            if (shouldAdd)
             {
                 e.AddData(data);
             }

@@ -567,20 +567,20 @@ namespace sydetro.Base.Socket
             {
                 iasm.TaskEx(() =>
                 {
-                    byte[] bb;
+                    byte[] syncData;
                     BD_FS_MODE flad = (BD_FS_MODE)packet.TypeData[0].ToInteger();
                     bool SkipNoRecord  = packet.TypeData[1].ToInteger().ToBool();
                     int MaxRecentCount = packet.TypeData[2].ToInteger();
-                    bb = MakeSyndData(hand.pHandler.Option.SVRBigEndian,info,flad,MaxRecentCount,false);
-                    if (bb.Length > 5242880)
+                    syncData = MakeSyndData(hand.pHandler.Option.SVRBigEndian,info,flad,MaxRecentCount,false);
+                    if (syncData.Length > 5242880)
                     {
                         int bigSize = 1048576; // 1 메가 씩 전송
                         int Seq = 0;
-                        var seqTotal = (int)System.Math.Ceiling((double)bb.Length / bigSize);
+                        var seqTotal = (int)System.Math.Ceiling((double)syncData.Length / bigSize);
                         var FILE_KEY = "D" + ExtensionDateTime.ToStringFileName(DateTime.Now, true, true) + "_" + iasm.Convert.MakeSerialNoString(20, true, false, false);
 
                         // 최초 진행 정보 요청
-                        hand.SendWaitResponse((ushort)BCode.BIG_FULLKEYDATA_RESPONSE , (ushort)BCode.BIG_FULLKEYDATA_RESPONSE_WAIT, new String[] { ExtensionObject.ToInteger(flad).ToString(), SkipNoRecord.ToString(), FILE_KEY, seqTotal.ToString(), bb.Length.ToString() }, packet.TypeData);
+                        hand.SendWaitResponse((ushort)BCode.BIG_FULLKEYDATA_RESPONSE , (ushort)BCode.BIG_FULLKEYDATA_RESPONSE_WAIT, new String[] { ExtensionObject.ToInteger(flad).ToString(), SkipNoRecord.ToString(), FILE_KEY, seqTotal.ToString(), syncData.Length.ToString() }, packet.TypeData);
 
                         int offset = 0;
                         for (int i = 0; i < seqTotal; i++)
@@ -589,9 +589,9 @@ namespace sydetro.Base.Socket
                             var reSendArr = true;
                             bool final = (i == seqTotal - 1);
                             Int32 readSize = bigSize;
-                            if (final) readSize = bb.Length - offset;
+                            if (final) readSize = syncData.Length - offset;
                             var readBytes = new byte[readSize];
-                            Buffer.BlockCopy(bb, Seq, readBytes, 0, readSize);
+                            Buffer.BlockCopy(syncData, Seq, readBytes, 0, readSize);
 
                             if (reSendArr)
                             {
@@ -610,7 +610,7 @@ namespace sydetro.Base.Socket
                     }
                     else
                     {
-                        hand.Send((ushort)BCode.FULLKEYDATA_RESPONSE, bb, packet.TypeData, packet.OperationNo);
+                        hand.Send((ushort)BCode.FULLKEYDATA_RESPONSE, syncData, packet.TypeData, packet.OperationNo);
                     }
                 }, AggregateExceptionHandle.MessageBox
                 );
