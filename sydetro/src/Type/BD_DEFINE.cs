@@ -882,9 +882,9 @@ namespace sydetro.Type
                 case PointDataType.dEnumMatrix:
                     List<Enum[]> kc11 = (List<Enum[]>)uValue;
                     List<short[]> kc12 = new List<short[]>();
-                    int xx = 0;
+                    int rowLength = 0;
                     if (kc11.Count > 0)
-                        xx = kc11[0].Length;
+                        rowLength = kc11[0].Length;
                     for (int i = 0; i < kc11.Count; i++)
                     {
                         Enum[] ks1 = kc11[i];
@@ -895,7 +895,7 @@ namespace sydetro.Type
                     }
                     // Width goes before the count, the reverse of the count-only array layout;
                     // readers must match it.
-                    bb.Add(xx);
+                    bb.Add(rowLength);
                     bb.Add(kc12.Count);
                     for (int i = 0; i < kc12.Count; i++)
                     {

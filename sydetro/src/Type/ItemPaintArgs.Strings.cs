@@ -434,16 +434,16 @@ namespace sydetro.Type
                                 string[] strs = Text.Split("\r\n");
                                 bool bsame = false;
 
-                                string tt = "";
+                                string firstLine = "";
                                 for(int i = 0; i < strs.Length; i++)
                                 {
                                     if(i == 0)
                                     {
-                                        tt = strs[i];
+                                        firstLine = strs[i];
                                     }
                                     else
                                     {
-                                        if(tt != strs[i])
+                                        if(firstLine != strs[i])
                                         {
                                             bsame = true;
                                             break;
@@ -586,16 +586,16 @@ namespace sydetro.Type
             {
                 string[] stemp = str.Split("\r\n");
 
-                string tt = "";
+                string firstLine = "";
                 bool send = true;
                 for(int i = 0; i < stemp.Length; i++)
                 {
                     // An empty running value counts as not yet set, so the first non-empty line
                     // becomes the reference.
-                    if (tt == "") tt = stemp[i];
+                    if (firstLine == "") firstLine = stemp[i];
                     else
                     {
-                        if(tt != stemp[i])
+                        if(firstLine != stemp[i])
                         {
                             send = false;
                             break;
@@ -981,7 +981,7 @@ namespace sydetro.Type
         /// </summary>
         public Font CalculateStringFullFont(String measstr, String fontName, FontStyle style, Rect layoutRectangle, double space = 5,float fontstep = 1f)
         {
-            Font tt = null;
+            Font font = null;
             float startVal = fontstep;
             try
             {
@@ -998,8 +998,8 @@ namespace sydetro.Type
                 // 12 measures 96 wide in a 100-wide box, the loop stops at 12.
                 while (true)
                 {
-                    tt = new Font(fontName, startVal, style);
-                    SizeF measSizeF = MeasureStringPixel(measstr, tt, null);
+                    font = new Font(fontName, startVal, style);
+                    SizeF measSizeF = MeasureStringPixel(measstr, font, null);
                     bool result = false;
                     // With a GDI+ surface both width and height must fit. Otherwise only width is
                     // tested, so tall text can exceed the box height; height is tested only when
@@ -1010,7 +1010,7 @@ namespace sydetro.Type
                     }
                     else
                     {
-                        result = (measSizeF.Width + space) >= layoutRectangle2.Width || (measSizeF.Width == 0f && (tt.Height + space) >= layoutRectangle2.Height);
+                        result = (measSizeF.Width + space) >= layoutRectangle2.Width || (measSizeF.Width == 0f && (font.Height + space) >= layoutRectangle2.Height);
                     }
                     if (result)
                     {
@@ -1025,7 +1025,7 @@ namespace sydetro.Type
                         // A first try that already overflows gives startVal - fontstep = 0, which
                         // is not a usable font size, so it is raised to 1.
                         if (tempv == 0f) tempv = 1f;
-                        tt = new Font(fontName, tempv, style);
+                        font = new Font(fontName, tempv, style);
                         break;
                     }
                     startVal += fontstep;
@@ -1033,10 +1033,10 @@ namespace sydetro.Type
                 }
                 // Adding the key only after the loop keeps the cache from holding a half-computed
                 // entry. A duplicate key cannot reach here because of the lookup above.
-                ALLCalcFont.Add(FindKey, tt);
+                ALLCalcFont.Add(FindKey, font);
             }
             catch (Exception ex) { Exception("에러 함수명 : " + MethodBase.GetCurrentMethod().Name, ex); }
-            return tt;
+            return font;
         }
         #endregion
     }

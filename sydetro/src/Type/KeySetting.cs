@@ -23,16 +23,16 @@ namespace sydetro.Type
                 {                 
                     for (int i = 0; i < LinkKeys.Count; i++)
                     {
-                        LinkOneKeyInfo aa = LinkKeys[i];
+                        LinkOneKeyInfo link = LinkKeys[i];
                         try
                         {
                             // A missing key or version ends up in the catch and leaves the entry's
                             // Setting null instead of throwing out of the getter.
-                            aa.Setting = ALL_KEYINFO[aa.UKey].GetSetting(aa.Version);
+                            link.Setting = ALL_KEYINFO[link.UKey].GetSetting(link.Version);
                         }
                         catch
                         {
-                            aa.Setting = null;
+                            link.Setting = null;
                         }
                     }
                 }

@@ -52,8 +52,8 @@ namespace sydetro.Type
         {
             if (ukey.indexOfEx(",") >= 0)
             { 
-                string[] tt = ukey.Split(",");
-                return new LinkKeyInfo(tt[0],tt[1].ToInteger());
+                string[] parts = ukey.Split(",");
+                return new LinkKeyInfo(parts[0],parts[1].ToInteger());
             }
             else return new LinkKeyInfo(ukey);
         }

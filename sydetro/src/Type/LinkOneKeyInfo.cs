@@ -79,8 +79,8 @@ namespace sydetro.Type
         {
             if (ukey.indexOfEx(",") >= 0)
             {
-                string[] tt = ukey.Split(",");
-                return new LinkOneKeyInfo(tt[0], tt[1].ToInteger());
+                string[] parts = ukey.Split(",");
+                return new LinkOneKeyInfo(parts[0], parts[1].ToInteger());
             }
             else return new LinkOneKeyInfo(ukey);
         }

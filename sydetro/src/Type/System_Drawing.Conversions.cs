@@ -1015,8 +1015,8 @@ namespace sydetro.Type
                 y1 = Math.Max(p[i].Y, y1);
             }
 
-            var xx = new Rect(new System.Windows.Point(x, y), new System.Windows.Point(x1, y1));
-            Box = new System.Drawing.RectangleF((float)xx.X, (float)xx.Y, (float)xx.Width, (float)xx.Height);
+            var rect = new Rect(new System.Windows.Point(x, y), new System.Windows.Point(x1, y1));
+            Box = new System.Drawing.RectangleF((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
             return Box;
         }
 

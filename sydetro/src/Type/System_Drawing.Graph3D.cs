@@ -291,7 +291,7 @@ namespace sydetro.Type
                             List<string> rdata = new List<string>();
                             List<string> rdata2 = new List<string>();
 
-                            int xx = 0;
+                            int labelIndex = 0;
                             // A label is written only at every (SmallRuller.RullerCount + 1)th
                             // tick, and the other ticks get empty strings, so the label lists
                             // match the tick positions one to one. Example: a step of 200 gives "0
@@ -302,8 +302,8 @@ namespace sydetro.Type
                                 Graph3DVector vv = AxisRuller_Z[i];
                                 if (i % (RI.SmallRuller.RullerCount + 1) == 0)
                                 {
-                                    double HZRPM = plane1_lagescale * xx;
-                                    xx++;
+                                    double HZRPM = plane1_lagescale * labelIndex;
+                                    labelIndex++;
                                     rdata.Add(HZRPM.ToString() + " HZ");
                                     rdata2.Add((HZRPM * 60.0).ToString() + " RPM");
                                 }

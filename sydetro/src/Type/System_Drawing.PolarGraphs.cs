@@ -102,15 +102,15 @@ namespace sydetro.Type
                 // The loop runs SamplePointCount + 1 times, so 11 points are produced.
                 for (int i = 0; i < SamplePointCount + 1; i++)
                 {
-                    BD_DATA dd = new BD_DATA();
+                    BD_DATA sample = new BD_DATA();
                     
-                    dd.DataType = PointDataType.dDouble;
+                    sample.DataType = PointDataType.dDouble;
                     // Each sample X is the midpoint of the range plus a random integer from [ran,
                     // 2*ran). For range 0..10, ran is 0.1 and truncates to 0, so Next(0,0) returns
                     // 0 and every point sits at 5.
-                    dd.Value = start + rand.Next((int)ran, (int)(ran * 2));
+                    sample.Value = start + rand.Next((int)ran, (int)(ran * 2));
 
-                    DatasX.Add(dd);
+                    DatasX.Add(sample);
                 }
                 item.ValueX = DatasX;
 
@@ -121,12 +121,12 @@ namespace sydetro.Type
                     List<BD_DATA> DatasY = new List<BD_DATA>();
                     for (int i = 0; i < SamplePointCount + 1; i++)
                     {
-                        BD_DATA dd = new BD_DATA();
+                        BD_DATA sample = new BD_DATA();
 
-                        dd.DataType = PointDataType.dDouble;
-                        dd.Value = rand2.NextDouble();
+                        sample.DataType = PointDataType.dDouble;
+                        sample.Value = rand2.NextDouble();
 
-                        DatasY.Add(dd);
+                        DatasY.Add(sample);
                     }
                     item.ValueY = DatasY;
                 }
