@@ -175,11 +175,11 @@ namespace sydetro.DB
                             if (isCheckExist)
                             {
                                 #region "기존 방식을 사용한다"
-                                foreach (TextMergeResult tt in bdprocresult.AllTextMerge)
+                                foreach (TextMergeResult merge in bdprocresult.AllTextMerge)
                                 {
-                                    if (tt.dbsetting.Equals(dbsetting))
+                                    if (merge.dbsetting.Equals(dbsetting))
                                     {
-                                        cTextMerge = tt;
+                                        cTextMerge = merge;
                                         break;
                                     }
                                 }

@@ -349,11 +349,11 @@ namespace sydetro.Win.Tool.UI
             if (_BorderBottomShow)
                 e.Graphics.DrawLine(new Pen(_BorderBottomColor), new Point(_BorderBottomLR, rc.Bottom - _BorderBottomSpace), new Point(rc.Width - (_BorderBottomLR * 2), rc.Bottom - _BorderBottomSpace));
             // Paint uses the cached image and only rebuilds when the key changes.
-            Bitmap dd = MakePreviewImage();
+            Bitmap preview = MakePreviewImage();
 
-            if (dd != null)
+            if (preview != null)
             {
-            int ddd_x = 0, ddd_y = 0;
+            int imageX = 0, imageY = 0;
             // Offsets are measured against the whole client area, not Padding. A control smaller
             // than the image gives negative offsets and the image is clipped. Any value outside
             // the nine named alignments falls back to top-left.
@@ -361,23 +361,23 @@ namespace sydetro.Win.Tool.UI
             {
                 // Integer division rounds centring down: a width of 387 and an image of 36 give x
                 // = 175.
-                case ContentAlignment.BottomCenter: ddd_x = (rc.Width - dd.Width) / 2; ddd_y = (rc.Height - dd.Height); break;
-                case ContentAlignment.BottomLeft: ddd_x = 0; ddd_y = (rc.Height - dd.Height); break;
-                case ContentAlignment.BottomRight: ddd_x = (rc.Width - dd.Width); ddd_y = (rc.Height - dd.Height); break;
+                case ContentAlignment.BottomCenter: imageX = (rc.Width - preview.Width) / 2; imageY = (rc.Height - preview.Height); break;
+                case ContentAlignment.BottomLeft: imageX = 0; imageY = (rc.Height - preview.Height); break;
+                case ContentAlignment.BottomRight: imageX = (rc.Width - preview.Width); imageY = (rc.Height - preview.Height); break;
 
-                case ContentAlignment.MiddleCenter: ddd_x = (rc.Width - dd.Width) / 2; ddd_y = (rc.Height - dd.Height) / 2; break;
-                case ContentAlignment.MiddleLeft: ddd_x = 0; ddd_y = (rc.Height - dd.Height) / 2; break;
-                case ContentAlignment.MiddleRight: ddd_x = (rc.Width - dd.Width); ddd_y = (rc.Height - dd.Height) / 2; break;
+                case ContentAlignment.MiddleCenter: imageX = (rc.Width - preview.Width) / 2; imageY = (rc.Height - preview.Height) / 2; break;
+                case ContentAlignment.MiddleLeft: imageX = 0; imageY = (rc.Height - preview.Height) / 2; break;
+                case ContentAlignment.MiddleRight: imageX = (rc.Width - preview.Width); imageY = (rc.Height - preview.Height) / 2; break;
 
-                case ContentAlignment.TopCenter: ddd_x = (rc.Width - dd.Width) / 2; ddd_y = 0; break;
-                case ContentAlignment.TopLeft: ddd_x = 0; ddd_y = 0; break;
-                case ContentAlignment.TopRight: ddd_x = (rc.Width - dd.Width); ddd_y = 0; break;
+                case ContentAlignment.TopCenter: imageX = (rc.Width - preview.Width) / 2; imageY = 0; break;
+                case ContentAlignment.TopLeft: imageX = 0; imageY = 0; break;
+                case ContentAlignment.TopRight: imageX = (rc.Width - preview.Width); imageY = 0; break;
 
-                default: ddd_x = 0; ddd_y = 0; break;
+                default: imageX = 0; imageY = 0; break;
             }
 
-            RectangleF rc2 = new RectangleF(ddd_x, ddd_y, dd.Width, dd.Height);
-            e.Graphics.DrawImage(dd, rc2);
+            RectangleF rc2 = new RectangleF(imageX, imageY, preview.Width, preview.Height);
+            e.Graphics.DrawImage(preview, rc2);
             }
             // Text is laid out inside the client area less Padding; this is why a Padding change
             // invalidates the control.
