@@ -566,10 +566,10 @@ namespace sydetro.Win.Tool.UI
 
             if (ScroolToRight)
             {
-                var xx = PanMain.AutoScrollMinSize.Width;
+                var fullWidth = PanMain.AutoScrollMinSize.Width;
                 // The position is set to the full virtual width. WinForms clamps it to the largest
                 // valid offset, which scrolls to the right edge.
-                if (PanMain.AutoScrollPosition.X != (int)xx) PanMain.AutoScrollPosition = new Point((int)xx, PanMain.AutoScrollPosition.Y);
+                if (PanMain.AutoScrollPosition.X != fullWidth) PanMain.AutoScrollPosition = new Point(fullWidth, PanMain.AutoScrollPosition.Y);
             }
                
             
