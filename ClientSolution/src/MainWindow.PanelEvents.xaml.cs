@@ -403,10 +403,10 @@ namespace ClientSolution
                         win.WindowState = WindowState.Normal;
                         win.WindowStyle = WindowStyle.ToolWindow;
 
-                        Grid aa = new Grid();
+                        Grid layout = new Grid();
                         StackPanel spmain = new StackPanel();
-                        aa.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(50) });//row definitions
-                        aa.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) });//row aspect
+                        layout.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(50) });//row definitions
+                        layout.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) });//row aspect
 
 
                         Button tb = new Button();
@@ -418,26 +418,26 @@ namespace ClientSolution
                             var list = COMMCODEINFO.GetCommCodeListNameValue(typeof(AddressInputFlag));
                             for (int i = 0; i < 200; i++)
                             {
-                                TextBoxEx asdfasdf = new TextBoxEx();
-                                asdfasdf.TextInputMode = sydetro.Type.InputMode.NUMBER_ALL_USE_INT;
-                                asdfasdf.HeaderTitle = i.ToString() + "번째 정보";
-                                asdfasdf.ListData = list;
-                                asdfasdf.EventTextChanged = new Action<TextBoxEx>((esss) =>
+                                TextBoxEx infoBox = new TextBoxEx();
+                                infoBox.TextInputMode = sydetro.Type.InputMode.NUMBER_ALL_USE_INT;
+                                infoBox.HeaderTitle = i.ToString() + "번째 정보";
+                                infoBox.ListData = list;
+                                infoBox.EventTextChanged = new Action<TextBoxEx>((box) =>
                                 {
                                 });
-                                asdfasdf.Text = ExtensionObject.ToInteger(AddressInputFlag.Device).ToString();
-                                spmain.Children.Add(asdfasdf);
+                                infoBox.Text = ExtensionObject.ToInteger(AddressInputFlag.Device).ToString();
+                                spmain.Children.Add(infoBox);
                             }
                             watch1.Stop();
                             Console.WriteLine("Time elapsed: {0}", watch1.Elapsed);
                         };
-                        aa.Children.Add(tb);
+                        layout.Children.Add(tb);
                         Grid.SetRow(tb, 0);
 
-                        aa.Children.Add(spmain);
+                        layout.Children.Add(spmain);
                         Grid.SetRow(spmain, 1);
                         
-                        win.Content = aa;
+                        win.Content = layout;
                         win.ShowDialog();
                     }
                     else if (e.Key == Key.F8)
