@@ -274,20 +274,20 @@ namespace ClientSolution
         {
             int f_number = 1;
 
-            bool aa;
+            bool keyTaken;
             do
             {
-                aa = false;
+                keyTaken = false;
                 foreach (var item in project.AllPLCData)
                 {
                     if (f_number == item.PlcKey)
                     {
-                        aa = true;
+                        keyTaken = true;
                         break;
                     }
                 }
 
-                if (!aa)
+                if (!keyTaken)
                     break;
 
                 f_number++;
