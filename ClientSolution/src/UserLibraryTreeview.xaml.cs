@@ -411,19 +411,19 @@ namespace ClientSolution
             string newName = pName + oi.ToString();
             while(true)
             {
-                bool bb = false;
+                bool nameTaken = false;
                 foreach (LibrarySolution.ObjTreeviewitem item in data.Children)
                 {
                     // The candidate is lower-cased before comparing, so the sibling names it is
                     // compared against are expected in that form too.
                     if (newName.ToLower() == sydetro.iasm.File.GetFileRealName(item.Name)) //같은이름이 있다
                     {
-                        bb = true;
+                        nameTaken = true;
                         newName = pName + (++oi).ToString();
                         break;
                     }
                 }
-                if (!bb) break;
+                if (!nameTaken) break;
             }
 
             CreateData.Name = newName;
