@@ -745,11 +745,11 @@ namespace ClientSolution
             binding.UpdateSourceTrigger = UpdateSourceTrigger.Default;
             binding.ValidatesOnExceptions = true;
             binding.NotifyOnValidationError = true;
-            ValueCheckConverter aa = new ValueCheckConverter();
+            ValueCheckConverter converter = new ValueCheckConverter();
             // The converter keeps the Data object that was current when the column was built. The
             // column is built only once per control, on the first static load.
-            aa.Data = Data;
-            binding.Converter = aa;
+            converter.Data = Data;
+            binding.Converter = converter;
             column.Binding = binding;
 
             return column;
