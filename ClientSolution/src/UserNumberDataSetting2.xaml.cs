@@ -297,11 +297,11 @@ namespace ClientSolution
 
             // A fresh list replaces StaticValue instead of being edited in place, so a holder of
             // the old list never sees the new bytes.
-            HwCommList<byte> dd = new HwCommList<byte>(null);
+            HwCommList<byte> newList = new HwCommList<byte>(null);
             foreach (byte _value in tmpData)
-                dd.Add(_value);
+                newList.Add(_value);
 
-            Data.StaticValue = dd;
+            Data.StaticValue = newList;
 
             FireEventPropertyChanged();
         }
