@@ -181,12 +181,12 @@ namespace ClientSolution
 
             txtexLogIndex.Text = NumberData.LogIndex.ToString();
 
-            ReferenceStruct dd = ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICLOGTABLE_LOGINDEX);
+            ReferenceStruct logIndexRef = ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.GRAPHICLOGTABLE_LOGINDEX);
 
             // Layout from the reference file is applied only when an entry for the log index
             // exists. Otherwise the box keeps the common settings.
-            if (dd != null)
-                ReferenceFileFunc.LayoutControl(txtexLogIndex, dd);
+            if (logIndexRef != null)
+                ReferenceFileFunc.LayoutControl(txtexLogIndex, logIndexRef);
             //////////////////////////////////////////////////
             TextBoxEx txtexDecimalPointNumber = new TextBoxEx();
             txtexDecimalPointNumber.TextInputMode = InputMode.DEC | InputMode.Eng;
