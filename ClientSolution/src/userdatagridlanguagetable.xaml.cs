@@ -696,7 +696,7 @@ namespace ClientSolution
                 //복사된 값이 선색된곳보다 많기 때문에 
                 //지나간 만큼 
                 //복사된 값을 선택된 부분에 넣어준다. 
-                int bb = 0;
+                int copyCol = 0;
                 for (int i = MinCol; i < MinCol + ColumCount; i++)
                 {
                     // Columns that would fall past the last grid column are dropped.
@@ -707,7 +707,7 @@ namespace ClientSolution
                     DataGridTextColumnExtend Extend = dg.Columns[i] as DataGridTextColumnExtend;
                     string Lang = (Extend.TAG as LanguageInfo).Lang;
                     string BindingName = Extend.BindingName;
-                    int cc = 0;
+                    int copyRow = 0;
                     for (int j = MinRow; j < MinRow + MousePointRowCount; j++)
                     {
                         // Rows past the end of the table are dropped; Datainfos.Count is
@@ -718,15 +718,15 @@ namespace ClientSolution
                         }
                         // An empty copied cell leaves the target cell as it is instead of clearing
                         // it.
-                        if (!string.IsNullOrEmpty(CopyValueList[bb][cc]))
+                        if (!string.IsNullOrEmpty(CopyValueList[copyCol][copyRow]))
                         {
-                            CopyDataClass added = DateAdd(Lang, BindingName, j, CopyValueList[bb][cc++]);
+                            CopyDataClass added = DateAdd(Lang, BindingName, j, CopyValueList[copyCol][copyRow++]);
                             if (added.Type != ActionType.None) Datas.Add(added);
                         }
                         else
-                            cc++;//빈 값은 넘어간다. 
+                            copyRow++;//빈 값은 넘어간다. 
                     }
-                    bb++;
+                    copyCol++;
                 }
                 // The whole paste is one undo step of type Insert; during undo, each record's own
                 // Type decides whether it is deleted or its old text is restored.
