@@ -4026,7 +4026,7 @@ namespace ClientSolution
                 {
                     if (!isCellEditMode)
                     {
-                        StringBuilder dd = new StringBuilder();
+                        StringBuilder clipText = new StringBuilder();
 
                         foreach (var item in CustomDataGrid.SelectedItems)
                         {
@@ -4042,11 +4042,11 @@ namespace ClientSolution
 
                                 // Each row is cut as Name, Type, address copy text and Desc,
                                 // separated by tabs, the same column order that paste reads.
-                                dd.Append(existitem.Name + "\t");
-                                dd.Append(existitem.Type + "\t");
-                                dd.Append(existitem.CopyDeviceAddress + "\t");
-                                dd.Append(existitem.Desc + "\t");
-                                dd.AppendLine("");
+                                clipText.Append(existitem.Name + "\t");
+                                clipText.Append(existitem.Type + "\t");
+                                clipText.Append(existitem.CopyDeviceAddress + "\t");
+                                clipText.Append(existitem.Desc + "\t");
+                                clipText.AppendLine("");
 
                                 existitem.ClearDatas();
 
@@ -4059,7 +4059,7 @@ namespace ClientSolution
                             }
                         }
 
-                        Clipboard.SetText(dd.ToString(), TextDataFormat.UnicodeText);
+                        Clipboard.SetText(clipText.ToString(), TextDataFormat.UnicodeText);
                     }
                 }
                 else
@@ -4089,14 +4089,14 @@ namespace ClientSolution
 
                                         if (!selectitem.Keys.Contains(existitem.Index))
                                         {
-                                            var xx = new StringBuilder();
+                                            var rowText = new StringBuilder();
 
-                                            xx.Append(existitem.Name + "\t");
-                                            xx.Append(existitem.Type + "\t");
-                                            xx.Append(existitem.CopyDeviceAddress + "\t");
-                                            xx.Append(existitem.Desc + "\t");
+                                            rowText.Append(existitem.Name + "\t");
+                                            rowText.Append(existitem.Type + "\t");
+                                            rowText.Append(existitem.CopyDeviceAddress + "\t");
+                                            rowText.Append(existitem.Desc + "\t");
 
-                                            selectitem.Add(existitem.Index, xx.ToString());
+                                            selectitem.Add(existitem.Index, rowText.ToString());
                                         }
 
                                         existitem.ClearDatas();
@@ -4112,14 +4112,14 @@ namespace ClientSolution
 
                                 // Rows go to the clipboard by ascending Index, whatever order the
                                 // cells were selected in.
-                                var xxx = new StringBuilder();
-                                foreach (var item in selectitem.Keys) xxx.AppendLine(selectitem[item]);
+                                var clipText = new StringBuilder();
+                                foreach (var item in selectitem.Keys) clipText.AppendLine(selectitem[item]);
 
-                                Clipboard.SetText(xxx.ToString(), TextDataFormat.UnicodeText);
+                                Clipboard.SetText(clipText.ToString(), TextDataFormat.UnicodeText);
                             }
                             else if (minmaxcolindex[0] == 3)
                             {
-                                var dd = new StringBuilder();
+                                var clipText = new StringBuilder();
 
                                 foreach (DataGridCellInfo uu in CustomDataGrid.SelectedCells)
                                 {
@@ -4133,7 +4133,7 @@ namespace ClientSolution
                                             beiforedata.Add(existitem.Index, existitem.CloneObject() as DataGridTagInfo);
                                         }
 
-                                        dd.AppendLine(existitem.Desc);
+                                        clipText.AppendLine(existitem.Desc);
                                         existitem.Desc = "";
 
                                         //undo를 위한 트랙백 보관
@@ -4147,7 +4147,7 @@ namespace ClientSolution
                                     }
                                 }
 
-                                Clipboard.SetText(dd.ToString(), TextDataFormat.UnicodeText);
+                                Clipboard.SetText(clipText.ToString(), TextDataFormat.UnicodeText);
                             }
                         }
                     }
