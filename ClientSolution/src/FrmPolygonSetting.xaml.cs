@@ -82,12 +82,12 @@ namespace ClientSolution
         /// </summary>
         private void FrmLineSetting_Loaded(object sender, RoutedEventArgs ex)
         {
-            List<TabTreeItem> tt = new List<TabTreeItem>();
-            tt.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_BASE, Module.GetAppResource("__SYS_0038", "기본"), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
-            tt.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_BACK, Module.GetAppResource("__SYS_1048", "배경"), "SET_TAB_FILL.png", false, "SET_TAB_FILL_2.png"));
-            tt.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_CHAR, Module.GetAppResource("__SYS_0600", "문자"), "SET_TAB_CHAR.png", false, "SET_TAB_CHAR_2.png"));
-            tt.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_COMMOM, Module.GetAppResource("__SYS_0604", "공통효과"), "SET_TAB_COMMOM.png", false, "SET_TAB_COMMOM_2.png"));
-            tt.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_ANIMATION, Module.GetAppResource("__SYS_0686", "애니메이션"), "SET_TAB_Animation.png", false, ""));
+            List<TabTreeItem> tabs = new List<TabTreeItem>();
+            tabs.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_BASE, Module.GetAppResource("__SYS_0038", "기본"), "SET_TAB_BASE.png", true, "SET_TAB_BASE_2.png"));
+            tabs.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_BACK, Module.GetAppResource("__SYS_1048", "배경"), "SET_TAB_FILL.png", false, "SET_TAB_FILL_2.png"));
+            tabs.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_CHAR, Module.GetAppResource("__SYS_0600", "문자"), "SET_TAB_CHAR.png", false, "SET_TAB_CHAR_2.png"));
+            tabs.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_COMMOM, Module.GetAppResource("__SYS_0604", "공통효과"), "SET_TAB_COMMOM.png", false, "SET_TAB_COMMOM_2.png"));
+            tabs.Add(new TabTreeItem(PROJECTDEFINE.ShapeTab_ANIMATION, Module.GetAppResource("__SYS_0686", "애니메이션"), "SET_TAB_Animation.png", false, ""));
             // Runs on every tab switch. Each tab hides the previous panel, shows its own and
             // records it as current.
             this.TabTreeItems.TabItemSelectEvent = new System.Action<int>((int pos) =>
@@ -369,7 +369,7 @@ namespace ClientSolution
             });
 
             // Registers all five tabs with the base tab as the initial selection.
-            TabTreeItems.Load(tt, PROJECTDEFINE.ShapeTab_BASE);
+            TabTreeItems.Load(tabs, PROJECTDEFINE.ShapeTab_BASE);
             // 다각형 
             TabTreeItems.SETControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.POLYGON_TAB_BASE), PROJECTDEFINE.ShapeTab_BASE);
             TabTreeItems.SETControl(ReferenceFileFunc.GetRefInfo(DrawDataRefs, ReferenceFileFunc.POLYGON_TAB_BACK), PROJECTDEFINE.ShapeTab_BACK);
