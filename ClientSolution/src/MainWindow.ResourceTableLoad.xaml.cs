@@ -364,11 +364,11 @@ namespace ClientSolution
 
                     if (obj != null)
                     {
-                        Type tt = obj.GetType();
+                        Type objType = obj.GetType();
 
                         // The check compares exact types, so subclasses of these views are not
                         // refreshed.
-                        if (tt == typeof(UserFlowAlram))
+                        if (objType == typeof(UserFlowAlram))
                         {
                             UserFlowAlram usf = (UserFlowAlram)obj;
                             if (isLangALLRefreshDataChange)
@@ -376,7 +376,7 @@ namespace ClientSolution
                             if (isRefresLangTable)
                                 usf.RefresLangTable();
                         }
-                        else if (tt == typeof(UserHistoryalarmList))
+                        else if (objType == typeof(UserHistoryalarmList))
                         {
                             UserHistoryalarmList uhl = (UserHistoryalarmList)obj;
                             uhl.RefresLangTable();
