@@ -338,13 +338,13 @@ namespace Miledor
         void MakeCheckSum()
         {
             int b = 0;
-            byte bb = 0;
+            byte checksum = 0;
             for (int a = 0; a <= 510; a++)
             {
                 b += m_block[a];
             }
-            bb = (byte)(0xFFFF & b);
-            m_block[TAR_POS_CHECKSUM] = bb;
+            checksum = (byte)(0xFFFF & b);
+            m_block[TAR_POS_CHECKSUM] = checksum;
         }
 
         bool AddProjectHeadBlock(int mainVer, int subVer, string projectid, int modelcode)
