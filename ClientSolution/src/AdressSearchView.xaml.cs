@@ -139,8 +139,7 @@ namespace ClientSolution
                     // through this handler.
                     System.Windows.Controls.ContentPresenter editobj = e.EditingElement as System.Windows.Controls.ContentPresenter;
                     DataTemplate edit = editobj.ContentTemplate;
-                    TextBox textBox1 = (TextBox)edit.FindName("_textbox", editobj) as TextBox;
-                    AddressInfo ccc = textBox1.DataContext as AddressInfo;
+                    TextBox textBox1 = (TextBox)edit.FindName("_textbox", editobj);
 
                     // The typed text is parsed as bit or word according to the row's current
                     // device code, so an edit cannot switch a row between bit and word areas.
