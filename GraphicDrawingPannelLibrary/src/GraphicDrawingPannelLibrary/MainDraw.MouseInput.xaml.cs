@@ -49,10 +49,10 @@ namespace GraphicDrawingPannelLibrary
             /// 
             Point pp = e.GetPosition(TopPannel);
 
-            // aa is kept without grid snapping. Support lines are dragged with aa, while drawing
+            // unsnappedPosition is kept without grid snapping. Support lines are dragged with it, while drawing
             // and point editing use the snapped currentPosition.
-            Point aa = CheckPannelMouseOutLine(pp);
-            currentPosition = aa;
+            Point unsnappedPosition = CheckPannelMouseOutLine(pp);
+            currentPosition = unsnappedPosition;
 
             if (CurrentOption != null)
             {
@@ -194,15 +194,15 @@ namespace GraphicDrawingPannelLibrary
                                                 Point p2 = SelectedSupportLine.Line.EndPoint;
                                                 // A horizontal guide moves only in Y and keeps its X
                                                 // ends; the vertical case below moves only in X.
-                                                SelectedSupportLine.Line.StartPoint = new Point(p.X, aa.Y);
-                                                SelectedSupportLine.Line.EndPoint = new Point(p2.X, aa.Y);
+                                                SelectedSupportLine.Line.StartPoint = new Point(p.X, unsnappedPosition.Y);
+                                                SelectedSupportLine.Line.EndPoint = new Point(p2.X, unsnappedPosition.Y);
                                             }
                                             else
                                             {
                                                 Point p = SelectedSupportLine.Line.StartPoint;
                                                 Point p2 = SelectedSupportLine.Line.EndPoint;
-                                                SelectedSupportLine.Line.StartPoint = new Point(aa.X, p.Y);
-                                                SelectedSupportLine.Line.EndPoint = new Point(aa.X, p2.Y);
+                                                SelectedSupportLine.Line.StartPoint = new Point(unsnappedPosition.X, p.Y);
+                                                SelectedSupportLine.Line.EndPoint = new Point(unsnappedPosition.X, p2.Y);
                                             }
                                         }
                                     }
@@ -234,7 +234,7 @@ namespace GraphicDrawingPannelLibrary
                                     // A default Pen is used for the hit test, so the tolerance
                                     // comes from that pen's thickness, not the guide's drawn
                                     // stroke.
-                                    if (L.Line.StrokeContains(new Pen(), aa) == true)
+                                    if (L.Line.StrokeContains(new Pen(), unsnappedPosition) == true)
                                     {
                                         isSupportLinesMouseover = true;
                                         SelectedSupportLine = L;
