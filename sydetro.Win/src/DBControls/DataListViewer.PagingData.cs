@@ -919,7 +919,7 @@ namespace sydetro.Win.DBControls
 						else
 						{
 							//각달마다 넓이를 조와줍니다.(date to date방식)
-							List<DateTime> qwe = new List<DateTime>();
+							List<DateTime> days = new List<DateTime>();
 							int cnt = 0;
 							dt = dmstatus.minDate;
 							// Days are always walked in ascending order. In DESC order the headers
@@ -928,15 +928,15 @@ namespace sydetro.Win.DBControls
 							{
 								if (dmconfig.DateOrder == OrderDirection.ASC)
 									MakeDateHeader(dt, dmstatus.dtBoard, dmstatus.nvMonth.Count == 1);
-								qwe.Add(dt);
+								days.Add(dt);
 								colsCnt++;
 								dt = dt.AddDays(1);
 							}
 							if (dmconfig.DateOrder == OrderDirection.DESC)
 							{
-								for (int i = qwe.Count - 1; i >= 0; i--)
+								for (int i = days.Count - 1; i >= 0; i--)
 								{
-									dt = qwe[i];
+									dt = days[i];
 									MakeDateHeader(dt, dmstatus.dtBoard, dmstatus.nvMonth.Count == 1);
 									colsCnt++;
 								}
