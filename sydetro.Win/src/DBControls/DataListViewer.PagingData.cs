@@ -1290,7 +1290,6 @@ namespace sydetro.Win.DBControls
 											// The second entry renumbers the first. "10:00" then
 											// "11:00" becomes "1] 10:00\r\n2] 11:00". Later
 											// entries append "\r\nn] value".
-											string ddd = "1] " + dataRow[tmpdateset];
 											dataRow[tmpdateset] = "1] " + dataRow[tmpdateset] + "\r\n2] " + Display_str;
 										}
 										else

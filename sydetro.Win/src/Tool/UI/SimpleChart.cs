@@ -2379,8 +2379,7 @@ namespace sydetro.Win.Tool.UI
                                     {
                                         case XYType.Value:
 
-                                            var aaa = Temp.X;
-                                            IsXResult = Gmath.TransXDataToPoint(aaa, P1XMin, P1XMax);
+                                            IsXResult = Gmath.TransXDataToPoint(Temp.X, P1XMin, P1XMax);
 
                                             // A point matches when the cursor X lies within
                                             // ±CursorFindRange pixels of it. Every matching point
