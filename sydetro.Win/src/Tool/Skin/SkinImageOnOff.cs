@@ -391,27 +391,27 @@ namespace sydetro.Win.Tool.Skin
 				{
 					System.Xml.Serialization.XmlSerializer s = new System.Xml.Serialization.XmlSerializer(typeof(sydetro.Type.SkinItemInfo));
 					System.IO.Stream fs = new System.IO.FileStream(strPath,System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);				
-					sydetro.Type.SkinItemInfo aa = (sydetro.Type.SkinItemInfo)s.Deserialize(fs);
+					sydetro.Type.SkinItemInfo skinInfo = (sydetro.Type.SkinItemInfo)s.Deserialize(fs);
 					fs.Close();
 
 
 					// The .ski imageName holds both names joined by "||", e.g. "on.png||off.png"
 					// gives On "on.png" and Off "off.png".
-					string[] split = aa.imageName.Split("||");					
+					string[] split = skinInfo.imageName.Split("||");					
 					// These setters are not blocked here, since preventPaint is not set true
 					// before them, so each one runs a full load.
 					if(split.Length > 0)this.ImageNameOn = split[0];
 					if(split.Length > 1)this.ImageNameOff = split[1];
 
-					this.LeftPoint = aa.left;
-					this.TopPoint = aa.top;
-					this.WidthPoint = aa.width;
-					this.Desc = aa.desc;
-					this.HeightPoint = aa.height;
-					this.LargeBackGroundWidth = aa.backgroundLargeWidth;
-					this.LargeBackGroundHeight = aa.backgroundLargeHeight;
-					this.IsForeImage = aa.isForeImage;
-					this.work  = (sydetro.Type.SkinImageWork)aa.specialWork;
+					this.LeftPoint = skinInfo.left;
+					this.TopPoint = skinInfo.top;
+					this.WidthPoint = skinInfo.width;
+					this.Desc = skinInfo.desc;
+					this.HeightPoint = skinInfo.height;
+					this.LargeBackGroundWidth = skinInfo.backgroundLargeWidth;
+					this.LargeBackGroundHeight = skinInfo.backgroundLargeHeight;
+					this.IsForeImage = skinInfo.isForeImage;
+					this.work  = (sydetro.Type.SkinImageWork)skinInfo.specialWork;
 					// Cleared in case the file was read while a load was running; the preview step
 					// below sets it again.
 					preventPaint = false;

@@ -287,23 +287,23 @@ namespace sydetro.Win.Tool.Skin
 				{
 					System.Xml.Serialization.XmlSerializer s = new System.Xml.Serialization.XmlSerializer(typeof(sydetro.Type.SkinItemInfo));
 					System.IO.Stream fs = new System.IO.FileStream(strPath,System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);				
-					sydetro.Type.SkinItemInfo aa = (sydetro.Type.SkinItemInfo)s.Deserialize(fs);
+					sydetro.Type.SkinItemInfo skinInfo = (sydetro.Type.SkinItemInfo)s.Deserialize(fs);
 					fs.Close();
 
 					// Blocks the setter-triggered loads, so the saved values are applied together
 					// before the single image load below.
 					preventPaint = true;
-					this.ImageName = aa.imageName;
-					this.LeftPoint = aa.left;
-					this.TopPoint = aa.top;
-					this.WidthPoint = aa.width;
-					this.Desc = aa.desc;
-					this.HeightPoint = aa.height;
-					this.LargeBackGroundWidth = aa.backgroundLargeWidth;
-					this.LargeBackGroundHeight = aa.backgroundLargeHeight;
+					this.ImageName = skinInfo.imageName;
+					this.LeftPoint = skinInfo.left;
+					this.TopPoint = skinInfo.top;
+					this.WidthPoint = skinInfo.width;
+					this.Desc = skinInfo.desc;
+					this.HeightPoint = skinInfo.height;
+					this.LargeBackGroundWidth = skinInfo.backgroundLargeWidth;
+					this.LargeBackGroundHeight = skinInfo.backgroundLargeHeight;
 					// Assigns the field directly; the .ski IsForeImage value does not apply to a
 					// panel.
-					this.work  = (sydetro.Type.SkinImageWork)aa.specialWork;
+					this.work  = (sydetro.Type.SkinImageWork)skinInfo.specialWork;
 					preventPaint = false;
 
 
