@@ -4142,11 +4142,11 @@ namespace sydetro.Win
 		/// </summary>
 		private void Target_Resize(object sender, EventArgs e)
 		{
-			Control aa = (Control)sender;
-			for (int i = 0; i < aa.Controls.Count; i++)
-				if (aa.Controls[i].Size.Width != aa.Size.Width || aa.Controls[i].Size.Height != aa.Size.Height)
+			Control target = (Control)sender;
+			for (int i = 0; i < target.Controls.Count; i++)
+				if (target.Controls[i].Size.Width != target.Size.Width || target.Controls[i].Size.Height != target.Size.Height)
 				{
-					aa.Controls[i].Size = aa.Size;
+					target.Controls[i].Size = target.Size;
 				}
 		}
 
@@ -4200,18 +4200,18 @@ namespace sydetro.Win
 			// which stops a second chart from being opened from it.
 			if (((object[])frm.Tag)[2] != null)
 				((Control)((object[])frm.Tag)[2]).Visible = false;
-			Action<Form> dd = ((object[])frm.Tag)[0] as Action<Form>;
-			if (dd != null)
-				dd(frm);
+			Action<Form> loadCallback = ((object[])frm.Tag)[0] as Action<Form>;
+			if (loadCallback != null)
+				loadCallback(frm);
 		}
 		private void frm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			sydetro.Win.Forms.FrmSimpleChart frm = sender as sydetro.Win.Forms.FrmSimpleChart;
 			if (((object[])frm.Tag)[2] != null)
 				((Control)((object[])frm.Tag)[2]).Visible = true;
-			Action<Form> dd = ((object[])frm.Tag)[1] as Action<Form>;
-			if (dd != null)
-				dd(frm);
+			Action<Form> closingCallback = ((object[])frm.Tag)[1] as Action<Form>;
+			if (closingCallback != null)
+				closingCallback(frm);
 		}
 		#endregion
 	}
