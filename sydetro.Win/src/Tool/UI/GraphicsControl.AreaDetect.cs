@@ -531,11 +531,11 @@ namespace sydetro.Win.Tool.UI
                 {
                     AForge.IntPoint t2 = m_PT2[j];
 
-                    float dd = this.HSDistance(new PointF(t1.X, t1.Y), new Point(t2.X, t2.Y));
+                    float distance = this.HSDistance(new PointF(t1.X, t1.Y), new Point(t2.X, t2.Y));
 
-                    if (dd < R.MinLength)
+                    if (distance < R.MinLength)
                     {
-                        R.MinLength = dd;
+                        R.MinLength = distance;
                     }
                 }
             }

@@ -54,9 +54,9 @@ namespace sydetro.Win.Tool.UI {
 			try {
 				PreViewpath.Reset();
 				PreViewpath.AddRectangle(new RectangleF(axp, ayp, yp1, xp1));
-				Boolean dd = false;
+				Boolean startDrag = false;
 				if (PreViewpath.IsVisible(e.Location)) {
-					dd = true;
+					startDrag = true;
 				} else {
 					// Half the view box size in overview pixels, taken off the click so the box
 					// centres on it.
@@ -67,9 +67,9 @@ namespace sydetro.Win.Tool.UI {
 					// Reads back the scroll position the control accepted, which may be clamped,
 					// so the drag starts from the box as drawn.
 					CheckCurrentPreviewPos();
-					dd = true;
+					startDrag = true;
 				}
-				if (dd) {
+				if (startDrag) {
 					isPreviewMove = true;
 					PreViewmousePoint = new PointF(e.Location.X, e.Location.Y);
 					PreViewData[0] = axp;
