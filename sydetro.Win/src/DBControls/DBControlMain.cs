@@ -3042,10 +3042,10 @@ namespace sydetro.Win.DBControls
             AutoLoadData rData = GetAutoLoadData(txtBox);
             if (rData != null && rData.isSuperUser && rData.tp != null)
             {
-                string ttt = rData.tp.GetToolTip(txtBox);
-                if (ttt != null && ttt != "")
+                string toolTipText = rData.tp.GetToolTip(txtBox);
+                if (toolTipText != null && toolTipText != "")
                 {
-                    Clipboard.SetText(ttt);
+                    Clipboard.SetText(toolTipText);
                 }
             }
         }
