@@ -150,14 +150,14 @@ namespace sydetro.Win.DBControls
 
                 if (retFillPaging.PagingStart == 1 && retFillPaging.PagingEnd == 1)
                 {
-                    ToolStripItem xx;
+                    ToolStripItem pageOneItem;
                     ToolStripButton btnn;
 
                     talroRo.Forms.FindControl(PanPaging, "P◀").Visible = false;
                     x.Visible = false;
 
-                    xx = talroRo.Forms.FindControl(PanPaging, "P1");
-                    btnn = (ToolStripButton)xx;
+                    pageOneItem = talroRo.Forms.FindControl(PanPaging, "P1");
+                    btnn = (ToolStripButton)pageOneItem;
                     btnn.Text = "";
                     btnn.Visible = false;
                     bVisible = false;

@@ -846,7 +846,7 @@ namespace sydetro.Win.DBControls
             {
                 if (pp.Controls[i].GetType() == typeof(ButtonEx))
                 {
-                    ButtonEx bb = (ButtonEx)pp.Controls[i];
+                    ButtonEx button = (ButtonEx)pp.Controls[i];
 
                     // ShowShortcutKey 의 값을 확인해서 체크한다. 기본 처리에 필요.
                     if (!ShowShortcutKey)
@@ -854,20 +854,20 @@ namespace sydetro.Win.DBControls
                         // With shortcut keys hidden, the text from "(&" onward is removed for
                         // good. For example, "Save(&S)" becomes "Save", so a later call does not
                         // bring it back.
-                        string btnText = bb.Text;
+                        string btnText = button.Text;
                         if (btnText.IndexOf("(&") >= 0)
                         {
                             btnText = btnText.Substring(0, btnText.IndexOf("(&"));
-                            bb.Text = btnText;
+                            button.Text = btnText;
                         }
                     }
 
-                    SizeF strsz = g.MeasureString(bb.Text, bb.Font);
-                    if (bb.ButtonImage == null)
+                    SizeF strsz = g.MeasureString(button.Text, button.Font);
+                    if (button.ButtonImage == null)
                     {
                         // A text-only button is its measured text width plus 20 and centered.
-                        bb.Width = (int)strsz.Width + 20;
-                        bb.TextAlign = ContentAlignment.MiddleCenter;
+                        button.Width = (int)strsz.Width + 20;
+                        button.TextAlign = ContentAlignment.MiddleCenter;
                     }
                     else
                     {
@@ -875,14 +875,14 @@ namespace sydetro.Win.DBControls
                         // text shows and 17 when it is hidden.
                         if (ShowShortcutKey)
                         {
-                            bb.Width = (int)strsz.Width + bb.ImgWidth + 9;
+                            button.Width = (int)strsz.Width + button.ImgWidth + 9;
                         }
                         else
                         {
-                            bb.Width = (int)strsz.Width + bb.ImgWidth + 17;
+                            button.Width = (int)strsz.Width + button.ImgWidth + 17;
                         }
-                        bb.ImageAlign = ContentAlignment.MiddleLeft;
-                        bb.TextAlign = ContentAlignment.MiddleRight;
+                        button.ImageAlign = ContentAlignment.MiddleLeft;
+                        button.TextAlign = ContentAlignment.MiddleRight;
                     }
                 }
                 if (pp.Controls[i].VisibleREAL())
