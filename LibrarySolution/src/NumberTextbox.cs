@@ -86,29 +86,29 @@ namespace LibrarySolution
                         Ranges.Clear();
                     for (int i = 0; i < _item.pElementRangeMax.Count; i++)
                     {
-                        Range xx = new Range();
-                        xx.MAX = _item.pElementRangeMax[i];
-                        xx.Min = _item.pElementRangeMin[i];
-                        Ranges.Add(xx);
+                        Range range = new Range();
+                        range.MAX = _item.pElementRangeMax[i];
+                        range.Min = _item.pElementRangeMin[i];
+                        Ranges.Add(range);
                     }
 
                     for (int i = 0; i < Ranges.Count; i++)
                     {
-                        Range xx = Ranges[i];
+                        Range range = Ranges[i];
                         if (i == 0)
                         {
-                            xx.FirstData = xx.Min;
+                            range.FirstData = range.Min;
                             // FinalData is the last value reachable from FirstData in whole steps.
                             // With Min 0, MAX 100 and a step of 30 it is 90.
-                            xx.FinalData = xx.FirstData + _item.increaseRate * (uint)Math.Truncate((float)((xx.MAX - xx.FirstData) / _item.increaseRate));
+                            range.FinalData = range.FirstData + _item.increaseRate * (uint)Math.Truncate((float)((range.MAX - range.FirstData) / _item.increaseRate));
                         }
                         else
                         {
                             // Each later range starts offset by how far the previous range's next
                             // step would land past its MAX. With the earlier 90/100/30 and a next
                             // Min of 200, FirstData is 200 + (90 + 30 - 100) - 1 = 219.
-                            xx.FirstData = xx.Min + (Ranges[i - 1].FinalData + _item.increaseRate - Ranges[i - 1].MAX) - 1;
-                            xx.FinalData = xx.FirstData + _item.increaseRate * (uint)Math.Truncate((float)((xx.MAX - xx.FirstData) / _item.increaseRate));
+                            range.FirstData = range.Min + (Ranges[i - 1].FinalData + _item.increaseRate - Ranges[i - 1].MAX) - 1;
+                            range.FinalData = range.FirstData + _item.increaseRate * (uint)Math.Truncate((float)((range.MAX - range.FirstData) / _item.increaseRate));
                         }
                     }
                     ForceUpDown = true;
@@ -175,9 +175,9 @@ namespace LibrarySolution
             if (findIndex == -1)
                 return;
 
-            Range xx = Ranges[findIndex];
+            Range range = Ranges[findIndex];
 
-            if (xx.MAX < beFore)
+            if (range.MAX < beFore)
             {
                 if ((Ranges.Count - 1) != findIndex)
                 {
@@ -185,7 +185,7 @@ namespace LibrarySolution
                 }
                 else
                 {
-                    Value = xx.MAX;
+                    Value = range.MAX;
                 }
             }
             else
@@ -221,11 +221,11 @@ namespace LibrarySolution
             if (findIndex == -1)
                 return;
 
-            Range xx = Ranges[findIndex];
+            Range range = Ranges[findIndex];
 
             // Below the range's Min it moves to the previous range's MAX, or stops at Min in the
             // first range.
-            if (xx.Min > before)
+            if (range.Min > before)
             {
                 if (findIndex != 0)
                 {
@@ -234,7 +234,7 @@ namespace LibrarySolution
                 }
                 else
                 {
-                    Value = xx.Min;
+                    Value = range.Min;
                 }
             }
             else
@@ -284,7 +284,7 @@ namespace LibrarySolution
                 case AddressFunc.inputNumberTypes.T_Hex:
                     // Each typed piece of text must parse as hex on its own, so only 0-9 and A-F
                     // get through.
-                    int xx; e.Handled = !Int32.TryParse(e.Text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.CurrentCulture, out xx);
+                    int hexValue; e.Handled = !Int32.TryParse(e.Text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.CurrentCulture, out hexValue);
                     break;
             }
             base.OnPreviewTextInput(e);
@@ -299,10 +299,10 @@ namespace LibrarySolution
             }
             else
             {
-                uint xx = 0;
+                uint parsedValue = 0;
                 // Underscores are removed before parsing.
-                string zz = sydetro.ExtensionString.ToTrim(sydetro.ExtensionString.ReplaceEx(Text, "_", "", false));
-                if (sydetro.ExtensionString.IsNullOrEmpty(zz))
+                string inputText = sydetro.ExtensionString.ToTrim(sydetro.ExtensionString.ReplaceEx(Text, "_", "", false));
+                if (sydetro.ExtensionString.IsNullOrEmpty(inputText))
                     return;
                 try
                 {
@@ -311,16 +311,16 @@ namespace LibrarySolution
                     case AddressFunc.inputNumberTypes.T_binary:
                         // Convert.ToUInt32 throws on text that does not fit the base or overflows
                         // 32 bits, for example pasted text that the preview filter did not see.
-                        xx = Convert.ToUInt32(zz, 2);
+                        parsedValue = Convert.ToUInt32(inputText, 2);
                         break;
                     case AddressFunc.inputNumberTypes.T_octal:
-                        xx = Convert.ToUInt32(zz, 8);
+                        parsedValue = Convert.ToUInt32(inputText, 8);
                         break;
                     case AddressFunc.inputNumberTypes.T_decimal:
-                        xx = sydetro.ExtensionString.ToUInteger(zz);
+                        parsedValue = sydetro.ExtensionString.ToUInteger(inputText);
                         break;
                     case AddressFunc.inputNumberTypes.T_Hex:
-                        xx = Convert.ToUInt32(zz, 16);
+                        parsedValue = Convert.ToUInt32(inputText, 16);
                         break;
                 }
                 }
@@ -341,9 +341,9 @@ namespace LibrarySolution
                 for (int i = 0; i < Ranges.Count; i++)
                 {
                     Range item = Ranges[i];
-                    if (item.Min <= xx)
+                    if (item.Min <= parsedValue)
                     {
-                        if (!(item.MAX < xx))
+                        if (!(item.MAX < parsedValue))
                         {
                             findIndex = i;
                             break;
@@ -360,7 +360,7 @@ namespace LibrarySolution
                 // Valid only when the value is a whole number of steps above its range's Min. With
                 // Min 0 and a step of 30, 60 is accepted and 50 is not. An increaseRate of zero
                 // makes this modulo throw.
-                uint Delta = (xx - element.Min) % item.increaseRate;
+                uint Delta = (parsedValue - element.Min) % item.increaseRate;
 
 
                 if (Delta == 0)
@@ -368,7 +368,7 @@ namespace LibrarySolution
                     CloseToolTip();
                     // Value is written only when both checks pass; invalid text stays on screen
                     // with a tooltip and the last valid Value is kept.
-                    Value = xx;
+                    Value = parsedValue;
                 }
                 else
                 {
