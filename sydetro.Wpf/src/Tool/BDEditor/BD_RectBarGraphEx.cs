@@ -52,11 +52,11 @@ namespace sydetro.Wpf.Tool.BDEditor
 		
 		public override void OnRenderDrawing(DrawingContext gr, Rect ShapeExSize, BDEditorViewTypes isPreviewDrawing = BDEditorViewTypes.Preview)
 		{
-			Rect tt = new Rect();
+			Rect ItemArea = new Rect();
 			// Preview drawing uses local coordinates starting at 0,0; other modes draw at the
 			// given rectangle.
-			if (isPreviewDrawing == BDEditorViewTypes.Preview) tt = new Rect(0, 0, ShapeExSize.Width, ShapeExSize.Height);
-			else tt = ShapeExSize;
+			if (isPreviewDrawing == BDEditorViewTypes.Preview) ItemArea = new Rect(0, 0, ShapeExSize.Width, ShapeExSize.Height);
+			else ItemArea = ShapeExSize;
 
 			// Sample data is switched on only for this calculation and drawing, and switched off
 			// again before the base render.
@@ -71,7 +71,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 				gr.DrawGeometry(Brushes.Transparent, null, PreviewRectangleGeo);
 			}));
 
-			sydetro.Type.System_Drawing.BD_RectBarGraphDraw(paintarg, tt, DrawData, new BDEditorData() { Project = Frmmain.GetTag("project") as BD_Project });
+			sydetro.Type.System_Drawing.BD_RectBarGraphDraw(paintarg, ItemArea, DrawData, new BDEditorData() { Project = Frmmain.GetTag("project") as BD_Project });
 
 			DrawData.isSampleData = false;
 			base.OnRenderDrawing(gr, ShapeExSize, isPreviewDrawing);

@@ -223,7 +223,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
                 // An unreadable file returns silently, with no message shown.
                 if (bfile == null) return;
-                BD_Project dd = new BD_Project();
+                BD_Project project = new BD_Project();
                 FrmProgressDialog PD = null;
 
                 try
@@ -238,20 +238,20 @@ namespace sydetro.Wpf.Tool.BDEditor
                     PD.Show();
                     iasm.Process.Sleep(250);
                     PD.SetMainPercent(1, Module.GetAppResource("", "데이터 가져오는중") + "....");
-                    dd = dd.FromBytes<BD_Project>(bfile);
+                    project = project.FromBytes<BD_Project>(bfile);
 
 
                     // The stored location is replaced by the path actually opened, so a moved or
                     // copied file saves back to where it was opened from.
-                    if (dd.Info.ProjectLocation != filename)
-                        dd.Info.ProjectLocation = filename;
+                    if (project.Info.ProjectLocation != filename)
+                        project.Info.ProjectLocation = filename;
                     PD.SetMainPercent(2, Module.GetAppResource("", "데이터 초기화 중") + "....");
 
                     // Loading counts as no edit, so change flags are cleared before the tree is
                     // built.
-                    dd.ClearChanged();
+                    project.ClearChanged();
                     PD.SetMainPercent(2, Module.GetAppResource("", "UI 초기화 중") + "....");
-                    LoadProjectData(new List<BD_Project>() { dd });
+                    LoadProjectData(new List<BD_Project>() { project });
 
                     PD.SetMainPercent(3, "......");
                     PD.DoClose();

@@ -375,8 +375,8 @@ namespace sydetro.Wpf.Tool.BDEditor
             ToolTip tp = new ToolTip();
             // One ToolTip instance goes into the template; the preview content is rebuilt each
             // time it opens, for the row it is shown over.
-            tp.Opened += new RoutedEventHandler(tt_Opened);
-            tp.Closed += new RoutedEventHandler(tt_Closed);
+            tp.Opened += new RoutedEventHandler(ToolTip_Opened);
+            tp.Closed += new RoutedEventHandler(ToolTip_Closed);
             factoryElement.SetValue(Button.ToolTipProperty, tp);
 
             // handledEventsToo is true so the click still reaches this handler when the DataGrid
@@ -411,7 +411,7 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             return cellTemplate;
         }
-        private void tt_Closed(object sender, RoutedEventArgs e)
+        private void ToolTip_Closed(object sender, RoutedEventArgs e)
         {
         }
         /// <summary>
@@ -419,9 +419,9 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tt_Opened(object sender, RoutedEventArgs e)
+        private void ToolTip_Opened(object sender, RoutedEventArgs e)
         {
-            ToolTip tt = (ToolTip)e.OriginalSource;
+            ToolTip toolTip = (ToolTip)e.OriginalSource;
             // sender is the button the tooltip belongs to, so its DataContext gives the row whose
             // rule is previewed.
             DatagridViewInfo Info = (DatagridViewInfo)((System.Windows.FrameworkElement)sender).DataContext;
@@ -456,7 +456,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             // The fixed height of 100 is replaced by the drawing's own height, so the tooltip
             // follows the drawn content's height while the width stays 100.
             DrawImage.Height = drawingImage.Height;
-            tt.Content = DrawImage;
+            toolTip.Content = DrawImage;
         }
         /// <summary>
         /// Header Check

@@ -329,10 +329,10 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             // One ToolTip instance is set through the template factory; its Opened handler redraws
             // the preview for the row the button is bound to.
-            ToolTip tt = new ToolTip();
-            tt.Opened += new RoutedEventHandler(tt_Opened);
-            tt.Closed += new RoutedEventHandler(tt_Closed);
-            Factory.SetValue(Button.ToolTipProperty, tt);
+            ToolTip toolTip = new ToolTip();
+            toolTip.Opened += new RoutedEventHandler(ToolTip_Opened);
+            toolTip.Closed += new RoutedEventHandler(ToolTip_Closed);
+            Factory.SetValue(Button.ToolTipProperty, toolTip);
 
             // Passing true makes the handler run even if the click was already marked handled
             // inside the grid.
@@ -364,18 +364,18 @@ namespace sydetro.Wpf.Tool.BDEditor
         /// <summary>
         /// 도형 표시
         /// </summary>
-        void tt_Closed(object sender, RoutedEventArgs e)
+        void ToolTip_Closed(object sender, RoutedEventArgs e)
         {
 
         }
         /// <summary>
         /// 도형 표시
         /// </summary>
-        void tt_Opened(object sender, RoutedEventArgs e)
+        void ToolTip_Opened(object sender, RoutedEventArgs e)
         {
             // Renders the group into a 100 by 100 thumbnail on each opening, using the editor's
             // last draw panel and its project tag.
-            ToolTip tt = e.OriginalSource as ToolTip;
+            ToolTip toolTip = e.OriginalSource as ToolTip;
             DatagridViewInfo sel_item = ((FrameworkElement)sender).DataContext as DatagridViewInfo;
 
             DrawingVisual drawingVisual = new DrawingVisual();
@@ -412,7 +412,7 @@ namespace sydetro.Wpf.Tool.BDEditor
             img.Source = drawingImageSource;
             // Height is replaced by the drawing's own height, overriding the 100 set just above.
             img.Height = drawingImageSource.Height;
-            tt.Content = img;
+            toolTip.Content = img;
         }
 
         /// <summary>

@@ -99,13 +99,13 @@ namespace sydetro.Wpf.Tool.BDEditor
             LineDash.IsComboxCustomMode = true;
             LineDash.Control_ComboBox.ItemContainerStyle = TryFindResource("ComboBoxItemStyle1") as Style;
 
-            List<NameValue> dd = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(sydetro.Type.BD_LineDashTypes));
+            List<NameValue> dashTypes = sydetro.Type.SystemCOMMCODEINFO.GetCommCodeListNameValue(typeof(sydetro.Type.BD_LineDashTypes));
 
             ItemPaintArgs itemPaintArgs = new ItemPaintArgs();
 
-            for (int i = 0; i < dd.Count; i++)
+            for (int i = 0; i < dashTypes.Count; i++)
             {
-                sydetro.Type.BD_LineDashTypes lineDash = (sydetro.Type.BD_LineDashTypes)dd[i].Value.ToInteger();
+                sydetro.Type.BD_LineDashTypes lineDash = (sydetro.Type.BD_LineDashTypes)dashTypes[i].Value.ToInteger();
 
                 DrawingVisual drawingVisual = new DrawingVisual();
                 using (DrawingContext dc = drawingVisual.RenderOpen())
