@@ -146,19 +146,19 @@ namespace sydetro.Wpf.Tool.UI
                         DrawingBrush b = new DrawingBrush();
                         // The checker backdrop is drawn only for translucent colors, so
                         // transparency is visible in the preview.
-                        GeometryDrawing bb = new GeometryDrawing(Brushes.White, null,
+                        GeometryDrawing whiteSquare = new GeometryDrawing(Brushes.White, null,
                              new RectangleGeometry(new Rect(0, 0, 400, 400)));
 
                         GeometryGroup gm = new GeometryGroup();
                         gm.Children.Add(new RectangleGeometry(new Rect(0, 0, 200, 200)));
                         gm.Children.Add(new RectangleGeometry(new Rect(200, 200, 200, 200)));
-                        GeometryDrawing bb2 = new GeometryDrawing(new SolidColorBrush(Colors.LightGray), null, gm);
+                        GeometryDrawing graySquares = new GeometryDrawing(new SolidColorBrush(Colors.LightGray), null, gm);
 
-                        DrawingGroup bbg = new DrawingGroup();
-                        bbg.Children.Add(bb);
-                        bbg.Children.Add(bb2);
+                        DrawingGroup checkerGroup = new DrawingGroup();
+                        checkerGroup.Children.Add(whiteSquare);
+                        checkerGroup.Children.Add(graySquares);
 
-                        b.Drawing = bbg;
+                        b.Drawing = checkerGroup;
                         // The 400-unit checker drawing is scaled into a 10-unit tile, so each gray
                         // or white square is 5 units wide.
                         b.Viewport = new Rect(0, 0, 10, 10);

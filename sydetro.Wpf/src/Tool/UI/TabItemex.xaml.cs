@@ -154,8 +154,8 @@ namespace sydetro.Wpf.Tool.UI
                 return _Background;
             }
         }
-        public void BorderControl(Thickness tt) {
-            MainBorder.BorderThickness = tt;
+        public void BorderControl(Thickness thickness) {
+            MainBorder.BorderThickness = thickness;
         }
         public void BorderChageR()
         {

@@ -238,8 +238,8 @@ namespace sydetro.Wpf.Tool.UI
             {
                 // The "%" sign and the prompt characters are removed before conversion, so "50%"
                 // reads as 50. Values below 0 are rejected here as well as values above 100.
-                float tt = ((TextBox)this.Control_MaskTextbox).Text.ReplaceEx("%", "", false).ReplaceEx(this.Control_MaskTextbox.PromptChar.ToString(), "", false).ToFloat();
-                if (tt > 100 || tt < 0)
+                float percent = ((TextBox)this.Control_MaskTextbox).Text.ReplaceEx("%", "", false).ReplaceEx(this.Control_MaskTextbox.PromptChar.ToString(), "", false).ToFloat();
+                if (percent > 100 || percent < 0)
                 {
                     result.isValid = false;
                     result.ValidErr = "%는 100 이상을 입력할수 없습니다.";

@@ -19,7 +19,7 @@ namespace sydetro.Wpf.Tool.UI
     public partial class Viewer3D : UserControl
     {
         #region "Variable & Class"
-        private Chart3D tt = new ScatterChart3D();
+        private Chart3D scatterChart = new ScatterChart3D();
         private FastModel3D model3d = new FastModel3D();
         private ScatterPlotItem plotItem;
         private List<ModelVisual3D> PointArray = new List<ModelVisual3D>();
@@ -3256,7 +3256,7 @@ namespace sydetro.Wpf.Tool.UI
         public void Ani_LocationStop_C(string Key)
         {
             Transform3DGroup trGp = new Transform3DGroup();
-            TranslateTransform3D tt = new TranslateTransform3D();
+            TranslateTransform3D translate = new TranslateTransform3D();
             for (int i = 0; i < DrawItems.Count; i++)
             {
                 if (DrawItems[i].Key == Key)
@@ -3269,7 +3269,7 @@ namespace sydetro.Wpf.Tool.UI
                         {
                             if (trGp.Children[s].GetType() == typeof(TranslateTransform3D))
                             {
-                                tt = (TranslateTransform3D)trGp.Children[s];
+                                translate = (TranslateTransform3D)trGp.Children[s];
                                 trGp.Children.RemoveAt(s);
                                 break;
                             }
@@ -3277,9 +3277,9 @@ namespace sydetro.Wpf.Tool.UI
 
                         if (isTranTransform3D)
                         {
-                            double dopX = tt.OffsetX;
-                            double dopY = tt.OffsetY;
-                            double dopZ = tt.OffsetZ;
+                            double dopX = translate.OffsetX;
+                            double dopY = translate.OffsetY;
+                            double dopZ = translate.OffsetZ;
                             ttran.BeginAnimation(TranslateTransform3D.OffsetXProperty, null);
                             ttran.BeginAnimation(TranslateTransform3D.OffsetYProperty, null);
                             ttran.BeginAnimation(TranslateTransform3D.OffsetZProperty, null);
@@ -3460,7 +3460,7 @@ namespace sydetro.Wpf.Tool.UI
         public void Ani_LocationStop_C(ModelVisual3D Key)
         {
             Transform3DGroup trGp = new Transform3DGroup();
-            TranslateTransform3D tt = new TranslateTransform3D();
+            TranslateTransform3D translate = new TranslateTransform3D();
 
             if (Key.Transform.GetType() == typeof(Transform3DGroup))
             {
@@ -3470,7 +3470,7 @@ namespace sydetro.Wpf.Tool.UI
                 {
                     if (trGp.Children[s].GetType() == typeof(TranslateTransform3D))
                     {
-                        tt = (TranslateTransform3D)trGp.Children[s];
+                        translate = (TranslateTransform3D)trGp.Children[s];
                         trGp.Children.RemoveAt(s);
                         break;
                     }
@@ -3478,9 +3478,9 @@ namespace sydetro.Wpf.Tool.UI
 
                 if (isTranTransform3D)
                 {
-                    double dopX = tt.OffsetX;
-                    double dopY = tt.OffsetY;
-                    double dopZ = tt.OffsetZ;
+                    double dopX = translate.OffsetX;
+                    double dopY = translate.OffsetY;
+                    double dopZ = translate.OffsetZ;
                     ttran.BeginAnimation(TranslateTransform3D.OffsetXProperty, null);
                     ttran.BeginAnimation(TranslateTransform3D.OffsetYProperty, null);
                     ttran.BeginAnimation(TranslateTransform3D.OffsetZProperty, null);
@@ -3908,7 +3908,7 @@ namespace sydetro.Wpf.Tool.UI
         #region "FastDraw Propertys"
         public ModelVisual3D FastDraw(bool addDirect, string Key, string Group, Point3D[] pts, Color Colors, Size Size, FASTSHAPE DrawType, double Opacity)
         {
-            tt.SetDataNo(pts.Length);
+            scatterChart.SetDataNo(pts.Length);
 
             for (int v = 0; v < pts.Length / 3; v++)
             {
@@ -3921,10 +3921,10 @@ namespace sydetro.Wpf.Tool.UI
 
                 plotItem.Shape = DrawType;
                 plotItem.color = Colors;
-                ((ScatterChart3D)tt).SetVertex(v, plotItem);
+                ((ScatterChart3D)scatterChart).SetVertex(v, plotItem);
             }
 
-            ArrayList meshs = ((ScatterChart3D)tt).GetMeshes();
+            ArrayList meshs = ((ScatterChart3D)scatterChart).GetMeshes();
             ModelVisual3D md3d = new ModelVisual3D();
             md3d.Content = (Model3D)model3d.UpdateModel(meshs, null, Opacity);
 
@@ -3938,7 +3938,7 @@ namespace sydetro.Wpf.Tool.UI
         }
         public ModelVisual3D FastDraw(bool addDirect, string Key, string Group, Point3D pts, Color Colors, FASTSHAPE DrawType, Size Size, double Opacity)
         {
-            tt.SetDataNo(1);
+            scatterChart.SetDataNo(1);
 
             plotItem = new ScatterPlotItem();
             plotItem.w = (float)Size.Width;
@@ -3949,9 +3949,9 @@ namespace sydetro.Wpf.Tool.UI
 
             plotItem.Shape = DrawType;
             plotItem.color = Colors;
-            ((ScatterChart3D)tt).SetVertex(0, plotItem);
+            ((ScatterChart3D)scatterChart).SetVertex(0, plotItem);
 
-            ArrayList meshs = ((ScatterChart3D)tt).GetMeshes();
+            ArrayList meshs = ((ScatterChart3D)scatterChart).GetMeshes();
             ModelVisual3D md3d = new ModelVisual3D();
             md3d.Content = (Model3D)model3d.UpdateModel(meshs, null, Opacity);
 
@@ -3965,8 +3965,8 @@ namespace sydetro.Wpf.Tool.UI
         }
         public ModelVisual3D SampleFastDrawing(bool addDirect, string Key, string Group, Point3D pts, System.Windows.Media.Brush Colors, Size Size, int Counter, double Opacity)
         {
-            ScatterChart3D tt = new ScatterChart3D();
-            tt.SetDataNo(Counter); // 개수 지정.
+            ScatterChart3D chart = new ScatterChart3D();
+            chart.SetDataNo(Counter); // 개수 지정.
 
             // Parameter 설정
             Random r = new Random();
@@ -3990,10 +3990,10 @@ namespace sydetro.Wpf.Tool.UI
                 plotItem.color = Color.FromRgb(rR, gG, cC);
 
                 //plot설정 append
-                tt.SetVertex(v, plotItem);
+                chart.SetVertex(v, plotItem);
             }
 
-            var meshs = tt.GetMeshes(); // 매시 데이타 받아오기
+            var meshs = chart.GetMeshes(); // 매시 데이타 받아오기
             ModelVisual3D md3d = new ModelVisual3D();
             md3d.Content = (Model3D)model3d.UpdateModel(meshs, null, Opacity);
 
@@ -4009,8 +4009,8 @@ namespace sydetro.Wpf.Tool.UI
         {
             if (ValueItems.Count == 0) return null;
 
-            ScatterChart3D tt = new ScatterChart3D();
-            tt.SetDataNo(ValueItems.Count); // 개수 지정.
+            ScatterChart3D chart = new ScatterChart3D();
+            chart.SetDataNo(ValueItems.Count); // 개수 지정.
 
             // Parameter 설정
             Random r = new Random();
@@ -4034,10 +4034,10 @@ namespace sydetro.Wpf.Tool.UI
                 plotItem.color = Color.FromRgb(rR, gG, cC);
 
                 //plot설정 append
-                tt.SetVertex(v, plotItem);
+                chart.SetVertex(v, plotItem);
             }
 
-            var meshs = tt.GetMeshes(); // 매시 데이타 받아오기
+            var meshs = chart.GetMeshes(); // 매시 데이타 받아오기
             ModelVisual3D md3d = new ModelVisual3D();
             md3d.Content = (Model3D)model3d.UpdateModel(meshs, null, Opacity);
 
