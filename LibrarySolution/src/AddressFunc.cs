@@ -2907,10 +2907,10 @@ namespace LibrarySolution
                     tag.StationNo = item.TransAddressData.Device.StationNo;
                     tag.DevCode = item.TransAddressData.Device.DevCode;
                     tag.DeviceAddress = item.TransAddressData.Device.DevAddress;
-                    var TTT = item.TransAddressData.GetTag("DeviceName");
-                    if (TTT != null)
+                    var deviceName = item.TransAddressData.GetTag("DeviceName");
+                    if (deviceName != null)
                     {
-                        tag.DeviceName = TTT.ToString();
+                        tag.DeviceName = deviceName.ToString();
                     }
                     else
                     {

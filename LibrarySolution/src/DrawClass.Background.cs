@@ -566,15 +566,15 @@ namespace LibrarySolution
                         gr.DrawImage(Backbitmap, InternalRenderSize);
                         break;
                     case MaskMode.And:
-                        var JJJJ = CreateMaskModeAnd(Backbitmap, Maskbitmap, Colors.Black);
-                        gr.DrawImage(JJJJ, InternalRenderSize);
-                        JJJJ = null;
+                        var andMasked = CreateMaskModeAnd(Backbitmap, Maskbitmap, Colors.Black);
+                        gr.DrawImage(andMasked, InternalRenderSize);
+                        andMasked = null;
                         break;
                     case MaskMode.Xor:
 
-                        var GGGGGG = CreateMaskModeXOR(Backbitmap, Maskbitmap, Colors.White);
-                        gr.DrawImage(GGGGGG, InternalRenderSize);
-                        GGGGGG = null;
+                        var xorMasked = CreateMaskModeXOR(Backbitmap, Maskbitmap, Colors.White);
+                        gr.DrawImage(xorMasked, InternalRenderSize);
+                        xorMasked = null;
                         break;
                     default:
                         break;

@@ -58,9 +58,9 @@ namespace LibrarySolution
 
                     break;
                 case FontTypes.Bitmap:
-                    var tttt = FontFunc.GetBitmapFontSize(text, DrawText.BitmapFont);
-                    tsize.Width = tttt.Width + DrawText.VectorFont.Margin[0] + DrawText.VectorFont.Margin[2];
-                    tsize.Height = tttt.Height + DrawText.VectorFont.Margin[1] + DrawText.VectorFont.Margin[3];
+                    var bitmapSize = FontFunc.GetBitmapFontSize(text, DrawText.BitmapFont);
+                    tsize.Width = bitmapSize.Width + DrawText.VectorFont.Margin[0] + DrawText.VectorFont.Margin[2];
+                    tsize.Height = bitmapSize.Height + DrawText.VectorFont.Margin[1] + DrawText.VectorFont.Margin[3];
                     break;
             }
 

@@ -299,7 +299,7 @@ namespace LibrarySolution
 
            
             //取得專案路徑
-            ProjectPathData PPPP = GetProjectPath(Pdata);
+            ProjectPathData projectPath = GetProjectPath(Pdata);
             //取出File的檔案大小
             UInt64 FileSize = (UInt64)File.GetFileSize(FileTotalLocation);
             //取出圖片的檔名 ex:1.png
@@ -355,11 +355,11 @@ namespace LibrarySolution
                                 string ProjectLocation = "";
                                 switch (data.ImageType)
                                 {
-                                    case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                    case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                 }
                                 // A record whose project file is missing is skipped here, not
                                 // removed; the name path below behaves differently.
@@ -387,11 +387,11 @@ namespace LibrarySolution
                                 string ProjectLocation = "";
                                 switch (data.ImageType)
                                 {
-                                    case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                    case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                    case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                    case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                 }
                                 if (File.FileExist(ProjectLocation, true))
                                 {
@@ -423,7 +423,7 @@ namespace LibrarySolution
                             // The project file is found again through ProjectIMGName by key and
                             // type. That always joins to Path_Image, so the lookup depends on the
                             // record's type being an image type.
-                            string findLocation = PPPP.Path_Image + ProjectIMGName(Pdata.AllBitmap, data.ImageKey, data.ImageType);
+                            string findLocation = projectPath.Path_Image + ProjectIMGName(Pdata.AllBitmap, data.ImageKey, data.ImageType);
                             // When a same-named record has lost its project file, the record is
                             // dropped from AllBitmap and the search stops at once with false.
                             // Later candidates are not checked, and the caller's list is changed.
@@ -451,11 +451,11 @@ namespace LibrarySolution
                                     string ProjectLocation = "";
                                     switch (data.ImageType)
                                     {
-                                        case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                        case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                     }
                                     if (File.FileExist(ProjectLocation, true))
                                     {
@@ -481,11 +481,11 @@ namespace LibrarySolution
                                     string ProjectLocation = "";
                                     switch (data.ImageType)
                                     {
-                                        case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                        case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                     }
                                     if (File.FileExist(ProjectLocation, true))
                                     {
@@ -515,11 +515,11 @@ namespace LibrarySolution
                                     string ProjectLocation = "";
                                     switch (data.ImageType)
                                     {
-                                        case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                        case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                     }
                                     if (File.FileExist(ProjectLocation, true))
                                     {
@@ -545,11 +545,11 @@ namespace LibrarySolution
                                     string ProjectLocation = "";
                                     switch (data.ImageType)
                                     {
-                                        case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                                        case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                                        case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                                        case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                                     }
                                     if (File.FileExist(ProjectLocation, true))
                                     {
@@ -573,11 +573,11 @@ namespace LibrarySolution
                     string ProjectLocation = "";
                     switch (data.ImageType)
                     {
-                        case FillMode.NormalImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                        case FillMode.VectorImageFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                        case FillMode.DefaultLibrary: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                        case FillMode.AnimationFile: ProjectLocation = PPPP.Path_Image + data.ImageFileName; break;
-                        case FillMode.PartsLibrary: ProjectLocation = PPPP.Path_PartsTemp + data.ImageFileName; break;
+                        case FillMode.NormalImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                        case FillMode.VectorImageFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                        case FillMode.DefaultLibrary: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                        case FillMode.AnimationFile: ProjectLocation = projectPath.Path_Image + data.ImageFileName; break;
+                        case FillMode.PartsLibrary: ProjectLocation = projectPath.Path_PartsTemp + data.ImageFileName; break;
                     }
                     if (File.FileExist(ProjectLocation, true))
                     {
