@@ -159,8 +159,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 // Each option carries the fill mode as an integer value. Only the
                                 // image mode is kept here, so a picture animation can only be
                                 // filled with an image.
-                                BD_FillMode eee = (BD_FillMode)ee[i].Value.ToInteger();
-                                switch (eee)
+                                BD_FillMode fillMode = (BD_FillMode)ee[i].Value.ToInteger();
+                                switch (fillMode)
                                 {
                                     case BD_FillMode.图像:
                                         continue;
@@ -315,8 +315,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                                  // here both image and "none" survive. A background layer can
                                  // therefore be left empty, while other fill types are never
                                  // offered.
-                                 BD_FillMode eee = (BD_FillMode)ee[i].Value.ToInteger();
-                                 switch (eee)
+                                 BD_FillMode fillMode = (BD_FillMode)ee[i].Value.ToInteger();
+                                 switch (fillMode)
                                  {
                                      case BD_FillMode.图像:
                                      // Because "none" falls through to the same `continue`, it is
@@ -377,8 +377,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                         {
                             for (int i = 0; i < ee.Count; i++)
                             {
-                                BD_FillMode eee = (BD_FillMode)ee[i].Value.ToInteger();
-                                switch (eee)
+                                BD_FillMode fillMode = (BD_FillMode)ee[i].Value.ToInteger();
+                                switch (fillMode)
                                 {
                                     case BD_FillMode.图像:
                                     case BD_FillMode.无:
@@ -432,8 +432,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                         {
                             for (int i = 0; i < ee.Count; i++)
                             {
-                                BD_FillMode eee = (BD_FillMode)ee[i].Value.ToInteger();
-                                switch (eee)
+                                BD_FillMode fillMode = (BD_FillMode)ee[i].Value.ToInteger();
+                                switch (fillMode)
                                 {
                                     case BD_FillMode.图像:
                                     case BD_FillMode.无:

@@ -454,9 +454,9 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             };
             var DefaultPos = drawEditor.Tab_BASE;
-            var sss = DrawData.GetTagString("itemPos");
+            var itemPos = DrawData.GetTagString("itemPos");
             // An empty or missing stored tab falls back to the base tab.
-            if (!sss.IsNullOrEmpty()) DefaultPos = sss;
+            if (!itemPos.IsNullOrEmpty()) DefaultPos = itemPos;
             TabTreeItems.Load(tabItems, DefaultPos);
         }
         bool BD_3DGraph_Check()
@@ -536,8 +536,8 @@ namespace sydetro.Wpf.Tool.BDEditor
 
             };
             var DefaultPos = drawEditor.Tab_BASE;
-            var sss = DrawData.GetTagString("itemPos");
-            if (!sss.IsNullOrEmpty()) DefaultPos = sss;
+            var itemPos = DrawData.GetTagString("itemPos");
+            if (!itemPos.IsNullOrEmpty()) DefaultPos = itemPos;
             TabTreeItems.Load(tabItems, DefaultPos);
         }
 
@@ -698,8 +698,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                 DrawData.SetTag("itemPos", pos);
             };
             var DefaultPos = drawEditor.Tab_BASE;
-            var sss = DrawData.GetTagString("itemPos");
-            if (!sss.IsNullOrEmpty()) DefaultPos = sss;
+            var itemPos = DrawData.GetTagString("itemPos");
+            if (!itemPos.IsNullOrEmpty()) DefaultPos = itemPos;
             TabTreeItems.Load(tabItems, DefaultPos);
         }
 
