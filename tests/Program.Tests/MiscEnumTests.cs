@@ -7,7 +7,7 @@ namespace Program.Tests
     // Values the scans and address boxes read under another spelling of a declared library enum member.
     public class MiscEnumTests
     {
-        // The vector-font scan (Main.Function.Event.cs) takes number displays and inputs under
+        // The vector-font scan (MainWindow.VectorFontSave.cs) takes number displays and inputs under
         // Display_Number / Input_Number, with the kind GetObjectObjectList gives the object.
         [Fact]
         public void NumberObjectsAreTheKindsTheFontScanNames()
