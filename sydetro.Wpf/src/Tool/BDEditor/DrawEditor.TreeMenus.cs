@@ -61,10 +61,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                 ContextProject.Items.Add(ser);
                 ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectSave, iasm.Module.GetAppResource("", "저장", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 저장 합니다.", "", "", ""), "Ctrl+S"));
                 ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, iasm.Module.GetAppResource("", "다른 이름으로 저장", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 다른 이름으로 저장 합니다.", "", "", ""), ""));
-                // This upload item reuses the Menu_Tree_ProjectNameSave id, so MakeMenuItemEx does
-                // not register it in Menuitems and its click reaches MenuLink with the same id as
-                // "save as".
-                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectNameSave, iasm.Module.GetAppResource("", "업로드", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 업로드 합니다.", "", "", ""), ""));
+                ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectUpLoad, iasm.Module.GetAppResource("", "업로드", "", "", ""), iasm.Module.GetAppResource("", "프로젝트를 업로드 합니다.", "", "", ""), ""));
                 ser = new System.Windows.Controls.Separator();
                 ContextProject.Items.Add(ser);
                 ContextProject.Items.Add(MakeMenuItemEx(Menu_Tree_ProjectInfo, iasm.Module.GetAppResource("", "등록 정보", "", "", ""), iasm.Module.GetAppResource("", "프로젝트 등록 정보를 설정 합니다.", "", "", ""), ""));
