@@ -228,14 +228,13 @@ namespace sydetro.Wpf.Tool.BDEditor
         private void btndelete_Click(object sender, RoutedEventArgs e)
         {
             DataGridCellInfo info = dg.CurrentCell;
+            if (dg.SelectedItem == null) return;
 
             // Deletion removes the selected row from both the model and the grid, then renumbers
             // so numbers stay contiguous, e.g. 1, 2, 3 becomes 1, 2 after removing row 2.
             if (MessageBoxEx.Show(iasm.Module.GetAppResource("", "삭제 하시겠습니까?", "", "", ""),
                 MessageBoxButton.YesNo, MessageBoxImage.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                // Relies on a row being selected; with no selection SelectNumber is null and the
-                // next line throws.
                 DatagridViewInfo SelectNumber = dg.SelectedItem as DatagridViewInfo;
                 DrawData.Groups.Remove(SelectNumber.Tag as BD_PannelGroupInfo);
 
