@@ -262,6 +262,8 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 iasm.File.CreateDirectory(des);
                                 iasm.File.MoveDirectory(ori, des);
                                 CreateSubitem.Tag = des;
+                                Totalitems.Remove(ori);
+                                Totalitems[des] = CreateSubitem;
                                 FireImageLibrary(ImageLibraryModifyTypes.FolderAdd, CreateSubitem, ori, des);
                                 CreateSubitem.HeaderText2 = e; 
                                 OrderFiles(CreateSubitem.Parent as TreeViewWithIcons);
