@@ -237,9 +237,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                                 }
                                 //해당 경로에 이름이 이미 있는지 확인.
                                 string[] dirs = iasm.File.GetDirectory(iasm.File.RemoveLastFilePath(ori), "", SearchOption.TopDirectoryOnly);
-                                // A sibling folder with the new name already exists, so the old
-                                // header is restored and nothing is moved.
-                                if (dirs.Contains(des))
+                                // A sibling folder with the new name, in any letter case, already
+                                // exists, so the old header is restored and nothing is moved.
+                                if (dirs.Contains(des, StringComparer.OrdinalIgnoreCase))
                                 {
                                     CreateSubitem.HeaderText2 = iasm.File.GetFileLastPath(CreateSubitem.Tag.ToString());
                                     return;
