@@ -27,13 +27,11 @@ namespace sydetro.Wpf.Tool.UI
             inkCanvas1.Background = img;
         }
         /// <summary>
-        /// The mode is set to Ink and then to EraseByPoint. A new EraserShape takes effect when the
-        /// editing mode changes.
+        /// The EraserShape is set first and the mode is then set to Ink and to EraseByPoint, because a
+        /// new EraserShape takes effect when the editing mode changes.
         /// </summary>
         public void EditErase(EraseShapeType EraseType, double Width , double height)
         {
-            inkCanvas1.EditingMode = InkCanvasEditingMode.Ink;
-            inkCanvas1.EditingMode = InkCanvasEditingMode.EraseByPoint;
             if (EraseType == EraseShapeType.Ellipse)
             {
                inkCanvas1.EraserShape =  new EllipseStylusShape(Width, height);
@@ -42,6 +40,8 @@ namespace sydetro.Wpf.Tool.UI
             {
                 inkCanvas1.EraserShape = new RectangleStylusShape(Width, height);
             }
+            inkCanvas1.EditingMode = InkCanvasEditingMode.Ink;
+            inkCanvas1.EditingMode = InkCanvasEditingMode.EraseByPoint;
         }
         public void EditPen()
         {
