@@ -3910,7 +3910,7 @@ namespace sydetro.Wpf.Tool.UI
         {
             scatterChart.SetDataNo(pts.Length);
 
-            for (int v = 0; v < pts.Length / 3; v++)
+            for (int v = 0; v < pts.Length; v++)
             {
                 plotItem = new ScatterPlotItem();
                 plotItem.w = (float)Size.Width;
