@@ -109,9 +109,8 @@ namespace ClientSolution
         protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
             if (!this.IsLoaded) return;
-            // The text is parsed before the cancel check. On Escape the parsed device is then
-            // overwritten by the cancel device; only Device is restored, not Struct or DB.
-            CalCulDeviceAddress();
+            // On Escape the typed text is not parsed, so Struct and DB keep their values and
+            // Device is restored from the cancel copy.
             if (ForceCancel)
             {
                 Data.Device = CanecelData.Device;
@@ -120,6 +119,7 @@ namespace ClientSolution
             }
             else
             {
+                CalCulDeviceAddress();
                 RefreshAddress();
                 // The listener hears only normal commits, never a cancel.
                 if (LostkeyBoardEvent != null) LostkeyBoardEvent(1);
