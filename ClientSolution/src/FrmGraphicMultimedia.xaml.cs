@@ -42,7 +42,7 @@ namespace ClientSolution
             this.FormInit(iasm.Module.GetAppResource("__SYS_0089", "멀티미디어", "", "", ""), new Size(820, 740), (DevExpress.Xpf.Core.DXWindow)this.main);
         }
 
-        public void DrawLoad(MainDraw m_DrawPannel, GraphicMultimediaEx m_DrawData = null,  SortedList<string, ReferenceStruct> m_DrawDataRefs = null)
+        public void DrawLoad(MainDraw m_DrawPannel, GraphicMultimediaEx m_DrawData,  SortedList<string, ReferenceStruct> m_DrawDataRefs = null)
         {
             this.DrawDataEx=m_DrawData;
             this.DrawPannel = m_DrawPannel;
