@@ -41,7 +41,7 @@ namespace ClientSolution
     /// </summary>
     /// <param name="m_DrawPannel"></param>
     /// <param name="m_DrawData"></param>
-    public void DrawLoad(MainDraw m_DrawPannel, GraphicWordWindowsEx m_DrawData = null,
+    public void DrawLoad(MainDraw m_DrawPannel, GraphicWordWindowsEx m_DrawData,
       SortedList<string, ReferenceStruct> m_DrawDataRefs = null)
     {
       // The Loaded handler reads DrawDataEx.Points, so this dialog is meant to be loaded with an
@@ -52,8 +52,7 @@ namespace ClientSolution
       DrawDataRefs = m_DrawDataRefs;
 
 
-      // Without an existing object, the dialog edits the new GraphicWordWindows created in the
-      // field.
+      // The dialog edits the existing object's own settings in place.
       if (m_DrawData != null)
         DrawData = m_DrawData.DrawData;
 
