@@ -53,6 +53,9 @@ namespace ClientSolution
             // The snapshot is taken after the defaults are filled in, so Cancel restores an object
             // that still has both sections rather than nulls.
             Data.SaveTempData();
+            // The backup page also writes the project's save-device settings, so Cancel needs
+            // their snapshot too.
+            Pdata.CommonSetting.SaveDeviceSetting.SaveTempData();
 
             TabTreeItems.HideObjectPositionAndSize();
         }
@@ -179,8 +182,9 @@ namespace ClientSolution
             else if (btnindex == 1)
             {
                 // Cancel puts back the values captured in Load, undoing edits the pages already
-                // wrote into Data.
+                // wrote into Data and the save-device settings.
                 Data.SaveTempRestore();
+                Pdata.CommonSetting.SaveDeviceSetting.SaveTempRestore();
                 this.DialogResult = false;
                 this.Close();
             }
