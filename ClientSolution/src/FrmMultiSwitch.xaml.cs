@@ -61,8 +61,8 @@ namespace ClientSolution
 
                     // Bit switches accept only bit devices, and the lamp group is hidden for this
                     // dialog.
-                    d.Load(Pdata,Data.Bit, new List<DeviceCodeArea>() { DeviceCodeArea.Bit });
                     d.SET_CONTROLTYPE(ReferenceFileFunc.GetRefInfo(ReferenceFileFunc.GetKeyList(Pdata.TargetMachine, ObjectList.GraphicBitSwitch), ReferenceFileFunc.GRAPHICBITSWITCH_BASE_CONTROLTYPE));
+                    d.Load(Pdata,Data.Bit, new List<DeviceCodeArea>() { DeviceCodeArea.Bit });
                     d.grlamp.Visibility = Visibility.Collapsed;
                     Main.Child = d;
                     break;
