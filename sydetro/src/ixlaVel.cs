@@ -698,9 +698,9 @@ namespace sydetro
                     {
                         if (dv.SelectedCells[i].ReadOnly == false)
                         {
-                            // Unlike the Delete branch, this check calls Value.GetType(). A
-                            // non-string column whose cell value is null throws here.
-                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value.GetType() == typeof(System.String))
+                            // Unlike the Delete branch, this check also takes a cell of another
+                            // column type whose value is a string.
+                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value is string)
                             {
                                 // The clipboard is read again for every selected cell, and each
                                 // cell gets the full clipboard text. Multi-line text is not split
@@ -720,11 +720,13 @@ namespace sydetro
                     {
                         if (dv.SelectedCells[i].ReadOnly == false)
                         {
-                            // Each selected cell overwrites the clipboard in turn. Only the last
-                            // cell in SelectedCells order is left on the clipboard.
-                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value.GetType() == typeof(System.String))
+                            // Each selected cell with text overwrites the clipboard in turn. Only the
+                            // last such cell in SelectedCells order is left on the clipboard.
+                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value is string)
                             {
-                                Clipboard.SetText(dv.SelectedCells[i].Value.ToString());
+                                // A null or database-null cell has no text, and the clipboard refuses empty text.
+                                string text = Convert.ToString(dv.SelectedCells[i].Value);
+                                if (text != "") Clipboard.SetText(text);
                             }
                         }
                     }
@@ -738,11 +740,12 @@ namespace sydetro
                     {
                         if (dv.SelectedCells[i].ReadOnly == false)
                         {
-                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value.GetType() == typeof(System.String))
+                            if (dv.SelectedCells[i].ValueType == typeof(String) || dv.SelectedCells[i].Value is string)
                             {
-                                // Cut copies before clearing. Reversing the order would put an
-                                // empty string on the clipboard.
-                                Clipboard.SetText(dv.SelectedCells[i].Value.ToString());
+                                // Cut copies before clearing. Reversing the order would leave the
+                                // cell's text off the clipboard.
+                                string text = Convert.ToString(dv.SelectedCells[i].Value);
+                                if (text != "") Clipboard.SetText(text);
                                 dv.SelectedCells[i].Value = "";
                             }
                         }

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
+using sydetro;
 using sydetro.Win.DBControls;
 using sydetro.Win.Extension;
 using Xunit;
@@ -82,6 +83,31 @@ namespace Program.Tests
             var lField = new TextBox { Width = 50 };
             lArranger.AddComponent(lLabel, 0, -1, lField);
             Assert.Equal(200, lField.Left);
+        }
+    }
+
+    public class DescriptionGridKeyTests
+    {
+        // Copy, cut and paste on the description grid with empty cells selected: a null and a
+        // database null in a text column, and a null in a column of no set type.
+        [Theory]
+        [InlineData(Keys.C)]
+        [InlineData(Keys.X)]
+        [InlineData(Keys.V)]
+        public void KeysOnEmptyCellsDoNotThrow(Keys aKey)
+        {
+            using (var lGrid = new DataGridView { AllowUserToAddRows = false })
+            {
+                lGrid.Columns.Add("Desc", "Desc");
+                lGrid.Columns[0].CellTemplate.ValueType = typeof(string);
+                lGrid.Columns.Add("Note", "Note");
+                lGrid.Rows.Add(null, null);
+                lGrid.Rows.Add(System.DBNull.Value, null);
+                lGrid.SelectAll();
+                ixlaVel.DEscSqlKeyUp(lGrid, new KeyEventArgs(aKey | Keys.Control));
+                if (aKey == Keys.X)
+                    Assert.Equal("", lGrid.Rows[1].Cells[0].Value);
+            }
         }
     }
 }
