@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -86,32 +87,63 @@ namespace Program.Tests
             }
         }
 
-        [Theory]
-        [InlineData(FileSendDirection.ClientToServer)]
-        [InlineData(FileSendDirection.ServerToClient)]
-        public void AnEmptyFileCrossesEitherWayWithoutHanging(FileSendDirection aDirection)
+        /// <summary>Runs one transfer through a file server in this process and returns its result once it finishes.</summary>
+        static FileTransResult Transfer(FileSendDirection aDirection, string aFileName, string aRemoteFile, long aFileSize)
         {
             var lServer = new SocketServer();
             int lPort = FreePort();
             Assert.True(lServer.StartServer(lPort, true).isSuccess);
             var lClient = new SocketClient();
-            string lSource = System.IO.Path.GetTempFileName(), lTarget = lSource + ".out";
             try
             {
                 lClient.Connect("127.0.0.1", lPort, "FenbemexSw", "panel1", "pw", "Panel", "Company", "", false);
                 Assert.True(lClient.DATA.WAIT_Connect.WaitOne(5000));
                 lClient.Manager.ServerFileListenPort = lPort + 1;
-                var lInfo = new FileTransResult { SendDir = aDirection, FileName = lSource, RemoteFile = lTarget, FileSize = 0, FileNo = "1", FileRndNo = "1", PID = "FenbemexSw", UID = "panel1" };
+                var lInfo = new FileTransResult { SendDir = aDirection, FileName = aFileName, RemoteFile = aRemoteFile, FileSize = aFileSize, FileNo = "1", FileRndNo = "1", PID = "FenbemexSw", UID = "panel1" };
                 new Thread(new SocketFileThread { parent = lClient.Manager, info = lInfo }.ClientThread) { IsBackground = true }.Start();
                 Assert.True(lInfo.FinishEvent.WaitOne(5000));
-                Assert.Null(lInfo.ErrorCode);
+                return lInfo;
             }
             finally
             {
                 lClient.DisConnect();
                 lServer.StopServer();
-                System.IO.File.Delete(lSource);
-                System.IO.File.Delete(lTarget);
+            }
+        }
+
+        [Theory]
+        [InlineData(FileSendDirection.ClientToServer)]
+        [InlineData(FileSendDirection.ServerToClient)]
+        public void AnEmptyFileCrossesEitherWayWithoutHanging(FileSendDirection aDirection)
+        {
+            string lSource = Path.Combine(SocketFileThread.FileFolder, Path.GetRandomFileName()), lTarget = lSource + ".out";
+            try
+            {
+                File.WriteAllText(lSource, "");
+                Assert.Null(Transfer(aDirection, lSource, lTarget, 0).ErrorCode);
+            }
+            finally
+            {
+                File.Delete(lSource);
+                File.Delete(lTarget);
+            }
+        }
+
+        [Theory]
+        [InlineData(FileSendDirection.ClientToServer)]
+        public void TheServerRefusesAFileOutsideItsFolder(FileSendDirection aDirection)
+        {
+            string lSource = Path.GetTempFileName(), lTarget = lSource + ".out";
+            try
+            {
+                File.WriteAllText(lSource, "data");
+                Assert.NotNull(Transfer(aDirection, lSource, lTarget, 4).ErrorCode);
+                Assert.False(File.Exists(lTarget));
+            }
+            finally
+            {
+                File.Delete(lSource);
+                File.Delete(lTarget);
             }
         }
 

@@ -37,6 +37,11 @@ namespace sydetro.Base.Socket
 		public int  AttImage_Quality = 100;
 
 		/// <summary>
+		/// 서버가 클라이언트 요청으로 파일을 읽고 쓰는 폴더 - 클라이언트가 보낸 경로는 이 폴더 안으로만 풀린다
+		/// </summary>
+		public static string FileFolder = AppDomain.CurrentDomain.BaseDirectory;
+
+		/// <summary>
 		/// 클라이언트가 서버로 파일을 보내는 내부 처리 Thread
 		/// </summary>
 		public void ClientThread()     // 클라이언트에서 서버로 파일을 전송하는 Thread
@@ -467,6 +472,7 @@ namespace sydetro.Base.Socket
 
 				try
 				{
+					info.RemoteFile = InFileFolder(info.RemoteFile);
 					MyFile = new FileStream(info.RemoteFile, FileMode.Create, FileAccess.Write);
 					AfterSize = MyFile.Length;
 					MyWriter = new BinaryWriter(MyFile);
@@ -686,6 +692,17 @@ namespace sydetro.Base.Socket
 			}
 
 		} // public void ServerThread()
+
+		/// <summary>
+		/// 클라이언트가 보낸 경로를 FileFolder 기준의 전체 경로로 바꾼다. 폴더 밖을 가리키면 예외를 던진다.
+		/// </summary>
+		private static string InFileFolder(string ClientPath)
+		{
+			string Folder = Path.GetFullPath(FileFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			string FullPath = Path.GetFullPath(Path.Combine(Folder, ClientPath));
+			if (!FullPath.StartsWith(Folder, StringComparison.OrdinalIgnoreCase)) throw new UnauthorizedAccessException(ClientPath + " 경로는 " + Folder + " 폴더 밖에 있습니다.");
+			return FullPath;
+		}
 
 		// 필요할 경우 확인
 		public delegate DialogResult CBShowDialog(IWin32Window owner);
