@@ -131,6 +131,7 @@ namespace Program.Tests
 
         [Theory]
         [InlineData(FileSendDirection.ClientToServer)]
+        [InlineData(FileSendDirection.ServerToClient)]
         public void TheServerRefusesAFileOutsideItsFolder(FileSendDirection aDirection)
         {
             string lSource = Path.GetTempFileName(), lTarget = lSource + ".out";

@@ -429,7 +429,7 @@ namespace sydetro.Base.Socket
 			{
 				try
 				{
-					info.fs = new FileStream(info.FileName, FileMode.Open, FileAccess.Read);
+					info.fs = new FileStream(InFileFolder(info.FileName), FileMode.Open, FileAccess.Read);
 				}
 				catch(Exception Ex)
 				{
