@@ -452,8 +452,16 @@ namespace sydetro.Base.Socket
 				info.Frm = Frm;
 
 				MainForm = parent.MainForm;
-				MainForm.Invoke(cb, new object[] { MainForm });
-				Frm.WaitForShow();
+				if (MainForm != null)
+				{
+					MainForm.Invoke(cb, new object[] { MainForm });
+					Frm.WaitForShow();
+				}
+				else
+				{
+					Frm.TopMost = true;
+					Frm.Show();
+				}
 			}
 
 			if(skif!=null) skif.LastTime = DateTime.Now;
