@@ -74,8 +74,8 @@ namespace LibrarySolution
                
 
                 // The column count changing through the references is detected by comparing it
-                // with the length of ColumnWidth. Only then are the header and number-format lists
-                // rebuilt to the new count, so an unchanged table keeps its per-column settings
+                // with the length of ColumnWidth. Only then are the width, header and number-format
+                // lists rebuilt to the new count, so an unchanged table keeps its per-column settings
                 // untouched.
                 if (DrawData.TableSetting.ColumnNumber != DrawData.TableSetting.ColumnWidth.Count)
                 {
@@ -83,12 +83,16 @@ namespace LibrarySolution
                     TableHeaderSetting[] cht_arry = DrawData.TableSetting.ColumnHeaderText.ToArray();
 
                     if (DrawData.TableSetting.ColumnHeaderText.Count != 0) DrawData.TableSetting.ColumnHeaderText.Clear();
+                    if (DrawData.TableSetting.ColumnWidth.Count != 0) DrawData.TableSetting.ColumnWidth.Clear();
 
                     // Headers are kept by position up to the new count. Extra old ones are
                     // dropped, and new columns get an empty static text. For example, going from 3
-                    // to 5 columns keeps headers 0 to 2 and adds two empty ones.
+                    // to 5 columns keeps headers 0 to 2 and adds two empty ones. The widths are
+                    // rebuilt as in the initialisation branch: an equal share per column, and 0
+                    // for the number column when number display is off.
                     for (int i = 0; i < DrawData.TableSetting.ColumnNumber; i++)
                     {
+                        DrawData.TableSetting.ColumnWidth.Add(i == 0 && !DrawData.TableSetting.UseNumberDisplay ? 0 : (int)tempWidth);
                         if (cht_arry.Length > i) DrawData.TableSetting.ColumnHeaderText.Add(cht_arry[i]);
                         else DrawData.TableSetting.ColumnHeaderText.Add(new TableHeaderSetting() { StaticText = "" });
                     }
@@ -97,19 +101,19 @@ namespace LibrarySolution
                     if (DrawData.TableSetting.ColumnNumber > 2)
                     {
                         // The old number formats are copied out before clearing, so entries that
-                        // still fit can be reused and refreshed.
+                        // still fit can be reused and refreshed. Entry i - 2 holds column i's format.
                         LogTableNumberDisplay[] cdi_arry = DrawData.TableSetting.ColumnDisplayInfos.ToArray();
 
                         if (DrawData.TableSetting.ColumnDisplayInfos.Count != 0) DrawData.TableSetting.ColumnDisplayInfos.Clear();
 
                         for (int i = 2; i < DrawData.TableSetting.ColumnNumber; i++)
                         {
-                            if (cdi_arry.Length > i)
+                            if (cdi_arry.Length > i - 2)
                             {
                                 // A reused entry keeps its LogIndex. Only its decimal places,
                                 // zero-string flag and display type are refreshed from the
                                 // references.
-                                LogTableNumberDisplay cdi = cdi_arry[i];
+                                LogTableNumberDisplay cdi = cdi_arry[i - 2];
                                 cdi.NumberDisplay.DecimalPointNumber = (uint)PropertySetFunc.TransFunc_NumberCheck(ReferenceFileFunc.GRAPHICLOGTABLE_DECIMALPOINTNUMBER, DrawDataRefs, cdi.NumberDisplay.DecimalPointNumber);
                                 cdi.NumberDisplay.ToZeroString = PropertySetFunc.TransFunc_BoolCheck(ReferenceFileFunc.GRAPHICLOGTABLE_TOZEROSTRING, DrawDataRefs, cdi.NumberDisplay.ToZeroString);
                                 cdi.NumberDisplay.DisplayType = (NumberDisplayType)PropertySetFunc.TransFunc_EnumCheck(ReferenceFileFunc.GRAPHICLOGTABLE_DISPLAYTYPE, DrawDataRefs, (int)cdi.NumberDisplay.DisplayType);

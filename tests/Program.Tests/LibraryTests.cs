@@ -277,6 +277,31 @@ namespace Program.Tests
             Assert.Single(lProject.CommonSetting.AssistanceSetting.MenuKeyLocation);
         }
 
+        // A log table whose column count the model (5 to 10 columns) raises from 3 to 5: widths
+        // follow the new count and the value column's number format stays on its column.
+        [Fact]
+        public void ALogTableRefreshedToMoreColumnsRebuildsItsWidthsAndKeepsItsFormats()
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>(), new HwCommList<ReferenceStruct>());
+            lProject.TargetMachine.ReferenceComm.VectorFonts = new HwCommList<string> { "Gulim" };
+            var lRefs = new System.Collections.Generic.SortedList<string, ReferenceStruct>
+            {
+                { "GRAPHICLOGTABLE_COLUMNNUMBER", new ReferenceStruct { Key = "GRAPHICLOGTABLE_COLUMNNUMBER", RangeOrList = new HwCommList<int> { 5, 10 }, Default = "5" } }
+            };
+            var lTable = new GraphicLogTable { GraphicLayer = new GraphicsLayer(), TableSetting = new LogTableSetting { RowNumber = 10, ColumnNumber = 3 } };
+            lTable.GraphicLayer.Point = new HwCommList<double> { 0, 0, 0, 500, 300, 0 };
+            lTable.GraphicLayer.Background.Add(new FillSetting());
+            lTable.GraphicLayer.FigureEffects = new CommonEffect();
+            lTable.TableSetting.ColumnWidth.AddRange(new double[] { 100, 200, 200 });
+            lTable.TableSetting.ColumnDisplayInfos.Add(new LogTableNumberDisplay { LogIndex = 7, NumberDisplay = new NumberExpressionType() });
+
+            ObjectInitFunc.Trans_GraphicLogTable(lProject, lRefs, ref lTable);
+
+            Assert.Equal(new double[] { 100, 100, 100, 100, 100 }, lTable.TableSetting.ColumnWidth);
+            Assert.Equal(3, lTable.TableSetting.ColumnDisplayInfos.Count);
+            Assert.Equal(7, lTable.TableSetting.ColumnDisplayInfos[0].LogIndex);
+        }
+
         [Fact]
         public void AProjectWithNoDevicesAndNoLinkSettingIsConverted()
         {
