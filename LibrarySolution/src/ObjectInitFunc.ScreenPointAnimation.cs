@@ -208,7 +208,7 @@ namespace LibrarySolution
                                ReferenceFileFunc.WINDOWSSCREENSETTING_BACK_FILL_BLINK_SPEED);
                     }
                     break;
-                case ScreenType.OverlapWindows:
+                case ScreenType.KeyWindows:
                     if (DrawData.Fill != null)
                     {
                         PropertySetFunc.TransFunc_FillSetting(Pdata, DrawData.Fill, DrawDataRefs,
@@ -244,7 +244,7 @@ namespace LibrarySolution
                                ReferenceFileFunc.KEYSCREENSETTING_BACK_FILL_BLINK_SPEED);
                     }
                     break;
-                case ScreenType.KeyWindows:
+                case ScreenType.OverlapWindows:
                     if (DrawData.Fill != null)
                     {
                         PropertySetFunc.TransFunc_FillSetting(Pdata, DrawData.Fill, DrawDataRefs,

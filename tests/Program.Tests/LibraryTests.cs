@@ -302,6 +302,24 @@ namespace Program.Tests
             Assert.Equal(7, lTable.TableSetting.ColumnDisplayInfos[0].LogIndex);
         }
 
+        // Pasting an overlap screen (or a key screen) from another model converts its fill with its
+        // own screen kind's setting keys.
+        [Theory]
+        [InlineData(ScreenType.OverlapWindows, RefProjectList.OverlapScreen, "OVERLABSCREENSETTING_BACK_FILL_TYPE")]
+        [InlineData(ScreenType.KeyWindows, RefProjectList.KeyGuideScreen, "KEYSCREENSETTING_BACK_FILL_TYPE")]
+        public void AScreensFillIsConvertedWithItsOwnScreenKindsKeys(ScreenType aType, RefProjectList aList, string aKey)
+        {
+            var lProject = Project(new HwCommList<ReferenceStruct>(), new HwCommList<ReferenceStruct>
+            {
+                new ReferenceStruct { Key = aKey, Default = ((int)FillMode.Gradient).ToString() }
+            });
+            var lScreen = new ScreenData { Type = aType, Fill = new FillSetting { FillMode = FillMode.SolidFill } };
+
+            ObjectInitFunc.Trans_ScreenData(lProject, ReferenceFileFunc.Get_ProjectSetting_KeyList(lProject.TargetMachine, aList), lScreen);
+
+            Assert.Equal(FillMode.Gradient, lScreen.Fill.FillMode);
+        }
+
         [Fact]
         public void AProjectWithNoDevicesAndNoLinkSettingIsConverted()
         {
