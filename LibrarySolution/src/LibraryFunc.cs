@@ -583,13 +583,7 @@ namespace LibrarySolution
                     else if (ValueData.GetType() == typeof(ObjectLibrary))
                     {
                         ObjectLibrary CheckData = ValueData as ObjectLibrary;
-
-                        // For a library item, the renumbering runs on a worker thread that is not
-                        // waited on. This method can return before the settings carry the new key.
-                        System.Threading.Tasks.Task.Factory.StartNew(() =>
-                        {
-                            ObjectFunc.ObjectImageNumberSet(CheckData.Infos, CheckFillMode, key, Bititem.ImageKey, ImageModeType, true);
-                        });
+                        ObjectFunc.ObjectImageNumberSet(CheckData.Infos, CheckFillMode, key, Bititem.ImageKey, ImageModeType, true);
                     }
                     // Only a converted image with no match is added to AllBitmap.
                     Pdata.AllBitmap.Add(Bititem);
