@@ -66,6 +66,33 @@ namespace Program.Tests
             BD_DEFINE.SystemInfo.infoFile += ".other";
             Assert.False(ixlaVel.BigData.LoadMemoryData(true, 0).isSuccess);
         }
+
+        static BD_PGMSetting UsePgm()
+        {
+            var lPgm = new BD_PGMSetting { PgmID = "PGM", ProductID = "PLANT" };
+            BD_DEFINE.SystemInfo.PGMID = "PGM";
+            BD_DEFINE.ALL_PGM_SETTING.Clear();
+            BD_DEFINE.ALL_PGM_SETTING.Add("PGM", lPgm);
+            return lPgm;
+        }
+
+        [Fact]
+        public void PoolingPassRunsAgainAfterAPassFails()
+        {
+            UsePgm().ALLStoreSetting.Add("", new DataStoreSetting());
+            BD_DEFINE.PacketCONF = new System.Collections.Generic.List<sydetro.Base.Socket.PacketConfig>();
+            BD_DEFINE.ALL_KEYINFO.Clear();
+            // A key with no setting for its version stops the pass with an exception.
+            BD_DEFINE.ALL_KEYINFO.Add("PLANT.TEMP", new KeyInfo { UKey = "PLANT.TEMP", Version = 2 });
+            Assert.ThrowsAny<Exception>(() => ixlaVel.BigData.PreCheckKeys());
+
+            BD_DEFINE.ALL_KEYINFO.Clear();
+            BD_DEFINE.PacketCONF.Clear();
+            ixlaVel.BigData.PreCheckKeys();
+            Assert.Equal("PLANT", Assert.Single(BD_DEFINE.PacketCONF).ProductID);
+            BD_DEFINE.PacketCONF = null;
+            BD_DEFINE.ALL_PGM_SETTING.Clear();
+        }
     }
 
     // A group value added to an outgoing message (BDDataHanddler), whose links are checked as they are written.

@@ -59,317 +59,327 @@ namespace sydetro.DB
             iasm.TaskEx(() => { PreCheckKeys(true); });
         }
 
+        private readonly object PreCheckKeysLock = new object();
+
         public void PreCheckKeys(bool forced = false)
         {
-            // PreCheckKeysing is a plain flag read and then set, so it only skips a pass when an
-            // earlier pass has already set it.
-            if (PreCheckKeysing) return;
-            PreCheckKeysing = true;
-            DateTime dt = DateTime.Now;
-            // Table names for last month are worked out from this date so that their empty folders
-            // can be removed; a pass in March looks at February's names.
-            DateTime recentDay = DateTime.Now.AddMonths(-1);
-
-            //이전 설정이 있는 디렉토리
-            List<string> PreDirList = new List<string>();
-
-            Array Arr = Enum.GetValues(typeof(StoreDataType));
-            // A one-element array of a value type holds the enum's zero value, so the cleanup loop
-            // below covers only that one store type.
-            StoreDataType[] TypeCountList = new StoreDataType[1];
-            List<string> ProductList = new List<string>();
-
-            //모든 설정 정보를 취합한다
-            List<SendDataSetting> SendSettingList = new List<SendDataSetting>();
-            List<SaveDataSetting> SaveSettingList = new List<SaveDataSetting>();
-            for (int k = 0; k < BD_DEFINE.ALL_PGM_SETTING.Count; k++)
+            // PreCheckKeysing is read and set under PreCheckKeysLock, so a pass is skipped while
+            // another pass is running.
+            lock (PreCheckKeysLock)
             {
-                BD_PGMSetting pgm = BD_DEFINE.ALL_PGM_SETTING.Values[k];
-                if (!ProductList.Contains(pgm.ProductID)) ProductList.Add(pgm.ProductID);
-                // Every program's ProductID is collected before this filter, but send and save
-                // settings are taken only when the program matches this station's PGMID.
-                if (pgm.PgmID.ToTrimLower() != BD_DEFINE.SystemInfo.PGMID.ToTrimLower()) continue;
-                // The settings read here are the station's own store settings rather than ones
-                // taken from pgm, so several matching programs add the same send and save entries
-                // again.
-                DataStoreSetting setting = BD_DEFINE.PgmStoreSetting;
-                if (setting != null)
+                if (PreCheckKeysing) return;
+                PreCheckKeysing = true;
+            }
+            try
+            {
+                DateTime dt = DateTime.Now;
+                // Table names for last month are worked out from this date so that their empty folders
+                // can be removed; a pass in March looks at February's names.
+                DateTime recentDay = DateTime.Now.AddMonths(-1);
+
+                //이전 설정이 있는 디렉토리
+                List<string> PreDirList = new List<string>();
+
+                Array Arr = Enum.GetValues(typeof(StoreDataType));
+                // A one-element array of a value type holds the enum's zero value, so the cleanup loop
+                // below covers only that one store type.
+                StoreDataType[] TypeCountList = new StoreDataType[1];
+                List<string> ProductList = new List<string>();
+
+                //모든 설정 정보를 취합한다
+                List<SendDataSetting> SendSettingList = new List<SendDataSetting>();
+                List<SaveDataSetting> SaveSettingList = new List<SaveDataSetting>();
+                for (int k = 0; k < BD_DEFINE.ALL_PGM_SETTING.Count; k++)
                 {
-                    for (int m = 0; m < setting.SendSetting.Count; m++)
+                    BD_PGMSetting pgm = BD_DEFINE.ALL_PGM_SETTING.Values[k];
+                    if (!ProductList.Contains(pgm.ProductID)) ProductList.Add(pgm.ProductID);
+                    // Every program's ProductID is collected before this filter, but send and save
+                    // settings are taken only when the program matches this station's PGMID.
+                    if (pgm.PgmID.ToTrimLower() != BD_DEFINE.SystemInfo.PGMID.ToTrimLower()) continue;
+                    // The settings read here are the station's own store settings rather than ones
+                    // taken from pgm, so several matching programs add the same send and save entries
+                    // again.
+                    DataStoreSetting setting = BD_DEFINE.PgmStoreSetting;
+                    if (setting != null)
                     {
-                        SendDataSetting send = setting.SendSetting[m];
-                        SendSettingList.Add(send);
-                        //PooingDB 관련 방화벽을 모두 오픈해준다.
-                        if (BD_DEFINE.PacketCONF != null)
+                        for (int m = 0; m < setting.SendSetting.Count; m++)
                         {
-                            //서버통신의 ProdID 추가
-                            if (send.UseSend == TransferType.PoolingServerSend && send.ST_ServerAddr.ToTrim() != "")
+                            SendDataSetting send = setting.SendSetting[m];
+                            SendSettingList.Add(send);
+                            //PooingDB 관련 방화벽을 모두 오픈해준다.
+                            if (BD_DEFINE.PacketCONF != null)
                             {
-                                if (!ProductList.Contains(send.ST_ProductID)) ProductList.Add(send.ST_ProductID);
-                            }
-                            else if (send.UseSend == TransferType.LinkProgram && send.RT_Product.Count > 0)
-                            {
-                                //연결프로그램의 ProdID 추가
-                                for (int n = 0; n < send.RT_Product.Count; n++)
+                                //서버통신의 ProdID 추가
+                                if (send.UseSend == TransferType.PoolingServerSend && send.ST_ServerAddr.ToTrim() != "")
                                 {
-                                    string pid = send.RT_Product[n];
-                                    if (!ProductList.Contains(pid)) ProductList.Add(pid);
+                                    if (!ProductList.Contains(send.ST_ProductID)) ProductList.Add(send.ST_ProductID);
+                                }
+                                else if (send.UseSend == TransferType.LinkProgram && send.RT_Product.Count > 0)
+                                {
+                                    //연결프로그램의 ProdID 추가
+                                    for (int n = 0; n < send.RT_Product.Count; n++)
+                                    {
+                                        string pid = send.RT_Product[n];
+                                        if (!ProductList.Contains(pid)) ProductList.Add(pid);
+                                    }
                                 }
                             }
                         }
-                    }
 
 
-                    for (int m = 0; m < setting.DBSaveSetting.Count; m++)
-                    {
-                        SaveDataSetting save = setting.DBSaveSetting[m];
-                        SaveSettingList.Add(save);
-                    }
-                }
-
-            }
-
-            // Each product ID not yet in PacketCONF gets one entry; the match ignores case and
-            // surrounding spaces, and existing entries are left unchanged.
-            if (BD_DEFINE.PacketCONF != null && ProductList.Count > 0)
-            {
-                for (int i = 0; i < ProductList.Count; i++)
-                {
-                    string pid = ProductList[i];
-                    string lowpid = pid.ToTrimLower();
-                    bool isfound = false;
-                    for (int j = 0; j < BD_DEFINE.PacketCONF.Count; j++)
-                    {
-                        if (BD_DEFINE.PacketCONF[j].ProductID.ToTrimLower() == lowpid)
+                        for (int m = 0; m < setting.DBSaveSetting.Count; m++)
                         {
-                            isfound = true;
-                            break;
+                            SaveDataSetting save = setting.DBSaveSetting[m];
+                            SaveSettingList.Add(save);
                         }
                     }
-                    if (!isfound)
-                    {
-                        //방화벽 오픈설정을 시켜준다
-                        BD_DEFINE.PacketCONF.Add
-                        (
-                            new PacketConfig(pid, false, false, false, false, true, false, true, true, true)
-                        );
-                    }
+
                 }
-            }
 
-            //서버 통신 설정 정리
-            for (int k = 0; k < SendSettingList.Count; k++)
-            {
-                // A send setting added more than once is harmless here, because MakeTransferPool
-                // reuses the client cached under its HashCode.
-                MakeTransferPool(SendSettingList[k]);
-
-
-            }
-
-            //데이터 DB 저장설정 정리
-            for (int k = 0; k < BD_DEFINE.ALL_KEYINFO.Count; k++)
-            {
-                KeyInfo key = BD_DEFINE.ALL_KEYINFO.Values[k];
-                KeySetting setting = key.Setting;
-                // Keys with isVirtual 1 or 2 get no tables and no pool folders.
-                if (key.Setting.isVirtual == 1 || key.Setting.isVirtual == 2) continue;
-
-                //키별 DB 생성 체크 데이터 만들기
-                for (int i = 0; i < SaveSettingList.Count; i++)
+                // Each product ID not yet in PacketCONF gets one entry; the match ignores case and
+                // surrounding spaces, and existing entries are left unchanged.
+                if (BD_DEFINE.PacketCONF != null && ProductList.Count > 0)
                 {
-                    SaveDataSetting save = SaveSettingList[i];
-
-                    CMsSql sql = null;
-
-                    //키별 저장 DB 가져오기, 개별 DB마다 연결 생성
-                    string poolDir = "";
-                    // The connection cache is keyed by the save setting's HashCode, so all keys
-                    // sharing one save setting share one CMsSql object.
-                    lock (ALLBDDBLock)
+                    for (int i = 0; i < ProductList.Count; i++)
                     {
-                        if (ALLBDDB.ContainsKey(save.HashCode))
+                        string pid = ProductList[i];
+                        string lowpid = pid.ToTrimLower();
+                        bool isfound = false;
+                        for (int j = 0; j < BD_DEFINE.PacketCONF.Count; j++)
                         {
-                            sql = ALLBDDB[save.HashCode];
-                        }
-                        else
-                        {
-                            sql = new CMsSql();
-                            sql.OpenDBKey = save.HashCode;
-                            if (sql.OpenConnectionTest(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, save.MSSQL_PW, false, false))
+                            if (BD_DEFINE.PacketCONF[j].ProductID.ToTrimLower() == lowpid)
                             {
-                                sql.OpenDataBase(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, save.MSSQL_PW, false, false);
+                                isfound = true;
+                                break;
+                            }
+                        }
+                        if (!isfound)
+                        {
+                            //방화벽 오픈설정을 시켜준다
+                            BD_DEFINE.PacketCONF.Add
+                            (
+                                new PacketConfig(pid, false, false, false, false, true, false, true, true, true)
+                            );
+                        }
+                    }
+                }
+
+                //서버 통신 설정 정리
+                for (int k = 0; k < SendSettingList.Count; k++)
+                {
+                    // A send setting added more than once is harmless here, because MakeTransferPool
+                    // reuses the client cached under its HashCode.
+                    MakeTransferPool(SendSettingList[k]);
+
+
+                }
+
+                //데이터 DB 저장설정 정리
+                for (int k = 0; k < BD_DEFINE.ALL_KEYINFO.Count; k++)
+                {
+                    KeyInfo key = BD_DEFINE.ALL_KEYINFO.Values[k];
+                    KeySetting setting = key.Setting;
+                    // Keys with isVirtual 1 or 2 get no tables and no pool folders.
+                    if (key.Setting.isVirtual == 1 || key.Setting.isVirtual == 2) continue;
+
+                    //키별 DB 생성 체크 데이터 만들기
+                    for (int i = 0; i < SaveSettingList.Count; i++)
+                    {
+                        SaveDataSetting save = SaveSettingList[i];
+
+                        CMsSql sql = null;
+
+                        //키별 저장 DB 가져오기, 개별 DB마다 연결 생성
+                        string poolDir = "";
+                        // The connection cache is keyed by the save setting's HashCode, so all keys
+                        // sharing one save setting share one CMsSql object.
+                        lock (ALLBDDBLock)
+                        {
+                            if (ALLBDDB.ContainsKey(save.HashCode))
+                            {
+                                sql = ALLBDDB[save.HashCode];
                             }
                             else
                             {
-                                // This dialog runs inside work started by the pooling timer
-                                // through iasm.TaskEx, so the loop waits until the operator
-                                // closes it.
-                                MessageBox.Show(save.MSSQL_ServerAddr + " DB(" + save.MSSQL_ServerDB + ") ID(" + save.MSSQL_UID + ") PW(" + save.MSSQL_PW + ") DB에 접속되지 않습니다. 확인이 필요합니다.", "접속오류", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                            }
-                            ALLBDDB.Add(save.HashCode, sql);
-
-                        }
-                    }
-                    // The folder name is built from a connection string made with an empty
-                    // password, so a password change alone does not move the pool folder.
-                    string cs = CMsSql.MakeConnectionString(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, "", false);
-                    string csname = iasm.Net.MakeNameToWeb(cs);
-                    // The connection-string name sits between the pool root and a trailing
-                    // separator, and table names are appended straight after it.
-                    poolDir = BD_DEFINE.SystemInfo.DBPoolDir + "PoolData\\" + csname + "\\"; //설정을 포함하지 않으려면 "\"으로 빼야 한다.
-
-                    // PreDirList is local to one pass, so without forced each folder is created at
-                    // most once per pass even when many keys share it; with forced the create runs
-                    // for every key.
-                    if (forced || !PreDirList.Contains(poolDir))
-                    {
-                        //디렉토리 생성
-                        iasm.File.CreateDirectory(poolDir);
-                        PreDirList.Add(poolDir);
-                    }
-
-
-                    //// key별 DB에 대한 입력단에 Bulk만들기
-                    BulkManager bm = null;
-                    // Bulk managers are cached per save setting the same way as connections; the
-                    // first key that meets a setting creates its manager and later keys reuse it.
-                    lock (ALLBULKLock)
-                    {
-                        if (ALLBULK.ContainsKey(save.HashCode))
-                        {
-                            bm = ALLBULK[save.HashCode];
-                        }
-                        else
-                        {
-                            bm = new BulkManager(true);
-                            ALLBULK.Add(save.HashCode, bm);
-                        }
-                    }
-
-
-
-                    //최신테이블
-                    bool Run1 = true;
-                    if (Run1)
-                    {
-                        for (int type = 0; type < Arr.Length; type++)
-                        {
-                            StoreDataType savetype = (StoreDataType)Arr.GetValue(type);
-                            BD_TableNameType instindx = (BD_TableNameType)savetype.ToInteger();
-                            // The idle table for a store type uses the table index of the instant
-                            // table plus 10; store type 2, for example, gives indexes 2 and 12.
-                            BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
-                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
-                            // Keys whose table names come from fixed settings get no current-month
-                            // tables or folders.
-                            if (setting.TableNameConfigValid == false) continue; // 하드코딩 설정일 때는 최신 테이블 지원안함
-                            {
-                                string instname = BD_DEFINE.GetTableName(setting, dt, instindx);
-                                string idlename = BD_DEFINE.GetTableName(setting, dt, idleindx);
-                                //테이블 생성
-                                if (setting.isGroupData)
+                                sql = new CMsSql();
+                                sql.OpenDBKey = save.HashCode;
+                                if (sql.OpenConnectionTest(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, save.MSSQL_PW, false, false))
                                 {
-                                    // Both tables are checked against the same cached connection,
-                                    // which may be unopened if the connection test failed.
-                                    BDTableCheckResult instcheck = CheckGroupTable(BD_DEFINE.SystemInfo.bdHeader, setting, instname, instindx, sql);
-                                    BDTableCheckResult idlecheck = CheckGroupTable(BD_DEFINE.SystemInfo.bdHeader, setting, idlename, idleindx, sql);
-
-                                    //디렉토리 생성
-                                    if ((forced || !PreDirList.Contains(poolDir + instname)))
-                                    {
-                                        iasm.File.CreateDirectory(poolDir + instname);
-                                        PreDirList.Add(poolDir + instname);
-                                    }
-                                    if ((forced || !PreDirList.Contains(poolDir + idlename)))
-                                    {
-                                        iasm.File.CreateDirectory(poolDir + idlename);
-                                        PreDirList.Add(poolDir + idlename);
-                                    }
+                                    sql.OpenDataBase(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, save.MSSQL_PW, false, false);
                                 }
                                 else
                                 {
-                                    BDTableCheckResult instcheck = CheckOneTable(BD_DEFINE.SystemInfo.bdHeader, setting, instname, instindx, sql);
-                                    BDTableCheckResult idlecheck = CheckOneTable(BD_DEFINE.SystemInfo.bdHeader, setting, idlename, idleindx, sql);
-
-                                    if ((forced || !PreDirList.Contains(poolDir + instname)))
-                                    {
-                                        iasm.File.CreateDirectory(poolDir + instname);
-                                        PreDirList.Add(poolDir + instname);
-                                    }
-                                    if ((forced || !PreDirList.Contains(poolDir + idlename)))
-                                    {
-                                        iasm.File.CreateDirectory(poolDir + idlename);
-                                        PreDirList.Add(poolDir + idlename);
-                                    }
-
+                                    // This dialog runs inside work started by the pooling timer
+                                    // through iasm.TaskEx, so the loop waits until the operator
+                                    // closes it.
+                                    MessageBox.Show(save.MSSQL_ServerAddr + " DB(" + save.MSSQL_ServerDB + ") ID(" + save.MSSQL_UID + ") PW(" + save.MSSQL_PW + ") DB에 접속되지 않습니다. 확인이 필요합니다.", "접속오류", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 }
+                                ALLBDDB.Add(save.HashCode, sql);
 
                             }
-
                         }
-                    }
+                        // The folder name is built from a connection string made with an empty
+                        // password, so a password change alone does not move the pool folder.
+                        string cs = CMsSql.MakeConnectionString(save.MSSQL_ServerAddr, save.MSSQL_ServerDB, save.MSSQL_UID, "", false);
+                        string csname = iasm.Net.MakeNameToWeb(cs);
+                        // The connection-string name sits between the pool root and a trailing
+                        // separator, and table names are appended straight after it.
+                        poolDir = BD_DEFINE.SystemInfo.DBPoolDir + "PoolData\\" + csname + "\\"; //설정을 포함하지 않으려면 "\"으로 빼야 한다.
 
-                    //이전 디렉토리 테이블
-                    bool Run2 = true;
-                    if (Run2)
-                    {
-                        for (int type = 0; type < TypeCountList.Length; type++)
+                        // PreDirList is local to one pass, so without forced each folder is created at
+                        // most once per pass even when many keys share it; with forced the create runs
+                        // for every key.
+                        if (forced || !PreDirList.Contains(poolDir))
                         {
-                            StoreDataType savetype = TypeCountList[type];
-                            BD_TableNameType instindx = (BD_TableNameType)savetype.ToInteger();
-                            BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
-                            if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
+                            //디렉토리 생성
+                            iasm.File.CreateDirectory(poolDir);
+                            PreDirList.Add(poolDir);
+                        }
 
-                            List<string> TableCreateList = new List<string>();
-                            //기존의 테이블들을 작업해준다.
 
-                            string instname = BD_DEFINE.GetTableName(setting, recentDay, instindx);
-                            string idlename = BD_DEFINE.GetTableName(setting, recentDay, idleindx);
-                            TableCreateList.Add(instname);
-                            TableCreateList.Add(idlename);
-                            if (setting.isGroupData)
+                        //// key별 DB에 대한 입력단에 Bulk만들기
+                        BulkManager bm = null;
+                        // Bulk managers are cached per save setting the same way as connections; the
+                        // first key that meets a setting creates its manager and later keys reuse it.
+                        lock (ALLBULKLock)
+                        {
+                            if (ALLBULK.ContainsKey(save.HashCode))
                             {
-                                // Group data also has a third name, made with the extra flag set
-                                // to false, which is cleaned up along with the other two.
-                                string reservename = BD_DEFINE.GetTableName(setting, recentDay, instindx, false);
-                                TableCreateList.Add(reservename);
+                                bm = ALLBULK[save.HashCode];
                             }
-                            for (int k1 = 0; k1 < TableCreateList.Count; k1++)
+                            else
                             {
-                                string fullname = poolDir + TableCreateList[k1];
-                                if (forced || !PreDirList.Contains(fullname))
+                                bm = new BulkManager(true);
+                                ALLBULK.Add(save.HashCode, bm);
+                            }
+                        }
+
+
+
+                        //최신테이블
+                        bool Run1 = true;
+                        if (Run1)
+                        {
+                            for (int type = 0; type < Arr.Length; type++)
+                            {
+                                StoreDataType savetype = (StoreDataType)Arr.GetValue(type);
+                                BD_TableNameType instindx = (BD_TableNameType)savetype.ToInteger();
+                                // The idle table for a store type uses the table index of the instant
+                                // table plus 10; store type 2, for example, gives indexes 2 and 12.
+                                BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
+                                if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
+                                // Keys whose table names come from fixed settings get no current-month
+                                // tables or folders.
+                                if (setting.TableNameConfigValid == false) continue; // 하드코딩 설정일 때는 최신 테이블 지원안함
                                 {
-                                    // A last-month folder is deleted only when it exists and holds
-                                    // no files, so folders with pending pool data stay.
-                                    if (iasm.File.DirectoryExist(fullname))
+                                    string instname = BD_DEFINE.GetTableName(setting, dt, instindx);
+                                    string idlename = BD_DEFINE.GetTableName(setting, dt, idleindx);
+                                    //테이블 생성
+                                    if (setting.isGroupData)
                                     {
-                                        ApiFileAndSize apisize = iasm.File.ApiDirectorySize(fullname);
-                                        if (apisize.FileCount <= 0)
+                                        // Both tables are checked against the same cached connection,
+                                        // which may be unopened if the connection test failed.
+                                        BDTableCheckResult instcheck = CheckGroupTable(BD_DEFINE.SystemInfo.bdHeader, setting, instname, instindx, sql);
+                                        BDTableCheckResult idlecheck = CheckGroupTable(BD_DEFINE.SystemInfo.bdHeader, setting, idlename, idleindx, sql);
+
+                                        //디렉토리 생성
+                                        if ((forced || !PreDirList.Contains(poolDir + instname)))
                                         {
-                                            iasm.File.DeleteDirectory(fullname, false); //파일 다 지운다
+                                            iasm.File.CreateDirectory(poolDir + instname);
+                                            PreDirList.Add(poolDir + instname);
+                                        }
+                                        if ((forced || !PreDirList.Contains(poolDir + idlename)))
+                                        {
+                                            iasm.File.CreateDirectory(poolDir + idlename);
+                                            PreDirList.Add(poolDir + idlename);
                                         }
                                     }
-                                    // The path is recorded even when the folder is missing or
-                                    // kept, so a later key with the same path skips the check in
-                                    // this pass.
-                                    PreDirList.Add(fullname);
+                                    else
+                                    {
+                                        BDTableCheckResult instcheck = CheckOneTable(BD_DEFINE.SystemInfo.bdHeader, setting, instname, instindx, sql);
+                                        BDTableCheckResult idlecheck = CheckOneTable(BD_DEFINE.SystemInfo.bdHeader, setting, idlename, idleindx, sql);
+
+                                        if ((forced || !PreDirList.Contains(poolDir + instname)))
+                                        {
+                                            iasm.File.CreateDirectory(poolDir + instname);
+                                            PreDirList.Add(poolDir + instname);
+                                        }
+                                        if ((forced || !PreDirList.Contains(poolDir + idlename)))
+                                        {
+                                            iasm.File.CreateDirectory(poolDir + idlename);
+                                            PreDirList.Add(poolDir + idlename);
+                                        }
+
+                                    }
+
                                 }
+
                             }
-
                         }
+
+                        //이전 디렉토리 테이블
+                        bool Run2 = true;
+                        if (Run2)
+                        {
+                            for (int type = 0; type < TypeCountList.Length; type++)
+                            {
+                                StoreDataType savetype = TypeCountList[type];
+                                BD_TableNameType instindx = (BD_TableNameType)savetype.ToInteger();
+                                BD_TableNameType idleindx = (BD_TableNameType)(savetype.ToInteger() + 10);
+                                if (BD_DEFINE.BD_SAVEREAL == false && savetype == StoreDataType.Real) continue;
+
+                                List<string> TableCreateList = new List<string>();
+                                //기존의 테이블들을 작업해준다.
+
+                                string instname = BD_DEFINE.GetTableName(setting, recentDay, instindx);
+                                string idlename = BD_DEFINE.GetTableName(setting, recentDay, idleindx);
+                                TableCreateList.Add(instname);
+                                TableCreateList.Add(idlename);
+                                if (setting.isGroupData)
+                                {
+                                    // Group data also has a third name, made with the extra flag set
+                                    // to false, which is cleaned up along with the other two.
+                                    string reservename = BD_DEFINE.GetTableName(setting, recentDay, instindx, false);
+                                    TableCreateList.Add(reservename);
+                                }
+                                for (int k1 = 0; k1 < TableCreateList.Count; k1++)
+                                {
+                                    string fullname = poolDir + TableCreateList[k1];
+                                    if (forced || !PreDirList.Contains(fullname))
+                                    {
+                                        // A last-month folder is deleted only when it exists and holds
+                                        // no files, so folders with pending pool data stay.
+                                        if (iasm.File.DirectoryExist(fullname))
+                                        {
+                                            ApiFileAndSize apisize = iasm.File.ApiDirectorySize(fullname);
+                                            if (apisize.FileCount <= 0)
+                                            {
+                                                iasm.File.DeleteDirectory(fullname, false); //파일 다 지운다
+                                            }
+                                        }
+                                        // The path is recorded even when the folder is missing or
+                                        // kept, so a later key with the same path skips the check in
+                                        // this pass.
+                                        PreDirList.Add(fullname);
+                                    }
+                                }
+
+                            }
+                        }
+
                     }
-
                 }
+
+                sydetro.Type.BD_DEFINE.ClearKeyValues(true);
+
+
+                string msg1 = DateTime.Now.Subtract(dt).ToPeriodString();
             }
-
-            sydetro.Type.BD_DEFINE.ClearKeyValues(true);
-
-
-            string msg1 = DateTime.Now.Subtract(dt).ToPeriodString();
-            // The flag is reset only on this last line; an exception anywhere above leaves it set
-            // and blocks every later pass.
-            PreCheckKeysing = false;
+            finally
+            {
+                // The flag is reset however the pass ends, so an exception does not block later passes.
+                PreCheckKeysing = false;
+            }
         }
 
         #endregion
