@@ -77,6 +77,35 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ReadingIsProcessedWhenTheStoreSettingLacksSettingBlocks()
+        {
+            // The program runs with UseNullValue, so a new store setting holds no setting blocks.
+            COMMDEFINE.NullHandleMode = NullHandle.UseNullValue;
+            var lStore = new DataStoreSetting();
+            COMMDEFINE.NullHandleMode = NullHandle.AutoCreateInstance;
+            lStore.RealSetting = new RealDataSetting { UseReal = true, Compress = new DataCompressorSetting() };
+            lStore.HistorySetting = new HistoryDataSetting { UseHistory = true, Compress = new DataCompressorSetting() };
+            UsePgm().ALLStoreSetting.Add("", lStore);
+            BD_DEFINE.ALL_KEYINFO.Clear();
+            var lTemp = AddKey("PLANT.TEMP", PointDataType.dInt);
+            var lBytes = new ByteControl(false, true, false);
+            lBytes.Add(21);
+            var lData = BD_DEFINE.ReadBDData(new ByteControl(lBytes.ResultBytes, false, false), lTemp).Result;
+            lData.TimeData = new BDTimeInfo { DataTime = DateTime.Now, TimeCreate = DateTime.Now };
+            lData.comminfo = new BD_COMMINFO { HEADERMODE = BD_HEADERTYPE.SimSTEP };
+
+            // No recent block, then no block at all.
+            ixlaVel.BigData.ProcessBDData(lData, new GlobalBDProcess(), BDDataSaveMode.NONE, false, null);
+            Assert.Equal(21, lTemp.Real.Value);
+            lStore.RealSetting = null;
+            lStore.HistorySetting = null;
+            var lProcess = new GlobalBDProcess();
+            ixlaVel.BigData.ProcessBDData(lData, lProcess, BDDataSaveMode.NONE, false, null);
+            Assert.Same(lTemp, lProcess.AllKeys["PLANT.TEMP"]);
+            BD_DEFINE.ALL_PGM_SETTING.Clear();
+        }
+
+        [Fact]
         public void PoolingPassRunsAgainAfterAPassFails()
         {
             UsePgm().ALLStoreSetting.Add("", new DataStoreSetting());

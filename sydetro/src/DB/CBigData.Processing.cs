@@ -106,9 +106,7 @@ namespace sydetro.DB
                 #region Real Update 메모리 저장 처리
                 if (pgmsetting.RealSetting == null)
                 {
-                    // With no live settings the value always goes to live memory. The
-                    // CheckCompress call further down still reads RealSetting.Compress, so a null
-                    // RealSetting throws there.
+                    // With no live settings the value always goes to live memory.
                     UpdateReal = BD_DEFINE.UpdateRealMemory(bd_data);
                     ForceUpdateReal = true;
                 }
@@ -159,7 +157,7 @@ namespace sydetro.DB
                 #region Real Compress 메모리/공유 저장 처리
                 // UpdateReal is passed in, so the compress check can tell whether this reading was
                 // accepted into live memory.
-                CheckCompressResult checkrealcompress = setting.CheckCompress(StoreDataType.Real.ToString(), pgmsetting.RealSetting.Compress, bd_data, UpdateReal);
+                CheckCompressResult checkrealcompress = pgmsetting.RealSetting == null ? new CheckCompressResult() : setting.CheckCompress(StoreDataType.Real.ToString(), pgmsetting.RealSetting.Compress, bd_data, UpdateReal);
                 if (isForceSave == true || checkrealcompress.isSuccess == true)
                 {
                     if (BD_DEFINE.BD_SAVEREAL == true)
@@ -177,14 +175,14 @@ namespace sydetro.DB
             #region Recent DeadBand/압축 Memory 저장
             bool UseRECENTDATASAVE = true;
 
-            // These reads dereference RecentSetting before the null check below, so a null
-            // RecentSetting throws here, not in that branch.
-            int RecentMaxMinute = pgmsetting.RecentSetting.MaxMinute;
-            int RecentMaxCount = pgmsetting.RecentSetting.MaxCount;
-            int RecentMaxMinute_Compress = pgmsetting.RecentSetting.MaxMinuteCompress;
-            int RecentMaxCount_Compress =  pgmsetting.RecentSetting.MaxCountCompress;
-            int RecentDEL_ManageCheck = pgmsetting.RecentSetting.DelManageCheck;
-            int RecentDEL_ManageCheck_Compress = pgmsetting.RecentSetting.DelManageCheckCompress;
+            // A null RecentSetting gives 0 for each of these, as a new RecentDataSetting holds; a
+            // MaxMinute of 0 keeps no entry in recent memory.
+            int RecentMaxMinute = pgmsetting.RecentSetting?.MaxMinute ?? 0;
+            int RecentMaxCount = pgmsetting.RecentSetting?.MaxCount ?? 0;
+            int RecentMaxMinute_Compress = pgmsetting.RecentSetting?.MaxMinuteCompress ?? 0;
+            int RecentMaxCount_Compress =  pgmsetting.RecentSetting?.MaxCountCompress ?? 0;
+            int RecentDEL_ManageCheck = pgmsetting.RecentSetting?.DelManageCheck ?? 0;
+            int RecentDEL_ManageCheck_Compress = pgmsetting.RecentSetting?.DelManageCheckCompress ?? 0;
 
             bool UpdateRecent = false, ForceUpdateRecent = false; ;
 
@@ -235,9 +233,8 @@ namespace sydetro.DB
                 #endregion
 
                 #region Recent Compress 메모리/공유 저장 처리
-                // Reads RecentSetting.Compress unguarded, so the null case above cannot get this
-                // far.
-                CheckCompressResult checkrecentcompress = setting.CheckCompress(StoreDataType.Recent.ToString(), pgmsetting.RecentSetting.Compress, bd_data, UpdateRecent);
+                // With no recent settings there is no compressor, so nothing is compressed.
+                CheckCompressResult checkrecentcompress = pgmsetting.RecentSetting == null ? new CheckCompressResult() : setting.CheckCompress(StoreDataType.Recent.ToString(), pgmsetting.RecentSetting.Compress, bd_data, UpdateRecent);
                 if (isForceSave == true || checkrecentcompress.isSuccess == true)
                 {
                     CheckCompressType.Add(StoreDataType.Recent);
@@ -259,9 +256,7 @@ namespace sydetro.DB
                 #region History Update 메모리 저장 처리
                 if (pgmsetting.HistorySetting == null)
                 {
-                    // With no history settings the value always goes to history memory. The
-                    // compress check below reads HistorySetting.Compress, so a null HistorySetting
-                    // throws there.
+                    // With no history settings the value always goes to history memory.
                     UpdateHistory = BD_DEFINE.UpdateHistoryMemory(bd_data);
                     ForceUpdateHistory = true;
                 }
@@ -302,7 +297,7 @@ namespace sydetro.DB
                 #region History Compress 메모리/공유 저장 처리
                 // UpdateHistory tells the compress check whether the deadband stage accepted this
                 // reading.
-                CheckCompressResult checkhistorycompress = setting.CheckCompress(StoreDataType.History.ToString(), pgmsetting.HistorySetting.Compress, bd_data, UpdateHistory);
+                CheckCompressResult checkhistorycompress = pgmsetting.HistorySetting == null ? new CheckCompressResult() : setting.CheckCompress(StoreDataType.History.ToString(), pgmsetting.HistorySetting.Compress, bd_data, UpdateHistory);
                 if (isForceSave == true || checkhistorycompress.isSuccess == true)
                 {
                     CheckCompressType.Add(StoreDataType.History);
