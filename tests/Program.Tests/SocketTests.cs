@@ -116,7 +116,7 @@ namespace Program.Tests
         [InlineData(FileSendDirection.ServerToClient)]
         public void AnEmptyFileCrossesEitherWayWithoutHanging(FileSendDirection aDirection)
         {
-            string lSource = Path.Combine(SocketFileThread.FileFolder, Path.GetRandomFileName()), lTarget = lSource + ".out";
+            string lSource = Path.Combine(new SocketServerConfig().FileFolder, Path.GetRandomFileName()), lTarget = lSource + ".out";
             try
             {
                 File.WriteAllText(lSource, "");

@@ -71,6 +71,11 @@ namespace sydetro.Base.Socket
         public int AttImage_Height = 500;
         public int AttImage_Quality = 100;
         /// <summary>
+        /// Folder the file server reads and writes for its clients; a path a client names is kept
+        /// inside it.
+        /// </summary>
+        public string FileFolder = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>
         /// By default the server is not linked to another server.
         /// </summary>
         public SocketServerLink UseLink = SocketServerLink.NoLink;

@@ -35,11 +35,7 @@ namespace sydetro.Base.Socket
 		public int  AttImage_Width = 500;
 		public int  AttImage_Height = 500;
 		public int  AttImage_Quality = 100;
-
-		/// <summary>
-		/// 서버가 클라이언트 요청으로 파일을 읽고 쓰는 폴더 - 클라이언트가 보낸 경로는 이 폴더 안으로만 풀린다
-		/// </summary>
-		public static string FileFolder = AppDomain.CurrentDomain.BaseDirectory;
+		public string FileFolder = AppDomain.CurrentDomain.BaseDirectory; // 서버가 클라이언트 요청으로 파일을 읽고 쓰는 폴더
 
 		/// <summary>
 		/// 클라이언트가 서버로 파일을 보내는 내부 처리 Thread
@@ -704,7 +700,7 @@ namespace sydetro.Base.Socket
 		/// <summary>
 		/// 클라이언트가 보낸 경로를 FileFolder 기준의 전체 경로로 바꾼다. 폴더 밖을 가리키면 예외를 던진다.
 		/// </summary>
-		private static string InFileFolder(string ClientPath)
+		private string InFileFolder(string ClientPath)
 		{
 			string Folder = Path.GetFullPath(FileFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 			string FullPath = Path.GetFullPath(Path.Combine(Folder, ClientPath));

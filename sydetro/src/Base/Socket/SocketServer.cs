@@ -227,6 +227,7 @@ namespace sydetro.Base.Socket
                 job.AttImage_Width = CONFIG.AttImage_Width;
                 job.AttImage_Height = CONFIG.AttImage_Height;
                 job.AttImage_Quality = CONFIG.AttImage_Quality;
+                job.FileFolder = CONFIG.FileFolder;
                 Thread th = new Thread(job.ServerThread);
                 th.IsBackground = true;
                 th.Start();
