@@ -215,7 +215,7 @@ namespace ClientSolution
             }
             if (Tag.ScreenSetting.UseSaverScreen)
             {
-                if (!ScreenFunc.ScreenNoExist(Pdata, Tag.ScreenSetting.BootScreenID, ScreenType.root_usersc))
+                if (!ScreenFunc.ScreenNoExist(Pdata, Tag.ScreenSetting.SaverScreenID, ScreenType.root_usersc))
                 {
                     e.ValidateError = true;
                     StringBuilder errorString = new StringBuilder();
