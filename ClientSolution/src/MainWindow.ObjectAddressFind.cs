@@ -1280,7 +1280,7 @@ namespace ClientSolution
                                         CoreAddressDataCheck(multiMedia.MovieInfo.PlayListNumberAddress, FindHeader + Module.GetAppResource("__SYS_0736"), Pdata, Screen, multikey, ScreenInclude, multiMeidaName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
 
                                     if (multiMedia.MovieInfo.UseErrorStateDisplay)
-                                        CoreAddressDataCheck(multiMedia.MovieInfo.PlayListNumberAddress, FindHeader + Module.GetAppResource("__SYS_0737"), Pdata, Screen, multikey, ScreenInclude, multiMeidaName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
+                                        CoreAddressDataCheck(multiMedia.MovieInfo.ErrorStateDisplayAddress, FindHeader + Module.GetAppResource("__SYS_0737"), Pdata, Screen, multikey, ScreenInclude, multiMeidaName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
 
                                     if (multiMedia.MovieInfo.UseCurrentMovieRepeat)
                                         CoreAddressDataCheck(multiMedia.MovieInfo.CurrentMoviceRepeatAddress, FindHeader + Module.GetAppResource("__SYS_0738"), Pdata, Screen, multikey, ScreenInclude, multiMeidaName, isFindSecond, AddrData, ObjectCheckMode.FindAddress, isTotalCompare);
