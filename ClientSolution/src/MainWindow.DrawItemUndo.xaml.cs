@@ -942,7 +942,7 @@ namespace ClientSolution
                     GraphicRecipeListEdit Item = (GraphicRecipeListEdit)AddItem;
                     GraphicRecipeListEditEx CurrentItem = (GraphicRecipeListEditEx)DrawPannel.FindItem(Item.GraphicLayer.ObjectKey);
                     Rect itemrect = PointFunc.PointTransRect(Item.GraphicLayer.Point);
-                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicLogAlarm), ReferenceFileFunc.GRAPHICRECIPELISTEDIT_DISPLAYTYPE_AUTODRAWING))
+                    if (ReferenceFileFunc.GetRefDefalutBool(ReferenceFileFunc.GetKeyList(Project.TargetMachine, ObjectList.GraphicRecipeListEdit), ReferenceFileFunc.GRAPHICRECIPELISTEDIT_DISPLAYTYPE_AUTODRAWING))
                     {
                         RecipeListEditFunc.AutoWidth(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false);
                         RecipeListEditFunc.AutoHeight(Project, Item.NumberDefault, Item.Table, Item.CharDisplay, false);
