@@ -240,7 +240,7 @@ namespace ClientSolution
                 RealData.LineColor = NewData.LineColor;
                 RealData.LineThickness = NewData.LineThickness;
                 RealData.LineDirection = NewData.LineDirection;
-                RealData.RulerKinds = RulerType.RulerType360;
+                RealData.RulerKinds = RulerType.RulerType180;
             }
             else if (OjType == ObjectList.RulerEllipse)
             {
@@ -250,7 +250,7 @@ namespace ClientSolution
                 RealData.isMiddleLine = NewData.isMiddleLine;
                 RealData.LineColor = NewData.LineColor;
                 RealData.LineThickness = NewData.LineThickness;
-                RealData.RulerKinds = RulerType.RulerType180;
+                RealData.RulerKinds = RulerType.RulerType360;
             }
             else if (OjType == ObjectList.RulerSquare)
             {
