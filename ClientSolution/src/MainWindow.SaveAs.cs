@@ -190,11 +190,10 @@ namespace ClientSolution
                        SaveProgressBar.UpdateLayout();
                        sydetro.iasm.Process.Sleep(500);
                    }));
-                // isSaveOkay is shared with the worker and reset here. The value left over from
-                // this save must not be mistaken for the next save's result.
+                // isSaveOkay is shared with the worker and left as it is here: the completed
+                // handler still reads it, and the next save clears it before its worker starts.
                 if (isSaveOkay)
                 {
-                    isSaveOkay = false;
                     result = true;
                 }
             }
