@@ -597,17 +597,16 @@ namespace ClientSolution
                     {
                         SetMenuEnable(menuname, true, MenuEnableExtension); //! 활성화
                         // The toolbox item key is "tool_" plus the menu name. When that key is
-                        // absent, the method returns, so menus later in ObjectListMenu are not
-                        // processed.
+                        // absent, only this menu's toolbox item is skipped.
                         string QQ = "tool_" + menuname;
-                        if (!main.TooltalData.ContainsKey(QQ)) return;
+                        if (!main.TooltalData.ContainsKey(QQ)) continue;
                         TooltalData[QQ].IsEnabled = true;
                     }
                     else
                     {
                         SetMenuEnable(menuname, false, MenuEnableExtension); //! 비활성화
                         string QQ = "tool_" + menuname;
-                        if (!main.TooltalData.ContainsKey(QQ)) return;
+                        if (!main.TooltalData.ContainsKey(QQ)) continue;
                         TooltalData[QQ].IsEnabled = false;
                     }
                 }
@@ -615,7 +614,7 @@ namespace ClientSolution
                 {
                     SetMenuEnable(menuname, false, MenuEnableExtension); //! 비활성화
                     string QQ = "tool_" + menuname;
-                    if (!main.TooltalData.ContainsKey(QQ)) return;
+                    if (!main.TooltalData.ContainsKey(QQ)) continue;
                     TooltalData[QQ].IsEnabled = false;
                 }
             }
