@@ -80,16 +80,14 @@ namespace ClientSolution
                     {
                         // ResourceKey is recorded even for PartsLibrary fills, so the key list and
                         // the part list are filled together.
-                        if (!DefaultIMGKeys.Contains(Sdata.Fill.ResourceKey))
+                        if (FillMode.PartsLibrary == Sdata.Fill.FillMode)
                         {
-                            if (FillMode.PartsLibrary == Sdata.Fill.FillMode)
-                            {
-                                if (!PartIDKeyNo.Contains(Sdata.Fill.PartLibraryKey))
-                                    PartIDKeyNo.Add(Sdata.Fill.PartLibraryKey);
-                                isPartLibraryCheck = true;
-                            }
-                            DefaultIMGKeys.Add(Sdata.Fill.ResourceKey);
+                            if (!PartIDKeyNo.Contains(Sdata.Fill.PartLibraryKey))
+                                PartIDKeyNo.Add(Sdata.Fill.PartLibraryKey);
+                            isPartLibraryCheck = true;
                         }
+                        if (!DefaultIMGKeys.Contains(Sdata.Fill.ResourceKey))
+                            DefaultIMGKeys.Add(Sdata.Fill.ResourceKey);
                     }
                 }
                 #endregion
