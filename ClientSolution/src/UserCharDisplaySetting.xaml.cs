@@ -1746,9 +1746,9 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                // This method configures the vertical alignment box and list.
-                ReferenceFileFunc.LayoutControl(Bitmap_Vertical, data);
-                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
+                // This method configures the horizontal alignment box and list.
+                ReferenceFileFunc.LayoutControl(Bitmap_Horizontal, data);
+                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
             }
             catch
             { }
@@ -1758,9 +1758,9 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                // This method configures the horizontal alignment box and list.
-                ReferenceFileFunc.LayoutControl(Bitmap_Horizontal, data);
-                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
+                // This method configures the vertical alignment box and list.
+                ReferenceFileFunc.LayoutControl(Bitmap_Vertical, data);
+                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
             }
             catch
             { }

@@ -1398,8 +1398,8 @@ namespace ClientSolution
         public void SET_CHAR_BITMAP_HORI(LibrarySolution.ReferenceStruct data) {
             try {
                 if (data == null) return;
-                LibrarySolution.ReferenceFileFunc.LayoutControl(this.Bitmap_Vertical, data);
-                LibrarySolution.ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
+                LibrarySolution.ReferenceFileFunc.LayoutControl(this.Bitmap_Horizontal, data);
+                LibrarySolution.ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
             }
             catch {
             }
@@ -1407,8 +1407,8 @@ namespace ClientSolution
         public void SET_CHAR_BITMAP_VERTI(LibrarySolution.ReferenceStruct data) {
             try {
                 if (data == null) return;
-                LibrarySolution.ReferenceFileFunc.LayoutControl(this.Bitmap_Horizontal, data);
-                LibrarySolution.ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
+                LibrarySolution.ReferenceFileFunc.LayoutControl(this.Bitmap_Vertical, data);
+                LibrarySolution.ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
             }
             catch {
             }

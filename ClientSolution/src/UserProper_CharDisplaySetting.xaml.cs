@@ -2624,8 +2624,8 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                ReferenceFileFunc.LayoutControl(Bitmap_Vertical, data);
-                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
+                ReferenceFileFunc.LayoutControl(Bitmap_Horizontal, data);
+                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
             }
             catch
             {
@@ -2640,8 +2640,8 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                ReferenceFileFunc.LayoutControl(Bitmap_Horizontal, data);
-                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapHori);
+                ReferenceFileFunc.LayoutControl(Bitmap_Vertical, data);
+                ReferenceFileFunc.RefTrans_Enum(data, ref BitmapVerti);
             }
             catch
             { 
