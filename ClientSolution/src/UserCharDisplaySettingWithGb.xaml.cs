@@ -283,7 +283,7 @@ namespace ClientSolution
                     };
                     // A stored type missing from the list falls back to the first entry. That
                     // assignment raises the handler above, which can change info_Data.DataType.
-                    if (this.Vector_CharType.ListData != null) {
+                    if (this.Vector_CharType.ListData != null && this.Vector_CharType.ListData.Count != 0) {
                         if (this.Vector_CharType.ListData.Exists(data => data.Value.ToInteger() == info_Data.DataType.ToInteger())) this.Vector_CharType.Text = info_Data.DataType.ToInteger().ToString();
                         else this.Vector_CharType.Text = this.Vector_CharType.ListData[0].Value;
                     }
@@ -616,7 +616,7 @@ namespace ClientSolution
                             }
                             BitmapFontLoad(info_Data.DataType, info_Display, CharType);
                         };
-                        if (this.Bitmap_CharType.ListData != null) {
+                        if (this.Bitmap_CharType.ListData != null && this.Bitmap_CharType.ListData.Count != 0) {
                             if (this.Bitmap_CharType.ListData.Exists(data => data.Value.ToInteger() == info_Data.DataType.ToInteger())) this.Bitmap_CharType.Text = info_Data.DataType.ToInteger().ToString();
                             else this.Bitmap_CharType.Text = this.Bitmap_CharType.ListData[0].Value;
                         }

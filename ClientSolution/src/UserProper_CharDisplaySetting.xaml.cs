@@ -426,7 +426,7 @@ namespace ClientSolution
                     };
                     // Setting Text fires the handler above, which also loads the font fields. The
                     // else path loads them directly, because no handler would run.
-                    if (Vector_CharType.ListData != null)
+                    if (Vector_CharType.ListData != null && Vector_CharType.ListData.Count != 0)
                     {
                         if (Vector_CharType.ListData.Exists((data) => data.Value.ToInteger() == info_Data.DataType.ToInteger()))
                             Vector_CharType.Text = info_Data.DataType.ToInteger().ToString();
@@ -1124,7 +1124,7 @@ namespace ClientSolution
                     };
                     // Assigning Text triggers the handler above. Without a list the handler never
                     // runs, so the fields are loaded directly.
-                    if (Bitmap_CharType.ListData != null)
+                    if (Bitmap_CharType.ListData != null && Bitmap_CharType.ListData.Count != 0)
                     {
                         if (Bitmap_CharType.ListData.Exists((data) => data.Value.ToInteger() == info_Data.DataType.ToInteger()))
                             Bitmap_CharType.Text = info_Data.DataType.ToInteger().ToString();
