@@ -141,7 +141,7 @@ namespace ClientSolution
                 CMVisible_UseCondition.Title = Data.CMVisible.UseCondition.ToString();
                 if (Data.CMVisible.Condition == null) Data.CMVisible.Condition = new BoolConditionList();
                 CMVisible_Condition.BoolTypeNameChange(TranslateType.Coil, sydetro.iasm.Module.GetAppResource("__SYS_0594", "영역", "", "", ""));
-                CMVisible_Condition.Load(PData, Data.CMVisible.Condition, SupportControlTranslateType, RemoveValueType);
+                CMVisible_Condition.Load(PData, Data.CMVisible.Condition, SupportDisplayTranslateType, RemoveValueType);
                 // This copies the field value at the time Load runs. WordAreaDefaultData therefore
                 // has to be set on this control before Load is called.
                 CMVisible_Condition.WordAreaDefaultData = WordAreaDefaultData;
@@ -609,12 +609,12 @@ namespace ClientSolution
                     // BitFalse, BitTrue, Coil} filtered by a list holding only None and Coil
                     // leaves those two. The list is read in Load, so this call has to come before
                     // Load to take effect.
-                    for (int i = 0; i < SupportControlTranslateType.Count; i++)
+                    for (int i = 0; i < SupportDisplayTranslateType.Count; i++)
                     {
-                        int Nv_Value = (int)SupportControlTranslateType[i];
+                        int Nv_Value = (int)SupportDisplayTranslateType[i];
                         if (!RemoveCheckData.Exists(item => item == Nv_Value))
                         {
-                            SupportControlTranslateType.RemoveAt(i);
+                            SupportDisplayTranslateType.RemoveAt(i);
                             i--;
                         }
                     }
@@ -697,9 +697,9 @@ namespace ClientSolution
                             RemoveCheckData.Add(value);
                     }
 
-                    // Uses the same narrowing as the display condition, on the same
-                    // SupportControlTranslateType list that both condition editors load from. It
-                    // takes effect only if it runs before Load.
+                    // Uses the same narrowing as the display condition, on the
+                    // SupportControlTranslateType list that the enable condition editor loads
+                    // from. It takes effect only if it runs before Load.
                     for (int i = 0; i < SupportControlTranslateType.Count; i++)
                     {
                         int Nv_Value = (int)SupportControlTranslateType[i];
