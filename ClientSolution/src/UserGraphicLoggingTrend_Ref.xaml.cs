@@ -375,7 +375,7 @@ namespace ClientSolution
                         {
                             case NumberDataType._Short: info.Tag.Address.StaticValueType = ByteDataType.Int16; break;
                             case NumberDataType._UShort: info.Tag.Address.StaticValueType = ByteDataType._UInt16; break;
-                            case NumberDataType.Float: info.Tag.Address.StaticValueType = ByteDataType._UInt32; break;
+                            case NumberDataType.Float: info.Tag.Address.StaticValueType = ByteDataType._UInt16; break;
                         }
                         break;
                     case 32:
