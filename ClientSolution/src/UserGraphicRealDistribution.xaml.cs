@@ -498,7 +498,7 @@ namespace ClientSolution
                 }
                 // The count is read from a device address rather than a typed value, and that
                 // address is also a shifted copy of the control address.
-                item.Tag.WatchDeviceCount.ValueType = NumberValueType.StaticNumber;
+                item.Tag.WatchDeviceCount.ValueType = NumberValueType.Device;
                 item.Tag.WatchDeviceCount.ValueAddress = sydetro.iasm.Convert.CopyHwCommStruct(item.Tag.ControlDeviceEx.Address);
                 var Number = item.Tag.WatchDeviceCount.ValueAddress;
                 if (AddressFunc.AddressincreseCalCul(Pdata, ref Number, 1))
