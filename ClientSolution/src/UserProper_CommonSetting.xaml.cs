@@ -158,7 +158,7 @@ namespace ClientSolution
                 CMVisible_Condition.BoolTypeNameChange(TranslateType.Area, Module.GetAppResource("__SYS_0594", "영역", "", "", ""));
 
                 CMVisible_Condition.Load(PData, Data.CMVisible.Condition
-                    , SupportControlTranslateType
+                    , SupportDisplayTranslateType
                     , RemoveValueType);
 
                 CMVisible_Condition.WordAreaDefaultData = WordAreaDefaultData;
@@ -892,14 +892,14 @@ namespace ClientSolution
                             arrlist.Add(value);
                     }
 
-                    for (int i = 0; i < SupportControlTranslateType.Count; i++)
+                    for (int i = 0; i < SupportDisplayTranslateType.Count; i++)
                     {
-                        int Nv_Value = SupportControlTranslateType[i].ToInteger();
+                        int Nv_Value = SupportDisplayTranslateType[i].ToInteger();
                         if (arrlist.Exists(item => item == Nv_Value) == false)
                         {
                             // The index is stepped back after RemoveAt so the element that moved
                             // into slot i is also checked.
-                            SupportControlTranslateType.RemoveAt(i);
+                            SupportDisplayTranslateType.RemoveAt(i);
                             i--;
                         }
                     }
@@ -1180,7 +1180,8 @@ namespace ClientSolution
         private double[] ConfirmWindowAutoHide = new double[] { 0, int.MaxValue };
 
         /// <summary>
-        /// Load never passes this list; both condition lists use SupportControlTranslateType.
+        /// Types offered by the display condition list. SET_INTERLOCK_DISPLAY_TRANSTYPE can
+        /// narrow it.
         /// </summary>
         private List<TranslateType> SupportDisplayTranslateType = new List<TranslateType>()
         {
