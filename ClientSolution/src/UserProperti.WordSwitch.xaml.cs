@@ -267,6 +267,9 @@ namespace ClientSolution
                         // added as the group's single element.
                         GroupBoxControl.AddUIElement(FillLineStackPanel);
 
+                        FillSet.LoadArray(PData, item, DrawPannel, DrawData.GraphicLayer.Background);
+                        LineSet.SETLineList(item, DrawData.GraphicLayer.OutLine, PData);
+
                         // Index selects which Background entry changed, and only that entry is
                         // restored in the before snapshot. For example, an edit at Index 1 leaves
                         // Background[0] as it is in DrawData.
