@@ -164,6 +164,8 @@ namespace ClientSolution
 
                         GroupBoxControl.AddUIElement(fillcol);
 
+                        UserProper.LoadArray(PData, item, DrawPannel, DrawData.GraphicLayer.Background);
+                        UserPropertLine.SETLineList(item, DrawData.GraphicLayer.OutLine, PData);
 
                         /// 컨트롤 변경시 이벤트 주기
                         UserProper.EventPropertyChanged = (FillSetting Before, int Index) =>
