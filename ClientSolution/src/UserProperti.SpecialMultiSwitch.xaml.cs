@@ -366,6 +366,8 @@ namespace ClientSolution
                         item2.Children.Add(item3);
                         item2.Children.Add(item4);
                         GroupBoxControl.AddUIElement(item2);
+                        item3.LoadArray(PData, item, DrawPannel, DrawData.GraphicLayer.Background);
+                        item4.SETLineList(item, DrawData.GraphicLayer.OutLine, PData);
                         // Fill edits map to GraphicLayer.Background and line edits map to
                         // GraphicLayer.OutLine. Each uses its own Index into that list, so the two
                         // handlers must not be swapped.
