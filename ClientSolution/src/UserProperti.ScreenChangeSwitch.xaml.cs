@@ -630,6 +630,8 @@ namespace ClientSolution
                         // The group box takes one element, so both editors are wrapped in fillcol.
                         GroupBoxControl.AddUIElement(fillcol);
 
+                        UserProper.LoadArray(PData, item, DrawPannel, DrawData.GraphicLayer.Background);
+                        UserPropertLine.SETLineList(item, DrawData.GraphicLayer.OutLine, PData);
 
                         /// 컨트롤 변경시 이벤트 주기
                         UserProper.EventPropertyChanged = (FillSetting Before, int Index) =>
