@@ -835,31 +835,7 @@ namespace ClientSolution
             {
             }
         }
-        /// <summary>
-        /// The name says INPUTMAX, but this method sets the InputMin range and the txtexinputMin
-        /// box. Callers depend on this pairing.
-        /// </summary>
         public void SET_GRAPHICNUMBERINPUT_SCALE_INPUTMAX(ReferenceStruct data)
-        {
-            //체인지 로그는 별도로 확인하지 않겠습니다.
-            try
-            {
-                if (data == null)
-                    return;
-
-                InputMinNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMinNumberArea);
-
-                ReferenceFileFunc.LayoutControl(txtexinputMin, data);
-            }
-            catch
-            {
-            }
-        }
-        /// <summary>
-        /// The name says INPUTMIN, but this method sets the InputMax range and the txtexinputMax
-        /// box.
-        /// </summary>
-        public void SET_GRAPHICNUMBERINPUT_SCALE_INPUTMIN(ReferenceStruct data)
         {
             //체인지 로그는 별도로 확인하지 않겠습니다.
             try
@@ -870,6 +846,22 @@ namespace ClientSolution
                 InputMaxNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMaxNumberArea);
 
                 ReferenceFileFunc.LayoutControl(txtexinputMax, data);
+            }
+            catch
+            {
+            }
+        }
+        public void SET_GRAPHICNUMBERINPUT_SCALE_INPUTMIN(ReferenceStruct data)
+        {
+            //체인지 로그는 별도로 확인하지 않겠습니다.
+            try
+            {
+                if (data == null)
+                    return;
+
+                InputMinNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMinNumberArea);
+
+                ReferenceFileFunc.LayoutControl(txtexinputMin, data);
             }
             catch
             {

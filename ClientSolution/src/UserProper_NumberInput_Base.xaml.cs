@@ -832,7 +832,7 @@ namespace ClientSolution
         }
 
         /// <summary>
-        /// 「スケール - 入力値域 / 最小」 - 入力値域 / 最小 [Scale - Input range / Minimum]
+        /// 「スケール - 入力値域 / 最大」 - 入力値域 / 最大 [Scale - Input range / Maximum]
         /// 「複数行テキスト」
         /// </summary>
         /// <param name="data"></param>
@@ -842,16 +842,16 @@ namespace ClientSolution
             {
                 if (data == null) return;
 
-                // This handler sets the input minimum range and lays out the input minimum field.
-                InputMinNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMinNumberArea);
+                // This handler sets the input maximum range and lays out the input maximum field.
+                InputMaxNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMaxNumberArea);
 
-                ReferenceFileFunc.LayoutControl(txtexinputmin, data);
+                ReferenceFileFunc.LayoutControl(txtexinputmax, data);
             }
             catch { }
         }
 
         /// <summary>
-        /// 「スケール - 入力値域 / 最大」 - 入力値域 / 最大 [Scale - Input range / Maximum]
+        /// 「スケール - 入力値域 / 最小」 - 入力値域 / 最小 [Scale - Input range / Minimum]
         /// 「複数行テキスト」
         /// </summary>
         /// <param name="data"></param>
@@ -861,10 +861,10 @@ namespace ClientSolution
             {
                 if (data == null) return;
 
-                // This handler sets the input maximum range and lays out the input maximum field.
-                InputMaxNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMaxNumberArea);
+                // This handler sets the input minimum range and lays out the input minimum field.
+                InputMinNumberArea = ReferenceFileFunc.RefTarns_Range(data, InputMinNumberArea);
 
-                ReferenceFileFunc.LayoutControl(txtexinputmax, data);
+                ReferenceFileFunc.LayoutControl(txtexinputmin, data);
             }
             catch { }
         }
