@@ -379,6 +379,20 @@ namespace ClientSolution
                         }
                     }
                     #endregion
+                    #region 키윈도우 SET
+                    // The key window check only applies when the key pad is in use. The ID must
+                    // name an existing key window screen.
+                    if (DrawData.KeyPadInfo.UseKeyPad)
+                    {
+                        if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.KeyPadInfo.ScreenID, ScreenType.KeyWin))
+                        {
+                            MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1917", "키윈도우 번호가 존재 하지 않습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
+                            TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_KEYPAD);
+                            return;
+                        }
+                    }
+                    #endregion
+
                     #region 자동 특수 자판 SET
                     // Automatic special key creation is queued at ContextIdle priority on the
                     // panel's dispatcher. It therefore runs after this handler finishes, after the
@@ -392,20 +406,6 @@ namespace ClientSolution
                             Pdata, DrawPannel, DrawDataEx, DrawData.GraphicLayer.ObjectKey, DefaultSpeicalButton, Swlayout,
                             main);
                         }, System.Windows.Threading.DispatcherPriority.ContextIdle);
-                    }
-                    #endregion
-
-                    #region 키윈도우 SET
-                    // The key window check only applies when the key pad is in use. The ID must
-                    // name an existing key window screen.
-                    if (DrawData.KeyPadInfo.UseKeyPad)
-                    {
-                        if (!ScreenFunc.ScreenNoExist(Pdata, DrawData.KeyPadInfo.ScreenID, ScreenType.KeyWin))
-                        {
-                            MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1917", "키윈도우 번호가 존재 하지 않습니다.", "", "", ""), MessageBoxButton.OK, MessageBoxImage.Hand);
-                            TabTreeItems.SETSelect(PROJECTDEFINE.ObjectTab_KEYPAD);
-                            return;
-                        }
                     }
                     #endregion
                     // The position and size are clamped so the object fits on the rotated display.
