@@ -244,10 +244,10 @@ namespace ClientSolution
                 {
                     case SpecialFunctionType.Base:
                         byte[] bytes = SpeicalButtonFunc.GETSpecialFunctionIDByte((ushort)Data.Button.SpecialFunctionID);
-                        // For the control key command large type, the target field is disabled.
+                        // For the 'another' large type, the target field is disabled.
                         // Every other large type enables it again.
                         SpButtonLargeType SpBigButton = (SpButtonLargeType)bytes[0];
-                        if(SpBigButton == SpButtonLargeType.ControlKeyCommand)
+                        if(SpBigButton == SpButtonLargeType.Another)
                         {
                             this.txtexObjectTargetId.IsEnabled = false;
 
@@ -492,10 +492,10 @@ namespace ClientSolution
                                     itmResorce = this.Multimedia_SubItems;
                                     break;
                                 case SpButtonLargeType.ControlKeyCommand:
-                                    itmResorce = this.Another_SubItems;
+                                    itmResorce = this.ControlKey_SubItems;
                                     break;
                                 case SpButtonLargeType.Another:
-                                    itmResorce = this.ControlKey_SubItems;
+                                    itmResorce = this.Another_SubItems;
                                     break;
                             }
                             this.spDetailFunc.ListData = itmResorce;
@@ -546,7 +546,7 @@ namespace ClientSolution
                                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1754", "알람그룹이 존재 하지 않습니다."), den.MessageBoxButton.OK, den.MessageBoxImage.Hand);
                                     }
                                 }
-                                else if (DetailByte == 0 && LargeByte == (byte)SpButtonLargeType.ControlKeyCommand)
+                                else if (DetailByte == 0 && LargeByte == (byte)SpButtonLargeType.Another)
                                 {
                                     UIControlFunc.IsShowUserControl(this.txtexS71, ref ShowUserControl);
 
@@ -568,7 +568,7 @@ namespace ClientSolution
                                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_0593", "다국어 테이블이 존재 하지 않습니다."), den.MessageBoxButton.OK, den.MessageBoxImage.Hand);
                                     }
                                 }
-                                else if (DetailByte == 1 && LargeByte == (byte)SpButtonLargeType.ControlKeyCommand)
+                                else if (DetailByte == 1 && LargeByte == (byte)SpButtonLargeType.Another)
                                 {
                                     UIControlFunc.IsShowUserControl(this.txtbitmapLangsTable, ref ShowUserControl);
 
@@ -587,9 +587,9 @@ namespace ClientSolution
                                         sydetro.Type.MessageBoxEx.Show(sydetro.iasm.Module.GetAppResource("__SYS_1755", "비트맵 다국어 테이블이 존재 하지 않습니다."), den.MessageBoxButton.OK, den.MessageBoxImage.Hand);
                                     }
                                 }
-                                else if (DetailByte == 4 && LargeByte == (byte)SpButtonLargeType.ControlKeyCommand)
+                                else if (DetailByte == 4 && LargeByte == (byte)SpButtonLargeType.Another)
                                 {
-                                    // Detail 4 under the control key command opens a key window,
+                                    // Detail 4 under the 'another' large type opens a key window,
                                     // which needs no target object. The target field is disabled
                                     // for it.
                                     if(this.txtexObjectTargetId.IsEnabled)
@@ -658,7 +658,7 @@ namespace ClientSolution
                                         this.txtexFileManagerDirect.Text = this.txtexS6.ListData[0].Value;
                                 } 
                                 
-                                else if (DetailByte == 2 && LargeByte == (byte)SpButtonLargeType.ControlKeyCommand)
+                                else if (DetailByte == 2 && LargeByte == (byte)SpButtonLargeType.Another)
                                 {
                                     if (this.txtexObjectTargetId.IsEnabled)
                                         this.txtexObjectTargetId.IsEnabled = false;
@@ -667,7 +667,7 @@ namespace ClientSolution
                                     this.txtbitmapLangsTable.Visibility = System.Windows.Visibility.Collapsed;
                                     this.txtexKeyWindowNumber.Visibility = System.Windows.Visibility.Collapsed;
                                 }
-                                else if (DetailByte == 3 && LargeByte == (byte)SpButtonLargeType.ControlKeyCommand)
+                                else if (DetailByte == 3 && LargeByte == (byte)SpButtonLargeType.Another)
                                 {
                                     if (this.txtexObjectTargetId.IsEnabled)
                                         this.txtexObjectTargetId.IsEnabled = false;
