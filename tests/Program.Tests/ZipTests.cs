@@ -51,6 +51,15 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void CompressAndDecompressTakeOnlyTheGivenPartOfTheBuffer()
+        {
+            var lPacked = iasm.Compress.Compress(Encoding.UTF8.GetBytes("abcdef"), 2, 3);
+            var lFramed = new byte[lPacked.Length + 2];
+            lPacked.CopyTo(lFramed, 1);
+            Assert.Equal("cde", Encoding.UTF8.GetString(iasm.Compress.Decompress(lFramed, 1, lPacked.Length)));
+        }
+
+        [Fact]
         public void ACorruptZipIsNotReportedAsRead()
         {
             var lFile = NewFolder() + "bad.zip";
