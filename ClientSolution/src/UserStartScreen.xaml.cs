@@ -29,7 +29,7 @@ namespace ClientSolution
                     i--;
                 }
             }
-            this.tbnewproject.Text = "aa";
+            this.tbnewproject.Text = iasm.Module.GetAppResource("__SYS_1235", "새 프로젝트");
             CurrentTextRefresh();
         }
         /// <summary>
@@ -139,7 +139,7 @@ namespace ClientSolution
         {
             main.CloseAllProject();
             main.NewProject();
-            tbnewproject.Text = "aa";
+            tbnewproject.Text = iasm.Module.GetAppResource("__SYS_1235", "새 프로젝트");
         }
         /// <summary>
         /// All open projects are closed before the open dialog is shown.
