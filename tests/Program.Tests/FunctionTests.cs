@@ -63,7 +63,8 @@ namespace Program.Tests
         }
 
         // sydetro conversions: restore script (ToRestoreSQL), table bytes in text mode
-        // (DataTableToBytes/DataTableFromBytes mode 0), Korean date text, one-column CSV lines.
+        // (DataTableToBytes/DataTableFromBytes mode 0), Korean date text, CSV lines, text arrays
+        // (EncodeTextArray/DecodeTextArray), medians.
         [Fact]
         public void RestoreScriptInsertsEveryRowWithoutTheIdentityColumn()
         {
@@ -96,6 +97,12 @@ namespace Program.Tests
         public void CsvLineWithOneWordIsOneField()
         {
             Assert.Equal(new[] { "Temp" }, iasm.Convert.SplitCsvLine("Temp"));
+        }
+
+        [Fact]
+        public void OneTextHoldingTheSeparatorComesBackWhole()
+        {
+            Assert.Equal(new[] { "A||B" }, iasm.Convert.DecodeTextArray(iasm.Convert.EncodeTextArray(new[] { "A||B" })));
         }
 
         [Fact]

@@ -399,11 +399,10 @@ namespace sydetro.Base.Functions
             // Blank or whitespace-only input gives null. A lone item that is whitespace is
             // therefore lost in a round trip.
             if (sourceText.ToTrim() == "") return null;
-            // With no separator, the text is returned as one item untouched. No spFieldEnc is
-            // restored in this case.
+            // With no separator, the text is returned as one item, with spFieldEnc restored.
             if (sourceText.indexOfEx(Var.spField) < 0)
             {
-                return new string[] { sourceText };    
+                return new string[] { sourceText.ReplaceEx(Var.spFieldEnc, Var.spField, false) };    
             }
             string[] rData = sourceText.Split(Var.spField);
             for ( int i = 0 ; i < rData.Length; i++)
