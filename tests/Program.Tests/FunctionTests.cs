@@ -100,6 +100,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void CsvFieldWithAnApostropheKeepsTheFieldsAfterIt()
+        {
+            Assert.Equal(new[] { "Operator's", "B", "C" }, iasm.Convert.SplitCsvLine("Operator's,B,C"));
+        }
+
+        [Fact]
         public void OneTextHoldingTheSeparatorComesBackWhole()
         {
             Assert.Equal(new[] { "A||B" }, iasm.Convert.DecodeTextArray(iasm.Convert.EncodeTextArray(new[] { "A||B" })));

@@ -93,7 +93,7 @@ namespace sydetro.Base.Functions
         #region SplitCsvLine
         /// <summary>
         /// If the line holds a comma or any quote character, it is split on commas. Commas count
-        /// only while an even number of quotes has been seen, and double quotes are stripped from
+        /// only while an even number of double quotes has been seen, and double quotes are stripped from
         /// each field's ends. With none of these but with a space or tab, it is split on runs of
         /// whitespace and empty words are dropped. With neither, the whole text is the only field,
         /// and empty text gives an empty list.
@@ -123,9 +123,9 @@ namespace sydetro.Base.Functions
                     switch (s[i])
                     {
                         case ',':
-                            // Single and double quotes share one counter. An odd count means the
-                            // position is inside a quote, so the comma belongs to the field. For
-                            // example, a,"b,c",d gives a | b,c | d.
+                            // Only double quotes are counted. An odd count means the position is
+                            // inside a quote, so the comma belongs to the field. For example,
+                            // a,"b,c",d gives a | b,c | d.
                             if ((commaCount & 0x1) == 0)
                             {
                                 string text2 = s.Substring(start, i - start).RemoveLeft("\"").RemoveRight("\"");
@@ -135,7 +135,6 @@ namespace sydetro.Base.Functions
                             break;
 
                         case '"':
-                        case '\'':
                             commaCount++;
                             break;
                     }
