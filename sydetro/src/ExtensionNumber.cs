@@ -723,9 +723,9 @@ namespace sydetro
         {
             if(xs.Count>0)
             {
-                // The copy is not sorted, so this is the middle of the list in its current order;
-                // callers must sort first for a true median.
+                // The copy is sorted, so the list itself keeps its order.
                 double[] ys = (double[])xs.ToArray().Clone();              
+                Array.Sort(ys);
                 // For 4 items mid is 1.5, averaging indexes 1 and 2; for 5 items mid is 2 and
                 // index 2 is used twice.
                 double mid = (ys.Length - 1) / 2.0;

@@ -112,6 +112,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void MedianIsTheMiddleOfTheSortedValues()
+        {
+            Assert.Equal(2.5, new System.Collections.Generic.List<double> { 9, 1, 3, 2 }.Median());
+        }
+
+        [Fact]
         public void ControlFoundByNameIsReturnedAsItsBaseType()
         {
             var lPanel = new System.Windows.Forms.Panel();
