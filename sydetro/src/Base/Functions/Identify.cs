@@ -37,12 +37,9 @@ namespace sydetro.Base.Functions
             return Control.ModifierKeys;
         }
 
-        /// <summary>
-        /// Despite the name, this tests the Shift modifier, not Control.
-        /// </summary>
         public bool ControlKeyPressed()
         {
-            return (Control.ModifierKeys & Keys.Shift) != 0;
+            return (Control.ModifierKeys & Keys.Control) != 0;
         }
 
         public bool IsNumber(object source)
