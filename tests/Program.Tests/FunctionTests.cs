@@ -171,5 +171,12 @@ namespace Program.Tests
             var lBytes = new byte[] { 1, 0, 0, 0, 2, 0, 0, 0, 3, 0, 0, 0, 4, 0, 0, 0 };
             Assert.Equal(new[] { new System.Drawing.Point(1, 2), new System.Drawing.Point(3, 4) }, iasm.Convert.ReadArray<System.Drawing.Point>(lBytes, false));
         }
+
+        // With no Flash check given, CheckProgram answers "fail", and the program is not available.
+        [Fact]
+        public void AFailedProgramCheckIsNotReportedAsRunnable()
+        {
+            Assert.False(iasm.Process.CheckProgramRun(Path.GetTempPath(), WebComponentExecute.Flash_Player));
+        }
     }
 }

@@ -3088,7 +3088,7 @@ namespace sydetro.Base.Functions
         {
             string ret = CheckProgram(AppDataOffLinePath, cmd, FlashInstalled);
             if (ret == "success") return true;
-            if (ret == "fail") return true;
+            if (ret == "fail") return false;
             return iasm.Process.isAssociateFile(ret);
         }
 
