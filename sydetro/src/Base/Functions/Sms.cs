@@ -43,7 +43,7 @@ namespace sydetro.Base.Functions
                 iasm.File.DeleteFile(runFile);
                 iasm.File.DeleteFile(xmlFile);
 
-                iasm.TaskEx(() =>
+                rtn = iasm.TaskEx(() =>
                 {
                     iasm.Process.RunClickOnceApplication("http://product.fenbemex.example/FenbeMex/SMSSender/SMSSender.application?" + args.ToTrim());
 
@@ -102,7 +102,8 @@ namespace sydetro.Base.Functions
                     }
                     iasm.File.DeleteFile(runFile);
                     iasm.File.DeleteFile(xmlFile); // 혹시 모르니 모두 지우자
-                }, AggregateExceptionHandle.MessageBox);
+                    return xmlResult;
+                }, AggregateExceptionHandle.MessageBox).Result;
                 return rtn;
             }
             string serialID2 = iasm.Convert.MakeSerialNoString(9);
