@@ -53,5 +53,13 @@ namespace Program.Tests
             var lSet = new System.Collections.Generic.HashSet<VECTOR> { new VECTOR(0.00001, 2) };
             Assert.Contains(new VECTOR(0.00001, 2), lSet);
         }
+
+        [Fact]
+        public void APointIsMirroredInASlantedLine()
+        {
+            var lMirror = POINT.Reflection(new POINT(2, 0), new POINT(0, 0), new POINT(1, 1));
+            Assert.Equal(0, lMirror.X, 9);
+            Assert.Equal(2, lMirror.Y, 9);
+        }
     }
 }

@@ -637,8 +637,8 @@ namespace sydetro.Type
         /// <returns>座標對稱線對稱的座標</returns>
         public static POINT Reflection(POINT Root, POINT EQ1, POINT EQ2)
         {
-            // These defaults are returned unchanged when the line from EQ1 to EQ2 is neither
-            // vertical nor horizontal.
+            // Each branch below sets all three: the foot on the line, the offset to it, and the
+            // mirrored point.
             POINT EQ_Sub = new POINT();
             VECTOR Move_Vt = new VECTOR();
             POINT EQ_POINT = new POINT();
@@ -657,6 +657,16 @@ namespace sydetro.Type
                 // (2,4) + (0,3) = (2,7).
                 EQ_Sub = new POINT(Root.x, EQ1.y);
                 Move_Vt = new VECTOR(0, EQ1.y - Root.y);
+                EQ_POINT = (POINT)(EQ_Sub + Move_Vt).Clone();
+            }
+            else
+            {
+                // Slanted mirror, the same steps with EQ_Sub the foot of the perpendicular from
+                // Root. Example: Root (2,0) and line y=x give (1,1) + (-1,1) = (0,2).
+                double m = Gradient(EQ1, EQ2);
+                double Sub_X = (m * m * EQ1.x + m * (Root.y - EQ1.y) + Root.x) / (m * m + 1);
+                EQ_Sub = new POINT(Sub_X, Get_Y(EQ1, m, Sub_X));
+                Move_Vt = EQ_Sub - Root;
                 EQ_POINT = (POINT)(EQ_Sub + Move_Vt).Clone();
             }
 
