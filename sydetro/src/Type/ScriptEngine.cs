@@ -563,7 +563,7 @@ namespace sydetro.Type
                     // No follows first-seen order (1, 2, ...) and sets the variable name, even
                     // though the list itself is sorted by key.
                     ScriptBDVarData bdvarinfo = new ScriptBDVarData() { UKey = sval, No = outs.Count + 1 };
-                    bdvarinfo.DataType = DatasType(lang, ScriptUniqueKey, ScriptText, sval, LinkInfo);
+                    bdvarinfo.DataType = DatasType != null ? DatasType(lang, ScriptUniqueKey, ScriptText, sval, LinkInfo) : typeof(double);
 
                     // "value", in any case, is a system key. It keeps its own text as the variable
                     // name instead of a generated "systemN".
