@@ -459,15 +459,8 @@ namespace sydetro.Type
             if(ResultType == HwSchdulerWaitType.WaitSingle)
             {
                 // A timeout leaves the command queued; it can still be sent later and overwrite
-                // isError.
-                if(cmd.WaitEvent.WaitOne(TimeOutMiliSeconds))
-                {
-                    // On success this clears any error the worker recorded, so send failures show
-                    // only in SendResult or SendWaitResult.
-                    cmd.isError = false;
-                    cmd.ErrorMessage = "";
-                }
-                else
+                // isError. When the wait ends in time, any send error the worker recorded stands.
+                if(cmd.WaitEvent.WaitOne(TimeOutMiliSeconds) == false)
                 {
                     cmd.isError = true;
                     cmd.ErrorMessage = "Time Out";
