@@ -10,9 +10,9 @@ namespace sydetro.Type
 
         /// <summary>
         /// This returns the four screen corners of the plane normal to Norm, in the same order
-        /// DrawPlanes uses for A, P, Q and Y. The reverse flag for each case is read from a
-        /// different plane field than the axis being asked for: X uses ZPlane, Y uses XPlane and Z
-        /// uses YPlane. Graph3DAxies.A, and any value not handled, gives an empty list.
+        /// DrawPlanes uses for A, P, Q and Y. The reverse flag for each case is read from the
+        /// plane field of the axis being asked for: X uses XPlane, Y uses YPlane and Z uses
+        /// ZPlane. Graph3DAxies.A, and any value not handled, gives an empty list.
         /// </summary>
         public List<PointF> PlanePoints(Graph3DAxies Norm)
         {
@@ -22,7 +22,7 @@ namespace sydetro.Type
             switch (Norm)
             {
                 case Graph3DAxies.X:
-                    if (this.ZPlane != null) rev = this.ZPlane.isReverse;
+                    if (this.XPlane != null) rev = this.XPlane.isReverse;
                     if (!rev)
                     {
                         RetVal.Add(this.Vector3TransPointF(new Graph3DVector(VirtXmin, VirtYmin, VirtZmin)));
@@ -39,7 +39,7 @@ namespace sydetro.Type
                     }
                     break;
                 case Graph3DAxies.Y:
-                    if (this.XPlane != null) rev = this.XPlane.isReverse;
+                    if (this.YPlane != null) rev = this.YPlane.isReverse;
                     if (!rev)
                     {
                         RetVal.Add(this.Vector3TransPointF(new Graph3DVector(VirtXmin, VirtYmin, VirtZmin)));
@@ -56,7 +56,7 @@ namespace sydetro.Type
                     }
                     break;
                 case Graph3DAxies.Z:
-                    if (this.YPlane != null) rev = this.YPlane.isReverse;
+                    if (this.ZPlane != null) rev = this.ZPlane.isReverse;
                     if (!rev)
                     {
                         RetVal.Add(this.Vector3TransPointF(new Graph3DVector(VirtXmin, VirtYmin, VirtZmin)));
