@@ -207,7 +207,7 @@ namespace sydetro.Type
             Brush forecolor = System.Drawing.Brushes.White;
             Rect[] rts = rect.Split_2_Percent(leftPercent);
             // The title image is greyed when the item is off.
-            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, false);
+            DrawItemColorHVU(TitleImage, "", null, 3f, def_header, def_value, fontName, fontName, 1f, 1f, Header, Value, Unit, new System.Drawing.SolidBrush(col), forecolor, FontStyle.Bold, FontStyle.Bold, iasm.AllLeftFormat, iasm.AllRightFormat, rts[0], rts[1], col, Color.Transparent, null, false, !onOffFlag, isDisabled);
         }
         public void DrawItemColorHVU_OffOnError(Rect rect, double leftPercent, bool onOffFlag, bool alarmOffFlag, string wmfkey, byte[] wmfimage, string def_header, string def_value, string fontName, string Header, string Value, string Unit, System.Drawing.Color offBaseColor, System.Drawing.Color onBaseColor, System.Drawing.Color errorBaseColor)
         {
