@@ -122,6 +122,22 @@ namespace Program.Tests
             BD_DEFINE.PacketCONF = null;
             BD_DEFINE.ALL_PGM_SETTING.Clear();
         }
+
+        [Fact]
+        public void FailedSendStillWritesTheCopyToTheSavePath()
+        {
+            string lDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+            BD_DEFINE.SystemInfo.FilePoolDir = lDir;
+            // A client setting whose client is not registered, so its send fails.
+            var lSetting = new SendDataSetting { HashCode = "SEND", UseSend = TransferType.TCP_Client, ST_ServerAddr = "127.0.0.1", SavePath = lDir + "save" + Path.DirectorySeparatorChar };
+            Directory.CreateDirectory(lSetting.SavePath);
+            var lProcess = new GlobalBDProcess();
+            lProcess.SendCheck.Add(new CheckSendData { config = lSetting, hand = new BDDataHanddler(false, new BD_HEADER2()) });
+
+            ixlaVel.BigData.TransferData(lProcess, null, null, new string[0]);
+
+            Assert.Single(Directory.GetFiles(lSetting.SavePath, "FileSave!*.filepool"));
+        }
     }
 
     // A group value added to an outgoing message (BDDataHanddler), whose links are checked as they are written.

@@ -688,9 +688,8 @@ namespace sydetro.DB
 
 
 
-                    // When both a send failure and a save path apply, only the TcpClient pool file
-                    // is written; the else branch means the SavePath copy is skipped for that
-                    // entry.
+                    // When both a send failure and a save path apply, the TcpClient pool file and
+                    // the SavePath copy are both written.
                     if (IsSendFailed || IsSaveFailed)
 
                     {
@@ -707,7 +706,7 @@ namespace sydetro.DB
 
                         }
 
-                        else if (IsSaveFailed)
+                        if (IsSaveFailed)
 
                         {
 
