@@ -1405,9 +1405,9 @@ namespace sydetro.DB
                 }
 
                 #region "압축기 부분 작성 !"
-                isCloseCmd = false;
                 for (int i = 0; i < CompSaveFlag.Count; i++)
                 {
+                    isCloseCmd = false;
                     StoreDataType tmpSaveType = CompSaveFlag[i];
                     BD_TableNameType SaveTargetType = (BD_TableNameType)(tmpSaveType.ToInteger() + 10);
                     string sTableName = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType);
@@ -2968,9 +2968,9 @@ namespace sydetro.DB
                 #endregion
 
                 #region "압축기 부분 작성 !"
-                isCloseCmd = false;
                 for (int i = 0; i < CompSaveFlag.Count; i++)
                 {
+                    isCloseCmd = false;
                     StoreDataType tmpSaveType = CompSaveFlag[i];
                     BD_TableNameType SaveTargetType = (BD_TableNameType)(tmpSaveType.ToInteger() + 10);
                     string sTableName = BD_DEFINE.GetTableName(endSetting, BDRecvTime, SaveTargetType);
