@@ -1128,6 +1128,7 @@ namespace sydetro.DB
                                         {
                                             retData.isSuccess = !result.Error;
                                             retData.Message = result.SqlException;
+                                            return retData;
                                         }
                                     }
                                 }
@@ -1145,6 +1146,7 @@ namespace sydetro.DB
                                             retData.isSuccess = ee.isSuccess;
                                             retData.Message = ee.ERROR;
                                             eachResult.SQL = ee.SQL;
+                                            if (!ee.isSuccess) return retData;
                                             break;
                                     }
                                 }
@@ -1322,6 +1324,7 @@ namespace sydetro.DB
                                         {
                                             retData.isSuccess = !result.Error;
                                             retData.Message = result.SqlException;
+                                            return retData;
                                         }
                                     }
                                 }
@@ -1339,6 +1342,7 @@ namespace sydetro.DB
                                             retData.isSuccess = ee.isSuccess;
                                             retData.Message = ee.ERROR;
                                             eachResult.SQL = ee.SQL;
+                                            if (!ee.isSuccess) return retData;
                                             break;
                                     }
                                 }
@@ -2195,6 +2199,7 @@ namespace sydetro.DB
                                         {
                                             retData.isSuccess = !result.Error;
                                             retData.Message = result.SqlException;
+                                            return retData;
                                         }
                                     }
                                 }
@@ -2212,6 +2217,7 @@ namespace sydetro.DB
                                             retData.isSuccess = ee.isSuccess;
                                             retData.Message = ee.ERROR;
                                             eachResult.SQL = ee.SQL;
+                                            if (!ee.isSuccess) return retData;
                                             break;
                                     }
                                 }
@@ -2891,6 +2897,7 @@ namespace sydetro.DB
                                         {
                                             retData.isSuccess = !result.Error;
                                             retData.Message = result.SqlException;
+                                            return retData;
                                         }
                                     }
                                 }
@@ -2908,6 +2915,7 @@ namespace sydetro.DB
                                             retData.isSuccess = ee.isSuccess;
                                             retData.Message = ee.ERROR;
                                             eachResult.SQL = ee.SQL;
+                                            if (!ee.isSuccess) return retData;
                                             break;
                                     }
                                 }
@@ -3450,6 +3458,7 @@ namespace sydetro.DB
                                         {
                                             retData.isSuccess = !result.Error;
                                             retData.Message = result.SqlException;
+                                            return retData;
                                         }
                                     }
                                 }
@@ -3467,6 +3476,7 @@ namespace sydetro.DB
                                             retData.isSuccess = ee.isSuccess;
                                             retData.Message = ee.ERROR;
                                             eachResult.SQL = ee.SQL;
+                                            if (!ee.isSuccess) return retData;
                                             break;
                                     }
                                 }
