@@ -224,16 +224,16 @@ namespace sydetro.Win.DBControls
                         var cbCell = (DataGridViewCheckBoxCell)GridView.Rows[e.RowIndex].Cells[0];
                         var b = Convert.ToBoolean(cbCell.Value);
                         cbCell.Value = !b;
-                        // b is the value before the toggle, yet a previously checked row
-                        // increments CheckedCount and an unchecked one decrements it, so the
+                        // b is the value before the toggle, so a previously checked row
+                        // decrements CheckedCount and an unchecked one increments it; the
                         // header check is compared against this count.
                         if (b)
                         {
-                            CheckedCount++;
+                            CheckedCount--;
                         }
                         else
                         {
-                            CheckedCount--;
+                            CheckedCount++;
                         }
 
                         bool b1 = false;
