@@ -23,6 +23,37 @@ namespace Program.Tests
             }
         }
 
+        class WideProbe : GraphicsControl
+        {
+            public void Measure() { ProcessWideCheck(true); }
+        }
+
+        // A width measurement with no debugger attached writes no debug files to the drive root.
+        [Fact]
+        public void WidthMeasurementWritesNoDebugFiles()
+        {
+            System.IO.File.Delete(@"c:\WidthGray.png");
+            using (var lControl = new WideProbe())
+            using (var lImage = new Bitmap(100, 100))
+            using (var lTimer = new Timer { Interval = 100 })
+            {
+                // Closes the result box the measurement shows.
+                lTimer.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms) { lOpen.Close(); return; } };
+                lTimer.Start();
+                using (var lGr = Graphics.FromImage(lImage))
+                {
+                    lGr.Clear(Color.White);
+                    lGr.FillRectangle(Brushes.Black, 48, 0, 4, 100);
+                }
+                lControl.HSPitToscreenSize = new System.Drawing.Point(100, 100);
+                lControl.HSEndpoint = new PointF(100, 100);
+                typeof(GraphicsControl).GetField("ImageSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(lControl, lImage);
+                lControl.LastPointData = new HSMousePoint(new PointF(50, 50), new PointF(50, 50), new PointF(50, 50), new PointF(100, 100), new PointF(50, 50));
+                lControl.Measure();
+                Assert.False(System.IO.File.Exists(@"c:\WidthGray.png"));
+            }
+        }
+
         // A border-only rectangle is painted as a border, not filled.
         [Fact]
         public void BorderRectangleIsMarkedAsBorder()

@@ -147,8 +147,8 @@ namespace sydetro.Win.Tool.UI
                 sw.WriteLine();
             }
 
-            iasm.File.SaveText(@"c:\WidthGray.txt", sw);
-            bw.Save(@"c:\WidthGray.png");
+            if (bDebug) iasm.File.SaveText(@"c:\WidthGray.txt", sw);
+            if (bDebug) bw.Save(@"c:\WidthGray.png");
 
             double avgw = 0;
             if (avgCnt > 0) avgw = (double)avg / (double)avgCnt;
