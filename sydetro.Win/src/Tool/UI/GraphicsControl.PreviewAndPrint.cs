@@ -178,6 +178,9 @@ namespace sydetro.Win.Tool.UI {
 						currbit.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
 					} else if (typestyle == "tif") {
 						currbit.Save(filename, System.Drawing.Imaging.ImageFormat.Tiff);
+					} else {
+						// No other type is written; the catch below reports it as a failed save.
+						throw new NotSupportedException(typestyle);
 					}
 					issaved = true;
 				} catch { }
