@@ -314,11 +314,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                 else if (obj.GetType() == typeof(RibbonToggleButton))
                 {
                     RibbonToggleButton newcmd = (RibbonToggleButton)obj;
-                    // IsChecked is flipped first, which already raises Checked or Unchecked
-                    // through the handlers wired at creation; the explicit CheckedEvent that
-                    // follows runs the handler a second time.
+                    // Flipping IsChecked raises Checked or Unchecked through the handlers wired
+                    // at creation, so no event is raised here.
                     newcmd.IsChecked = !newcmd.IsChecked;
-                    newcmd.RaiseEvent(new RoutedEventArgs(System.Windows.Controls.Primitives.ToggleButton.CheckedEvent));
                 }
                 else if (obj.GetType() == typeof(MenuItemEx))
                 {
