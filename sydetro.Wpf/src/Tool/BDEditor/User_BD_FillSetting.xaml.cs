@@ -626,10 +626,10 @@ namespace sydetro.Wpf.Tool.BDEditor
                     if (e.Control_ComboBox.SelectedItem != null)
                     {
                         BD_DrawRect drawRect = ((e.Control_ComboBox.SelectedItem as Image).Tag as BD_DrawRect);
-                        // The style's arrays are assigned directly, not copied, so the fill and
-                        // the saved style share them.
+                        // The colour array is shared with the saved style, but edits replace it;
+                        // the point list is edited in place, so the fill gets its own copy.
                         FILLData.GridentColors = drawRect.GraphicLayer.FigureFill.GridentColors;
-                        FILLData.GridentPoints = drawRect.GraphicLayer.FigureFill.GridentPoints;
+                        FILLData.GridentPoints = new HwCommList<double>(null, drawRect.GraphicLayer.FigureFill.GridentPoints);
                         Color[] colors = new System.Windows.Media.Color[FILLData.GridentColors.Length];
                         for (int i = 0; i < FILLData.GridentColors.Length; i++)
                             colors[i] = FILLData.GridentColors[i].ToMediaColor();
@@ -686,7 +686,7 @@ namespace sydetro.Wpf.Tool.BDEditor
                     FigureFill = new BD_FillSetting()
                     {
                         GridentColors = FILLData.GridentColors,
-                        GridentPoints = FILLData.GridentPoints
+                        GridentPoints = new HwCommList<double>(null, FILLData.GridentPoints)
                     }
                 }
             });
