@@ -439,9 +439,9 @@ namespace sydetro.Wpf.Tool.BDEditor
                 bool isCheckFolderNam = false;
                 foreach (string s in _directors)
                 {
-                    // The candidate is lowercased before it is compared with the existing folder
-                    // names.
-                    if (NewFolderName.ToLower() == iasm.File.GetFileLastPath(s))
+                    // The candidate and the existing folder names are both lowercased before they
+                    // are compared, as folder names ignore case.
+                    if (NewFolderName.ToLower() == iasm.File.GetFileLastPath(s).ToLower())
                     {
                         isCheckFolderNam = true;
                         NewFolderName = Foldername + (++CheckNum).ToString();
