@@ -990,9 +990,6 @@ namespace sydetro.Wpf.Tool.UI
                     Trans_Rot_X.CenterY = 0;
                     Trans_Rot_X.CenterZ = 0;
                 }
-                Trans_Rot_X.CenterX = LocTrans.OffsetX;
-                Trans_Rot_X.CenterY = LocTrans.OffsetY;
-                Trans_Rot_X.CenterZ = LocTrans.OffsetZ;
                 trGp.Children.Add(Trans_Rot_X);
             }
             else
