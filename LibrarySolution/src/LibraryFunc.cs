@@ -537,9 +537,9 @@ namespace LibrarySolution
                         ObjectLibrary CheckData = ValueData as ObjectLibrary;
                         ObjectFunc.ObjectImageNumberSet(CheckData.Infos, CheckFillMode, key, Bititem.ImageKey, ImageModeType, true);
                     }
+                    // Only a copied image with no match is added to AllBitmap.
+                    Pdata.AllBitmap.Add(Bititem);
                 }
-                // The record is added to AllBitmap in both branches of the same-colour path.
-                Pdata.AllBitmap.Add(Bititem);
             }
             else
             {
