@@ -93,10 +93,10 @@ namespace sydetro.Base.Functions
         #region SplitCsvLine
         /// <summary>
         /// If the line holds a comma or any quote character, it is split on commas. Commas count
-        /// only while an even number of double quotes has been seen, and double quotes are stripped from
-        /// each field's ends. With none of these but with a space or tab, it is split on runs of
-        /// whitespace and empty words are dropped. With neither, the whole text is the only field,
-        /// and empty text gives an empty list.
+        /// only while an even number of double quotes has been seen, and double quotes are
+        /// stripped from each field's ends. With none of these but with a space or tab, it is split
+        /// on runs of whitespace and empty words are dropped. With neither, the whole text is the
+        /// only field, and empty text gives an empty list.
         /// </summary>
         public List<string> SplitCsvLine(string s)
         {
