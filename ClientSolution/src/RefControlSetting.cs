@@ -178,12 +178,12 @@ namespace ClientSolution
             if (Pattern != null) Control.SET_Pattern(ReferenceFileFunc.GetRefInfo(FindRefData, Pattern));
             if (PatternForeColor != null) Control.SET_PatternForeColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternForeColor));
             if (PatternBackColor != null) Control.SET_PatternBackColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternBackColor));
-            // DefaultLibrary, DefaultLibeStrech and DEFALUTLIB all feed SET_DEFALUTLIB. When more
-            // than one of them is given, the last non-null key in this order wins.
+            // DefaultLibrary and DEFALUTLIB both feed SET_DEFALUTLIB. When both are given, the
+            // later key, DEFALUTLIB, wins.
             if (DefaultLibrary != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibrary));
             if (ImageImageStrech != null) Control.SET_ImageImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, ImageImageStrech));
             if (VectorImageStrech != null) Control.SET_VectorImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, VectorImageStrech));
-            if (DefaultLibeStrech != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
+            if (DefaultLibeStrech != null) Control.SET_DefaultLibeStrech(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
             if (IMAGE_PROJECTFIND != null) Control.SET_IMAGE_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_PROJECTFIND));
             if (IMAGE_FIND != null) Control.SET_IMAGE_FIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_FIND));
             if (VECTOR_PROJECTFIND != null) Control.SET_VECTOR_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, VECTOR_PROJECTFIND));
@@ -237,12 +237,12 @@ namespace ClientSolution
             if (Pattern != null) Control.SET_Pattern(ReferenceFileFunc.GetRefInfo(FindRefData, Pattern));
             if (PatternForeColor != null) Control.SET_PatternForeColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternForeColor));
             if (PatternBackColor != null) Control.SET_PatternBackColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternBackColor));
-            // DefaultLibrary, DefaultLibeStrech and DEFALUTLIB all feed SET_DEFALUTLIB. When more
-            // than one of them is given, the last non-null key in this order wins.
+            // DefaultLibrary and DEFALUTLIB both feed SET_DEFALUTLIB. When both are given, the
+            // later key, DEFALUTLIB, wins.
             if (DefaultLibrary != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibrary));
             if (ImageImageStrech != null) Control.SET_ImageImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, ImageImageStrech));
             if (VectorImageStrech != null) Control.SET_VectorImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, VectorImageStrech));
-            if (DefaultLibeStrech != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
+            if (DefaultLibeStrech != null) Control.SET_DefaultLibeStrech(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
             if (IMAGE_PROJECTFIND != null) Control.SET_IMAGE_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_PROJECTFIND));
             if (IMAGE_FIND != null) Control.SET_IMAGE_FIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_FIND));
             if (VECTOR_PROJECTFIND != null) Control.SET_VECTOR_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, VECTOR_PROJECTFIND));
@@ -297,12 +297,12 @@ namespace ClientSolution
             if (Pattern != null) Control.SET_Pattern(ReferenceFileFunc.GetRefInfo(FindRefData, Pattern));
             if (PatternForeColor != null) Control.SET_PatternForeColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternForeColor));
             if (PatternBackColor != null) Control.SET_PatternBackColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternBackColor));
-            // DefaultLibrary, DefaultLibeStrech and DEFALUTLIB all feed SET_DEFALUTLIB. When more
-            // than one of them is given, the last non-null key in this order wins.
+            // DefaultLibrary and DEFALUTLIB both feed SET_DEFALUTLIB. When both are given, the
+            // later key, DEFALUTLIB, wins.
             if (DefaultLibrary != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibrary));
             if (ImageImageStrech != null) Control.SET_ImageImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, ImageImageStrech));
             if (VectorImageStrech != null) Control.SET_VectorImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, VectorImageStrech));
-            if (DefaultLibeStrech != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
+            if (DefaultLibeStrech != null) Control.SET_DefaultLibeStrech(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
             if (IMAGE_PROJECTFIND != null) Control.SET_IMAGE_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_PROJECTFIND));
             if (IMAGE_FIND != null) Control.SET_IMAGE_FIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_FIND));
             if (VECTOR_PROJECTFIND != null) Control.SET_VECTOR_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, VECTOR_PROJECTFIND));
@@ -355,12 +355,12 @@ namespace ClientSolution
             if (Pattern != null) Control.SET_Pattern(ReferenceFileFunc.GetRefInfo(FindRefData, Pattern));
             if (PatternForeColor != null) Control.SET_PatternForeColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternForeColor));
             if (PatternBackColor != null) Control.SET_PatternBackColor(ReferenceFileFunc.GetRefInfo(FindRefData, PatternBackColor));
-            // DefaultLibrary, DefaultLibeStrech and DEFALUTLIB all feed SET_DEFALUTLIB. When more
-            // than one of them is given, the last non-null key in this order wins.
+            // DefaultLibrary and DEFALUTLIB both feed SET_DEFALUTLIB. When both are given, the
+            // later key, DEFALUTLIB, wins.
             if (DefaultLibrary != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibrary));
             if (ImageImageStrech != null) Control.SET_ImageImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, ImageImageStrech));
             if (VectorImageStrech != null) Control.SET_VectorImageStrech(ReferenceFileFunc.GetRefInfo(FindRefData, VectorImageStrech));
-            if (DefaultLibeStrech != null) Control.SET_DEFALUTLIB(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
+            if (DefaultLibeStrech != null) Control.SET_DefaultLibeStrech(ReferenceFileFunc.GetRefInfo(FindRefData, DefaultLibeStrech));
             if (IMAGE_PROJECTFIND != null) Control.SET_IMAGE_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_PROJECTFIND));
             if (IMAGE_FIND != null) Control.SET_IMAGE_FIND(ReferenceFileFunc.GetRefInfo(FindRefData, IMAGE_FIND));
             if (VECTOR_PROJECTFIND != null) Control.SET_VECTOR_PROJECTFIND(ReferenceFileFunc.GetRefInfo(FindRefData, VECTOR_PROJECTFIND));
