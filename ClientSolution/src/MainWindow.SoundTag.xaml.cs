@@ -274,6 +274,16 @@ namespace ClientSolution
             CloseDocument_Screen(_TAGIOCONFIGDOCUMENT);
         }
 
+        /// <summary>
+        /// Text holding a comma or a double quote is enclosed in double quotes, with each quote
+        /// inside doubled, so SplitCsvLine reads it back as one field. Other text is unchanged.
+        /// </summary>
+        private static string ToCsvField(string text)
+        {
+            if (text == null || text.IndexOfAny(new[] { ',', '"' }) < 0) return text;
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
+        }
+
         public void TagExport(ProjectData project)
         {
             if (ValidateTag(project) == false)
@@ -351,9 +361,9 @@ namespace ClientSolution
                             foreach (var _ITEM in _TAG.TagItem.OrderBy(orderData => orderData.TagID))
                             {
                                 _FILE_OUTPUT.Write(_TAG.TagType.ToString()); _FILE_OUTPUT.Write(_SEPARATOR);
-                                _FILE_OUTPUT.Write(_TAG.GroupName); _FILE_OUTPUT.Write(_SEPARATOR);
+                                _FILE_OUTPUT.Write(ToCsvField(_TAG.GroupName)); _FILE_OUTPUT.Write(_SEPARATOR);
                                 _FILE_OUTPUT.Write(_ITEM.TagID); _FILE_OUTPUT.Write(_SEPARATOR);
-                                _FILE_OUTPUT.Write(_ITEM.TagName); _FILE_OUTPUT.Write(_SEPARATOR);
+                                _FILE_OUTPUT.Write(ToCsvField(_ITEM.TagName)); _FILE_OUTPUT.Write(_SEPARATOR);
                                 if (AddressFunc.isBitAreaOrWordArea(_ITEM.DevCode))
                                 {
                                     _FILE_OUTPUT.Write("BIT"); _FILE_OUTPUT.Write(_SEPARATOR);
@@ -366,7 +376,7 @@ namespace ClientSolution
                                 _FILE_OUTPUT.Write(AddressFunc.GetAddressDisplay(project, _ITEM.ChannelNo,_ITEM.StationNo, _ITEM.DevCode, _ITEM.DeviceAddress));
                                 _FILE_OUTPUT.Write(_SEPARATOR);
 
-                                _FILE_OUTPUT.Write(_ITEM.Description); _FILE_OUTPUT.Write(_SEPARATOR);
+                                _FILE_OUTPUT.Write(ToCsvField(_ITEM.Description)); _FILE_OUTPUT.Write(_SEPARATOR);
                                 _FILE_OUTPUT.WriteLine("");
                             }
                         }
@@ -442,7 +452,7 @@ namespace ClientSolution
 
                             while (!_FILE_INPUT.EndOfStream)
                             {
-                                string[] _INPUT_TAGDATA = _FILE_INPUT.ReadLine().Split(_SEPARATOR);
+                                string[] _INPUT_TAGDATA = sydetro.iasm.Convert.SplitCsvLine(_FILE_INPUT.ReadLine()).Select(_FIELD => _FIELD.Replace("\"\"", "\"")).ToArray();
                                 if (_INPUT_TAGDATA[1].IsNullOrEmpty()) //Group이 없는 경우, 정상적인 Tag가 아님으로 재처리하지 않는다
                                     continue;
                                 bool _GROUP_NAME_EXIST = false;
