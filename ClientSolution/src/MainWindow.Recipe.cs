@@ -494,7 +494,7 @@ namespace ClientSolution
                     file.Write("");
                     file.Write(tab);
                     file.WriteLine("");
-                    file.Write(item.RecipeName);
+                    file.Write(ToCsvField(item.RecipeName));
                     file.Write(tab);
                     file.Write("");
                     file.Write(tab);
@@ -534,7 +534,7 @@ namespace ClientSolution
                     file.Write(tab);
                     file.Write(item.AddressCount);
                     file.Write(tab);
-                    file.Write(item.Description);
+                    file.Write(ToCsvField(item.Description));
                     file.Write(tab);
                     file.Write(item.UseSign);
                     file.Write(tab);
@@ -608,10 +608,10 @@ namespace ClientSolution
                             {
                                 file.ReadLine();
                                 file.ReadLine();
-                                string name = file.ReadLine().Replace(",", "");
+                                string name = iasm.Convert.SplitCsvLine(file.ReadLine())[0].Replace("\"\"", "\"");
 
                                 file.ReadLine();
-                                string[] Contents = file.ReadLine().Split(tab); 
+                                string[] Contents = iasm.Convert.SplitCsvLine(file.ReadLine()).Select(field => field.Replace("\"\"", "\"")).ToArray(); 
                                 RecipeItem newitem = new RecipeItem();
                                 AddressData tempdata = new AddressData();
                                 string writeaddress = Contents[0];
