@@ -604,7 +604,7 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                ReferenceFileFunc.LayoutControl(txtexinputMin, data);
+                ReferenceFileFunc.LayoutControl(txtexinputMax, data);
             }
             catch { }
         }
@@ -613,7 +613,7 @@ namespace ClientSolution
             try
             {
                 if (data == null) return;
-                ReferenceFileFunc.LayoutControl(txtexinputMax, data);
+                ReferenceFileFunc.LayoutControl(txtexinputMin, data);
             }
             catch { }
         }

@@ -825,8 +825,8 @@ namespace ClientSolution
                 if (data == null)
                     return;
 
-                OutputMinNumberArea = LibrarySolution.ReferenceFileFunc.RefTarns_Range(data, OutputMinNumberArea);
-                LibrarySolution.ReferenceFileFunc.LayoutControl(this.txtexoutputmin, data);
+                OutputMaxNumberArea = LibrarySolution.ReferenceFileFunc.RefTarns_Range(data, OutputMaxNumberArea);
+                LibrarySolution.ReferenceFileFunc.LayoutControl(this.txtexoutputmax, data);
             }
             catch
             {
@@ -843,8 +843,8 @@ namespace ClientSolution
                 if (data == null)
                     return;
 
-                OutputMaxNumberArea = LibrarySolution.ReferenceFileFunc.RefTarns_Range(data, OutputMaxNumberArea);
-                LibrarySolution.ReferenceFileFunc.LayoutControl(this.txtexoutputmax, data);
+                OutputMinNumberArea = LibrarySolution.ReferenceFileFunc.RefTarns_Range(data, OutputMinNumberArea);
+                LibrarySolution.ReferenceFileFunc.LayoutControl(this.txtexoutputmin, data);
             }
             catch
             {
