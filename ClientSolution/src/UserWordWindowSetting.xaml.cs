@@ -522,7 +522,7 @@ namespace ClientSolution
             {
                 if (data == null) return;
                 ReferenceFileFunc.RefTrans_Enum(data, ref WindowsPopupTypeListData);
-                ReferenceFileFunc.LayoutControl(txtexIsWindowCondition, data);
+                ReferenceFileFunc.LayoutControl(txtexisPopup, data);
             }
             catch { }
         }
@@ -532,7 +532,7 @@ namespace ClientSolution
             {
                 if (data == null) return;
                 ReferenceFileFunc.RefTrans_Enum(data, ref WindowConditionListData);
-                ReferenceFileFunc.LayoutControl(txtexisPopup, data);
+                ReferenceFileFunc.LayoutControl(txtexIsWindowCondition, data);
             }
             catch { }
         }
