@@ -247,55 +247,6 @@ namespace ClientSolution
             // Project reference settings for the target machine can hide or limit parts of the
             // fill dialog. Each key passed here controls one part.
             RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GROUPBOX
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_TYPE
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_SOLIDFILL
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GRADIENT
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERN
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERNFORECOLOR
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERNBACKCOLOR
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFAULTLIBRARY
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_IMAGEIMAGESTRECH
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTORIMAGESTRECH
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFAULTLIBESTRECH
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PROJECTFIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_FIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTOR_PROJECTFIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTOR_FIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_PROJECTFIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_FIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_EDIT
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFALUTLIB
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PART_PROJECTFIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PART_FIND
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPEFRAMECOLOR
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPEFLATECOLOR
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPETYPE
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_GROUPBOX
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_TYPE
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_PATTERN
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_GROUPBOX
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_USEED
-                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_SPEED );
-            frmfill.Load( Pdata, Data.Bar_Fill );
-            // ShowDialog returns true only on OK. A cancelled dialog refreshes nothing and sends
-            // no notification.
-            if ( frmfill.ShowDialog() == true )
-            {
-                txtexBar_Color.Text = BackgroundFunc.GetFillMode( Data.Bar_Fill.FillMode );
-                FireEventPropertyChanged();
-            }
-        }
-
-        /// <summary>
-        /// Opens the same fill dialog for Back_Fill, with the same restricted mode list.
-        /// </summary>
-        private void btnBack_Click( object sender , RoutedEventArgs e )
-        {
-            FrmFillPatternSetting frmfill = new FrmFillPatternSetting();
-            frmfill.Owner = Window.GetWindow( this );
-            frmfill.userFill.SpecialFillMode( new List<FillMode>() { FillMode.FILL_NONE, FillMode.FILL_SOLID, FillMode.FILL_PATTERN, FillMode.FILL_DEFAULT_LIBRARY, FillMode.FILL_GRADIENT } );
-            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_GROUPBOX
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_TYPE
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_SOLIDFILL
@@ -326,6 +277,55 @@ namespace ClientSolution
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_BLINK_GROUPBOX
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_BLINK_USEED
                               , ReferenceFileFunc.GRAPHICPANELRECT_BAR_FILL_FILL_BLINK_SPEED );
+            frmfill.Load( Pdata, Data.Bar_Fill );
+            // ShowDialog returns true only on OK. A cancelled dialog refreshes nothing and sends
+            // no notification.
+            if ( frmfill.ShowDialog() == true )
+            {
+                txtexBar_Color.Text = BackgroundFunc.GetFillMode( Data.Bar_Fill.FillMode );
+                FireEventPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Opens the same fill dialog for Back_Fill, with the same restricted mode list.
+        /// </summary>
+        private void btnBack_Click( object sender , RoutedEventArgs e )
+        {
+            FrmFillPatternSetting frmfill = new FrmFillPatternSetting();
+            frmfill.Owner = Window.GetWindow( this );
+            frmfill.userFill.SpecialFillMode( new List<FillMode>() { FillMode.FILL_NONE, FillMode.FILL_SOLID, FillMode.FILL_PATTERN, FillMode.FILL_DEFAULT_LIBRARY, FillMode.FILL_GRADIENT } );
+            RefControlSetting.FillSetting( ReferenceFileFunc.GetKeyList( Pdata.TargetMachine, ObjectList.GraphicPanelRect ), Pdata.TargetMachine, frmfill.userFill
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GROUPBOX
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_TYPE
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_SOLIDFILL
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GRADIENT
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERN
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERNFORECOLOR
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PATTERNBACKCOLOR
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFAULTLIBRARY
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_IMAGEIMAGESTRECH
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTORIMAGESTRECH
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFAULTLIBESTRECH
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PROJECTFIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_FIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTOR_PROJECTFIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_VECTOR_FIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_PROJECTFIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_FIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_GIF_EDIT
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_DEFALUTLIB
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PART_PROJECTFIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_PART_FIND
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPEFRAMECOLOR
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPEFLATECOLOR
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BASESHAPETYPE
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_GROUPBOX
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_TYPE
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_MASK_PATTERN
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_GROUPBOX
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_USEED
+                              , ReferenceFileFunc.GRAPHICPANELRECT_BACK_FILL_FILL_BLINK_SPEED );
             // Load is called after the reference settings are applied, so the dialog opens already
             // restricted.
             frmfill.Load( Pdata, Data.Back_Fill );
