@@ -127,11 +127,13 @@ namespace ClientSolution
             DataGridTemplateColumn DeviceName = new DataGridTemplateColumn();
             DeviceName.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("__SYS_1735", "동작 디바이스", "", "", ""), 150, 15);
             DeviceName.CellTemplate = CreateDefault("DeviceName");
+            this.txtexscriptlist.Columns.Add(DeviceName);
 
             //동작 에지 타입
             DataGridTemplateColumn DeviceType = new DataGridTemplateColumn();
             DeviceType.HeaderTemplate = CreateHeader(iasm.Module.GetAppResource("__SYS_1736", "동작 에지 타입", "", "", ""), 150, 15);
             DeviceType.CellTemplate = CreateDefault("DeviceType");
+            this.txtexscriptlist.Columns.Add(DeviceType);
 
             //타입
             DataGridTemplateColumn ScriptCondType = new DataGridTemplateColumn();
