@@ -128,6 +128,7 @@ namespace ClientSolution
             txtexAddress.CreateCustomControl(uc_Address);
             uc_Address.EventPropertytwoChanged = new Action<AddressData, AddressData>((Before, After) =>
             {
+                byte BeforeSize = Data.AddressSize;
                 // The sizes the device supports depend on the new address, so the size list is
                 // rebuilt before the current size is checked against it.
                 txtexAddressSize.ListData = AddressFunc.DevCountGetSupportDatas(PData, After);
@@ -162,10 +163,12 @@ namespace ClientSolution
                     GraphicNumberInput Undo = new GraphicNumberInput();
                     Undo = Data.CopyHwCommStruct();
 
-                    // The address control has already written After into Data.Address by the time
-                    // this callback runs, so the snapshot taken here is patched back to Before to
-                    // give the undo step the old address.
+                    // The address control has already written After into Data.Address, and the size
+                    // check above may have replaced Data.AddressSize, by the time the snapshot is
+                    // taken, so it is patched back to Before and the old size to give the undo step
+                    // the old address and size.
                     Undo.Address = Before;
+                    Undo.AddressSize = BeforeSize;
 
                     GraphicNumberInput Redo = new GraphicNumberInput();
                     Redo = Data.CopyHwCommStruct();
