@@ -396,8 +396,9 @@ namespace ClientSolution
                         displayPanel.Children.Add(lineSetting);
                         GroupBoxControl.AddUIElement(displayPanel);
 
-                        // Neither editor is loaded here. Only the undo handlers are attached, so
-                        // their contents come from the editors themselves.
+                        fillSetting.LoadArray(PData, item, DrawPannel, DrawData.GraphicLayer.Background);
+                        lineSetting.SETLineList(item, DrawData.GraphicLayer.OutLine, PData);
+
                         fillSetting.EventPropertyChanged = (Before, Index) =>
                         {
                             GraphicNLamp ModifyAfterData = new GraphicNLamp();
