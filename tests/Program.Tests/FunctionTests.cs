@@ -88,6 +88,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SignBitOfAShortIsSetAndCleared()
+        {
+            Assert.Equal(new short[] { -32767, 1 }, new[] { iasm.BitOperation.SetBitH((short)1, 15, true), iasm.BitOperation.SetBitH((short)-32767, 15, false) });
+        }
+
+        [Fact]
         public void KoreanMorningTwelveOClockIsJustAfterMidnight()
         {
             Assert.Equal(new DateTime(2026, 1, 2, 0, 30, 15), iasm.Convert.ToDateTime("2026-01-02 오전 12:30:15"));

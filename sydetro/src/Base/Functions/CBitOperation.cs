@@ -286,6 +286,9 @@ namespace sydetro.Base.Functions
             short aa = 0;
             switch (No)
             {
+                case 15:
+                    aa = -32768;
+                    break;
                 case 14:
                     aa = 16384;
                     break;
