@@ -88,6 +88,13 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void EmptyNameValueListSentAsTextComesBackEmpty()
+        {
+            var lText = iasm.Convert.ToStringValue(new System.Collections.Specialized.NameValueCollection());
+            Assert.Empty((System.Collections.Specialized.NameValueCollection)iasm.Convert.FromStringValue(lText, typeof(System.Collections.Specialized.NameValueCollection)));
+        }
+
+        [Fact]
         public void SignBitOfAShortIsSetAndCleared()
         {
             Assert.Equal(new short[] { -32767, 1 }, new[] { iasm.BitOperation.SetBitH((short)1, 15, true), iasm.BitOperation.SetBitH((short)-32767, 15, false) });

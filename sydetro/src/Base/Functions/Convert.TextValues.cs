@@ -678,6 +678,8 @@ namespace sydetro.Base.Functions
                 for (int i = 0; i < datas.Length; i++)
                 {
                     string record = datas[i];
+                    // Empty text is one blank piece and holds no record.
+                    if (record == "") continue;
                     // A key or value with a stray unescaped AppendData is cut at it: only parts 0
                     // and 1 are read.
                     string[] datas2 = record.ToTrim().Split(AppendData);
