@@ -95,6 +95,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TextConvertedFromUtf8ToUnicodeIsTheSameText()
+        {
+            Assert.Equal("모델 Temp °C", iasm.Convert.UTF8toUniCode("모델 Temp °C"));
+        }
+
+        [Fact]
         public void SignBitOfAShortIsSetAndCleared()
         {
             Assert.Equal(new short[] { -32767, 1 }, new[] { iasm.BitOperation.SetBitH((short)1, 15, true), iasm.BitOperation.SetBitH((short)-32767, 15, false) });

@@ -1387,10 +1387,9 @@ namespace sydetro.Base.Functions
         {
             string result = "";
 
-            // The UTF-8 bytes are decoded as UTF-16, so the result is not the same text unless the
-            // input was built for this.
+            // The UTF-8 bytes are converted to UTF-16 before they are decoded as UTF-16.
             byte[] b = System.Text.Encoding.UTF8.GetBytes(utf8text);
-            result = System.Text.Encoding.Unicode.GetString(b);
+            result = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Convert(System.Text.Encoding.UTF8, System.Text.Encoding.Unicode, b));
             return result;
 
 
