@@ -62,6 +62,12 @@ namespace Program.Tests
             }
         }
 
+        [Fact]
+        public void FileNamedWithOnlyADashedDateIsDatedThatDay()
+        {
+            Assert.Equal(new DateTime(2016, 2, 29), iasm.Picture.CheckMediaDate("2016-02-29", new DateTime(2020, 1, 1), false).TargetDate);
+        }
+
         // sydetro conversions: restore script (ToRestoreSQL), table bytes in text mode
         // (DataTableToBytes/DataTableFromBytes mode 0), Korean date text, CSV lines, text arrays
         // (EncodeTextArray/DecodeTextArray), medians.

@@ -5164,7 +5164,7 @@ namespace sydetro.Base.Functions
 
             // Full dashed date-time "yyyy-MM-dd-hh-mm-ss"; each field is range-checked before
             // DateTime is built, so obviously bad values fall through to later patterns.
-            if (!rt.FinedDate && Source.Length >= 10 && Source.Substring(4, 1) == "-" && Source.Substring(7, 1) == "-" && Source.Substring(10, 1) == "-" && Source.Substring(13, 1) == "-" && Source.Substring(16, 1) == "-" && Source.Substring(0, 4).ToInteger() > 1977 && Source.Substring(5, 2).ToInteger() <= 12 && Source.Substring(8, 2).ToInteger() <= 31 && Source.Substring(11, 2).ToInteger() <= 24 && Source.Substring(14, 2).ToInteger() <= 60 && Source.Substring(17, 2).ToInteger() <= 60) //2016-02-29-14-12-02-530_new.jpg
+            if (!rt.FinedDate && Source.Length >= 19 && Source.Substring(4, 1) == "-" && Source.Substring(7, 1) == "-" && Source.Substring(10, 1) == "-" && Source.Substring(13, 1) == "-" && Source.Substring(16, 1) == "-" && Source.Substring(0, 4).ToInteger() > 1977 && Source.Substring(5, 2).ToInteger() <= 12 && Source.Substring(8, 2).ToInteger() <= 31 && Source.Substring(11, 2).ToInteger() <= 24 && Source.Substring(14, 2).ToInteger() <= 60 && Source.Substring(17, 2).ToInteger() <= 60) //2016-02-29-14-12-02-530_new.jpg
             {
                 rt.TargetDate = new DateTime(Source.Substring(0, 4).ToInteger(), Source.Substring(5, 2).ToInteger(), Source.Substring(8, 2).ToInteger(), Source.Substring(11, 2).ToInteger(), Source.Substring(14, 2).ToInteger(), Source.Substring(17, 2).ToInteger());
                 rt.FinedDate = true;
@@ -5191,7 +5191,7 @@ namespace sydetro.Base.Functions
             }
 
             // EXIF-style "yyyy:MM:dd hh:mm:ss", the layout read back from the date tags.
-            if (!rt.FinedDate && Source.Length >= 10 && Source.Substring(4, 1) == ":" && Source.Substring(7, 1) == ":" && Source.Substring(10, 1) == " " && Source.Substring(13, 1) == ":" && Source.Substring(16, 1) == ":" && Source.Substring(0, 4).ToInteger() > 1977 && Source.Substring(5, 2).ToInteger() <= 12 && Source.Substring(8, 2).ToInteger() <= 31 && Source.Substring(11, 2).ToInteger() <= 24 && Source.Substring(14, 2).ToInteger() <= 60 && Source.Substring(17, 2).ToInteger() <= 60) //2016:10:12 11:52:49.jpg
+            if (!rt.FinedDate && Source.Length >= 19 && Source.Substring(4, 1) == ":" && Source.Substring(7, 1) == ":" && Source.Substring(10, 1) == " " && Source.Substring(13, 1) == ":" && Source.Substring(16, 1) == ":" && Source.Substring(0, 4).ToInteger() > 1977 && Source.Substring(5, 2).ToInteger() <= 12 && Source.Substring(8, 2).ToInteger() <= 31 && Source.Substring(11, 2).ToInteger() <= 24 && Source.Substring(14, 2).ToInteger() <= 60 && Source.Substring(17, 2).ToInteger() <= 60) //2016:10:12 11:52:49.jpg
             {
                 rt.TargetDate = new DateTime(Source.Substring(0, 4).ToInteger(), Source.Substring(5, 2).ToInteger(), Source.Substring(8, 2).ToInteger(), Source.Substring(11, 2).ToInteger(), Source.Substring(14, 2).ToInteger(), Source.Substring(17, 2).ToInteger());
                 rt.FinedDate = true;
@@ -5199,7 +5199,7 @@ namespace sydetro.Base.Functions
 
             // Short "yyMMdd " form; the two-digit year gets "20" prepended, so "161012 …" gives
             // 2016.
-            if (!rt.FinedDate && Source.Length >= 7 && Source.Substring(6, 1) == " " && Source.Substring(0, 2).ToInteger() > 0 && Source.Substring(2, 2).ToInteger() <= 12 && Source.Substring(4, 2).ToInteger() <= 31)
+            if (!rt.FinedDate && Source.Length >= 19 && Source.Substring(6, 1) == " " && Source.Substring(0, 2).ToInteger() > 0 && Source.Substring(2, 2).ToInteger() <= 12 && Source.Substring(4, 2).ToInteger() <= 31)
             {
                 rt.TargetDate = new DateTime(("20" + Source.Substring(0, 2)).ToInteger(), Source.Substring(2, 2).ToInteger(), Source.Substring(4, 2).ToInteger(), Source.Substring(11, 2).ToInteger(), Source.Substring(14, 2).ToInteger(), Source.Substring(17, 2).ToInteger());
                 rt.FinedDate = true;
