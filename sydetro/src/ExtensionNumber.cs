@@ -797,11 +797,8 @@ namespace sydetro
             {
                 variance += Math.Pow((values[i] - mean), 2);
             }
-            // A range starting at 0 uses n as the divisor; any later start uses n-1, so the
-            // divisor depends on start, not on sample size.
+            // Every range uses its own size n as the divisor, whatever its start.
             int n = end - start;
-            // For start 0 and 4 values n is 4; for start 1 and end 5 it becomes 3.
-            if (start > 0) n -= 1;
             return variance / n;
         }
         /// <summary>

@@ -143,6 +143,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void VarianceOfALaterRangeDividesByTheRangeSize()
+        {
+            Assert.Equal(1.25, new System.Collections.Generic.List<double> { 9, 1, 2, 3, 4 }.Variance(2.5, 1, 5));
+        }
+
+        [Fact]
         public void ControlFoundByNameIsReturnedAsItsBaseType()
         {
             var lPanel = new System.Windows.Forms.Panel();
