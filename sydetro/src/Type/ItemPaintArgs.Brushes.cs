@@ -682,18 +682,16 @@ namespace sydetro.Type
 
         /// <summary>
         /// Returns brush unchanged unless it is a GDI+ linear gradient with interpolation colors.
-        /// In that case the input is disposed and a new gradient sized to rect is returned. The
-        /// result is null if rect has one side under 1, because only the case where both sides are
-        /// zero is skipped above.
+        /// In that case the input is disposed and a new gradient sized to rect is returned. A rect
+        /// with a side under 1 is skipped above, so the brush comes back unchanged, not null.
         /// </summary>
         private Brush TransGDIBrush(Brush brush, ref RectangleF rect)
         {
             Brush outbrush = brush;
 
             if (brush == null) return outbrush;
-            // Both sides must truncate to 0 to skip. A single zero side still goes on to
-            // conversion.
-            if ((int)rect.Width == 0 && (int)rect.Height == 0) return outbrush;
+            // Either side truncating to 0 skips conversion, as a gradient cannot be sized to it.
+            if ((int)rect.Width == 0 || (int)rect.Height == 0) return outbrush;
 
             //轉換本身
             var nowBrushtype = brush.GetType();
