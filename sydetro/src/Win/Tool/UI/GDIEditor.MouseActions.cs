@@ -661,10 +661,11 @@ namespace sydetro.Win.Tool.UI
                 e2 = new ManualSelectItemArgs(p, sourcep, selitem.Key, 0, 0, GDIEditorSelect.None);
                 this.OnManualSelectItem(e2);
                 // The item is queried again after editing. When exactly one match comes back, its
-                // rect is copied into the first selected item.
+                // rect is copied into the selected item with the edited item's key, if any.
                 if (e2.AreaItems.Count == 1)
                 {
-                    this.SelectedItem[0].SourceRect = e2.AreaItems[0].SourceRect;
+                    GdiItemData editeditem = this.SelectedItem.Find(x => x.Key == selitem.Key);
+                    if (editeditem != null) editeditem.SourceRect = e2.AreaItems[0].SourceRect;
                 }
             }
 
