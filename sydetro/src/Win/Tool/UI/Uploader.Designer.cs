@@ -10,6 +10,10 @@ namespace sydetro.Win.Tool.UI
             {
                 components.Dispose();
             }
+            if (disposing && iasm.ComputerInfo.IsAdministrator())
+            {
+                sydetro.Base.Extension.ElevatedDragDropManager.Instance.ElevatedDragDrop -= Uploader_ElevatedDragDrop;
+            }
             base.Dispose(disposing);
         }
 

@@ -281,15 +281,14 @@ namespace sydetro.Win.Tool.UI
 
             // Under an elevated process, normal drag and drop from a non-elevated shell is blocked
             // by Windows, so drops are taken through the elevated manager instead and the
-            // control's own AllowDrop is turned off.
+            // control's own AllowDrop is turned off. The handler is taken off first so a second
+            // load does not add it twice, and Dispose takes it off again.
             if (iasm.ComputerInfo.IsAdministrator())
             {
                 this.AllowDrop = false;
                 sydetro.Base.Extension.ElevatedDragDropManager.Instance.EnableDragDrop(this.Handle);
-                sydetro.Base.Extension.ElevatedDragDropManager.Instance.ElevatedDragDrop += (o, ea) =>
-                {
-                    if (ea.Files.Count > 0) AddFileToList(ea.Files.ToArray(), false);
-                };
+                sydetro.Base.Extension.ElevatedDragDropManager.Instance.ElevatedDragDrop -= Uploader_ElevatedDragDrop;
+                sydetro.Base.Extension.ElevatedDragDropManager.Instance.ElevatedDragDrop += Uploader_ElevatedDragDrop;
             }
             else
             {
@@ -301,6 +300,11 @@ namespace sydetro.Win.Tool.UI
             {
                 ToolSignAdd_Click(null, null);
             }
+        }
+
+        private void Uploader_ElevatedDragDrop(object sender, sydetro.Base.Extension.ElevatedDragDropArgs ea)
+        {
+            if (ea.Files.Count > 0) AddFileToList(ea.Files.ToArray(), false);
         }
 
         private void Uploader_Resize(object sender, EventArgs e)
