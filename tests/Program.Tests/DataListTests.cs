@@ -63,6 +63,32 @@ namespace Program.Tests
         }
     }
 
+    public class DataListViewerCheckTests
+    {
+        // A checked row with RecordNo 0 ahead of a checked row with a positive one. The viewer is
+        // made without its constructor, which cannot run under Mono; only its grid is used here.
+        [Fact]
+        public void CheckedRecordNumbersLeaveOutRowsWithoutAPositiveRecordNo()
+        {
+            var lViewer = (DataListViewer)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DataListViewer));
+            System.GC.SuppressFinalize(lViewer);
+            using (var lGrid = new sydetro.Win.Tool.UI.DataGridViewEx { AllowUserToAddRows = false })
+            {
+                var lTable = new DataTable();
+                lTable.Columns.Add("RecordNo", typeof(int));
+                lTable.Rows.Add(0);
+                lTable.Rows.Add(5);
+                lGrid.BindingContext = new BindingContext();
+                lGrid.Columns.Add(new DataGridViewCheckBoxColumn());
+                lGrid.DataSource = lTable;
+                lGrid.Rows[0].Cells[0].Value = true;
+                lGrid.Rows[1].Cells[0].Value = true;
+                lViewer.GridView = lGrid;
+                Assert.Equal(new[] { 5 }, lViewer.GetCheckedRowsRecordNo());
+            }
+        }
+    }
+
     public class CompArrangerTests
     {
         // One-line mode: the next free row follows the row just added.

@@ -333,11 +333,9 @@ namespace sydetro.Win.DBControls
                     {
                         try
                         {
-                            // This pass stores any RecordNo that converts, even zero or negative,
-                            // so if a checked row holds a non-positive RecordNo the array can fill
-                            // before the positive ones are reached and a later write goes past its
-                            // end; that exception is swallowed by the empty catch, and unfilled
-                            // slots stay 0.
+                            // Only positive RecordNo values are stored, the same rows the first
+                            // pass counted, so the array is filled exactly.
+                            if (rawData["RecordNo"].ToInteger() <= 0) continue;
                             result[rc] = rawData["RecordNo"].ToInteger();
                             rc++;
                         }
