@@ -113,6 +113,12 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ClearingABitOfAByteTurnsItOff()
+        {
+            Assert.Equal(127, ((byte)255).SetBit(1, false));
+        }
+
+        [Fact]
         public void KoreanMorningTwelveOClockIsJustAfterMidnight()
         {
             Assert.Equal(new DateTime(2026, 1, 2, 0, 30, 15), iasm.Convert.ToDateTime("2026-01-02 오전 12:30:15"));

@@ -54,28 +54,28 @@ namespace sydetro.Base.Functions
             switch (No)
             {
                 case 1:
-                    rtn = System.Convert.ToByte(rtn | 128);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 128 : rtn & ~128);
                     break;
                 case 2:
-                    rtn = System.Convert.ToByte(rtn | 64);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 64 : rtn & ~64);
                     break;
                 case 3:
-                    rtn = System.Convert.ToByte(rtn | 32);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 32 : rtn & ~32);
                     break;
                 case 4:
-                    rtn = System.Convert.ToByte(rtn | 16);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 16 : rtn & ~16);
                     break;
                 case 5:
-                    rtn = System.Convert.ToByte(rtn | 8);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 8 : rtn & ~8);
                     break;
                 case 6:
-                    rtn = System.Convert.ToByte(rtn | 4);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 4 : rtn & ~4);
                     break;
                 case 7:
-                    rtn = System.Convert.ToByte(rtn | 2);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 2 : rtn & ~2);
                     break;
                 case 8:
-                    rtn = System.Convert.ToByte(rtn | 1);
+                    rtn = System.Convert.ToByte(BitOn ? rtn | 1 : rtn & ~1);
                     break;
             }
             return rtn;
